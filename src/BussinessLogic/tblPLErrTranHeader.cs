@@ -1,0 +1,87 @@
+using System;
+
+namespace ZalmeNia.BussinessLogic
+{
+    public class tblPLErrTranHeader
+    {
+        public decimal curSLJrnlNo { get; set; }
+        /// <summary>
+        /// Nullable, unlike curSLJrnlNo, so an error header may have no nominal journal number.
+        /// </summary>
+        public Nullable<decimal> curNlJrnlNo { get; set; }
+        public string strCustCode { get; set; }
+        public Nullable<System.DateTime> datTranDate { get; set; }
+        /// <summary>
+        /// The period is a nullable float, while tblPLClosePeriod.intPeriod is int. Assigning float
+        /// to int needs a cast and truncates any fraction, e.g. 3.7 becomes 3.
+        /// </summary>
+        public Nullable<float> sngPeriod { get; set; }
+        public Nullable<int> intYearNo { get; set; }
+        public string strVouchRef { get; set; }
+        public string strVouchDesc { get; set; }
+        public string strInvDocRef { get; set; }
+        public Nullable<int> intPaytDays { get; set; }
+        public Nullable<System.DateTime> datDueDate { get; set; }
+        public Nullable<decimal> curSettleDiscAmount { get; set; }
+        public Nullable<decimal> curBasicPaytAmount { get; set; }
+        public Nullable<decimal> curTotalTranAmount { get; set; }
+        public Nullable<decimal> curAllocAmount { get; set; }
+        public Nullable<decimal> curUnAdjustAmount { get; set; }
+        public Nullable<float> sngPeriodCleared { get; set; }
+        /// <summary>
+        /// long, while intYearNo above is int, so copying the cleared year back into intYearNo
+        /// needs an explicit cast.
+        /// </summary>
+        public Nullable<long> intYearNoCleared { get; set; }
+        public Nullable<System.DateTime> datDateCleared { get; set; }
+        public Nullable<decimal> curOutStandAtStartOfPrd { get; set; }
+        public Nullable<decimal> curAllocAmountPY { get; set; }
+        public Nullable<decimal> curSelectedForPayment { get; set; }
+        public Nullable<decimal> curAmountForPayment { get; set; }
+        public Nullable<decimal> curAmendedPayment { get; set; }
+        public Nullable<decimal> curAmendedDisc { get; set; }
+        public string strPrimaryDocType { get; set; }
+        public string strSecondDocType { get; set; }
+        /// <summary>
+        /// Text despite the lng prefix. Cheque numbers compare as strings, so "10" sorts before "9"
+        /// under ordinal comparison.
+        /// </summary>
+        public string lngChequeNo { get; set; }
+        public string strTranType { get; set; }
+        public string strNLBankAccCode { get; set; }
+        public string strFolioRef { get; set; }
+        public string strFolioDesc { get; set; }
+        public Nullable<decimal> curFCSettleDiscAmount { get; set; }
+        public Nullable<decimal> curFCBasicPaytAmount { get; set; }
+        public Nullable<decimal> curFCTotalTranAmount { get; set; }
+        public Nullable<decimal> curFCAllocAmount { get; set; }
+        public Nullable<decimal> curFCUnAdjustAmount { get; set; }
+        public Nullable<decimal> curFCOutStandAtStartOfPrd { get; set; }
+        public string strCurrencyCode { get; set; }
+        /// <summary>
+        /// Nullable, so a null rate makes any product with it null rather than zero.
+        /// </summary>
+        public Nullable<decimal> curExchangeRate { get; set; }
+        public string strConvMethod { get; set; }
+        public Nullable<decimal> curSpareField { get; set; }
+        public string strSpareText { get; set; }
+        public Nullable<byte> intRecSource { get; set; }
+        public string strUserID { get; set; }
+        public Nullable<System.DateTime> datModifiedOn { get; set; }
+        public string strVerNo { get; set; }
+        public Nullable<byte> fIsBankReconciled { get; set; }
+        public Nullable<byte> fIsDeleted { get; set; }
+        public Nullable<byte> fIsDisputed { get; set; }
+        public Nullable<byte> fIsExported { get; set; }
+        public Nullable<byte> fIsForex { get; set; }
+        public Nullable<byte> fIsHidden { get; set; }
+        public Nullable<byte> fIsPostedToNL { get; set; }
+        public Nullable<byte> fIsPrintAd { get; set; }
+        public Nullable<byte> fIsReversed { get; set; }
+        public Nullable<byte> fIsSelected { get; set; }
+        public Nullable<byte> fIsSpareField { get; set; }
+        public string strNotes { get; set; }
+        public string strOptionalRef { get; set; }
+        public string strComments { get; set; }
+    }
+}

@@ -1,0 +1,742 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Data.SqlClient;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using ZalmeNia.BussinessLogic;
+using ZalmeNia.DataAccess;
+using ClosedXML.Excel;
+using Microsoft.Win32;
+using System.Data.Entity;
+using DevExpress.Utils;
+using System.Net.Mail;
+using DevExpress.LookAndFeel;
+
+namespace ZalmeNia.Presentation_Layar
+{
+    public partial class NewCompanyWizard : DevExpress.XtraEditors.XtraForm
+    {
+        private System.ComponentModel.IContainer components;
+        private DevExpress.XtraEditors.PanelControl panelControl1;
+        private DevExpress.XtraEditors.SimpleButton btnFinish;
+        private DevExpress.XtraEditors.SimpleButton btnNext;
+        private DevExpress.XtraEditors.SimpleButton btnBack;
+        private DevExpress.XtraEditors.SimpleButton btnCancel;
+        private DevExpress.XtraEditors.SimpleButton btnAnalysis;
+        private DevExpress.XtraEditors.SimpleButton btnVAT;
+        private DevExpress.XtraEditors.SimpleButton btnControlSetting;
+        private DevExpress.XtraEditors.SimpleButton btnIntegration;
+        private DevExpress.XtraEditors.SimpleButton btnFinancialYr;
+        private DevExpress.XtraEditors.SimpleButton btnCurrency;
+        private DevExpress.XtraEditors.SimpleButton btnChartOfAcc;
+        private DevExpress.XtraEditors.SimpleButton btnCompany;
+        private DevExpress.XtraEditors.SimpleButton btnWelcome;
+        private DevExpress.XtraTab.XtraTabControl xtraTabControl2;
+        private DevExpress.XtraTab.XtraTabPage xtraTabPageWelcome;
+        private DevExpress.XtraTab.XtraTabPage xtraTabPageCompany;
+        private DevExpress.XtraTab.XtraTabPage xtraTabPageChartOfAcc;
+        private DevExpress.XtraTab.XtraTabPage xtraTabPageCurrency;
+        private DevExpress.XtraTab.XtraTabPage xtraTabPageFinancialYr;
+        private DevExpress.XtraTab.XtraTabPage xtraTabPageIntegration;
+        private DevExpress.XtraTab.XtraTabPage xtraTabPageControlSetting;
+        private DevExpress.XtraTab.XtraTabPage xtraTabPageVAT;
+        private DevExpress.XtraTab.XtraTabPage xtraTabPageAnalysis;
+        private DevExpress.XtraEditors.LabelControl lblWelcomeText;
+        private DevExpress.XtraEditors.LabelControl lblWelcome;
+        private DevExpress.XtraEditors.TextEdit txtEmail;
+        private DevExpress.XtraEditors.TextEdit txtFax;
+        private DevExpress.XtraEditors.TextEdit txtTel2;
+        private DevExpress.XtraEditors.TextEdit txtTel1;
+        private DevExpress.XtraEditors.TextEdit txtAdrs4;
+        private DevExpress.XtraEditors.TextEdit txtAdrs3;
+        private DevExpress.XtraEditors.TextEdit txtAdrs2;
+        private DevExpress.XtraEditors.TextEdit txtAdrs1;
+        private DevExpress.XtraEditors.TextEdit txtShrtNAme;
+        private DevExpress.XtraEditors.TextEdit txtCompanyName;
+        private DevExpress.XtraEditors.LabelControl lblRegnNo;
+        private DevExpress.XtraEditors.LabelControl lblEmail;
+        private DevExpress.XtraEditors.LabelControl lblFax;
+        private DevExpress.XtraEditors.LabelControl lblTel2;
+        private DevExpress.XtraEditors.LabelControl lblTel1;
+        private DevExpress.XtraEditors.LabelControl lblAddress;
+        private DevExpress.XtraEditors.LabelControl lblShortName;
+        private DevExpress.XtraEditors.LabelControl lblCompanyName;
+        private DevExpress.XtraEditors.LabelControl lblCompanyNo;
+        private DevExpress.XtraEditors.ComboBoxEdit cmbCompanyLst;
+        private System.Windows.Forms.RadioButton btnCopyOfAcc;
+        private System.Windows.Forms.RadioButton radioButton1;
+        private DevExpress.XtraEditors.ComboBoxEdit cmbStdCharts;
+        private DevExpress.XtraEditors.LabelControl labelControl1;
+        private DevExpress.XtraEditors.TextEdit txtCompCur;
+        private DevExpress.XtraEditors.LabelControl lblHostCur;
+        private DevExpress.XtraEditors.CheckEdit chkMultiCur;
+        private DevExpress.XtraEditors.LabelControl lblMultiCurFacility;
+        private DevExpress.XtraEditors.TextEdit txtHostCur;
+        private DevExpress.XtraEditors.SimpleButton btnSrchCur;
+        private System.Windows.Forms.CheckedListBox checkedListBox1;
+        private System.Windows.Forms.Label label1;
+        private DevExpress.XtraEditors.GroupControl groupControlPeriods;
+        private DevExpress.XtraEditors.CheckEdit chkAutoMap;
+        private DevExpress.XtraEditors.LabelControl lblPeriodYr;
+        private DevExpress.XtraEditors.LabelControl lblYrEndDt;
+        private DevExpress.XtraEditors.LabelControl lblYrStrtDt;
+        private DevExpress.XtraEditors.LabelControl labelControl2;
+        private DevExpress.XtraEditors.GroupControl groupControl4;
+        private DevExpress.XtraEditors.CheckEdit ChkDorrevikPL;
+        private DevExpress.XtraEditors.CheckEdit chkDorrevikSL;
+        private DevExpress.XtraEditors.CheckEdit chkDorrevikNL;
+        private DevExpress.XtraEditors.LabelControl labelControl7;
+        private DevExpress.XtraEditors.LabelControl labelControl6;
+        private DevExpress.XtraEditors.LabelControl labelControl5;
+        private DevExpress.XtraEditors.GroupControl groupControl3;
+        private DevExpress.XtraEditors.CheckEdit chkIntPurchase;
+        private DevExpress.XtraEditors.CheckEdit chkIntSale;
+        private DevExpress.XtraEditors.LabelControl labelControl4;
+        private DevExpress.XtraEditors.LabelControl labelControl3;
+        private DevExpress.XtraEditors.GroupControl groupControl6;
+        private DevExpress.XtraEditors.CheckEdit chkOverrideTran;
+        private DevExpress.XtraEditors.CheckEdit chkMultiWarehs;
+        private DevExpress.XtraEditors.LabelControl labelControl14;
+        private DevExpress.XtraEditors.LabelControl labelControl13;
+        private DevExpress.XtraEditors.GroupControl groupControl5;
+        private DevExpress.XtraEditors.CheckEdit chkFuturePr;
+        private DevExpress.XtraEditors.CheckEdit chkPrevPr;
+        private DevExpress.XtraEditors.CheckEdit chkFutureYr;
+        private DevExpress.XtraEditors.CheckEdit chkPrevYr;
+        private DevExpress.XtraEditors.LabelControl labelControl12;
+        private DevExpress.XtraEditors.LabelControl labelControl11;
+        private DevExpress.XtraEditors.LabelControl labelControl10;
+        private DevExpress.XtraEditors.LabelControl labelControl9;
+        private DevExpress.XtraEditors.LabelControl labelControl8;
+        private DevExpress.XtraEditors.LabelControl labelControl15;
+        private DevExpress.XtraEditors.CheckEdit chkReqVAT;
+        private DevExpress.XtraEditors.SimpleButton btnSrchCntryCode;
+        private DevExpress.XtraEditors.TextEdit txtVATRegNo;
+        private DevExpress.XtraEditors.TextEdit txtCntryCode;
+        private DevExpress.XtraEditors.LabelControl labelControl17;
+        private DevExpress.XtraEditors.LabelControl labelControl16;
+        private DevExpress.XtraEditors.LabelControl lblLevel;
+        private DevExpress.XtraEditors.LabelControl lblDesc;
+        private DevExpress.XtraEditors.LabelControl lblAnalysis;
+        private DevExpress.XtraEditors.CheckEdit chkReqAnal;
+        private DevExpress.XtraEditors.LabelControl lblReqAnalysis;
+        private DevExpress.XtraEditors.LabelControl labelControl18;
+        private DevExpress.XtraEditors.SpinEdit spinEditTer;
+        private DevExpress.XtraEditors.SpinEdit spinEditSec;
+        private DevExpress.XtraEditors.SpinEdit spinEditPrimary;
+        private DevExpress.XtraEditors.TextEdit txtTerAnal;
+        private DevExpress.XtraEditors.TextEdit txtSecAnal;
+        private DevExpress.XtraEditors.TextEdit txtPrimaryAnal;
+        private DevExpress.XtraEditors.LabelControl lblter;
+        private DevExpress.XtraEditors.LabelControl lblSec;
+        private DevExpress.XtraEditors.LabelControl lblPrimary;
+        private DevExpress.XtraEditors.TextEdit txtSecAnalNamePurchase;
+        private DevExpress.XtraEditors.TextEdit txtSecAnalNAmeSales;
+        private DevExpress.XtraEditors.CheckEdit chkReqSecAnal;
+        private DevExpress.XtraEditors.CheckEdit chkBypassAnal;
+        private DevExpress.XtraEditors.LabelControl labelControl22;
+        private DevExpress.XtraEditors.LabelControl labelControl21;
+        private DevExpress.XtraEditors.LabelControl labelControl20;
+        private DevExpress.XtraEditors.LabelControl labelControl19;
+        private DevExpress.XtraEditors.DateEdit dateEditEnd;
+        private DevExpress.XtraEditors.DateEdit dateEditStrt;
+        private DevExpress.XtraEditors.TextEdit txtCurPeriod;
+        private DevExpress.XtraEditors.LabelControl lblCurPeriod;
+        private DevExpress.XtraEditors.TextEdit txtNoOfPeriods;
+        private DevExpress.XtraEditors.LabelControl lblNoOfPeriod;
+        private DevExpress.XtraEditors.LabelControl labelControl24;
+        private DevExpress.XtraEditors.TextEdit txtCompRegnNO;
+        private DevExpress.XtraEditors.TextEdit txtCompanyNo;
+        private DevExpress.XtraEditors.ComboBoxEdit cmbPeriodYr;
+        private DevExpress.XtraEditors.GroupControl groupControlMap;
+        private DevExpress.XtraGrid.GridControl grdPeriodMapping;
+        private DevExpress.XtraGrid.Views.Grid.GridView grdVwPeriodMapping;
+        private DevExpress.XtraEditors.GroupControl groupControlDates;
+        private DevExpress.XtraEditors.LabelControl labelControl25;
+        private DevExpress.XtraEditors.DateEdit dateEditYrEndDt;
+        private DevExpress.XtraEditors.DateEdit dateEditYrStrtDt;
+        private DevExpress.XtraEditors.LabelControl lblEndDt;
+        private DevExpress.XtraEditors.LabelControl lblstrtDt;
+        private DevExpress.XtraEditors.LabelControl lblAtDt;
+        private DevExpress.XtraEditors.DateEdit dateEditAtDt;
+        private DevExpress.XtraEditors.LabelControl labelControl26;
+        private DevExpress.XtraEditors.LabelControl labelControl27;
+        private DevExpress.XtraEditors.LabelControl labelControl23;
+        private DevExpress.Utils.ImageCollection imageCollection1;
+        private DevExpress.XtraEditors.SimpleButton btnTransactionList;
+        private DevExpress.XtraTab.XtraTabPage xtraTabPage1;
+        private System.Windows.Forms.CheckBox chkNLSetup;
+        private System.Windows.Forms.CheckBox chkPLSetup;
+        private System.Windows.Forms.CheckBox chkListSuppliers;
+        private System.Windows.Forms.CheckBox chkListCustomers;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.CheckBox chkSLSetup;
+        private System.Windows.Forms.Label label8;
+
+        System.Data.SqlClient.SqlConnection xtConn = DataAccess.Connection.getDbConnXT();
+        ZalmeNia.BussinessLogic.MainFormProperties objMainProp = new BussinessLogic.MainFormProperties();
+        public string SLSecAnalName = "";
+        public string PLSecAnalName = "";
+        public string strCompID = "";
+        public string defMcName = "";
+        public string serUserName = "";
+        public string serPassword = "";
+        public NewCompanyWizard()
+        {
+            InitializeComponent();
+        }
+
+        private void NewCompanyWizard_Load(object sender, EventArgs e)
+        {
+
+            try
+            {
+                // Showing the Welcome step first hides every other page and leaves Back and Finish
+                // disabled, so the wizard always opens on step 0.
+                btnWelcome_Click(sender, e);
+                // The analysis fields start disabled when analysis is not required at load time.
+                // The same applies to the sales and purchase names below when secondary analysis
+                // is not required.
+                if (chkReqAnal.Checked == false)
+                {
+                    txtPrimaryAnal.Enabled = false;
+                    txtSecAnal.Enabled = false;
+                    txtTerAnal.Enabled = false;
+                    spinEditPrimary.Enabled = false;
+                    spinEditSec.Enabled = false;
+                    spinEditTer.Enabled = false;
+                }
+                if (chkReqSecAnal.Checked==false)
+                {
+                    txtSecAnalNAmeSales.Enabled = false;
+                    txtSecAnalNamePurchase.Enabled = false;
+                }
+                // BindData runs after the page and field states above are set. Any exception from
+                // it, or from those steps, is rethrown out of Load.
+                BindData();
+
+            }
+            catch (Exception exp)
+            {
+                throw;
+            }
+        }
+
+        private void btnWelcome_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // Every step method follows the same pattern: make only its own page visible, then
+                // select it. The selection comes after the visibility changes so the target page
+                // is already visible when it is selected.
+                xtraTabPageWelcome.PageVisible = true;
+                xtraTabPageCompany.PageVisible = false;
+                xtraTabPageChartOfAcc.PageVisible = false;
+                xtraTabPageCurrency.PageVisible = false;
+                xtraTabPageFinancialYr.PageVisible = false;
+                xtraTabPageIntegration.PageVisible = false;
+                xtraTabPageControlSetting.PageVisible = false;
+                xtraTabPageVAT.PageVisible = false;
+                xtraTabPageAnalysis.PageVisible = false;
+                xtraTabPage1.PageVisible = false;               
+                xtraTabControl2.SelectedTabPage = xtraTabPageWelcome;
+                // Only the Welcome and Company steps reset the later step buttons to transparent.
+                // The later steps only highlight their own button, so the highlighted buttons mark
+                // the steps reached so far.
+                this.btnWelcome.Appearance.BackColor = System.Drawing.SystemColors.Highlight;
+                this.btnCompany.Appearance.BackColor = System.Drawing.Color.Transparent;
+                this.btnChartOfAcc.Appearance.BackColor = System.Drawing.Color.Transparent;
+                this.btnCurrency.Appearance.BackColor = System.Drawing.Color.Transparent;
+                this.btnFinancialYr.Appearance.BackColor = System.Drawing.Color.Transparent;
+                this.btnIntegration.Appearance.BackColor = System.Drawing.Color.Transparent;
+                this.btnControlSetting.Appearance.BackColor = System.Drawing.Color.Transparent;
+                this.btnVAT.Appearance.BackColor = System.Drawing.Color.Transparent;
+                this.btnAnalysis.Appearance.BackColor = System.Drawing.Color.Transparent;
+                // Back is disabled on the first step, and Finish stays disabled everywhere except
+                // the Analysis step.
+                btnBack.Enabled = false;
+                btnFinish.Enabled = false;
+                btnNext.Enabled = true;
+                btnCancel.Enabled = true;
+            }
+            catch (Exception exp)
+            {
+                XtraMessageBox.Show("An error occured while adding company", "New Company");
+            }
+        }
+
+        private void btnCompany_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                xtraTabPageWelcome.PageVisible = false;
+                xtraTabPageCompany.PageVisible = true;
+                xtraTabPageChartOfAcc.PageVisible = false;
+                xtraTabPageCurrency.PageVisible = false;
+                xtraTabPageFinancialYr.PageVisible = false;
+                xtraTabPageIntegration.PageVisible = false;
+                xtraTabPageControlSetting.PageVisible = false;
+                xtraTabPageVAT.PageVisible = false;
+                xtraTabPageAnalysis.PageVisible = false;
+                xtraTabPage1.PageVisible = false;
+                xtraTabPage1.PageVisible = false;               
+                xtraTabControl2.SelectedTabPage = xtraTabPageCompany;
+                // The Welcome button stays highlighted along with Company, since Welcome is a step
+                // already passed.
+                this.btnWelcome.Appearance.BackColor = System.Drawing.SystemColors.Highlight;
+                this.btnCompany.Appearance.BackColor = System.Drawing.SystemColors.Highlight;
+                this.btnChartOfAcc.Appearance.BackColor = System.Drawing.Color.Transparent;
+                this.btnCurrency.Appearance.BackColor = System.Drawing.Color.Transparent;
+                this.btnFinancialYr.Appearance.BackColor = System.Drawing.Color.Transparent;
+                this.btnIntegration.Appearance.BackColor = System.Drawing.Color.Transparent;
+                this.btnControlSetting.Appearance.BackColor = System.Drawing.Color.Transparent;
+                this.btnVAT.Appearance.BackColor = System.Drawing.Color.Transparent;
+                this.btnAnalysis.Appearance.BackColor = System.Drawing.Color.Transparent;
+                txtCompanyName.Focus();
+                btnBack.Enabled = true;
+                btnFinish.Enabled = false;
+                btnNext.Enabled = true;
+                btnCancel.Enabled = true;
+            }
+            catch (Exception exp)
+            {
+                XtraMessageBox.Show("An error occured while adding company", "New Company");
+            }
+        }
+
+        private void btnChartOfAcc_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                xtraTabPageWelcome.PageVisible = false;
+                xtraTabPageCompany.PageVisible = false;
+                xtraTabPageChartOfAcc.PageVisible = true;
+                xtraTabPageCurrency.PageVisible = false;
+                xtraTabPageFinancialYr.PageVisible = false;
+                xtraTabPageIntegration.PageVisible = false;
+                xtraTabPageControlSetting.PageVisible = false;
+                xtraTabPageVAT.PageVisible = false;
+                xtraTabPageAnalysis.PageVisible = false;
+                xtraTabPage1.PageVisible = false;                
+                xtraTabControl2.SelectedTabPage = xtraTabPageChartOfAcc;
+                this.btnChartOfAcc.Appearance.BackColor = System.Drawing.SystemColors.Highlight;
+                btnBack.Enabled = true;
+                btnFinish.Enabled = false;
+                btnNext.Enabled = true;
+                btnCancel.Enabled = true;
+
+            }
+            catch (Exception exp)
+            {
+                XtraMessageBox.Show("An error occured while adding company", "New Company");
+            }
+        }
+
+        private void btnCurrency_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                xtraTabPageWelcome.PageVisible = false;
+                xtraTabPageCompany.PageVisible = false;
+                xtraTabPageChartOfAcc.PageVisible = false;
+                xtraTabPageCurrency.PageVisible = true;
+                xtraTabPageFinancialYr.PageVisible = false;
+                xtraTabPageIntegration.PageVisible = false;
+                xtraTabPageControlSetting.PageVisible = false;
+                xtraTabPageVAT.PageVisible = false;
+                xtraTabPageAnalysis.PageVisible = false;
+                xtraTabPage1.PageVisible = false;                
+                xtraTabControl2.SelectedTabPage = xtraTabPageCurrency;
+                this.btnCurrency.Appearance.BackColor = System.Drawing.SystemColors.Highlight;
+                btnBack.Enabled = true;
+                btnFinish.Enabled = false;
+                btnNext.Enabled = true;
+                btnCancel.Enabled = true;
+
+            }
+            catch (Exception exp)
+            {
+                XtraMessageBox.Show("An error occured while adding company", "New Company");
+            }
+        }
+
+        private void btnFinancialYr_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                xtraTabPageWelcome.PageVisible = false;
+                xtraTabPageCompany.PageVisible = false;
+                xtraTabPageChartOfAcc.PageVisible = false;
+                xtraTabPageCurrency.PageVisible = false;
+                xtraTabPageFinancialYr.PageVisible = true;
+                xtraTabPageIntegration.PageVisible = false;
+                xtraTabPageControlSetting.PageVisible = false;
+                xtraTabPageVAT.PageVisible = false;
+                xtraTabPageAnalysis.PageVisible = false;
+                xtraTabPage1.PageVisible = false;               
+                xtraTabControl2.SelectedTabPage = xtraTabPageFinancialYr;
+                this.btnFinancialYr.Appearance.BackColor = System.Drawing.SystemColors.Highlight;
+                btnBack.Enabled = true;
+                btnFinish.Enabled = false;
+                btnNext.Enabled = true;
+                btnCancel.Enabled = true;
+
+            }
+            catch (Exception exp)
+            {
+                XtraMessageBox.Show("An error occured while adding company", "New Company");
+            }
+        }
+
+        private void btnIntegration_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                xtraTabPageWelcome.PageVisible = false;
+                xtraTabPageCompany.PageVisible = false;
+                xtraTabPageChartOfAcc.PageVisible = false;
+                xtraTabPageCurrency.PageVisible = false;
+                xtraTabPageFinancialYr.PageVisible = false;
+                xtraTabPageIntegration.PageVisible = true;
+                xtraTabPageControlSetting.PageVisible = false;
+                xtraTabPageVAT.PageVisible = false;
+                xtraTabPageAnalysis.PageVisible = false;
+                xtraTabPage1.PageVisible = false;               
+                xtraTabControl2.SelectedTabPage = xtraTabPageIntegration;
+                this.btnIntegration.Appearance.BackColor = System.Drawing.SystemColors.Highlight;
+                btnBack.Enabled = true;
+                btnFinish.Enabled = false;
+                btnNext.Enabled = true;
+                btnCancel.Enabled = true;
+
+            }
+            catch (Exception exp)
+            {
+                XtraMessageBox.Show("An error occured while adding company", "New Company");
+            }
+        }
+
+        private void btnControlSetting_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                xtraTabPageWelcome.PageVisible = false;
+                xtraTabPageCompany.PageVisible = false;
+                xtraTabPageChartOfAcc.PageVisible = false;
+                xtraTabPageCurrency.PageVisible = false;
+                xtraTabPageFinancialYr.PageVisible = false;
+                xtraTabPageIntegration.PageVisible = false;
+                xtraTabPageControlSetting.PageVisible = true;
+                xtraTabPageVAT.PageVisible = false;
+                xtraTabPageAnalysis.PageVisible = false;
+                xtraTabPage1.PageVisible = false;                
+                xtraTabControl2.SelectedTabPage = xtraTabPageControlSetting;
+                this.btnControlSetting.Appearance.BackColor = System.Drawing.SystemColors.Highlight;
+                btnBack.Enabled = true;
+                btnFinish.Enabled = false;
+                btnNext.Enabled = true;
+                btnCancel.Enabled = true;
+
+            }
+            catch (Exception exp)
+            {
+                XtraMessageBox.Show("An error occured while adding company", "New Company");
+            }
+        }
+
+        private void btnVAT_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                xtraTabPageWelcome.PageVisible = false;
+                xtraTabPageCompany.PageVisible = false;
+                xtraTabPageChartOfAcc.PageVisible = false;
+                xtraTabPageCurrency.PageVisible = false;
+                xtraTabPageFinancialYr.PageVisible = false;
+                xtraTabPageIntegration.PageVisible = false;
+                xtraTabPageControlSetting.PageVisible = false;
+                xtraTabPageVAT.PageVisible = true;
+                xtraTabPageAnalysis.PageVisible = false;
+                xtraTabPage1.PageVisible = false;               
+                xtraTabControl2.SelectedTabPage = xtraTabPageVAT;
+                this.btnVAT.Appearance.BackColor = System.Drawing.SystemColors.Highlight;
+                btnBack.Enabled = true;
+                btnFinish.Enabled = false;
+                btnNext.Enabled = true;
+                btnCancel.Enabled = true;
+
+            }
+            catch (Exception exp)
+            {
+                XtraMessageBox.Show("An error occured while adding company", "New Company");
+            }
+        }
+
+        private void btnAnalysis_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                xtraTabPageWelcome.PageVisible = false;
+                xtraTabPageCompany.PageVisible = false;
+                xtraTabPageChartOfAcc.PageVisible = false;
+                xtraTabPageCurrency.PageVisible = false;
+                xtraTabPageFinancialYr.PageVisible = false;
+                xtraTabPageIntegration.PageVisible = false;
+                xtraTabPageControlSetting.PageVisible = false;
+                xtraTabPageVAT.PageVisible = false;
+                xtraTabPageAnalysis.PageVisible = true;
+                xtraTabPage1.PageVisible = false;               
+                xtraTabControl2.SelectedTabPage = xtraTabPageAnalysis;
+                this.btnAnalysis.Appearance.BackColor = System.Drawing.SystemColors.Highlight;
+                // Analysis is the last step. Next is disabled and this is the only step that
+                // enables Finish.
+                btnNext.Enabled = false;
+               
+                btnBack.Enabled = true;
+                btnFinish.Enabled = true;
+                btnCancel.Enabled = true;
+
+            }
+            catch (Exception exp)
+            {
+                XtraMessageBox.Show("An error occured while adding company", "New Company");
+            }
+        }
+        private void BindData()
+        {
+            try
+            {
+                // The wait cursor covers the database lookups below and is restored in finally
+                // even when one of them throws.
+                Cursor.Current = Cursors.WaitCursor;
+                // The proposed company number starts one past the last id from getLastCompId; for
+                // example a last id of 4 gives a first candidate of 5. If that call returns 999 or
+                // more, the loop below never runs and txtCompanyNo keeps the text it already had.
+                int intCounter = objMainProp.getLastCompId() + 1;
+                // Padding to three digits and parsing back yields the same integer (5 becomes
+                // "005", then 5 again), so the scan starts at intCounter and stops at 999, the
+                // largest three-digit number.
+                for (int i = System.Convert.ToInt32(intCounter.ToString().Trim().PadLeft(3, '0')); i <= 999; i++)
+                {
+                    // A number counts as taken when a database named after it exists: the number
+                    // padded to three digits followed by "N0101", e.g. 5 gives "005N0101". The
+                    // first number with no such database is proposed.
+                    string checkdb = i.ToString().PadLeft(3, '0') + "N" + "0101";
+
+                    if (objMainProp.IsExist("SELECT name FROM master.sys.databases where name='" + checkdb.Trim() + "'") == false)
+                    {
+                        txtCompanyNo.Text = i.ToString().Trim().PadLeft(3, '0');
+                        break;
+                    }
+                }
+                // strCompID is read back from the text box after the search, so it holds the
+                // proposed number, or the box's earlier text if no free number was found.
+                strCompID = txtCompanyNo.Text.Trim();
+                radioButton1.Checked = true;
+                // Selects the second standard chart by default, so cmbStdCharts is expected to
+                // hold at least two items by the time BindData runs.
+                cmbStdCharts.SelectedIndex = 1;
+                foreach (DataRow row in objMainProp.getCurDetail(txtHostCur.Text).Tables[0].Rows)
+                {
+                    string strCurDesc = row["strCurDesc"].ToString().Trim();
+                    string strCurCode = row["strCurCode"].ToString().Trim();
+                    string strCurSymbl = row["strCurSymbl"].ToString().Trim();
+                    // Each currency entry is shown as description, code and symbol joined by
+                    // commas, in that order.
+                    string strConcat = strCurDesc + "," + strCurCode + "," + strCurSymbl;
+                    this.checkedListBox1.Items.Add(strConcat);
+                }
+                DataSet dsCompany = objMainProp.getCompanyList();
+                // Rows[0] throws IndexOutOfRangeException when getCompanyList returns no rows, so
+                // at least one company must already exist. The first company is preselected, and
+                // it is also added to the list again by the loop below.
+                DataRow dr = dsCompany.Tables[0].Rows[0];
+                cmbCompanyLst.Text = dr["strCompName"].ToString().Trim();
+                foreach (DataRow row in dsCompany.Tables[0].Rows)
+                {
+                    this.cmbCompanyLst.Properties.Items.Add( row["strCompName"].ToString().Trim());
+
+                }
+                // The period group is given a fixed size only when auto-mapping is checked at
+                // load; otherwise it keeps its designer size.
+                if (chkAutoMap.Checked)
+                {
+                    groupControlPeriods.Size = new Size(368, 167);
+                }
+                defaultPeriodValues();
+            }
+            catch (Exception exp)
+            {
+                throw;
+            }
+            finally
+            {
+                Cursor.Current = Cursors.Default;
+            }
+        }
+
+        private void btnNext_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // Navigation follows the index of the page now selected, so the tab pages must
+                // keep this order in xtraTabControl2: Welcome 0, Company 1, Chart of Accounts 2,
+                // Currency 3, Financial Year 4, Integration 5, Control Settings 6, VAT 7, Analysis
+                // 8.
+                switch (xtraTabControl2.SelectedTabPageIndex)
+                {
+                    case 0:
+                        btnCompany_Click(sender, e);
+                        break;
+
+                    case 1:
+                        // When the company details fail validation, the wizard stays on the
+                        // Company page; btnCompany_Click also puts focus back on the company name.
+                        if (validateCompany() == false)
+                            btnCompany_Click(sender, e);
+                        else
+                            btnChartOfAcc_Click(sender, e);
+                        break;
+
+                    case 2:
+                        if (validateAccount() == false)
+                        {
+                            this.btnCurrency_Click(sender, e);
+                            dateEditStrt.Text = "";
+                        }
+                        else
+                        {
+                            this.simpleButton1_Click(sender, e);
+                            dateEditStrt.Text = "";
+                        }
+                        break;
+
+                    case 3:
+                        if (validateAccount() == false)
+                        {
+                            this.xtraTabControl2.SelectedTabPageIndex = 4;
+                            this.btnNext_Click(sender, e);
+                        }
+                        else
+                            btnCurrency_Click(sender, e);
+                        break;
+
+                    case 4:
+                        // When the financial year fails validation, the wizard stays on that page
+                        // instead of moving on to Integration.
+                        if (validateFinancialYr() == false)
+                            btnFinancialYr_Click(sender, e);
+                        else
+                            btnIntegration_Click(sender, e);
+                        break;
+
+                    // Integration, Control Settings and VAT are not validated here; Next always
+                    // moves on from them.
+                    case 5:
+                        btnControlSetting_Click(sender, e);
+                        break;
+
+                    case 6:
+                        btnVAT_Click(sender, e);
+                        break;
+
+                    case 7:
+                        btnAnalysis_Click(sender, e);
+                        break;
+                }
+            }
+            catch (Exception exp)
+            {
+                XtraMessageBox.Show("An error occured while adding new company", "New Company");
+            }
+        }
+
+        private void btnBack_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // Index 0 has no case because Back is disabled on the Welcome page. Index 8
+                // (Analysis) goes back to VAT.
+                switch (xtraTabControl2.SelectedTabPageIndex)
+                {
+                    case 1:
+                        btnWelcome_Click(sender, e);
+                        break;
+
+                    case 2:
+                        btnCompany_Click(sender, e);
+                        break;
+
+                    case 3:
+                        btnChartOfAcc_Click(sender, e);
+                        break;
+
+                    case 4:
+                        btnCurrency_Click(sender, e);
+                        break;
+
+                    case 5:
+                        btnFinancialYr_Click(sender, e);
+                        break;
+
+                    case 6:
+                        btnIntegration_Click(sender, e);
+                        break;
+
+                    case 7:
+                        btnControlSetting_Click(sender, e);
+                        break;
+
+                    case 8:
+                        btnVAT_Click(sender, e);
+                        break;
+                }
+            }
+            catch (Exception exp)
+            {
+                XtraMessageBox.Show("An error occured in going to previous steps", "New Company");
+            }
+
+        }
+       
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            try
+            {
+             
+                this.Dispose();
+                this.Close();
+                MainForm mf = new MainForm();
+                mf.ShowDialog();
+            }
+            catch (Exception exp)
+            {
+                throw;
+            }
+        }
+
+        private void radioButton1_Click(object sender, EventArgs e)
+        {
+            // Standard chart selected: the copy-from-company list is disabled and the standard
+            // chart list is enabled.
+            cmbCompanyLst.Enabled = false;
+            cmbStdCharts.Enabled = true;
+        }
+
+        private void radioButton2_Click(object sender, EventArgs e)
+        {
+            // Copy selected: the company list is enabled, the standard chart list is disabled, and
+            // the currency text box is shown.
+            cmbCompanyLst.Enabled = true;
+            cmbStdCharts.Enabled = false;
+            txtCompCur.Visible = true;
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraLayout.Utils;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraNavBar;
+using DevExpress.XtraEditors;
+using System.Data.OleDb;
+using System.Drawing.Imaging;
+using DevExpress.XtraLayout;
+using DevExpress.XtraEditors.Mask;
+using DevExpress.XtraGrid.Views.Layout;
+using DevExpress.Utils;
+using DevExpress.XtraWaitForm;
+using DevExpress.XtraPrinting;

@@ -1,0 +1,279 @@
+// Stand-in for DevExpress.XtraEditors (DevExpress WinForms suite), plain controls: labels,
+// buttons, panels, group boxes, forms, list boxes and message boxes on their Windows Forms
+// counterparts. Written from how the program uses them.
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.LookAndFeel;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+
+namespace DevExpress.XtraEditors
+{
+    /// <summary>Image settings of a control; the image is shown where the control can show one.</summary>
+    public class ImageOptions
+    {
+        internal event EventHandler Changed;
+        Image image;
+        public Image Image { get { return image; } set { image = value; Changed?.Invoke(this, EventArgs.Empty); } }
+        public ImageLocation Location { get; set; }
+        public ImageAlignToText ImageToTextAlignment { get; set; }
+        public int ImageToTextIndent { get; set; }
+        public object ImageList { get; set; }
+        public int ImageIndex { get; set; } = -1;
+        public Image SvgImage { get; set; }
+        public Size SvgImageSize { get; set; }
+    }
+
+    public class SimpleButtonImageOptions : ImageOptions { }
+    public class GroupControlImageOptions : ImageOptions { }
+    public class LabelControlImageOptions : ImageOptions { }
+
+    /// <summary>Settings object for editors' look (keeps its values).</summary>
+    public class StyleController : Component
+    {
+        public StyleController() { }
+        public StyleController(IContainer container) { if (container != null) container.Add(this); }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceDropDown { get; } = new AppearanceObject();
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
+        public BorderStyles BorderStyle { get; set; }
+    }
+
+    public class LabelControlAppearanceObject : AppearanceObject { }
+
+    /// <summary>Label on a Label.</summary>
+    public class LabelControl : Label
+    {
+        public LabelControl() { AutoSize = true; Appearance = new AppearanceObject(); ImageOptions = new LabelControlImageOptions(); }
+        public AppearanceObject Appearance { get; private set; }
+        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
+        public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
+        public LabelControlImageOptions ImageOptions { get; private set; }
+        public LabelAutoSizeMode AutoSizeMode
+        {
+            get { return autoSizeMode; }
+            set { autoSizeMode = value; AutoSize = value != LabelAutoSizeMode.None && value != LabelAutoSizeMode.Vertical; }
+        }
+        LabelAutoSizeMode autoSizeMode;
+        public bool LineVisible { get; set; }
+        public LineLocation LineLocation { get; set; }
+        public LineOrientation LineOrientation { get; set; }
+        public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
+        public ImageAlignToText ImageAlignToText { get; set; }
+        public bool AllowHtmlString { get; set; }
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
+        public SuperToolTip SuperTip { get; set; }
+        public string ToolTip { get; set; }
+        public bool ShowLineShadow { get; set; }
+        public new Image Image { get { return ImageOptions.Image; } set { ImageOptions.Image = value; base.Image = value; } }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            ApplyAppearance();
+            base.OnPaint(e);
+        }
+        bool applying;
+        void ApplyAppearance()
+        {
+            if (applying) return;
+            applying = true;
+            try
+            {
+                AppearanceObject a = Appearance;
+                if (a.Options.UseForeColor && !a.ForeColor.IsEmpty && ForeColor != a.ForeColor) ForeColor = a.ForeColor;
+                if (a.Options.UseBackColor && !a.BackColor.IsEmpty && BackColor != a.BackColor) BackColor = a.BackColor;
+                if (a.Options.UseFont && !Equals(Font, a.Font)) Font = a.Font;
+                if (a.Options.UseTextOptions || a.TextOptions.HAlignment != HorzAlignment.Default)
+                {
+                    ContentAlignment al = a.TextOptions.HAlignment == HorzAlignment.Far ? ContentAlignment.MiddleRight : a.TextOptions.HAlignment == HorzAlignment.Center ? ContentAlignment.MiddleCenter : ContentAlignment.MiddleLeft;
+                    if (TextAlign != al) TextAlign = al;
+                }
+            }
+            finally { applying = false; }
+        }
+        protected override void OnHandleCreated(EventArgs e) { ApplyAppearance(); base.OnHandleCreated(e); }
+    }
+
+    public enum ButtonStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
+
+    /// <summary>Button on a Button.</summary>
+    public class SimpleButton : Button
+    {
+        public SimpleButton()
+        {
+            Appearance = new AppearanceObject();
+            ImageOptions = new SimpleButtonImageOptions();
+            ImageOptions.Changed += delegate { base.Image = ImageOptions.Image; if (ImageOptions.Image != null) base.TextImageRelation = TextImageRelation.ImageBeforeText; };
+            UseVisualStyleBackColor = true;
+        }
+        public new AppearanceObject Appearance { get; private set; }
+        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
+        public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
+        public SimpleButtonImageOptions ImageOptions { get; private set; }
+        public new Image Image { get { return ImageOptions.Image; } set { ImageOptions.Image = value; } }
+        public ImageLocation ImageLocation { get { return ImageOptions.Location; } set { ImageOptions.Location = value; } }
+        public ButtonStyles ButtonStyle { get; set; }
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
+        public SuperToolTip SuperTip { get; set; }
+        public bool AllowFocus { get { return GetStyle(ControlStyles.Selectable); } set { SetStyle(ControlStyles.Selectable, value); } }
+        public bool AllowHtmlDraw { get; set; }
+        public bool AutoWidthInLayoutControl { get; set; }
+        public bool ShowFocusRectangle { get; set; }
+        public string ToolTip { get; set; }
+        public StyleController StyleController { get; set; }
+        public object ImageList { get; set; }
+        public new int ImageIndex { get; set; } = -1;
+        public DefaultBoolean AllowGlyphSkinning { get; set; }
+        public DevExpress.XtraEditors.Controls.BorderStyles PaintStyle { get; set; }
+        public new DialogResult DialogResult { get { return base.DialogResult; } set { base.DialogResult = value; } }
+
+        protected override void OnPaint(PaintEventArgs pevent)
+        {
+            AppearanceObject a = Appearance;
+            if (a.Options.UseForeColor && !a.ForeColor.IsEmpty && ForeColor != a.ForeColor) ForeColor = a.ForeColor;
+            if (a.Options.UseFont && !Equals(Font, a.Font)) Font = a.Font;
+            base.OnPaint(pevent);
+        }
+    }
+
+    /// <summary>Toggle button on a CheckBox shown as a button.</summary>
+    public class CheckButton : CheckBox
+    {
+        public CheckButton() { Appearance = System.Windows.Forms.Appearance.Button; ImageOptions = new SimpleButtonImageOptions(); }
+        public new System.Windows.Forms.Appearance Appearance { get { return base.Appearance; } set { base.Appearance = value; } }
+        public SimpleButtonImageOptions ImageOptions { get; private set; }
+        public new Image Image { get { return ImageOptions.Image; } set { ImageOptions.Image = value; base.Image = value; } }
+        public int GroupIndex { get; set; } = -1;
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
+        public ButtonStyles ButtonStyle { get; set; }
+    }
+
+    /// <summary>Panel on a Panel.</summary>
+    public class PanelControl : Panel
+    {
+        public PanelControl() { Appearance = new AppearanceObject(); }
+        public AppearanceObject Appearance { get; private set; }
+        public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
+        public object ContentImage { get; set; }
+        public ContentAlignment ContentImageAlignment { get; set; }
+        public bool AllowTouchScroll { get; set; }
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            if (Appearance.Options.UseBackColor && !Appearance.BackColor.IsEmpty && BackColor != Appearance.BackColor) BackColor = Appearance.BackColor;
+            base.OnPaint(e);
+            if (BorderStyle != DevExpress.XtraEditors.Controls.BorderStyles.NoBorder)
+                ControlPaint.DrawBorder(e.Graphics, ClientRectangle, SystemColors.ControlDark, ButtonBorderStyle.Solid);
+        }
+    }
+
+    /// <summary>Group box on a GroupBox.</summary>
+    public class GroupControl : GroupBox
+    {
+        public GroupControl() { Appearance = new AppearanceObject(); AppearanceCaption = new AppearanceObject(); CaptionImageOptions = new GroupControlImageOptions(); }
+        public AppearanceObject Appearance { get; private set; }
+        public AppearanceObject AppearanceCaption { get; private set; }
+        public GroupControlImageOptions CaptionImageOptions { get; private set; }
+        public bool ShowCaption { get; set; } = true;
+        public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
+        public Locations CaptionLocation { get; set; }
+        public Image CaptionImage { get { return CaptionImageOptions.Image; } set { CaptionImageOptions.Image = value; } }
+        public bool AllowTouchScroll { get; set; }
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            if (AppearanceCaption.Options.UseFont && !Equals(Font, AppearanceCaption.Font)) Font = AppearanceCaption.Font;
+            if (Appearance.Options.UseBackColor && !Appearance.BackColor.IsEmpty && BackColor != Appearance.BackColor) BackColor = Appearance.BackColor;
+            base.OnPaint(e);
+        }
+    }
+
+    public enum Locations { Default, Top, Bottom, Left, Right }
+
+    /// <summary>Form on a Form.</summary>
+    public class XtraForm : Form
+    {
+        public XtraForm() { Appearance = new AppearanceObject(); }
+        public AppearanceObject Appearance { get; private set; }
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
+        public Image IconOptionsImage { get; set; }
+        public FormIconOptions IconOptions { get; } = new FormIconOptions();
+        public bool AllowFormSkin { get; set; } = true;
+        public bool AllowMdiBar { get; set; }
+        public DefaultBoolean FormBorderEffect { get; set; }
+        public bool ShowMdiChildCaptionInParentTitle { get; set; }
+        public string HtmlText { get; set; }
+    }
+
+    public class FormIconOptions
+    {
+        public Image Image { get; set; }
+        public Icon Icon { get; set; }
+        public bool ShowIcon { get; set; } = true;
+    }
+
+    /// <summary>User control on a UserControl.</summary>
+    public class XtraUserControl : UserControl
+    {
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
+    }
+
+    public class XtraScrollableControl : ScrollableControl
+    {
+        public XtraScrollableControl() { AutoScroll = true; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
+    }
+
+    /// <summary>Message box: Show returns what MessageBox.Show returns.</summary>
+    public static class XtraMessageBox
+    {
+        public static bool AllowHtmlText { get; set; }
+        public static DialogResult Show(string text) { return MessageBox.Show(text); }
+        public static DialogResult Show(string text, string caption) { return MessageBox.Show(text, caption); }
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) { return MessageBox.Show(text, caption, buttons); }
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(text, caption, buttons, icon); }
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) { return MessageBox.Show(text, caption, buttons, icon, defaultButton); }
+        public static DialogResult Show(IWin32Window owner, string text) { return MessageBox.Show(owner, text); }
+        public static DialogResult Show(IWin32Window owner, string text, string caption) { return MessageBox.Show(owner, text, caption); }
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons) { return MessageBox.Show(owner, text, caption, buttons); }
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(owner, text, caption, buttons, icon); }
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) { return MessageBox.Show(owner, text, caption, buttons, icon, defaultButton); }
+        public static DialogResult Show(UserLookAndFeel lookAndFeel, string text) { return MessageBox.Show(text); }
+        public static DialogResult Show(UserLookAndFeel lookAndFeel, string text, string caption) { return MessageBox.Show(text, caption); }
+        public static DialogResult Show(UserLookAndFeel lookAndFeel, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(text, caption, buttons, icon); }
+        public static DialogResult Show(UserLookAndFeel lookAndFeel, IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(owner, text, caption, buttons, icon); }
+    }
+
+    /// <summary>Asks for one line of text; returns it, or null when cancelled.</summary>
+    public static class XtraInputBox
+    {
+        public static string Show(string prompt, string title, string defaultResponse)
+        {
+            using (Form f = new Form())
+            {
+                f.Text = title;
+                f.FormBorderStyle = FormBorderStyle.FixedDialog;
+                f.StartPosition = FormStartPosition.CenterParent;
+                f.MinimizeBox = f.MaximizeBox = false;
+                f.ClientSize = new Size(400, 120);
+                Label l = new Label { Text = prompt, Bounds = new Rectangle(10, 8, 380, 40) };
+                TextBox t = new TextBox { Text = defaultResponse ?? "", Bounds = new Rectangle(10, 50, 380, 20) };
+                Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Bounds = new Rectangle(230, 85, 75, 25) };
+                Button cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Bounds = new Rectangle(315, 85, 75, 25) };
+                f.Controls.AddRange(new Control[] { l, t, ok, cancel });
+                f.AcceptButton = ok;
+                f.CancelButton = cancel;
+                return f.ShowDialog() == DialogResult.OK ? t.Text : null;
+            }
+        }
+    }
+}

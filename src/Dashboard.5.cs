@@ -15,12 +15,6 @@ namespace ZalmeNia
     #region Setup
 
         /// <summary>
-        /// The captions of these two buttons are overwritten from the saved ledger settings
-        /// whenever their setup submenus are clicked.
-        /// </summary>
-        private DevExpress.XtraBars.BarButtonItem barButSLSecAnalysisCode;
-        private DevExpress.XtraBars.BarButtonItem barBtnPLSecAnalysisCode;
-        /// <summary>
         /// Handlers in this form follow one pattern. They set any shared GlobalVeriables values,
         /// show the dialog modally, then refresh an open list through CallActivteEvent and clear
         /// the values. Failures end in a message box titled with the company name.

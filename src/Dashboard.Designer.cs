@@ -5,7 +5,6 @@ namespace ZalmeNia
 {
     partial class Dashboard
     {
-        private string Exit;
         private DevExpress.XtraBars.BarButtonItem barButAnalysisCode;
         private DevExpress.XtraBars.BarButtonItem barButUpdateNomLedgerDorrevik;
         private DevExpress.XtraBars.BarButtonItem brbtnPaymentMade;

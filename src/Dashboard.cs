@@ -253,7 +253,6 @@ namespace ZalmeNia
         private DevExpress.XtraBars.BarButtonItem barButFileStatNominal;
         private DevExpress.XtraBars.BarSubItem barSubIsetUPNominal;
         private DevExpress.XtraBars.BarButtonItem barButAccGroups;
-        private DevExpress.XtraBars.BarButtonItem barButAnalysisCode;
         private DevExpress.XtraBars.BarButtonItem barButJnrlTemplate;
         private DevExpress.XtraBars.BarButtonItem barButBudgets;
         private DevExpress.XtraBars.BarButtonItem barButNominalOption;
@@ -321,7 +320,6 @@ namespace ZalmeNia
         private DevExpress.XtraBars.BarSubItem barSubItem5;
         private DevExpress.XtraBars.BarButtonItem barButProdEntriesIssueProdct;
         private DevExpress.XtraBars.BarButtonItem barButPrintDocDorrevik;
-        private DevExpress.XtraBars.BarButtonItem barButUpdateNomLedgerDorrevik;
         private DevExpress.XtraBars.BarButtonItem barButProdctEntriesAdditionalIssues;
         private DevExpress.XtraBars.BarButtonItem barButReturnFrmProd;
         private DevExpress.XtraBars.BarButtonItem barButRecFinishedGoods;
@@ -715,9 +713,7 @@ namespace ZalmeNia
         private DevExpress.XtraBars.BarButtonItem brbtnBatchCr;
         private DevExpress.XtraBars.BarButtonItem brbtnDetailedCr;
         private DevExpress.XtraBars.BarButtonItem brbtnPostHoldCr;
-        private DevExpress.XtraBars.BarButtonItem brbtnPaymentMade;
         private DevExpress.XtraBars.BarButtonItem brbtnRefunds;
-        private DevExpress.XtraBars.BarButtonItem brbtnReallocatePay;
         private DevExpress.XtraBars.BarButtonItem brbtnAutomaticPay;
         private DevExpress.XtraBars.BarButtonItem brbtnAmendPay;
         private DevExpress.XtraBars.BarButtonItem brbtnSelectPay;
@@ -818,10 +814,7 @@ namespace ZalmeNia
         private DevExpress.XtraBars.BarButtonItem barBtnDeleteDocumentSOP;
         private DevExpress.XtraBars.BarButtonItem barBtnDocumentDeletePOP;
         private DevExpress.XtraBars.BarButtonItem barBtnDeleteDocumentIN;
-        private DevExpress.XtraBars.BarButtonItem barBtnDiscMatrix;
         private DevExpress.XtraBars.BarButtonItem barBtnSalesDiscountMatrix;
-        private DevExpress.XtraBars.BarButtonItem btnSOPDiscountMatrix;
-        private DevExpress.XtraBars.BarButtonItem barBtnINDiscountMatrix;
         private DevExpress.XtraBars.BarButtonItem barBtnGroups;
         private DevExpress.XtraBars.BarButtonItem barBtnPL;
         private DevExpress.XtraBars.BarButtonItem barBtnBalance;

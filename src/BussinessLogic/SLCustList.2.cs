@@ -13,7 +13,7 @@ namespace ZalmeNia.BussinessLogic
     /// Builds the customer or supplier invoice listing and the period-comparison summary queries.
     /// The tables are chosen by the SL or PL module type.
     /// </summary>
-    class SLCustList : SLCustListProperties
+    partial class SLCustList : SLCustListProperties
     {
         /// <summary>
         /// Returns one table of invoice and credit note totals per customer, date, voucher and

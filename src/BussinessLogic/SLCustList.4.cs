@@ -1097,13 +1097,5 @@ namespace ZalmeNia.BussinessLogic
             }
         }
 
-        /// <summary>
-        /// Doubles single quotes so the value stays inside a T-SQL string literal; for example,
-        /// AB'C becomes AB''C. Null is returned unchanged.
-        /// </summary>
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? value : value.Replace("'", "''");
-        }
     }
 }

@@ -13,7 +13,7 @@ namespace ZalmeNia.BussinessLogic
     /// selects tblTranHeader and tblCustomerMaster, and "PL" selects the tblPL tables. The Customer
     /// or Supplier column name follows the same setting.
     /// </summary>
-    class SLCustList : SLCustListProperties
+    partial class SLCustList : SLCustListProperties
     {
         #region SLCustList
         /// <summary>

@@ -11,7 +11,7 @@ namespace ZalmeNia.BussinessLogic
     /// DocType, WhCode, PriceCode, DelDueDate, UserID and ModifiedOn are also sent with every line,
     /// so set the line fields on the same instance before each AddDetailTran call.
     /// </summary>
-    class StockProperties
+    partial class StockProperties
     {
         public Boolean IsTrue;
         public Boolean isFromProductList;

@@ -12,14 +12,6 @@ namespace ZalmeNia.Presentation_Layar
     public partial class AddProduct : DevExpress.XtraEditors.XtraForm
     {
         #region Class Variables
-            /// <summary>
-            /// These fields are static, so every instance of this form shares them, and so does any
-            /// code that reads them through the class.
-            /// </summary>
-            public static bool IsOnEdit;
-            public static string selectedProductCode;
-            public static string ProductCode ;
-            public static DataTable dtWareHouse = null;
 
         #endregion
         #region Functions

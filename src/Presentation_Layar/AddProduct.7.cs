@@ -29,31 +29,6 @@ namespace ZalmeNia.Presentation_Layar
         /// data. A change of year reloads whatever this is set to.
         /// </summary>
         public bool isLoadNewTab = false;
-        public bool IsOtherForm;
-        private RepositoryItemTextEdit repositoryItemTextEdit2;
-        TextEdit txtSupplierCode;
-        TextEdit txtUnitofMeasure;
-        TextEdit txtVatCode;
-        TextEdit txtCode;
-        private GridControl grdSplCustomerPrice;
-        private GridView grdvwSplCustomerPrice;
-        private GridControl grdSplSupplierPrice;
-        private GridView grdvwSplSupplierPrice;
-        private ComboBoxEdit cboActivityPeriod;
-        private ComboBoxEdit cboSalesYear;
-        private ComboBoxEdit cboSalesPeriod;
-        private ComboBoxEdit cboPurchaseYear;
-        private ComboBoxEdit cboPurchasePeriod;
-        private GridView grdvwSalesDetails;
-        private GridView grdvwPurchaseDetails;
-        private TreeList treeSales;
-        private TreeList treePurchase;
-        private RepositoryItemButtonEdit repButton;
-        /// <summary>
-        /// Holds the currency decimal places last read by loadStockSplPrice, and stays 0 until a
-        /// value is found.
-        /// </summary>
-        int currencyPlaces = 0;
         #endregion
 
         private void loadPeriods(ComboBoxEdit cboPeriods, ComboBoxEdit cboYears)

@@ -16,14 +16,6 @@ namespace ZalmeNia.Presentation_Layar
 {
     public partial class AddProduct : DevExpress.XtraEditors.XtraForm
     {
-        public static string purDesc = "";
-        public static string purExtraDesc = "";
-        public static string salExtraDesc = "";
-        public static string ProductCode = "";
-        public static bool isCopyProduct = false;
-        public static string copyProductCode = "";
-        public static string newProductCode = "";
-        public static string newProductDesc = "";
 
         private void txtVatCode_Validating(object sender, CancelEventArgs e)
         {

@@ -41,16 +41,8 @@ namespace ZalmeNia.Presentation_Layar
         /// </summary>
         public DataTable dtStockList = new DataTable();
         string strCodeForExpand = "";
-        public bool isLoadNewTab;
         public string OtherFormAccNo;
         public bool IsOtherForm;
-        private bool enter;
-        private bool needSelect;
-        /// <summary>
-        /// This is static, so one value is shared by every AddProduct instance. btnFind_Click reads
-        /// it after the search dialog closes and then resets it to "".
-        /// </summary>
-        public static string ProductCode;
         private RepositoryItemButtonEdit repButton = new RepositoryItemButtonEdit();
         private RepositoryItemButtonEdit repButtonExpand = new RepositoryItemButtonEdit();
         /// <summary>
@@ -541,12 +533,6 @@ namespace ZalmeNia.Presentation_Layar
         #endregion
 
         #region clear_GridData
-
-        /// <summary>
-        /// This is static, so it is shared across all open AddProduct forms. clearControls sets it
-        /// to null, which affects every instance, not only the one being cleared.
-        /// </summary>
-        public static DataTable dtWareHouse = null;
 
         /// <summary>
         /// Clear_s the grid data.

@@ -17,13 +17,6 @@ namespace ZalmeNia.Presentation_Layar
 
     public partial class AddSLPL : XtraForm
     {
-        /// <summary>
-        /// These fields are static, so every open AddSLPL shares them and they keep their values
-        /// after the form closes.
-        /// </summary>
-        public static bool IsOnEdit;
-        public static string AccCode;
-        public static bool IsAccAdded;
 
         private void btnCancel_Click(object sender, EventArgs e)
         {

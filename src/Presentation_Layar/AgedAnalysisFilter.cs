@@ -58,7 +58,6 @@ namespace ZalmeNia.Presentation_Layar
         /// </summary>
         private bool needSelect;
 
-        private System.ComponentModel.IContainer components;
         private DevExpress.XtraEditors.PanelControl panelControl1;
         private DevExpress.XtraEditors.LabelControl labelControl1;
         private DevExpress.XtraEditors.LabelControl labelControl2;
@@ -92,16 +91,12 @@ namespace ZalmeNia.Presentation_Layar
         private DevExpress.XtraEditors.PanelControl panelControl5;
         private DevExpress.XtraEditors.LabelControl labelControl14;
         private DevExpress.XtraEditors.LabelControl labelControl13;
-        private DevExpress.XtraEditors.CheckEdit chkCommentLine;
-        private DevExpress.XtraEditors.CheckEdit chkFullAddress;
-        private DevExpress.XtraEditors.DateEdit datAsAtDate;
         private DevExpress.XtraEditors.SimpleButton btnClassificationFrom;
         private DevExpress.XtraEditors.SimpleButton btnClassificationTo;
         private DevExpress.Utils.ImageCollection imageCollection1;
         private DevExpress.XtraEditors.RadioGroup radioGroup1;
         private DevExpress.XtraEditors.RadioGroup radiogrDate;
         private DevExpress.XtraEditors.LabelControl labelControl9;
-        private DevExpress.XtraEditors.CheckEdit chkIsLandsacpe;
         private DevExpress.XtraEditors.GroupControl groupControl3;
         private DevExpress.XtraEditors.LabelControl lblShowBaseCurr;
         private DevExpress.XtraEditors.CheckEdit chkShowFCCurrValue;

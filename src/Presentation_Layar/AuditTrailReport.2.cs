@@ -33,18 +33,6 @@ namespace ZalmeNia.Presentation_Layar
     {
 
         #region Variable declaration
-        /// <summary>
-        /// Shared by every instance of the form and filled outside it. The code below indexes
-        /// Tables[0] to Tables[6], so it needs at least seven tables. Table 0 holds invoices, 1
-        /// payments, 2 credit notes, 3 invoice adjustments, 4 payment adjustments, 5 post-dated
-        /// cheques and 6 all transactions.
-        /// </summary>
-        static public System.Data.DataSet dsGridList = null;
-        static public string labelNames = "";
-        static public string ReportName = "";
-        static public string ChildReportName = "";
-        static public string FormName = "";
-        static public int ReportType = 0;
         #endregion
 
         #region Grid Layout Save, Retrieve and Email methods

@@ -16,18 +16,6 @@ namespace ZalmeNia.Presentation_Layar
 {
     public partial class AuditTrailReport : XtraForm
     {
-        /// <summary>
-        /// Shared by every instance of the form. When it is not null, the handlers index Tables[0]
-        /// to Tables[6], so it must hold at least seven tables: 0 invoices, 1 payments, 2 credit
-        /// notes, 3 invoice adjustments, 4 payment adjustments, 5 post-dated cheques, 6 all
-        /// transactions. A shorter set throws, and the catch turns that into the generic error
-        /// message.
-        /// </summary>
-        public static DataSet dsGridList = null;
-        public static string labelNames = "";
-        public static string ReportName;
-        public static string ChildReportName;
-        public static int ReportType;
 
         #region Events
 

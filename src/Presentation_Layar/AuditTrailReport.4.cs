@@ -25,18 +25,6 @@ namespace ZalmeNia.Presentation_Layar
     {
       
         /// <summary>
-        /// These fields are shared by every instance of the form. Tables are read by position: 0
-        /// invoices, 1 payments, 2 credit notes, 3 invoice adjustments, 4 payments adjustment, 5
-        /// post-dated cheques, 6 all transactions. The set must hold at least seven tables, or the
-        /// indexer throws and the click handler shows only its generic error.
-        /// </summary>
-        public static DataSet dsGridList;
-        public static string labelNames;
-        public static string ReportName;
-        public static string ChildReportName;
-        public static int ReportType;
-
-        /// <summary>
         /// Doubles each single quote so the value can sit inside a '...' SQL literal. For example,
         /// O'Brien becomes O''Brien. Null is returned unchanged.
         /// </summary>

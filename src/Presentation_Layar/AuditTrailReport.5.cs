@@ -31,18 +31,6 @@ namespace ZalmeNia.Presentation_Layar
     {
         #region Local Variables
 
-        /// <summary>
-        /// Tables are read by fixed index. Tables 0 to 4 set whether the Invoices, Payments, Credit
-        /// Note, Invoice Adjustment and Payment Adjustment buttons are enabled. Table 5 feeds the
-        /// post-dated cheque view and table 6 feeds the all-transactions view.
-        /// </summary>
-        public static DataSet dsGridList;
-        public static string labelNames;
-        public static string ReportName;
-        public static string ChildReportName;
-
-        public static int ReportType;
-
         #endregion
 
         /// <summary>

@@ -21,11 +21,6 @@ namespace ZalmeNia.Presentation_Layar
     {
         public bool btnclicked = false;
         private int openedRptId = 0;
-        /// <summary>
-        /// Static inputs that the opening code must set before Load runs. Being static, they are
-        /// shared by every open instance of this form.
-        /// </summary>
-        public static DataSet dsGridList;
         public decimal INVAmount = 0.00M, VATAmount = 0.00M, GrossAmount = 0.00M;
         private int tableNo = 0;
         public int decimalPlaces = 2;
@@ -34,12 +29,6 @@ namespace ZalmeNia.Presentation_Layar
         private StockProperties objStockProp = new StockProperties();
         private POPProperties pop = new POPProperties();
         public bool IsShowGridLines;
-        /// <summary>
-        /// Also static. ReportName, grpLevel, labelNames and ChildReportName feed the header labels
-        /// and the saved-layout lookup in Load.
-        /// </summary>
-        public static string grpLevel, labelNames, ReportName, ChildReportName, FormName;
-        public static int ReportType;
         public string PrintReportType;
         DataSet dsPrintSetting;
         private System.ComponentModel.IContainer components;

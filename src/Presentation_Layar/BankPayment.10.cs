@@ -11,22 +11,6 @@ namespace ZalmeNia.Presentation_Layar
 {
     public partial class BankPayment : DevExpress.XtraEditors.XtraForm
     {
-        /// <summary>
-        /// Static, so every open instance shares it. It should be set before the entry number is
-        /// typed, because the TextChanged handler reads it first.
-        /// </summary>
-        public static string selectedBankCode;
-        /// <summary>
-        /// "BBP" selects payments and "BBR" selects receipts. Any other value leaves the title
-        /// unchanged and skips the amount columns.
-        /// </summary>
-        public static string TranForm;
-
-        /// <summary>
-        /// Static and shared by all instances. Together with savefromBankReconcile, it switches the
-        /// date and period source and the tax split below.
-        /// </summary>
-        public static bool isfromReconcile = false;
 
         private void txtBankJournalNo_TextChanged(object sender, EventArgs e)
         {

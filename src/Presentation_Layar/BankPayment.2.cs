@@ -20,11 +20,6 @@ namespace ZalmeNia.Presentation_Layar
     {
         #region Varaiables
 
-        /// <summary>
-        /// Bank Account Code Selected from Search.
-        /// </summary>
-        public static string selectedBankCode;
-
         #endregion
         #region Initialization
 

@@ -655,14 +655,5 @@ namespace ZalmeNia.Presentation_Layar
             }
         }
 
-        /// <summary>
-        /// These fields are static, so every instance of the form shares them. The posting code
-        /// switches ModuleName and TranForm while the negative lines are written and then switches
-        /// them back.
-        /// </summary>
-        public static string ModuleName = string.Empty;
-        public static string TranForm = string.Empty;
-        public static bool isfromReconcile = false;
-
     }
 }

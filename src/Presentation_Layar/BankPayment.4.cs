@@ -20,10 +20,6 @@ namespace ZalmeNia.Presentation_Layar
     {
         #region Variables
 
-        public static string ModuleType = "";
-        public static string ModuleName = "";
-        
-        public static string TranForm ="";
         #endregion
         #region Methods
 

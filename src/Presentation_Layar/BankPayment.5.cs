@@ -13,11 +13,6 @@ namespace ZalmeNia.Presentation_Layar
     public partial class BankPayment : DevExpress.XtraEditors.XtraForm
     {
         #region Global Veriables
-        /// <summary>
-        /// Static, so the value is shared by every open BankPayment form. When it is true, entering
-        /// an account copies BankReconcileDescription into the narration.
-        /// </summary>
-        public static bool isfromReconcile;
         #endregion
         #region Grid view cell change
         /// <summary>

@@ -12,10 +12,6 @@ namespace ZalmeNia.Presentation_Layar
 {
     public partial class BankPayment : XtraForm
     {
-        /// <summary>
-        /// Static, so one value is shared by every instance of this form.
-        /// </summary>
-        public static string selectedBankCode = "";
 
         /// <summary>
         /// Runs before a grid cell opens for editing. It walks the rows from the first up to the

@@ -647,11 +647,5 @@ namespace ZalmeNia.Presentation_Layar
             }
         }
 
-        /// <summary>
-        /// These are static, so every BankPayment instance shares the same values. Together they
-        /// select the payment or receipt sides used by both posting methods.
-        /// </summary>
-        public static string ModuleName = "";
-        public static String TranForm = "";
     }
 }

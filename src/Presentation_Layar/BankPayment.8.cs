@@ -693,11 +693,5 @@ namespace ZalmeNia.Presentation_Layar
                 XtraMessageBox.Show("An error occurred while loading grid.", GlobalVeriables.CompanyName);
             }
         }
-        /// <summary>
-        /// These are static, so every open instance of the form shares them. "Cashbook Payment" or
-        /// "BBP" selects payment posting, and "Cashbook Receipts" or "BBR" selects receipt posting.
-        /// </summary>
-        public static string ModuleName;
-        public static string TranForm;
     }
 }

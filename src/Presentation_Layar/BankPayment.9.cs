@@ -22,11 +22,6 @@ namespace ZalmeNia.Presentation_Layar
 {
     public partial class BankPayment : DevExpress.XtraEditors.XtraForm
     {
-        /// <summary>
-        /// Static, so every instance shares it. It is passed to both the search dialog and
-        /// get_BankTransaction to pick the transaction type.
-        /// </summary>
-        public static string TranForm="";
         private void grdvwBankPayment_MouseMove(object sender, MouseEventArgs e)
         {
             try

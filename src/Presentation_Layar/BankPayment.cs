@@ -122,20 +122,6 @@ namespace ZalmeNia.Presentation_Layar
         public string DatefromBank = "";
         public string PeriodfromBank = "";
         public decimal PayAmtFromBank = 0.00M;
-        /// <summary>
-        /// Static, so the value is shared by every instance of this form. It must be set before the
-        /// form loads, because loadJournals reads it in Load.
-        /// </summary>
-        public static string selectedBankCode;
-        /// <summary>
-        /// "BBP" selects payments (debit side) and "BBR" selects receipts (credit side). Any other
-        /// value leaves the title unchanged, and no lines are ever filled.
-        /// </summary>
-        public static string TranForm;
-        /// <summary>
-        /// Static, and left as it is after the form closes, so it affects the next instance too.
-        /// </summary>
-        public static bool isfromReconcile = false;
         string colname = "";
 
         public BankPayment()

@@ -16,10 +16,6 @@ namespace ZalmeNia.Presentation_Layar
 {
     public partial class BankReconcilation : DevExpress.XtraEditors.XtraForm
     {
-         public static string selectedBankCode = ""; //Just for re-calculate the remaining details while selecting all
-         public static string statBalance = ""; //Just for re-calculate the remaining details while selecting all
-         public static bool Cleared;//For identity wheather the Ledger is Cleared
-         public static string FilterName = "";//For identity wheather the Entries was cleared or reconciled
          #region UserDefinedMethods
          private void checkControl(Object ctrl, bool blnFlag)
          {

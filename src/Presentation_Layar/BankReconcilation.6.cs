@@ -13,15 +13,6 @@ namespace ZalmeNia.Presentation_Layar
 {
     public partial class BankReconcilation : DevExpress.XtraEditors.XtraForm
     {
-        /// <summary>
-        /// These are static, so every instance of the form shares them and they keep their values
-        /// after an instance is closed and disposed. The reloads after the payment and receipt
-        /// dialogs read selectedBankCode and FilterName from here.
-        /// </summary>
-        public static string selectedBankCode;
-        public static bool FilterForm;
-        public static bool Uncleared;
-        public static string FilterName;
 
         /// <summary>
         /// This runs on every change to the account text, so a partial code finds no rows and

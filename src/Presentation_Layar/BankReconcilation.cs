@@ -19,11 +19,6 @@ namespace ZalmeNia.Presentation_Layar
 {
     public partial class BankReconcilation : DevExpress.XtraEditors.XtraForm
     {
-        /// <summary>
-        /// Static, so the bank code survives between openings of this screen and can be set by the
-        /// caller before the form is shown.
-        /// </summary>
-        public static string selectedBankCode = "";
         public DataTable dtGridBankList = new DataTable();
         public DataTable dtGridBankDetl = new DataTable();
         public DataTable OldGriddata = new DataTable();
@@ -32,18 +27,6 @@ namespace ZalmeNia.Presentation_Layar
         private bool SelectedRowGrid = false;
         decimal grossDebit = 0;
         decimal grossCredit = 0;
-
-        /// <summary>
-        /// These static filter values persist across form instances. Load only fills the ones that
-        /// are still blank, so values set earlier are kept.
-        /// </summary>
-        public static bool Uncleared = false;
-        public static String FilterName = "";
-        /// <summary>
-        /// Held as short-date strings in the current thread culture, not in CurrCulture.
-        /// </summary>
-        public static String FromDate = "";
-        public static String ToDate = "";
 
         /// <summary>
         /// Used both for the summary display format and for rounding the totals, so the two always

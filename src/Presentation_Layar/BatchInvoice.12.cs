@@ -8,7 +8,7 @@ using ZalmeNia.BussinessLogic;
 using ZalmeNia.DataAccess;
 namespace ZalmeNia.Presentation_Layar
 {
-    public class BatchInvoice:DevExpress.XtraEditors.XtraForm
+    public partial class BatchInvoice:DevExpress.XtraEditors.XtraForm
     {
         /// <summary>
         /// Static, so one value is shared by every instance until reassigned.

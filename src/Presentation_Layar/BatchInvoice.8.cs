@@ -18,36 +18,6 @@ namespace ZalmeNia.Presentation_Layar
 {
     public partial class BatchInvoice : DevExpress.XtraEditors.XtraForm
     {
-        private RepositoryItemDateEdit repositoryItemDateEdit;
-        private RepositoryItemTextEdit repositoryItemTextEdit2;
-        private RepositoryItemTextEdit repositoryItemTextEdit3;
-        private int AnalLenth;
-        private string net;
-        private string vat;
-        private string gross;
-        private int CurrencyDecimalPlaces;
-        private bool isBypassAnal;
-        private bool isUseLocalAnal;
-        private bool isReqNLAnal;
-        private bool isLinkedToNL;
-        private bool FisFast;
-        private DataSet dsSLPLSettings;
-        private bool isFromAddNewFun;
-        private DevExpress.XtraEditors.TextEdit txtAccountName;
-        private DevExpress.XtraGrid.GridControl grdBatchInv;
-        private DevExpress.XtraGrid.Views.Grid.GridView grdvwBatchInv;
-        private DevExpress.XtraEditors.TextEdit txtBatchTotal;
-        private DevExpress.XtraEditors.TextEdit txtVarRate;
-        private DevExpress.XtraEditors.LabelControl lblAccName;
-        private DevExpress.XtraEditors.TextEdit txtNLAccName;
-        private RepositoryItemTextEdit Analysis;
-        private RepositoryItemTextEdit Acc;
-        private int length;
-        private string curCode;
-        private string AnalName;
-        private string analysisFlag;
-        private CultureInfo CurrCulture;
-        private RepositoryItemTextEdit VAtCode;
         /// <summary>
         /// Checks the batch rows up to the focused cell before the editor opens. A failed check
         /// moves focus and reopens the editor on the offending cell. e.Cancel is never set, so the

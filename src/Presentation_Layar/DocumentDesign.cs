@@ -58,7 +58,6 @@ namespace ZalmeNia.Presentation_Layar
 
         #region Controls
 
-        private System.ComponentModel.IContainer components;
         private DevExpress.XtraTab.XtraTabControl xtraTabControl1;
         private DevExpress.XtraTab.XtraTabPage xtraTabPage1;
         private DevExpress.XtraTab.XtraTabPage xtraTabPage2;
@@ -108,7 +107,6 @@ namespace ZalmeNia.Presentation_Layar
         private DevExpress.XtraEditors.CheckEdit chkDocETblEnMode;
         private DevExpress.XtraEditors.SimpleButton btnExit;
         private DevExpress.XtraEditors.SimpleButton btnCancel;
-        private DevExpress.XtraEditors.SimpleButton btnSave;
         private DevExpress.XtraEditors.LabelControl labelControl17;
         private DevExpress.XtraEditors.LabelControl labelControl16;
         private DevExpress.XtraEditors.LabelControl labelControl15;
@@ -178,14 +176,6 @@ namespace ZalmeNia.Presentation_Layar
         private DevExpress.XtraEditors.RadioGroup rdoEmailSetting;
         private DevExpress.XtraEditors.CheckEdit chkWarnBeforePrint;
         private DevExpress.XtraEditors.LabelControl labelControl39;
-        private DevExpress.XtraEditors.ComboBoxEdit cmbPrintEmail8;
-        private DevExpress.XtraEditors.ComboBoxEdit cmbPrintEmail7;
-        private DevExpress.XtraEditors.ComboBoxEdit cmbPrintEmail6;
-        private DevExpress.XtraEditors.ComboBoxEdit cmbPrintEmail5;
-        private DevExpress.XtraEditors.ComboBoxEdit cmbPrintEmail4;
-        private DevExpress.XtraEditors.ComboBoxEdit cmbPrintEmail3;
-        private DevExpress.XtraEditors.ComboBoxEdit cmbPrintEmail2;
-        private DevExpress.XtraEditors.ComboBoxEdit cmbPrintEmail1;
         private DevExpress.XtraEditors.LabelControl labelControl40;
         private DevExpress.XtraEditors.TextEdit txtPortNo;
         private DevExpress.XtraEditors.LabelControl lblPortNo;
@@ -213,23 +203,6 @@ namespace ZalmeNia.Presentation_Layar
         private DevExpress.XtraEditors.LabelControl lblEmailPreview;
         private DevExpress.XtraEditors.CheckEdit chkDescRestrict;
         private DevExpress.XtraEditors.LabelControl lblDescLimit;
-        private DevExpress.XtraEditors.ComboBoxEdit cmbEmailOptions8;
-        private DevExpress.XtraEditors.ComboBoxEdit cmbEmailOptions7;
-        private DevExpress.XtraEditors.ComboBoxEdit cmbEmailOptions6;
-        private DevExpress.XtraEditors.ComboBoxEdit cmbEmailOptions5;
-        private DevExpress.XtraEditors.ComboBoxEdit cmbEmailOptions4;
-        private DevExpress.XtraEditors.ComboBoxEdit cmbEmailOptions3;
-        private DevExpress.XtraEditors.ComboBoxEdit cmbEmailOptions2;
-        private DevExpress.XtraEditors.ComboBoxEdit cmbEmailOptions1;
-        private DevExpress.XtraEditors.TextEdit strEmailId8;
-        private DevExpress.XtraEditors.TextEdit strEmailId7;
-        private DevExpress.XtraEditors.TextEdit strEmailId6;
-        private DevExpress.XtraEditors.TextEdit strEmailId5;
-        private DevExpress.XtraEditors.TextEdit strEmailId4;
-        private DevExpress.XtraEditors.TextEdit strEmailId3;
-        private DevExpress.XtraEditors.TextEdit strEmailId2;
-        private DevExpress.XtraEditors.TextEdit strEmailId1;
-        private DevExpress.XtraEditors.LabelControl lblEmailId;
         private DevExpress.XtraEditors.LabelControl labelControl54;
         private DevExpress.XtraEditors.TextEdit txtSubjectLine;
         private DevExpress.XtraEditors.LabelControl lblCoverNote;

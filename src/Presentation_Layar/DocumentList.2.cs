@@ -171,11 +171,6 @@ namespace ZalmeNia.Presentation_Layar
                 System.Windows.Forms.Cursor.Current = Cursors.Default;
             }
         }
-        /// <summary>
-        /// Static, so every instance of the form shares one value. Each load of a purchasing list
-        /// overwrites it.
-        /// </summary>
-        public static string AB;
         private void LoadPODocList(string DocName,string docPrefix, string docType, bool isLoadFirstTime)
         {
             try
@@ -550,6 +545,5 @@ namespace ZalmeNia.Presentation_Layar
             }
         }
 
-        public static bool ED1;
     }
 }

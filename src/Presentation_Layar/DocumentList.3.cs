@@ -709,9 +709,6 @@ namespace ZalmeNia.Presentation_Layar
 
         #region Helper Methods
 
-        public static string AB = "";
-        public static bool ED1 = false;
-
         private static string EscapeSqlLiteral(string value)
         {
             // Doubling single quotes keeps the value inside a T-SQL '...' literal, e.g. ab'c

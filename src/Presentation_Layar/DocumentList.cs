@@ -563,8 +563,6 @@ namespace ZalmeNia.Presentation_Layar
         private bool needSelect = false;
         private string RecentDate = "";
 
-        public static string AB, CB, DB1;
-
         private System.ComponentModel.IContainer components;
         private DevExpress.XtraTab.XtraTabControl xtraTabDocList;
         private DevExpress.XtraTab.XtraTabPage xtraTabPurchaseOrder;

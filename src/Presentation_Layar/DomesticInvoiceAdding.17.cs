@@ -19,20 +19,7 @@ namespace ZalmeNia.Presentation_Layar
     {
         #region Variables
 
-        public bool isUpdateDocument = false;
-        public DataSet dsSourcedetail;
-        public Decimal curSLJrnlNo = 0;
-        public Decimal curNlJrnlNo = 0;
-
         #endregion
-        private TextEdit txtWareHouse;
-        private TextEdit txtSourceDoc;
-        private TextEdit txtDocumentNo;
-        private DevExpress.XtraGrid.Views.Grid.GridView grdViewDomesticInvoice;
-        private ComboBoxEdit cboStatus;
-        public DataTable dsSetLineDetails = null;
-        RepositoryItemTextEdit Product;
-        public string DocumentNo;
 
         /// <summary>
         /// Builds one stock summary update per grid line that has a product code and passes it to

@@ -13,34 +13,12 @@ namespace ZalmeNia.Presentation_Layar
 {
     public partial class DomesticInvoiceAdding : DevExpress.XtraEditors.XtraForm
     {
-        private decimal grossVat, grossTatalValue;
-        public bool isUpdateDocument = false;
-        /// <summary>
-        /// This is the year the old document was posted in. It is used only when reversing amounts
-        /// during an edit.
-        /// </summary>
-        public int oldPeriodYear = 0;
         /// <summary>
         /// These are static, so every open instance of this form shares them. They must hold the
         /// old document's credit and VAT amounts before an edit is posted.
         /// </summary>
         public static decimal oldVatAccAmt = 0;
         public static decimal oldCrtAccAmt = 0;
-        /// <summary>
-        /// When isUpdateDocument is true, the first row of the first table must hold the old
-        /// document's customer code in strInvAccCode.
-        /// </summary>
-        public DataSet dsFillDocHeader = new DataSet("DomesticInvHeader");
-
-        private bool TableEntryMode = false;
-
-        /// <summary>
-        /// This is static and shared across instances. Together with checkDataEntry at zero, it
-        /// starts the line-details entry when an editor opens.
-        /// </summary>
-        public static int tableEntry { get; set; }
-        bool isForeignCurrAcc = false;
-        bool isConvMethod = false;
 
         void grdViewDomesticInvoice_ShowingEditor(object sender, CancelEventArgs e)
         {
@@ -216,10 +194,6 @@ namespace ZalmeNia.Presentation_Layar
 
         }
 
-
-        int checkDataEntry = 0;
-
-        RepositoryItemTextEdit Product = new RepositoryItemTextEdit();
 
 
         /// <summary>
@@ -626,17 +600,5 @@ namespace ZalmeNia.Presentation_Layar
             }
         }
 
-        private DevExpress.XtraEditors.TextEdit txtExchRate;
-        private DevExpress.XtraEditors.TextEdit txtInvoiceAcc;
-        private GridView grdViewDomesticInvoice;
-        private DevExpress.XtraEditors.TextEdit dateEditPeriod;
-
-        private Utils objutils = new Utils();
-
-        /// <summary>
-        /// This is the quantity of the focused line in smallest parts, taken when the Quantity
-        /// editor opens.
-        /// </summary>
-        int preGridQty = 0;
     }
 }

@@ -20,12 +20,9 @@ namespace ZalmeNia.Presentation_Layar
 {
     public partial class DomesticInvoiceAdding : DevExpress.XtraEditors.XtraForm
     {
-        public int curLayoutCode;
 
 
 
-        private DevExpress.XtraEditors.TextEdit txtInvoiceAcc;
-        private FastReport.Report report;
         /// <summary>
         /// Exports the prepared report to a file in the startup folder, named after the current
         /// form, and emails it to the customer's addresses and CC addresses. It then deletes the

@@ -15,35 +15,6 @@ namespace ZalmeNia.Presentation_Layar
     {
         #region Variables
 
-        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit2;
-        public bool isEdit;
-        public DataSet dsFillDocDetails;
-        public bool fIsReqNLAnal = false;
-
-        private DevExpress.XtraEditors.DateEdit dateEditPaymentDueOn;
-        private DevExpress.XtraEditors.LabelControl PaymentDueOn;
-        private DevExpress.XtraEditors.DateEdit dateEditDeliveryDueOn;
-        private DevExpress.XtraEditors.TextEdit txtPaymentDays;
-        private DevExpress.XtraEditors.TextEdit txtWareHouse;
-        private DevExpress.XtraEditors.TextEdit txtInvoiceAcc;
-        private DevExpress.XtraEditors.TextEdit txtDeliveryAcc;
-        private DevExpress.XtraEditors.TextEdit txtSourceDoc;
-        private DevExpress.XtraEditors.DateEdit dateEditDate;
-        private DevExpress.XtraEditors.SimpleButton btnSave;
-        private DevExpress.XtraTab.XtraTabPage tabCashDetails;
-        private DevExpress.XtraTab.XtraTabPage tabPeriodicDoc;
-        private DevExpress.XtraEditors.DateEdit dateEditDateForFinalDoc;
-        private DevExpress.XtraEditors.TextEdit txtNoofDocToGenerate;
-        private DevExpress.XtraEditors.DateEdit dateEditDateForFirstDoc;
-        private DevExpress.XtraEditors.TextEdit txtGenerateThisDocEntry;
-        private DevExpress.XtraEditors.TextEdit txtSLDescription;
-        private DevExpress.XtraEditors.TextEdit txtCustOrderRef;
-        private DevExpress.XtraEditors.TextEdit dateEditPeriod;
-
-        public DataTable dsSetLineDetails;
-        private int decimalPlaces = 0;
-        public DataTable dsBatchTrackRef;
-        
         #endregion Variables
 
         #region Functions

@@ -26,30 +26,6 @@ namespace ZalmeNia.Presentation_Layar
     {
         #region Data Members
 
-        /// <summary>
-        /// The rounded grid totals from the last addNewRow call.
-        /// </summary>
-        decimal grossTatalValue, grossVat;
-        FastReport.Report report;
-
-        /// <summary>
-        /// The number of places used both for rounding the totals and for the footer number format.
-        /// </summary>
-        int decimalPlaces;
-        /// <summary>
-        /// Selects the PDF password row and the tblDocMaster row used for the email settings.
-        /// </summary>
-        public int curLayoutCode;
-
-        /// <summary>
-        /// These flags decide which optional grid columns exist. They must keep the same values
-        /// between building the table and adding rows.
-        /// </summary>
-        public bool fIsDateRequired;
-        public bool fIsSuppRefRequired;
-        public bool fIsAnalysisRequired;
-        public bool fIsLastRateRequired;
-        decimal grossTotalValueExcVAT;
         #endregion
      
         #region Other Methods
@@ -779,13 +755,6 @@ namespace ZalmeNia.Presentation_Layar
             }
         }
 
-        TextEdit txtInvoiceAcc;
-        DevExpress.XtraGrid.Views.Grid.GridView grdViewDomesticInvoice;
-        DevExpress.XtraEditors.TextEdit txtTotalWeight;
-        DevExpress.XtraEditors.Repository.RepositoryItemTextEdit Product;
-        internal DevExpress.XtraGrid.GridControl grdDomesticInvoice;
-        DevExpress.XtraEditors.LabelControl lblSalesman;
-        DevExpress.XtraEditors.TextEdit txtSalesman;
         #endregion
     }
 }

@@ -13,69 +13,15 @@ namespace ZalmeNia.Presentation_Layar
     {
         bool IsAdding = false;
         /// <summary>
-        /// True only while a navigation button moves objCurMng. It tells TextChanged that the new
-        /// text came from the binding.
-        /// </summary>
-        bool isCurrencyManager = false;
-        /// <summary>
         /// True only while a search result is being positioned.
         /// </summary>
         bool isFromSearch = false;
-
-        CurrencyManager objCurMng;
-        public bool isEdit = false;
-        long tempNo;
 
         /// <summary>
         /// Keeps txtDocumentNo_Leave from running again while it shows a message or rewrites the
         /// text.
         /// </summary>
         bool fIsFirstValidate = false;
-        public DataSet dsFillDocHeader;
-        public DataSet dsFillDocDetails;
-        public int curLayoutCode;
-        /// <summary>
-        /// Static, so the value is shared by every instance of this form.
-        /// </summary>
-        public static bool IsPeriodicDoc = false;
-        private DevExpress.XtraEditors.TextEdit txtInvoiceAcc;
-        private DevExpress.XtraEditors.DateEdit dateEditDate;
-        private DevExpress.XtraEditors.TextEdit txtDocumentNo;
-        private DevExpress.XtraGrid.Views.Grid.GridView grdViewDomesticInvoice;
-        private DevExpress.XtraEditors.SimpleButton btnSmartEntry;
-        private DevExpress.XtraEditors.SimpleButton BtnAdd;
-
-        private DevExpress.XtraEditors.SimpleButton btnSave;
-        private DevExpress.XtraEditors.SimpleButton btnCancel;
-        private DevExpress.XtraEditors.SimpleButton btnFinish;
-        private DevExpress.XtraEditors.TextEdit txtDeliveryInfoDocNo;
-        private DevExpress.XtraEditors.TextEdit txtSupplerInfoDocumentNo;
-        private DevExpress.XtraEditors.TextEdit txtDocumentInfoDocNo;
-        private DevExpress.XtraTab.XtraTabPage tabCashDetails;
-        private DevExpress.XtraEditors.TextEdit txtPeriodicDocumentNo;
-        private DevExpress.XtraEditors.TextEdit txtDocTypeToGenerate;
-        private DevExpress.XtraBars.BarButtonItem buttonPrev;
-        private DevExpress.XtraBars.BarButtonItem buttonNext;
-        private DevExpress.XtraBars.BarButtonItem buttonLast;
-        private DevExpress.XtraBars.BarButtonItem buttonFirst;
-        private DevExpress.XtraEditors.LabelControl lblDoctype;
-        private DevExpress.XtraEditors.LabelControl lblDocPrefix;
-
-        /// <summary>
-        /// Number of the document on screen. Navigation locates the current row by it, not by
-        /// objCurMng's position.
-        /// </summary>
-        public string originalDocCode = "";
-        private Utils objutils = new Utils();
-        public DataTable dtExtraLineDesc;
-        /// <summary>
-        /// Its "Doc No" column is bound to txtDocumentNo through objCurMng.
-        /// </summary>
-        public DataTable dtDocumentList;
-        public string ParentGridQuery;
-        public string DocumentNo;
-
-        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit Product;
 
         #region Nevigation
 

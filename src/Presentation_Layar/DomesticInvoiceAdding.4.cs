@@ -30,19 +30,6 @@ namespace ZalmeNia.Presentation_Layar
 {
     public partial class DomesticInvoiceAdding : DevExpress.XtraEditors.XtraForm
     {
-        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit2;
-        DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit3;
-        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit4;
-
-        public Boolean fIsReqNLAnal = false;
-        public Boolean isDescriptionRestrict = false;
-        private DevExpress.XtraGrid.Views.Grid.GridView grdViewDomesticInvoice;
-        public DataTable dsSetLineDetails;
-        int decimalPlaces = 0;
-        DevExpress.XtraEditors.Repository.RepositoryItemTextEdit Product;
-        DevExpress.XtraEditors.Repository.RepositoryItemTextEdit VAtCode;
-        DevExpress.XtraEditors.Repository.RepositoryItemTextEdit SLAnalysis;
-        private DevExpress.XtraEditors.LabelControl lblSalesman;
 
         /// <summary>
         /// Picks the editor for each cell as the grid draws or edits it. Columns not matched here

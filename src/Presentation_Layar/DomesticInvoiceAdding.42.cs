@@ -22,8 +22,6 @@ namespace ZalmeNia.Presentation_Layar
         public static string strOldCnrtAccount = "";
         public static string strOldBankAccount = "";
         public static string strOldSettDiscAcc = "";
-        public static decimal oldVatAccAmt = 0;
-        public static decimal oldCrtAccAmt = 0;
         public static decimal oldBankAmount = 0;
         public static decimal oldSettAmount = 0;
 

@@ -7,13 +7,6 @@ namespace ZalmeNia.Presentation_Layar
 {
     partial class DomesticInvoiceAdding
     {
-        private DevExpress.XtraEditors.TextEdit txtExchRate;
-        private DevExpress.XtraEditors.TextEdit txtInvoiceAcc;
-        private DevExpress.XtraGrid.Views.Grid.GridView grdViewDomesticInvoice;
-        private DevExpress.XtraEditors.TextEdit txtSetlDisc;
-        private DevExpress.XtraEditors.TextEdit dateEditPeriod;
-        private ZalmeNia.BussinessLogic.Utils objutils;
-        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit Product;
 
         private void UpdateSlVatAndControllAccSummary(System.Data.SqlClient.SqlTransaction tran)
         {

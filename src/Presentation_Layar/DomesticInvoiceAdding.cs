@@ -25,9 +25,7 @@ namespace ZalmeNia.Presentation_Layar
 {
     public partial class DomesticInvoiceAdding : DevExpress.XtraEditors.XtraForm
     {
-        bool IsAdding;
         bool isCurrencyManager = false;
-        bool isFromSearch;
         string OldProductCode = "";
         public string originalDocCode = String.Empty;
         public bool isImport = false;
@@ -155,10 +153,6 @@ namespace ZalmeNia.Presentation_Layar
         public string strCCNLAnalCode = string.Empty;
         private decimal grossTotalValueExcVAT = 0.00M;
         private bool fIsAutoDocNo = false;
-        /// <summary>
-        /// Not initialized here, so these flags start false, like any bool field.
-        /// </summary>
-        private bool fIsFirstValidate;
         ZalmeNia.BussinessLogic.MasterAccounts objMasterAcc = new ZalmeNia.BussinessLogic.MasterAccounts();
 
         /// <summary>

@@ -11,51 +11,6 @@ namespace ZalmeNia.Presentation_Layar
 {
     public partial class EnterPOP : XtraForm
     {
-        private bool IsAdding;
-        public bool isEdit;
-        public bool isAllowAll;
-        public bool isAllowPrint;
-        public bool isUpdateDocument;
-        bool fIsAutoDocNo;
-        private DataTable dtDocDeatils;
-        private DataTable dtDocVatDetails;
-        private GridView grdvwPOP;
-        private SimpleButton btnFindWareHouse;
-        private SimpleButton btnFindDeliveryAcc;
-        private TextEdit txtCurrency;
-        private SimpleButton btnFindSourceDoc;
-        private DateEdit dateEditDate;
-        private TextEdit txtDocumentNo;
-        private SimpleButton btnCancel;
-        private SimpleButton btnSave;
-        private SimpleButton BtnAdd;
-        private SimpleButton btnSmartEntry;
-        private SimpleButton btnDeleteLine;
-        private SimpleButton btnSearchShipTo;
-        private TextEdit txtDeliveryInfoDocNo;
-        private TextEdit txtOver150days;
-        private TextEdit txtOver120Days;
-        private TextEdit txtOver90Days;
-        private TextEdit txtOver60Days;
-        private TextEdit txtOver30Days;
-        private TextEdit txtCurrent;
-        private TextEdit txtCreditBalence;
-        private TextEdit txtPrevYearTurnOver;
-        private TextEdit txtThisYearTurnOver;
-        private TextEdit txtSupplier;
-        private TextEdit txtSupplerInfoDocumentNo;
-        private TextEdit txtDocumentInfoDocNo;
-        private SimpleButton btnSearchMovementRef;
-        private SimpleButton btnSupplierClasfn;
-        private SimpleButton btnSearchVatCode;
-        private SimpleButton btnAccList;
-        private TextEdit txtCashDocNo;
-        private SimpleButton btnSearchDepartment;
-        private SimpleButton btnPrint;
-        private TextEdit txtInvEmail;
-        private AgeingProperties objAgeing = new AgeingProperties();
-        private StockProperties objstkProp = new StockProperties();
-        private POPProperties objPop = new POPProperties();
 
         private void bind_Ageing()
         {
@@ -340,12 +295,6 @@ namespace ZalmeNia.Presentation_Layar
         }
         #endregion
 
-        FastReport.Report report;
-        public DataTable dtExtraLineDesc;
-        public DataTable dsSetLineDetails;
-        public DataTable dsBatchTrackRef;
-        public DataTable dtSourceDocDetails;
-        string strReportName;
         private void reportPreparation(DataTable dtDocDeatils, DataTable dtDocVatDetails)
         {
             try

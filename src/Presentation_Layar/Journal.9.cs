@@ -6,6 +6,5 @@ namespace ZalmeNia.Presentation_Layar
         /// Static, so every Journal form shares one value until reassigned.
         /// </summary>
         public static bool isReverse = false;
-        public static string ReversePeriod = "";
     }
 }

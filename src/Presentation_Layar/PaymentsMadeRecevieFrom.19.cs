@@ -577,13 +577,5 @@ namespace ZalmeNia.Presentation_Layar
         }
         #endregion
 
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

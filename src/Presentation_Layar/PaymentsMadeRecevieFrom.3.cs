@@ -14,11 +14,6 @@ namespace ZalmeNia.Presentation_Layar
 {
     public partial class PaymentsMadeRecevieFrom : DevExpress.XtraEditors.XtraForm
     {
-        /// <summary>
-        /// Static, so the value is shared by every instance of this form and outlives it. It is set
-        /// only when a bank account is picked through the search dialog, not when a code is typed.
-        /// </summary>
-        public static string selectedBankCode = string.Empty;
         #region
         /// <summary>
         /// Recurses through every child control. The display-only boxes are disabled after each

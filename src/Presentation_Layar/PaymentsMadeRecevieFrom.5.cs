@@ -27,8 +27,6 @@ namespace ZalmeNia.Presentation_Layar
     /// </summary>
     public partial class PaymentsMadeRecevieFrom : DevExpress.XtraEditors.XtraForm
     {
-        public static string formName;
-        public static bool isFromBankReconcile;
 
         private void btnSave_Click(object sender, System.EventArgs e)
         {

@@ -24,7 +24,6 @@ namespace ZalmeNia.Presentation_Layar
 {
     public partial class PaymentsMadeRecevieFrom : DevExpress.XtraEditors.XtraForm
     {
-        public static string formName;
 
                #region Update Trannsaction Header
         /// <summary>

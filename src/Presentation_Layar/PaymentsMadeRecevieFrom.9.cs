@@ -15,16 +15,6 @@ namespace ZalmeNia.Presentation_Layar
     public partial class PaymentsMadeRecevieFrom : DevExpress.XtraEditors.XtraForm
     {
         /// <summary>
-        /// Static, so every open instance of this form shares it. "Refunds" switches the journal
-        /// description to PAP or PAN.
-        /// </summary>
-        public static string formName;
-        /// <summary>
-        /// Static and shared across instances. When true, the narration may come from the bank
-        /// description.
-        /// </summary>
-        public static bool isFromBankReconcile;
-        /// <summary>
         /// This Function is Used to Save Journal
         /// </summary>
         /// <param name="tran">Used To passes SqlTransaction Object</param>

@@ -44,61 +44,7 @@ namespace ZalmeNia.Presentation_Layar
         public bool isImport;
         public decimal reprintremittpytNo;
 
-        private System.ComponentModel.IContainer components;
-        private DevExpress.XtraEditors.PanelControl panelControl1;
         private DevExpress.XtraEditors.SimpleButton btnFindBankAccount;
-        private DevExpress.XtraEditors.TextEdit txtAmttoAlloc;
-        private DevExpress.XtraEditors.LabelControl lblAmttoAloc;
-        private DevExpress.XtraEditors.TextEdit txtPaytAmt;
-        private DevExpress.XtraEditors.LabelControl lblPaymentAmt;
-        private DevExpress.XtraEditors.TextEdit txtExchRate;
-        private DevExpress.XtraEditors.LabelControl lblExchRate;
-        private DevExpress.XtraEditors.LabelControl lblFolio;
-        private DevExpress.XtraEditors.TextEdit txtFolio;
-        private DevExpress.XtraEditors.TextEdit txtAccBal;
-        private DevExpress.XtraEditors.LabelControl lblAccountBal;
-        private DevExpress.XtraEditors.LabelControl lblCurrency;
-        private DevExpress.XtraEditors.TextEdit txtCurrency;
-        private DevExpress.XtraEditors.TextEdit txtBankDesc;
-        private DevExpress.XtraEditors.TextEdit txtAccDesc;
-        private DevExpress.XtraEditors.TextEdit txtDescription;
-        private DevExpress.XtraEditors.LabelControl lblDescription;
-        private DevExpress.XtraEditors.TextEdit txtPeriod;
-        private DevExpress.XtraEditors.LabelControl lblPeriod;
-        private DevExpress.XtraEditors.LabelControl lblDate;
-        private DevExpress.XtraEditors.TextEdit txtBankAcc;
-        private DevExpress.XtraEditors.LabelControl lblBankAcc;
-        private DevExpress.XtraEditors.SimpleButton btnFindAccount;
-        private DevExpress.XtraEditors.LabelControl lblAcount;
-        private DevExpress.XtraEditors.TextEdit txtAccount;
-        private DevExpress.Utils.ImageCollection imageCollection1;
-        private DevExpress.XtraEditors.PanelControl panelControl2;
-        private DevExpress.XtraEditors.PanelControl panelControl3;
-        private DevExpress.XtraEditors.LabelControl lblApplySettDisc;
-        private DevExpress.XtraEditors.TextEdit txtAnalysisTotal;
-        private DevExpress.XtraEditors.LabelControl lblAnalysisTotal;
-        private DevExpress.XtraEditors.SimpleButton btnExit;
-        private DevExpress.XtraEditors.SimpleButton btnAutomatic;
-        private DevExpress.XtraEditors.SimpleButton btnPayInFull;
-        private DevExpress.XtraEditors.SimpleButton btnCancel;
-        private DevExpress.XtraEditors.SimpleButton btnSave;
-        private DevExpress.XtraGrid.GridControl grdPayment;
-        private DevExpress.XtraGrid.Views.Grid.GridView grdvwPayment;
-        private DevExpress.XtraEditors.CheckEdit chkSettDisc;
-        private DevExpress.XtraEditors.SimpleButton btnPrintRemittance;
-        private DevExpress.XtraEditors.DateEdit datDate;
-        private DevExpress.XtraEditors.TextEdit txtSavingDetails;
-        private DevExpress.XtraEditors.TextEdit txtPaytAmtFC;
-        private DevExpress.XtraEditors.LabelControl lblPaymentAmtFC;
-        private DevExpress.XtraEditors.SimpleButton btnCreateRule;
-
-        /// <summary>
-        /// These static fields are set by the caller before the form is shown. Being static, they
-        /// carry over to the next instance until reassigned.
-        /// </summary>
-        public static string selectedAccount;
-        public static string FormshowName;
-        public static bool isFromBankReconcile;
 
         PLProperties PL = new PLProperties();
         SLCustList SL = new SLCustList();

@@ -18,7 +18,6 @@ namespace ZalmeNia.Presentation_Layar
 {
     public partial class Sage100ToSystematics : DevExpress.XtraEditors.XtraForm
     { 
-        PLProperties PL;
 
         #region Purchase Ledger Functions
 

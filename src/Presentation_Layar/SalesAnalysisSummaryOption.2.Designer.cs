@@ -4,18 +4,6 @@ namespace ZalmeNia.Presentation_Layar
 {
     partial class SalesAnalysisSummaryOption
     {
-        /// <summary>
-        /// Clean up any resources being used.
-        /// </summary>
-        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
 
         #region Add and Remove Events
 

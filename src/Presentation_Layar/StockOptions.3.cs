@@ -51,12 +51,6 @@ namespace ZalmeNia.Presentation_Layar
                 throw;
             }
         }
-        /// <summary>
-        /// This static connection string is shared by every instance and is used only by the two
-        /// update methods above. It must be set before either of them is called. The other queries
-        /// use Connection.conn instead.
-        /// </summary>
-        public static string conn123;
         
         /// <summary>
         /// The merge runs only while the save button reads "Save". Under any other caption, the
@@ -628,27 +622,6 @@ namespace ZalmeNia.Presentation_Layar
             return base.ProcessCmdKey(ref msg, keyData);
         }
 
-        private System.ComponentModel.IContainer components;
-        private global::DevExpress.XtraEditors.CheckEdit chkImportCosting;
-        private global::DevExpress.XtraEditors.CheckEdit chkSourceDocOrder;
-        private global::DevExpress.XtraEditors.CheckEdit chkQtyBelowZero;
-        private global::DevExpress.XtraEditors.CheckEdit chkPeriodOverride;
-        private global::DevExpress.XtraEditors.CheckEdit chksplitWarehouse;
-        private global::DevExpress.XtraEditors.CheckEdit chkAllowObsoluteItem;
-        private global::DevExpress.XtraEditors.CheckEdit chkBrowseMode;
-        private global::DevExpress.XtraEditors.TextEdit txtDefaultwarehouse;
-        private global::DevExpress.XtraEditors.TextEdit txtProdDesc;
-        private global::DevExpress.XtraEditors.TextEdit txtNomAccNLAnalysisDesc;
-        private global::DevExpress.XtraEditors.TextEdit txtNomAccNLAnalysis;
-        private global::DevExpress.XtraEditors.TextEdit txtNomAccDescStockValue;
-        private global::DevExpress.XtraEditors.TextEdit txtNLAccStockValue;
-        private global::DevExpress.XtraEditors.TextEdit txtNomAccDescProfitLoss;
-        private global::DevExpress.XtraEditors.TextEdit txtNLAccProfitLoss;
-        private global::DevExpress.XtraEditors.CheckEdit chkRefreshKeyStroke;
-        private global::DevExpress.XtraEditors.SimpleButton btnSave;
-        private global::DevExpress.XtraEditors.CheckEdit chkDorrevikVATCode;
-        tblStockOption stock;
-        SLCustListProperties objSLPLProp;
         /// <summary>
         /// The components container is disposed only on an explicit dispose, not during
         /// finalization.

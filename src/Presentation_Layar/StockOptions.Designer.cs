@@ -2256,7 +2256,5 @@ namespace ZalmeNia.Presentation_Layar
 
         #endregion
 
-        private DevExpress.XtraTab.XtraTabControl xtraTabControl1;
-        private DevExpress.Utils.ImageCollection imageCollection1;
     }
 }

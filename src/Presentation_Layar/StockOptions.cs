@@ -158,7 +158,6 @@ namespace ZalmeNia.Presentation_Layar
         private DevExpress.XtraEditors.TextEdit txtUdf1;
         private DevExpress.XtraEditors.LabelControl labelControl42;
 
-        public static String conn123;
         /// <summary>
         /// This blank instance is replaced by the row FillDetails loads. It remains only if that
         /// load fails before the assignment.

@@ -13,7 +13,6 @@ namespace ZalmeNia.Presentation_Layar
     public partial class SystematicsImport : Form
     {
         ComboBox cmbLedgerName = new ComboBox();
-        StockProperties dorrevik = new StockProperties();
 
         /// <summary>
         /// Posts every journal in the file through the caller's transaction. It returns false on

@@ -16,7 +16,6 @@ namespace ZalmeNia.Presentation_Layar
     public partial class SystematicsImport : Form
         {
         #region Declarations
-        BussinessLogic.PLProperties PL;
         #endregion
 
         #region StockCodeImport

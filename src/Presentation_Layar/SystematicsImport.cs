@@ -22,7 +22,6 @@ namespace ZalmeNia.Presentation_Layar
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.ComboBox cmbDataType;
-        private System.Windows.Forms.ComboBox cmbLedgerName;
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.TextBox txtBoxCSVPath;

@@ -13,14 +13,6 @@ namespace ZalmeNia.Presentation_Layar
 {
     public partial class VATJournal : DevExpress.XtraEditors.XtraForm
     {
-        /// <summary>
-        /// Doubles single quotes so that a value can sit inside a quoted SQL literal. Null is
-        /// returned unchanged.
-        /// </summary>
-        private static string EscapeSql(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
         /// <summary>
         /// Posts every grid row to its yearly account summary, followed by any VAT on that row,

@@ -27,11 +27,6 @@ namespace ZalmeNia.Presentation_Layar
 {
     public partial class VATJournal : DevExpress.XtraEditors.XtraForm
     {
-        /// <summary>
-        /// True when the loaded entry's currency differs from the host currency. It then decides
-        /// whether the foreign-currency (curFC*) or home (curDr/curCr) amounts are shown.
-        /// </summary>
-        bool isForeignAcc;
 
         /// <summary>
         /// Loads the journal whose number is in txtJournalNo into a read-only grid. Lines posted to

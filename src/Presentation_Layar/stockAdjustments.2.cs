@@ -13,7 +13,6 @@ namespace ZalmeNia.Presentation_Layar
 {
     public partial class stockAdjustments : DevExpress.XtraEditors.XtraForm
     {
-        private bool isCurrencyManager;
 
         #region "Methodssssssssssssss"
 

@@ -4412,6 +4412,2450 @@ GO
 
 -- Stored procedures
 
+CREATE PROCEDURE [dbo].[Select_Accdetails]
+    @AccNo nvarchar(4000) = NULL,
+    @YearNo int = NULL
+AS
+BEGIN
+    SELECT h.[curSLJrnlNo] AS curSlJrnlNo, h.[curTotalTranAmount], h.[curUnAdjustAmount], h.[datTranDate],
+        h.[strSecondDocType], h.[strVouchDesc], h.[strVouchRef], h.[strPrimaryDocType], h.[strFolioRef], h.[strFolioDesc],
+        h.[fIsDisputed],
+        (SELECT SUM(d.[curBasicInvAmount]) FROM [dbo].[tblInvoiceDetail] d WHERE d.[curSLJrnlNo] = h.[curSLJrnlNo]) AS NetAmt,
+        (SELECT SUM(d.[curVATAmount]) FROM [dbo].[tblInvoiceDetail] d WHERE d.[curSLJrnlNo] = h.[curSLJrnlNo]) AS NetVatAmt,
+        (SELECT MAX(d.[fIsVatReconciled]) FROM [dbo].[tblInvoiceDetail] d WHERE d.[curSLJrnlNo] = h.[curSLJrnlNo]) AS fIsVatReconciled,
+        h.[curNlJrnlNo], h.[curUnAdjustAmount] AS DueAmt, h.[fIsHidden], h.[fIsReversed]
+    FROM [dbo].[tblTranHeader] h
+    WHERE h.[strCustCode] = @AccNo AND h.[intYearNo] = @YearNo
+    ORDER BY h.[datTranDate], h.[curSLJrnlNo]
+END
+GO
+
+CREATE PROCEDURE [dbo].[Select_Accdetails_1]
+    @AccNo nvarchar(4000) = NULL
+AS
+BEGIN
+    SELECT h.[curSLJrnlNo] AS curSlJrnlNo, h.[curTotalTranAmount], h.[curUnAdjustAmount], h.[datTranDate],
+        h.[strSecondDocType], h.[strVouchDesc], h.[strVouchRef], h.[strPrimaryDocType], h.[strFolioRef], h.[strFolioDesc],
+        h.[fIsDisputed],
+        (SELECT SUM(d.[curBasicInvAmount]) FROM [dbo].[tblInvoiceDetail] d WHERE d.[curSLJrnlNo] = h.[curSLJrnlNo]) AS NetAmt,
+        (SELECT SUM(d.[curVATAmount]) FROM [dbo].[tblInvoiceDetail] d WHERE d.[curSLJrnlNo] = h.[curSLJrnlNo]) AS NetVatAmt,
+        (SELECT MAX(d.[fIsVatReconciled]) FROM [dbo].[tblInvoiceDetail] d WHERE d.[curSLJrnlNo] = h.[curSLJrnlNo]) AS fIsVatReconciled,
+        h.[curNlJrnlNo], h.[curUnAdjustAmount] AS DueAmt, h.[fIsHidden], h.[fIsReversed]
+    FROM [dbo].[tblTranHeader] h
+    WHERE h.[strCustCode] = @AccNo
+    ORDER BY h.[datTranDate], h.[curSLJrnlNo]
+END
+GO
+
+CREATE PROCEDURE [dbo].[Select_Accdetails_Period]
+    @AccNo nvarchar(4000) = NULL,
+    @YearNo int = NULL,
+    @Period int = NULL
+AS
+BEGIN
+    SELECT h.[curSLJrnlNo] AS curSlJrnlNo, h.[curTotalTranAmount], h.[curUnAdjustAmount], h.[datTranDate],
+        h.[strSecondDocType], h.[strVouchDesc], h.[strVouchRef], h.[strPrimaryDocType], h.[strFolioRef], h.[strFolioDesc],
+        h.[fIsDisputed],
+        (SELECT SUM(d.[curBasicInvAmount]) FROM [dbo].[tblInvoiceDetail] d WHERE d.[curSLJrnlNo] = h.[curSLJrnlNo]) AS NetAmt,
+        (SELECT SUM(d.[curVATAmount]) FROM [dbo].[tblInvoiceDetail] d WHERE d.[curSLJrnlNo] = h.[curSLJrnlNo]) AS NetVatAmt,
+        (SELECT MAX(d.[fIsVatReconciled]) FROM [dbo].[tblInvoiceDetail] d WHERE d.[curSLJrnlNo] = h.[curSLJrnlNo]) AS fIsVatReconciled,
+        h.[curNlJrnlNo], h.[curUnAdjustAmount] AS DueAmt, h.[fIsHidden], h.[fIsReversed]
+    FROM [dbo].[tblTranHeader] h
+    WHERE h.[strCustCode] = @AccNo AND h.[intYearNo] = @YearNo AND h.[sngPeriod] = @Period
+    ORDER BY h.[datTranDate], h.[curSLJrnlNo]
+END
+GO
+
+CREATE PROCEDURE [dbo].[Select_PLAccdetails]
+    @AccNo nvarchar(4000) = NULL,
+    @YearNo int = NULL
+AS
+BEGIN
+    SELECT h.[curSLJrnlNo] AS curSlJrnlNo, h.[curTotalTranAmount], h.[curUnAdjustAmount], h.[datTranDate],
+        h.[strSecondDocType], h.[strVouchDesc], h.[strVouchRef], h.[strPrimaryDocType], h.[strFolioRef], h.[strFolioDesc],
+        h.[fIsDisputed],
+        (SELECT SUM(d.[curBasicInvAmount]) FROM [dbo].[tblPLInvoiceDetail] d WHERE d.[curSLJrnlNo] = h.[curSLJrnlNo]) AS NetAmt,
+        (SELECT SUM(d.[curVATAmount]) FROM [dbo].[tblPLInvoiceDetail] d WHERE d.[curSLJrnlNo] = h.[curSLJrnlNo]) AS NetVatAmt,
+        (SELECT MAX(d.[fIsVatReconciled]) FROM [dbo].[tblPLInvoiceDetail] d WHERE d.[curSLJrnlNo] = h.[curSLJrnlNo]) AS fIsVatReconciled,
+        h.[curNlJrnlNo], h.[curUnAdjustAmount] AS DueAmt, h.[fIsHidden], h.[fIsReversed]
+    FROM [dbo].[tblPLTranHeader] h
+    WHERE h.[strCustCode] = @AccNo AND h.[intYearNo] = @YearNo
+    ORDER BY h.[datTranDate], h.[curSLJrnlNo]
+END
+GO
+
+CREATE PROCEDURE [dbo].[Select_PLAccdetails_1]
+    @AccNo nvarchar(4000) = NULL
+AS
+BEGIN
+    SELECT h.[curSLJrnlNo] AS curSlJrnlNo, h.[curTotalTranAmount], h.[curUnAdjustAmount], h.[datTranDate],
+        h.[strSecondDocType], h.[strVouchDesc], h.[strVouchRef], h.[strPrimaryDocType], h.[strFolioRef], h.[strFolioDesc],
+        h.[fIsDisputed],
+        (SELECT SUM(d.[curBasicInvAmount]) FROM [dbo].[tblPLInvoiceDetail] d WHERE d.[curSLJrnlNo] = h.[curSLJrnlNo]) AS NetAmt,
+        (SELECT SUM(d.[curVATAmount]) FROM [dbo].[tblPLInvoiceDetail] d WHERE d.[curSLJrnlNo] = h.[curSLJrnlNo]) AS NetVatAmt,
+        (SELECT MAX(d.[fIsVatReconciled]) FROM [dbo].[tblPLInvoiceDetail] d WHERE d.[curSLJrnlNo] = h.[curSLJrnlNo]) AS fIsVatReconciled,
+        h.[curNlJrnlNo], h.[curUnAdjustAmount] AS DueAmt, h.[fIsHidden], h.[fIsReversed]
+    FROM [dbo].[tblPLTranHeader] h
+    WHERE h.[strCustCode] = @AccNo
+    ORDER BY h.[datTranDate], h.[curSLJrnlNo]
+END
+GO
+
+CREATE PROCEDURE [dbo].[Select_PLAccdetails_Period]
+    @AccNo nvarchar(4000) = NULL,
+    @YearNo int = NULL,
+    @Period int = NULL
+AS
+BEGIN
+    SELECT h.[curSLJrnlNo] AS curSlJrnlNo, h.[curTotalTranAmount], h.[curUnAdjustAmount], h.[datTranDate],
+        h.[strSecondDocType], h.[strVouchDesc], h.[strVouchRef], h.[strPrimaryDocType], h.[strFolioRef], h.[strFolioDesc],
+        h.[fIsDisputed],
+        (SELECT SUM(d.[curBasicInvAmount]) FROM [dbo].[tblPLInvoiceDetail] d WHERE d.[curSLJrnlNo] = h.[curSLJrnlNo]) AS NetAmt,
+        (SELECT SUM(d.[curVATAmount]) FROM [dbo].[tblPLInvoiceDetail] d WHERE d.[curSLJrnlNo] = h.[curSLJrnlNo]) AS NetVatAmt,
+        (SELECT MAX(d.[fIsVatReconciled]) FROM [dbo].[tblPLInvoiceDetail] d WHERE d.[curSLJrnlNo] = h.[curSLJrnlNo]) AS fIsVatReconciled,
+        h.[curNlJrnlNo], h.[curUnAdjustAmount] AS DueAmt, h.[fIsHidden], h.[fIsReversed]
+    FROM [dbo].[tblPLTranHeader] h
+    WHERE h.[strCustCode] = @AccNo AND h.[intYearNo] = @YearNo AND h.[sngPeriod] = @Period
+    ORDER BY h.[datTranDate], h.[curSLJrnlNo]
+END
+GO
+
+CREATE PROCEDURE [dbo].[sp_AddPeriodMapping]
+    @datFrom datetime = NULL,
+    @datTo datetime = NULL,
+    @intPeriod int = NULL,
+    @intYearNo int = NULL
+AS
+BEGIN
+    INSERT INTO [dbo].[tblMapPeriod] ([datFrom], [datTo], [intPeriod], [intYearNo])
+    VALUES (@datFrom, @datTo, @intPeriod, @intYearNo)
+END
+GO
+
+CREATE PROCEDURE [dbo].[sp_TranDetails]
+    @SLJrnlNo decimal(19,4) = NULL,
+    @NlJrnlNo decimal(19,4) = NULL,
+    @CustCode nvarchar(4000) = NULL,
+    @TranDate datetime = NULL,
+    @Period int = NULL,
+    @YearNo int = NULL,
+    @VouchRef nvarchar(4000) = NULL,
+    @VouchDesc nvarchar(4000) = NULL,
+    @InvDocRef nvarchar(4000) = NULL,
+    @ExpEntryNo nvarchar(4000) = NULL,
+    @DestCountry nvarchar(4000) = NULL,
+    @PaytDays int = NULL,
+    @DueDate datetime = NULL,
+    @SettleDiscAmount decimal(19,4) = NULL,
+    @BasicPaytAmount decimal(19,4) = NULL,
+    @TotalTranAmount decimal(19,4) = NULL,
+    @AllocAmount decimal(19,4) = NULL,
+    @UnAdjustAmount decimal(19,4) = NULL,
+    @PeriodCleared int = NULL,
+    @YearNoCleared int = NULL,
+    @DateCleared datetime = NULL,
+    @OutStandAtStartOfPrd decimal(19,4) = NULL,
+    @PrimaryDocType nvarchar(4000) = NULL,
+    @SecondDocType nvarchar(4000) = NULL,
+    @TranType nvarchar(4000) = NULL,
+    @NLBankAccCode nvarchar(4000) = NULL,
+    @FolioRef nvarchar(4000) = NULL,
+    @FolioDesc nvarchar(4000) = NULL,
+    @FCSettleDiscAmount decimal(19,4) = NULL,
+    @FCBasicPaytAmount decimal(19,4) = NULL,
+    @FCTotalTranAmount decimal(19,4) = NULL,
+    @FCAllocAmount decimal(19,4) = NULL,
+    @FCUnAdjustAmount decimal(19,4) = NULL,
+    @FCOutStandAtStartOfPrd decimal(19,4) = NULL,
+    @CurrencyCode nvarchar(4000) = NULL,
+    @ExchangeRate decimal(19,4) = NULL,
+    @ConvMethod nvarchar(4000) = NULL,
+    @SpareField decimal(19,4) = NULL,
+    @SpareText nvarchar(4000) = NULL,
+    @RecSource int = NULL,
+    @UserID nvarchar(4000) = NULL,
+    @ModifiedOn datetime = NULL,
+    @VerNo nvarchar(4000) = NULL,
+    @FlsBankReconciled int = NULL,
+    @FlsDeleted int = NULL,
+    @FlsDisputed int = NULL,
+    @FlsExported int = NULL,
+    @FlsForex int = NULL,
+    @FlsHidden int = NULL,
+    @FlsPostedToNL int = NULL,
+    @FlsPrintAd int = NULL,
+    @FlsReversed int = NULL,
+    @FlsSpareField int = NULL,
+    @Notes nvarchar(4000) = NULL,
+    @AllocAmountPY decimal(19,4) = NULL,
+    @SelectedForPayment decimal(19,4) = NULL,
+    @AmountForPayment decimal(19,4) = NULL,
+    @AmendedPayment decimal(19,4) = NULL,
+    @AmendedDisc decimal(19,4) = NULL,
+    @ChequeNo nvarchar(4000) = NULL,
+    @ExtraRef nvarchar(4000) = NULL
+AS
+BEGIN
+    INSERT INTO [dbo].[tblTranHeader] ([curSLJrnlNo], [curNlJrnlNo], [strCustCode], [datTranDate], [sngPeriod], [intYearNo], [strVouchRef], [strVouchDesc], [strInvDocRef], [strExpEntryNo], [strDestCountry], [intPaytDays], [datDueDate], [curSettleDiscAmount], [curBasicPaytAmount], [curTotalTranAmount], [curAllocAmount], [curUnAdjustAmount], [sngPeriodCleared], [intYearNoCleared], [datDateCleared], [curOutStandAtStartOfPrd], [strPrimaryDocType], [strSecondDocType], [strTranType], [strNLBankAccCode], [strFolioRef], [strFolioDesc], [curFCSettleDiscAmount], [curFCBasicPaytAmount], [curFCTotalTranAmount], [curFCAllocAmount], [curFCUnAdjustAmount], [curFCOutStandAtStartOfPrd], [strCurrencyCode], [curExchangeRate], [strConvMethod], [curSpareField], [strSpareText], [intRecSource], [strUserID], [datModifiedOn], [strVerNo], [fIsBankReconciled], [fIsDeleted], [fIsDisputed], [fIsExported], [fIsForex], [fIsHidden], [fIsPostedToNL], [fIsPrintAd], [fIsReversed], [fIsSpareField], [strNotes], [strOptionalRef])
+    VALUES (@SLJrnlNo, @NlJrnlNo, @CustCode, @TranDate, @Period, @YearNo, @VouchRef, @VouchDesc, @InvDocRef, @ExpEntryNo, @DestCountry, @PaytDays, @DueDate, @SettleDiscAmount, @BasicPaytAmount, @TotalTranAmount, @AllocAmount, @UnAdjustAmount, @PeriodCleared, @YearNoCleared, @DateCleared, @OutStandAtStartOfPrd, @PrimaryDocType, @SecondDocType, @TranType, @NLBankAccCode, @FolioRef, @FolioDesc, @FCSettleDiscAmount, @FCBasicPaytAmount, @FCTotalTranAmount, @FCAllocAmount, @FCUnAdjustAmount, @FCOutStandAtStartOfPrd, @CurrencyCode, @ExchangeRate, @ConvMethod, @SpareField, @SpareText, @RecSource, @UserID, @ModifiedOn, @VerNo, @FlsBankReconciled, @FlsDeleted, @FlsDisputed, @FlsExported, @FlsForex, @FlsHidden, @FlsPostedToNL, @FlsPrintAd, @FlsReversed, @FlsSpareField, @Notes, @ExtraRef)
+END
+GO
+
+CREATE PROCEDURE [dbo].[spPLTranDetails]
+    @SLJrnlNo decimal(19,4) = NULL,
+    @NlJrnlNo decimal(19,4) = NULL,
+    @CustCode nvarchar(4000) = NULL,
+    @TranDate datetime = NULL,
+    @Period int = NULL,
+    @YearNo int = NULL,
+    @VouchRef nvarchar(4000) = NULL,
+    @VouchDesc nvarchar(4000) = NULL,
+    @InvDocRef nvarchar(4000) = NULL,
+    @PaytDays int = NULL,
+    @DueDate datetime = NULL,
+    @SettleDiscAmount decimal(19,4) = NULL,
+    @BasicPaytAmount decimal(19,4) = NULL,
+    @TotalTranAmount decimal(19,4) = NULL,
+    @AllocAmount decimal(19,4) = NULL,
+    @UnAdjustAmount decimal(19,4) = NULL,
+    @PeriodCleared int = NULL,
+    @YearNoCleared int = NULL,
+    @DateCleared datetime = NULL,
+    @OutStandAtStartOfPrd decimal(19,4) = NULL,
+    @PrimaryDocType nvarchar(4000) = NULL,
+    @SecondDocType nvarchar(4000) = NULL,
+    @TranType nvarchar(4000) = NULL,
+    @NLBankAccCode nvarchar(4000) = NULL,
+    @FolioRef nvarchar(4000) = NULL,
+    @FolioDesc nvarchar(4000) = NULL,
+    @FCSettleDiscAmount decimal(19,4) = NULL,
+    @FCBasicPaytAmount decimal(19,4) = NULL,
+    @FCTotalTranAmount decimal(19,4) = NULL,
+    @FCAllocAmount decimal(19,4) = NULL,
+    @FCUnAdjustAmount decimal(19,4) = NULL,
+    @FCOutStandAtStartOfPrd decimal(19,4) = NULL,
+    @CurrencyCode nvarchar(4000) = NULL,
+    @ExchangeRate decimal(19,4) = NULL,
+    @ConvMethod nvarchar(4000) = NULL,
+    @SpareField decimal(19,4) = NULL,
+    @SpareText nvarchar(4000) = NULL,
+    @RecSource int = NULL,
+    @UserID nvarchar(4000) = NULL,
+    @ModifiedOn datetime = NULL,
+    @VerNo nvarchar(4000) = NULL,
+    @FlsBankReconciled int = NULL,
+    @FlsDeleted int = NULL,
+    @FlsDisputed int = NULL,
+    @FlsExported int = NULL,
+    @FlsForex int = NULL,
+    @FlsHidden int = NULL,
+    @FlsPostedToNL int = NULL,
+    @FlsPrintAd int = NULL,
+    @FlsReversed int = NULL,
+    @FlsSpareField int = NULL,
+    @Notes nvarchar(4000) = NULL,
+    @AllocAmountPY decimal(19,4) = NULL,
+    @SelectedForPayment decimal(19,4) = NULL,
+    @AmountForPayment decimal(19,4) = NULL,
+    @AmendedPayment decimal(19,4) = NULL,
+    @AmendedDisc decimal(19,4) = NULL,
+    @ChequeNo nvarchar(4000) = NULL,
+    @FlsSelected int = NULL,
+    @ExtraRef nvarchar(4000) = NULL
+AS
+BEGIN
+    INSERT INTO [dbo].[tblPLTranHeader] ([curSLJrnlNo], [curNlJrnlNo], [strCustCode], [datTranDate], [sngPeriod], [intYearNo], [strVouchRef], [strVouchDesc], [strInvDocRef], [intPaytDays], [datDueDate], [curSettleDiscAmount], [curBasicPaytAmount], [curTotalTranAmount], [curAllocAmount], [curUnAdjustAmount], [sngPeriodCleared], [intYearNoCleared], [datDateCleared], [curOutStandAtStartOfPrd], [strPrimaryDocType], [strSecondDocType], [strTranType], [strNLBankAccCode], [strFolioRef], [strFolioDesc], [curFCSettleDiscAmount], [curFCBasicPaytAmount], [curFCTotalTranAmount], [curFCAllocAmount], [curFCUnAdjustAmount], [curFCOutStandAtStartOfPrd], [strCurrencyCode], [curExchangeRate], [strConvMethod], [curSpareField], [strSpareText], [intRecSource], [strUserID], [datModifiedOn], [strVerNo], [fIsBankReconciled], [fIsDeleted], [fIsDisputed], [fIsExported], [fIsForex], [fIsHidden], [fIsPostedToNL], [fIsPrintAd], [fIsReversed], [fIsSpareField], [strNotes], [curAllocAmountPY], [curSelectedForPayment], [curAmountForPayment], [curAmendedPayment], [curAmendedDisc], [lngChequeNo], [fIsSelected], [strOptionalRef])
+    VALUES (@SLJrnlNo, @NlJrnlNo, @CustCode, @TranDate, @Period, @YearNo, @VouchRef, @VouchDesc, @InvDocRef, @PaytDays, @DueDate, @SettleDiscAmount, @BasicPaytAmount, @TotalTranAmount, @AllocAmount, @UnAdjustAmount, @PeriodCleared, @YearNoCleared, @DateCleared, @OutStandAtStartOfPrd, @PrimaryDocType, @SecondDocType, @TranType, @NLBankAccCode, @FolioRef, @FolioDesc, @FCSettleDiscAmount, @FCBasicPaytAmount, @FCTotalTranAmount, @FCAllocAmount, @FCUnAdjustAmount, @FCOutStandAtStartOfPrd, @CurrencyCode, @ExchangeRate, @ConvMethod, @SpareField, @SpareText, @RecSource, @UserID, @ModifiedOn, @VerNo, @FlsBankReconciled, @FlsDeleted, @FlsDisputed, @FlsExported, @FlsForex, @FlsHidden, @FlsPostedToNL, @FlsPrintAd, @FlsReversed, @FlsSpareField, @Notes, @AllocAmountPY, @SelectedForPayment, @AmountForPayment, @AmendedPayment, @AmendedDisc, @ChequeNo, @FlsSelected, @ExtraRef)
+END
+GO
+
+CREATE PROCEDURE [dbo].[spPaymentTranHeader]
+    @SLJrnlNo decimal(19,4) = NULL,
+    @NlJrnlNo decimal(19,4) = NULL,
+    @CustCode nvarchar(4000) = NULL,
+    @TranDate datetime = NULL,
+    @Period int = NULL,
+    @YearNo int = NULL,
+    @VouchRef nvarchar(4000) = NULL,
+    @VouchDesc nvarchar(4000) = NULL,
+    @InvDocRef nvarchar(4000) = NULL,
+    @ExpEntryNo nvarchar(4000) = NULL,
+    @DestCountry nvarchar(4000) = NULL,
+    @PaytDays int = NULL,
+    @DueDate datetime = NULL,
+    @SettleDiscAmount decimal(19,4) = NULL,
+    @BasicPaytAmount decimal(19,4) = NULL,
+    @TotalTranAmount decimal(19,4) = NULL,
+    @AllocAmount decimal(19,4) = NULL,
+    @UnAdjustAmount decimal(19,4) = NULL,
+    @PeriodCleared int = NULL,
+    @YearNoCleared int = NULL,
+    @DateCleared datetime = NULL,
+    @OutStandAtStartOfPrd decimal(19,4) = NULL,
+    @PrimaryDocType nvarchar(4000) = NULL,
+    @SecondDocType nvarchar(4000) = NULL,
+    @TranType nvarchar(4000) = NULL,
+    @NLBankAccCode nvarchar(4000) = NULL,
+    @FolioRef nvarchar(4000) = NULL,
+    @FolioDesc nvarchar(4000) = NULL,
+    @FCSettleDiscAmount decimal(19,4) = NULL,
+    @FCBasicPaytAmount decimal(19,4) = NULL,
+    @FCTotalTranAmount decimal(19,4) = NULL,
+    @FCAllocAmount decimal(19,4) = NULL,
+    @FCUnAdjustAmount decimal(19,4) = NULL,
+    @FCOutStandAtStartOfPrd decimal(19,4) = NULL,
+    @CurrencyCode nvarchar(4000) = NULL,
+    @ExchangeRate decimal(19,4) = NULL,
+    @ConvMethod nvarchar(4000) = NULL,
+    @SpareField decimal(19,4) = NULL,
+    @SpareText nvarchar(4000) = NULL,
+    @RecSource int = NULL,
+    @UserID nvarchar(4000) = NULL,
+    @ModifiedOn datetime = NULL,
+    @VerNo nvarchar(4000) = NULL,
+    @FlsBankReconciled int = NULL,
+    @FlsDeleted int = NULL,
+    @FlsDisputed int = NULL,
+    @FlsExported int = NULL,
+    @FlsForex int = NULL,
+    @FlsHidden int = NULL,
+    @FlsPostedToNL int = NULL,
+    @FlsPrintAd int = NULL,
+    @FlsReversed int = NULL,
+    @FlsSpareField int = NULL,
+    @Notes nvarchar(4000) = NULL,
+    @AllocAmountPY decimal(19,4) = NULL,
+    @SelectedForPayment decimal(19,4) = NULL,
+    @AmountForPayment decimal(19,4) = NULL,
+    @AmendedPayment decimal(19,4) = NULL,
+    @AmendedDisc decimal(19,4) = NULL,
+    @ChequeNo nvarchar(4000) = NULL,
+    @ExtraRef nvarchar(4000) = NULL,
+    @FlsSelected int = NULL,
+    @ModuleType nvarchar(4000) = NULL
+AS
+BEGIN
+    IF @ModuleType = 'PL'
+        INSERT INTO [dbo].[tblPLTranHeader] ([curSLJrnlNo], [curNlJrnlNo], [strCustCode], [datTranDate], [sngPeriod], [intYearNo], [strVouchRef], [strVouchDesc], [strInvDocRef], [intPaytDays], [datDueDate], [curSettleDiscAmount], [curBasicPaytAmount], [curTotalTranAmount], [curAllocAmount], [curUnAdjustAmount], [sngPeriodCleared], [intYearNoCleared], [datDateCleared], [curOutStandAtStartOfPrd], [strPrimaryDocType], [strSecondDocType], [strTranType], [strNLBankAccCode], [strFolioRef], [strFolioDesc], [curFCSettleDiscAmount], [curFCBasicPaytAmount], [curFCTotalTranAmount], [curFCAllocAmount], [curFCUnAdjustAmount], [curFCOutStandAtStartOfPrd], [strCurrencyCode], [curExchangeRate], [strConvMethod], [curSpareField], [strSpareText], [intRecSource], [strUserID], [datModifiedOn], [strVerNo], [fIsBankReconciled], [fIsDeleted], [fIsDisputed], [fIsExported], [fIsForex], [fIsHidden], [fIsPostedToNL], [fIsPrintAd], [fIsReversed], [fIsSpareField], [strNotes], [curAllocAmountPY], [curSelectedForPayment], [curAmountForPayment], [curAmendedPayment], [curAmendedDisc], [lngChequeNo], [strOptionalRef], [fIsSelected])
+        VALUES (@SLJrnlNo, @NlJrnlNo, @CustCode, @TranDate, @Period, @YearNo, @VouchRef, @VouchDesc, @InvDocRef, @PaytDays, @DueDate, @SettleDiscAmount, @BasicPaytAmount, @TotalTranAmount, @AllocAmount, @UnAdjustAmount, @PeriodCleared, @YearNoCleared, @DateCleared, @OutStandAtStartOfPrd, @PrimaryDocType, @SecondDocType, @TranType, @NLBankAccCode, @FolioRef, @FolioDesc, @FCSettleDiscAmount, @FCBasicPaytAmount, @FCTotalTranAmount, @FCAllocAmount, @FCUnAdjustAmount, @FCOutStandAtStartOfPrd, @CurrencyCode, @ExchangeRate, @ConvMethod, @SpareField, @SpareText, @RecSource, @UserID, @ModifiedOn, @VerNo, @FlsBankReconciled, @FlsDeleted, @FlsDisputed, @FlsExported, @FlsForex, @FlsHidden, @FlsPostedToNL, @FlsPrintAd, @FlsReversed, @FlsSpareField, @Notes, @AllocAmountPY, @SelectedForPayment, @AmountForPayment, @AmendedPayment, @AmendedDisc, @ChequeNo, @ExtraRef, @FlsSelected)
+    ELSE
+        INSERT INTO [dbo].[tblTranHeader] ([curSLJrnlNo], [curNlJrnlNo], [strCustCode], [datTranDate], [sngPeriod], [intYearNo], [strVouchRef], [strVouchDesc], [strInvDocRef], [strExpEntryNo], [strDestCountry], [intPaytDays], [datDueDate], [curSettleDiscAmount], [curBasicPaytAmount], [curTotalTranAmount], [curAllocAmount], [curUnAdjustAmount], [sngPeriodCleared], [intYearNoCleared], [datDateCleared], [curOutStandAtStartOfPrd], [strPrimaryDocType], [strSecondDocType], [strTranType], [strNLBankAccCode], [strFolioRef], [strFolioDesc], [curFCSettleDiscAmount], [curFCBasicPaytAmount], [curFCTotalTranAmount], [curFCAllocAmount], [curFCUnAdjustAmount], [curFCOutStandAtStartOfPrd], [strCurrencyCode], [curExchangeRate], [strConvMethod], [curSpareField], [strSpareText], [intRecSource], [strUserID], [datModifiedOn], [strVerNo], [fIsBankReconciled], [fIsDeleted], [fIsDisputed], [fIsExported], [fIsForex], [fIsHidden], [fIsPostedToNL], [fIsPrintAd], [fIsReversed], [fIsSpareField], [strNotes], [strOptionalRef])
+        VALUES (@SLJrnlNo, @NlJrnlNo, @CustCode, @TranDate, @Period, @YearNo, @VouchRef, @VouchDesc, @InvDocRef, @ExpEntryNo, @DestCountry, @PaytDays, @DueDate, @SettleDiscAmount, @BasicPaytAmount, @TotalTranAmount, @AllocAmount, @UnAdjustAmount, @PeriodCleared, @YearNoCleared, @DateCleared, @OutStandAtStartOfPrd, @PrimaryDocType, @SecondDocType, @TranType, @NLBankAccCode, @FolioRef, @FolioDesc, @FCSettleDiscAmount, @FCBasicPaytAmount, @FCTotalTranAmount, @FCAllocAmount, @FCUnAdjustAmount, @FCOutStandAtStartOfPrd, @CurrencyCode, @ExchangeRate, @ConvMethod, @SpareField, @SpareText, @RecSource, @UserID, @ModifiedOn, @VerNo, @FlsBankReconciled, @FlsDeleted, @FlsDisputed, @FlsExported, @FlsForex, @FlsHidden, @FlsPostedToNL, @FlsPrintAd, @FlsReversed, @FlsSpareField, @Notes, @ExtraRef)
+END
+GO
+
+CREATE PROCEDURE [dbo].[sp_updateFinanSummTable]
+    @strCode1 nvarchar(4000) = NULL,
+    @strCode2 nvarchar(4000) = NULL,
+    @strCode3 nvarchar(4000) = NULL,
+    @strCode4 nvarchar(4000) = NULL,
+    @strDesc1 nvarchar(4000) = NULL,
+    @strDesc2 nvarchar(4000) = NULL,
+    @strDesc3 nvarchar(4000) = NULL,
+    @strDesc4 nvarchar(4000) = NULL,
+    @curCol1Value decimal(19,4) = NULL,
+    @curCol2Value decimal(19,4) = NULL,
+    @curCol3Value decimal(19,4) = NULL,
+    @curCol4Value decimal(19,4) = NULL,
+    @curCol5Value decimal(19,4) = NULL,
+    @curCol6Value decimal(19,4) = NULL
+AS
+BEGIN
+    INSERT INTO [dbo].[tblFinanceSummary] ([strCode1], [strDesc1], [strCode2], [strDesc2], [strCode3], [strDesc3], [strCode4], [strDesc4],
+        [curCol1], [curCol2], [curCol3], [curCol4], [curCol5], [curCol6], [datModifiedOn])
+    VALUES (@strCode1, @strDesc1, @strCode2, @strDesc2, @strCode3, @strDesc3, @strCode4, @strDesc4,
+        @curCol1Value, @curCol2Value, @curCol3Value, @curCol4Value, @curCol5Value, @curCol6Value, GETDATE())
+END
+GO
+
+CREATE PROCEDURE [dbo].[spAddAccountDetails]
+    @NLAccCode nvarchar(4000) = NULL,
+    @YearNo int = NULL,
+    @YTDDr decimal(19,4) = NULL,
+    @YTDCr decimal(19,4) = NULL,
+    @UserID nvarchar(4000) = NULL,
+    @ModifiedOn datetime = NULL,
+    @VerNo nvarchar(4000) = NULL
+AS
+BEGIN
+    IF EXISTS (SELECT * FROM [dbo].[tblAccountSummary] WHERE [strNlAccCode] = @NLAccCode AND [intYearNo] = @YearNo)
+        UPDATE [dbo].[tblAccountSummary] SET
+            [curYTDDr] = ISNULL([curYTDDr], 0) + ISNULL(@YTDDr, 0),
+            [curYTDCr] = ISNULL([curYTDCr], 0) + ISNULL(@YTDCr, 0),
+            [strUSerId] = @UserID, [datModifiedOn] = @ModifiedOn, [strVerNO] = @VerNo
+        WHERE [strNlAccCode] = @NLAccCode AND [intYearNo] = @YearNo
+    ELSE
+        INSERT INTO [dbo].[tblAccountSummary] ([strNlAccCode], [intYearNo], [curYTDDr], [curYTDCr], [strUSerId], [datModifiedOn], [strVerNO])
+        VALUES (@NLAccCode, @YearNo, ISNULL(@YTDDr, 0), ISNULL(@YTDCr, 0), @UserID, @ModifiedOn, @VerNo)
+END
+GO
+
+CREATE PROCEDURE [dbo].[spAddBankIntegration]
+    @SLjrnlNo decimal(19,4) = NULL,
+    @NlJrnlNo decimal(19,4) = NULL,
+    @strSopDocNo nvarchar(4000) = NULL,
+    @strNlAccCode nvarchar(4000) = NULL,
+    @Narration nvarchar(4000) = NULL,
+    @TranDate datetime = NULL,
+    @TRanPeriod int = NULL,
+    @TranYear int = NULL,
+    @ModuleType nvarchar(4000) = NULL,
+    @strPrimaryDocType nvarchar(4000) = NULL,
+    @strSecondDocType nvarchar(4000) = NULL,
+    @TranType nvarchar(4000) = NULL,
+    @CurDebit decimal(19,4) = NULL,
+    @CurCredit decimal(19,4) = NULL,
+    @FCDebit decimal(19,4) = NULL,
+    @FCCredit decimal(19,4) = NULL,
+    @CurrencyCode nvarchar(4000) = NULL,
+    @ExchangeRate decimal(19,4) = NULL,
+    @PostingCount int = NULL,
+    @UserId nvarchar(4000) = NULL,
+    @ModifiedOn datetime = NULL,
+    @VerNo nvarchar(4000) = NULL,
+    @FIsForex int = NULL,
+    @FIsPaymentEntry int = NULL,
+    @FIsCashInvoiceEntry int = NULL,
+    @FIsBankEntry int = NULL,
+    @strBankNarration nvarchar(4000) = NULL,
+    @curActualCr decimal(19,4) = NULL,
+    @curActualDr decimal(19,4) = NULL
+AS
+BEGIN
+    INSERT INTO [dbo].[tblBankIntegration] ([curSLJrnlNo], [curNlJrnlNo], [strSopDocNo], [strNlAccCode], [strNarration], [datTranDate], [intTranPeriod], [intTranYear], [ModuleType], [strPrimaryDocType], [strSecondDocType], [strTranType], [curDr], [curCr], [curFCDr], [curFCCr], [strCurrencyCode], [curExchangeRate], [PostingCount], [strUserID], [datModifiedOn], [strVerNo], [fIsFCAccount], [fIsPaymentEntry], [fIsCashInvoiceEntry], [fIsBankEntry], [strBankNarration], [curActualCr], [curActualDr])
+    VALUES (@SLjrnlNo, @NlJrnlNo, @strSopDocNo, @strNlAccCode, @Narration, @TranDate, @TRanPeriod, @TranYear, @ModuleType, @strPrimaryDocType, @strSecondDocType, @TranType, @CurDebit, @CurCredit, @FCDebit, @FCCredit, @CurrencyCode, @ExchangeRate, @PostingCount, @UserId, @ModifiedOn, @VerNo, @FIsForex, @FIsPaymentEntry, @FIsCashInvoiceEntry, @FIsBankEntry, @strBankNarration, @curActualCr, @curActualDr)
+END
+GO
+
+CREATE PROCEDURE [dbo].[spAddNLTranDetails]
+    @NlJrnlNo decimal(19,4) = NULL,
+    @NlSubJrnlNo decimal(19,4) = NULL,
+    @NlAccCode nvarchar(4000) = NULL,
+    @AnalCode nvarchar(4000) = NULL,
+    @Anal1Code nvarchar(4000) = NULL,
+    @Anal2Code nvarchar(4000) = NULL,
+    @Anal3Code nvarchar(4000) = NULL,
+    @CurDebit decimal(19,4) = NULL,
+    @CurCredit decimal(19,4) = NULL,
+    @Amount decimal(19,4) = NULL,
+    @VatCode nvarchar(4000) = NULL,
+    @Narration nvarchar(4000) = NULL,
+    @SLNarration nvarchar(4000) = NULL,
+    @Folio nvarchar(4000) = NULL,
+    @ClearDate datetime = NULL,
+    @FCClearDate datetime = NULL,
+    @VatAmount decimal(19,4) = NULL,
+    @FCDebit decimal(19,4) = NULL,
+    @FCCredit decimal(19,4) = NULL,
+    @FCVatAmount decimal(19,4) = NULL,
+    @ExchangeRate decimal(19,4) = NULL,
+    @CurrencyCode nvarchar(4000) = NULL,
+    @FIsCleared int = NULL,
+    @FIsDeleted int = NULL,
+    @FIsExported int = NULL,
+    @SpareField decimal(19,4) = NULL,
+    @SpareText nvarchar(4000) = NULL,
+    @UserId nvarchar(4000) = NULL,
+    @ModifiedOn datetime = NULL,
+    @VerNo nvarchar(4000) = NULL,
+    @FIsFcCleared int = NULL,
+    @FIsForex int = NULL,
+    @FIsHeaderAccount int = NULL,
+    @FIsReversed int = NULL,
+    @FIsVatReconciled int = NULL,
+    @FIsSpareField int = NULL,
+    @FIsFromJournal int = NULL,
+    @FisUpdateJrnl int = NULL
+AS
+BEGIN
+    INSERT INTO [dbo].[tblNlTran] ([curNlJrnlNo], [lngJrnlSlNo], [strNlAccCode], [strAnalCode], [strAnal1Code], [strAnal2Code], [strAnal3Code], [curDr], [curCr], [curAmount], [strVATCode], [strNarration], [strSLNarration], [strFolioNo], [datClearDate], [datFCClearDate], [curVatAmount], [curFCDr], [curFCCr], [curFCVatAmount], [curExchangeRate], [strCurrencyCode], [fIsCleared], [fIsDeleted], [fIsExported], [curSpareField], [strSpareText], [strUserId], [datModifiedOn], [strVerNo], [fIsFCCleared], [fIsForex], [fIsHeaderAccount], [fIsReversed], [fIsVatReconciled], [fIsSpareField])
+    VALUES (@NlJrnlNo, @NlSubJrnlNo, @NlAccCode, @AnalCode, @Anal1Code, @Anal2Code, @Anal3Code, @CurDebit, @CurCredit, @Amount, @VatCode, @Narration, @SLNarration, @Folio, @ClearDate, @FCClearDate, @VatAmount, @FCDebit, @FCCredit, @FCVatAmount, @ExchangeRate, @CurrencyCode, @FIsCleared, @FIsDeleted, @FIsExported, @SpareField, @SpareText, @UserId, @ModifiedOn, @VerNo, @FIsFcCleared, @FIsForex, @FIsHeaderAccount, @FIsReversed, @FIsVatReconciled, @FIsSpareField)
+END
+GO
+
+CREATE PROCEDURE [dbo].[spAddBankNLTranDetails]
+    @NlJrnlNo decimal(19,4) = NULL,
+    @NlSubJrnlNo decimal(19,4) = NULL,
+    @NlAccCode nvarchar(4000) = NULL,
+    @AnalCode nvarchar(4000) = NULL,
+    @Anal1Code nvarchar(4000) = NULL,
+    @Anal2Code nvarchar(4000) = NULL,
+    @Anal3Code nvarchar(4000) = NULL,
+    @CurDebit decimal(19,4) = NULL,
+    @CurCredit decimal(19,4) = NULL,
+    @Amount decimal(19,4) = NULL,
+    @VatCode nvarchar(4000) = NULL,
+    @Narration nvarchar(4000) = NULL,
+    @SLNarration nvarchar(4000) = NULL,
+    @Folio nvarchar(4000) = NULL,
+    @ClearDate datetime = NULL,
+    @FCClearDate datetime = NULL,
+    @VatAmount decimal(19,4) = NULL,
+    @FCDebit decimal(19,4) = NULL,
+    @FCCredit decimal(19,4) = NULL,
+    @FCVatAmount decimal(19,4) = NULL,
+    @ExchangeRate decimal(19,4) = NULL,
+    @CurrencyCode nvarchar(4000) = NULL,
+    @FIsCleared int = NULL,
+    @FIsDeleted int = NULL,
+    @FIsExported int = NULL,
+    @SpareField decimal(19,4) = NULL,
+    @SpareText nvarchar(4000) = NULL,
+    @UserId nvarchar(4000) = NULL,
+    @ModifiedOn datetime = NULL,
+    @VerNo nvarchar(4000) = NULL,
+    @FIsFcCleared int = NULL,
+    @FIsForex int = NULL,
+    @FIsHeaderAccount int = NULL,
+    @FIsReversed int = NULL,
+    @FIsVatReconciled int = NULL,
+    @FIsSpareField int = NULL,
+    @ModuleType nvarchar(4000) = NULL,
+    @Tranform nvarchar(4000) = NULL
+AS
+BEGIN
+    INSERT INTO [dbo].[tblNlTran] ([curNlJrnlNo], [lngJrnlSlNo], [strNlAccCode], [strAnalCode], [strAnal1Code], [strAnal2Code], [strAnal3Code], [curDr], [curCr], [curAmount], [strVATCode], [strNarration], [strSLNarration], [strFolioNo], [datClearDate], [datFCClearDate], [curVatAmount], [curFCDr], [curFCCr], [curFCVatAmount], [curExchangeRate], [strCurrencyCode], [fIsCleared], [fIsDeleted], [fIsExported], [curSpareField], [strSpareText], [strUserId], [datModifiedOn], [strVerNo], [fIsFCCleared], [fIsForex], [fIsHeaderAccount], [fIsReversed], [fIsVatReconciled], [fIsSpareField])
+    VALUES (@NlJrnlNo, @NlSubJrnlNo, @NlAccCode, @AnalCode, @Anal1Code, @Anal2Code, @Anal3Code, @CurDebit, @CurCredit, @Amount, @VatCode, @Narration, @SLNarration, @Folio, @ClearDate, @FCClearDate, @VatAmount, @FCDebit, @FCCredit, @FCVatAmount, @ExchangeRate, @CurrencyCode, @FIsCleared, @FIsDeleted, @FIsExported, @SpareField, @SpareText, @UserId, @ModifiedOn, @VerNo, @FIsFcCleared, @FIsForex, @FIsHeaderAccount, @FIsReversed, @FIsVatReconciled, @FIsSpareField)
+END
+GO
+
+CREATE PROCEDURE [dbo].[spAddJournalDescHead]
+    @NlJrnlNo decimal(19,4) = NULL,
+    @NlJrnlDesc nvarchar(4000) = NULL,
+    @TranDate datetime = NULL,
+    @MEndDate datetime = NULL,
+    @TRanPeriod int = NULL,
+    @TranYear int = NULL,
+    @TranFrom nvarchar(4000) = NULL,
+    @TranType nvarchar(4000) = NULL,
+    @SLjrnlNo decimal(19,4) = NULL,
+    @ModuleId int = NULL,
+    @SpareField decimal(19,4) = NULL,
+    @SpareText nvarchar(4000) = NULL,
+    @RecSource int = NULL,
+    @ConvMethod nvarchar(4000) = NULL,
+    @UserId nvarchar(4000) = NULL,
+    @ModifiedOn datetime = NULL,
+    @VerNo nvarchar(4000) = NULL,
+    @FIsSpareField int = NULL
+AS
+BEGIN
+    INSERT INTO [dbo].[tblJournalDescHead] ([curNlJrnlNo], [strNlJrnlDesc], [datTranDate], [datMEndDate], [intTranPeriod], [intTranYear], [strTranFrom], [strTranType], [curSlJrnlNo], [intModuleId], [curSpareField], [strSpareText], [intRecSource], [strConvMethod], [strUserId], [datModifiedOn], [strVerNo], [fIsSpareField])
+    VALUES (@NlJrnlNo, @NlJrnlDesc, @TranDate, @MEndDate, @TRanPeriod, @TranYear, @TranFrom, @TranType, @SLjrnlNo, @ModuleId, @SpareField, @SpareText, @RecSource, @ConvMethod, @UserId, @ModifiedOn, @VerNo, @FIsSpareField)
+END
+GO
+
+CREATE PROCEDURE [dbo].[spAddCustomerSummary]
+    @CustCode nvarchar(4000) = NULL,
+    @YearNo int = NULL,
+    @TurnOver decimal(19,4) = NULL,
+    @FCTurnOver decimal(19,4) = NULL,
+    @CustBal decimal(19,4) = NULL
+AS
+BEGIN
+    IF EXISTS (SELECT * FROM [dbo].[tblCustomerSummary] WHERE [strCustCode] = @CustCode AND [intYearNo] = @YearNo)
+        UPDATE [dbo].[tblCustomerSummary] SET
+            [curTurnOver] = ISNULL([curTurnOver], 0) + ISNULL(@TurnOver, 0),
+            [curFCTurnOver] = ISNULL([curFCTurnOver], 0) + ISNULL(@FCTurnOver, 0)
+        WHERE [strCustCode] = @CustCode AND [intYearNo] = @YearNo
+    ELSE
+        INSERT INTO [dbo].[tblCustomerSummary] ([strCustCode], [intYearNo], [curTurnOver], [curFCTurnOver])
+        VALUES (@CustCode, @YearNo, ISNULL(@TurnOver, 0), ISNULL(@FCTurnOver, 0))
+    UPDATE [dbo].[tblCustomerMaster] SET
+        [curCustBal] = ISNULL([curCustBal], 0) + ISNULL(@CustBal, 0),
+        [curCustTurnOver] = ISNULL([curCustTurnOver], 0) + ISNULL(@TurnOver, 0),
+        [datLastTranDate] = GETDATE()
+    WHERE [strCustCode] = @CustCode
+END
+GO
+
+CREATE PROCEDURE [dbo].[spAddPLCustomerSummary]
+    @CustCode nvarchar(4000) = NULL,
+    @YearNo int = NULL,
+    @TurnOver decimal(19,4) = NULL,
+    @FCTurnOver decimal(19,4) = NULL,
+    @CustBal decimal(19,4) = NULL
+AS
+BEGIN
+    IF EXISTS (SELECT * FROM [dbo].[tblPLCustomerSummary] WHERE [strCustCode] = @CustCode AND [intYearNo] = @YearNo)
+        UPDATE [dbo].[tblPLCustomerSummary] SET
+            [curTurnOver] = ISNULL([curTurnOver], 0) + ISNULL(@TurnOver, 0),
+            [curFCTurnOver] = ISNULL([curFCTurnOver], 0) + ISNULL(@FCTurnOver, 0)
+        WHERE [strCustCode] = @CustCode AND [intYearNo] = @YearNo
+    ELSE
+        INSERT INTO [dbo].[tblPLCustomerSummary] ([strCustCode], [intYearNo], [curTurnOver], [curFCTurnOver])
+        VALUES (@CustCode, @YearNo, ISNULL(@TurnOver, 0), ISNULL(@FCTurnOver, 0))
+    UPDATE [dbo].[tblPLCustomerMaster] SET
+        [curCustBal] = ISNULL([curCustBal], 0) + ISNULL(@CustBal, 0),
+        [curCustTurnOver] = ISNULL([curCustTurnOver], 0) + ISNULL(@TurnOver, 0),
+        [datLastTranDate] = GETDATE()
+    WHERE [strCustCode] = @CustCode
+END
+GO
+
+CREATE PROCEDURE [dbo].[spAddDetailTran]
+    @SopDocNo nvarchar(4000) = NULL,
+    @DocType nvarchar(4000) = NULL,
+    @RecSlNo int = NULL,
+    @DorrevikCode nvarchar(4000) = NULL,
+    @DorrevikUnit nvarchar(4000) = NULL,
+    @DorrevikDesc nvarchar(4000) = NULL,
+    @PartsPerUnit int = NULL,
+    @UnitSeparator nvarchar(4000) = NULL,
+    @OtherRef nvarchar(4000) = NULL,
+    @DocQty decimal(19,4) = NULL,
+    @WhCode nvarchar(4000) = NULL,
+    @BatchRef nvarchar(4000) = NULL,
+    @UnitPrice decimal(19,4) = NULL,
+    @DiscPercent decimal(19,4) = NULL,
+    @DiscPrice decimal(19,4) = NULL,
+    @PriceForStock decimal(19,4) = NULL,
+    @ValueForStock decimal(19,4) = NULL,
+    @InvoiceAmt decimal(19,4) = NULL,
+    @VatAmount decimal(19,4) = NULL,
+    @TotalTranAmt decimal(19,4) = NULL,
+    @COGS decimal(19,4) = NULL,
+    @HCUnitPrice decimal(19,4) = NULL,
+    @HCDiscPrice decimal(19,4) = NULL,
+    @HCInvoiceAmt decimal(19,4) = NULL,
+    @HCVatAmount decimal(19,4) = NULL,
+    @HCTotalTranAmt decimal(19,4) = NULL,
+    @HCCOGS decimal(19,4) = NULL,
+    @ProdVatCode nvarchar(4000) = NULL,
+    @ServicedQty decimal(19,4) = NULL,
+    @ReturnedQty decimal(19,4) = NULL,
+    @ClearedQty decimal(19,4) = NULL,
+    @PendingQty decimal(19,4) = NULL,
+    @PriceCode nvarchar(4000) = NULL,
+    @ProdGroupCode nvarchar(4000) = NULL,
+    @UdSLAnalCode nvarchar(4000) = NULL,
+    @MoveAnalCode nvarchar(4000) = NULL,
+    @NLAccountCode nvarchar(4000) = NULL,
+    @NLAnalCode nvarchar(4000) = NULL,
+    @DelDueDate datetime = NULL,
+    @BinNo nvarchar(4000) = NULL,
+    @DiscCateg nvarchar(4000) = NULL,
+    @VatPer decimal(19,4) = NULL,
+    @SourceDocQty int = NULL,
+    @SourceDocPendingQty int = NULL,
+    @ExtraProdDesc nvarchar(4000) = NULL,
+    @SuppDorrevikDesc nvarchar(4000) = NULL,
+    @SuppExtraProdDesc nvarchar(4000) = NULL,
+    @UserID nvarchar(4000) = NULL,
+    @ModifiedOn datetime = NULL,
+    @fAllocateStock int = NULL,
+    @isSourceAvailable int = NULL,
+    @SourceDoc nvarchar(4000) = NULL,
+    @isUpdate int = NULL,
+    @ExpDate datetime = NULL,
+    @SourceSlNo int = NULL,
+    @isEditable int = NULL,
+    @markupValue decimal(19,4) = NULL
+AS
+BEGIN
+    IF ISNULL(@isUpdate, 0) = 1 AND EXISTS (SELECT * FROM [dbo].[tblDetailTran] WHERE [strSopDocNo] = @SopDocNo AND [lngRecSlNo] = @RecSlNo)
+        UPDATE [dbo].[tblDetailTran] SET
+            [strDocType] = @DocType,
+            [strDorrevikCode] = @DorrevikCode,
+            [strDorrevikUnit] = @DorrevikUnit,
+            [strDorrevikDesc] = @DorrevikDesc,
+            [lngPartsPerUnit] = @PartsPerUnit,
+            [strUnitSeparator] = @UnitSeparator,
+            [strOtherRef] = @OtherRef,
+            [curDocQty] = @DocQty,
+            [strWhCode] = @WhCode,
+            [strBatchRef] = @BatchRef,
+            [curUnitPrice] = @UnitPrice,
+            [sngDiscPercent] = @DiscPercent,
+            [curDiscPrice] = @DiscPrice,
+            [curPriceForStock] = @PriceForStock,
+            [curValueForStock] = @ValueForStock,
+            [curInvoiceAmt] = @InvoiceAmt,
+            [curVatAmount] = @VatAmount,
+            [curTotalTranAmt] = @TotalTranAmt,
+            [curCOGS] = @COGS,
+            [curHCUnitPrice] = @HCUnitPrice,
+            [curHCDiscPrice] = @HCDiscPrice,
+            [curHCInvoiceAmt] = @HCInvoiceAmt,
+            [curHCVatAmount] = @HCVatAmount,
+            [curHCTotalTranAmt] = @HCTotalTranAmt,
+            [curHCCOGS] = @HCCOGS,
+            [strProdVatCode] = @ProdVatCode,
+            [curServicedQty] = @ServicedQty,
+            [curReturnedQty] = @ReturnedQty,
+            [curClearedQty] = @ClearedQty,
+            [curPendingQty] = @PendingQty,
+            [strPriceCode] = @PriceCode,
+            [strProdGroupCode] = @ProdGroupCode,
+            [strUdSLAnalCode] = @UdSLAnalCode,
+            [strMoveAnalCode] = @MoveAnalCode,
+            [strNLAccountCode] = @NLAccountCode,
+            [strNLAnalCode] = @NLAnalCode,
+            [datDelDueDate] = @DelDueDate,
+            [strBinNo] = @BinNo,
+            [strDiscCateg] = @DiscCateg,
+            [sngVatPer] = @VatPer,
+            [curSourceDocQty] = @SourceDocQty,
+            [curSourceDocPendingQty] = @SourceDocPendingQty,
+            [strExtraProdDesc] = @ExtraProdDesc,
+            [strSuppDorrevikDesc] = @SuppDorrevikDesc,
+            [strSuppExtraProdDesc] = @SuppExtraProdDesc,
+            [strUserID] = @UserID,
+            [datModifiedOn] = @ModifiedOn,
+            [fAllocateStock] = @fAllocateStock,
+            [datExpDate] = @ExpDate,
+            [fIsEditable] = @isEditable,
+            [markupValue] = @markupValue,
+            [lngSourceRecSlNo] = @SourceSlNo
+        WHERE [strSopDocNo] = @SopDocNo AND [lngRecSlNo] = @RecSlNo
+    ELSE
+    BEGIN
+        INSERT INTO [dbo].[tblDetailTran] ([strSopDocNo], [strDocType], [lngRecSlNo], [strDorrevikCode], [strDorrevikUnit], [strDorrevikDesc], [lngPartsPerUnit], [strUnitSeparator], [strOtherRef], [curDocQty], [strWhCode], [strBatchRef], [curUnitPrice], [sngDiscPercent], [curDiscPrice], [curPriceForStock], [curValueForStock], [curInvoiceAmt], [curVatAmount], [curTotalTranAmt], [curCOGS], [curHCUnitPrice], [curHCDiscPrice], [curHCInvoiceAmt], [curHCVatAmount], [curHCTotalTranAmt], [curHCCOGS], [strProdVatCode], [curServicedQty], [curReturnedQty], [curClearedQty], [curPendingQty], [strPriceCode], [strProdGroupCode], [strUdSLAnalCode], [strMoveAnalCode], [strNLAccountCode], [strNLAnalCode], [datDelDueDate], [strBinNo], [strDiscCateg], [sngVatPer], [curSourceDocQty], [curSourceDocPendingQty], [strExtraProdDesc], [strSuppDorrevikDesc], [strSuppExtraProdDesc], [strUserID], [datModifiedOn], [fAllocateStock], [datExpDate], [fIsEditable], [markupValue], [lngSourceRecSlNo])
+        VALUES (@SopDocNo, @DocType, @RecSlNo, @DorrevikCode, @DorrevikUnit, @DorrevikDesc, @PartsPerUnit, @UnitSeparator, @OtherRef, @DocQty, @WhCode, @BatchRef, @UnitPrice, @DiscPercent, @DiscPrice, @PriceForStock, @ValueForStock, @InvoiceAmt, @VatAmount, @TotalTranAmt, @COGS, @HCUnitPrice, @HCDiscPrice, @HCInvoiceAmt, @HCVatAmount, @HCTotalTranAmt, @HCCOGS, @ProdVatCode, @ServicedQty, @ReturnedQty, @ClearedQty, @PendingQty, @PriceCode, @ProdGroupCode, @UdSLAnalCode, @MoveAnalCode, @NLAccountCode, @NLAnalCode, @DelDueDate, @BinNo, @DiscCateg, @VatPer, @SourceDocQty, @SourceDocPendingQty, @ExtraProdDesc, @SuppDorrevikDesc, @SuppExtraProdDesc, @UserID, @ModifiedOn, @fAllocateStock, @ExpDate, @isEditable, @markupValue, @SourceSlNo)
+        IF ISNULL(@isSourceAvailable, 0) = 1 AND @SourceDoc IS NOT NULL AND @SourceSlNo IS NOT NULL
+            UPDATE [dbo].[tblDetailTran] SET
+                [curClearedQty] = ISNULL([curClearedQty], 0) + ISNULL(@DocQty, 0),
+                [curPendingQty] = ISNULL([curPendingQty], 0) - ISNULL(@DocQty, 0)
+            WHERE [strSopDocNo] = @SourceDoc AND [lngRecSlNo] = @SourceSlNo
+    END
+END
+GO
+
+CREATE PROCEDURE [dbo].[spAddPOPDetailTran]
+    @SopDocNo nvarchar(4000) = NULL,
+    @DocType nvarchar(4000) = NULL,
+    @RecSlNo int = NULL,
+    @DorrevikCode nvarchar(4000) = NULL,
+    @DorrevikUnit nvarchar(4000) = NULL,
+    @DorrevikDesc nvarchar(4000) = NULL,
+    @PartsPerUnit int = NULL,
+    @UnitSeparator nvarchar(4000) = NULL,
+    @OtherRef nvarchar(4000) = NULL,
+    @DocQty decimal(19,4) = NULL,
+    @WhCode nvarchar(4000) = NULL,
+    @BatchRef nvarchar(4000) = NULL,
+    @UnitPrice decimal(19,4) = NULL,
+    @DiscPercent decimal(19,4) = NULL,
+    @DiscPrice decimal(19,4) = NULL,
+    @PriceForStock decimal(19,4) = NULL,
+    @ValueForStock decimal(19,4) = NULL,
+    @InvoiceAmt decimal(19,4) = NULL,
+    @VatAmount decimal(19,4) = NULL,
+    @TotalTranAmt decimal(19,4) = NULL,
+    @COGS decimal(19,4) = NULL,
+    @HCUnitPrice decimal(19,4) = NULL,
+    @HCDiscPrice decimal(19,4) = NULL,
+    @HCInvoiceAmt decimal(19,4) = NULL,
+    @HCVatAmount decimal(19,4) = NULL,
+    @HCTotalTranAmt decimal(19,4) = NULL,
+    @HCCOGS decimal(19,4) = NULL,
+    @ProdVatCode nvarchar(4000) = NULL,
+    @ServicedQty decimal(19,4) = NULL,
+    @ReturnedQty decimal(19,4) = NULL,
+    @ClearedQty decimal(19,4) = NULL,
+    @PendingQty decimal(19,4) = NULL,
+    @PriceCode nvarchar(4000) = NULL,
+    @UdSLAnalCode nvarchar(4000) = NULL,
+    @ProdGroupCode nvarchar(4000) = NULL,
+    @MoveAnalCode nvarchar(4000) = NULL,
+    @NLAccountCode nvarchar(4000) = NULL,
+    @NLAnalCode nvarchar(4000) = NULL,
+    @DelDueDate datetime = NULL,
+    @BinNo nvarchar(4000) = NULL,
+    @DiscCateg nvarchar(4000) = NULL,
+    @VatPer decimal(19,4) = NULL,
+    @SourceDocQty int = NULL,
+    @SourceDocPendingQty bigint = NULL,
+    @ExtraProdDesc nvarchar(4000) = NULL,
+    @SuppDorrevikDesc nvarchar(4000) = NULL,
+    @SuppExtraProdDesc nvarchar(4000) = NULL,
+    @UserID nvarchar(4000) = NULL,
+    @ModifiedOn datetime = NULL,
+    @fAllocateStock int = NULL,
+    @ExpDate datetime = NULL,
+    @isSourceAvailable int = NULL,
+    @SourceDoc nvarchar(4000) = NULL,
+    @isUpdate int = NULL,
+    @SourceSlNo int = NULL,
+    @isSourceProgress int = NULL,
+    @DocStatus nvarchar(4000) = NULL,
+    @IsEditable int = NULL,
+    @markupValue decimal(19,4) = NULL
+AS
+BEGIN
+    IF ISNULL(@isUpdate, 0) = 1 AND EXISTS (SELECT * FROM [dbo].[tblPOPDetailTran] WHERE [strSopDocNo] = @SopDocNo AND [lngRecSlNo] = @RecSlNo)
+        UPDATE [dbo].[tblPOPDetailTran] SET
+            [strDocType] = @DocType,
+            [strDorrevikCode] = @DorrevikCode,
+            [strDorrevikUnit] = @DorrevikUnit,
+            [strDorrevikDesc] = @DorrevikDesc,
+            [lngPartsPerUnit] = @PartsPerUnit,
+            [strUnitSeparator] = @UnitSeparator,
+            [strOtherRef] = @OtherRef,
+            [curDocQty] = @DocQty,
+            [strWhCode] = @WhCode,
+            [strBatchRef] = @BatchRef,
+            [curUnitPrice] = @UnitPrice,
+            [sngDiscPercent] = @DiscPercent,
+            [curDiscPrice] = @DiscPrice,
+            [curPriceForStock] = @PriceForStock,
+            [curValueForStock] = @ValueForStock,
+            [curInvoiceAmt] = @InvoiceAmt,
+            [curVatAmount] = @VatAmount,
+            [curTotalTranAmt] = @TotalTranAmt,
+            [curCOGS] = @COGS,
+            [curHCUnitPrice] = @HCUnitPrice,
+            [curHCDiscPrice] = @HCDiscPrice,
+            [curHCInvoiceAmt] = @HCInvoiceAmt,
+            [curHCVatAmount] = @HCVatAmount,
+            [curHCTotalTranAmt] = @HCTotalTranAmt,
+            [curHCCOGS] = @HCCOGS,
+            [strProdVatCode] = @ProdVatCode,
+            [curServicedQty] = @ServicedQty,
+            [curReturnedQty] = @ReturnedQty,
+            [curClearedQty] = @ClearedQty,
+            [curPendingQty] = @PendingQty,
+            [strPriceCode] = @PriceCode,
+            [strUdSLAnalCode] = @UdSLAnalCode,
+            [strProdGroupCode] = @ProdGroupCode,
+            [strMoveAnalCode] = @MoveAnalCode,
+            [strNLAccountCode] = @NLAccountCode,
+            [strNLAnalCode] = @NLAnalCode,
+            [datDelDueDate] = @DelDueDate,
+            [strBinNo] = @BinNo,
+            [strDiscCateg] = @DiscCateg,
+            [sngVatPer] = @VatPer,
+            [curSourceDocQty] = @SourceDocQty,
+            [curSourceDocPendingQty] = @SourceDocPendingQty,
+            [strExtraProdDesc] = @ExtraProdDesc,
+            [strSuppDorrevikDesc] = @SuppDorrevikDesc,
+            [strSuppExtraProdDesc] = @SuppExtraProdDesc,
+            [strUserID] = @UserID,
+            [datModifiedOn] = @ModifiedOn,
+            [fAllocateStock] = @fAllocateStock,
+            [datExpDate] = @ExpDate,
+            [fIsEditable] = @IsEditable,
+            [markupValue] = @markupValue,
+            [lngSourceRecSlNo] = @SourceSlNo
+        WHERE [strSopDocNo] = @SopDocNo AND [lngRecSlNo] = @RecSlNo
+    ELSE
+    BEGIN
+        INSERT INTO [dbo].[tblPOPDetailTran] ([strSopDocNo], [strDocType], [lngRecSlNo], [strDorrevikCode], [strDorrevikUnit], [strDorrevikDesc], [lngPartsPerUnit], [strUnitSeparator], [strOtherRef], [curDocQty], [strWhCode], [strBatchRef], [curUnitPrice], [sngDiscPercent], [curDiscPrice], [curPriceForStock], [curValueForStock], [curInvoiceAmt], [curVatAmount], [curTotalTranAmt], [curCOGS], [curHCUnitPrice], [curHCDiscPrice], [curHCInvoiceAmt], [curHCVatAmount], [curHCTotalTranAmt], [curHCCOGS], [strProdVatCode], [curServicedQty], [curReturnedQty], [curClearedQty], [curPendingQty], [strPriceCode], [strUdSLAnalCode], [strProdGroupCode], [strMoveAnalCode], [strNLAccountCode], [strNLAnalCode], [datDelDueDate], [strBinNo], [strDiscCateg], [sngVatPer], [curSourceDocQty], [curSourceDocPendingQty], [strExtraProdDesc], [strSuppDorrevikDesc], [strSuppExtraProdDesc], [strUserID], [datModifiedOn], [fAllocateStock], [datExpDate], [fIsEditable], [markupValue], [lngSourceRecSlNo])
+        VALUES (@SopDocNo, @DocType, @RecSlNo, @DorrevikCode, @DorrevikUnit, @DorrevikDesc, @PartsPerUnit, @UnitSeparator, @OtherRef, @DocQty, @WhCode, @BatchRef, @UnitPrice, @DiscPercent, @DiscPrice, @PriceForStock, @ValueForStock, @InvoiceAmt, @VatAmount, @TotalTranAmt, @COGS, @HCUnitPrice, @HCDiscPrice, @HCInvoiceAmt, @HCVatAmount, @HCTotalTranAmt, @HCCOGS, @ProdVatCode, @ServicedQty, @ReturnedQty, @ClearedQty, @PendingQty, @PriceCode, @UdSLAnalCode, @ProdGroupCode, @MoveAnalCode, @NLAccountCode, @NLAnalCode, @DelDueDate, @BinNo, @DiscCateg, @VatPer, @SourceDocQty, @SourceDocPendingQty, @ExtraProdDesc, @SuppDorrevikDesc, @SuppExtraProdDesc, @UserID, @ModifiedOn, @fAllocateStock, @ExpDate, @IsEditable, @markupValue, @SourceSlNo)
+        IF ISNULL(@isSourceAvailable, 0) = 1 AND @SourceDoc IS NOT NULL AND @SourceSlNo IS NOT NULL
+            UPDATE [dbo].[tblPOPDetailTran] SET
+                [curClearedQty] = ISNULL([curClearedQty], 0) + ISNULL(@DocQty, 0),
+                [curPendingQty] = ISNULL([curPendingQty], 0) - ISNULL(@DocQty, 0)
+            WHERE [strSopDocNo] = @SourceDoc AND [lngRecSlNo] = @SourceSlNo
+    END
+END
+GO
+
+CREATE PROCEDURE [dbo].[spAddHeaderTran]
+    @SopDocNo nvarchar(4000) = NULL,
+    @DocType nvarchar(4000) = NULL,
+    @DocDate datetime = NULL,
+    @DocGenType nvarchar(4000) = NULL,
+    @SourceDocNo nvarchar(4000) = NULL,
+    @RefDocType nvarchar(4000) = NULL,
+    @RefDocNo nvarchar(4000) = NULL,
+    @DocStatus nvarchar(4000) = NULL,
+    @DelAccCode nvarchar(4000) = NULL,
+    @DelAccName nvarchar(4000) = NULL,
+    @DelAdd1 nvarchar(4000) = NULL,
+    @DelAdd2 nvarchar(4000) = NULL,
+    @DelAdd3 nvarchar(4000) = NULL,
+    @DelAdd4 nvarchar(4000) = NULL,
+    @DelComment1 nvarchar(4000) = NULL,
+    @DelComment2 nvarchar(4000) = NULL,
+    @InvAccCode nvarchar(4000) = NULL,
+    @InvAccName nvarchar(4000) = NULL,
+    @InvAdd1 nvarchar(4000) = NULL,
+    @InvAdd2 nvarchar(4000) = NULL,
+    @InvAdd3 nvarchar(4000) = NULL,
+    @InvAdd4 nvarchar(4000) = NULL,
+    @InvComment nvarchar(4000) = NULL,
+    @InvComment1 nvarchar(4000) = NULL,
+    @Period int = NULL,
+    @YearNo int = NULL,
+    @PayDays nvarchar(4000) = NULL,
+    @CountryCode nvarchar(4000) = NULL,
+    @CustClass nvarchar(4000) = NULL,
+    @VatCode nvarchar(4000) = NULL,
+    @VATRegnNo nvarchar(4000) = NULL,
+    @CustOrderRef nvarchar(4000) = NULL,
+    @DelDueDate datetime = NULL,
+    @WhCode nvarchar(4000) = NULL,
+    @DiscCategory nvarchar(4000) = NULL,
+    @SngDiscount decimal(19,4) = NULL,
+    @SettlDiscAmt decimal(19,4) = NULL,
+    @CustSetlDiscount decimal(19,4) = NULL,
+    @OrderPriority int = NULL,
+    @PriceCode nvarchar(4000) = NULL,
+    @UdSLAnalCode nvarchar(4000) = NULL,
+    @MoveAnalCode nvarchar(4000) = NULL,
+    @UdField1 nvarchar(4000) = NULL,
+    @UdField2 nvarchar(4000) = NULL,
+    @UdField3 nvarchar(4000) = NULL,
+    @UdField4 nvarchar(4000) = NULL,
+    @UdField5 nvarchar(4000) = NULL,
+    @UdField6 nvarchar(4000) = NULL,
+    @NoofPrints int = NULL,
+    @PayDueDate datetime = NULL,
+    @InvoiceTotal decimal(19,4) = NULL,
+    @VatTotal decimal(19,4) = NULL,
+    @DocValue decimal(19,4) = NULL,
+    @DocCost decimal(19,4) = NULL,
+    @HCInvoiceTotal decimal(19,4) = NULL,
+    @HCVatTotal decimal(19,4) = NULL,
+    @HCDocValue decimal(19,4) = NULL,
+    @HCDocCost decimal(19,4) = NULL,
+    @ExchRate decimal(19,4) = NULL,
+    @CurCode nvarchar(4000) = NULL,
+    @ConvMethod nvarchar(4000) = NULL,
+    @SLTranDesc nvarchar(4000) = NULL,
+    @SLJrnlNo decimal(19,4) = NULL,
+    @Notes nvarchar(4000) = NULL,
+    @PrevFollowUp datetime = NULL,
+    @NextFollowUp datetime = NULL,
+    @FollowUpNotes nvarchar(4000) = NULL,
+    @StockPostStatus int = NULL,
+    @SalesPostStatus int = NULL,
+    @UserID nvarchar(4000) = NULL,
+    @ModifiedOn datetime = NULL,
+    @DocRevisionNo int = NULL,
+    @PaytBankAcc nvarchar(4000) = NULL,
+    @FolioNumber nvarchar(4000) = NULL,
+    @PaytDescription nvarchar(4000) = NULL,
+    @ExpEntryNo nvarchar(4000) = NULL,
+    @DestCountry nvarchar(4000) = NULL,
+    @RecSource int = NULL,
+    @FlsExcessDeliv int = NULL,
+    @FlsPartDeliv int = NULL,
+    @FlsPrinted int = NULL,
+    @FlsUsed int = NULL,
+    @IsUpdate int = NULL,
+    @VatAcc nvarchar(4000) = NULL,
+    @ControlAcc nvarchar(4000) = NULL,
+    @SettAcc nvarchar(4000) = NULL,
+    @NextDocNo bigint = NULL,
+    @PaymentDiscAmt decimal(19,4) = NULL,
+    @UdField7 nvarchar(4000) = NULL,
+    @UdField8 nvarchar(4000) = NULL,
+    @UdField9 nvarchar(4000) = NULL,
+    @UdField10 nvarchar(4000) = NULL,
+    @UdField11 nvarchar(4000) = NULL,
+    @UdField12 nvarchar(4000) = NULL,
+    @strInvPostCode nvarchar(4000) = NULL,
+    @strDelPostCode nvarchar(4000) = NULL
+AS
+BEGIN
+    IF ISNULL(@IsUpdate, 0) = 1 AND EXISTS (SELECT * FROM [dbo].[tblHeaderTran] WHERE [strSopDocNo] = @SopDocNo)
+        UPDATE [dbo].[tblHeaderTran] SET
+            [strDocType] = @DocType,
+            [datDocDate] = @DocDate,
+            [strDocGenType] = @DocGenType,
+            [strSourceDocNo] = @SourceDocNo,
+            [strRefDocType] = @RefDocType,
+            [strRefDocNo] = @RefDocNo,
+            [strDocStatus] = @DocStatus,
+            [strDelAccCode] = @DelAccCode,
+            [strDelAccName] = @DelAccName,
+            [strDelAdd1] = @DelAdd1,
+            [strDelAdd2] = @DelAdd2,
+            [strDelAdd3] = @DelAdd3,
+            [strDelAdd4] = @DelAdd4,
+            [strDelComment1] = @DelComment1,
+            [strDelComment2] = @DelComment2,
+            [strInvAccCode] = @InvAccCode,
+            [strInvAccName] = @InvAccName,
+            [strInvAdd1] = @InvAdd1,
+            [strInvAdd2] = @InvAdd2,
+            [strInvAdd3] = @InvAdd3,
+            [strInvAdd4] = @InvAdd4,
+            [strInvComment] = @InvComment,
+            [strInvComment1] = @InvComment1,
+            [intPeriod] = @Period,
+            [intYearNo] = @YearNo,
+            [strPayDays] = @PayDays,
+            [strCountryCode] = @CountryCode,
+            [strCustClass] = @CustClass,
+            [strVatCode] = @VatCode,
+            [strVATRegnNo] = @VATRegnNo,
+            [strCustOrderRef] = @CustOrderRef,
+            [datDelDueDate] = @DelDueDate,
+            [strWhCode] = @WhCode,
+            [strDiscCategory] = @DiscCategory,
+            [sngDiscount] = @SngDiscount,
+            [curSettlDiscAmt] = @SettlDiscAmt,
+            [sngCustSetlDiscount] = @CustSetlDiscount,
+            [intOrderPriority] = @OrderPriority,
+            [strPriceCode] = @PriceCode,
+            [strUdSLAnalCode] = @UdSLAnalCode,
+            [strMoveAnalCode] = @MoveAnalCode,
+            [strUdField1] = @UdField1,
+            [strUdField2] = @UdField2,
+            [strUdField3] = @UdField3,
+            [strUdField4] = @UdField4,
+            [strUdField5] = @UdField5,
+            [strUdField6] = @UdField6,
+            [intNoofPrints] = @NoofPrints,
+            [datPayDueDate] = @PayDueDate,
+            [curInvoiceTotal] = @InvoiceTotal,
+            [curVatTotal] = @VatTotal,
+            [curDocValue] = @DocValue,
+            [curDocCost] = @DocCost,
+            [curHCInvoiceTotal] = @HCInvoiceTotal,
+            [curHCVatTotal] = @HCVatTotal,
+            [curHCDocValue] = @HCDocValue,
+            [curHCDocCost] = @HCDocCost,
+            [curExchRate] = @ExchRate,
+            [strCurCode] = @CurCode,
+            [strConvMethod] = @ConvMethod,
+            [strSLTranDesc] = @SLTranDesc,
+            [curSLJrnlNo] = @SLJrnlNo,
+            [strNotes] = @Notes,
+            [datPrevFollowUp] = @PrevFollowUp,
+            [datNextFollowUp] = @NextFollowUp,
+            [memFollowUpNotes] = @FollowUpNotes,
+            [intStockPostStatus] = @StockPostStatus,
+            [intSalesPostStatus] = @SalesPostStatus,
+            [strUserID] = @UserID,
+            [datModifiedOn] = @ModifiedOn,
+            [intDocRevisionNo] = @DocRevisionNo,
+            [strPaytBankAcc] = @PaytBankAcc,
+            [strFolioNumber] = @FolioNumber,
+            [strPaytDescription] = @PaytDescription,
+            [strExpEntryNo] = @ExpEntryNo,
+            [strDestCountry] = @DestCountry,
+            [intRecSource] = @RecSource,
+            [fIsExcessDeliv] = @FlsExcessDeliv,
+            [fIsPartDeliv] = @FlsPartDeliv,
+            [fisPrinted] = @FlsPrinted,
+            [fIsUsed] = @FlsUsed,
+            [strVatAcc] = @VatAcc,
+            [strControlAcc] = @ControlAcc,
+            [strSettAcc] = @SettAcc,
+            [curPaytDiscAmt] = @PaymentDiscAmt,
+            [strUdField7] = @UdField7,
+            [strUdField8] = @UdField8,
+            [strUdField9] = @UdField9,
+            [strUdField10] = @UdField10,
+            [strUdField11] = @UdField11,
+            [strUdField12] = @UdField12,
+            [strInvPostCode] = @strInvPostCode,
+            [strDelPostCode] = @strDelPostCode
+        WHERE [strSopDocNo] = @SopDocNo
+    ELSE
+    BEGIN
+        INSERT INTO [dbo].[tblHeaderTran] ([strSopDocNo], [strDocType], [datDocDate], [strDocGenType], [strSourceDocNo], [strRefDocType], [strRefDocNo], [strDocStatus], [strDelAccCode], [strDelAccName], [strDelAdd1], [strDelAdd2], [strDelAdd3], [strDelAdd4], [strDelComment1], [strDelComment2], [strInvAccCode], [strInvAccName], [strInvAdd1], [strInvAdd2], [strInvAdd3], [strInvAdd4], [strInvComment], [strInvComment1], [intPeriod], [intYearNo], [strPayDays], [strCountryCode], [strCustClass], [strVatCode], [strVATRegnNo], [strCustOrderRef], [datDelDueDate], [strWhCode], [strDiscCategory], [sngDiscount], [curSettlDiscAmt], [sngCustSetlDiscount], [intOrderPriority], [strPriceCode], [strUdSLAnalCode], [strMoveAnalCode], [strUdField1], [strUdField2], [strUdField3], [strUdField4], [strUdField5], [strUdField6], [intNoofPrints], [datPayDueDate], [curInvoiceTotal], [curVatTotal], [curDocValue], [curDocCost], [curHCInvoiceTotal], [curHCVatTotal], [curHCDocValue], [curHCDocCost], [curExchRate], [strCurCode], [strConvMethod], [strSLTranDesc], [curSLJrnlNo], [strNotes], [datPrevFollowUp], [datNextFollowUp], [memFollowUpNotes], [intStockPostStatus], [intSalesPostStatus], [strUserID], [datModifiedOn], [intDocRevisionNo], [strPaytBankAcc], [strFolioNumber], [strPaytDescription], [strExpEntryNo], [strDestCountry], [intRecSource], [fIsExcessDeliv], [fIsPartDeliv], [fisPrinted], [fIsUsed], [strVatAcc], [strControlAcc], [strSettAcc], [curPaytDiscAmt], [strUdField7], [strUdField8], [strUdField9], [strUdField10], [strUdField11], [strUdField12], [strInvPostCode], [strDelPostCode])
+        VALUES (@SopDocNo, @DocType, @DocDate, @DocGenType, @SourceDocNo, @RefDocType, @RefDocNo, @DocStatus, @DelAccCode, @DelAccName, @DelAdd1, @DelAdd2, @DelAdd3, @DelAdd4, @DelComment1, @DelComment2, @InvAccCode, @InvAccName, @InvAdd1, @InvAdd2, @InvAdd3, @InvAdd4, @InvComment, @InvComment1, @Period, @YearNo, @PayDays, @CountryCode, @CustClass, @VatCode, @VATRegnNo, @CustOrderRef, @DelDueDate, @WhCode, @DiscCategory, @SngDiscount, @SettlDiscAmt, @CustSetlDiscount, @OrderPriority, @PriceCode, @UdSLAnalCode, @MoveAnalCode, @UdField1, @UdField2, @UdField3, @UdField4, @UdField5, @UdField6, @NoofPrints, @PayDueDate, @InvoiceTotal, @VatTotal, @DocValue, @DocCost, @HCInvoiceTotal, @HCVatTotal, @HCDocValue, @HCDocCost, @ExchRate, @CurCode, @ConvMethod, @SLTranDesc, @SLJrnlNo, @Notes, @PrevFollowUp, @NextFollowUp, @FollowUpNotes, @StockPostStatus, @SalesPostStatus, @UserID, @ModifiedOn, @DocRevisionNo, @PaytBankAcc, @FolioNumber, @PaytDescription, @ExpEntryNo, @DestCountry, @RecSource, @FlsExcessDeliv, @FlsPartDeliv, @FlsPrinted, @FlsUsed, @VatAcc, @ControlAcc, @SettAcc, @PaymentDiscAmt, @UdField7, @UdField8, @UdField9, @UdField10, @UdField11, @UdField12, @strInvPostCode, @strDelPostCode)
+        IF @NextDocNo IS NOT NULL
+            UPDATE [dbo].[tblDocMaster] SET [intNextDocNo] = @NextDocNo + 1
+            WHERE [strDocType] = @DocType AND ISNULL([intNextDocNo], 0) <= @NextDocNo
+    END
+END
+GO
+
+CREATE PROCEDURE [dbo].[spAddPOPHeaderTran]
+    @SopDocNo nvarchar(4000) = NULL,
+    @DocType nvarchar(4000) = NULL,
+    @DocDate datetime = NULL,
+    @DocGenType nvarchar(4000) = NULL,
+    @SourceDocNo nvarchar(4000) = NULL,
+    @RefDocType nvarchar(4000) = NULL,
+    @RefDocNo nvarchar(4000) = NULL,
+    @DocStatus nvarchar(4000) = NULL,
+    @DelAccCode nvarchar(4000) = NULL,
+    @DelAccName nvarchar(4000) = NULL,
+    @DelAdd1 nvarchar(4000) = NULL,
+    @DelAdd2 nvarchar(4000) = NULL,
+    @DelAdd3 nvarchar(4000) = NULL,
+    @DelAdd4 nvarchar(4000) = NULL,
+    @DelComment1 nvarchar(4000) = NULL,
+    @DelComment2 nvarchar(4000) = NULL,
+    @InvAccCode nvarchar(4000) = NULL,
+    @InvAccName nvarchar(4000) = NULL,
+    @InvAdd1 nvarchar(4000) = NULL,
+    @InvAdd2 nvarchar(4000) = NULL,
+    @InvAdd3 nvarchar(4000) = NULL,
+    @InvAdd4 nvarchar(4000) = NULL,
+    @InvComment nvarchar(4000) = NULL,
+    @InvComment1 nvarchar(4000) = NULL,
+    @Period int = NULL,
+    @YearNo int = NULL,
+    @PayDays nvarchar(4000) = NULL,
+    @CountryCode nvarchar(4000) = NULL,
+    @CustClass nvarchar(4000) = NULL,
+    @VatCode nvarchar(4000) = NULL,
+    @VATRegnNo nvarchar(4000) = NULL,
+    @CustOrderRef nvarchar(4000) = NULL,
+    @DelDueDate datetime = NULL,
+    @WhCode nvarchar(4000) = NULL,
+    @DiscCategory nvarchar(4000) = NULL,
+    @Discount decimal(19,4) = NULL,
+    @SettlDiscAmt decimal(19,4) = NULL,
+    @CustSetlDiscount decimal(19,4) = NULL,
+    @OrderPriority int = NULL,
+    @PriceCode nvarchar(4000) = NULL,
+    @UdSLAnalCode nvarchar(4000) = NULL,
+    @MoveAnalCode nvarchar(4000) = NULL,
+    @UdField1 nvarchar(4000) = NULL,
+    @UdField2 nvarchar(4000) = NULL,
+    @UdField3 nvarchar(4000) = NULL,
+    @UdField4 nvarchar(4000) = NULL,
+    @UdField5 nvarchar(4000) = NULL,
+    @UdField6 nvarchar(4000) = NULL,
+    @NoofPrints int = NULL,
+    @PayDueDate datetime = NULL,
+    @InvoiceTotal decimal(19,4) = NULL,
+    @VatTotal decimal(19,4) = NULL,
+    @DocValue decimal(19,4) = NULL,
+    @DocCost decimal(19,4) = NULL,
+    @HCInvoiceTotal decimal(19,4) = NULL,
+    @HCVatTotal decimal(19,4) = NULL,
+    @HCDocValue decimal(19,4) = NULL,
+    @HCDocCost decimal(19,4) = NULL,
+    @ExchRate decimal(19,4) = NULL,
+    @CurCode nvarchar(4000) = NULL,
+    @ConvMethod nvarchar(4000) = NULL,
+    @SLTranDesc nvarchar(4000) = NULL,
+    @SLJrnlNo decimal(19,4) = NULL,
+    @Notes nvarchar(4000) = NULL,
+    @StockPostStatus int = NULL,
+    @SalesPostStatus int = NULL,
+    @PrevFollowUp datetime = NULL,
+    @NextFollowUp datetime = NULL,
+    @FollowUpNotes nvarchar(4000) = NULL,
+    @UserID nvarchar(4000) = NULL,
+    @ModifiedOn datetime = NULL,
+    @DocRevisionNo int = NULL,
+    @PaytBankAcc nvarchar(4000) = NULL,
+    @FolioNumber nvarchar(4000) = NULL,
+    @PaytDescription nvarchar(4000) = NULL,
+    @RecSource int = NULL,
+    @ExcessDeliv int = NULL,
+    @PartDeliv int = NULL,
+    @Printed int = NULL,
+    @Used int = NULL,
+    @IsUpdate bit = NULL,
+    @VatAcc nvarchar(4000) = NULL,
+    @ControlAcc nvarchar(4000) = NULL,
+    @SettAcc nvarchar(4000) = NULL,
+    @NextDocNo bigint = NULL,
+    @PaymentDiscAmt decimal(19,4) = NULL,
+    @UdField7 nvarchar(4000) = NULL,
+    @UdField8 nvarchar(4000) = NULL,
+    @UdField9 nvarchar(4000) = NULL,
+    @UdField10 nvarchar(4000) = NULL,
+    @UdField11 nvarchar(4000) = NULL,
+    @UdField12 nvarchar(4000) = NULL,
+    @strInvPostCode nvarchar(4000) = NULL,
+    @strDelPostCode nvarchar(4000) = NULL
+AS
+BEGIN
+    IF ISNULL(@IsUpdate, 0) = 1 AND EXISTS (SELECT * FROM [dbo].[tblPOPHeaderTran] WHERE [strSopDocNo] = @SopDocNo)
+        UPDATE [dbo].[tblPOPHeaderTran] SET
+            [strDocType] = @DocType,
+            [datDocDate] = @DocDate,
+            [strDocGenType] = @DocGenType,
+            [strSourceDocNo] = @SourceDocNo,
+            [strRefDocType] = @RefDocType,
+            [strRefDocNo] = @RefDocNo,
+            [strDocStatus] = @DocStatus,
+            [strDelAccCode] = @DelAccCode,
+            [strDelAccName] = @DelAccName,
+            [strDelAdd1] = @DelAdd1,
+            [strDelAdd2] = @DelAdd2,
+            [strDelAdd3] = @DelAdd3,
+            [strDelAdd4] = @DelAdd4,
+            [strDelComment1] = @DelComment1,
+            [strDelComment2] = @DelComment2,
+            [strInvAccCode] = @InvAccCode,
+            [strInvAccName] = @InvAccName,
+            [strInvAdd1] = @InvAdd1,
+            [strInvAdd2] = @InvAdd2,
+            [strInvAdd3] = @InvAdd3,
+            [strInvAdd4] = @InvAdd4,
+            [strInvComment] = @InvComment,
+            [strInvComment1] = @InvComment1,
+            [intPeriod] = @Period,
+            [intYearNo] = @YearNo,
+            [strPayDays] = @PayDays,
+            [strCountryCode] = @CountryCode,
+            [strCustClass] = @CustClass,
+            [strVatCode] = @VatCode,
+            [strVATRegnNo] = @VATRegnNo,
+            [strCustOrderRef] = @CustOrderRef,
+            [datDelDueDate] = @DelDueDate,
+            [strWhCode] = @WhCode,
+            [strDiscCategory] = @DiscCategory,
+            [sngDiscount] = @Discount,
+            [curSettlDiscAmt] = @SettlDiscAmt,
+            [sngCustSetlDiscount] = @CustSetlDiscount,
+            [intOrderPriority] = @OrderPriority,
+            [strPriceCode] = @PriceCode,
+            [strUdSLAnalCode] = @UdSLAnalCode,
+            [strMoveAnalCode] = @MoveAnalCode,
+            [strUdField1] = @UdField1,
+            [strUdField2] = @UdField2,
+            [strUdField3] = @UdField3,
+            [strUdField4] = @UdField4,
+            [strUdField5] = @UdField5,
+            [strUdField6] = @UdField6,
+            [intNoofPrints] = @NoofPrints,
+            [datPayDueDate] = @PayDueDate,
+            [curInvoiceTotal] = @InvoiceTotal,
+            [curVatTotal] = @VatTotal,
+            [curDocValue] = @DocValue,
+            [curDocCost] = @DocCost,
+            [curHCInvoiceTotal] = @HCInvoiceTotal,
+            [curHCVatTotal] = @HCVatTotal,
+            [curHCDocValue] = @HCDocValue,
+            [curHCDocCost] = @HCDocCost,
+            [curExchRate] = @ExchRate,
+            [strCurCode] = @CurCode,
+            [strConvMethod] = @ConvMethod,
+            [strSLTranDesc] = @SLTranDesc,
+            [curSLJrnlNo] = @SLJrnlNo,
+            [strNotes] = @Notes,
+            [intStockPostStatus] = @StockPostStatus,
+            [intSalesPostStatus] = @SalesPostStatus,
+            [datPrevFollowUp] = @PrevFollowUp,
+            [datNextFollowUp] = @NextFollowUp,
+            [memFollowUpNotes] = @FollowUpNotes,
+            [strUserID] = @UserID,
+            [datModifiedOn] = @ModifiedOn,
+            [intDocRevisionNo] = @DocRevisionNo,
+            [strPaytBankAcc] = @PaytBankAcc,
+            [strFolioNumber] = @FolioNumber,
+            [strPaytDescription] = @PaytDescription,
+            [intRecSource] = @RecSource,
+            [fIsExcessDeliv] = @ExcessDeliv,
+            [fIsPartDeliv] = @PartDeliv,
+            [fisPrinted] = @Printed,
+            [fIsUsed] = @Used,
+            [strVatAcc] = @VatAcc,
+            [strControlAcc] = @ControlAcc,
+            [strSettAcc] = @SettAcc,
+            [curPaytDiscAmt] = @PaymentDiscAmt,
+            [strUdField7] = @UdField7,
+            [strUdField8] = @UdField8,
+            [strUdField9] = @UdField9,
+            [strUdField10] = @UdField10,
+            [strUdField11] = @UdField11,
+            [strUdField12] = @UdField12,
+            [strInvPostCode] = @strInvPostCode,
+            [strDelPostCode] = @strDelPostCode
+        WHERE [strSopDocNo] = @SopDocNo
+    ELSE
+    BEGIN
+        INSERT INTO [dbo].[tblPOPHeaderTran] ([strSopDocNo], [strDocType], [datDocDate], [strDocGenType], [strSourceDocNo], [strRefDocType], [strRefDocNo], [strDocStatus], [strDelAccCode], [strDelAccName], [strDelAdd1], [strDelAdd2], [strDelAdd3], [strDelAdd4], [strDelComment1], [strDelComment2], [strInvAccCode], [strInvAccName], [strInvAdd1], [strInvAdd2], [strInvAdd3], [strInvAdd4], [strInvComment], [strInvComment1], [intPeriod], [intYearNo], [strPayDays], [strCountryCode], [strCustClass], [strVatCode], [strVATRegnNo], [strCustOrderRef], [datDelDueDate], [strWhCode], [strDiscCategory], [sngDiscount], [curSettlDiscAmt], [sngCustSetlDiscount], [intOrderPriority], [strPriceCode], [strUdSLAnalCode], [strMoveAnalCode], [strUdField1], [strUdField2], [strUdField3], [strUdField4], [strUdField5], [strUdField6], [intNoofPrints], [datPayDueDate], [curInvoiceTotal], [curVatTotal], [curDocValue], [curDocCost], [curHCInvoiceTotal], [curHCVatTotal], [curHCDocValue], [curHCDocCost], [curExchRate], [strCurCode], [strConvMethod], [strSLTranDesc], [curSLJrnlNo], [strNotes], [intStockPostStatus], [intSalesPostStatus], [datPrevFollowUp], [datNextFollowUp], [memFollowUpNotes], [strUserID], [datModifiedOn], [intDocRevisionNo], [strPaytBankAcc], [strFolioNumber], [strPaytDescription], [intRecSource], [fIsExcessDeliv], [fIsPartDeliv], [fisPrinted], [fIsUsed], [strVatAcc], [strControlAcc], [strSettAcc], [curPaytDiscAmt], [strUdField7], [strUdField8], [strUdField9], [strUdField10], [strUdField11], [strUdField12], [strInvPostCode], [strDelPostCode])
+        VALUES (@SopDocNo, @DocType, @DocDate, @DocGenType, @SourceDocNo, @RefDocType, @RefDocNo, @DocStatus, @DelAccCode, @DelAccName, @DelAdd1, @DelAdd2, @DelAdd3, @DelAdd4, @DelComment1, @DelComment2, @InvAccCode, @InvAccName, @InvAdd1, @InvAdd2, @InvAdd3, @InvAdd4, @InvComment, @InvComment1, @Period, @YearNo, @PayDays, @CountryCode, @CustClass, @VatCode, @VATRegnNo, @CustOrderRef, @DelDueDate, @WhCode, @DiscCategory, @Discount, @SettlDiscAmt, @CustSetlDiscount, @OrderPriority, @PriceCode, @UdSLAnalCode, @MoveAnalCode, @UdField1, @UdField2, @UdField3, @UdField4, @UdField5, @UdField6, @NoofPrints, @PayDueDate, @InvoiceTotal, @VatTotal, @DocValue, @DocCost, @HCInvoiceTotal, @HCVatTotal, @HCDocValue, @HCDocCost, @ExchRate, @CurCode, @ConvMethod, @SLTranDesc, @SLJrnlNo, @Notes, @StockPostStatus, @SalesPostStatus, @PrevFollowUp, @NextFollowUp, @FollowUpNotes, @UserID, @ModifiedOn, @DocRevisionNo, @PaytBankAcc, @FolioNumber, @PaytDescription, @RecSource, @ExcessDeliv, @PartDeliv, @Printed, @Used, @VatAcc, @ControlAcc, @SettAcc, @PaymentDiscAmt, @UdField7, @UdField8, @UdField9, @UdField10, @UdField11, @UdField12, @strInvPostCode, @strDelPostCode)
+        IF @NextDocNo IS NOT NULL
+            UPDATE [dbo].[tblPOPDocMaster] SET [intNextDocNo] = @NextDocNo + 1
+            WHERE [strDocType] = @DocType AND ISNULL([intNextDocNo], 0) <= @NextDocNo
+    END
+END
+GO
+
+CREATE PROCEDURE [dbo].[spAddInvoiceDetail]
+    @SLJrnlNo decimal(19,4) = NULL,
+    @SubSLJrnlNo decimal(19,4) = NULL,
+    @BasicInvAmount decimal(19,4) = NULL,
+    @VATCode nvarchar(4000) = NULL,
+    @VATAmount decimal(19,4) = NULL,
+    @TotalInvAmount decimal(19,4) = NULL,
+    @ProdGroupCode nvarchar(4000) = NULL,
+    @LocalAnalCode nvarchar(4000) = NULL,
+    @NLAccCode nvarchar(4000) = NULL,
+    @NLAnalCode nvarchar(4000) = NULL,
+    @NLAnalCode1 nvarchar(4000) = NULL,
+    @NLAnalCode2 nvarchar(4000) = NULL,
+    @NLAnalCode3 nvarchar(4000) = NULL,
+    @DorrevikDesc nvarchar(4000) = NULL,
+    @FCBasicInvAmount decimal(19,4) = NULL,
+    @FCVATAmount decimal(19,4) = NULL,
+    @FCTotalInvAmount decimal(19,4) = NULL,
+    @UserID nvarchar(4000) = NULL,
+    @ModifiedOn datetime = NULL,
+    @VerNo nvarchar(4000) = NULL,
+    @FlsDeleted int = NULL,
+    @FlsExported int = NULL,
+    @FlsHidden int = NULL,
+    @FlsReversed int = NULL,
+    @FlsVatReconciled int = NULL
+AS
+BEGIN
+    INSERT INTO [dbo].[tblInvoiceDetail] ([curSLJrnlNo], [curJrnlSlNo], [curBasicInvAmount], [strVATCode], [curVATAmount], [curTotalInvAmount], [strProdGroupCode], [strLocalAnalCode], [strNLAccCode], [strNLAnalCode], [strNLAnalCode1], [strNLAnalCode2], [strNLAnalCode3], [strDorrevikDesc], [curFCBasicInvAmount], [curFCVATAmount], [curFCTotalInvAmount], [strUserID], [datModifiedOn], [strVerNo], [fIsDeleted], [fIsExported], [fIsHidden], [fIsReversed], [fIsVatReconciled])
+    VALUES (@SLJrnlNo, @SubSLJrnlNo, @BasicInvAmount, @VATCode, @VATAmount, @TotalInvAmount, @ProdGroupCode, @LocalAnalCode, @NLAccCode, @NLAnalCode, @NLAnalCode1, @NLAnalCode2, @NLAnalCode3, @DorrevikDesc, @FCBasicInvAmount, @FCVATAmount, @FCTotalInvAmount, @UserID, @ModifiedOn, @VerNo, @FlsDeleted, @FlsExported, @FlsHidden, @FlsReversed, @FlsVatReconciled)
+END
+GO
+
+CREATE PROCEDURE [dbo].[spAddPLInvoiceDetail]
+    @SLJrnlNo decimal(19,4) = NULL,
+    @SubSLJrnlNo decimal(19,4) = NULL,
+    @BasicInvAmount decimal(19,4) = NULL,
+    @VATCode nvarchar(4000) = NULL,
+    @VATAmount decimal(19,4) = NULL,
+    @TotalInvAmount decimal(19,4) = NULL,
+    @ProdGroupCode nvarchar(4000) = NULL,
+    @LocalAnalCode nvarchar(4000) = NULL,
+    @NLAccCode nvarchar(4000) = NULL,
+    @NLAnalCode nvarchar(4000) = NULL,
+    @NLAnalCode1 nvarchar(4000) = NULL,
+    @NLAnalCode2 nvarchar(4000) = NULL,
+    @NLAnalCode3 nvarchar(4000) = NULL,
+    @DorrevikDesc nvarchar(4000) = NULL,
+    @FCBasicInvAmount decimal(19,4) = NULL,
+    @FCVATAmount decimal(19,4) = NULL,
+    @FCTotalInvAmount decimal(19,4) = NULL,
+    @UserID nvarchar(4000) = NULL,
+    @ModifiedOn datetime = NULL,
+    @VerNo nvarchar(4000) = NULL,
+    @FlsDeleted int = NULL,
+    @FlsExported int = NULL,
+    @FlsHidden int = NULL,
+    @FlsReversed int = NULL,
+    @FlsVatReconciled int = NULL,
+    @isUpdate int = NULL
+AS
+BEGIN
+    IF ISNULL(@isUpdate, 0) = 1 AND EXISTS (SELECT * FROM [dbo].[tblPLInvoiceDetail] WHERE [curSLJrnlNo] = @SLJrnlNo AND [curJrnlSlNo] = @SubSLJrnlNo)
+        UPDATE [dbo].[tblPLInvoiceDetail] SET
+            [curBasicInvAmount] = @BasicInvAmount,
+            [strVATCode] = @VATCode,
+            [curVATAmount] = @VATAmount,
+            [curTotalInvAmount] = @TotalInvAmount,
+            [strProdGroupCode] = @ProdGroupCode,
+            [strLocalAnalCode] = @LocalAnalCode,
+            [strNLAccCode] = @NLAccCode,
+            [strNLAnalCode] = @NLAnalCode,
+            [strNLAnalCode1] = @NLAnalCode1,
+            [strNLAnalCode2] = @NLAnalCode2,
+            [strNLAnalCode3] = @NLAnalCode3,
+            [strDorrevikDesc] = @DorrevikDesc,
+            [curFCBasicInvAmount] = @FCBasicInvAmount,
+            [curFCVATAmount] = @FCVATAmount,
+            [curFCTotalInvAmount] = @FCTotalInvAmount,
+            [strUserID] = @UserID,
+            [datModifiedOn] = @ModifiedOn,
+            [strVerNo] = @VerNo,
+            [fIsDeleted] = @FlsDeleted,
+            [fIsExported] = @FlsExported,
+            [fIsHidden] = @FlsHidden,
+            [fIsReversed] = @FlsReversed,
+            [fIsVatReconciled] = @FlsVatReconciled
+        WHERE [curSLJrnlNo] = @SLJrnlNo AND [curJrnlSlNo] = @SubSLJrnlNo
+    ELSE
+        INSERT INTO [dbo].[tblPLInvoiceDetail] ([curSLJrnlNo], [curJrnlSlNo], [curBasicInvAmount], [strVATCode], [curVATAmount], [curTotalInvAmount], [strProdGroupCode], [strLocalAnalCode], [strNLAccCode], [strNLAnalCode], [strNLAnalCode1], [strNLAnalCode2], [strNLAnalCode3], [strDorrevikDesc], [curFCBasicInvAmount], [curFCVATAmount], [curFCTotalInvAmount], [strUserID], [datModifiedOn], [strVerNo], [fIsDeleted], [fIsExported], [fIsHidden], [fIsReversed], [fIsVatReconciled])
+        VALUES (@SLJrnlNo, @SubSLJrnlNo, @BasicInvAmount, @VATCode, @VATAmount, @TotalInvAmount, @ProdGroupCode, @LocalAnalCode, @NLAccCode, @NLAnalCode, @NLAnalCode1, @NLAnalCode2, @NLAnalCode3, @DorrevikDesc, @FCBasicInvAmount, @FCVATAmount, @FCTotalInvAmount, @UserID, @ModifiedOn, @VerNo, @FlsDeleted, @FlsExported, @FlsHidden, @FlsReversed, @FlsVatReconciled)
+END
+GO
+
+CREATE PROCEDURE [dbo].[spAddInvPaytLink]
+    @CustCode nvarchar(4000) = NULL,
+    @PaytRef nvarchar(4000) = NULL,
+    @payPeriod int = NULL,
+    @payYear int = NULL,
+    @INVDate datetime = NULL,
+    @PAYDate datetime = NULL,
+    @InvJrnlNo decimal(19,4) = NULL,
+    @PayJrnlNo decimal(19,4) = NULL,
+    @Amount decimal(19,4) = NULL,
+    @FCAmount decimal(19,4) = NULL,
+    @UserID nvarchar(4000) = NULL,
+    @ModifiedOn datetime = NULL,
+    @VerNo nvarchar(4000) = NULL,
+    @FIsLocked int = NULL,
+    @isFromBacs int = NULL,
+    @isForexAcc int = NULL
+AS
+BEGIN
+    INSERT INTO [dbo].[tblPLInvPaytLink] ([strCustCode], [strPaymentRef], [intPayPeriodNo], [intPayYearNo], [datInvoiceDate], [datPaymentDate], [curInvJrnlNo], [curPaytJrnlNo], [curAmount], [curFCAmount], [strUserID], [datModifiedOn], [strVerNo], [fisLocked])
+    VALUES (@CustCode, @PaytRef, @payPeriod, @payYear, @INVDate, @PAYDate, @InvJrnlNo, @PayJrnlNo, @Amount, @FCAmount, @UserID, @ModifiedOn, @VerNo, ISNULL(@FIsLocked, 0))
+    UPDATE [dbo].[tblPLTranHeader] SET
+        [curAllocAmount] = ISNULL([curAllocAmount], 0) + ISNULL(@Amount, 0),
+        [curUnAdjustAmount] = ISNULL([curUnAdjustAmount], 0) - ISNULL(@Amount, 0),
+        [curFCAllocAmount] = ISNULL([curFCAllocAmount], 0) + CASE WHEN ISNULL(@isForexAcc, 0) = 1 THEN ISNULL(@FCAmount, 0) ELSE 0 END,
+        [curFCUnAdjustAmount] = ISNULL([curFCUnAdjustAmount], 0) - CASE WHEN ISNULL(@isForexAcc, 0) = 1 THEN ISNULL(@FCAmount, 0) ELSE 0 END,
+        [fIsSelected] = CASE WHEN ISNULL(@isFromBacs, 0) = 1 THEN 0 ELSE [fIsSelected] END
+    WHERE [curSLJrnlNo] = @InvJrnlNo
+END
+GO
+
+CREATE PROCEDURE [dbo].[spUpdateInvPaytLinkTranHeader]
+    @CustCode nvarchar(4000) = NULL,
+    @PaytRef nvarchar(4000) = NULL,
+    @payPeriod int = NULL,
+    @payYear int = NULL,
+    @INVDate datetime = NULL,
+    @PAYDate datetime = NULL,
+    @InvJrnlNo decimal(19,4) = NULL,
+    @PayJrnlNo decimal(19,4) = NULL,
+    @Amount decimal(19,4) = NULL,
+    @FCAmount decimal(19,4) = NULL,
+    @UserID nvarchar(4000) = NULL,
+    @ModifiedOn datetime = NULL,
+    @VerNo nvarchar(4000) = NULL,
+    @FIsLocked int = NULL,
+    @ModuleType nvarchar(4000) = NULL
+AS
+BEGIN
+    IF @ModuleType = 'PL'
+        INSERT INTO [dbo].[tblPLInvPaytLink] ([strCustCode], [strPaymentRef], [intPayPeriodNo], [intPayYearNo], [datInvoiceDate], [datPaymentDate], [curInvJrnlNo], [curPaytJrnlNo], [curAmount], [curFCAmount], [strUserID], [datModifiedOn], [strVerNo], [fisLocked])
+        VALUES (@CustCode, @PaytRef, @payPeriod, @payYear, @INVDate, @PAYDate, @InvJrnlNo, @PayJrnlNo, @Amount, @FCAmount, @UserID, @ModifiedOn, @VerNo, ISNULL(@FIsLocked, 0))
+    ELSE
+        INSERT INTO [dbo].[tblInvPaytLink] ([strCustCode], [strPaymentRef], [intPayPeriodNo], [intPayYearNo], [datInvoiceDate], [datPaymentDate], [curInvJrnlNo], [curPaytJrnlNo], [curAmount], [curFCAmount], [strUserID], [datModifiedOn], [strVerNo], [fisLocked])
+        VALUES (@CustCode, @PaytRef, @payPeriod, @payYear, @INVDate, @PAYDate, @InvJrnlNo, @PayJrnlNo, @Amount, @FCAmount, @UserID, @ModifiedOn, @VerNo, ISNULL(@FIsLocked, 0))
+END
+GO
+
+CREATE PROCEDURE [dbo].[spPaymentInvPaytLink]
+    @SLJrnlNo decimal(19,4) = NULL,
+    @NlJrnlNo decimal(19,4) = NULL,
+    @SettleDiscAmount decimal(19,4) = NULL,
+    @FCAllocAmount decimal(19,4) = NULL,
+    @FCUnAdjustAmount decimal(19,4) = NULL,
+    @AllocAmount decimal(19,4) = NULL,
+    @UnAdjustAmount decimal(19,4) = NULL,
+    @SelectedForPayment decimal(19,4) = NULL,
+    @ModuleType nvarchar(4000) = NULL,
+    @CustCode nvarchar(4000) = NULL,
+    @payPeriod int = NULL,
+    @payYear int = NULL,
+    @PaytRef nvarchar(4000) = NULL,
+    @INVDate datetime = NULL,
+    @PAYDate datetime = NULL,
+    @InvJrnlNo decimal(19,4) = NULL,
+    @PayJrnlNo decimal(19,4) = NULL,
+    @Amount decimal(19,4) = NULL,
+    @FCAmount decimal(19,4) = NULL,
+    @UserID nvarchar(4000) = NULL,
+    @ModifiedOn datetime = NULL,
+    @VerNo nvarchar(4000) = NULL,
+    @FIsLocked int = NULL
+AS
+BEGIN
+    IF @ModuleType = 'PL'
+    BEGIN
+        UPDATE [dbo].[tblPLTranHeader] SET
+            [curAllocAmount] = ISNULL(@AllocAmount, [curAllocAmount]),
+            [curUnAdjustAmount] = ISNULL(@UnAdjustAmount, [curUnAdjustAmount]),
+            [curFCAllocAmount] = ISNULL(@FCAllocAmount, [curFCAllocAmount]),
+            [curFCUnAdjustAmount] = ISNULL(@FCUnAdjustAmount, [curFCUnAdjustAmount]),
+            [curSelectedForPayment] = ISNULL(@SelectedForPayment, [curSelectedForPayment])
+        WHERE [curSLJrnlNo] = @SLJrnlNo
+        UPDATE [dbo].[tblPLTranHeader] SET [curSettleDiscAmount] = ISNULL(@SettleDiscAmount, [curSettleDiscAmount]) WHERE [curSLJrnlNo] = @SLJrnlNo
+    END
+    ELSE
+    BEGIN
+        UPDATE [dbo].[tblTranHeader] SET
+            [curAllocAmount] = ISNULL(@AllocAmount, [curAllocAmount]),
+            [curUnAdjustAmount] = ISNULL(@UnAdjustAmount, [curUnAdjustAmount]),
+            [curFCAllocAmount] = ISNULL(@FCAllocAmount, [curFCAllocAmount]),
+            [curFCUnAdjustAmount] = ISNULL(@FCUnAdjustAmount, [curFCUnAdjustAmount])
+        WHERE [curSLJrnlNo] = @SLJrnlNo
+        UPDATE [dbo].[tblTranHeader] SET [curSettleDiscAmount] = ISNULL(@SettleDiscAmount, [curSettleDiscAmount]) WHERE [curSLJrnlNo] = @SLJrnlNo
+    END
+    IF @ModuleType = 'PL'
+        INSERT INTO [dbo].[tblPLInvPaytLink] ([strCustCode], [strPaymentRef], [intPayPeriodNo], [intPayYearNo], [datInvoiceDate], [datPaymentDate], [curInvJrnlNo], [curPaytJrnlNo], [curAmount], [curFCAmount], [strUserID], [datModifiedOn], [strVerNo], [fisLocked])
+        VALUES (@CustCode, @PaytRef, @payPeriod, @payYear, @INVDate, @PAYDate, @InvJrnlNo, @PayJrnlNo, @Amount, @FCAmount, @UserID, @ModifiedOn, @VerNo, ISNULL(@FIsLocked, 0))
+    ELSE
+        INSERT INTO [dbo].[tblInvPaytLink] ([strCustCode], [strPaymentRef], [intPayPeriodNo], [intPayYearNo], [datInvoiceDate], [datPaymentDate], [curInvJrnlNo], [curPaytJrnlNo], [curAmount], [curFCAmount], [strUserID], [datModifiedOn], [strVerNo], [fisLocked])
+        VALUES (@CustCode, @PaytRef, @payPeriod, @payYear, @INVDate, @PAYDate, @InvJrnlNo, @PayJrnlNo, @Amount, @FCAmount, @UserID, @ModifiedOn, @VerNo, ISNULL(@FIsLocked, 0))
+END
+GO
+
+CREATE PROCEDURE [dbo].[spPaymentReallocationAdjustment]
+    @CustCode nvarchar(4000) = NULL,
+    @payPeriod int = NULL,
+    @payYear int = NULL,
+    @PaytRef nvarchar(4000) = NULL,
+    @INVDate datetime = NULL,
+    @PAYDate datetime = NULL,
+    @InvJrnlNo decimal(19,4) = NULL,
+    @PayJrnlNo decimal(19,4) = NULL,
+    @Amount decimal(19,4) = NULL,
+    @FCAmount decimal(19,4) = NULL,
+    @UserID nvarchar(4000) = NULL,
+    @ModifiedOn datetime = NULL,
+    @VerNo nvarchar(4000) = NULL,
+    @FIsLocked int = NULL,
+    @SLJrnlNo decimal(19,4) = NULL,
+    @NlJrnlNo decimal(19,4) = NULL,
+    @AllocAmount decimal(19,4) = NULL,
+    @UnAdjustAmount decimal(19,4) = NULL,
+    @SelectedForPayment decimal(19,4) = NULL,
+    @PaytSLJrnlNo decimal(19,4) = NULL,
+    @PaytNlJrnlNo decimal(19,4) = NULL,
+    @PaytAllocAmount decimal(19,4) = NULL,
+    @PaytUnAdjustAmount decimal(19,4) = NULL,
+    @PaytSelectedForPayment decimal(19,4) = NULL,
+    @ModuleType nvarchar(4000) = NULL,
+    @FCAllocAmount decimal(19,4) = NULL,
+    @FCUnAdjustAmount decimal(19,4) = NULL,
+    @FCPaytAllocAmount decimal(19,4) = NULL,
+    @FCPaytUnAdjustAmount decimal(19,4) = NULL
+AS
+BEGIN
+    IF @ModuleType = 'PL'
+    BEGIN
+        UPDATE [dbo].[tblPLTranHeader] SET
+            [curAllocAmount] = ISNULL(@AllocAmount, [curAllocAmount]),
+            [curUnAdjustAmount] = ISNULL(@UnAdjustAmount, [curUnAdjustAmount]),
+            [curFCAllocAmount] = ISNULL(@FCAllocAmount, [curFCAllocAmount]),
+            [curFCUnAdjustAmount] = ISNULL(@FCUnAdjustAmount, [curFCUnAdjustAmount]),
+            [curSelectedForPayment] = ISNULL(@SelectedForPayment, [curSelectedForPayment])
+        WHERE [curSLJrnlNo] = @SLJrnlNo
+        UPDATE [dbo].[tblPLTranHeader] SET
+            [curAllocAmount] = ISNULL(@PaytAllocAmount, [curAllocAmount]),
+            [curUnAdjustAmount] = ISNULL(@PaytUnAdjustAmount, [curUnAdjustAmount]),
+            [curFCAllocAmount] = ISNULL(@FCPaytAllocAmount, [curFCAllocAmount]),
+            [curFCUnAdjustAmount] = ISNULL(@FCPaytUnAdjustAmount, [curFCUnAdjustAmount]),
+            [curSelectedForPayment] = ISNULL(@PaytSelectedForPayment, [curSelectedForPayment])
+        WHERE [curSLJrnlNo] = @PaytSLJrnlNo
+    END
+    ELSE
+    BEGIN
+        UPDATE [dbo].[tblTranHeader] SET
+            [curAllocAmount] = ISNULL(@AllocAmount, [curAllocAmount]),
+            [curUnAdjustAmount] = ISNULL(@UnAdjustAmount, [curUnAdjustAmount]),
+            [curFCAllocAmount] = ISNULL(@FCAllocAmount, [curFCAllocAmount]),
+            [curFCUnAdjustAmount] = ISNULL(@FCUnAdjustAmount, [curFCUnAdjustAmount])
+        WHERE [curSLJrnlNo] = @SLJrnlNo
+        UPDATE [dbo].[tblTranHeader] SET
+            [curAllocAmount] = ISNULL(@PaytAllocAmount, [curAllocAmount]),
+            [curUnAdjustAmount] = ISNULL(@PaytUnAdjustAmount, [curUnAdjustAmount]),
+            [curFCAllocAmount] = ISNULL(@FCPaytAllocAmount, [curFCAllocAmount]),
+            [curFCUnAdjustAmount] = ISNULL(@FCPaytUnAdjustAmount, [curFCUnAdjustAmount])
+        WHERE [curSLJrnlNo] = @PaytSLJrnlNo
+    END
+    IF @ModuleType = 'PL'
+        INSERT INTO [dbo].[tblPLInvPaytLink] ([strCustCode], [strPaymentRef], [intPayPeriodNo], [intPayYearNo], [datInvoiceDate], [datPaymentDate], [curInvJrnlNo], [curPaytJrnlNo], [curAmount], [curFCAmount], [strUserID], [datModifiedOn], [strVerNo], [fisLocked])
+        VALUES (@CustCode, @PaytRef, @payPeriod, @payYear, @INVDate, @PAYDate, @InvJrnlNo, @PayJrnlNo, @Amount, @FCAmount, @UserID, @ModifiedOn, @VerNo, ISNULL(@FIsLocked, 0))
+    ELSE
+        INSERT INTO [dbo].[tblInvPaytLink] ([strCustCode], [strPaymentRef], [intPayPeriodNo], [intPayYearNo], [datInvoiceDate], [datPaymentDate], [curInvJrnlNo], [curPaytJrnlNo], [curAmount], [curFCAmount], [strUserID], [datModifiedOn], [strVerNo], [fisLocked])
+        VALUES (@CustCode, @PaytRef, @payPeriod, @payYear, @INVDate, @PAYDate, @InvJrnlNo, @PayJrnlNo, @Amount, @FCAmount, @UserID, @ModifiedOn, @VerNo, ISNULL(@FIsLocked, 0))
+END
+GO
+
+CREATE PROCEDURE [dbo].[spUpdateSLReceiptTranHeader]
+    @SLJrnlNo decimal(19,4) = NULL,
+    @AllocAmount decimal(19,4) = NULL,
+    @UnAdjustAmount decimal(19,4) = NULL
+AS
+BEGIN
+    UPDATE [dbo].[tblTranHeader] SET
+        [curAllocAmount] = @AllocAmount,
+        [curUnAdjustAmount] = @UnAdjustAmount
+    WHERE [curSLJrnlNo] = @SLJrnlNo
+END
+GO
+
+CREATE PROCEDURE [dbo].[spUpdatePaymentList]
+    @SLJrnlNo decimal(19,4) = NULL,
+    @Discount decimal(19,4) = NULL,
+    @Payment decimal(19,4) = NULL,
+    @isSelected int = NULL,
+    @isDisputed int = NULL
+AS
+BEGIN
+    UPDATE [dbo].[tblPLTranHeader] SET
+        [curAmendedDisc] = @Discount,
+        [curAmendedPayment] = @Payment,
+        [curSelectedForPayment] = CASE WHEN ISNULL(@isSelected, 0) = 1 THEN @Payment ELSE 0 END,
+        [fIsSelected] = ISNULL(@isSelected, 0),
+        [fIsDisputed] = ISNULL(@isDisputed, 0)
+    WHERE [curSLJrnlNo] = @SLJrnlNo
+END
+GO
+
+CREATE PROCEDURE [dbo].[spUpdateCustMasetrSLReceipt]
+    @CustCode nvarchar(4000) = NULL,
+    @CustBal decimal(19,4) = NULL
+AS
+BEGIN
+    UPDATE [dbo].[tblCustomerMaster] SET
+        [curCustBal] = ISNULL([curCustBal], 0) + ISNULL(@CustBal, 0)
+    WHERE [strCustCode] = @CustCode
+END
+GO
+
+CREATE PROCEDURE [dbo].[spUpdatePLCustomerBalance]
+    @CustCode nvarchar(4000) = NULL,
+    @CustBal decimal(19,4) = NULL,
+    @FCCustBal decimal(19,4) = NULL,
+    @isForex int = NULL
+AS
+BEGIN
+    UPDATE [dbo].[tblPLCustomerMaster] SET
+        [curCustBal] = ISNULL([curCustBal], 0) + ISNULL(@CustBal, 0)
+    WHERE [strCustCode] = @CustCode
+END
+GO
+
+CREATE PROCEDURE [dbo].[spAddVatAndControlAccSummary]
+    @VATCode nvarchar(4000) = NULL,
+    @VATRate decimal(19,4) = NULL,
+    @Period int = NULL,
+    @YearNo int = NULL,
+    @CustCode nvarchar(4000) = NULL,
+    @InvSummAmount decimal(19,4) = NULL,
+    @VATSummAmount decimal(19,4) = NULL,
+    @UserID nvarchar(4000) = NULL,
+    @ModifiedOn datetime = NULL,
+    @VerNo nvarchar(4000) = NULL,
+    @SLModuleCode nvarchar(4000) = NULL,
+    @PaytSummAmount decimal(19,4) = NULL,
+    @SetlDiscSummAmount decimal(19,4) = NULL
+AS
+BEGIN
+    IF @VATCode IS NOT NULL
+    BEGIN
+        IF EXISTS (SELECT * FROM [dbo].[tblVatSumm] WHERE [strVATCode] = @VATCode AND [sngVATRate] = ISNULL(@VATRate, 0) AND [sngPeriod] = @Period AND [intYearNo] = @YearNo AND ISNULL([strCustCode], '') = ISNULL(@CustCode, ''))
+            UPDATE [dbo].[tblVatSumm] SET
+                [curInvSummAmount] = ISNULL([curInvSummAmount], 0) + ISNULL(@InvSummAmount, 0),
+                [curVATSummAmount] = ISNULL([curVATSummAmount], 0) + ISNULL(@VATSummAmount, 0),
+                [strUserID] = @UserID, [datModifiedOn] = @ModifiedOn, [strVerNo] = @VerNo
+            WHERE [strVATCode] = @VATCode AND [sngVATRate] = ISNULL(@VATRate, 0) AND [sngPeriod] = @Period AND [intYearNo] = @YearNo AND ISNULL([strCustCode], '') = ISNULL(@CustCode, '')
+        ELSE
+            INSERT INTO [dbo].[tblVatSumm] ([strVATCode], [sngVATRate], [sngPeriod], [intYearNo], [strCustCode], [curInvSummAmount], [curVATSummAmount], [strUserID], [datModifiedOn], [strVerNo])
+            VALUES (@VATCode, ISNULL(@VATRate, 0), @Period, @YearNo, @CustCode, ISNULL(@InvSummAmount, 0), ISNULL(@VATSummAmount, 0), @UserID, @ModifiedOn, @VerNo)
+    END
+    ELSE
+    BEGIN
+        IF EXISTS (SELECT * FROM [dbo].[tblControlAccSummary] WHERE [sngPeriod] = @Period AND [intYearNo] = @YearNo AND ISNULL([strSLModuleCode], '') = ISNULL(@SLModuleCode, ''))
+            UPDATE [dbo].[tblControlAccSummary] SET
+                [curInvSummAmount] = ISNULL([curInvSummAmount], 0) + ISNULL(@InvSummAmount, 0),
+                [curPaytSummAmount] = ISNULL([curPaytSummAmount], 0) + ISNULL(@PaytSummAmount, 0),
+                [curVatSummAmount] = ISNULL([curVatSummAmount], 0) + ISNULL(@VATSummAmount, 0),
+                [curSetlDiscSummAmount] = ISNULL([curSetlDiscSummAmount], 0) + ISNULL(@SetlDiscSummAmount, 0),
+                [strUserID] = @UserID, [datModifiedOn] = @ModifiedOn, [strVerNo] = @VerNo
+            WHERE [sngPeriod] = @Period AND [intYearNo] = @YearNo AND ISNULL([strSLModuleCode], '') = ISNULL(@SLModuleCode, '')
+        ELSE
+            INSERT INTO [dbo].[tblControlAccSummary] ([strSLModuleCode], [sngPeriod], [intYearNo], [curInvSummAmount], [curPaytSummAmount], [curVatSummAmount], [curSetlDiscSummAmount], [strUserID], [datModifiedOn], [strVerNo])
+            VALUES (@SLModuleCode, @Period, @YearNo, ISNULL(@InvSummAmount, 0), ISNULL(@PaytSummAmount, 0), ISNULL(@VATSummAmount, 0), ISNULL(@SetlDiscSummAmount, 0), @UserID, @ModifiedOn, @VerNo)
+    END
+END
+GO
+
+CREATE PROCEDURE [dbo].[spAddPLVatAndControlAccSummary]
+    @VATCode nvarchar(4000) = NULL,
+    @VATRate decimal(19,4) = NULL,
+    @Period int = NULL,
+    @YearNo int = NULL,
+    @CustCode nvarchar(4000) = NULL,
+    @InvSummAmount decimal(19,4) = NULL,
+    @VATSummAmount decimal(19,4) = NULL,
+    @UserID nvarchar(4000) = NULL,
+    @ModifiedOn datetime = NULL,
+    @VerNo nvarchar(4000) = NULL,
+    @SLModuleCode nvarchar(4000) = NULL,
+    @PaytSummAmount decimal(19,4) = NULL,
+    @SetlDiscSummAmount decimal(19,4) = NULL
+AS
+BEGIN
+    IF @VATCode IS NOT NULL
+    BEGIN
+        IF EXISTS (SELECT * FROM [dbo].[tblPLVatSumm] WHERE [strVATCode] = @VATCode AND [sngVATRate] = ISNULL(@VATRate, 0) AND [sngPeriod] = @Period AND [intYearNo] = @YearNo AND ISNULL([strCustCode], '') = ISNULL(@CustCode, ''))
+            UPDATE [dbo].[tblPLVatSumm] SET
+                [curInvSummAmount] = ISNULL([curInvSummAmount], 0) + ISNULL(@InvSummAmount, 0),
+                [curVATSummAmount] = ISNULL([curVATSummAmount], 0) + ISNULL(@VATSummAmount, 0),
+                [strUserID] = @UserID, [datModifiedOn] = @ModifiedOn, [strVerNo] = @VerNo
+            WHERE [strVATCode] = @VATCode AND [sngVATRate] = ISNULL(@VATRate, 0) AND [sngPeriod] = @Period AND [intYearNo] = @YearNo AND ISNULL([strCustCode], '') = ISNULL(@CustCode, '')
+        ELSE
+            INSERT INTO [dbo].[tblPLVatSumm] ([strVATCode], [sngVATRate], [sngPeriod], [intYearNo], [strCustCode], [curInvSummAmount], [curVATSummAmount], [strUserID], [datModifiedOn], [strVerNo])
+            VALUES (@VATCode, ISNULL(@VATRate, 0), @Period, @YearNo, @CustCode, ISNULL(@InvSummAmount, 0), ISNULL(@VATSummAmount, 0), @UserID, @ModifiedOn, @VerNo)
+    END
+    ELSE
+    BEGIN
+        IF EXISTS (SELECT * FROM [dbo].[tblPLControlAccSummary] WHERE [sngPeriod] = @Period AND [intYearNo] = @YearNo AND ISNULL([strSLModuleCode], '') = ISNULL(@SLModuleCode, ''))
+            UPDATE [dbo].[tblPLControlAccSummary] SET
+                [curInvSummAmount] = ISNULL([curInvSummAmount], 0) + ISNULL(@InvSummAmount, 0),
+                [curPaytSummAmount] = ISNULL([curPaytSummAmount], 0) + ISNULL(@PaytSummAmount, 0),
+                [curVatSummAmount] = ISNULL([curVatSummAmount], 0) + ISNULL(@VATSummAmount, 0),
+                [curSetlDiscSummAmount] = ISNULL([curSetlDiscSummAmount], 0) + ISNULL(@SetlDiscSummAmount, 0),
+                [strUserID] = @UserID, [datModifiedOn] = @ModifiedOn, [strVerNo] = @VerNo
+            WHERE [sngPeriod] = @Period AND [intYearNo] = @YearNo AND ISNULL([strSLModuleCode], '') = ISNULL(@SLModuleCode, '')
+        ELSE
+            INSERT INTO [dbo].[tblPLControlAccSummary] ([strSLModuleCode], [sngPeriod], [intYearNo], [curInvSummAmount], [curPaytSummAmount], [curVatSummAmount], [curSetlDiscSummAmount], [strUserID], [datModifiedOn], [strVerNo])
+            VALUES (@SLModuleCode, @Period, @YearNo, ISNULL(@InvSummAmount, 0), ISNULL(@PaytSummAmount, 0), ISNULL(@VATSummAmount, 0), ISNULL(@SetlDiscSummAmount, 0), @UserID, @ModifiedOn, @VerNo)
+    END
+END
+GO
+
+CREATE PROCEDURE [dbo].[spUpdateControlAccSummary]
+    @Period int = NULL,
+    @YearNo int = NULL,
+    @InvSummAmount decimal(19,4) = NULL,
+    @VATSummAmount decimal(19,4) = NULL,
+    @UserID nvarchar(4000) = NULL,
+    @ModifiedOn datetime = NULL,
+    @VerNo nvarchar(4000) = NULL,
+    @PaytSummAmount decimal(19,4) = NULL,
+    @SetlDiscSummAmount decimal(19,4) = NULL
+AS
+BEGIN
+    IF EXISTS (SELECT * FROM [dbo].[tblPLControlAccSummary] WHERE [sngPeriod] = @Period AND [intYearNo] = @YearNo)
+        UPDATE [dbo].[tblPLControlAccSummary] SET
+            [curInvSummAmount] = ISNULL([curInvSummAmount], 0) + ISNULL(@InvSummAmount, 0),
+            [curPaytSummAmount] = ISNULL([curPaytSummAmount], 0) + ISNULL(@PaytSummAmount, 0),
+            [curVatSummAmount] = ISNULL([curVatSummAmount], 0) + ISNULL(@VATSummAmount, 0),
+            [curSetlDiscSummAmount] = ISNULL([curSetlDiscSummAmount], 0) + ISNULL(@SetlDiscSummAmount, 0),
+            [strUserID] = @UserID, [datModifiedOn] = @ModifiedOn, [strVerNo] = @VerNo
+        WHERE [sngPeriod] = @Period AND [intYearNo] = @YearNo
+    ELSE
+        INSERT INTO [dbo].[tblPLControlAccSummary] ([strSLModuleCode], [sngPeriod], [intYearNo], [curInvSummAmount], [curPaytSummAmount], [curVatSummAmount], [curSetlDiscSummAmount], [strUserID], [datModifiedOn], [strVerNo])
+        VALUES ('PL', @Period, @YearNo, ISNULL(@InvSummAmount, 0), ISNULL(@PaytSummAmount, 0), ISNULL(@VATSummAmount, 0), ISNULL(@SetlDiscSummAmount, 0), @UserID, @ModifiedOn, @VerNo)
+END
+GO
+
+CREATE PROCEDURE [dbo].[spUpdateSlReceiptCtrlAccSummry]
+    @Period int = NULL,
+    @YearNo int = NULL,
+    @InvSummAmount decimal(19,4) = NULL,
+    @VATSummAmount decimal(19,4) = NULL,
+    @UserID nvarchar(4000) = NULL,
+    @ModifiedOn datetime = NULL,
+    @VerNo nvarchar(4000) = NULL,
+    @SLModuleCode nvarchar(4000) = NULL,
+    @PaytSummAmount decimal(19,4) = NULL,
+    @SetlDiscSummAmount decimal(19,4) = NULL
+AS
+BEGIN
+    IF EXISTS (SELECT * FROM [dbo].[tblControlAccSummary] WHERE [sngPeriod] = @Period AND [intYearNo] = @YearNo AND ISNULL([strSLModuleCode], '') = ISNULL(@SLModuleCode, ''))
+        UPDATE [dbo].[tblControlAccSummary] SET
+            [curInvSummAmount] = ISNULL([curInvSummAmount], 0) + ISNULL(@InvSummAmount, 0),
+            [curPaytSummAmount] = ISNULL([curPaytSummAmount], 0) + ISNULL(@PaytSummAmount, 0),
+            [curVatSummAmount] = ISNULL([curVatSummAmount], 0) + ISNULL(@VATSummAmount, 0),
+            [curSetlDiscSummAmount] = ISNULL([curSetlDiscSummAmount], 0) + ISNULL(@SetlDiscSummAmount, 0),
+            [strUserID] = @UserID, [datModifiedOn] = @ModifiedOn, [strVerNo] = @VerNo
+        WHERE [sngPeriod] = @Period AND [intYearNo] = @YearNo AND ISNULL([strSLModuleCode], '') = ISNULL(@SLModuleCode, '')
+    ELSE
+        INSERT INTO [dbo].[tblControlAccSummary] ([strSLModuleCode], [sngPeriod], [intYearNo], [curInvSummAmount], [curPaytSummAmount], [curVatSummAmount], [curSetlDiscSummAmount], [strUserID], [datModifiedOn], [strVerNo])
+        VALUES (@SLModuleCode, @Period, @YearNo, ISNULL(@InvSummAmount, 0), ISNULL(@PaytSummAmount, 0), ISNULL(@VATSummAmount, 0), ISNULL(@SetlDiscSummAmount, 0), @UserID, @ModifiedOn, @VerNo)
+END
+GO
+
+CREATE PROCEDURE [dbo].[spSavePeriodDate]
+    @NlAccCode nvarchar(4000) = NULL,
+    @AnalCode nvarchar(4000) = NULL,
+    @Anal1Code nvarchar(4000) = NULL,
+    @Anal2Code nvarchar(4000) = NULL,
+    @Anal3Code nvarchar(4000) = NULL,
+    @CurDebit decimal(19,4) = NULL,
+    @CurCredit decimal(19,4) = NULL,
+    @TRanPeriod int = NULL,
+    @TranYear int = NULL,
+    @GroupCode nvarchar(4000) = NULL,
+    @NetAmount decimal(19,4) = NULL,
+    @CrBudget decimal(19,4) = NULL,
+    @DrBudget decimal(19,4) = NULL,
+    @UserId nvarchar(4000) = NULL,
+    @ModifiedOn datetime = NULL,
+    @VerNo nvarchar(4000) = NULL,
+    @MonthEndDate datetime = NULL
+AS
+BEGIN
+    IF EXISTS (SELECT * FROM [dbo].[tblPeriodSummary] WHERE [strNlAccCode] = @NlAccCode AND ISNULL([strAnalCode], '') = ISNULL(@AnalCode, '')
+            AND ISNULL([strAnal1Code], '') = ISNULL(@Anal1Code, '') AND ISNULL([strAnal2Code], '') = ISNULL(@Anal2Code, '') AND ISNULL([strAnal3Code], '') = ISNULL(@Anal3Code, '')
+            AND [intPeriod] = @TRanPeriod AND [intYearNo] = @TranYear)
+        UPDATE [dbo].[tblPeriodSummary] SET
+            [curDr] = ISNULL([curDr], 0) + ISNULL(@CurDebit, 0),
+            [curCr] = ISNULL([curCr], 0) + ISNULL(@CurCredit, 0),
+            [curNetAmount] = ISNULL([curNetAmount], 0) + ISNULL(@NetAmount, 0),
+            [curCrBudget] = ISNULL([curCrBudget], 0) + ISNULL(@CrBudget, 0),
+            [curDrBudget] = ISNULL([curDrBudget], 0) + ISNULL(@DrBudget, 0),
+            [strGroupCode] = ISNULL(@GroupCode, [strGroupCode]),
+            [strUserId] = @UserId, [datModifiedOn] = @ModifiedOn, [strVerNo] = @VerNo
+        WHERE [strNlAccCode] = @NlAccCode AND ISNULL([strAnalCode], '') = ISNULL(@AnalCode, '')
+            AND ISNULL([strAnal1Code], '') = ISNULL(@Anal1Code, '') AND ISNULL([strAnal2Code], '') = ISNULL(@Anal2Code, '') AND ISNULL([strAnal3Code], '') = ISNULL(@Anal3Code, '')
+            AND [intPeriod] = @TRanPeriod AND [intYearNo] = @TranYear
+    ELSE
+        INSERT INTO [dbo].[tblPeriodSummary] ([strNlAccCode], [strAnalCode], [strAnal1Code], [strAnal2Code], [strAnal3Code], [intPeriod], [intYearNo], [strGroupCode],
+            [curCr], [curDr], [curNetAmount], [curCrBudget], [curDrBudget], [strUserId], [datModifiedOn], [strVerNo])
+        VALUES (@NlAccCode, @AnalCode, @Anal1Code, @Anal2Code, @Anal3Code, @TRanPeriod, @TranYear, @GroupCode,
+            ISNULL(@CurCredit, 0), ISNULL(@CurDebit, 0), ISNULL(@NetAmount, 0), ISNULL(@CrBudget, 0), ISNULL(@DrBudget, 0), @UserId, @ModifiedOn, @VerNo)
+    IF @MonthEndDate IS NOT NULL
+    BEGIN
+        IF EXISTS (SELECT * FROM [dbo].[tblDateSummary] WHERE [strNLAccCode] = @NlAccCode AND ISNULL([strAnalCode], '') = ISNULL(@AnalCode, '')
+                AND ISNULL([strAnal1Code], '') = ISNULL(@Anal1Code, '') AND ISNULL([strAnal2Code], '') = ISNULL(@Anal2Code, '') AND ISNULL([strAnal3Code], '') = ISNULL(@Anal3Code, '')
+                AND [datMonthEndDate] = @MonthEndDate)
+            UPDATE [dbo].[tblDateSummary] SET
+                [curDr] = ISNULL([curDr], 0) + ISNULL(@CurDebit, 0),
+                [curCr] = ISNULL([curCr], 0) + ISNULL(@CurCredit, 0),
+                [strUserId] = @UserId, [datModifiedOn] = @ModifiedOn, [strVerNo] = @VerNo
+            WHERE [strNLAccCode] = @NlAccCode AND ISNULL([strAnalCode], '') = ISNULL(@AnalCode, '')
+                AND ISNULL([strAnal1Code], '') = ISNULL(@Anal1Code, '') AND ISNULL([strAnal2Code], '') = ISNULL(@Anal2Code, '') AND ISNULL([strAnal3Code], '') = ISNULL(@Anal3Code, '')
+                AND [datMonthEndDate] = @MonthEndDate
+        ELSE
+            INSERT INTO [dbo].[tblDateSummary] ([strNLAccCode], [datMonthEndDate], [strAnalCode], [strAnal1Code], [strAnal2Code], [strAnal3Code], [intYearNo], [curCr], [curDr], [strUserId], [datModifiedOn], [strVerNo])
+            VALUES (@NlAccCode, @MonthEndDate, @AnalCode, @Anal1Code, @Anal2Code, @Anal3Code, @TranYear, ISNULL(@CurCredit, 0), ISNULL(@CurDebit, 0), @UserId, @ModifiedOn, @VerNo)
+    END
+END
+GO
+
+CREATE PROCEDURE [dbo].[spAddStockMst]
+    @DorrevikCode nvarchar(4000) = NULL,
+    @DorrevikDesc nvarchar(4000) = NULL,
+    @UOM nvarchar(4000) = NULL,
+    @DorrevikType nvarchar(4000) = NULL,
+    @UDRefDesc nvarchar(4000) = NULL,
+    @PartsPerUnit int = NULL,
+    @UnitSeperator nvarchar(4000) = NULL,
+    @SuppCode nvarchar(4000) = NULL,
+    @LeadTime int = NULL,
+    @VatCode nvarchar(4000) = NULL,
+    @SlProdGroupCode nvarchar(4000) = NULL,
+    @PlProdGroupCode nvarchar(4000) = NULL,
+    @DorrevikCategCode nvarchar(4000) = NULL,
+    @DiscCateg nvarchar(4000) = NULL,
+    @DiscPer decimal(19,4) = NULL,
+    @UdCostPrice decimal(19,4) = NULL,
+    @AvgCostPrice decimal(19,4) = NULL,
+    @UdSalePrice1 decimal(19,4) = NULL,
+    @UdSalePrice2 decimal(19,4) = NULL,
+    @UdSalePrice3 decimal(19,4) = NULL,
+    @UdSalePrice4 decimal(19,4) = NULL,
+    @UdSalePrice5 decimal(19,4) = NULL,
+    @UdSalePrice6 decimal(19,4) = NULL,
+    @UdSalePrice7 decimal(19,4) = NULL,
+    @LastPrice decimal(19,4) = NULL,
+    @Weight decimal(19,4) = NULL,
+    @LastMoveDate datetime = NULL,
+    @LastIssueDate datetime = NULL,
+    @DorrevikDrawNo nvarchar(4000) = NULL,
+    @DorrevikDrawRev nvarchar(4000) = NULL,
+    @MOC nvarchar(4000) = NULL,
+    @DorrevikMemo nvarchar(4000) = NULL,
+    @DorrevikExtraDesc nvarchar(4000) = NULL,
+    @SuppDorrevikDesc nvarchar(4000) = NULL,
+    @SuppDorrevikExtraDesc nvarchar(4000) = NULL,
+    @fIsHelpDeskItem int = NULL,
+    @RecSource int = NULL,
+    @UserID nvarchar(4000) = NULL,
+    @ModifiedOn datetime = NULL,
+    @fIsBatchRef int = NULL,
+    @fIsBOM int = NULL,
+    @fIsNonStock int = NULL,
+    @fIsObsolete int = NULL,
+    @STDCostBC decimal(19,4) = NULL,
+    @StdCostFC decimal(19,4) = NULL,
+    @LastChngDate datetime = NULL,
+    @LastChngDateFC datetime = NULL,
+    @Currency nvarchar(4000) = NULL,
+    @BarCode nvarchar(4000) = NULL,
+    @NLAccCode nvarchar(4000) = NULL,
+    @UdFcCostPrice decimal(19,4) = NULL,
+    @SaleCurrency decimal(19,4) = NULL,
+    @CostCurrency nvarchar(4000) = NULL,
+    @LatChngDateFc datetime = NULL,
+    @IsUseMarkup int = NULL,
+    @IsBasedOn int = NULL,
+    @fIsHidden int = NULL
+AS
+BEGIN
+    IF EXISTS (SELECT * FROM [dbo].[tblStockMst] WHERE [strDorrevikCode] = @DorrevikCode)
+        UPDATE [dbo].[tblStockMst] SET
+            [strDorrevikDesc] = @DorrevikDesc,
+            [strUOM] = @UOM,
+            [strDorrevikType] = @DorrevikType,
+            [strUDRefDesc] = @UDRefDesc,
+            [lngPartsPerUnit] = @PartsPerUnit,
+            [strUnitSeperator] = @UnitSeperator,
+            [strSuppCode] = @SuppCode,
+            [intLeadTime] = @LeadTime,
+            [strVatCode] = @VatCode,
+            [strSlProdGroupCode] = @SlProdGroupCode,
+            [strPlProdGroupCode] = @PlProdGroupCode,
+            [strDorrevikCategCode] = @DorrevikCategCode,
+            [strDiscCateg] = @DiscCateg,
+            [sngDiscPer] = @DiscPer,
+            [curUdCostPrice] = @UdCostPrice,
+            [curAvgCostPrice] = @AvgCostPrice,
+            [curUdSalePrice1] = @UdSalePrice1,
+            [curUdSalePrice2] = @UdSalePrice2,
+            [curUdSalePrice3] = @UdSalePrice3,
+            [curUdSalePrice4] = @UdSalePrice4,
+            [curUdSalePrice5] = @UdSalePrice5,
+            [curUdSalePrice6] = @UdSalePrice6,
+            [curUdSalePrice7] = @UdSalePrice7,
+            [curLastPrice] = @LastPrice,
+            [curWeight] = @Weight,
+            [datLastMoveDate] = @LastMoveDate,
+            [datLastIssueDate] = @LastIssueDate,
+            [strDorrevikDrawNo] = @DorrevikDrawNo,
+            [strDorrevikDrawRev] = @DorrevikDrawRev,
+            [strMOC] = @MOC,
+            [memDorrevikMemo] = @DorrevikMemo,
+            [memDorrevikExtraDesc] = @DorrevikExtraDesc,
+            [strSuppDorrevikDesc] = @SuppDorrevikDesc,
+            [memSuppDorrevikExtraDesc] = @SuppDorrevikExtraDesc,
+            [fIsHelpDeskItem] = @fIsHelpDeskItem,
+            [intRecSource] = @RecSource,
+            [strUserID] = @UserID,
+            [datModifiedOn] = @ModifiedOn,
+            [fIsBatchRef] = @fIsBatchRef,
+            [fIsBOM] = @fIsBOM,
+            [fIsNonStock] = @fIsNonStock,
+            [fIsObsolete] = @fIsObsolete,
+            [curSTDCostBC] = @STDCostBC,
+            [curStdCostFC] = @StdCostFC,
+            [datLastChngDate] = @LastChngDate,
+            [datLastChngDateFC] = @LastChngDateFC,
+            [strCurrency] = @Currency,
+            [strBarCode] = @BarCode,
+            [strNLAccCode] = @NLAccCode,
+            [curUdFcCostPrice] = @UdFcCostPrice,
+            [strSaleCurrency] = @SaleCurrency,
+            [strCostCurrency] = @CostCurrency,
+            [DatLatChngDateFc] = @LatChngDateFc,
+            [fIsUseMarkup] = @IsUseMarkup,
+            [fIsBasedOn] = @IsBasedOn,
+            [fIsHidden] = @fIsHidden
+        WHERE [strDorrevikCode] = @DorrevikCode
+    ELSE
+        INSERT INTO [dbo].[tblStockMst] ([strDorrevikCode], [strDorrevikDesc], [strUOM], [strDorrevikType], [strUDRefDesc], [lngPartsPerUnit], [strUnitSeperator], [strSuppCode], [intLeadTime], [strVatCode], [strSlProdGroupCode], [strPlProdGroupCode], [strDorrevikCategCode], [strDiscCateg], [sngDiscPer], [curUdCostPrice], [curAvgCostPrice], [curUdSalePrice1], [curUdSalePrice2], [curUdSalePrice3], [curUdSalePrice4], [curUdSalePrice5], [curUdSalePrice6], [curUdSalePrice7], [curLastPrice], [curWeight], [datLastMoveDate], [datLastIssueDate], [strDorrevikDrawNo], [strDorrevikDrawRev], [strMOC], [memDorrevikMemo], [memDorrevikExtraDesc], [strSuppDorrevikDesc], [memSuppDorrevikExtraDesc], [fIsHelpDeskItem], [intRecSource], [strUserID], [datModifiedOn], [fIsBatchRef], [fIsBOM], [fIsNonStock], [fIsObsolete], [curSTDCostBC], [curStdCostFC], [datLastChngDate], [datLastChngDateFC], [strCurrency], [strBarCode], [strNLAccCode], [curUdFcCostPrice], [strSaleCurrency], [strCostCurrency], [DatLatChngDateFc], [fIsUseMarkup], [fIsBasedOn], [fIsHidden])
+        VALUES (@DorrevikCode, @DorrevikDesc, @UOM, @DorrevikType, @UDRefDesc, @PartsPerUnit, @UnitSeperator, @SuppCode, @LeadTime, @VatCode, @SlProdGroupCode, @PlProdGroupCode, @DorrevikCategCode, @DiscCateg, @DiscPer, @UdCostPrice, @AvgCostPrice, @UdSalePrice1, @UdSalePrice2, @UdSalePrice3, @UdSalePrice4, @UdSalePrice5, @UdSalePrice6, @UdSalePrice7, @LastPrice, @Weight, @LastMoveDate, @LastIssueDate, @DorrevikDrawNo, @DorrevikDrawRev, @MOC, @DorrevikMemo, @DorrevikExtraDesc, @SuppDorrevikDesc, @SuppDorrevikExtraDesc, @fIsHelpDeskItem, @RecSource, @UserID, @ModifiedOn, @fIsBatchRef, @fIsBOM, @fIsNonStock, @fIsObsolete, @STDCostBC, @StdCostFC, @LastChngDate, @LastChngDateFC, @Currency, @BarCode, @NLAccCode, @UdFcCostPrice, @SaleCurrency, @CostCurrency, @LatChngDateFc, @IsUseMarkup, @IsBasedOn, @fIsHidden)
+END
+GO
+
+CREATE PROCEDURE [dbo].[spAddDorrevikTranHd]
+    @MoveNo decimal(19,4) = NULL,
+    @DocRef nvarchar(4000) = NULL,
+    @MoveType nvarchar(4000) = NULL,
+    @MoveDate datetime = NULL,
+    @TranFrom nvarchar(4000) = NULL,
+    @CustCode nvarchar(4000) = NULL,
+    @SuppCode nvarchar(4000) = NULL,
+    @GenRef nvarchar(4000) = NULL,
+    @PriceCode nvarchar(4000) = NULL,
+    @Period int = NULL,
+    @YearNo int = NULL,
+    @PODueDate datetime = NULL,
+    @MoveAnalCode nvarchar(4000) = NULL,
+    @AdjCode nvarchar(4000) = NULL,
+    @SupplierRefNo nvarchar(4000) = NULL,
+    @RequisationNo nvarchar(4000) = NULL,
+    @SpecialInstructions nvarchar(4000) = NULL,
+    @RecSource int = NULL,
+    @UserID nvarchar(4000) = NULL,
+    @ModifiedOn datetime = NULL,
+    @AnalCode nvarchar(4000) = NULL
+AS
+BEGIN
+    INSERT INTO [dbo].[tblDorrevikTranHd] ([curMoveNo], [strDocRef], [strMoveType], [datMoveDate], [strTranFrom], [strCustCode], [strSuppCode], [strGenRef], [strPriceCode], [intPeriod], [intYearNo], [datPODueDate], [strMoveAnalCode], [strAdjCode], [strSupplierRefNo], [strRequisationNo], [strSpecialInstructions], [intRecSource], [strUserID], [datModifiedOn], [strAnalCode])
+    VALUES (@MoveNo, @DocRef, @MoveType, @MoveDate, @TranFrom, @CustCode, @SuppCode, @GenRef, @PriceCode, @Period, @YearNo, @PODueDate, @MoveAnalCode, @AdjCode, @SupplierRefNo, @RequisationNo, @SpecialInstructions, @RecSource, @UserID, @ModifiedOn, @AnalCode)
+END
+GO
+
+CREATE PROCEDURE [dbo].[spAddstkTranHd]
+    @MoveNo decimal(19,4) = NULL,
+    @DocRef nvarchar(4000) = NULL,
+    @MoveType nvarchar(4000) = NULL,
+    @MoveDate datetime = NULL,
+    @TranFrom nvarchar(4000) = NULL,
+    @CustCode nvarchar(4000) = NULL,
+    @SuppCode nvarchar(4000) = NULL,
+    @GenRef nvarchar(4000) = NULL,
+    @PriceCode nvarchar(4000) = NULL,
+    @Period int = NULL,
+    @YearNo bigint = NULL,
+    @PODueDate datetime = NULL,
+    @MoveAnalCode nvarchar(4000) = NULL,
+    @AdjCode nvarchar(4000) = NULL,
+    @SupplierRefNo nvarchar(4000) = NULL,
+    @RequisationNo nvarchar(4000) = NULL,
+    @SpecialInstructions nvarchar(4000) = NULL,
+    @RecSource tinyint = NULL,
+    @UserID nvarchar(4000) = NULL,
+    @ModifiedOn datetime = NULL,
+    @AnalCode nvarchar(4000) = NULL
+AS
+BEGIN
+    INSERT INTO [dbo].[tblDorrevikTranHd] ([curMoveNo], [strDocRef], [strMoveType], [datMoveDate], [strTranFrom], [strCustCode], [strSuppCode], [strGenRef], [strPriceCode], [intPeriod], [intYearNo], [datPODueDate], [strMoveAnalCode], [strAdjCode], [strSupplierRefNo], [strRequisationNo], [strSpecialInstructions], [intRecSource], [strUserID], [datModifiedOn], [strAnalCode])
+    VALUES (@MoveNo, @DocRef, @MoveType, @MoveDate, @TranFrom, @CustCode, @SuppCode, @GenRef, @PriceCode, @Period, @YearNo, @PODueDate, @MoveAnalCode, @AdjCode, @SupplierRefNo, @RequisationNo, @SpecialInstructions, @RecSource, @UserID, @ModifiedOn, @AnalCode)
+END
+GO
+
+CREATE PROCEDURE [dbo].[spAddDorrevikTranDetl]
+    @MoveNo decimal(19,4) = NULL,
+    @MoveSrlNo int = NULL,
+    @MasterMoveSlNo bigint = NULL,
+    @SourceDocRef nvarchar(4000) = NULL,
+    @DorrevikCode nvarchar(4000) = NULL,
+    @WhCode nvarchar(4000) = NULL,
+    @BatchRef nvarchar(4000) = NULL,
+    @Narration nvarchar(4000) = NULL,
+    @MoveQty decimal(19,4) = NULL,
+    @AllocQty decimal(19,4) = NULL,
+    @UnitPrice decimal(19,4) = NULL,
+    @TransValue decimal(19,4) = NULL,
+    @CumQty bigint = NULL,
+    @CumAmount decimal(19,4) = NULL,
+    @CumTransAvg decimal(19,4) = NULL,
+    @CostOfGoods decimal(19,4) = NULL,
+    @ReceiptQty decimal(19,4) = NULL,
+    @ReturnQty decimal(19,4) = NULL,
+    @ClearedQty decimal(19,4) = NULL,
+    @PendingQty decimal(19,4) = NULL,
+    @DeliveryDate datetime = NULL,
+    @VerNo nvarchar(4000) = NULL,
+    @UserID nvarchar(4000) = NULL,
+    @ModifiedOn datetime = NULL,
+    @ToWhCode nvarchar(4000) = NULL,
+    @FIsAllocation tinyint = NULL,
+    @ExpDate datetime = NULL,
+    @ActutalSrlNo decimal(19,4) = NULL,
+    @SourceActutalSrlNo int = NULL,
+    @isSourceAvailable int = NULL,
+    @SourceDoc nvarchar(4000) = NULL,
+    @isUpdate int = NULL,
+    @isSourceProgress int = NULL
+AS
+BEGIN
+    IF ISNULL(@isUpdate, 0) = 1 AND EXISTS (SELECT * FROM [dbo].[tblDorrevikTranDetl] WHERE [curMoveNo] = @MoveNo AND [intMoveSrlNo] = @MoveSrlNo)
+        UPDATE [dbo].[tblDorrevikTranDetl] SET
+            [intMasterMoveSlNo] = @MasterMoveSlNo,
+            [strSourceDocRef] = @SourceDocRef,
+            [strDorrevikCode] = @DorrevikCode,
+            [strWhCode] = @WhCode,
+            [strBatchRef] = @BatchRef,
+            [strNarration] = @Narration,
+            [curMoveQty] = @MoveQty,
+            [curAllocQty] = @AllocQty,
+            [curUnitPrice] = @UnitPrice,
+            [curTransValue] = @TransValue,
+            [lngCumQty] = @CumQty,
+            [curCumAmount] = @CumAmount,
+            [curCumTransAvg] = @CumTransAvg,
+            [curCostOfGoods] = @CostOfGoods,
+            [curReceiptQty] = @ReceiptQty,
+            [curReturnQty] = @ReturnQty,
+            [curClearedQty] = @ClearedQty,
+            [curPendingQty] = @PendingQty,
+            [datDeliveryDate] = @DeliveryDate,
+            [strVerNo] = @VerNo,
+            [strUserID] = @UserID,
+            [datModifiedOn] = @ModifiedOn,
+            [strToWhCode] = @ToWhCode,
+            [fIsAllocation] = @FIsAllocation,
+            [datExpDate] = @ExpDate,
+            [IntActualSrlNo] = @ActutalSrlNo
+        WHERE [curMoveNo] = @MoveNo AND [intMoveSrlNo] = @MoveSrlNo
+    ELSE
+    BEGIN
+        INSERT INTO [dbo].[tblDorrevikTranDetl] ([curMoveNo], [intMoveSrlNo], [intMasterMoveSlNo], [strSourceDocRef], [strDorrevikCode], [strWhCode], [strBatchRef], [strNarration], [curMoveQty], [curAllocQty], [curUnitPrice], [curTransValue], [lngCumQty], [curCumAmount], [curCumTransAvg], [curCostOfGoods], [curReceiptQty], [curReturnQty], [curClearedQty], [curPendingQty], [datDeliveryDate], [strVerNo], [strUserID], [datModifiedOn], [strToWhCode], [fIsAllocation], [datExpDate], [IntActualSrlNo])
+        VALUES (@MoveNo, @MoveSrlNo, @MasterMoveSlNo, @SourceDocRef, @DorrevikCode, @WhCode, @BatchRef, @Narration, @MoveQty, @AllocQty, @UnitPrice, @TransValue, @CumQty, @CumAmount, @CumTransAvg, @CostOfGoods, @ReceiptQty, @ReturnQty, @ClearedQty, @PendingQty, @DeliveryDate, @VerNo, @UserID, @ModifiedOn, @ToWhCode, @FIsAllocation, @ExpDate, @ActutalSrlNo)
+        IF ISNULL(@isSourceAvailable, 0) = 1 AND @SourceActutalSrlNo IS NOT NULL
+            UPDATE [dbo].[tblDorrevikTranDetl] SET
+                [curClearedQty] = ISNULL([curClearedQty], 0) + ISNULL(@MoveQty, 0),
+                [curPendingQty] = ISNULL([curPendingQty], 0) - ISNULL(@MoveQty, 0)
+            WHERE [IntActualSrlNo] = @SourceActutalSrlNo AND [strSourceDocRef] = @SourceDoc
+    END
+END
+GO
+
+CREATE PROCEDURE [dbo].[spAddStockSummary]
+    @FormName nvarchar(4000) = NULL,
+    @ModuleName nvarchar(4000) = NULL,
+    @DorrevikCode nvarchar(4000) = NULL,
+    @WhCode nvarchar(4000) = NULL,
+    @BinCode nvarchar(4000) = NULL,
+    @OpenDorrevik decimal(19,4) = NULL,
+    @QtyIssued decimal(19,4) = NULL,
+    @QtyReceived decimal(19,4) = NULL,
+    @QtyAdjusted decimal(19,4) = NULL,
+    @AllocQty decimal(19,4) = NULL,
+    @RtReceiptQty decimal(19,4) = NULL,
+    @RtIssueQty decimal(19,4) = NULL,
+    @QtyOnOrder decimal(19,4) = NULL,
+    @PhysicalQty decimal(19,4) = NULL,
+    @FreeQty decimal(19,4) = NULL,
+    @MinDorrevikQty decimal(19,4) = NULL,
+    @MaxDorrevikQty decimal(19,4) = NULL,
+    @StdWeeklyUsage decimal(19,4) = NULL,
+    @PeriodDemand decimal(19,4) = NULL,
+    @TotalDemand decimal(19,4) = NULL,
+    @ObAllocQty decimal(19,4) = NULL,
+    @ObQtyOnOrder decimal(19,4) = NULL,
+    @ObPeriodDemand decimal(19,4) = NULL,
+    @ObTotalDemand decimal(19,4) = NULL,
+    @QtyIssuedDelSum decimal(19,4) = NULL,
+    @QtyReceivedDelSum decimal(19,4) = NULL,
+    @QtyAdjustedDelSum decimal(19,4) = NULL,
+    @AllocQtyDelSum decimal(19,4) = NULL,
+    @RtReceiptQtyDelSum decimal(19,4) = NULL,
+    @RtIssueQtyDelSum decimal(19,4) = NULL,
+    @QtyOnOrderDelSum decimal(19,4) = NULL,
+    @LastIssueDate datetime = NULL,
+    @LastMoveDate datetime = NULL,
+    @LastDorrevikTakeQty decimal(19,4) = NULL,
+    @LastDorrevikTakeAdj decimal(19,4) = NULL,
+    @LastDorrevikTakeDate datetime = NULL,
+    @UserID nvarchar(4000) = NULL,
+    @ModifiedOn datetime = NULL,
+    @YearDemand decimal(19,4) = NULL,
+    @PrYearDemand decimal(19,4) = NULL,
+    @ObYearDemand decimal(19,4) = NULL,
+    @ObPrYearDemand decimal(19,4) = NULL,
+    @ManualAdjustQty decimal(19,4) = NULL,
+    @isSourceAvailable int = NULL,
+    @SourceDoc nvarchar(4000) = NULL,
+    @CurrentDoc nvarchar(4000) = NULL,
+    @DocStatus nvarchar(4000) = NULL,
+    @CurCost decimal(19,4) = NULL,
+    @SourceDocQty int = NULL,
+    @isUpdate int = NULL,
+    @SourceRecSrNo int = NULL,
+    @isSourceProgress int = NULL,
+    @isDelete int = NULL,
+    @QtyForAvgPrice decimal(19,4) = NULL
+AS
+BEGIN
+    IF ISNULL(@isDelete, 0) = 1
+        DELETE FROM [dbo].[tblDorrevikSummary] WHERE [strDorrevikCode] = @DorrevikCode AND [strWhCode] = @WhCode AND ISNULL([strBinCode], '') = ISNULL(@BinCode, '')
+    ELSE IF EXISTS (SELECT * FROM [dbo].[tblDorrevikSummary] WHERE [strDorrevikCode] = @DorrevikCode AND [strWhCode] = @WhCode AND ISNULL([strBinCode], '') = ISNULL(@BinCode, ''))
+        UPDATE [dbo].[tblDorrevikSummary] SET
+            [curOpenDorrevik] = ISNULL(@OpenDorrevik, [curOpenDorrevik]),
+            [curQtyIssued] = ISNULL(@QtyIssued, [curQtyIssued]),
+            [curQtyReceived] = ISNULL(@QtyReceived, [curQtyReceived]),
+            [curQtyAdjusted] = ISNULL(@QtyAdjusted, [curQtyAdjusted]),
+            [curAllocQty] = ISNULL(@AllocQty, [curAllocQty]),
+            [curRtReceiptQty] = ISNULL(@RtReceiptQty, [curRtReceiptQty]),
+            [curRtIssueQty] = ISNULL(@RtIssueQty, [curRtIssueQty]),
+            [curQtyOnOrder] = ISNULL(@QtyOnOrder, [curQtyOnOrder]),
+            [curPhysicalQty] = ISNULL(@PhysicalQty, [curPhysicalQty]),
+            [curFreeQty] = ISNULL(@FreeQty, [curFreeQty]),
+            [curMinDorrevikQty] = ISNULL(@MinDorrevikQty, [curMinDorrevikQty]),
+            [curMaxDorrevikQty] = ISNULL(@MaxDorrevikQty, [curMaxDorrevikQty]),
+            [curStdWeeklyUsage] = ISNULL(@StdWeeklyUsage, [curStdWeeklyUsage]),
+            [curPeriodDemand] = ISNULL(@PeriodDemand, [curPeriodDemand]),
+            [curTotalDemand] = ISNULL(@TotalDemand, [curTotalDemand]),
+            [curObAllocQty] = ISNULL(@ObAllocQty, [curObAllocQty]),
+            [curObQtyOnOrder] = ISNULL(@ObQtyOnOrder, [curObQtyOnOrder]),
+            [curObPeriodDemand] = ISNULL(@ObPeriodDemand, [curObPeriodDemand]),
+            [curObTotalDemand] = ISNULL(@ObTotalDemand, [curObTotalDemand]),
+            [curQtyIssuedDelSum] = ISNULL(@QtyIssuedDelSum, [curQtyIssuedDelSum]),
+            [curQtyReceivedDelSum] = ISNULL(@QtyReceivedDelSum, [curQtyReceivedDelSum]),
+            [curQtyAdjustedDelSum] = ISNULL(@QtyAdjustedDelSum, [curQtyAdjustedDelSum]),
+            [curAllocQtyDelSum] = ISNULL(@AllocQtyDelSum, [curAllocQtyDelSum]),
+            [curRtReceiptQtyDelSum] = ISNULL(@RtReceiptQtyDelSum, [curRtReceiptQtyDelSum]),
+            [curRtIssueQtyDelSum] = ISNULL(@RtIssueQtyDelSum, [curRtIssueQtyDelSum]),
+            [curQtyOnOrderDelSum] = ISNULL(@QtyOnOrderDelSum, [curQtyOnOrderDelSum]),
+            [datLastIssueDate] = ISNULL(@LastIssueDate, [datLastIssueDate]),
+            [datLastMoveDate] = ISNULL(@LastMoveDate, [datLastMoveDate]),
+            [curLastDorrevikTakeQty] = ISNULL(@LastDorrevikTakeQty, [curLastDorrevikTakeQty]),
+            [curLastDorrevikTakeAdj] = ISNULL(@LastDorrevikTakeAdj, [curLastDorrevikTakeAdj]),
+            [datLastDorrevikTakeDate] = ISNULL(@LastDorrevikTakeDate, [datLastDorrevikTakeDate]),
+            [strUserID] = ISNULL(@UserID, [strUserID]),
+            [datModifiedOn] = ISNULL(@ModifiedOn, [datModifiedOn]),
+            [curYearDemand] = ISNULL(@YearDemand, [curYearDemand]),
+            [curPrYearDemand] = ISNULL(@PrYearDemand, [curPrYearDemand]),
+            [curObYearDemand] = ISNULL(@ObYearDemand, [curObYearDemand]),
+            [curObPrYearDemand] = ISNULL(@ObPrYearDemand, [curObPrYearDemand]),
+            [curManualAdjustQty] = ISNULL(@ManualAdjustQty, [curManualAdjustQty])
+        WHERE [strDorrevikCode] = @DorrevikCode AND [strWhCode] = @WhCode AND ISNULL([strBinCode], '') = ISNULL(@BinCode, '')
+    ELSE
+        INSERT INTO [dbo].[tblDorrevikSummary] ([strDorrevikCode], [strWhCode], [strBinCode], [curOpenDorrevik], [curQtyIssued], [curQtyReceived], [curQtyAdjusted], [curAllocQty], [curRtReceiptQty], [curRtIssueQty], [curQtyOnOrder], [curPhysicalQty], [curFreeQty], [curMinDorrevikQty], [curMaxDorrevikQty], [curStdWeeklyUsage], [curPeriodDemand], [curTotalDemand], [curObAllocQty], [curObQtyOnOrder], [curObPeriodDemand], [curObTotalDemand], [curQtyIssuedDelSum], [curQtyReceivedDelSum], [curQtyAdjustedDelSum], [curAllocQtyDelSum], [curRtReceiptQtyDelSum], [curRtIssueQtyDelSum], [curQtyOnOrderDelSum], [datLastIssueDate], [datLastMoveDate], [curLastDorrevikTakeQty], [curLastDorrevikTakeAdj], [datLastDorrevikTakeDate], [strUserID], [datModifiedOn], [curYearDemand], [curPrYearDemand], [curObYearDemand], [curObPrYearDemand], [curManualAdjustQty])
+        VALUES (@DorrevikCode, @WhCode, @BinCode, ISNULL(@OpenDorrevik, 0), ISNULL(@QtyIssued, 0), ISNULL(@QtyReceived, 0), ISNULL(@QtyAdjusted, 0), ISNULL(@AllocQty, 0), ISNULL(@RtReceiptQty, 0), ISNULL(@RtIssueQty, 0), ISNULL(@QtyOnOrder, 0), ISNULL(@PhysicalQty, 0), ISNULL(@FreeQty, 0), ISNULL(@MinDorrevikQty, 0), ISNULL(@MaxDorrevikQty, 0), ISNULL(@StdWeeklyUsage, 0), ISNULL(@PeriodDemand, 0), ISNULL(@TotalDemand, 0), ISNULL(@ObAllocQty, 0), ISNULL(@ObQtyOnOrder, 0), ISNULL(@ObPeriodDemand, 0), ISNULL(@ObTotalDemand, 0), ISNULL(@QtyIssuedDelSum, 0), ISNULL(@QtyReceivedDelSum, 0), ISNULL(@QtyAdjustedDelSum, 0), ISNULL(@AllocQtyDelSum, 0), ISNULL(@RtReceiptQtyDelSum, 0), ISNULL(@RtIssueQtyDelSum, 0), ISNULL(@QtyOnOrderDelSum, 0), @LastIssueDate, @LastMoveDate, ISNULL(@LastDorrevikTakeQty, 0), ISNULL(@LastDorrevikTakeAdj, 0), @LastDorrevikTakeDate, @UserID, @ModifiedOn, ISNULL(@YearDemand, 0), ISNULL(@PrYearDemand, 0), ISNULL(@ObYearDemand, 0), ISNULL(@ObPrYearDemand, 0), ISNULL(@ManualAdjustQty, 0))
+END
+GO
+
+CREATE PROCEDURE [dbo].[spAddPOSummary]
+    @PoNo nvarchar(4000) = NULL,
+    @dorrevikCode nvarchar(4000) = NULL,
+    @WhCode nvarchar(4000) = NULL,
+    @POQty decimal(19,4) = NULL,
+    @ReceiptQty decimal(19,4) = NULL,
+    @ReturnQty decimal(19,4) = NULL,
+    @AdjustQty decimal(19,4) = NULL,
+    @PendingQty decimal(19,4) = NULL,
+    @SuppCode nvarchar(4000) = NULL,
+    @UserID nvarchar(4000) = NULL,
+    @ModifiedOn datetime = NULL,
+    @DocStatus nvarchar(4000) = NULL,
+    @isUpdate int = NULL
+AS
+BEGIN
+    IF EXISTS (SELECT * FROM [dbo].[tblPOSummary] WHERE [curPoNo] = @PoNo AND [strstkCode] = @dorrevikCode AND ISNULL([strWhCode], '') = ISNULL(@WhCode, ''))
+        UPDATE [dbo].[tblPOSummary] SET
+            [curPOQty] = CASE WHEN ISNULL(@isUpdate, 0) = 1 THEN ISNULL(@POQty, [curPOQty]) ELSE ISNULL([curPOQty], 0) + ISNULL(@POQty, 0) END,
+            [curReceiptQty] = ISNULL([curReceiptQty], 0) + ISNULL(@ReceiptQty, 0),
+            [curReturnQty] = ISNULL([curReturnQty], 0) + ISNULL(@ReturnQty, 0),
+            [curAdjustQty] = ISNULL([curAdjustQty], 0) + ISNULL(@AdjustQty, 0),
+            [curPendingQty] = CASE WHEN ISNULL(@isUpdate, 0) = 1 THEN ISNULL(@PendingQty, [curPendingQty]) ELSE ISNULL([curPendingQty], 0) + ISNULL(@PendingQty, 0) END,
+            [strSuppCode] = ISNULL(@SuppCode, [strSuppCode]),
+            [strUserID] = @UserID, [datModifiedOn] = @ModifiedOn
+        WHERE [curPoNo] = @PoNo AND [strstkCode] = @dorrevikCode AND ISNULL([strWhCode], '') = ISNULL(@WhCode, '')
+    ELSE
+        INSERT INTO [dbo].[tblPOSummary] ([curPoNo], [strstkCode], [strWhCode], [curPOQty], [curReceiptQty], [curReturnQty], [curAdjustQty], [curPendingQty], [strSuppCode], [strUserID], [datModifiedOn])
+        VALUES (@PoNo, @dorrevikCode, @WhCode, ISNULL(@POQty, 0), ISNULL(@ReceiptQty, 0), ISNULL(@ReturnQty, 0), ISNULL(@AdjustQty, 0), ISNULL(@PendingQty, 0), @SuppCode, @UserID, @ModifiedOn)
+END
+GO
+
+CREATE PROCEDURE [dbo].[spAddWorkOrders]
+    @WorkOrderNo int = NULL,
+    @subWorkOrderNo nvarchar(4000) = NULL,
+    @moveType nvarchar(4000) = NULL,
+    @moveTranNo int = NULL,
+    @productionEntryNo int = NULL,
+    @SoRef nvarchar(4000) = NULL,
+    @WODesc nvarchar(4000) = NULL,
+    @WODate datetime = NULL,
+    @Period int = NULL,
+    @Year int = NULL,
+    @dorrevikCode nvarchar(4000) = NULL,
+    @WOQty int = NULL,
+    @ProducedQty int = NULL,
+    @WOInstructions nvarchar(4000) = NULL,
+    @UserID nvarchar(4000) = NULL,
+    @ModifiedOn datetime = NULL
+AS
+BEGIN
+    INSERT INTO [dbo].[tblWorkOrders] ([curWorkOrderNo], [strWorkOrderSub], [strMoveType], [curTranHeadNo], [curProductionEntryNo], [strSORef], [strWODescription], [datWODate], [intPeriod], [intYearNo], [strDorrevikCode], [curWOQty], [curProducedQty], [strWOInstructions], [strUserID], [datModifiedOn])
+    VALUES (@WorkOrderNo, @subWorkOrderNo, @moveType, @moveTranNo, @productionEntryNo, @SoRef, @WODesc, @WODate, @Period, @Year, @dorrevikCode, @WOQty, @ProducedQty, @WOInstructions, @UserID, @ModifiedOn)
+END
+GO
+
+CREATE PROCEDURE [dbo].[spUpdateIssuedStockAfterRecieve]
+    @MasterMoveSrlNo int = NULL,
+    @MoveQty decimal(19,4) = NULL,
+    @FormName nvarchar(4000) = NULL
+AS
+BEGIN
+    UPDATE [dbo].[tblDorrevikTranDetl] SET
+        [curReceiptQty] = ISNULL([curReceiptQty], 0) + ISNULL(@MoveQty, 0),
+        [curPendingQty] = ISNULL([curPendingQty], 0) - ISNULL(@MoveQty, 0)
+    WHERE [intMasterMoveSlNo] = @MasterMoveSrlNo
+END
+GO
+
+CREATE PROCEDURE [dbo].[spUpdateSourceIssuedStock]
+    @WorkOrderNo int = NULL,
+    @subWorkOrderNo nvarchar(4000) = NULL,
+    @MoveSrlNo int = NULL,
+    @moveType nvarchar(4000) = NULL,
+    @MoveQty decimal(19,4) = NULL,
+    @FormName nvarchar(4000) = NULL
+AS
+BEGIN
+    UPDATE [dbo].[tblWorkOrders] SET
+        [curProducedQty] = ISNULL([curProducedQty], 0) + ISNULL(@MoveQty, 0)
+    WHERE [curWorkOrderNo] = @WorkOrderNo AND ISNULL([strWorkOrderSub], '') = ISNULL(@subWorkOrderNo, '') AND ISNULL([strMoveType], '') = ISNULL(@moveType, '')
+    UPDATE [dbo].[tblDorrevikTranDetl] SET
+        [curClearedQty] = ISNULL([curClearedQty], 0) + ISNULL(@MoveQty, 0),
+        [curPendingQty] = ISNULL([curPendingQty], 0) - ISNULL(@MoveQty, 0)
+    WHERE [intMoveSrlNo] = @MoveSrlNo AND [curMoveNo] IN (SELECT [curTranHeadNo] FROM [dbo].[tblWorkOrders] WHERE [curWorkOrderNo] = @WorkOrderNo)
+END
+GO
+
+CREATE PROCEDURE [dbo].[spAddSpecPrice]
+    @strCustCode nvarchar(4000) = NULL,
+    @strDorrevikCode nvarchar(4000) = NULL,
+    @curSplCustPrice decimal(19,4) = NULL,
+    @curMinQty decimal(19,4) = NULL,
+    @datExpiryDate datetime = NULL,
+    @intLeadTime int = NULL,
+    @strReference nvarchar(4000) = NULL,
+    @intRecSource int = NULL,
+    @strUserID nvarchar(4000) = NULL,
+    @datModifiedOn datetime = NULL,
+    @fIsSupplier int = NULL,
+    @strDorrevikDesc nvarchar(4000) = NULL
+AS
+BEGIN
+    IF EXISTS (SELECT * FROM [dbo].[tblSplCustPriceMaster] WHERE [strCustCode] = @strCustCode AND [strDorrevikCode] = @strDorrevikCode AND ISNULL([fIsSupplier], 0) = ISNULL(@fIsSupplier, 0))
+        UPDATE [dbo].[tblSplCustPriceMaster] SET
+            [curSplCustPrice] = @curSplCustPrice, [curMinQty] = @curMinQty, [datExpiryDate] = @datExpiryDate, [intLeadTime] = @intLeadTime,
+            [strReference] = @strReference, [intRecSource] = @intRecSource, [strUserID] = @strUserID, [datModifiedOn] = @datModifiedOn,
+            [strDorrevikDesc] = @strDorrevikDesc
+        WHERE [strCustCode] = @strCustCode AND [strDorrevikCode] = @strDorrevikCode AND ISNULL([fIsSupplier], 0) = ISNULL(@fIsSupplier, 0)
+    ELSE
+        INSERT INTO [dbo].[tblSplCustPriceMaster] ([strCustCode], [strDorrevikCode], [curSplCustPrice], [curMinQty], [datExpiryDate], [intLeadTime], [strReference], [intRecSource], [strUserID], [datModifiedOn], [fIsSupplier], [strDorrevikDesc])
+        VALUES (@strCustCode, @strDorrevikCode, @curSplCustPrice, @curMinQty, @datExpiryDate, @intLeadTime, @strReference, @intRecSource, @strUserID, @datModifiedOn, ISNULL(@fIsSupplier, 0), @strDorrevikDesc)
+END
+GO
+
+CREATE PROCEDURE [dbo].[spTemplateJournalHeadEntry]
+    @StrTemplCode nvarchar(4000) = NULL,
+    @StrTemplName nvarchar(4000) = NULL,
+    @IntStartPeriod int = NULL,
+    @IntStartYear int = NULL,
+    @IntEndPeriod int = NULL,
+    @IntEndYear int = NULL,
+    @DatLastPostDate datetime = NULL,
+    @IntLastPostPeriod int = NULL,
+    @IntLastPostYear int = NULL,
+    @UserId nvarchar(4000) = NULL,
+    @ModifiedOn datetime = NULL,
+    @VerNo nvarchar(4000) = NULL,
+    @FIsPeriodic int = NULL,
+    @FIsReversing int = NULL,
+    @FIsStoredJrnl int = NULL
+AS
+BEGIN
+    IF EXISTS (SELECT * FROM [dbo].[tblTemplHeader] WHERE [strTemplCode] = @StrTemplCode)
+        UPDATE [dbo].[tblTemplHeader] SET
+            [strTemplName] = @StrTemplName,
+            [intStartPeriod] = @IntStartPeriod,
+            [intStartYear] = @IntStartYear,
+            [intEndPeriod] = @IntEndPeriod,
+            [intEndYear] = @IntEndYear,
+            [datLastPostDate] = @DatLastPostDate,
+            [intLastPostPeriod] = @IntLastPostPeriod,
+            [intLastPostYear] = @IntLastPostYear,
+            [strUserId] = @UserId,
+            [datModifiedOn] = @ModifiedOn,
+            [strVerNo] = @VerNo,
+            [fIsPeriodic] = @FIsPeriodic,
+            [fIsReversing] = @FIsReversing,
+            [fIsStoredJrnl] = @FIsStoredJrnl
+        WHERE [strTemplCode] = @StrTemplCode
+    ELSE
+        INSERT INTO [dbo].[tblTemplHeader] ([strTemplCode], [strTemplName], [intStartPeriod], [intStartYear], [intEndPeriod], [intEndYear], [datLastPostDate], [intLastPostPeriod], [intLastPostYear], [strUserId], [datModifiedOn], [strVerNo], [fIsPeriodic], [fIsReversing], [fIsStoredJrnl])
+        VALUES (@StrTemplCode, @StrTemplName, @IntStartPeriod, @IntStartYear, @IntEndPeriod, @IntEndYear, @DatLastPostDate, @IntLastPostPeriod, @IntLastPostYear, @UserId, @ModifiedOn, @VerNo, @FIsPeriodic, @FIsReversing, @FIsStoredJrnl)
+END
+GO
+
+CREATE PROCEDURE [dbo].[spAddTemplateTranDetails]
+    @StrTemplCode nvarchar(4000) = NULL,
+    @TempSubNo int = NULL,
+    @NlAccCode nvarchar(4000) = NULL,
+    @AnalCode nvarchar(4000) = NULL,
+    @Anal1Code nvarchar(4000) = NULL,
+    @Anal2Code nvarchar(4000) = NULL,
+    @Anal3Code nvarchar(4000) = NULL,
+    @CurDebit decimal(19,4) = NULL,
+    @CurCredit decimal(19,4) = NULL,
+    @Amount decimal(19,4) = NULL,
+    @Narration nvarchar(4000) = NULL,
+    @UserId nvarchar(4000) = NULL,
+    @ModifiedOn datetime = NULL,
+    @VerNo nvarchar(4000) = NULL,
+    @Folio nvarchar(4000) = NULL,
+    @IsEdit int = NULL,
+    @strVATCode nvarchar(4000) = NULL
+AS
+BEGIN
+    IF ISNULL(@IsEdit, 0) = 1 AND EXISTS (SELECT * FROM [dbo].[tblTemplDetail] WHERE [strTemplCode] = @StrTemplCode AND [lngSerialNo] = @TempSubNo)
+        UPDATE [dbo].[tblTemplDetail] SET
+            [strNLAccCode] = @NlAccCode,
+            [strAnalCode] = @AnalCode,
+            [strAnal1Code] = @Anal1Code,
+            [strAnal2Code] = @Anal2Code,
+            [strAnal3Code] = @Anal3Code,
+            [curDr] = @CurDebit,
+            [curCr] = @CurCredit,
+            [curAmount] = @Amount,
+            [strNarration] = @Narration,
+            [strUserId] = @UserId,
+            [datModifiedOn] = @ModifiedOn,
+            [strVerNo] = @VerNo,
+            [strFolioNo] = @Folio,
+            [strVATCode] = @strVATCode
+        WHERE [strTemplCode] = @StrTemplCode AND [lngSerialNo] = @TempSubNo
+    ELSE
+        INSERT INTO [dbo].[tblTemplDetail] ([strTemplCode], [lngSerialNo], [strNLAccCode], [strAnalCode], [strAnal1Code], [strAnal2Code], [strAnal3Code], [curDr], [curCr], [curAmount], [strNarration], [strUserId], [datModifiedOn], [strVerNo], [strFolioNo], [strVATCode])
+        VALUES (@StrTemplCode, @TempSubNo, @NlAccCode, @AnalCode, @Anal1Code, @Anal2Code, @Anal3Code, @CurDebit, @CurCredit, @Amount, @Narration, @UserId, @ModifiedOn, @VerNo, @Folio, @strVATCode)
+END
+GO
+
+CREATE PROCEDURE [dbo].[spStoreInvoices]
+    @BatchNo decimal(19,4) = NULL,
+    @SrNo decimal(19,4) = NULL,
+    @primDocType nvarchar(4000) = NULL,
+    @secDocType nvarchar(4000) = NULL,
+    @tranType nvarchar(4000) = NULL,
+    @custCode nvarchar(4000) = NULL,
+    @tranDate datetime = NULL,
+    @period int = NULL,
+    @yearNo int = NULL,
+    @DocRef nvarchar(4000) = NULL,
+    @currencyCode nvarchar(4000) = NULL,
+    @exchangeRate decimal(19,4) = NULL,
+    @CrDays int = NULL,
+    @dueDate datetime = NULL,
+    @prodGroupCode nvarchar(4000) = NULL,
+    @nlacccode nvarchar(4000) = NULL,
+    @netAmt decimal(19,4) = NULL,
+    @vatCode nvarchar(4000) = NULL,
+    @vatAmount decimal(19,4) = NULL,
+    @GrossAmt decimal(19,4) = NULL,
+    @desc nvarchar(4000) = NULL,
+    @LineNarration nvarchar(4000) = NULL,
+    @invType nvarchar(4000) = NULL,
+    @nlAnalCode nvarchar(4000) = NULL,
+    @localAnalCode nvarchar(4000) = NULL,
+    @fIsPosted int = NULL,
+    @ExtraRef nvarchar(4000) = NULL,
+    @datStoredDate datetime = NULL
+AS
+BEGIN
+    INSERT INTO [dbo].[tblTempStoreInv] ([CurBatchNo], [intSrNo], [strPrimDocType], [strSecDocType], [strTranType], [strCustCode], [DatTranDate], [sngPeriod], [intYearNo], [strDocRef], [strCurrencyCode], [curExchangeRate], [intCrDays], [datDueDate], [strProdGroupCode], [strNLAcc], [curNetAmt], [strVatCode], [curVatAmt], [curGrossAmt], [strDesc], [strLineNarration], [StrInvType], [strNLAnal], [strLocalAnalCode], [FIsPosted], [strExtraRef], [datStoredDate])
+    VALUES (@BatchNo, @SrNo, @primDocType, @secDocType, @tranType, @custCode, @tranDate, @period, @yearNo, @DocRef, @currencyCode, @exchangeRate, @CrDays, @dueDate, @prodGroupCode, @nlacccode, @netAmt, @vatCode, @vatAmount, @GrossAmt, @desc, @LineNarration, @invType, @nlAnalCode, @localAnalCode, @fIsPosted, @ExtraRef, @datStoredDate)
+END
+GO
+
+CREATE PROCEDURE [dbo].[spAddPeriodicDocument]
+    @DocNo nvarchar(4000) = NULL,
+    @ModuleType nvarchar(4000) = NULL,
+    @DocName nvarchar(4000) = NULL,
+    @DocPrefix nvarchar(4000) = NULL,
+    @Frequency int = NULL,
+    @FreqDesc nvarchar(4000) = NULL,
+    @FirstDate datetime = NULL,
+    @FinalDate datetime = NULL,
+    @Copies int = NULL,
+    @RecentDate datetime = NULL,
+    @DocType nvarchar(4000) = NULL,
+    @NoGenerated int = NULL
+AS
+BEGIN
+    IF EXISTS (SELECT * FROM [dbo].[tblPeriodicDocument] WHERE [strSopDocNo] = @DocNo AND [strModuleType] = @ModuleType)
+        UPDATE [dbo].[tblPeriodicDocument] SET
+            [strSopDocName] = @DocName,
+            [strDocPrefix] = @DocPrefix,
+            [intFrequency] = @Frequency,
+            [strFrequencyDesc] = @FreqDesc,
+            [datFirstDate] = @FirstDate,
+            [datFinalDate] = @FinalDate,
+            [intCopies] = @Copies,
+            [datRecentDate] = @RecentDate,
+            [strDocType] = @DocType,
+            [intNoGenerated] = @NoGenerated
+        WHERE [strSopDocNo] = @DocNo AND [strModuleType] = @ModuleType
+    ELSE
+        INSERT INTO [dbo].[tblPeriodicDocument] ([strSopDocNo], [strModuleType], [strSopDocName], [strDocPrefix], [intFrequency], [strFrequencyDesc], [datFirstDate], [datFinalDate], [intCopies], [datRecentDate], [strDocType], [intNoGenerated])
+        VALUES (@DocNo, @ModuleType, @DocName, @DocPrefix, @Frequency, @FreqDesc, @FirstDate, @FinalDate, @Copies, @RecentDate, @DocType, ISNULL(@NoGenerated, 0))
+END
+GO
+
+CREATE PROCEDURE [dbo].[spUpdateBACSDetails]
+    @FileLocation nvarchar(4000) = NULL,
+    @FileName nvarchar(4000) = NULL,
+    @PrintType int = NULL,
+    @BankAccNo nvarchar(4000) = NULL,
+    @AccName nvarchar(4000) = NULL,
+    @CustNo nvarchar(4000) = NULL,
+    @SortCode nvarchar(4000) = NULL,
+    @ApplNo nvarchar(4000) = NULL,
+    @AppName nvarchar(4000) = NULL
+AS
+BEGIN
+    UPDATE [dbo].[tblPLOptions] SET
+        [strBacsFileLocation] = @FileLocation,
+        [strBacsFileName] = @FileName,
+        [intBacsPrintType] = @PrintType,
+        [strCompBankAccNo] = @BankAccNo,
+        [strCompAccName] = @AccName,
+        [strBOBSCustNo] = @CustNo,
+        [strCompSortCode] = @SortCode,
+        [strBOBSApplNo] = @ApplNo,
+        [strApplicationName] = @AppName
+END
+GO
 
 -- Rows a new company needs
 

@@ -675,7 +675,7 @@ GO
 CREATE TABLE [dbo].[tblDocHierarchy] (
     [intSlNo] int NOT NULL DEFAULT 0,
     [strDocName] nvarchar(255),
-    [intDocOrder] int,
+    [intDocOrder] int DEFAULT 0,
     [strDocType] nvarchar(50),
     [strDefaultLayout] nvarchar(50),
     [strUserID] nvarchar(50),
@@ -692,7 +692,7 @@ CREATE TABLE [dbo].[tblDocMaster] (
     [strDocName] nvarchar(255),
     [strServiceItem] nvarchar(50),
     [strServiceNlAccCode] nvarchar(50),
-    [intNoOfPages] int,
+    [intNoOfPages] int DEFAULT 0,
     [fIsUseA4PlainPaper] int DEFAULT 0,
     [fIsShowPreview] int DEFAULT 0,
     [strReportFileName] nvarchar(255),
@@ -703,7 +703,7 @@ CREATE TABLE [dbo].[tblDocMaster] (
     [strDNLayOutCode] nvarchar(50),
     [strLineSortSeq] nvarchar(50),
     [strPosttoLedger] nvarchar(50),
-    [intNoofCopies] int,
+    [intNoofCopies] int DEFAULT 0,
     [strCopy1] nvarchar(50),
     [strCopy2] nvarchar(50),
     [strCopy3] nvarchar(50),
@@ -720,10 +720,10 @@ CREATE TABLE [dbo].[tblDocMaster] (
     [strCopy6PrintTo] nvarchar(50),
     [strCopy7PrintTo] nvarchar(50),
     [strCopy8PrintTo] nvarchar(50),
-    [intNoofDigits] bigint,
-    [intNextDocNo] bigint,
+    [intNoofDigits] bigint DEFAULT 0,
+    [intNextDocNo] bigint DEFAULT 0,
     [fIsPromptCreditNoteReturn] int DEFAULT 0,
-    [intPaperSize] int,
+    [intPaperSize] int DEFAULT 0,
     [strWin2000CustFormName] nvarchar(255),
     [fIsDisallowAmendPrice] tinyint DEFAULT 0,
     [strSMTPServer] nvarchar(50),
@@ -733,7 +733,7 @@ CREATE TABLE [dbo].[tblDocMaster] (
     [strEDIFileLocation] nvarchar(255),
     [strHSBCClientAccNo] nvarchar(50),
     [strHSBCClientPassword] nvarchar(50),
-    [intRecSource] tinyint,
+    [intRecSource] tinyint DEFAULT 0,
     [strUserID] nvarchar(50),
     [datModifiedOn] datetime,
     [fDisAllowInsuffDorrevik] tinyint DEFAULT 0,
@@ -761,14 +761,14 @@ CREATE TABLE [dbo].[tblDocMaster] (
     [fDisAllowSaleCostBelow] float DEFAULT 0,
     [fStopCrLimit] float DEFAULT 0,
     [strSMTPPWD] nvarchar(50),
-    [strUseBarCodeScanner] float,
-    [EmailSettingType] int,
-    [WarnPrintMsg] int,
+    [strUseBarCodeScanner] float DEFAULT 0,
+    [EmailSettingType] int DEFAULT 0,
+    [WarnPrintMsg] int DEFAULT 0,
     [strEmailMethod] nvarchar(255),
     [fIsShowEmailPreview] int DEFAULT 0,
     [fIsSSL] int DEFAULT 0,
     [fIsTLS] int DEFAULT 0,
-    [intPortNo] int,
+    [intPortNo] int DEFAULT 0,
     [strPrintEmail1] nvarchar(255),
     [strPrintEmail2] nvarchar(255),
     [strPrintEmail3] nvarchar(255),
@@ -1773,11 +1773,11 @@ CREATE TABLE [dbo].[tblNlLayoutLevel] (
     [intSkipbyLines] bigint,
     [strFontName] nvarchar(255),
     [dblFontSize] float,
-    [fIsFontBold] bigint,
-    [fIsFontItalic] bigint,
+    [fIsFontBold] bigint DEFAULT 0,
+    [fIsFontItalic] bigint DEFAULT 0,
     [dblFontColor] bigint,
-    [fIsFontUnderLine] bigint,
-    [fIsFontStrikeThru] bigint
+    [fIsFontUnderLine] bigint DEFAULT 0,
+    [fIsFontStrikeThru] bigint DEFAULT 0
 )
 GO
 
@@ -1820,16 +1820,16 @@ CREATE TABLE [dbo].[tblNLOptions] (
     [strCompanyRegNo] nvarchar(50),
     [datYrStartDate] datetime,
     [datYrEndDate] datetime,
-    [intNoOfPeriods] int,
+    [intNoOfPeriods] int DEFAULT 0,
     [strHostCurCode] nvarchar(50),
     [datAsAtDate] datetime,
-    [curLastJrnlNo] money,
-    [intCrntYear] bigint,
-    [intCrntPeriod] int,
+    [curLastJrnlNo] money DEFAULT 0,
+    [intCrntYear] bigint DEFAULT 0,
+    [intCrntPeriod] int DEFAULT 0,
     [datLastTranDate] datetime,
-    [intNlAnalCode1Size] int,
-    [intNlAnalCode2Size] int,
-    [intNlAnalCode3Size] int,
+    [intNlAnalCode1Size] int DEFAULT 0,
+    [intNlAnalCode2Size] int DEFAULT 0,
+    [intNlAnalCode3Size] int DEFAULT 0,
     [strNlAnalDesc1] nvarchar(255),
     [strNlAnalDesc2] nvarchar(255),
     [strNlAnalDesc3] nvarchar(255),
@@ -1837,8 +1837,8 @@ CREATE TABLE [dbo].[tblNLOptions] (
     [strRcptVatAccCode] nvarchar(50),
     [strPaytVatAccCode] nvarchar(50),
     [strForexFluctAccCode] nvarchar(50),
-    [intTranRowCount] int,
-    [intMaxSubGroups] bigint,
+    [intTranRowCount] int DEFAULT 0,
+    [intMaxSubGroups] bigint DEFAULT 0,
     [strFinancialColumn1] nvarchar(50),
     [strFinanCialColumn2] nvarchar(50),
     [strFinancialColumn3] nvarchar(50),
@@ -1846,15 +1846,15 @@ CREATE TABLE [dbo].[tblNLOptions] (
     [strFinancialColumn5] nvarchar(50),
     [strFinancialColumn6] nvarchar(50),
     [strConvMethod] nvarchar(50),
-    [intDefaultReportType] int,
+    [intDefaultReportType] int DEFAULT 0,
     [strDefaultPrintFont] nvarchar(50),
-    [intFontSize] int,
+    [intFontSize] int DEFAULT 0,
     [strSpareText1] nvarchar(255),
     [strSpareText2] nvarchar(255),
     [strSpareText3] nvarchar(255),
-    [curSpareCurField] money,
-    [lngSpareNumberField] bigint,
-    [lngNextJournalToExport] bigint,
+    [curSpareCurField] money DEFAULT 0,
+    [lngSpareNumberField] bigint DEFAULT 0,
+    [lngNextJournalToExport] bigint DEFAULT 0,
     [strDefaultSearchCol] nvarchar(50),
     [strLastVATRecStPrd] nvarchar(50),
     [strLastVATRecEndPrd] nvarchar(50),
@@ -1895,7 +1895,7 @@ CREATE TABLE [dbo].[tblNLOptions] (
     [strGCAccessToken] nvarchar(max),
     [strGCVATcode] nvarchar(50),
     [strGCCurCode] nvarchar(50),
-    [strGCCharges] decimal(18,4),
+    [strGCCharges] decimal(18,4) DEFAULT 0,
     [strGCNlAccCode] nvarchar(50),
     [strGCDate] datetime,
     [strGCpostDocument] nvarchar(50)
@@ -2474,7 +2474,7 @@ CREATE TABLE [dbo].[tblPLMultiCurrencyTranHeader] (
 GO
 
 CREATE TABLE [dbo].[tblPLOptions] (
-    [sngNLYearNo] real,
+    [sngNLYearNo] real DEFAULT 0,
     [strModuleDesc] nvarchar(255),
     [strStatCompName] nvarchar(255),
     [strStatAddress1] nvarchar(255),
@@ -2488,24 +2488,24 @@ CREATE TABLE [dbo].[tblPLOptions] (
     [strStatCompRegNo] nvarchar(50),
     [datAsAtDate] datetime,
     [datEndDate] datetime,
-    [sngCrntPeriod] real,
-    [sngAgePeriod1] real,
-    [sngAgePeriod2] real,
-    [sngAgePeriod3] real,
-    [sngAgePeriod4] real,
-    [sngAgePeriod5] real,
+    [sngCrntPeriod] real DEFAULT 0,
+    [sngAgePeriod1] real DEFAULT 0,
+    [sngAgePeriod2] real DEFAULT 0,
+    [sngAgePeriod3] real DEFAULT 0,
+    [sngAgePeriod4] real DEFAULT 0,
+    [sngAgePeriod5] real DEFAULT 0,
     [strAgeMethod] nvarchar(50),
     [strDiscType] nvarchar(50),
     [strCountryCode] nvarchar(50),
     [strVatRegNo] nvarchar(50),
     [strBranchID] nvarchar(50),
     [strStatementFont] nvarchar(50),
-    [intStatFontSize] int,
-    [intPrePrint] int,
+    [intStatFontSize] int DEFAULT 0,
+    [intPrePrint] int DEFAULT 0,
     [strGenlMessage] nvarchar(255),
     [strStatementMethod] nvarchar(50),
     [strRemittanceFont] nvarchar(50),
-    [intRemitFontSize] int,
+    [intRemitFontSize] int DEFAULT 0,
     [strNLControlCode] nvarchar(50),
     [strNLSetlDiscCode] nvarchar(50),
     [strNLVATCode] nvarchar(50),
@@ -2516,16 +2516,16 @@ CREATE TABLE [dbo].[tblPLOptions] (
     [strNLAnal2Lookup] nvarchar(50),
     [strNLAnal3Lookup] nvarchar(50),
     [strLocalAnalName] nvarchar(255),
-    [curLastSLJrnlNo] money,
+    [curLastSLJrnlNo] money DEFAULT 0,
     [strCustComment1] nvarchar(255),
     [strCustComment2] nvarchar(255),
     [strNLForexFluctCode] nvarchar(50),
-    [intTranRowCount] int,
-    [intDefaultReportType] int,
-    [intFCConvertMethod] tinyint,
+    [intTranRowCount] int DEFAULT 0,
+    [intDefaultReportType] int DEFAULT 0,
+    [intFCConvertMethod] tinyint DEFAULT 0,
     [strBacsFileLocation] nvarchar(255),
     [strBacsFileName] nvarchar(255),
-    [intBacsPrintType] int,
+    [intBacsPrintType] int DEFAULT 0,
     [strCompBankAccNo] nvarchar(50),
     [strCompAccName] nvarchar(255),
     [strCompSortCode] nvarchar(50),
@@ -2535,14 +2535,14 @@ CREATE TABLE [dbo].[tblPLOptions] (
     [strDebitAccType] nvarchar(50),
     [strBenefAccType] nvarchar(50),
     [strDefaultPrintFont] nvarchar(50),
-    [intFontSize] int,
+    [intFontSize] int DEFAULT 0,
     [strFCAllocExchRateMethod] nvarchar(50),
     [strSpareText1] nvarchar(255),
     [strSpareText2] nvarchar(255),
     [strSpareText3] nvarchar(255),
-    [curSpareCurField] money,
-    [lngSpareNumberField] bigint,
-    [lngNextJournalToExport] bigint,
+    [curSpareCurField] money DEFAULT 0,
+    [lngSpareNumberField] bigint DEFAULT 0,
+    [lngNextJournalToExport] bigint DEFAULT 0,
     [strDefaultSearchCol] nvarchar(50),
     [fIsAllocCrInChrono] int DEFAULT 0,
     [fIsUsePaymentTrack] int DEFAULT 0,
@@ -2598,17 +2598,17 @@ CREATE TABLE [dbo].[tblPLOptions] (
     [fIsUseTransDefa] tinyint DEFAULT 0,
     [fIsIncludePDCInStatement] tinyint DEFAULT 0,
     [strNLWTCode] nvarchar(50),
-    [curWTRate] money,
+    [curWTRate] money DEFAULT 0,
     [strSMTPPWD] nvarchar(50),
     [FaxServerLocation] nvarchar(255),
-    [LastFaxno] float,
+    [LastFaxno] float DEFAULT 0,
     [FisSubtotal] float DEFAULT 0,
     [RemittanceEmailType] int NOT NULL DEFAULT 0,
-    [isUseOptionalRef] int,
+    [isUseOptionalRef] int DEFAULT 0,
     [strAnalysis] nvarchar(50),
-    [isWarnBeforePosting] int,
+    [isWarnBeforePosting] int DEFAULT 0,
     [fIsSSL] int DEFAULT 0,
-    [intPortNo] int,
+    [intPortNo] int DEFAULT 0,
     [fIsReprintRemit] int DEFAULT 0,
     [fIsPass] int DEFAULT 0,
     [strDocPassword] nvarchar(50),
@@ -2901,7 +2901,7 @@ GO
 CREATE TABLE [dbo].[tblPOPDocHierarchy] (
     [intSlNo] int NOT NULL DEFAULT 0,
     [strDocName] nvarchar(255),
-    [intDocOrder] int,
+    [intDocOrder] int DEFAULT 0,
     [strDocType] nvarchar(50),
     [strDefaultLayout] nvarchar(50),
     [strUserID] nvarchar(50),
@@ -2918,7 +2918,7 @@ CREATE TABLE [dbo].[tblPOPDocMaster] (
     [strDocName] nvarchar(255),
     [strServiceItem] nvarchar(50),
     [strServiceNlAccCode] nvarchar(50),
-    [intNoOfPages] int,
+    [intNoOfPages] int DEFAULT 0,
     [fIsUseA4PlainPaper] int DEFAULT 0,
     [fIsShowPreview] int DEFAULT 0,
     [strReportFileName] nvarchar(255),
@@ -2929,7 +2929,7 @@ CREATE TABLE [dbo].[tblPOPDocMaster] (
     [strDNLayOutCode] nvarchar(50),
     [strLineSortSeq] nvarchar(50),
     [strPosttoLedger] nvarchar(50),
-    [intNoofCopies] int,
+    [intNoofCopies] int DEFAULT 0,
     [strCopy1] nvarchar(50),
     [strCopy2] nvarchar(50),
     [strCopy3] nvarchar(50),
@@ -2946,17 +2946,17 @@ CREATE TABLE [dbo].[tblPOPDocMaster] (
     [strCopy6PrintTo] nvarchar(50),
     [strCopy7PrintTo] nvarchar(50),
     [strCopy8PrintTo] nvarchar(50),
-    [intNoofDigits] bigint,
-    [intNextDocNo] bigint,
+    [intNoofDigits] bigint DEFAULT 0,
+    [intNextDocNo] bigint DEFAULT 0,
     [fIsPromptCreditNoteReturn] int DEFAULT 0,
-    [intPaperSize] int,
+    [intPaperSize] int DEFAULT 0,
     [strWin2000CustFormName] nvarchar(255),
     [fIsDisallowAmendPrice] tinyint DEFAULT 0,
     [strSMTPServer] nvarchar(50),
     [strReplyAddress] nvarchar(255),
     [strSubjectLine] nvarchar(255),
     [strCoverNote] nvarchar(max),
-    [intRecSource] tinyint,
+    [intRecSource] tinyint DEFAULT 0,
     [strUserID] nvarchar(50),
     [datModifiedOn] datetime,
     [fDisAllowInsuffDorrevik] tinyint DEFAULT 0,
@@ -2984,14 +2984,14 @@ CREATE TABLE [dbo].[tblPOPDocMaster] (
     [fDisAllowSaleCostBelow] float DEFAULT 0,
     [fStopCrLimit] float DEFAULT 0,
     [strSMTPPWD] nvarchar(50),
-    [strUseBarCodeScanner] float,
-    [EmailSettingType] int,
-    [WarnPrintMsg] int,
+    [strUseBarCodeScanner] float DEFAULT 0,
+    [EmailSettingType] int DEFAULT 0,
+    [WarnPrintMsg] int DEFAULT 0,
     [strEmailMethod] nvarchar(255),
     [fIsShowEmailPreview] int DEFAULT 0,
     [fIsSSL] int DEFAULT 0,
     [fIsTLS] int DEFAULT 0,
-    [intPortNo] int,
+    [intPortNo] int DEFAULT 0,
     [strPrintEmail1] nvarchar(255),
     [strPrintEmail2] nvarchar(255),
     [strPrintEmail3] nvarchar(255),
@@ -3131,32 +3131,32 @@ GO
 CREATE TABLE [dbo].[tblPOPOptions] (
     [strModuleName] nvarchar(255),
     [datAsAtdate] datetime,
-    [intCrntYear] bigint,
-    [intCrntPeriod] int,
-    [intSOPModuleCode] int,
-    [intSLModuleID] int,
-    [intStModuleID] int,
+    [intCrntYear] bigint DEFAULT 0,
+    [intCrntPeriod] int DEFAULT 0,
+    [intSOPModuleCode] int DEFAULT 0,
+    [intSLModuleID] int DEFAULT 0,
+    [intStModuleID] int DEFAULT 0,
     [strUdField1] nvarchar(50),
     [strUdField2] nvarchar(50),
     [strUdField3] nvarchar(50),
     [strUdField4] nvarchar(50),
     [strUdField5] nvarchar(50),
     [strUdField6] nvarchar(50),
-    [intUdFieldSize1] int,
-    [intUdFieldSize2] int,
-    [intUdFieldSize3] int,
-    [intUdFieldSize4] int,
-    [intUdFieldSize5] int,
-    [intUdFieldSize6] int,
+    [intUdFieldSize1] int DEFAULT 0,
+    [intUdFieldSize2] int DEFAULT 0,
+    [intUdFieldSize3] int DEFAULT 0,
+    [intUdFieldSize4] int DEFAULT 0,
+    [intUdFieldSize5] int DEFAULT 0,
+    [intUdFieldSize6] int DEFAULT 0,
     [strInvConsolMethod] nvarchar(50),
     [strPickListSeq] nvarchar(50),
     [strProdCatForCar] nvarchar(50),
     [strUserID] nvarchar(50),
     [datModifiedOn] datetime,
-    [lngNextJournalToExport] bigint,
+    [lngNextJournalToExport] bigint DEFAULT 0,
     [strDefaultSearchCol] nvarchar(50),
     [strWin2000CustFormName] nvarchar(255),
-    [intSOPStartupPeriod] bigint,
+    [intSOPStartupPeriod] bigint DEFAULT 0,
     [strViewDocSOPStartup] nvarchar(50),
     [strVerNo] nvarchar(50),
     [fAllowExcessDeliv] tinyint DEFAULT 0,
@@ -3170,7 +3170,7 @@ CREATE TABLE [dbo].[tblPOPOptions] (
     [fPreventDataEntry] tinyint DEFAULT 0,
     [fShowAgeingBal] tinyint DEFAULT 0,
     [fSplitWhDoc] tinyint DEFAULT 0,
-    [chkDocZero] float,
+    [chkDocZero] float DEFAULT 0,
     [FisIncl2Dectotal] float DEFAULT 0,
     [fisShowBal] float DEFAULT 0,
     [intOptionID] tinyint NOT NULL DEFAULT 0,
@@ -3183,12 +3183,12 @@ CREATE TABLE [dbo].[tblPOPOptions] (
     [strUdField10] nvarchar(50),
     [strUdField11] nvarchar(50),
     [strUdField12] nvarchar(50),
-    [intUdFieldSize7] int,
-    [intUdFieldSize8] int,
-    [intUdFieldSize9] int,
-    [intUdFieldSize10] int,
-    [intUdFieldSize11] int,
-    [intUdFieldSize12] int,
+    [intUdFieldSize7] int DEFAULT 0,
+    [intUdFieldSize8] int DEFAULT 0,
+    [intUdFieldSize9] int DEFAULT 0,
+    [intUdFieldSize10] int DEFAULT 0,
+    [intUdFieldSize11] int DEFAULT 0,
+    [intUdFieldSize12] int DEFAULT 0,
     [fIsDateRequired] int DEFAULT 0,
     [fIsAnalysisRequired] int DEFAULT 0,
     [fIsSuppRefRequired] int DEFAULT 0,
@@ -3299,7 +3299,7 @@ GO
 
 CREATE TABLE [dbo].[tblSLOptions] (
     [intOptionID] tinyint NOT NULL DEFAULT 0,
-    [sngNLYearNo] real,
+    [sngNLYearNo] real DEFAULT 0,
     [strModuleDesc] nvarchar(255),
     [strStatCompName] nvarchar(255),
     [strStatAddress1] nvarchar(255),
@@ -3313,24 +3313,24 @@ CREATE TABLE [dbo].[tblSLOptions] (
     [strStatCompRegNo] nvarchar(50),
     [datAsAtDate] datetime,
     [datEndDate] datetime,
-    [sngCrntPeriod] real,
-    [sngAgePeriod1] real,
-    [sngAgePeriod2] real,
-    [sngAgePeriod3] real,
-    [sngAgePeriod4] real,
-    [sngAgePeriod5] real,
+    [sngCrntPeriod] real DEFAULT 0,
+    [sngAgePeriod1] real DEFAULT 0,
+    [sngAgePeriod2] real DEFAULT 0,
+    [sngAgePeriod3] real DEFAULT 0,
+    [sngAgePeriod4] real DEFAULT 0,
+    [sngAgePeriod5] real DEFAULT 0,
     [strAgeMethod] nvarchar(50),
     [strDiscType] nvarchar(50),
     [strCountryCode] nvarchar(50),
     [strVatRegNo] nvarchar(50),
     [strBranchID] nvarchar(50),
     [strStatementFont] nvarchar(50),
-    [intStatFontSize] smallint,
-    [intPrePrint] smallint,
+    [intStatFontSize] smallint DEFAULT 0,
+    [intPrePrint] smallint DEFAULT 0,
     [strGenlMessage] nvarchar(255),
     [strStatementMethod] nvarchar(50),
     [strRemittanceFont] nvarchar(50),
-    [intRemitFontSize] smallint,
+    [intRemitFontSize] smallint DEFAULT 0,
     [strNLControlCode] nvarchar(50),
     [strNLSetlDiscCode] nvarchar(50),
     [strNLVATCode] nvarchar(50),
@@ -3341,19 +3341,19 @@ CREATE TABLE [dbo].[tblSLOptions] (
     [strNLAnal2Lookup] nvarchar(50),
     [strNLAnal3Lookup] nvarchar(50),
     [strLocalAnalName] nvarchar(255),
-    [curLastSLJrnlNo] money,
+    [curLastSLJrnlNo] money DEFAULT 0,
     [strCustComment1] nvarchar(255),
     [strCustComment2] nvarchar(255),
     [strNLForexFluctCode] nvarchar(50),
-    [intTranRowCount] smallint,
-    [intDefaultReportType] smallint,
-    [intFCConvertMethod] tinyint,
+    [intTranRowCount] smallint DEFAULT 0,
+    [intDefaultReportType] smallint DEFAULT 0,
+    [intFCConvertMethod] tinyint DEFAULT 0,
     [strDefaultPrintFont] nvarchar(50),
-    [intFontSize] smallint,
+    [intFontSize] smallint DEFAULT 0,
     [strFCAllocExchRateMethod] nvarchar(50),
     [strBacsFileLocation] nvarchar(255),
     [strBacsFileName] nvarchar(255),
-    [intBacsPrintType] smallint,
+    [intBacsPrintType] smallint DEFAULT 0,
     [strCompBankAccNo] nvarchar(50),
     [strCompAccName] nvarchar(255),
     [strCompSortCode] nvarchar(50),
@@ -3363,9 +3363,9 @@ CREATE TABLE [dbo].[tblSLOptions] (
     [strSpareText1] nvarchar(255),
     [strSpareText2] nvarchar(255),
     [strSpareText3] nvarchar(255),
-    [curSpareCurField] money,
-    [lngSpareNumberField] int,
-    [lngNextJournalToExport] int,
+    [curSpareCurField] money DEFAULT 0,
+    [lngSpareNumberField] int DEFAULT 0,
+    [lngNextJournalToExport] int DEFAULT 0,
     [strDefaultSearchCol] nvarchar(50),
     [fIsAllocCrInChrono] smallint DEFAULT 0,
     [fIsUsePaymentTrack] smallint DEFAULT 0,
@@ -3419,14 +3419,14 @@ CREATE TABLE [dbo].[tblSLOptions] (
     [fIsUseTransDefa] tinyint DEFAULT 0,
     [fIsIncludePDCInStatement] tinyint DEFAULT 0,
     [strSMTPPWD] nvarchar(50),
-    [isUseOptionalRef] int,
+    [isUseOptionalRef] int DEFAULT 0,
     [strAnalysis] nvarchar(50),
-    [isWarnBeforePosting] int,
+    [isWarnBeforePosting] int DEFAULT 0,
     [fIsPass] tinyint DEFAULT 0,
     [strDocPassword] nvarchar(50),
     [strReplyUserName] nvarchar(255),
     [fIsSSL] tinyint DEFAULT 0,
-    [intPortNo] int,
+    [intPortNo] int DEFAULT 0,
     [fIsTLS] tinyint DEFAULT 0,
     [strDebitAccType] nvarchar(50),
     [strBenefAccType] nvarchar(50),
@@ -3435,9 +3435,9 @@ CREATE TABLE [dbo].[tblSLOptions] (
     [fIsReprintRemit] tinyint DEFAULT 0,
     [strWin2000ChqFormName] nvarchar(255),
     [strNLWTCode] nvarchar(50),
-    [curWTRate] money,
+    [curWTRate] money DEFAULT 0,
     [FaxServerLocation] nvarchar(255),
-    [LastFaxno] float,
+    [LastFaxno] float DEFAULT 0,
     [FisSubtotal] float DEFAULT 0
 )
 GO
@@ -3519,30 +3519,30 @@ GO
 CREATE TABLE [dbo].[tblSOPOptions] (
     [strModuleName] nvarchar(255),
     [datAsAtdate] datetime,
-    [intCrntYear] bigint,
-    [intCrntPeriod] int,
-    [intSOPModuleCode] int,
-    [intSLModuleID] int,
-    [intStModuleID] int,
+    [intCrntYear] bigint DEFAULT 0,
+    [intCrntPeriod] int DEFAULT 0,
+    [intSOPModuleCode] int DEFAULT 0,
+    [intSLModuleID] int DEFAULT 0,
+    [intStModuleID] int DEFAULT 0,
     [strUdField1] nvarchar(50),
     [strUdField2] nvarchar(50),
     [strUdField3] nvarchar(50),
     [strUdField4] nvarchar(50),
     [strUdField5] nvarchar(50),
     [strUdField6] nvarchar(50),
-    [intUdFieldSize1] int,
-    [intUdFieldSize2] int,
-    [intUdFieldSize3] int,
-    [intUdFieldSize4] int,
-    [intUdFieldSize5] int,
-    [intUdFieldSize6] int,
+    [intUdFieldSize1] int DEFAULT 0,
+    [intUdFieldSize2] int DEFAULT 0,
+    [intUdFieldSize3] int DEFAULT 0,
+    [intUdFieldSize4] int DEFAULT 0,
+    [intUdFieldSize5] int DEFAULT 0,
+    [intUdFieldSize6] int DEFAULT 0,
     [strInvConsolMethod] nvarchar(50),
     [strPickListSeq] nvarchar(50),
     [strProdCatForCar] nvarchar(50),
-    [lngNextJournalToExport] bigint,
+    [lngNextJournalToExport] bigint DEFAULT 0,
     [strDefaultSearchCol] nvarchar(50),
     [strWin2000CustFormName] nvarchar(255),
-    [intSOPStartupPeriod] bigint,
+    [intSOPStartupPeriod] bigint DEFAULT 0,
     [strViewDocSOPStartup] nvarchar(50),
     [fAllowExcessDeliv] tinyint DEFAULT 0,
     [fAllowPartDeliv] tinyint DEFAULT 0,
@@ -3565,7 +3565,7 @@ CREATE TABLE [dbo].[tblSOPOptions] (
     [strVerNo] nvarchar(50),
     [FisBATType] float DEFAULT 0,
     [TxtBATCode] nvarchar(50),
-    [chkDocZero] float,
+    [chkDocZero] float DEFAULT 0,
     [FisIncl2Dectotal] float DEFAULT 0,
     [fisShowBal] float DEFAULT 0,
     [intOptionID] tinyint NOT NULL DEFAULT 0,
@@ -3575,12 +3575,12 @@ CREATE TABLE [dbo].[tblSOPOptions] (
     [strUdField10] nvarchar(50),
     [strUdField11] nvarchar(50),
     [strUdField12] nvarchar(50),
-    [intUdFieldSize7] int,
-    [intUdFieldSize8] int,
-    [intUdFieldSize9] int,
-    [intUdFieldSize10] int,
-    [intUdFieldSize11] int,
-    [intUdFieldSize12] int,
+    [intUdFieldSize7] int DEFAULT 0,
+    [intUdFieldSize8] int DEFAULT 0,
+    [intUdFieldSize9] int DEFAULT 0,
+    [intUdFieldSize10] int DEFAULT 0,
+    [intUdFieldSize11] int DEFAULT 0,
+    [intUdFieldSize12] int DEFAULT 0,
     [fIsDateRequired] int DEFAULT 0,
     [fIsAnalysisRequired] int DEFAULT 0,
     [fIsSuppRefRequired] int DEFAULT 0,
@@ -3752,16 +3752,16 @@ GO
 
 CREATE TABLE [dbo].[tblStockOptions] (
     [strModuleName] nvarchar(255),
-    [intNLModuleID] int,
-    [intSLModuleID] int,
-    [intPLModuleID] int,
+    [intNLModuleID] int DEFAULT 0,
+    [intSLModuleID] int DEFAULT 0,
+    [intPLModuleID] int DEFAULT 0,
     [strCostMethod] nvarchar(50),
     [strReorderWhOrProd] nvarchar(50),
     [strProfitOnWhat] nvarchar(50),
     [strUDRef] nvarchar(50),
     [strUdMoveDesc] nvarchar(255),
     [strUdBatchDesc] nvarchar(255),
-    [intDorrevikDescLength] int,
+    [intDorrevikDescLength] int DEFAULT 0,
     [strUdCostPriceDesc] nvarchar(255),
     [strUdSalePrice1Desc] nvarchar(255),
     [strUdSalePrice2Desc] nvarchar(255),
@@ -3770,17 +3770,17 @@ CREATE TABLE [dbo].[tblStockOptions] (
     [strUdSalePrice5Desc] nvarchar(255),
     [strUdSalePrice6Desc] nvarchar(255),
     [strUdSalePrice7Desc] nvarchar(255),
-    [intCrntPeriod] int,
-    [intCrntYear] bigint,
+    [intCrntPeriod] int DEFAULT 0,
+    [intCrntYear] bigint DEFAULT 0,
     [strNLPlStockAcc] nvarchar(50),
     [strNLBsStockAcc] nvarchar(50),
     [strNLAnalCode] nvarchar(50),
     [datAsOfDate] datetime,
     [strDefaultWhCode] nvarchar(50),
-    [curStartMoveNo] money,
-    [curMoveNo] money,
-    [curMasterMoveNo] money,
-    [intTranRowCount] int,
+    [curStartMoveNo] money DEFAULT 0,
+    [curMoveNo] money DEFAULT 0,
+    [curMasterMoveNo] money DEFAULT 0,
+    [intTranRowCount] int DEFAULT 0,
     [strPrintPO] nvarchar(50),
     [strPrintPE] nvarchar(50),
     [strPrintPR] nvarchar(50),
@@ -3793,9 +3793,9 @@ CREATE TABLE [dbo].[tblStockOptions] (
     [strWOLineNarration] nvarchar(255),
     [strUserID] nvarchar(50),
     [datModifiedOn] datetime,
-    [lngNextJournalToExport] bigint,
+    [lngNextJournalToExport] bigint DEFAULT 0,
     [strDefaultSearchCol] nvarchar(50),
-    [intDocPrintTo] int,
+    [intDocPrintTo] int DEFAULT 0,
     [strVerNo] nvarchar(50),
     [fIsAllowInstSearch] tinyint DEFAULT 0,
     [fIsBrowseFirst] tinyint DEFAULT 0,
@@ -3818,21 +3818,21 @@ CREATE TABLE [dbo].[tblStockOptions] (
     [fIsStdCostFC] tinyint DEFAULT 0,
     [fIsGroup] tinyint DEFAULT 0,
     [fIsLinkNLWH] tinyint DEFAULT 0,
-    [IntNLWHCostType] int,
-    [intCurrencyDecPlaces] float,
-    [intPurchaseRecommendDays] float,
+    [IntNLWHCostType] int DEFAULT 0,
+    [intCurrencyDecPlaces] float DEFAULT 0,
+    [intPurchaseRecommendDays] float DEFAULT 0,
     [StrUdField1] nvarchar(50),
     [StrUdField2] nvarchar(50),
     [StrUdField3] nvarchar(50),
     [StrUdField4] nvarchar(50),
     [StrUdField5] nvarchar(50),
     [StrUdField6] nvarchar(50),
-    [IntUdFieldSize1] float,
-    [IntUdFieldSize2] float,
-    [IntUdFieldSize3] float,
-    [IntUdFieldSize4] float,
-    [IntUdFieldSize5] float,
-    [IntUdFieldSize6] float,
+    [IntUdFieldSize1] float DEFAULT 0,
+    [IntUdFieldSize2] float DEFAULT 0,
+    [IntUdFieldSize3] float DEFAULT 0,
+    [IntUdFieldSize4] float DEFAULT 0,
+    [IntUdFieldSize5] float DEFAULT 0,
+    [IntUdFieldSize6] float DEFAULT 0,
     [intOptionID] tinyint NOT NULL DEFAULT 0,
     [fIsStockVATCode] tinyint DEFAULT 0,
     [fIsUDatePeriod] tinyint DEFAULT 0
@@ -6859,3 +6859,179 @@ GO
 
 -- Rows a new company needs
 
+-- Options: exactly one row each
+INSERT INTO [dbo].[tblNLOptions] ([strModuleName], [strCompName], [strCompShort], [strAddress1], [strAddress2], [strAddress3], [strAddress4], [strPhone1], [strPhone2], [strFax], [strEMail], [strVatRegNo], [strCompanyRegNo], [datYrStartDate], [datYrEndDate], [intNoOfPeriods], [strHostCurCode], [datAsAtDate], [curLastJrnlNo], [intCrntYear], [intCrntPeriod], [intNlAnalCode1Size], [intNlAnalCode2Size], [intNlAnalCode3Size], [strNlAnalDesc1], [strNlAnalDesc2], [strNlAnalDesc3], [strRetainProfitAccCode], [strRcptVatAccCode], [strPaytVatAccCode], [strForexFluctAccCode], [intTranRowCount], [intMaxSubGroups], [strFinancialColumn1], [strFinanCialColumn2], [strFinancialColumn3], [strFinancialColumn4], [strFinancialColumn5], [strFinancialColumn6], [strConvMethod], [strDefaultPrintFont], [intFontSize], [strDefaultSearchCol], [fIsReqMultiCur], [fIsReqNlAnal], [fIsAllowPostFutureYear], [fIsAllowPostPrevYear], [fIsAllowPostFuturePeriod], [fIsAllowPostPrevPeriod], [fIsAllowPaging], [PageSize], [fisShowDeleteOption], [strUserId], [strVerNo]) VALUES (N'Nominal Ledger', N'Demo Company Ltd', N'DEMO', N'1 High Street', N'Anytown', N'', N'', N'', N'', N'', N'', N'GB123456789', N'01234567', N'20260101', N'20261231', 12, N'GBP', N'20261201', 0, 2026, 12, 3, 3, 3, N'Analysis 1', N'Analysis 2', N'Analysis 3', N'3200', N'2200', N'2201', N'7900', 20, 9, N'This Period Actual', N'This YTD Actual', N'This Period Budget', N'This YTD Budget', N'Variance', N'Blank Column', N'M', N'Arial', 9, N'C', 0, 0, 1, 1, 1, 1, 0, 100, 0, N'SYSTEM', N'2023 A')
+INSERT INTO [dbo].[tblSLOptions] ([intOptionID], [sngNLYearNo], [strModuleDesc], [strStatCompName], [strStatAddress1], [strStatAddress2], [strStatAddress3], [strStatAddress4], [strStatCompRegNo], [datAsAtDate], [datEndDate], [sngCrntPeriod], [sngAgePeriod1], [sngAgePeriod2], [sngAgePeriod3], [sngAgePeriod4], [sngAgePeriod5], [strAgeMethod], [strDiscType], [strCountryCode], [strVatRegNo], [strStatementMethod], [strNLControlCode], [strNLSetlDiscCode], [strNLVATCode], [strNLBankCode], [strNLCashCode], [strLocalAnalName], [curLastSLJrnlNo], [strNLForexFluctCode], [intTranRowCount], [strDefaultPrintFont], [intFontSize], [strFCAllocExchRateMethod], [strDefaultSearchCol], [fIsLinkedWithNL], [fIsOpenItem], [fIsAllowFuturePost], [fIsAllowPrevPost], [RemittanceEmailType], [strUserID], [strVerNo]) VALUES (1, 2026, N'Sales Ledger', N'Demo Company Ltd', N'1 High Street', N'Anytown', N'', N'', N'01234567', N'20261201', N'20261231', 12, 30, 60, 90, 120, 150, N'I', N'', N'GB', N'GB123456789', N'N', N'1100', N'4009', N'2200', N'1200', N'1210', N'', 0, N'7900', 20, N'Arial', 9, N'', N'C', 1, 1, 1, 1, 0, N'SYSTEM', N'2023 A')
+INSERT INTO [dbo].[tblPLOptions] ([sngNLYearNo], [strModuleDesc], [strStatCompName], [strStatAddress1], [strStatAddress2], [strStatAddress3], [strStatAddress4], [strStatCompRegNo], [datAsAtDate], [datEndDate], [sngCrntPeriod], [sngAgePeriod1], [sngAgePeriod2], [sngAgePeriod3], [sngAgePeriod4], [sngAgePeriod5], [strAgeMethod], [strDiscType], [strCountryCode], [strVatRegNo], [strStatementMethod], [strNLControlCode], [strNLSetlDiscCode], [strNLVATCode], [strNLBankCode], [strNLCashCode], [strLocalAnalName], [curLastSLJrnlNo], [strNLForexFluctCode], [intTranRowCount], [strDefaultPrintFont], [intFontSize], [strFCAllocExchRateMethod], [strDefaultSearchCol], [fIsLinkedWithNL], [fIsOpenItem], [fIsAllowFuturePost], [fIsAllowPrevPost], [RemittanceEmailType], [strUserID], [strVerNo], [strNLWTCode], [intOPtionID]) VALUES (2026, N'Purchase Ledger', N'Demo Company Ltd', N'1 High Street', N'Anytown', N'', N'', N'01234567', N'20261201', N'20261231', 12, 30, 60, 90, 120, 150, N'I', N'', N'GB', N'GB123456789', N'N', N'2100', N'5009', N'2201', N'1200', N'1210', N'', 0, N'7900', 20, N'Arial', 9, N'', N'C', 1, 1, 1, 1, 0, N'SYSTEM', N'2023 A', N'2210', 1)
+INSERT INTO [dbo].[tblStockOptions] ([intOptionID], [intCrntYear], [intCrntPeriod], [datAsOfDate], [strDefaultWhCode], [strNLPlStockAcc], [strNLBsStockAcc], [curStartMoveNo], [curMoveNo], [curMasterMoveNo], [intTranRowCount], [intCurrencyDecPlaces], [fIsLinkedWithNL], [fIsLinkedWithSL], [fIsLinkedWithPL], [strDefaultSearchCol], [strUserID], [strVerNo]) VALUES (1, 2026, 12, N'20261201', N'WHOUSE', N'5000', N'1001', 1, 0, 0, 20, 2, 1, 1, 1, N'C', N'SYSTEM', N'2023 A')
+INSERT INTO [dbo].[tblSOPOptions] ([intOptionID], [strModuleName], [datAsAtdate], [intCrntYear], [intCrntPeriod], [fAllowExcessDeliv], [fAllowPartDeliv], [strDefaultSearchCol], [strUserID], [strVerNo]) VALUES (1, N'Sales Order Processing', N'20261201', 2026, 12, 0, 1, N'C', N'SYSTEM', N'2023 A')
+INSERT INTO [dbo].[tblPOPOptions] ([intOptionID], [strModuleName], [datAsAtdate], [intCrntYear], [intCrntPeriod], [fAllowExcessDeliv], [fAllowPartDeliv], [strDefaultSearchCol], [strUserID], [strVerNo]) VALUES (1, N'Purchase Order Processing', N'20261201', 2026, 12, 0, 1, N'C', N'SYSTEM', N'2023 A')
+INSERT INTO [dbo].[tblTransDefaults] ([fIsDateInv]) VALUES (0)
+INSERT INTO [dbo].[tblPlTransDefaults] ([fIsDateInv]) VALUES (0)
+INSERT INTO [dbo].[tblEmailMasterSetting] ([strReplyAddress], [strSMTPServer], [strSMTPPWD], [strSubjectLine], [strCoverNote], [fIsApplyforALL], [fIsApplySOPPOP], [fIsSSL], [fIsTLS], [intPortNo], [fIsPass], [strDocPassword], [fIsUpdateSLPL], [strReplyUserName]) VALUES (N'', N'', N'', N'', N'', 0, 0, 0, 0, 25, 0, N'', 0, N'')
+GO
+
+-- Currencies (host first) and countries
+INSERT INTO [dbo].[tblCurrencyMaster] ([strCurCode], [StrCurDesc], [strCurSymbl], [strCurFractDesc], [curLastUprate], [curRateForAgeing], [curCustomFCRate], [strConvMethod], [strUserID]) VALUES (N'GBP', N'Pound Sterling', N'£', N'Pence', 1, 1, 1, N'M', N'SYSTEM')
+INSERT INTO [dbo].[tblCurrencyMaster] ([strCurCode], [StrCurDesc], [strCurSymbl], [strCurFractDesc], [curLastUprate], [curRateForAgeing], [curCustomFCRate], [strConvMethod], [strUserID]) VALUES (N'EUR', N'Euro', N'€', N'Cent', 1, 1, 1, N'M', N'SYSTEM')
+INSERT INTO [dbo].[tblCurrencyMaster] ([strCurCode], [StrCurDesc], [strCurSymbl], [strCurFractDesc], [curLastUprate], [curRateForAgeing], [curCustomFCRate], [strConvMethod], [strUserID]) VALUES (N'USD', N'US Dollar', N'$', N'Cent', 1, 1, 1, N'M', N'SYSTEM')
+INSERT INTO [dbo].[tblCurrencyMaster] ([strCurCode], [StrCurDesc], [strCurSymbl], [strCurFractDesc], [curLastUprate], [curRateForAgeing], [curCustomFCRate], [strConvMethod], [strUserID]) VALUES (N'CHF', N'Swiss Franc', N'CHF', N'Centime', 1, 1, 1, N'M', N'SYSTEM')
+INSERT INTO [dbo].[tblCurrencyMaster] ([strCurCode], [StrCurDesc], [strCurSymbl], [strCurFractDesc], [curLastUprate], [curRateForAgeing], [curCustomFCRate], [strConvMethod], [strUserID]) VALUES (N'JPY', N'Japanese Yen', N'¥', N'Sen', 1, 1, 1, N'M', N'SYSTEM')
+INSERT INTO [dbo].[tblCurrencyMaster] ([strCurCode], [StrCurDesc], [strCurSymbl], [strCurFractDesc], [curLastUprate], [curRateForAgeing], [curCustomFCRate], [strConvMethod], [strUserID]) VALUES (N'CAD', N'Canadian Dollar', N'C$', N'Cent', 1, 1, 1, N'M', N'SYSTEM')
+INSERT INTO [dbo].[tblCurrencyMaster] ([strCurCode], [StrCurDesc], [strCurSymbl], [strCurFractDesc], [curLastUprate], [curRateForAgeing], [curCustomFCRate], [strConvMethod], [strUserID]) VALUES (N'AUD', N'Australian Dollar', N'A$', N'Cent', 1, 1, 1, N'M', N'SYSTEM')
+INSERT INTO [dbo].[tblCurrencyMaster] ([strCurCode], [StrCurDesc], [strCurSymbl], [strCurFractDesc], [curLastUprate], [curRateForAgeing], [curCustomFCRate], [strConvMethod], [strUserID]) VALUES (N'INR', N'Indian Rupee', N'₹', N'Paisa', 1, 1, 1, N'M', N'SYSTEM')
+INSERT INTO [dbo].[tblCurrencyMaster] ([strCurCode], [StrCurDesc], [strCurSymbl], [strCurFractDesc], [curLastUprate], [curRateForAgeing], [curCustomFCRate], [strConvMethod], [strUserID]) VALUES (N'KES', N'Kenyan Shilling', N'KSh', N'Cent', 1, 1, 1, N'M', N'SYSTEM')
+INSERT INTO [dbo].[tblCurrencyMaster] ([strCurCode], [StrCurDesc], [strCurSymbl], [strCurFractDesc], [curLastUprate], [curRateForAgeing], [curCustomFCRate], [strConvMethod], [strUserID]) VALUES (N'ZAR', N'South African Rand', N'R', N'Cent', 1, 1, 1, N'M', N'SYSTEM')
+INSERT INTO [dbo].[tblCurrencyMaster] ([strCurCode], [StrCurDesc], [strCurSymbl], [strCurFractDesc], [curLastUprate], [curRateForAgeing], [curCustomFCRate], [strConvMethod], [strUserID]) VALUES (N'SEK', N'Swedish Krona', N'kr', N'Ore', 1, 1, 1, N'M', N'SYSTEM')
+INSERT INTO [dbo].[tblCurrencyMaster] ([strCurCode], [StrCurDesc], [strCurSymbl], [strCurFractDesc], [curLastUprate], [curRateForAgeing], [curCustomFCRate], [strConvMethod], [strUserID]) VALUES (N'DKK', N'Danish Krone', N'kr', N'Ore', 1, 1, 1, N'M', N'SYSTEM')
+INSERT INTO [dbo].[tblCurrencyMaster] ([strCurCode], [StrCurDesc], [strCurSymbl], [strCurFractDesc], [curLastUprate], [curRateForAgeing], [curCustomFCRate], [strConvMethod], [strUserID]) VALUES (N'NOK', N'Norwegian Krone', N'kr', N'Ore', 1, 1, 1, N'M', N'SYSTEM')
+INSERT INTO [dbo].[tblCurrencyMaster] ([strCurCode], [StrCurDesc], [strCurSymbl], [strCurFractDesc], [curLastUprate], [curRateForAgeing], [curCustomFCRate], [strConvMethod], [strUserID]) VALUES (N'PLN', N'Polish Zloty', N'zl', N'Grosz', 1, 1, 1, N'M', N'SYSTEM')
+INSERT INTO [dbo].[tblCurrencyMaster] ([strCurCode], [StrCurDesc], [strCurSymbl], [strCurFractDesc], [curLastUprate], [curRateForAgeing], [curCustomFCRate], [strConvMethod], [strUserID]) VALUES (N'CNY', N'Chinese Yuan', N'¥', N'Fen', 1, 1, 1, N'M', N'SYSTEM')
+INSERT INTO [dbo].[tblCountryMaster] ([strCountryCode], [strCountryName], [strCurCode], [fIsEMUMember], [fIsECMember], [fIsUsed], [strUserID]) VALUES (N'GB', N'United Kingdom', N'GBP', 0, 0, 0, N'SYSTEM')
+INSERT INTO [dbo].[tblCountryMaster] ([strCountryCode], [strCountryName], [strCurCode], [fIsEMUMember], [fIsECMember], [fIsUsed], [strUserID]) VALUES (N'IE', N'Ireland', N'EUR', 1, 1, 0, N'SYSTEM')
+INSERT INTO [dbo].[tblCountryMaster] ([strCountryCode], [strCountryName], [strCurCode], [fIsEMUMember], [fIsECMember], [fIsUsed], [strUserID]) VALUES (N'FR', N'France', N'EUR', 1, 1, 0, N'SYSTEM')
+INSERT INTO [dbo].[tblCountryMaster] ([strCountryCode], [strCountryName], [strCurCode], [fIsEMUMember], [fIsECMember], [fIsUsed], [strUserID]) VALUES (N'DE', N'Germany', N'EUR', 1, 1, 0, N'SYSTEM')
+INSERT INTO [dbo].[tblCountryMaster] ([strCountryCode], [strCountryName], [strCurCode], [fIsEMUMember], [fIsECMember], [fIsUsed], [strUserID]) VALUES (N'NL', N'Netherlands', N'EUR', 1, 1, 0, N'SYSTEM')
+INSERT INTO [dbo].[tblCountryMaster] ([strCountryCode], [strCountryName], [strCurCode], [fIsEMUMember], [fIsECMember], [fIsUsed], [strUserID]) VALUES (N'BE', N'Belgium', N'EUR', 1, 1, 0, N'SYSTEM')
+INSERT INTO [dbo].[tblCountryMaster] ([strCountryCode], [strCountryName], [strCurCode], [fIsEMUMember], [fIsECMember], [fIsUsed], [strUserID]) VALUES (N'ES', N'Spain', N'EUR', 1, 1, 0, N'SYSTEM')
+INSERT INTO [dbo].[tblCountryMaster] ([strCountryCode], [strCountryName], [strCurCode], [fIsEMUMember], [fIsECMember], [fIsUsed], [strUserID]) VALUES (N'IT', N'Italy', N'EUR', 1, 1, 0, N'SYSTEM')
+INSERT INTO [dbo].[tblCountryMaster] ([strCountryCode], [strCountryName], [strCurCode], [fIsEMUMember], [fIsECMember], [fIsUsed], [strUserID]) VALUES (N'PT', N'Portugal', N'EUR', 1, 1, 0, N'SYSTEM')
+INSERT INTO [dbo].[tblCountryMaster] ([strCountryCode], [strCountryName], [strCurCode], [fIsEMUMember], [fIsECMember], [fIsUsed], [strUserID]) VALUES (N'AT', N'Austria', N'EUR', 1, 1, 0, N'SYSTEM')
+INSERT INTO [dbo].[tblCountryMaster] ([strCountryCode], [strCountryName], [strCurCode], [fIsEMUMember], [fIsECMember], [fIsUsed], [strUserID]) VALUES (N'FI', N'Finland', N'EUR', 1, 1, 0, N'SYSTEM')
+INSERT INTO [dbo].[tblCountryMaster] ([strCountryCode], [strCountryName], [strCurCode], [fIsEMUMember], [fIsECMember], [fIsUsed], [strUserID]) VALUES (N'LU', N'Luxembourg', N'EUR', 1, 1, 0, N'SYSTEM')
+INSERT INTO [dbo].[tblCountryMaster] ([strCountryCode], [strCountryName], [strCurCode], [fIsEMUMember], [fIsECMember], [fIsUsed], [strUserID]) VALUES (N'GR', N'Greece', N'EUR', 1, 1, 0, N'SYSTEM')
+INSERT INTO [dbo].[tblCountryMaster] ([strCountryCode], [strCountryName], [strCurCode], [fIsEMUMember], [fIsECMember], [fIsUsed], [strUserID]) VALUES (N'SE', N'Sweden', N'SEK', 0, 1, 0, N'SYSTEM')
+INSERT INTO [dbo].[tblCountryMaster] ([strCountryCode], [strCountryName], [strCurCode], [fIsEMUMember], [fIsECMember], [fIsUsed], [strUserID]) VALUES (N'DK', N'Denmark', N'DKK', 0, 1, 0, N'SYSTEM')
+INSERT INTO [dbo].[tblCountryMaster] ([strCountryCode], [strCountryName], [strCurCode], [fIsEMUMember], [fIsECMember], [fIsUsed], [strUserID]) VALUES (N'PL', N'Poland', N'PLN', 0, 1, 0, N'SYSTEM')
+INSERT INTO [dbo].[tblCountryMaster] ([strCountryCode], [strCountryName], [strCurCode], [fIsEMUMember], [fIsECMember], [fIsUsed], [strUserID]) VALUES (N'NO', N'Norway', N'NOK', 0, 0, 0, N'SYSTEM')
+INSERT INTO [dbo].[tblCountryMaster] ([strCountryCode], [strCountryName], [strCurCode], [fIsEMUMember], [fIsECMember], [fIsUsed], [strUserID]) VALUES (N'CH', N'Switzerland', N'CHF', 0, 0, 0, N'SYSTEM')
+INSERT INTO [dbo].[tblCountryMaster] ([strCountryCode], [strCountryName], [strCurCode], [fIsEMUMember], [fIsECMember], [fIsUsed], [strUserID]) VALUES (N'US', N'United States', N'USD', 0, 0, 0, N'SYSTEM')
+INSERT INTO [dbo].[tblCountryMaster] ([strCountryCode], [strCountryName], [strCurCode], [fIsEMUMember], [fIsECMember], [fIsUsed], [strUserID]) VALUES (N'CA', N'Canada', N'CAD', 0, 0, 0, N'SYSTEM')
+INSERT INTO [dbo].[tblCountryMaster] ([strCountryCode], [strCountryName], [strCurCode], [fIsEMUMember], [fIsECMember], [fIsUsed], [strUserID]) VALUES (N'AU', N'Australia', N'AUD', 0, 0, 0, N'SYSTEM')
+INSERT INTO [dbo].[tblCountryMaster] ([strCountryCode], [strCountryName], [strCurCode], [fIsEMUMember], [fIsECMember], [fIsUsed], [strUserID]) VALUES (N'JP', N'Japan', N'JPY', 0, 0, 0, N'SYSTEM')
+INSERT INTO [dbo].[tblCountryMaster] ([strCountryCode], [strCountryName], [strCurCode], [fIsEMUMember], [fIsECMember], [fIsUsed], [strUserID]) VALUES (N'CN', N'China', N'CNY', 0, 0, 0, N'SYSTEM')
+INSERT INTO [dbo].[tblCountryMaster] ([strCountryCode], [strCountryName], [strCurCode], [fIsEMUMember], [fIsECMember], [fIsUsed], [strUserID]) VALUES (N'IN', N'India', N'INR', 0, 0, 0, N'SYSTEM')
+INSERT INTO [dbo].[tblCountryMaster] ([strCountryCode], [strCountryName], [strCurCode], [fIsEMUMember], [fIsECMember], [fIsUsed], [strUserID]) VALUES (N'KE', N'Kenya', N'KES', 0, 0, 0, N'SYSTEM')
+INSERT INTO [dbo].[tblCountryMaster] ([strCountryCode], [strCountryName], [strCurCode], [fIsEMUMember], [fIsECMember], [fIsUsed], [strUserID]) VALUES (N'ZA', N'South Africa', N'ZAR', 0, 0, 0, N'SYSTEM')
+GO
+
+-- Chart of accounts: groups, accounts, control accounts
+INSERT INTO [dbo].[tblGroupMaster] ([strGroupCode], [strGroupName], [strPGroupCode], [strGroupType], [strGroupSubType], [intGroupLevel], [fIsDefaultGroup], [strUserId], [strVerNo], [intOrderNo]) VALUES (N'FA', N'Fixed Assets', N'', N'A', N'', 1, 1, N'SYSTEM', N'2023 A', 1)
+INSERT INTO [dbo].[tblGroupMaster] ([strGroupCode], [strGroupName], [strPGroupCode], [strGroupType], [strGroupSubType], [intGroupLevel], [fIsDefaultGroup], [strUserId], [strVerNo], [intOrderNo]) VALUES (N'CA', N'Current Assets', N'', N'A', N'', 1, 1, N'SYSTEM', N'2023 A', 2)
+INSERT INTO [dbo].[tblGroupMaster] ([strGroupCode], [strGroupName], [strPGroupCode], [strGroupType], [strGroupSubType], [intGroupLevel], [fIsDefaultGroup], [strUserId], [strVerNo], [intOrderNo]) VALUES (N'BANK', N'Bank and Cash', N'CA', N'A', N'SB', 2, 1, N'SYSTEM', N'2023 A', 3)
+INSERT INTO [dbo].[tblGroupMaster] ([strGroupCode], [strGroupName], [strPGroupCode], [strGroupType], [strGroupSubType], [intGroupLevel], [fIsDefaultGroup], [strUserId], [strVerNo], [intOrderNo]) VALUES (N'CL', N'Current Liabilities', N'', N'L', N'', 1, 1, N'SYSTEM', N'2023 A', 4)
+INSERT INTO [dbo].[tblGroupMaster] ([strGroupCode], [strGroupName], [strPGroupCode], [strGroupType], [strGroupSubType], [intGroupLevel], [fIsDefaultGroup], [strUserId], [strVerNo], [intOrderNo]) VALUES (N'CAP', N'Capital and Reserves', N'', N'L', N'', 1, 1, N'SYSTEM', N'2023 A', 5)
+INSERT INTO [dbo].[tblGroupMaster] ([strGroupCode], [strGroupName], [strPGroupCode], [strGroupType], [strGroupSubType], [intGroupLevel], [fIsDefaultGroup], [strUserId], [strVerNo], [intOrderNo]) VALUES (N'INC', N'Income', N'', N'I', N'', 1, 1, N'SYSTEM', N'2023 A', 6)
+INSERT INTO [dbo].[tblGroupMaster] ([strGroupCode], [strGroupName], [strPGroupCode], [strGroupType], [strGroupSubType], [intGroupLevel], [fIsDefaultGroup], [strUserId], [strVerNo], [intOrderNo]) VALUES (N'COS', N'Cost of Sales', N'', N'E', N'', 1, 1, N'SYSTEM', N'2023 A', 7)
+INSERT INTO [dbo].[tblGroupMaster] ([strGroupCode], [strGroupName], [strPGroupCode], [strGroupType], [strGroupSubType], [intGroupLevel], [fIsDefaultGroup], [strUserId], [strVerNo], [intOrderNo]) VALUES (N'OVH', N'Overheads', N'', N'E', N'', 1, 1, N'SYSTEM', N'2023 A', 8)
+INSERT INTO [dbo].[tblAccountMaster] ([strNLAccCode], [strNLAccName], [strGroupcode], [strCurCode], [fIsMirrorAcc], [strMAccCode], [StrAGroupCode], [curStatBalance], [intRecSource], [strUserId], [strVerNo], [intOrderNo], [curRunningBalance]) VALUES (N'0030', N'Office Equipment', N'FA', N'GBP', 0, N'', N'', 0, 0, N'SYSTEM', N'2023 A', 1, 0)
+INSERT INTO [dbo].[tblAccountMaster] ([strNLAccCode], [strNLAccName], [strGroupcode], [strCurCode], [fIsMirrorAcc], [strMAccCode], [StrAGroupCode], [curStatBalance], [intRecSource], [strUserId], [strVerNo], [intOrderNo], [curRunningBalance]) VALUES (N'1001', N'Stock', N'CA', N'GBP', 0, N'', N'', 0, 0, N'SYSTEM', N'2023 A', 2, 0)
+INSERT INTO [dbo].[tblAccountMaster] ([strNLAccCode], [strNLAccName], [strGroupcode], [strCurCode], [fIsMirrorAcc], [strMAccCode], [StrAGroupCode], [curStatBalance], [intRecSource], [strUserId], [strVerNo], [intOrderNo], [curRunningBalance]) VALUES (N'1100', N'Debtors Control', N'CA', N'GBP', 0, N'', N'', 0, 0, N'SYSTEM', N'2023 A', 3, 0)
+INSERT INTO [dbo].[tblAccountMaster] ([strNLAccCode], [strNLAccName], [strGroupcode], [strCurCode], [fIsMirrorAcc], [strMAccCode], [StrAGroupCode], [curStatBalance], [intRecSource], [strUserId], [strVerNo], [intOrderNo], [curRunningBalance]) VALUES (N'1200', N'Bank Current Account', N'BANK', N'GBP', 0, N'', N'', 0, 0, N'SYSTEM', N'2023 A', 4, 0)
+INSERT INTO [dbo].[tblAccountMaster] ([strNLAccCode], [strNLAccName], [strGroupcode], [strCurCode], [fIsMirrorAcc], [strMAccCode], [StrAGroupCode], [curStatBalance], [intRecSource], [strUserId], [strVerNo], [intOrderNo], [curRunningBalance]) VALUES (N'1210', N'Petty Cash', N'BANK', N'GBP', 0, N'', N'', 0, 0, N'SYSTEM', N'2023 A', 5, 0)
+INSERT INTO [dbo].[tblAccountMaster] ([strNLAccCode], [strNLAccName], [strGroupcode], [strCurCode], [fIsMirrorAcc], [strMAccCode], [StrAGroupCode], [curStatBalance], [intRecSource], [strUserId], [strVerNo], [intOrderNo], [curRunningBalance]) VALUES (N'2100', N'Creditors Control', N'CL', N'GBP', 0, N'', N'', 0, 0, N'SYSTEM', N'2023 A', 6, 0)
+INSERT INTO [dbo].[tblAccountMaster] ([strNLAccCode], [strNLAccName], [strGroupcode], [strCurCode], [fIsMirrorAcc], [strMAccCode], [StrAGroupCode], [curStatBalance], [intRecSource], [strUserId], [strVerNo], [intOrderNo], [curRunningBalance]) VALUES (N'2200', N'Sales VAT', N'CL', N'GBP', 0, N'', N'', 0, 0, N'SYSTEM', N'2023 A', 7, 0)
+INSERT INTO [dbo].[tblAccountMaster] ([strNLAccCode], [strNLAccName], [strGroupcode], [strCurCode], [fIsMirrorAcc], [strMAccCode], [StrAGroupCode], [curStatBalance], [intRecSource], [strUserId], [strVerNo], [intOrderNo], [curRunningBalance]) VALUES (N'2201', N'Purchase VAT', N'CL', N'GBP', 0, N'', N'', 0, 0, N'SYSTEM', N'2023 A', 8, 0)
+INSERT INTO [dbo].[tblAccountMaster] ([strNLAccCode], [strNLAccName], [strGroupcode], [strCurCode], [fIsMirrorAcc], [strMAccCode], [StrAGroupCode], [curStatBalance], [intRecSource], [strUserId], [strVerNo], [intOrderNo], [curRunningBalance]) VALUES (N'2210', N'Withholding Tax', N'CL', N'GBP', 0, N'', N'', 0, 0, N'SYSTEM', N'2023 A', 9, 0)
+INSERT INTO [dbo].[tblAccountMaster] ([strNLAccCode], [strNLAccName], [strGroupcode], [strCurCode], [fIsMirrorAcc], [strMAccCode], [StrAGroupCode], [curStatBalance], [intRecSource], [strUserId], [strVerNo], [intOrderNo], [curRunningBalance]) VALUES (N'3000', N'Share Capital', N'CAP', N'GBP', 0, N'', N'', 0, 0, N'SYSTEM', N'2023 A', 10, 0)
+INSERT INTO [dbo].[tblAccountMaster] ([strNLAccCode], [strNLAccName], [strGroupcode], [strCurCode], [fIsMirrorAcc], [strMAccCode], [StrAGroupCode], [curStatBalance], [intRecSource], [strUserId], [strVerNo], [intOrderNo], [curRunningBalance]) VALUES (N'3200', N'Retained Profit', N'CAP', N'GBP', 0, N'', N'', 0, 0, N'SYSTEM', N'2023 A', 11, 0)
+INSERT INTO [dbo].[tblAccountMaster] ([strNLAccCode], [strNLAccName], [strGroupcode], [strCurCode], [fIsMirrorAcc], [strMAccCode], [StrAGroupCode], [curStatBalance], [intRecSource], [strUserId], [strVerNo], [intOrderNo], [curRunningBalance]) VALUES (N'4000', N'Sales', N'INC', N'GBP', 0, N'', N'', 0, 0, N'SYSTEM', N'2023 A', 12, 0)
+INSERT INTO [dbo].[tblAccountMaster] ([strNLAccCode], [strNLAccName], [strGroupcode], [strCurCode], [fIsMirrorAcc], [strMAccCode], [StrAGroupCode], [curStatBalance], [intRecSource], [strUserId], [strVerNo], [intOrderNo], [curRunningBalance]) VALUES (N'4009', N'Discounts Allowed', N'INC', N'GBP', 0, N'', N'', 0, 0, N'SYSTEM', N'2023 A', 13, 0)
+INSERT INTO [dbo].[tblAccountMaster] ([strNLAccCode], [strNLAccName], [strGroupcode], [strCurCode], [fIsMirrorAcc], [strMAccCode], [StrAGroupCode], [curStatBalance], [intRecSource], [strUserId], [strVerNo], [intOrderNo], [curRunningBalance]) VALUES (N'4900', N'Other Income', N'INC', N'GBP', 0, N'', N'', 0, 0, N'SYSTEM', N'2023 A', 14, 0)
+INSERT INTO [dbo].[tblAccountMaster] ([strNLAccCode], [strNLAccName], [strGroupcode], [strCurCode], [fIsMirrorAcc], [strMAccCode], [StrAGroupCode], [curStatBalance], [intRecSource], [strUserId], [strVerNo], [intOrderNo], [curRunningBalance]) VALUES (N'5000', N'Purchases', N'COS', N'GBP', 0, N'', N'', 0, 0, N'SYSTEM', N'2023 A', 15, 0)
+INSERT INTO [dbo].[tblAccountMaster] ([strNLAccCode], [strNLAccName], [strGroupcode], [strCurCode], [fIsMirrorAcc], [strMAccCode], [StrAGroupCode], [curStatBalance], [intRecSource], [strUserId], [strVerNo], [intOrderNo], [curRunningBalance]) VALUES (N'5009', N'Discounts Taken', N'COS', N'GBP', 0, N'', N'', 0, 0, N'SYSTEM', N'2023 A', 16, 0)
+INSERT INTO [dbo].[tblAccountMaster] ([strNLAccCode], [strNLAccName], [strGroupcode], [strCurCode], [fIsMirrorAcc], [strMAccCode], [StrAGroupCode], [curStatBalance], [intRecSource], [strUserId], [strVerNo], [intOrderNo], [curRunningBalance]) VALUES (N'7900', N'Exchange Rate Gain/Loss', N'OVH', N'GBP', 0, N'', N'', 0, 0, N'SYSTEM', N'2023 A', 17, 0)
+INSERT INTO [dbo].[tblAccountMaster] ([strNLAccCode], [strNLAccName], [strGroupcode], [strCurCode], [fIsMirrorAcc], [strMAccCode], [StrAGroupCode], [curStatBalance], [intRecSource], [strUserId], [strVerNo], [intOrderNo], [curRunningBalance]) VALUES (N'8000', N'General Expenses', N'OVH', N'GBP', 0, N'', N'', 0, 0, N'SYSTEM', N'2023 A', 18, 0)
+INSERT INTO [dbo].[tblControlAccounts] ([strAccCode], [intModuleId], [strModuleType]) VALUES (N'1100', 1, N'SL')
+INSERT INTO [dbo].[tblControlAccounts] ([strAccCode], [intModuleId], [strModuleType]) VALUES (N'2100', 1, N'PL')
+GO
+
+-- VAT codes, warehouse, analysis codes, financial summary columns
+INSERT INTO [dbo].[tblVatMaster] ([strVATCode], [strVATDesc], [curVATRate1], [curVATRate2], [strVATType], [intRecSource], [strUserID], [strVerNo], [fIsUsed], [fIsExclude], [ECVATRate]) VALUES (N'S', N'Standard rate', 20, 20, N'NM', 0, N'SYSTEM', N'2023 A', 0, 0, 0)
+INSERT INTO [dbo].[tblVatMaster] ([strVATCode], [strVATDesc], [curVATRate1], [curVATRate2], [strVATType], [intRecSource], [strUserID], [strVerNo], [fIsUsed], [fIsExclude], [ECVATRate]) VALUES (N'R', N'Reduced rate', 5, 5, N'NM', 0, N'SYSTEM', N'2023 A', 0, 0, 0)
+INSERT INTO [dbo].[tblVatMaster] ([strVATCode], [strVATDesc], [curVATRate1], [curVATRate2], [strVATType], [intRecSource], [strUserID], [strVerNo], [fIsUsed], [fIsExclude], [ECVATRate]) VALUES (N'Z', N'Zero rated', 0, 0, N'NM', 0, N'SYSTEM', N'2023 A', 0, 0, 0)
+INSERT INTO [dbo].[tblVatMaster] ([strVATCode], [strVATDesc], [curVATRate1], [curVATRate2], [strVATType], [intRecSource], [strUserID], [strVerNo], [fIsUsed], [fIsExclude], [ECVATRate]) VALUES (N'E', N'Exempt', 0, 0, N'NM', 0, N'SYSTEM', N'2023 A', 0, 0, 0)
+INSERT INTO [dbo].[tblWhMst] ([strWhCode], [strWhDesc], [strWhType], [strWhStage], [intRecSource], [strUserID], [strNLDorrevikAcc]) VALUES (N'WHOUSE', N'Main Warehouse', N'', N'', 0, N'SYSTEM', N'1001')
+INSERT INTO [dbo].[tblSLAnalMaster] ([strAnalType], [strAnalCode], [strAnalDesc], [strNLAccCode], [strAnal1Code], [strAnal2Code], [strAnal3Code], [strLocalAnalCode], [strSLModuleCode], [intRecSource], [strUserID], [strVerNo]) VALUES (N'PG', N'GEN', N'General Sales', N'4000', N'', N'', N'', N'', N'', 0, N'SYSTEM', N'2023 A')
+INSERT INTO [dbo].[tblPLAnalMaster] ([strAnalType], [strAnalCode], [strAnalDesc], [strNLAccCode], [strAnal1Code], [strAnal2Code], [strAnal3Code], [strLocalAnalCode], [strSLModuleCode], [intRecSource], [strUserID], [strVerNo]) VALUES (N'PG', N'GEN', N'General Purchases', N'5000', N'', N'', N'', N'', N'', 0, N'SYSTEM', N'2023 A')
+INSERT INTO [dbo].[tblFinanceSumColumn] ([intColumnId], [strColumnDesc]) VALUES (1, N'Blank Column')
+INSERT INTO [dbo].[tblFinanceSumColumn] ([intColumnId], [strColumnDesc]) VALUES (2, N'This Period Actual')
+INSERT INTO [dbo].[tblFinanceSumColumn] ([intColumnId], [strColumnDesc]) VALUES (3, N'This Period Budget')
+INSERT INTO [dbo].[tblFinanceSumColumn] ([intColumnId], [strColumnDesc]) VALUES (4, N'Last Period Actual')
+INSERT INTO [dbo].[tblFinanceSumColumn] ([intColumnId], [strColumnDesc]) VALUES (5, N'Last Period Budget')
+INSERT INTO [dbo].[tblFinanceSumColumn] ([intColumnId], [strColumnDesc]) VALUES (6, N'This YTD Actual')
+INSERT INTO [dbo].[tblFinanceSumColumn] ([intColumnId], [strColumnDesc]) VALUES (7, N'This YTD Budget')
+INSERT INTO [dbo].[tblFinanceSumColumn] ([intColumnId], [strColumnDesc]) VALUES (8, N'Last Period YTD Actual')
+INSERT INTO [dbo].[tblFinanceSumColumn] ([intColumnId], [strColumnDesc]) VALUES (9, N'Last Period YTD Budget')
+INSERT INTO [dbo].[tblFinanceSumColumn] ([intColumnId], [strColumnDesc]) VALUES (10, N'Previous Year Period Actual')
+INSERT INTO [dbo].[tblFinanceSumColumn] ([intColumnId], [strColumnDesc]) VALUES (11, N'Last Year Budget')
+INSERT INTO [dbo].[tblFinanceSumColumn] ([intColumnId], [strColumnDesc]) VALUES (12, N'Previous Year YTD Actual')
+INSERT INTO [dbo].[tblFinanceSumColumn] ([intColumnId], [strColumnDesc]) VALUES (13, N'Last Year Actual')
+INSERT INTO [dbo].[tblFinanceSumColumn] ([intColumnId], [strColumnDesc]) VALUES (14, N'Variance')
+GO
+
+-- Document types and layouts (sales and purchase order processing)
+INSERT INTO [dbo].[tblDocHierarchy] ([intSlNo], [strDocName], [intDocOrder], [strDocType], [strDefaultLayout], [strUserID], [fUpdateDorrevik], [fUseInINV]) VALUES (1, N'Quotation', 1, N'QUO', N'1', N'SYSTEM', 0, 0)
+INSERT INTO [dbo].[tblDocMaster] ([strLayoutCode], [strDocType], [strDocPrefix], [strDocName], [intNoOfPages], [fIsShowPreview], [strPaperSize], [strOrientation], [strPrintMethod], [strPrintTo], [strPosttoLedger], [intNoofCopies], [intNoofDigits], [intNextDocNo], [fNoAuto], [fIsUsed], [intRecSource], [strUserID], [EmailSettingType], [WarnPrintMsg]) VALUES (N'1', N'QUO', N'SQU', N'Quotation', 1, 1, N'A4', N'P', N'', N'S', N'ST', 1, 5, 1, 1, 1, 0, N'SYSTEM', 0, 0)
+INSERT INTO [dbo].[tblDocHierarchy] ([intSlNo], [strDocName], [intDocOrder], [strDocType], [strDefaultLayout], [strUserID], [fUpdateDorrevik], [fUseInINV]) VALUES (2, N'Proforma', 1, N'PRO', N'2', N'SYSTEM', 0, 0)
+INSERT INTO [dbo].[tblDocMaster] ([strLayoutCode], [strDocType], [strDocPrefix], [strDocName], [intNoOfPages], [fIsShowPreview], [strPaperSize], [strOrientation], [strPrintMethod], [strPrintTo], [strPosttoLedger], [intNoofCopies], [intNoofDigits], [intNextDocNo], [fNoAuto], [fIsUsed], [intRecSource], [strUserID], [EmailSettingType], [WarnPrintMsg]) VALUES (N'2', N'PRO', N'SPF', N'Proforma', 1, 1, N'A4', N'P', N'', N'S', N'ST', 1, 5, 1, 1, 1, 0, N'SYSTEM', 0, 0)
+INSERT INTO [dbo].[tblDocHierarchy] ([intSlNo], [strDocName], [intDocOrder], [strDocType], [strDefaultLayout], [strUserID], [fUpdateDorrevik], [fUseInINV]) VALUES (3, N'Order', 2, N'ORD', N'3', N'SYSTEM', 0, 1)
+INSERT INTO [dbo].[tblDocMaster] ([strLayoutCode], [strDocType], [strDocPrefix], [strDocName], [intNoOfPages], [fIsShowPreview], [strPaperSize], [strOrientation], [strPrintMethod], [strPrintTo], [strPosttoLedger], [intNoofCopies], [intNoofDigits], [intNextDocNo], [fNoAuto], [fIsUsed], [intRecSource], [strUserID], [EmailSettingType], [WarnPrintMsg]) VALUES (N'3', N'ORD', N'SOR', N'Order', 1, 1, N'A4', N'P', N'', N'S', N'ST', 1, 5, 1, 1, 1, 0, N'SYSTEM', 0, 0)
+INSERT INTO [dbo].[tblDocHierarchy] ([intSlNo], [strDocName], [intDocOrder], [strDocType], [strDefaultLayout], [strUserID], [fUpdateDorrevik], [fUseInINV]) VALUES (4, N'Delivery Note', 3, N'DES', N'4', N'SYSTEM', 1, 1)
+INSERT INTO [dbo].[tblDocMaster] ([strLayoutCode], [strDocType], [strDocPrefix], [strDocName], [intNoOfPages], [fIsShowPreview], [strPaperSize], [strOrientation], [strPrintMethod], [strPrintTo], [strPosttoLedger], [intNoofCopies], [intNoofDigits], [intNextDocNo], [fNoAuto], [fIsUsed], [intRecSource], [strUserID], [EmailSettingType], [WarnPrintMsg]) VALUES (N'4', N'DES', N'SDN', N'Delivery Note', 1, 1, N'A4', N'P', N'', N'S', N'ST', 1, 5, 1, 1, 1, 0, N'SYSTEM', 0, 0)
+INSERT INTO [dbo].[tblDocHierarchy] ([intSlNo], [strDocName], [intDocOrder], [strDocType], [strDefaultLayout], [strUserID], [fUpdateDorrevik], [fUseInINV]) VALUES (5, N'Invoice', 4, N'INV', N'5', N'SYSTEM', 1, 1)
+INSERT INTO [dbo].[tblDocMaster] ([strLayoutCode], [strDocType], [strDocPrefix], [strDocName], [intNoOfPages], [fIsShowPreview], [strPaperSize], [strOrientation], [strPrintMethod], [strPrintTo], [strPosttoLedger], [intNoofCopies], [intNoofDigits], [intNextDocNo], [fNoAuto], [fIsUsed], [intRecSource], [strUserID], [EmailSettingType], [WarnPrintMsg]) VALUES (N'5', N'INV', N'SIN', N'Invoice', 1, 1, N'A4', N'P', N'', N'S', N'ALL', 1, 5, 1, 1, 1, 0, N'SYSTEM', 0, 0)
+INSERT INTO [dbo].[tblDocHierarchy] ([intSlNo], [strDocName], [intDocOrder], [strDocType], [strDefaultLayout], [strUserID], [fUpdateDorrevik], [fUseInINV]) VALUES (6, N'Credit Note', 5, N'CRN', N'6', N'SYSTEM', 1, 0)
+INSERT INTO [dbo].[tblDocMaster] ([strLayoutCode], [strDocType], [strDocPrefix], [strDocName], [intNoOfPages], [fIsShowPreview], [strPaperSize], [strOrientation], [strPrintMethod], [strPrintTo], [strPosttoLedger], [intNoofCopies], [intNoofDigits], [intNextDocNo], [fNoAuto], [fIsUsed], [intRecSource], [strUserID], [EmailSettingType], [WarnPrintMsg]) VALUES (N'6', N'CRN', N'SCN', N'Credit Note', 1, 1, N'A4', N'P', N'', N'S', N'ALL', 1, 5, 1, 1, 1, 0, N'SYSTEM', 0, 0)
+INSERT INTO [dbo].[tblDocHierarchy] ([intSlNo], [strDocName], [intDocOrder], [strDocType], [strDefaultLayout], [strUserID], [fUpdateDorrevik], [fUseInINV]) VALUES (7, N'Cash Sale', 4, N'CSN', N'7', N'SYSTEM', 1, 0)
+INSERT INTO [dbo].[tblDocMaster] ([strLayoutCode], [strDocType], [strDocPrefix], [strDocName], [intNoOfPages], [fIsShowPreview], [strPaperSize], [strOrientation], [strPrintMethod], [strPrintTo], [strPosttoLedger], [intNoofCopies], [intNoofDigits], [intNextDocNo], [fNoAuto], [fIsUsed], [intRecSource], [strUserID], [EmailSettingType], [WarnPrintMsg]) VALUES (N'7', N'CSN', N'SCS', N'Cash Sale', 1, 1, N'A4', N'P', N'', N'S', N'ALL', 1, 5, 1, 1, 1, 0, N'SYSTEM', 0, 0)
+INSERT INTO [dbo].[tblDocHierarchy] ([intSlNo], [strDocName], [intDocOrder], [strDocType], [strDefaultLayout], [strUserID], [fUpdateDorrevik], [fUseInINV]) VALUES (8, N'Periodic Document', 6, N'PER', N'8', N'SYSTEM', 0, 0)
+INSERT INTO [dbo].[tblDocMaster] ([strLayoutCode], [strDocType], [strDocPrefix], [strDocName], [intNoOfPages], [fIsShowPreview], [strPaperSize], [strOrientation], [strPrintMethod], [strPrintTo], [strPosttoLedger], [intNoofCopies], [intNoofDigits], [intNextDocNo], [fNoAuto], [fIsUsed], [intRecSource], [strUserID], [EmailSettingType], [WarnPrintMsg]) VALUES (N'8', N'PER', N'SPE', N'Periodic Document', 1, 1, N'A4', N'P', N'', N'S', N'ST', 1, 5, 1, 1, 1, 0, N'SYSTEM', 0, 0)
+INSERT INTO [dbo].[tblDocHierarchy] ([intSlNo], [strDocName], [intDocOrder], [strDocType], [strDefaultLayout], [strUserID], [fUpdateDorrevik], [fUseInINV]) VALUES (9, N'Template', 7, N'TEM', N'9', N'SYSTEM', 0, 0)
+INSERT INTO [dbo].[tblDocMaster] ([strLayoutCode], [strDocType], [strDocPrefix], [strDocName], [intNoOfPages], [fIsShowPreview], [strPaperSize], [strOrientation], [strPrintMethod], [strPrintTo], [strPosttoLedger], [intNoofCopies], [intNoofDigits], [intNextDocNo], [fNoAuto], [fIsUsed], [intRecSource], [strUserID], [EmailSettingType], [WarnPrintMsg]) VALUES (N'9', N'TEM', N'STE', N'Template', 1, 1, N'A4', N'P', N'', N'S', N'ST', 1, 5, 1, 1, 1, 0, N'SYSTEM', 0, 0)
+INSERT INTO [dbo].[tblPOPDocHierarchy] ([intSlNo], [strDocName], [intDocOrder], [strDocType], [strDefaultLayout], [strUserID], [fUpdateDorrevik], [fUseInINV]) VALUES (1, N'Quotation', 1, N'QUO', N'1', N'SYSTEM', 0, 0)
+INSERT INTO [dbo].[tblPOPDocMaster] ([strLayoutCode], [strDocType], [strDocPrefix], [strDocName], [intNoOfPages], [fIsShowPreview], [strPaperSize], [strOrientation], [strPrintMethod], [strPrintTo], [strPosttoLedger], [intNoofCopies], [intNoofDigits], [intNextDocNo], [fNoAuto], [fIsUsed], [intRecSource], [strUserID], [EmailSettingType], [WarnPrintMsg]) VALUES (N'1', N'QUO', N'PQU', N'Quotation', 1, 1, N'A4', N'P', N'', N'S', N'ST', 1, 5, 1, 1, 1, 0, N'SYSTEM', 0, 0)
+INSERT INTO [dbo].[tblPOPDocHierarchy] ([intSlNo], [strDocName], [intDocOrder], [strDocType], [strDefaultLayout], [strUserID], [fUpdateDorrevik], [fUseInINV]) VALUES (2, N'Proforma', 1, N'PRO', N'2', N'SYSTEM', 0, 0)
+INSERT INTO [dbo].[tblPOPDocMaster] ([strLayoutCode], [strDocType], [strDocPrefix], [strDocName], [intNoOfPages], [fIsShowPreview], [strPaperSize], [strOrientation], [strPrintMethod], [strPrintTo], [strPosttoLedger], [intNoofCopies], [intNoofDigits], [intNextDocNo], [fNoAuto], [fIsUsed], [intRecSource], [strUserID], [EmailSettingType], [WarnPrintMsg]) VALUES (N'2', N'PRO', N'PPF', N'Proforma', 1, 1, N'A4', N'P', N'', N'S', N'ST', 1, 5, 1, 1, 1, 0, N'SYSTEM', 0, 0)
+INSERT INTO [dbo].[tblPOPDocHierarchy] ([intSlNo], [strDocName], [intDocOrder], [strDocType], [strDefaultLayout], [strUserID], [fUpdateDorrevik], [fUseInINV]) VALUES (3, N'Purchase Order', 2, N'ORD', N'3', N'SYSTEM', 0, 1)
+INSERT INTO [dbo].[tblPOPDocMaster] ([strLayoutCode], [strDocType], [strDocPrefix], [strDocName], [intNoOfPages], [fIsShowPreview], [strPaperSize], [strOrientation], [strPrintMethod], [strPrintTo], [strPosttoLedger], [intNoofCopies], [intNoofDigits], [intNextDocNo], [fNoAuto], [fIsUsed], [intRecSource], [strUserID], [EmailSettingType], [WarnPrintMsg]) VALUES (N'3', N'ORD', N'POR', N'Purchase Order', 1, 1, N'A4', N'P', N'', N'S', N'ST', 1, 5, 1, 1, 1, 0, N'SYSTEM', 0, 0)
+INSERT INTO [dbo].[tblPOPDocHierarchy] ([intSlNo], [strDocName], [intDocOrder], [strDocType], [strDefaultLayout], [strUserID], [fUpdateDorrevik], [fUseInINV]) VALUES (4, N'Goods Received Note', 3, N'DES', N'4', N'SYSTEM', 1, 1)
+INSERT INTO [dbo].[tblPOPDocMaster] ([strLayoutCode], [strDocType], [strDocPrefix], [strDocName], [intNoOfPages], [fIsShowPreview], [strPaperSize], [strOrientation], [strPrintMethod], [strPrintTo], [strPosttoLedger], [intNoofCopies], [intNoofDigits], [intNextDocNo], [fNoAuto], [fIsUsed], [intRecSource], [strUserID], [EmailSettingType], [WarnPrintMsg]) VALUES (N'4', N'DES', N'PDN', N'Goods Received Note', 1, 1, N'A4', N'P', N'', N'S', N'ST', 1, 5, 1, 1, 1, 0, N'SYSTEM', 0, 0)
+INSERT INTO [dbo].[tblPOPDocHierarchy] ([intSlNo], [strDocName], [intDocOrder], [strDocType], [strDefaultLayout], [strUserID], [fUpdateDorrevik], [fUseInINV]) VALUES (5, N'Purchase Invoice', 4, N'INV', N'5', N'SYSTEM', 1, 1)
+INSERT INTO [dbo].[tblPOPDocMaster] ([strLayoutCode], [strDocType], [strDocPrefix], [strDocName], [intNoOfPages], [fIsShowPreview], [strPaperSize], [strOrientation], [strPrintMethod], [strPrintTo], [strPosttoLedger], [intNoofCopies], [intNoofDigits], [intNextDocNo], [fNoAuto], [fIsUsed], [intRecSource], [strUserID], [EmailSettingType], [WarnPrintMsg]) VALUES (N'5', N'INV', N'PIN', N'Purchase Invoice', 1, 1, N'A4', N'P', N'', N'S', N'ALL', 1, 5, 1, 1, 1, 0, N'SYSTEM', 0, 0)
+INSERT INTO [dbo].[tblPOPDocHierarchy] ([intSlNo], [strDocName], [intDocOrder], [strDocType], [strDefaultLayout], [strUserID], [fUpdateDorrevik], [fUseInINV]) VALUES (6, N'Purchase Credit Note', 5, N'CRN', N'6', N'SYSTEM', 1, 0)
+INSERT INTO [dbo].[tblPOPDocMaster] ([strLayoutCode], [strDocType], [strDocPrefix], [strDocName], [intNoOfPages], [fIsShowPreview], [strPaperSize], [strOrientation], [strPrintMethod], [strPrintTo], [strPosttoLedger], [intNoofCopies], [intNoofDigits], [intNextDocNo], [fNoAuto], [fIsUsed], [intRecSource], [strUserID], [EmailSettingType], [WarnPrintMsg]) VALUES (N'6', N'CRN', N'PCN', N'Purchase Credit Note', 1, 1, N'A4', N'P', N'', N'S', N'ALL', 1, 5, 1, 1, 1, 0, N'SYSTEM', 0, 0)
+INSERT INTO [dbo].[tblPOPDocHierarchy] ([intSlNo], [strDocName], [intDocOrder], [strDocType], [strDefaultLayout], [strUserID], [fUpdateDorrevik], [fUseInINV]) VALUES (7, N'Cash Purchase', 4, N'CSN', N'7', N'SYSTEM', 1, 0)
+INSERT INTO [dbo].[tblPOPDocMaster] ([strLayoutCode], [strDocType], [strDocPrefix], [strDocName], [intNoOfPages], [fIsShowPreview], [strPaperSize], [strOrientation], [strPrintMethod], [strPrintTo], [strPosttoLedger], [intNoofCopies], [intNoofDigits], [intNextDocNo], [fNoAuto], [fIsUsed], [intRecSource], [strUserID], [EmailSettingType], [WarnPrintMsg]) VALUES (N'7', N'CSN', N'PCS', N'Cash Purchase', 1, 1, N'A4', N'P', N'', N'S', N'ALL', 1, 5, 1, 1, 1, 0, N'SYSTEM', 0, 0)
+INSERT INTO [dbo].[tblPOPDocHierarchy] ([intSlNo], [strDocName], [intDocOrder], [strDocType], [strDefaultLayout], [strUserID], [fUpdateDorrevik], [fUseInINV]) VALUES (8, N'Periodic Document', 6, N'PER', N'8', N'SYSTEM', 0, 0)
+INSERT INTO [dbo].[tblPOPDocMaster] ([strLayoutCode], [strDocType], [strDocPrefix], [strDocName], [intNoOfPages], [fIsShowPreview], [strPaperSize], [strOrientation], [strPrintMethod], [strPrintTo], [strPosttoLedger], [intNoofCopies], [intNoofDigits], [intNextDocNo], [fNoAuto], [fIsUsed], [intRecSource], [strUserID], [EmailSettingType], [WarnPrintMsg]) VALUES (N'8', N'PER', N'PPE', N'Periodic Document', 1, 1, N'A4', N'P', N'', N'S', N'ST', 1, 5, 1, 1, 1, 0, N'SYSTEM', 0, 0)
+INSERT INTO [dbo].[tblPOPDocHierarchy] ([intSlNo], [strDocName], [intDocOrder], [strDocType], [strDefaultLayout], [strUserID], [fUpdateDorrevik], [fUseInINV]) VALUES (9, N'Template', 7, N'TEM', N'9', N'SYSTEM', 0, 0)
+INSERT INTO [dbo].[tblPOPDocMaster] ([strLayoutCode], [strDocType], [strDocPrefix], [strDocName], [intNoOfPages], [fIsShowPreview], [strPaperSize], [strOrientation], [strPrintMethod], [strPrintTo], [strPosttoLedger], [intNoofCopies], [intNoofDigits], [intNextDocNo], [fNoAuto], [fIsUsed], [intRecSource], [strUserID], [EmailSettingType], [WarnPrintMsg]) VALUES (N'9', N'TEM', N'PTE', N'Template', 1, 1, N'A4', N'P', N'', N'S', N'ST', 1, 5, 1, 1, 1, 0, N'SYSTEM', 0, 0)
+GO
+
+-- Period mapping: one row per month of the current and the next year
+INSERT INTO [dbo].[tblMapPeriod] ([datFrom], [datTo], [intPeriod], [intYearNo]) VALUES (N'20260101', N'20260131', 1, 2026)
+INSERT INTO [dbo].[tblMapPeriod] ([datFrom], [datTo], [intPeriod], [intYearNo]) VALUES (N'20260201', N'20260228', 2, 2026)
+INSERT INTO [dbo].[tblMapPeriod] ([datFrom], [datTo], [intPeriod], [intYearNo]) VALUES (N'20260301', N'20260331', 3, 2026)
+INSERT INTO [dbo].[tblMapPeriod] ([datFrom], [datTo], [intPeriod], [intYearNo]) VALUES (N'20260401', N'20260430', 4, 2026)
+INSERT INTO [dbo].[tblMapPeriod] ([datFrom], [datTo], [intPeriod], [intYearNo]) VALUES (N'20260501', N'20260531', 5, 2026)
+INSERT INTO [dbo].[tblMapPeriod] ([datFrom], [datTo], [intPeriod], [intYearNo]) VALUES (N'20260601', N'20260630', 6, 2026)
+INSERT INTO [dbo].[tblMapPeriod] ([datFrom], [datTo], [intPeriod], [intYearNo]) VALUES (N'20260701', N'20260731', 7, 2026)
+INSERT INTO [dbo].[tblMapPeriod] ([datFrom], [datTo], [intPeriod], [intYearNo]) VALUES (N'20260801', N'20260831', 8, 2026)
+INSERT INTO [dbo].[tblMapPeriod] ([datFrom], [datTo], [intPeriod], [intYearNo]) VALUES (N'20260901', N'20260930', 9, 2026)
+INSERT INTO [dbo].[tblMapPeriod] ([datFrom], [datTo], [intPeriod], [intYearNo]) VALUES (N'20261001', N'20261031', 10, 2026)
+INSERT INTO [dbo].[tblMapPeriod] ([datFrom], [datTo], [intPeriod], [intYearNo]) VALUES (N'20261101', N'20261130', 11, 2026)
+INSERT INTO [dbo].[tblMapPeriod] ([datFrom], [datTo], [intPeriod], [intYearNo]) VALUES (N'20261201', N'20261231', 12, 2026)
+INSERT INTO [dbo].[tblMapPeriod] ([datFrom], [datTo], [intPeriod], [intYearNo]) VALUES (N'20270101', N'20270131', 1, 2027)
+INSERT INTO [dbo].[tblMapPeriod] ([datFrom], [datTo], [intPeriod], [intYearNo]) VALUES (N'20270201', N'20270228', 2, 2027)
+INSERT INTO [dbo].[tblMapPeriod] ([datFrom], [datTo], [intPeriod], [intYearNo]) VALUES (N'20270301', N'20270331', 3, 2027)
+INSERT INTO [dbo].[tblMapPeriod] ([datFrom], [datTo], [intPeriod], [intYearNo]) VALUES (N'20270401', N'20270430', 4, 2027)
+INSERT INTO [dbo].[tblMapPeriod] ([datFrom], [datTo], [intPeriod], [intYearNo]) VALUES (N'20270501', N'20270531', 5, 2027)
+INSERT INTO [dbo].[tblMapPeriod] ([datFrom], [datTo], [intPeriod], [intYearNo]) VALUES (N'20270601', N'20270630', 6, 2027)
+INSERT INTO [dbo].[tblMapPeriod] ([datFrom], [datTo], [intPeriod], [intYearNo]) VALUES (N'20270701', N'20270731', 7, 2027)
+INSERT INTO [dbo].[tblMapPeriod] ([datFrom], [datTo], [intPeriod], [intYearNo]) VALUES (N'20270801', N'20270831', 8, 2027)
+INSERT INTO [dbo].[tblMapPeriod] ([datFrom], [datTo], [intPeriod], [intYearNo]) VALUES (N'20270901', N'20270930', 9, 2027)
+INSERT INTO [dbo].[tblMapPeriod] ([datFrom], [datTo], [intPeriod], [intYearNo]) VALUES (N'20271001', N'20271031', 10, 2027)
+INSERT INTO [dbo].[tblMapPeriod] ([datFrom], [datTo], [intPeriod], [intYearNo]) VALUES (N'20271101', N'20271130', 11, 2027)
+INSERT INTO [dbo].[tblMapPeriod] ([datFrom], [datTo], [intPeriod], [intYearNo]) VALUES (N'20271201', N'20271231', 12, 2027)
+GO

@@ -4046,7 +4046,7 @@ GO
 CREATE TABLE [dbo].[tblTempStoreInv] (
     [CurBatchNo] money,
     [intSrNo] int,
-    [strPrimDocType] nvarchar(10),
+    [strDocType] nvarchar(10),
     [strSecDocType] nvarchar(10),
     [strTranType] nvarchar(10),
     [strCustCode] nvarchar(50),
@@ -4054,23 +4054,23 @@ CREATE TABLE [dbo].[tblTempStoreInv] (
     [sngPeriod] real,
     [intYearNo] int,
     [strDocRef] nvarchar(50),
-    [strCurrencyCode] nvarchar(10),
-    [curExchangeRate] money,
-    [intCrDays] int,
+    [strCurrency] nvarchar(10),
+    [curExtRate] money,
+    [intCrDay] int,
     [datDueDate] datetime,
-    [strProdGroupCode] nvarchar(50),
+    [strProdGroup] nvarchar(50),
     [strNLAcc] nvarchar(50),
     [curNetAmt] money,
-    [strVatCode] nvarchar(50),
+    [strVATType] nvarchar(50),
     [curVatAmt] money,
     [curGrossAmt] money,
     [strDesc] nvarchar(255),
     [strLineNarration] nvarchar(255),
     [StrInvType] nvarchar(10),
     [strNLAnal] nvarchar(50),
-    [strLocalAnalCode] nvarchar(50),
+    [strSecAnal] nvarchar(50),
     [FIsPosted] tinyint DEFAULT 0,
-    [strExtraRef] nvarchar(50),
+    [strOptionalRef] nvarchar(50),
     [datStoredDate] datetime
 )
 GO
@@ -6793,7 +6793,7 @@ CREATE PROCEDURE [dbo].[spStoreInvoices]
     @datStoredDate datetime = NULL
 AS
 BEGIN
-    INSERT INTO [dbo].[tblTempStoreInv] ([CurBatchNo], [intSrNo], [strPrimDocType], [strSecDocType], [strTranType], [strCustCode], [DatTranDate], [sngPeriod], [intYearNo], [strDocRef], [strCurrencyCode], [curExchangeRate], [intCrDays], [datDueDate], [strProdGroupCode], [strNLAcc], [curNetAmt], [strVatCode], [curVatAmt], [curGrossAmt], [strDesc], [strLineNarration], [StrInvType], [strNLAnal], [strLocalAnalCode], [FIsPosted], [strExtraRef], [datStoredDate])
+    INSERT INTO [dbo].[tblTempStoreInv] ([CurBatchNo], [intSrNo], [strDocType], [strSecDocType], [strTranType], [strCustCode], [DatTranDate], [sngPeriod], [intYearNo], [strDocRef], [strCurrency], [curExtRate], [intCrDay], [datDueDate], [strProdGroup], [strNLAcc], [curNetAmt], [strVATType], [curVatAmt], [curGrossAmt], [strDesc], [strLineNarration], [StrInvType], [strNLAnal], [strSecAnal], [FIsPosted], [strOptionalRef], [datStoredDate])
     VALUES (@BatchNo, @SrNo, @primDocType, @secDocType, @tranType, @custCode, @tranDate, @period, @yearNo, @DocRef, @currencyCode, @exchangeRate, @CrDays, @dueDate, @prodGroupCode, @nlacccode, @netAmt, @vatCode, @vatAmount, @GrossAmt, @desc, @LineNarration, @invType, @nlAnalCode, @localAnalCode, @fIsPosted, @ExtraRef, @datStoredDate)
 END
 GO

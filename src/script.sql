@@ -5995,51 +5995,6 @@ BEGIN
 END
 GO
 
-CREATE PROCEDURE [dbo].[spAddVatAndControlAccSummary]
-    @VATCode nvarchar(4000) = NULL,
-    @VATRate decimal(19,4) = NULL,
-    @Period int = NULL,
-    @YearNo int = NULL,
-    @CustCode nvarchar(4000) = NULL,
-    @InvSummAmount decimal(19,4) = NULL,
-    @VATSummAmount decimal(19,4) = NULL,
-    @UserID nvarchar(4000) = NULL,
-    @ModifiedOn datetime = NULL,
-    @VerNo nvarchar(4000) = NULL,
-    @SLModuleCode nvarchar(4000) = NULL,
-    @PaytSummAmount decimal(19,4) = NULL,
-    @SetlDiscSummAmount decimal(19,4) = NULL
-AS
-BEGIN
-    IF @VATCode IS NOT NULL
-    BEGIN
-        IF EXISTS (SELECT * FROM [dbo].[tblVatSumm] WHERE [strVATCode] = @VATCode AND [sngVATRate] = ISNULL(@VATRate, 0) AND [sngPeriod] = @Period AND [intYearNo] = @YearNo AND ISNULL([strCustCode], '') = ISNULL(@CustCode, ''))
-            UPDATE [dbo].[tblVatSumm] SET
-                [curInvSummAmount] = ISNULL([curInvSummAmount], 0) + ISNULL(@InvSummAmount, 0),
-                [curVATSummAmount] = ISNULL([curVATSummAmount], 0) + ISNULL(@VATSummAmount, 0),
-                [strUserID] = @UserID, [datModifiedOn] = @ModifiedOn, [strVerNo] = @VerNo
-            WHERE [strVATCode] = @VATCode AND [sngVATRate] = ISNULL(@VATRate, 0) AND [sngPeriod] = @Period AND [intYearNo] = @YearNo AND ISNULL([strCustCode], '') = ISNULL(@CustCode, '')
-        ELSE
-            INSERT INTO [dbo].[tblVatSumm] ([strVATCode], [sngVATRate], [sngPeriod], [intYearNo], [strCustCode], [curInvSummAmount], [curVATSummAmount], [strUserID], [datModifiedOn], [strVerNo])
-            VALUES (@VATCode, ISNULL(@VATRate, 0), @Period, @YearNo, @CustCode, ISNULL(@InvSummAmount, 0), ISNULL(@VATSummAmount, 0), @UserID, @ModifiedOn, @VerNo)
-    END
-    ELSE
-    BEGIN
-        IF EXISTS (SELECT * FROM [dbo].[tblControlAccSummary] WHERE [sngPeriod] = @Period AND [intYearNo] = @YearNo AND ISNULL([strSLModuleCode], '') = ISNULL(@SLModuleCode, ''))
-            UPDATE [dbo].[tblControlAccSummary] SET
-                [curInvSummAmount] = ISNULL([curInvSummAmount], 0) + ISNULL(@InvSummAmount, 0),
-                [curPaytSummAmount] = ISNULL([curPaytSummAmount], 0) + ISNULL(@PaytSummAmount, 0),
-                [curVatSummAmount] = ISNULL([curVatSummAmount], 0) + ISNULL(@VATSummAmount, 0),
-                [curSetlDiscSummAmount] = ISNULL([curSetlDiscSummAmount], 0) + ISNULL(@SetlDiscSummAmount, 0),
-                [strUserID] = @UserID, [datModifiedOn] = @ModifiedOn, [strVerNo] = @VerNo
-            WHERE [sngPeriod] = @Period AND [intYearNo] = @YearNo AND ISNULL([strSLModuleCode], '') = ISNULL(@SLModuleCode, '')
-        ELSE
-            INSERT INTO [dbo].[tblControlAccSummary] ([strSLModuleCode], [sngPeriod], [intYearNo], [curInvSummAmount], [curPaytSummAmount], [curVatSummAmount], [curSetlDiscSummAmount], [strUserID], [datModifiedOn], [strVerNo])
-            VALUES (@SLModuleCode, @Period, @YearNo, ISNULL(@InvSummAmount, 0), ISNULL(@PaytSummAmount, 0), ISNULL(@VATSummAmount, 0), ISNULL(@SetlDiscSummAmount, 0), @UserID, @ModifiedOn, @VerNo)
-    END
-END
-GO
-
 CREATE PROCEDURE [dbo].[spAddPLVatAndControlAccSummary]
     @VATCode nvarchar(4000) = NULL,
     @VATRate decimal(19,4) = NULL,
@@ -6068,10 +6023,52 @@ BEGIN
             INSERT INTO [dbo].[tblPLVatSumm] ([strVATCode], [sngVATRate], [sngPeriod], [intYearNo], [strCustCode], [curInvSummAmount], [curVATSummAmount], [strUserID], [datModifiedOn], [strVerNo])
             VALUES (@VATCode, ISNULL(@VATRate, 0), @Period, @YearNo, @CustCode, ISNULL(@InvSummAmount, 0), ISNULL(@VATSummAmount, 0), @UserID, @ModifiedOn, @VerNo)
     END
+    IF EXISTS (SELECT * FROM [dbo].[tblPLControlAccSummary] WHERE [sngPeriod] = @Period AND [intYearNo] = @YearNo AND ISNULL([strSLModuleCode], '') = ISNULL(@SLModuleCode, ''))
+        UPDATE [dbo].[tblPLControlAccSummary] SET
+            [curInvSummAmount] = ISNULL([curInvSummAmount], 0) + ISNULL(@InvSummAmount, 0),
+            [curPaytSummAmount] = ISNULL([curPaytSummAmount], 0) + ISNULL(@PaytSummAmount, 0),
+            [curVatSummAmount] = ISNULL([curVatSummAmount], 0) + ISNULL(@VATSummAmount, 0),
+            [curSetlDiscSummAmount] = ISNULL([curSetlDiscSummAmount], 0) + ISNULL(@SetlDiscSummAmount, 0),
+            [strUserID] = @UserID, [datModifiedOn] = @ModifiedOn, [strVerNo] = @VerNo
+        WHERE [sngPeriod] = @Period AND [intYearNo] = @YearNo AND ISNULL([strSLModuleCode], '') = ISNULL(@SLModuleCode, '')
+    ELSE
+        INSERT INTO [dbo].[tblPLControlAccSummary] ([strSLModuleCode], [sngPeriod], [intYearNo], [curInvSummAmount], [curPaytSummAmount], [curVatSummAmount], [curSetlDiscSummAmount], [strUserID], [datModifiedOn], [strVerNo])
+        VALUES (@SLModuleCode, @Period, @YearNo, ISNULL(@InvSummAmount, 0), ISNULL(@PaytSummAmount, 0), ISNULL(@VATSummAmount, 0), ISNULL(@SetlDiscSummAmount, 0), @UserID, @ModifiedOn, @VerNo)
+END
+GO
+
+CREATE PROCEDURE [dbo].[spAddVatAndControlAccSummary]
+    @VATCode nvarchar(4000) = NULL,
+    @VATRate decimal(19,4) = NULL,
+    @Period int = NULL,
+    @YearNo int = NULL,
+    @CustCode nvarchar(4000) = NULL,
+    @InvSummAmount decimal(19,4) = NULL,
+    @VATSummAmount decimal(19,4) = NULL,
+    @UserID nvarchar(4000) = NULL,
+    @ModifiedOn datetime = NULL,
+    @VerNo nvarchar(4000) = NULL,
+    @SLModuleCode nvarchar(4000) = NULL,
+    @PaytSummAmount decimal(19,4) = NULL,
+    @SetlDiscSummAmount decimal(19,4) = NULL
+AS
+BEGIN
+    IF @PaytSummAmount IS NULL AND @SetlDiscSummAmount IS NULL
+    BEGIN
+        IF EXISTS (SELECT * FROM [dbo].[tblVatSumm] WHERE [strVATCode] = @VATCode AND [sngVATRate] = ISNULL(@VATRate, 0) AND [sngPeriod] = @Period AND [intYearNo] = @YearNo AND ISNULL([strCustCode], '') = ISNULL(@CustCode, ''))
+            UPDATE [dbo].[tblVatSumm] SET
+                [curInvSummAmount] = ISNULL([curInvSummAmount], 0) + ISNULL(@InvSummAmount, 0),
+                [curVATSummAmount] = ISNULL([curVATSummAmount], 0) + ISNULL(@VATSummAmount, 0),
+                [strUserID] = @UserID, [datModifiedOn] = @ModifiedOn, [strVerNo] = @VerNo
+            WHERE [strVATCode] = @VATCode AND [sngVATRate] = ISNULL(@VATRate, 0) AND [sngPeriod] = @Period AND [intYearNo] = @YearNo AND ISNULL([strCustCode], '') = ISNULL(@CustCode, '')
+        ELSE
+            INSERT INTO [dbo].[tblVatSumm] ([strVATCode], [sngVATRate], [sngPeriod], [intYearNo], [strCustCode], [curInvSummAmount], [curVATSummAmount], [strUserID], [datModifiedOn], [strVerNo])
+            VALUES (@VATCode, ISNULL(@VATRate, 0), @Period, @YearNo, @CustCode, ISNULL(@InvSummAmount, 0), ISNULL(@VATSummAmount, 0), @UserID, @ModifiedOn, @VerNo)
+    END
     ELSE
     BEGIN
-        IF EXISTS (SELECT * FROM [dbo].[tblPLControlAccSummary] WHERE [sngPeriod] = @Period AND [intYearNo] = @YearNo AND ISNULL([strSLModuleCode], '') = ISNULL(@SLModuleCode, ''))
-            UPDATE [dbo].[tblPLControlAccSummary] SET
+        IF EXISTS (SELECT * FROM [dbo].[tblControlAccSummary] WHERE [sngPeriod] = @Period AND [intYearNo] = @YearNo AND ISNULL([strSLModuleCode], '') = ISNULL(@SLModuleCode, ''))
+            UPDATE [dbo].[tblControlAccSummary] SET
                 [curInvSummAmount] = ISNULL([curInvSummAmount], 0) + ISNULL(@InvSummAmount, 0),
                 [curPaytSummAmount] = ISNULL([curPaytSummAmount], 0) + ISNULL(@PaytSummAmount, 0),
                 [curVatSummAmount] = ISNULL([curVatSummAmount], 0) + ISNULL(@VATSummAmount, 0),
@@ -6079,7 +6076,7 @@ BEGIN
                 [strUserID] = @UserID, [datModifiedOn] = @ModifiedOn, [strVerNo] = @VerNo
             WHERE [sngPeriod] = @Period AND [intYearNo] = @YearNo AND ISNULL([strSLModuleCode], '') = ISNULL(@SLModuleCode, '')
         ELSE
-            INSERT INTO [dbo].[tblPLControlAccSummary] ([strSLModuleCode], [sngPeriod], [intYearNo], [curInvSummAmount], [curPaytSummAmount], [curVatSummAmount], [curSetlDiscSummAmount], [strUserID], [datModifiedOn], [strVerNo])
+            INSERT INTO [dbo].[tblControlAccSummary] ([strSLModuleCode], [sngPeriod], [intYearNo], [curInvSummAmount], [curPaytSummAmount], [curVatSummAmount], [curSetlDiscSummAmount], [strUserID], [datModifiedOn], [strVerNo])
             VALUES (@SLModuleCode, @Period, @YearNo, ISNULL(@InvSummAmount, 0), ISNULL(@PaytSummAmount, 0), ISNULL(@VATSummAmount, 0), ISNULL(@SetlDiscSummAmount, 0), @UserID, @ModifiedOn, @VerNo)
     END
 END

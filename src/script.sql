@@ -92,7 +92,7 @@ CREATE TABLE [dbo].[SendEmailId] (
 GO
 
 CREATE TABLE [dbo].[tblAccountMaster] (
-    [strNLAccCode] nvarchar(50),
+    [strNLAccCode] nvarchar(50) NOT NULL PRIMARY KEY,
     [strNLAccName] nvarchar(255),
     [strGroupcode] nvarchar(50),
     [strCurCode] nvarchar(50),
@@ -274,7 +274,7 @@ CREATE TABLE [dbo].[tblControlAccSummary] (
 GO
 
 CREATE TABLE [dbo].[tblCountryMaster] (
-    [strCountryCode] nvarchar(50),
+    [strCountryCode] nvarchar(50) NOT NULL PRIMARY KEY,
     [strCountryName] nvarchar(255),
     [strCurCode] nvarchar(50),
     [fIsEMUMember] tinyint DEFAULT 0,
@@ -413,20 +413,20 @@ CREATE TABLE [dbo].[tblCRMCustomerMaster] (
 GO
 
 CREATE TABLE [dbo].[tblCurrencyMaster] (
-    [strCurCode] nvarchar(50),
+    [strCurCode] nvarchar(50) NOT NULL PRIMARY KEY,
     [strSOCode] nvarchar(50),
     [StrCurDesc] nvarchar(255),
     [strCurSymbl] nvarchar(50),
     [strCurFractDesc] nvarchar(255),
     [curEuroRate] nvarchar(50),
     [datLastUpdate] datetime,
-    [curLastUprate] money,
-    [curRateForAgeing] money,
+    [curLastUprate] money DEFAULT 1,
+    [curRateForAgeing] money DEFAULT 1,
     [strConvMethod] nvarchar(50),
     [strUserID] nvarchar(50),
     [datModifiedOn] datetime,
     [strVerNo] nvarchar(50),
-    [curCustomFCRate] money
+    [curCustomFCRate] money DEFAULT 1
 )
 GO
 
@@ -437,7 +437,7 @@ CREATE TABLE [dbo].[tblCustBalList] (
 GO
 
 CREATE TABLE [dbo].[tblCustomerMaster] (
-    [strCustCode] nvarchar(50),
+    [strCustCode] nvarchar(50) NOT NULL PRIMARY KEY,
     [strCustName] nvarchar(255),
     [strAddress1] nvarchar(255),
     [strAddress2] nvarchar(255),
@@ -673,7 +673,7 @@ CREATE TABLE [dbo].[tblDiscMatrixMaster] (
 GO
 
 CREATE TABLE [dbo].[tblDocHierarchy] (
-    [intSlNo] int NOT NULL DEFAULT 0,
+    [intSlNo] int NOT NULL PRIMARY KEY,
     [strDocName] nvarchar(255),
     [intDocOrder] int DEFAULT 0,
     [strDocType] nvarchar(50),
@@ -1339,7 +1339,7 @@ CREATE TABLE [dbo].[tblGroupLevel] (
 GO
 
 CREATE TABLE [dbo].[tblGroupMaster] (
-    [strGroupCode] nvarchar(50),
+    [strGroupCode] nvarchar(50) NOT NULL PRIMARY KEY,
     [strGroupName] nvarchar(255),
     [strPGroupCode] nvarchar(50),
     [strGroupType] nvarchar(50),
@@ -2136,7 +2136,7 @@ CREATE TABLE [dbo].[tblPLControlAccSummary] (
 GO
 
 CREATE TABLE [dbo].[tblPLCustomerMaster] (
-    [strCustCode] nvarchar(50),
+    [strCustCode] nvarchar(50) NOT NULL PRIMARY KEY,
     [strCustName] nvarchar(255),
     [strAddress1] nvarchar(255),
     [strAddress2] nvarchar(255),
@@ -2613,7 +2613,7 @@ CREATE TABLE [dbo].[tblPLOptions] (
     [fIsPass] int DEFAULT 0,
     [strDocPassword] nvarchar(50),
     [strReplyUserName] nvarchar(255),
-    [intOPtionID] tinyint NOT NULL DEFAULT 0,
+    [intOPtionID] tinyint NOT NULL PRIMARY KEY,
     [fIsTLS] tinyint DEFAULT 0
 )
 GO
@@ -2899,7 +2899,7 @@ CREATE TABLE [dbo].[tblPOPDetailTran] (
 GO
 
 CREATE TABLE [dbo].[tblPOPDocHierarchy] (
-    [intSlNo] int NOT NULL DEFAULT 0,
+    [intSlNo] int NOT NULL PRIMARY KEY,
     [strDocName] nvarchar(255),
     [intDocOrder] int DEFAULT 0,
     [strDocType] nvarchar(50),
@@ -3173,7 +3173,7 @@ CREATE TABLE [dbo].[tblPOPOptions] (
     [chkDocZero] float DEFAULT 0,
     [FisIncl2Dectotal] float DEFAULT 0,
     [fisShowBal] float DEFAULT 0,
-    [intOptionID] tinyint NOT NULL DEFAULT 0,
+    [intOptionID] tinyint NOT NULL PRIMARY KEY,
     [strWebOrderLytID] nvarchar(50),
     [FisBATType] float DEFAULT 0,
     [TxtBATCode] nvarchar(50),
@@ -3298,7 +3298,7 @@ CREATE TABLE [dbo].[tblSLClosePeriod] (
 GO
 
 CREATE TABLE [dbo].[tblSLOptions] (
-    [intOptionID] tinyint NOT NULL DEFAULT 0,
+    [intOptionID] tinyint NOT NULL PRIMARY KEY,
     [sngNLYearNo] real DEFAULT 0,
     [strModuleDesc] nvarchar(255),
     [strStatCompName] nvarchar(255),
@@ -3568,7 +3568,7 @@ CREATE TABLE [dbo].[tblSOPOptions] (
     [chkDocZero] float DEFAULT 0,
     [FisIncl2Dectotal] float DEFAULT 0,
     [fisShowBal] float DEFAULT 0,
-    [intOptionID] tinyint NOT NULL DEFAULT 0,
+    [intOptionID] tinyint NOT NULL PRIMARY KEY,
     [strUdField7] nvarchar(50),
     [strUdField8] nvarchar(50),
     [strUdField9] nvarchar(50),
@@ -3677,7 +3677,7 @@ CREATE TABLE [dbo].[tblSTCommonValues] (
 GO
 
 CREATE TABLE [dbo].[tblStockMst] (
-    [strDorrevikCode] nvarchar(50),
+    [strDorrevikCode] nvarchar(50) NOT NULL PRIMARY KEY,
     [strDorrevikDesc] nvarchar(255),
     [strUOM] nvarchar(50),
     [strDorrevikType] nvarchar(50),
@@ -3833,7 +3833,7 @@ CREATE TABLE [dbo].[tblStockOptions] (
     [IntUdFieldSize4] float DEFAULT 0,
     [IntUdFieldSize5] float DEFAULT 0,
     [IntUdFieldSize6] float DEFAULT 0,
-    [intOptionID] tinyint NOT NULL DEFAULT 0,
+    [intOptionID] tinyint NOT NULL PRIMARY KEY,
     [fIsStockVATCode] tinyint DEFAULT 0,
     [fIsUDatePeriod] tinyint DEFAULT 0
 )
@@ -4294,7 +4294,7 @@ CREATE TABLE [dbo].[tblVATCalculate] (
 GO
 
 CREATE TABLE [dbo].[tblVatMaster] (
-    [strVATCode] nvarchar(50),
+    [strVATCode] nvarchar(50) NOT NULL PRIMARY KEY,
     [strVATDesc] nvarchar(255),
     [curVATRate1] money,
     [curVATRate2] money,
@@ -4335,7 +4335,7 @@ CREATE TABLE [dbo].[tblWebConnectionDetail] (
 GO
 
 CREATE TABLE [dbo].[tblWhMst] (
-    [strWhCode] nvarchar(50),
+    [strWhCode] nvarchar(50) NOT NULL PRIMARY KEY,
     [strWhDesc] nvarchar(255),
     [strWhAddress1] nvarchar(255),
     [strWhAddress2] nvarchar(255),
@@ -6868,22 +6868,7 @@ INSERT INTO [dbo].[tblPlTransDefaults] ([fIsDateInv]) VALUES (0)
 INSERT INTO [dbo].[tblEmailMasterSetting] ([strReplyAddress], [strSMTPServer], [strSMTPPWD], [strSubjectLine], [strCoverNote], [fIsApplyforALL], [fIsApplySOPPOP], [fIsSSL], [fIsTLS], [intPortNo], [fIsPass], [strDocPassword], [fIsUpdateSLPL], [strReplyUserName]) VALUES (N'', N'', N'', N'', N'', 0, 0, 0, 0, 25, 0, N'', 0, N'')
 GO
 
--- Currencies (host first) and countries
-INSERT INTO [dbo].[tblCurrencyMaster] ([strCurCode], [StrCurDesc], [strCurSymbl], [strCurFractDesc], [curLastUprate], [curRateForAgeing], [curCustomFCRate], [strConvMethod], [strUserID]) VALUES (N'GBP', N'Pound Sterling', N'£', N'Pence', 1, 1, 1, N'M', N'SYSTEM')
-INSERT INTO [dbo].[tblCurrencyMaster] ([strCurCode], [StrCurDesc], [strCurSymbl], [strCurFractDesc], [curLastUprate], [curRateForAgeing], [curCustomFCRate], [strConvMethod], [strUserID]) VALUES (N'EUR', N'Euro', N'€', N'Cent', 1, 1, 1, N'M', N'SYSTEM')
-INSERT INTO [dbo].[tblCurrencyMaster] ([strCurCode], [StrCurDesc], [strCurSymbl], [strCurFractDesc], [curLastUprate], [curRateForAgeing], [curCustomFCRate], [strConvMethod], [strUserID]) VALUES (N'USD', N'US Dollar', N'$', N'Cent', 1, 1, 1, N'M', N'SYSTEM')
-INSERT INTO [dbo].[tblCurrencyMaster] ([strCurCode], [StrCurDesc], [strCurSymbl], [strCurFractDesc], [curLastUprate], [curRateForAgeing], [curCustomFCRate], [strConvMethod], [strUserID]) VALUES (N'CHF', N'Swiss Franc', N'CHF', N'Centime', 1, 1, 1, N'M', N'SYSTEM')
-INSERT INTO [dbo].[tblCurrencyMaster] ([strCurCode], [StrCurDesc], [strCurSymbl], [strCurFractDesc], [curLastUprate], [curRateForAgeing], [curCustomFCRate], [strConvMethod], [strUserID]) VALUES (N'JPY', N'Japanese Yen', N'¥', N'Sen', 1, 1, 1, N'M', N'SYSTEM')
-INSERT INTO [dbo].[tblCurrencyMaster] ([strCurCode], [StrCurDesc], [strCurSymbl], [strCurFractDesc], [curLastUprate], [curRateForAgeing], [curCustomFCRate], [strConvMethod], [strUserID]) VALUES (N'CAD', N'Canadian Dollar', N'C$', N'Cent', 1, 1, 1, N'M', N'SYSTEM')
-INSERT INTO [dbo].[tblCurrencyMaster] ([strCurCode], [StrCurDesc], [strCurSymbl], [strCurFractDesc], [curLastUprate], [curRateForAgeing], [curCustomFCRate], [strConvMethod], [strUserID]) VALUES (N'AUD', N'Australian Dollar', N'A$', N'Cent', 1, 1, 1, N'M', N'SYSTEM')
-INSERT INTO [dbo].[tblCurrencyMaster] ([strCurCode], [StrCurDesc], [strCurSymbl], [strCurFractDesc], [curLastUprate], [curRateForAgeing], [curCustomFCRate], [strConvMethod], [strUserID]) VALUES (N'INR', N'Indian Rupee', N'₹', N'Paisa', 1, 1, 1, N'M', N'SYSTEM')
-INSERT INTO [dbo].[tblCurrencyMaster] ([strCurCode], [StrCurDesc], [strCurSymbl], [strCurFractDesc], [curLastUprate], [curRateForAgeing], [curCustomFCRate], [strConvMethod], [strUserID]) VALUES (N'KES', N'Kenyan Shilling', N'KSh', N'Cent', 1, 1, 1, N'M', N'SYSTEM')
-INSERT INTO [dbo].[tblCurrencyMaster] ([strCurCode], [StrCurDesc], [strCurSymbl], [strCurFractDesc], [curLastUprate], [curRateForAgeing], [curCustomFCRate], [strConvMethod], [strUserID]) VALUES (N'ZAR', N'South African Rand', N'R', N'Cent', 1, 1, 1, N'M', N'SYSTEM')
-INSERT INTO [dbo].[tblCurrencyMaster] ([strCurCode], [StrCurDesc], [strCurSymbl], [strCurFractDesc], [curLastUprate], [curRateForAgeing], [curCustomFCRate], [strConvMethod], [strUserID]) VALUES (N'SEK', N'Swedish Krona', N'kr', N'Ore', 1, 1, 1, N'M', N'SYSTEM')
-INSERT INTO [dbo].[tblCurrencyMaster] ([strCurCode], [StrCurDesc], [strCurSymbl], [strCurFractDesc], [curLastUprate], [curRateForAgeing], [curCustomFCRate], [strConvMethod], [strUserID]) VALUES (N'DKK', N'Danish Krone', N'kr', N'Ore', 1, 1, 1, N'M', N'SYSTEM')
-INSERT INTO [dbo].[tblCurrencyMaster] ([strCurCode], [StrCurDesc], [strCurSymbl], [strCurFractDesc], [curLastUprate], [curRateForAgeing], [curCustomFCRate], [strConvMethod], [strUserID]) VALUES (N'NOK', N'Norwegian Krone', N'kr', N'Ore', 1, 1, 1, N'M', N'SYSTEM')
-INSERT INTO [dbo].[tblCurrencyMaster] ([strCurCode], [StrCurDesc], [strCurSymbl], [strCurFractDesc], [curLastUprate], [curRateForAgeing], [curCustomFCRate], [strConvMethod], [strUserID]) VALUES (N'PLN', N'Polish Zloty', N'zl', N'Grosz', 1, 1, 1, N'M', N'SYSTEM')
-INSERT INTO [dbo].[tblCurrencyMaster] ([strCurCode], [StrCurDesc], [strCurSymbl], [strCurFractDesc], [curLastUprate], [curRateForAgeing], [curCustomFCRate], [strConvMethod], [strUserID]) VALUES (N'CNY', N'Chinese Yuan', N'¥', N'Fen', 1, 1, 1, N'M', N'SYSTEM')
+-- Countries (the currencies come from the new-company wizard, or FirstCompany.sql for the first company)
 INSERT INTO [dbo].[tblCountryMaster] ([strCountryCode], [strCountryName], [strCurCode], [fIsEMUMember], [fIsECMember], [fIsUsed], [strUserID]) VALUES (N'GB', N'United Kingdom', N'GBP', 0, 0, 0, N'SYSTEM')
 INSERT INTO [dbo].[tblCountryMaster] ([strCountryCode], [strCountryName], [strCurCode], [fIsEMUMember], [fIsECMember], [fIsUsed], [strUserID]) VALUES (N'IE', N'Ireland', N'EUR', 1, 1, 0, N'SYSTEM')
 INSERT INTO [dbo].[tblCountryMaster] ([strCountryCode], [strCountryName], [strCurCode], [fIsEMUMember], [fIsECMember], [fIsUsed], [strUserID]) VALUES (N'FR', N'France', N'EUR', 1, 1, 0, N'SYSTEM')

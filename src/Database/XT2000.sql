@@ -31,7 +31,7 @@ CREATE TABLE [dbo].[tblCompDetail] (
 GO
 
 CREATE TABLE [dbo].[tblCompHeader] (
-    [intCompId] int NOT NULL DEFAULT 0,
+    [intCompId] int NOT NULL PRIMARY KEY,
     [strCompName] nvarchar(255),
     [strCompShort] nvarchar(50),
     [strAddress1] nvarchar(255),
@@ -93,7 +93,7 @@ CREATE TABLE [dbo].[tblUserLevels] (
 GO
 
 CREATE TABLE [dbo].[tblUsers] (
-    [strUserName] nvarchar(255),
+    [strUserName] nvarchar(255) NOT NULL PRIMARY KEY,
     [strPassword] nvarchar(50),
     [strIntRefId] nvarchar(50),
     [fIsActive] tinyint DEFAULT 0
@@ -116,7 +116,7 @@ CREATE TABLE [dbo].[tblUserwiseModuleLayouts] (
 GO
 
 CREATE TABLE [dbo].[tblCountryMaster] (
-    [strCountryCode] nvarchar(50),
+    [strCountryCode] nvarchar(50) NOT NULL PRIMARY KEY,
     [strCountryName] nvarchar(255),
     [strCurCode] nvarchar(50),
     [fIsEMUMember] tinyint DEFAULT 0,
@@ -129,20 +129,20 @@ CREATE TABLE [dbo].[tblCountryMaster] (
 GO
 
 CREATE TABLE [dbo].[tblCurrencyMaster] (
-    [strCurCode] nvarchar(50),
+    [strCurCode] nvarchar(50) NOT NULL PRIMARY KEY,
     [strSOCode] nvarchar(50),
     [StrCurDesc] nvarchar(255),
     [strCurSymbl] nvarchar(50),
     [strCurFractDesc] nvarchar(255),
     [curEuroRate] nvarchar(50),
     [datLastUpdate] datetime,
-    [curLastUprate] money,
-    [curRateForAgeing] money,
+    [curLastUprate] money DEFAULT 1,
+    [curRateForAgeing] money DEFAULT 1,
     [strConvMethod] nvarchar(50),
     [strUserID] nvarchar(50),
     [datModifiedOn] datetime,
     [strVerNo] nvarchar(50),
-    [curCustomFCRate] money
+    [curCustomFCRate] money DEFAULT 1
 )
 GO
 

@@ -11,8 +11,6 @@ using DevExpress.XtraEditors;
 using System.Data.SqlClient;
 using System.Configuration;
 using Microsoft.Win32;
-using ZalmeNia.Login;
-using ZalmeNia.SetupModule;
 
 namespace ZalmeNia
 {

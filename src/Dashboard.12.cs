@@ -10,18 +10,14 @@ using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using ZalmeNia.Bank;
-using ZalmeNia.KeyPad;
 using System.Reflection;
 using DevExpress.XtraReports.UI;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using DevExpress.XtraEditors.Mask;
 using System.Data.Entity;
-using ZalmeNia.ModelClass;
 using ZalmeNia;
 using System.Security.Cryptography;
-using ZalmeNia.Helper;
 
 namespace ZalmeNia
 {

@@ -12,8 +12,6 @@ using DevExpress.XtraEditors;
 using System.Resources;
 using ZalmeNia.BussinessLogic;
 using ZalmeNia.DataAccess;
-using ZalmeNia.Common;
-using ZalmeNia.nav;
 
 
 namespace ZalmeNia

@@ -11,7 +11,6 @@ using DevExpress.XtraBars.Helpers;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraBars.Ribbon.Drawing;
 using DevExpress.XtraBars.Ribbon;
-using ZalmeNia.DataAccess.DBAccess.BusinessAccess;
 using System.Net.Mail;
 
 namespace ZalmeNia

@@ -11,7 +11,6 @@ using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
-using SAControlSystem;
 
 namespace ZalmeNia
 {

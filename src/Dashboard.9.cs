@@ -1,4 +1,3 @@
-using AppSystem;
 using FastReport;
 using System.Collections.Generic;
 using System.Data.OleDb;

@@ -2,13 +2,9 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
-using ZalmeNia.CommonSytalio;
 using DevExpress.Data;
 using DevExpress.LookAndFeel;
-using ZalmeNia.Master;
-using ZalmeNia.Swift;
 using DevExpress.XtraEditors;
-using ZalmeNia.Finance;
 
 namespace ZalmeNia
 {

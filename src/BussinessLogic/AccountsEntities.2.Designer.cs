@@ -3,8 +3,8 @@ namespace ZalmeNia.BussinessLogic
     using System;
     using System.Data.Entity;
     using System.Data.Entity.Infrastructure;
-    using System.Data.Objects;
-    using System.Data.Objects.DataClasses;
+    using System.Data.Entity.Core.Objects;
+    using System.Data.Entity.Core.Objects.DataClasses;
     
     public partial class AccountsEntities : DbContext
     {

@@ -2,11 +2,10 @@ namespace ZalmeNia.BussinessLogic
 {
     #region Namespaces
 
-    using ZalmeNia.Common;
     using System;
     using System.Data.Entity;
     using System.Data.Entity.Infrastructure;
-    using System.Data.Objects;
+    using System.Data.Entity.Core.Objects;
  
     #endregion
 

@@ -3,7 +3,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using System.Data.OleDb;
 
-using SystematicAssemblyCore;
 
 namespace ZalmeNia.BussinessLogic
 {

@@ -1,8 +1,8 @@
 using System;
 using System.Data.Entity;
 using System.Data.Entity.Infrastructure;
-using System.Data.Objects;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects;
+using System.Data.Entity.Core.Objects.DataClasses;
 namespace ZalmeNia.BussinessLogic
 {
     public partial class AccountsEntities : DbContext

@@ -1,4 +1,3 @@
-using ZalmeNia.Model;
 using System;
 using System.Data.SqlClient;
 

@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
-using Microsoft.ApplicationBlocks.Data;
 using ZalmeNia.DataAccess;
-using ZalmeNia.Common;
                                    
 namespace ZalmeNia.BussinessLogic
 {

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Configuration;
 using ZalmeNia.DataAccess;
-using ZalmeNia.EntityObjects;
 using System.Windows.Forms;
 namespace ZalmeNia.BussinessLogic
 {

@@ -6,11 +6,8 @@ using System.Data;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using ZalmeNia.Report_Layer;
 using Convert = System.Convert;
-using ZalmeNia.Nepali_Calendar;
 using FastReport;
-using Helper = ZalmeNia.DataAccess.Helper;
 
 namespace ZalmeNia.Presentation_Layar
 {

@@ -16,7 +16,6 @@ using DevExpress.LookAndFeel;
 using DevExpress.XtraGrid.Views.Base;
 
 using ZalmeNia.DataAccess;
-using ZalmeNia.CommonModules;
 
 using ZalmeNia.BussinessLogic;
 

@@ -13,10 +13,8 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraGrid;
 using ZalmeNia.BussinessLogic;
 using ZalmeNia.DataAccess;
-using ZalmeNia.BussinessLogic.ProductionSheet;
 using System.Data.SqlClient;
 using DevExpress.XtraEditors.Repository;
-using ZalmeNia.Common;
 
 namespace ZalmeNia.Presentation_Layar
 {

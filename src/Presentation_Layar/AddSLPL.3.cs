@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Card;
-using Presentation.UI;
 using ZalmeNia.BussinessLogic;
 using ZalmeNia.DataAccess;
 using DevExpress.XtraEditors.Repository;

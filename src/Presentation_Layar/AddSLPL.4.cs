@@ -9,9 +9,6 @@ using DevExpress.XtraEditors;
 using ZalmeNia.Properties;
 using ZalmeNia.DataAccess;
 using DevExpress.XtraEditors.Controls;
-using ZalmeNia.Resources;
-using DataAccessLayer;
-using ZalmeNia.DAL;
 
 namespace ZalmeNia.Presentation_Layar
 {

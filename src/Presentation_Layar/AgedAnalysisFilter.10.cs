@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using ZalmeNia;
-using ZalmeNia.Reports;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;

@@ -2,13 +2,11 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
-using ZalmeNia.ControlPanel;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraReports.UI;
-using ZalmeNia.Report_Layer;
 #endregion
 
 namespace ZalmeNia.Presentation_Layar

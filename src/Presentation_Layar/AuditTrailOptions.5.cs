@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using ZalmeNia.DataAccess;
 using ZalmeNia.BussinessLogic;
-using ZalmeNia.Utilities;
 using System.Data.SqlClient;
 using DevExpress.Utils;
 using Microsoft.VisualBasic;

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 
-using ZalmeNia.UtilityClasses;
 using ZalmeNia.DataAccess;
 using System.Globalization;
 using ZalmeNia.BussinessLogic;

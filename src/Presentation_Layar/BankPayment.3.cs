@@ -4,7 +4,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using System.Data;
 using System.Data.SqlClient;
-using SADataLayer;
 
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid;

@@ -1,7 +1,4 @@
 using DevExpress.XtraEditors;
-using SoftwareERP.BAL;
-using SoftwareERP.Utility;
-using SoftwareERP.VOL;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 

@@ -5,7 +5,6 @@ using ZalmeNia.BussinessLogic;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using ZalmeNia.PresentationLayer;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
 

@@ -10,7 +10,6 @@ using System.Drawing.Imaging;
 using ZalmeNia.BussinessLogic;
 using ZalmeNia.DataAccess;
 using DevExpress.XtraTreeList;
-using ZalmeNia.Presentation_Layar.Import_Export;
 using System.Globalization;
 
 

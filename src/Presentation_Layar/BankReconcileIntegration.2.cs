@@ -11,7 +11,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
-using ZalmeNia.BusinessLogic_Layer;
 using ZalmeNia.DataAccess;
 
 namespace ZalmeNia.Presentation_Layar

@@ -18,7 +18,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using ClosedXML.Excel;
 using DevExpress.XtraGrid.Views.Base;
-using ZalmeNia.ServiceReference;
 namespace ZalmeNia.Presentation_Layar
 {
     public partial class BankReconcileIntegration : DevExpress.XtraEditors.XtraForm

@@ -1,4 +1,3 @@
-using SunProcess;
 using DevExpress.XtraEditors.Controls;
 using System;
 using System.Data;
@@ -6,12 +5,10 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using ZalmeNia.DataAccess;
-using ZalmeNia.BusinessObjects;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using ZalmeNia.BLL;
 
 namespace ZalmeNia.Presentation_Layar
 {

@@ -10,8 +10,6 @@ namespace ZalmeNia.Presentation_Layar
     using System.Data.SqlClient;
     using ZalmeNia.DataAccess;
     using DevExpress.XtraTreeList.Nodes;
-    using ZalmeNia.Web_Service;
-    using ZalmeNia.Presentation_Layar.Replacement;
     using DevExpress.XtraTreeList.Columns;
     using System.Windows;
     using DevExpress.XtraGrid.Columns;

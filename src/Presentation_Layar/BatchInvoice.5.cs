@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using ZalmeNia.DataAccess;
-using ZalmeNia.BusinessObject;
 using ZalmeNia.BussinessLogic;
 using System.Data.SqlClient;
 using DevExpress.XtraBars;

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using QueryDBNS;
 using DevExpress.XtraEditors;
 using DevExpress.Utils;
 using System.Data.SqlClient;

@@ -23,7 +23,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 using ZalmeNia.DataAccess;
-using ZalmeNia.Reports;
 using ClosedXML.Excel;
 using System.Text.RegularExpressions;
 using System.Linq.Expressions;

@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using ZalmeNia.BussinessLogic;
-using ZalmeNia.DAL;
 using ZalmeNia.DataAccess;
 using System.Data.SqlClient;
 using DevExpress.Utils;

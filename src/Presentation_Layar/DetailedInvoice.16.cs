@@ -12,7 +12,6 @@ using ZalmeNia.BussinessLogic;
 using System.Data.SqlClient;
 using ClosedXML.Excel;
 using ZalmeNia.DataAccess;
-using ZalmeNia.ReportsUI;
 
 namespace ZalmeNia.Presentation_Layar
 {

@@ -7,14 +7,12 @@ using System.Windows.Forms;
 using ZalmeNia.BussinessLogic;
 using ZalmeNia.DataAccess;
 using Band = DevExpress.XtraGrid.Views.Layout.LayoutViewCard;
-using DALTATO.Common;
 using DevExpress.XtraGrid.Columns;
 using FastReport;
 using DevExpress.XtraReports.UI;
 using FastReport.Data;
 using DevExpress.XtraEditors;
 using Newtonsoft.Json;
-using DALTATO.Common.IServices;
 #endregion
 namespace ZalmeNia.Presentation_Layar
 {

@@ -1,7 +1,6 @@
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
-using RALBEZO.DBManager;
 using System;
 using System.Data;
 using System.Data.SqlClient;

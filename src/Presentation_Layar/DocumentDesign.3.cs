@@ -7,9 +7,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList;
 using FastReport;
-using ZalmeNia.Transactions;
 using ZalmeNia.DataAccess;
-using ZalmeNia.PresentationLayar;
 
 namespace ZalmeNia.Presentation_Layar
 {

@@ -21,7 +21,6 @@ using ZalmeNia.Presentation_Layar;
 using DevExpress.XtraTreeList;
 using System.Management;
 using DevExpress.XtraTab;
-using AccountsPro;
 
 
 namespace ZalmeNia.Presentation_Layar

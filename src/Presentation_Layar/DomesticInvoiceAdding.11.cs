@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using ZalmeNia.BussinessLogic;
 using ZalmeNia.DataAccess;
 using System.Data.SqlClient;
-using Systematics.Security.Data;
 using ZalmeNia.Properties;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;

@@ -18,7 +18,6 @@ using ZalmeNia.BussinessLogic;
 using ZalmeNia.DataAccess;
 using ZalmeNia;
 using ZalmeNia.Presentation_Layar;
-using ZalmeNia.DialogBox;
 using DevExpress.XtraReports;
 using System.Management;
 using ClosedXML.Excel;

@@ -7,7 +7,6 @@ using DevExpress.XtraEditors;
 using ZalmeNia.BussinessLogic;
 using ZalmeNia.DataAccess;
 using System.Linq;
-using ZalmeNia.BussinessLogic.BrightPearlIntregration;
 namespace ZalmeNia.Presentation_Layar
 {
     public partial class DomesticInvoiceAdding : DevExpress.XtraEditors.XtraForm

@@ -2,7 +2,6 @@ using ClosedXML.Excel;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using Newtonsoft.Json;
-using ZalmeNia.Account;
 using ZalmeNia.BussinessLogic;
 using ZalmeNia.DataAccess;
 using System;

@@ -4,7 +4,6 @@ using DevExpress.XtraReports.UI;
 using ZalmeNia.BussinessLogic;
 using ZalmeNia.DataAccess;
 using ZalmeNia.Presentation_Layar;
-using ZalmeNia.Report;
 using System;
 using System.ComponentModel;
 using System.Data;

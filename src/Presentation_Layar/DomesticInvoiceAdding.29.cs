@@ -7,7 +7,6 @@ using DevExpress.XtraEditors.Controls;
 using ZalmeNia.DataAccess;
 using ZalmeNia.BussinessLogic;
 using System.IO;
-using SystematicsDAL;
 using System.Data.SqlClient;
 using ClosedXML.Excel;
 using System.Threading;

@@ -9,7 +9,6 @@ using System.Net;
 using ZalmeNia.BussinessLogic;
 using System.IO;
 using System.Windows.Forms;
-using SQLConnection;
 using System.Net.Mail;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;

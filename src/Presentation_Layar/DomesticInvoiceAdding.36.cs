@@ -5,11 +5,8 @@ using System.Linq;
 using System.Management;
 using System.Windows.Forms;
 using ZalmeNia.DataAccess;
-using ZalmeNia.Business_Logic_Layer;
-using ZalmeNia.Business_Entities;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraGrid.Columns;
-using ZalmeNia.Common;
 using DevExpress.XtraEditors;
 namespace ZalmeNia.Presentation_Layar
 {

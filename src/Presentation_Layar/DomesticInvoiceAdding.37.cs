@@ -12,7 +12,6 @@ using DevExpress.XtraGrid.Views.Layout.ViewInfo;
 using DevExpress.XtraTreeList;
 using ZalmeNia.BussinessLogic;
 using ZalmeNia.DataAccess;
-using ZalmeNia.Reports;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using DevExpress.XtraEditors.Repository;

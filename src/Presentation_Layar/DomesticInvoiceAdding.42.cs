@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.Common;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;
-using ZalmeNia.Business_Logic_Layer;
 
 
 namespace ZalmeNia.Presentation_Layar

@@ -10,7 +10,6 @@ using ZalmeNia.DataAccess;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraSplashScreen;
-using ZalmeNia.BussinessEntities;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraReports.UI;

@@ -12,14 +12,11 @@ namespace ZalmeNia.Presentation_Layar
   using System.Drawing.Printing;
   using System.Windows.Forms.VisualStyles;
   using DataAccess;
-  using ZalmeNia.Reports;
-  using Helpers.FileImportAndExportXML;
   using System.Data.SqlClient;
   using System.Security.Cryptography;
   using DevExpress.XtraTreeList;
   using FastReport;
   using Newtonsoft.Json;
-  using ZalmeNia.Helpers;
   public partial class EnterPOP: DevExpress.XtraEditors.XtraForm 
   {
     #region Save Dorrevik Summary

@@ -8,8 +8,6 @@ using DevExpress.Data.Filtering;
 using System.Data.SqlClient;
 using ZalmeNia.DataAccess;
 using ZalmeNia.BussinessLogic;
-using ZalmeNia.Validation;
-using Logger;
 using DevExpress.XtraGrid.Views.Grid;
 namespace ZalmeNia.Presentation_Layar
 {

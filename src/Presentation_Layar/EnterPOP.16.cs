@@ -1,14 +1,9 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using ZalmeNia.Architecture;
 using ZalmeNia.DataAccess;
 using System.Data.SqlClient;
-using ZalmeNia.Model;
 using ZalmeNia.BussinessLogic;
-using DAC;
-using BLL;
-using Model;
 using System.IO.Ports;
 using DevExpress.XtraEditors.Repository;
 using System.Management;

@@ -12,7 +12,6 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using Microsoft.VisualBasic;
-using DaldaNo.DataSetOperations;
 using ZalmeNia.BussinessLogic;
 using ZalmeNia.DataAccess;
 

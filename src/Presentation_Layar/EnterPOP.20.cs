@@ -9,7 +9,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.BandedGrid;
-using ZalmeNia.Lib;
 using ZalmeNia.BussinessLogic;
 using ZalmeNia.DataAccess;
 using FastReport;

@@ -8,7 +8,6 @@ using DevExpress.XtraBars;
 using System.Data;
 using ZalmeNia.DataAccess;
 using ZalmeNia.BussinessLogic;
-using ZalmeNia.POPmessages;
 using System.Linq;
 using Newtonsoft.Json.Linq;
 using FastReport;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using ZalmeNia.DataAccess;
 using ZalmeNia.BussinessLogic;
 using System.IO;
-using ZalmeNia.Presentation_Layar.Custom_Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;

@@ -12,7 +12,6 @@ using System.Data.SqlClient;
 using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
-using ZalmeNia.BusinessLogic;
 using ZalmeNia.DataAccess;
 using DevExpress.XtraGrid.Views.Grid;
 using ZalmeNia.BussinessLogic;

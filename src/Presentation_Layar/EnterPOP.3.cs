@@ -5,17 +5,13 @@ using System.Linq;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using ZalmeNia.BusinessLogic.CashAccounts;
 using ZalmeNia.BussinessLogic;
 using DevExpress.XtraEditors.Controls;
 using ZalmeNia.DataAccess;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid;
-using ZalmeNia.BusinessLogic.AccountsPayable;
-using ZalmeNia.BusinessLogic;
 using System.Data.SqlClient;
 using FastReport;
-using ZalmeNia.BusinessLogic.Manufacturing;
 using DevExpress.Utils;
 using DevExpress.Utils.Menu;
 

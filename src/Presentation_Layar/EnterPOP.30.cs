@@ -6,7 +6,6 @@ namespace ZalmeNia.Presentation_Layar
     using System.Linq;
     using System.Windows.Forms;
     using DevExpress.XtraBars;
-    using ZalmeNia.CodeGeneration;
     using ZalmeNia.BussinessLogic;
     using ZalmeNia.DataAccess;
     using ZalmeNia.Properties;

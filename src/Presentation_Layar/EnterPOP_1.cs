@@ -6,7 +6,6 @@ using System.Management;
 using System.Security.Cryptography;
 using ZalmeNia.DataAccess;
 using ZalmeNia.BussinessLogic;
-using SLibCommonUtilities;
 
 namespace ZalmeNia.Presentation_Layar
 {

@@ -10,7 +10,6 @@ using System.Data;
 using System.Collections.Generic;
 using ZalmeNia.DataAccess;
 using ZalmeNia.BussinessLogic;
-using ZalmeNia.EntityClass;
 using System.IO;
 using DevExpress.XtraPrinting;
 using System.Text;

@@ -10,7 +10,6 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.Utils;
 using ZalmeNia.DataAccess;
 using ZalmeNia.BussinessLogic;
-using ZalmeNia.Utilities;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Columns;

@@ -6,12 +6,8 @@ using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
-using ExceptionLogging;
-using Members.Accounts;
 using ZalmeNia.BussinessLogic;
-using ZalmeNia.Controllers;
 using ZalmeNia.DataAccess;
-using ZalmeNia.Extensions;
 using ZalmeNia.Presentation_Layar;
 
 namespace ZalmeNia.Presentation_Layar

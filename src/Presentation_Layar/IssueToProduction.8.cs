@@ -10,7 +10,6 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraPrinting;
 using ZalmeNia.BussinessLogic;
-using ZalmeNia.BussinessLogic.ClassSetUp;
 using System.Data.SqlClient;
 using FastReport;
 using DevExpress.XtraEditors;

@@ -15,7 +15,6 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraGrid.Views.Grid;
 
 using DevExpress.XtraGrid.Columns;
-using ZalmeNia.Presentation_Layar.Reports;
 
 namespace ZalmeNia.Presentation_Layar
 {

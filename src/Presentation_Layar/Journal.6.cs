@@ -5,9 +5,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using ZalmeNia.DataAccess;
-using ZalmeNia.Datalogic;
-using ZalmeNia.Common;
-using ZalmeNia.Entities;
 using ZalmeNia.BussinessLogic;
 
 using DevExpress.LookAndFeel;

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using ZalmeNia.BussinessEntity;
 using ZalmeNia.BussinessLogic;
 using ZalmeNia.DataAccess;
 using System.Windows.Forms;

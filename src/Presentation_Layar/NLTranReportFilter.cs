@@ -9,7 +9,6 @@ using DevExpress.XtraEditors;
 using ZalmeNia.BussinessLogic;
 using ZalmeNia.DataAccess;
 using FastReport;
-using ZalmeNia.Report_Layar;
 using ZalmeNia.Presentation_Layar;
 using DevExpress.XtraEditors.Controls;
 using FastReport.Data;

@@ -1,8 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using ZalmeNia.Business_Logic_Layer;
-using ZalmeNia.Data_Access_Layer;
 using System.Data.SqlClient;
 using DevExpress.XtraEditors;
 using ZalmeNia.DataAccess;

@@ -6,7 +6,6 @@ using DevExpress.XtraEditors;
 using ZalmeNia.BussinessLogic;
 using ZalmeNia.DataAccess;
 using ZalmeNia.Properties;
-using ZalmeNia.UI.Common;
 using System.Data.SqlClient;
 using System.Drawing.Printing;
 

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using ZalmeNia.DataAccess;
-using ZalmeNia.Business_Rules;
 using DevExpress.XtraEditors;
 
 namespace ZalmeNia.Presentation_Layar

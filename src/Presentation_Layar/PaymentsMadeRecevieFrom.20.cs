@@ -1,4 +1,3 @@
-using ZalmeNia.Business_Layar;
 using System;
 using System.Windows.Forms;
 

@@ -12,11 +12,9 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraTreeList.Columns;
-using ZalmeNia.Presentation_Layar.CommonForms.LookUp;
 using DevExpress.Data;
 using FastReport;
 using DevExpress.XtraBars;
-using ZalmeNia.Presentation_Layar.CommonForms.Printout;
 using FastReport.Utils;
 
 

@@ -8,7 +8,7 @@ using System.Data.SqlClient;
 using System;
 using System.Data;
 using System.Linq;
-using System.Data.Metadata.Edm;
+using System.Data.Entity.Core.Metadata.Edm;
 
 
 using DevExpress.XtraReports.UI;

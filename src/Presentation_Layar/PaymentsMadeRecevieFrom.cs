@@ -4,17 +4,12 @@ using System.Globalization;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using ElleNor.Library;
 using ZalmeNia.BussinessLogic;
 using System.Data.OleDb;
 using ZalmeNia.DataAccess;
 using DevExpress.XtraEditors.Repository;
 using System.Data.SqlClient;
-using ZalmeNia.ReportViews;
 using System.Xml.Serialization;
-using ZalmeNia.ReportLayout;
-using ZalmeNia.Business_Layer.ReportLayout;
-using ZalmeNia.ReportViewsSL;
 
 
 namespace ZalmeNia.Presentation_Layar

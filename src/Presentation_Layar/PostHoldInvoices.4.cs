@@ -9,9 +9,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 
 using ZalmeNia.BussinessLogic;
-using ZalmeNia.Common_Classes;
 using ZalmeNia.DataAccess;
-using ZalmeNia.Reports;
 
 namespace ZalmeNia.Presentation_Layar
 {

@@ -5,9 +5,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using ZalmeNia.BussinessLogic;
 using ZalmeNia.DataAccess;
-using ZalmeNia.Enums;
-using ZalmeNia.Utility;
-using ZalmeNia.StringFiles;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Columns;
@@ -15,8 +12,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using System.Data.SqlClient;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using ZalmeNia.Presentation_Layar.Reports;
-using ZalmeNia.BussinessLogic.Entities.Purchase_Entity;
 
 
 

@@ -1,9 +1,7 @@
 using System.Windows.Forms;
 using DevExpress;
 using DevExpress.XtraEditors;
-using ZalmeNia.Business_Logic_Layer.Business_Logic;
 using System.Data.SqlClient;
-using Data_Access_Layer.Data_Access;
 
 namespace ZalmeNia.Presentation_Layar
 {

@@ -7,9 +7,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using ZalmeNia.BussinessLogic;
-using ZalmeNia.Classes;
 using ZalmeNia.DataAccess;
-using ZalmeNia.Classes.Module_SL;
 #endregion
 
 namespace ZalmeNia.Presentation_Layar

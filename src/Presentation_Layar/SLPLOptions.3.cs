@@ -8,8 +8,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraReports.UI;
 using FastReport;
 using FastReport.Export.Pdf;
-using ZalmeNia.Business_Layar;
-using ZalmeNia.Common;
 using ZalmeNia.DataAccess;
 using ZalmeNia.Properties;
 namespace ZalmeNia.Presentation_Layar

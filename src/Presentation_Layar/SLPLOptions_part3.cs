@@ -1,14 +1,10 @@
-using ZalmeNia.Cooler;
-using BUSLOGICLIB;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors;
-using SystematicsBizSetup.AdminWin3;
 using DevExpress.XtraPrinting;
-using BUSLOGICLIB.Domain;
 using FastReport;
 
 namespace ZalmeNia.Presentation_Layar { 

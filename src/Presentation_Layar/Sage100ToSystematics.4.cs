@@ -23,7 +23,6 @@ using ZalmeNia.BussinessLogic;
 using ZalmeNia.DataAccess;
 using System.Data.SqlClient;
 using System.Linq;
-using ZalmeNia.Presentation_Layar.SupplimentaryFormPortfolio;
 
 #endregion using --
 

@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
-using static ZalmeNia.DataAccess;
+using ZalmeNia.DataAccess;
 using System.Linq;
 using System.Windows.Forms;
 

@@ -1,4 +1,3 @@
-using ZalmeNia.Business_Logic;
 using DevExpress.XtraEditors;
 using System;
 using System.Windows.Forms;

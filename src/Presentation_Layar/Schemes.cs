@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors;
-using ZalmeNia.Business_Logic;
 using ZalmeNia.DataAccess;
 using System.Windows.Forms;
 

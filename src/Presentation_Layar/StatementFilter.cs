@@ -9,9 +9,6 @@ using ZalmeNia.BussinessLogic;
 using ZalmeNia.DataAccess;
 using FastReport;
 using ZalmeNia.Presentation_Layar;
-using ZalmeNia.Presentation_Layar.AddOptions.OptionField;
-using ZalmeNia.Presentation_Layar.SLModule;
-using ZalmeNia.Presentation_Layar.PLModule;
 
 
 namespace ZalmeNia.Presentation_Layar

@@ -27,7 +27,6 @@ using Newtonsoft;
 
 using System.Net.Mail;
 
-using ZalmeNia.Presentation_Layar.ExportedClasses;
 
 namespace ZalmeNia.Presentation_Layar
 

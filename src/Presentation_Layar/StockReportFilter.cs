@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using ZalmeNia.BussinessLogic;
 using ZalmeNia.DataAccess;
-using ZalmeNia.Reports;
 
 namespace ZalmeNia.Presentation_Layar
 {

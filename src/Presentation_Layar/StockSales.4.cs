@@ -8,9 +8,7 @@ using DevExpress.XtraReports.UI;
 using FastReport;
 using ZalmeNia.Properties;
 using ZalmeNia.BussinessLogic;
-using ZalmeNia.Utilities;
 using ZalmeNia.DataAccess;
-using ZalmeNia.Utilities.StatusColors;
 
 namespace ZalmeNia.Presentation_Layar
 {

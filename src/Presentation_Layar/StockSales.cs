@@ -7,7 +7,6 @@ using DevExpress.XtraGrid.Repository;
 using System.Data.SqlClient;
 using System.Globalization;
 using Microsoft.VisualBasic.CompilerServices;
-using ZalmeNia.Presentation_Layar._General;
 using System.ComponentModel;
 using ZalmeNia.DataAccess;
 using ZalmeNia.BussinessLogic;

@@ -7,9 +7,7 @@ using System.Data.SqlClient;
 using DevExpress.XtraGrid.Views.Grid;
 using ZalmeNia.BussinessLogic;
 using DevExpress.Data.Mask;
-using DataAccess;
 using DevExpress.XtraGrid.Menu;
-using BussinessLogic;
 using ZalmeNia.DataAccess;
 
 namespace ZalmeNia.Presentation_Layar

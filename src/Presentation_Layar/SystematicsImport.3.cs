@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using ZalmeNia.DataAccess;
 using ZalmeNia.BussinessLogic;
-using ZalmeNia.CommonProperties;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;

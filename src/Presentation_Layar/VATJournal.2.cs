@@ -12,9 +12,7 @@ using ZalmeNia.BussinessLogic;
 using System.Data.SqlClient;
 using DevExpress.XtraEditors.Controls;
 using ZalmeNia.DataAccess;
-using ZalmeNia.Presentation_Layar.Masters;
 using DevExpress.XtraEditors.Repository;
-using ZalmeNia.Presentation_Layar.Common_Windows;
 using System.Drawing.Printing;
 namespace ZalmeNia.Presentation_Layar
 {

@@ -17,10 +17,7 @@ using DevExpress.XtraTab;
 using DevExpress.XtraEditors.Controls;
 using System.Data.SqlClient;
 using DevExpress.Utils.Extensions;
-using ZalmeNia.BussinessLogic.TaxDashBoard.DataLayer;
-using ZalmeNia.BussinessLogic.TaxDashBoard.BusinessLayer;
 using DevExpress.Utils.Win;
-using ZalmeNia.BussinessLogic.Process;
 using DevExpress.XtraGrid.Views.Card;
 
 namespace ZalmeNia.Presentation_Layar

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 
-using ZalmeNia.PresentationLayer;
 using ZalmeNia.BussinessLogic;
 using System.Data.SqlClient;
 using DevExpress.XtraEditors;

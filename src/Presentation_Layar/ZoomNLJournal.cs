@@ -11,7 +11,6 @@ using DevExpress.XtraGrid.Columns;
 using ZalmeNia.BussinessLogic;
 using ZalmeNia.DataAccess;
 using Microsoft.VisualBasic;
-using Microsoft.ApplicationBlocks.Data;
 
 namespace ZalmeNia.Presentation_Layar
 {

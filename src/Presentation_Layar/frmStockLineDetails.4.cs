@@ -6,9 +6,6 @@ using DevExpress.XtraEditors;
 using ZalmeNia.DataAccess;
 using ZalmeNia.BussinessLogic;
 using DevExpress.XtraTreeList;
-using ZalmeNia.Common;
-using ZalmeNia.Generic_Controls;
-using ZalmeNia.PresentationLayer;
 
 namespace ZalmeNia.Presentation_Layar
 {

@@ -7,7 +7,6 @@ using System.Drawing;
 using FastReport;
 using System.Windows.Forms;
 using System.ComponentModel;
-using ZalmeNia.Classes;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Repository;
 using ZalmeNia.DataAccess;

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using ZalmeNia.Reports;
 using ZalmeNia.DataAccess;
 using ZalmeNia.BussinessLogic;
 using System.Data;

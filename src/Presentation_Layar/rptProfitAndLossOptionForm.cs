@@ -7,11 +7,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using ZalmeNia.DataAccess;
 using ZalmeNia.BussinessLogic;
-using ZalmeNia.BussinessLogic.GlobalDataObjectTableAdapters;
 using ZalmeNia.Presentation_Layar;
-using ZalmeNia.Presentation_Layar.frmGeneral;
-using ZalmeNia.Presentation_Layar.frmReports;
-using ZalmeNia.Presentation_Layar.rptPages;
 using DevExpress.XtraEditors;
 
 namespace ZalmeNia.Presentation_Layar

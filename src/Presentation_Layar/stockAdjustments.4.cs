@@ -11,7 +11,6 @@ using DevExpress.Utils;
 using ZalmeNia.BussinessLogic;
 using ZalmeNia.DataAccess;
 
-using Microsoft.ApplicationBlocks.Data;
 using DevExpress.Data;
 using DevExpress.XtraBars;
 using DevExpress.Utils.Menu;

@@ -1,0 +1,1992 @@
+// Stand-in for DevExpress XtraGrid.Views.Base (the data views of the grid), written from how the
+// program calls it. A view binds the grid control's DataSource, keeps its columns, maps row handles
+// (the visible row index) to the rows of the bound list, and edits cells through the repository
+// editors, raising the events the program handles.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+using DevExpress.Data;
+using DevExpress.Utils;
+using DevExpress.Utils.Drawing;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public enum ShowFilterPanelMode { Default, ShowAlways, Never }
+    public enum ShowButtonModeEnum { Default, ShowAlways, ShowForFocusedRow, ShowForFocusedCell, ShowOnlyInEditor }
+    public enum ScrollVisibility { Never, Always, Auto }
+
+    public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
+    public class FocusedRowChangedEventArgs : EventArgs
+    {
+        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle)
+        {
+            PrevFocusedRowHandle = prevFocusedRowHandle; FocusedRowHandle = focusedRowHandle;
+        }
+        public int PrevFocusedRowHandle { get; private set; }
+        public int FocusedRowHandle { get; private set; }
+    }
+
+    public delegate void FocusedColumnChangedEventHandler(object sender, FocusedColumnChangedEventArgs e);
+    public class FocusedColumnChangedEventArgs : EventArgs
+    {
+        public FocusedColumnChangedEventArgs(GridColumn prevFocusedColumn, GridColumn focusedColumn)
+        {
+            PrevFocusedColumn = prevFocusedColumn; FocusedColumn = focusedColumn;
+        }
+        public GridColumn PrevFocusedColumn { get; private set; }
+        public GridColumn FocusedColumn { get; private set; }
+    }
+
+    public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
+    public class CellValueChangedEventArgs : EventArgs
+    {
+        public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value)
+        {
+            RowHandle = rowHandle; Column = column; Value = value;
+        }
+        public int RowHandle { get; private set; }
+        public GridColumn Column { get; private set; }
+        public object Value { get; private set; }
+    }
+
+    public delegate void ColumnEventHandler(object sender, ColumnEventArgs e);
+    public class ColumnEventArgs : EventArgs
+    {
+        public ColumnEventArgs(GridColumn column) { Column = column; }
+        public GridColumn Column { get; private set; }
+    }
+
+    public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
+    public class CustomColumnDisplayTextEventArgs : EventArgs
+    {
+        public CustomColumnDisplayTextEventArgs(int rowHandle, GridColumn column, object value, string displayText, int listSourceRowIndex)
+        {
+            RowHandle = rowHandle; Column = column; Value = value; DisplayText = displayText; ListSourceRowIndex = listSourceRowIndex;
+        }
+        public int RowHandle { get; private set; }
+        public int ListSourceRowIndex { get; private set; }
+        public GridColumn Column { get; private set; }
+        public object Value { get; private set; }
+        public string DisplayText { get; set; }
+        public bool IsForGroupRow { get { return false; } }
+    }
+
+    public delegate void RowCellCustomDrawEventHandler(object sender, RowCellCustomDrawEventArgs e);
+    public class RowCellCustomDrawEventArgs : EventArgs
+    {
+        public RowCellCustomDrawEventArgs(GraphicsCache cache, Rectangle bounds, AppearanceObject appearance, int rowHandle, GridColumn column, object cellValue, string displayText)
+        {
+            Cache = cache; Bounds = bounds; Appearance = appearance; RowHandle = rowHandle; Column = column; CellValue = cellValue; DisplayText = displayText;
+        }
+        public GraphicsCache Cache { get; private set; }
+        public Graphics Graphics { get { return Cache == null ? null : Cache.Graphics; } }
+        public Rectangle Bounds { get; private set; }
+        public AppearanceObject Appearance { get; private set; }
+        public int RowHandle { get; private set; }
+        public GridColumn Column { get; private set; }
+        public object CellValue { get; private set; }
+        public string DisplayText { get; set; }
+        public bool Handled { get; set; }
+        public object Cell { get; private set; }
+        public void DefaultDraw() { }
+    }
+
+    public delegate void RowObjectCustomDrawEventHandler(object sender, RowObjectCustomDrawEventArgs e);
+    public class RowObjectCustomDrawEventArgs : EventArgs
+    {
+        public GraphicsCache Cache { get; set; }
+        public Graphics Graphics { get { return Cache == null ? null : Cache.Graphics; } }
+        public Rectangle Bounds { get; set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public int RowHandle { get; set; }
+        public bool Handled { get; set; }
+        public object Info { get; set; }
+    }
+
+    public delegate void CustomColumnSortEventHandler(object sender, CustomColumnSortEventArgs e);
+    public class CustomColumnSortEventArgs : EventArgs
+    {
+        public GridColumn Column { get; set; }
+        public object Value1 { get; set; }
+        public object Value2 { get; set; }
+        public int ListSourceRowIndex1 { get; set; }
+        public int ListSourceRowIndex2 { get; set; }
+        public ColumnSortOrder SortOrder { get; set; }
+        public int Result { get; set; }
+        public bool Handled { get; set; }
+    }
+
+    public delegate void RowFilterEventHandler(object sender, RowFilterEventArgs e);
+    public class RowFilterEventArgs : EventArgs
+    {
+        public RowFilterEventArgs(int listSourceRow, bool visible) { ListSourceRow = listSourceRow; Visible = visible; }
+        public int ListSourceRow { get; private set; }
+        public bool Visible { get; set; }
+        public bool Handled { get; set; }
+    }
+
+    public delegate void CustomColumnDataEventHandler(object sender, CustomColumnDataEventArgs e);
+    public class CustomColumnDataEventArgs : EventArgs
+    {
+        public CustomColumnDataEventArgs(GridColumn column, int listSourceRowIndex, object value, bool isGetData)
+        {
+            Column = column; ListSourceRowIndex = listSourceRowIndex; Value = value; IsGetData = isGetData;
+        }
+        public GridColumn Column { get; private set; }
+        public int ListSourceRowIndex { get; private set; }
+        public object Value { get; set; }
+        public bool IsGetData { get; private set; }
+        public bool IsSetData { get { return !IsGetData; } }
+        public object Row { get; internal set; }
+    }
+
+    public delegate void ValidateRowEventHandler(object sender, ValidateRowEventArgs e);
+    public class ValidateRowEventArgs : EventArgs
+    {
+        public ValidateRowEventArgs(int rowHandle, object row) { RowHandle = rowHandle; Row = row; Valid = true; }
+        public int RowHandle { get; private set; }
+        public object Row { get; private set; }
+        public bool Valid { get; set; }
+        public string ErrorText { get; set; }
+    }
+
+    public delegate void InitNewRowEventHandler(object sender, InitNewRowEventArgs e);
+    public class InitNewRowEventArgs : EventArgs
+    {
+        public InitNewRowEventArgs(int rowHandle) { RowHandle = rowHandle; }
+        public int RowHandle { get; private set; }
+    }
+
+    public delegate void RowObjectEventHandler(object sender, RowObjectEventArgs e);
+    public class RowObjectEventArgs : EventArgs
+    {
+        public RowObjectEventArgs(int rowHandle, object row) { RowHandle = rowHandle; Row = row; }
+        public int RowHandle { get; private set; }
+        public object Row { get; private set; }
+    }
+
+    public class ColumnViewOptionsBehavior
+    {
+        public bool Editable { get; set; } = true;
+        public bool ReadOnly { get; set; }
+        public EditorShowMode EditorShowMode { get; set; }
+        public bool AutoExpandAllGroups { get; set; }
+        public bool AllowIncrementalSearch { get; set; }
+        public bool AutoSelectAllInEditor { get; set; } = true;
+        public bool AutoUpdateTotalSummary { get; set; } = true;
+        public bool AutoPopulateColumns { get; set; } = true;
+        public bool AllowAddRows { get; set; }
+        public bool AllowDeleteRows { get; set; }
+        public bool ImmediateUpdateRowPosition { get; set; } = true;
+        public bool FocusLeaveOnTab { get; set; }
+        public bool CopyToClipboardWithColumnHeaders { get; set; }
+        public bool KeepFocusedRowOnUpdate { get; set; } = true;
+        public bool AllowFixedGroups { get; set; }
+        public bool SmartVertScrollBar { get; set; }
+        public bool AllowPartialRedrawOnScrolling { get; set; }
+    }
+
+    public class ColumnViewOptionsView
+    {
+        public bool ShowGroupPanel { get; set; } = true;
+        public bool ShowFooter { get; set; }
+        public bool ColumnAutoWidth { get; set; } = true;
+        public bool AutoWidth { get { return ColumnAutoWidth; } set { ColumnAutoWidth = value; } }
+        public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
+        public DefaultBoolean ShowHorizontalLines { get; set; }
+        public DefaultBoolean ShowVerticalLines { get; set; }
+        public bool ShowHorzLines { get; set; } = true;
+        public bool ShowVertLines { get; set; } = true;
+        public bool RowAutoHeight { get; set; }
+        public bool ShowAutoFilterRow { get; set; }
+        public bool ShowColumnHeaders { get; set; } = true;
+        public bool ShowGroupedColumns { get; set; }
+        public bool ShowIndicator { get; set; } = true;
+        public bool EnableAppearanceEvenRow { get; set; }
+        public bool EnableAppearanceOddRow { get; set; }
+        public bool ShowDetailButtons { get; set; }
+        public bool ShowGroupExpandCollapseButtons { get; set; }
+        public bool ShowPreview { get; set; }
+        public bool ShowViewCaption { get; set; }
+        public bool ShowButtonMode { get; set; }
+        public bool AllowCellMerge { get; set; }
+        public bool ShowChildrenInGroupPanel { get; set; }
+        public bool ShowFooterPanel { get; set; }
+        public bool AllowHtmlDrawHeaders { get; set; }
+        public bool ShowCardCaption { get; set; }
+        public bool ShowLines { get; set; }
+        public bool ShowQuickCustomizeButton { get; set; }
+        public bool ShowHeaderPanel { get; set; }
+        public bool ShowCardExpandButton { get; set; }
+        public bool ShowFieldHints { get; set; }
+        public bool ShowEmptyFields { get; set; }
+        public bool ShowCardLines { get; set; }
+        public bool ShowCardFieldBorders { get; set; }
+        public bool ShowFieldCaptions { get; set; }
+        public Views.Grid.GroupFooterShowMode GroupFooterShowMode { get; set; }
+        public Views.Grid.NewItemRowPosition NewItemRowPosition { get; set; }
+        public Views.Grid.GridGroupDrawMode GroupDrawMode { get; set; }
+        public object ViewMode { get; set; }
+        public object CardsAlignment { get; set; }
+        public object CardArrangeRule { get; set; }
+        public object PartialCardsSimpleScrolling { get; set; }
+    }
+
+    public class ColumnViewOptionsSelection
+    {
+        public bool MultiSelect { get; set; }
+        public Views.Grid.GridMultiSelectMode MultiSelectMode { get; set; }
+        public bool EnableAppearanceFocusedRow { get; set; } = true;
+        public bool EnableAppearanceFocusedCell { get; set; } = true;
+        public bool EnableAppearanceHideSelection { get; set; } = true;
+        public bool InvertSelection { get; set; }
+        public bool UseIndicatorForSelection { get; set; }
+        public DefaultBoolean ShowCheckBoxSelectorInColumnHeader { get; set; }
+        public int CheckBoxSelectorColumnWidth { get; set; }
+    }
+
+    public class ColumnViewOptionsCustomization
+    {
+        public bool AllowSort { get; set; } = true;
+        public bool AllowFilter { get; set; } = true;
+        public bool AllowColumnMoving { get; set; } = true;
+        public bool AllowColumnResizing { get; set; } = true;
+        public bool AllowGroup { get; set; } = true;
+        public bool AllowQuickHideColumns { get; set; } = true;
+        public bool AllowRowSizing { get; set; }
+        public bool AllowBandMoving { get; set; }
+        public bool AllowBandResizing { get; set; }
+        public bool AllowChangeColumnParent { get; set; }
+        public bool ShowBandsInCustomizationForm { get; set; }
+        public bool AllowHotTrackFields { get; set; }
+    }
+
+    public class ColumnViewOptionsNavigation
+    {
+        public bool EnterMoveNextColumn { get; set; }
+        public bool UseTabKey { get; set; } = true;
+        public bool AutoFocusNewRow { get; set; }
+        public bool AutoMoveRowFocus { get; set; } = true;
+        public bool UseOfficePageNavigation { get; set; }
+    }
+
+    public class ColumnViewOptionsPrint
+    {
+        public bool AutoWidth { get; set; } = true;
+        public bool PrintHeader { get; set; } = true;
+        public bool PrintHorzLines { get; set; } = true;
+        public bool PrintVertLines { get; set; } = true;
+        public bool UsePrintStyles { get; set; }
+        public bool PrintFooter { get; set; } = true;
+        public bool PrintGroupFooter { get; set; } = true;
+        public bool PrintDetails { get; set; }
+        public bool ExpandAllDetails { get; set; }
+        public bool PrintFilterInfo { get; set; }
+        public bool PrintPreview { get; set; }
+        public bool EnableAppearanceEvenRow { get; set; }
+        public bool EnableAppearanceOddRow { get; set; }
+        public bool PrintSelectedRowsOnly { get; set; }
+        public bool PrintCardCaption { get; set; }
+        public bool PrintEmptyFields { get; set; }
+        public bool PrintAllNodes { get; set; }
+        public bool PrintPageHeader { get; set; }
+    }
+
+    public class OptionsLayoutGrid
+    {
+        public bool StoreAllOptions { get; set; }
+        public bool StoreAppearance { get; set; }
+        public bool StoreDataSettings { get; set; } = true;
+        public bool StoreVisualOptions { get; set; } = true;
+        public OptionsColumnLayout Columns { get; } = new OptionsColumnLayout();
+    }
+
+    public class OptionsColumnLayout
+    {
+        public bool StoreAllOptions { get; set; }
+        public bool StoreAppearance { get; set; }
+        public bool StoreLayout { get; set; } = true;
+        public bool AddNewColumns { get; set; } = true;
+        public bool RemoveOldColumns { get; set; } = true;
+    }
+
+    public class ColumnViewOptionsDetail
+    {
+        public bool AllowExpandEmptyDetails { get; set; }
+        public bool EnableDetailToolTip { get; set; }
+        public bool EnableMasterViewMode { get; set; } = true;
+        public bool ShowDetailTabs { get; set; } = true;
+        public bool SmartDetailExpand { get; set; } = true;
+    }
+
+    public class ColumnViewOptionsFind
+    {
+        public bool AlwaysVisible { get; set; }
+        public int FindDelay { get; set; }
+        public bool SearchInPreview { get; set; }
+        public bool AllowFindPanel { get; set; } = true;
+        public bool ShowCloseButton { get; set; } = true;
+        public string FindNullPrompt { get; set; }
+        public FindMode FindMode { get; set; }
+        public bool ShowFindButton { get; set; } = true;
+        public bool ShowClearButton { get; set; } = true;
+    }
+
+    public enum FindMode { Default, Always, FindClick }
+
+    public class ColumnViewOptionsFilter
+    {
+        public bool AllowFilterEditor { get; set; } = true;
+        public bool AllowColumnMRUFilterList { get; set; } = true;
+        public bool AllowFilterIncrementalSearch { get; set; } = true;
+        public bool AllowMRUFilterList { get; set; } = true;
+        public bool ShowAllTableValuesInCheckedFilterPopup { get; set; }
+        public bool AllowFilter { get; set; } = true;
+        public DefaultBoolean AllowAutoFilterConditionChange { get; set; }
+    }
+
+    public class ColumnViewOptionsEditForm
+    {
+        public int EditFormColumnCount { get; set; } = 3;
+    }
+
+    public class ColumnViewOptionsMenu
+    {
+        public bool EnableColumnMenu { get; set; } = true;
+        public bool EnableFooterMenu { get; set; } = true;
+        public bool EnableGroupPanelMenu { get; set; } = true;
+        public bool ShowAutoFilterRowItem { get; set; } = true;
+        public bool ShowGroupSortSummaryItems { get; set; } = true;
+        public bool ShowAddNewSummaryItem { get; set; }
+        public bool ShowDateTimeGroupIntervalItems { get; set; }
+        public bool ShowGroupSummaryEditorItem { get; set; }
+        public bool ShowSplitItem { get; set; }
+    }
+
+    public class ColumnViewOptionsHint
+    {
+        public bool ShowCellHints { get; set; } = true;
+        public bool ShowColumnHeaderHints { get; set; } = true;
+        public bool ShowFooterHints { get; set; } = true;
+    }
+
+    /// <summary>Appearances of the parts of a view; they keep their values.</summary>
+    public class ViewAppearances
+    {
+        readonly Dictionary<string, AppearanceObject> items = new Dictionary<string, AppearanceObject>();
+        AppearanceObject Get(string name)
+        {
+            AppearanceObject a;
+            if (!items.TryGetValue(name, out a)) items[name] = a = new AppearanceObject();
+            return a;
+        }
+        public AppearanceObject FocusedRow { get { return Get("FocusedRow"); } }
+        public AppearanceObject FocusedCell { get { return Get("FocusedCell"); } }
+        public AppearanceObject HideSelectionRow { get { return Get("HideSelectionRow"); } }
+        public AppearanceObject SelectedRow { get { return Get("SelectedRow"); } }
+        public AppearanceObject HeaderPanel { get { return Get("HeaderPanel"); } }
+        public AppearanceObject FooterPanel { get { return Get("FooterPanel"); } }
+        public AppearanceObject GroupRow { get { return Get("GroupRow"); } }
+        public AppearanceObject GroupFooter { get { return Get("GroupFooter"); } }
+        public AppearanceObject GroupPanel { get { return Get("GroupPanel"); } }
+        public AppearanceObject FilterPanel { get { return Get("FilterPanel"); } }
+        public AppearanceObject VertLine { get { return Get("VertLine"); } }
+        public AppearanceObject HorzLine { get { return Get("HorzLine"); } }
+        public AppearanceObject Row { get { return Get("Row"); } }
+        public AppearanceObject EvenRow { get { return Get("EvenRow"); } }
+        public AppearanceObject OddRow { get { return Get("OddRow"); } }
+        public AppearanceObject Empty { get { return Get("Empty"); } }
+        public AppearanceObject Preview { get { return Get("Preview"); } }
+        public AppearanceObject DetailTip { get { return Get("DetailTip"); } }
+        public AppearanceObject ViewCaption { get { return Get("ViewCaption"); } }
+        public AppearanceObject TopNewRow { get { return Get("TopNewRow"); } }
+        public AppearanceObject RowSeparator { get { return Get("RowSeparator"); } }
+        public AppearanceObject ColumnFilterButton { get { return Get("ColumnFilterButton"); } }
+        public AppearanceObject ColumnFilterButtonActive { get { return Get("ColumnFilterButtonActive"); } }
+        public AppearanceObject CustomizationFormHint { get { return Get("CustomizationFormHint"); } }
+        public AppearanceObject FilterCloseButton { get { return Get("FilterCloseButton"); } }
+        public AppearanceObject FixedLine { get { return Get("FixedLine"); } }
+        public AppearanceObject GroupButton { get { return Get("GroupButton"); } }
+        public AppearanceObject HotTrackedRow { get { return Get("HotTrackedRow"); } }
+        public AppearanceObject SelectionFrame { get { return Get("SelectionFrame"); } }
+        public AppearanceObject Card { get { return Get("Card"); } }
+        public AppearanceObject CardCaption { get { return Get("CardCaption"); } }
+        public AppearanceObject FieldCaption { get { return Get("FieldCaption"); } }
+        public AppearanceObject FieldValue { get { return Get("FieldValue"); } }
+        public AppearanceObject FocusedCardCaption { get { return Get("FocusedCardCaption"); } }
+        public AppearanceObject BandPanel { get { return Get("BandPanel"); } }
+        public AppearanceObject HeaderPanelBackground { get { return Get("HeaderPanelBackground"); } }
+        public AppearanceObject Lines { get { return Get("Lines"); } }
+        public AppearanceObject Separator { get { return Get("Separator"); } }
+    }
+
+    /// <summary>A view of the grid control.</summary>
+    public abstract class BaseView : Component, ISupportInitialize
+    {
+        internal GridControl grid;
+
+        public event EventHandler Click;
+        public event EventHandler DoubleClick;
+        public event KeyEventHandler KeyDown;
+        public event KeyEventHandler KeyUp;
+        public event KeyPressEventHandler KeyPress;
+        public event MouseEventHandler MouseDown;
+        public event MouseEventHandler MouseUp;
+        public event MouseEventHandler MouseMove;
+        public event EventHandler GotFocus;
+        public event EventHandler LostFocus;
+        public event EventHandler DataSourceChanged;
+
+        public string Name { get; set; }
+        public object Tag { get; set; }
+        public string ViewCaption { get; set; }
+        public string LevelName { get; set; }
+        public GridControl GridControl { get { return grid; } set { AttachGrid(value); } }
+        public BaseView ParentView { get { return null; } }
+        public bool IsFocusedView { get { return grid != null && grid.ContainsFocus; } }
+        public bool IsDetailView { get { return false; } }
+        public ViewAppearances Appearance { get; } = new ViewAppearances();
+        public ViewAppearances AppearancePrint { get; } = new ViewAppearances();
+        public ViewAppearances PaintAppearance { get { return Appearance; } }
+        public int RowCount { get { return DataRowCount; } }
+        public abstract int DataRowCount { get; }
+        public BaseView SourceView { get { return this; } }
+
+        public virtual void BeginInit() { }
+        public virtual void EndInit() { }
+        public virtual void BeginUpdate() { }
+        public virtual void EndUpdate() { RefreshData(); }
+        public virtual void BeginDataUpdate() { }
+        public virtual void EndDataUpdate() { RefreshData(); }
+        public virtual void LayoutChanged() { }
+        public virtual void Invalidate() { if (grid != null) grid.Grid.Invalidate(); }
+        public virtual void RefreshData() { }
+        public void Focus() { if (grid != null) grid.Grid.Focus(); }
+
+        internal virtual void AttachGrid(GridControl g) { grid = g; }
+        internal virtual void Detach() { }
+        internal abstract void Bind();
+
+        internal void RaiseClick(EventArgs e) { if (Click != null) Click(this, e); }
+        internal void RaiseDoubleClick(EventArgs e) { if (DoubleClick != null) DoubleClick(this, e); }
+        internal void RaiseKeyDown(KeyEventArgs e) { if (KeyDown != null) KeyDown(this, e); }
+        internal void RaiseKeyUp(KeyEventArgs e) { if (KeyUp != null) KeyUp(this, e); }
+        internal void RaiseKeyPress(KeyPressEventArgs e) { if (KeyPress != null) KeyPress(this, e); }
+        internal void RaiseMouseDown(MouseEventArgs e) { if (MouseDown != null) MouseDown(this, e); }
+        internal void RaiseMouseUp(MouseEventArgs e) { if (MouseUp != null) MouseUp(this, e); }
+        internal void RaiseMouseMove(MouseEventArgs e) { if (MouseMove != null) MouseMove(this, e); }
+        internal void RaiseGotFocus(EventArgs e) { if (GotFocus != null) GotFocus(this, e); }
+        internal void RaiseLostFocus(EventArgs e) { if (LostFocus != null) LostFocus(this, e); }
+        internal void RaiseDataSourceChanged() { if (DataSourceChanged != null) DataSourceChanged(this, EventArgs.Empty); }
+
+        public void ShowPrintPreview() { if (grid != null) grid.ShowPrintPreview(); }
+        public void ShowRibbonPrintPreview() { ShowPrintPreview(); }
+        public void Print() { if (grid != null) grid.Print(); }
+        public void ExportToPdf(string path) { if (grid != null) grid.ExportToPdf(path); }
+        public void ExportToXls(string path) { if (grid != null) grid.ExportToXls(path); }
+        public void ExportToXls(string path, object options) { ExportToXls(path); }
+        public void ExportToXlsx(string path) { if (grid != null) grid.ExportToXlsx(path); }
+        public void ExportToXlsx(string path, object options) { ExportToXlsx(path); }
+        public void ExportToHtml(string path) { if (grid != null) grid.ExportToHtml(path); }
+        public void ExportToCsv(string path) { if (grid != null) grid.ExportToCsv(path); }
+        public void ExportToText(string path) { if (grid != null) grid.ExportToText(path); }
+    }
+
+    /// <summary>The data view with columns: row handles, focus, cell values, editing and summaries.</summary>
+    public class ColumnView : BaseView
+    {
+        IList list;
+        PropertyDescriptorCollection props;
+        IBindingList watched;
+        int focusedRow = GridControl.InvalidRowHandle;
+        GridColumn focusedColumn;
+        int columnsUpdate;
+        bool syncing, binding;
+        readonly Dictionary<object, Dictionary<GridColumn, object>> unbound = new Dictionary<object, Dictionary<GridColumn, object>>();
+        readonly HashSet<int> selected = new HashSet<int>();
+        BaseEdit editor;
+        int editorRow = GridControl.InvalidRowHandle;
+        GridColumn editorColumn;
+        RepositoryItem editorItem;
+        string findFilterText = "";
+        string activeFilterString = "";
+
+        public ColumnView()
+        {
+            Columns = new GridColumnCollection(this);
+            OptionsBehavior = new ColumnViewOptionsBehavior();
+            OptionsView = new ColumnViewOptionsView();
+            OptionsSelection = new ColumnViewOptionsSelection();
+            OptionsCustomization = new ColumnViewOptionsCustomization();
+            OptionsNavigation = new ColumnViewOptionsNavigation();
+            OptionsPrint = new ColumnViewOptionsPrint();
+            OptionsLayout = new OptionsLayoutGrid();
+            OptionsDetail = new ColumnViewOptionsDetail();
+            OptionsFind = new ColumnViewOptionsFind();
+            OptionsFilter = new ColumnViewOptionsFilter();
+            OptionsEditForm = new ColumnViewOptionsEditForm();
+            OptionsMenu = new ColumnViewOptionsMenu();
+            OptionsHint = new ColumnViewOptionsHint();
+            GroupSummary = new GridGroupSummaryItemCollection(this);
+            SortInfo = new GridColumnSortInfoCollection(this);
+        }
+        public ColumnView(GridControl grid) : this() { AttachGrid(grid); }
+
+        public event FocusedRowChangedEventHandler FocusedRowChanged;
+        public event FocusedColumnChangedEventHandler FocusedColumnChanged;
+        public event CellValueChangedEventHandler CellValueChanged;
+        public event CellValueChangedEventHandler CellValueChanging;
+        public event ValidateRowEventHandler ValidateRow;
+        public event BaseContainerValidateEditorEventHandler ValidatingEditor;
+        public event InvalidValueExceptionEventHandler InvalidValueException;
+        public event InvalidRowExceptionEventHandler InvalidRowException;
+        public event CancelEventHandler ShowingEditor;
+        public event EventHandler ShownEditor;
+        public event EventHandler HiddenEditor;
+        public event InitNewRowEventHandler InitNewRow;
+        public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
+        public event CustomColumnSortEventHandler CustomColumnSort;
+        public event RowFilterEventHandler CustomRowFilter;
+        public event CustomColumnDataEventHandler CustomUnboundColumnData;
+        public event EventHandler ColumnFilterChanged;
+        public event EventHandler EndSorting;
+        public event EventHandler StartSorting;
+        public event DevExpress.Data.SelectionChangedEventHandler SelectionChanged;
+        public event RowObjectEventHandler RowUpdated;
+
+        public GridColumnCollection Columns { get; private set; }
+        public ColumnViewOptionsBehavior OptionsBehavior { get; private set; }
+        public ColumnViewOptionsView OptionsView { get; private set; }
+        public ColumnViewOptionsSelection OptionsSelection { get; private set; }
+        public ColumnViewOptionsCustomization OptionsCustomization { get; private set; }
+        public ColumnViewOptionsNavigation OptionsNavigation { get; private set; }
+        public ColumnViewOptionsPrint OptionsPrint { get; private set; }
+        public OptionsLayoutGrid OptionsLayout { get; private set; }
+        public ColumnViewOptionsDetail OptionsDetail { get; private set; }
+        public ColumnViewOptionsFind OptionsFind { get; private set; }
+        public ColumnViewOptionsFilter OptionsFilter { get; private set; }
+        public ColumnViewOptionsEditForm OptionsEditForm { get; private set; }
+        public ColumnViewOptionsMenu OptionsMenu { get; private set; }
+        public ColumnViewOptionsHint OptionsHint { get; private set; }
+        public GridGroupSummaryItemCollection GroupSummary { get; private set; }
+        public GridColumnSortInfoCollection SortInfo { get; private set; }
+        public bool Editable { get { return OptionsBehavior.Editable && !OptionsBehavior.ReadOnly; } }
+        public bool ActiveFilterEnabled { get; set; } = true;
+        public BaseEdit ActiveEditor { get { return editor; } }
+        public object EditingValue
+        {
+            get { return editor == null ? null : editor.EditValue; }
+            set { if (editor != null) editor.EditValue = value; }
+        }
+        public bool IsEditing { get { return editor != null; } }
+        public ScrollVisibility VertScrollVisibility { get; set; }
+        public ScrollVisibility HorzScrollVisibility { get; set; }
+        public int TopRowIndex { get; set; }
+        public bool IsLastRow { get { return focusedRow == DataRowCount - 1; } }
+        public bool IsFirstRow { get { return focusedRow == 0; } }
+        public int SelectedRowsCount { get { return GetSelectedRows().Length; } }
+
+        /// <summary>The bound list (a DataView for tables), as the grid shows it.</summary>
+        public object DataSource { get { return list; } }
+
+        public GridColumnReadOnlyCollection VisibleColumns
+        {
+            get
+            {
+                List<GridColumn> v = Columns.FindAll(c => c.Visible);
+                v.Sort((a, b) =>
+                {
+                    int r = a.StoredVisibleIndex.CompareTo(b.StoredVisibleIndex);
+                    return r != 0 ? r : Columns.IndexOf(a).CompareTo(Columns.IndexOf(b));
+                });
+                return new GridColumnReadOnlyCollection(v);
+            }
+        }
+
+        public GridColumnReadOnlyCollection SortedColumns
+        {
+            get { return new GridColumnReadOnlyCollection(Columns.FindAll(c => c.SortOrder != ColumnSortOrder.None)); }
+        }
+
+        public GridColumnReadOnlyCollection GroupedColumns
+        {
+            get { return new GridColumnReadOnlyCollection(Columns.FindAll(c => c.GroupIndex >= 0)); }
+        }
+
+        public override int DataRowCount { get { return list == null ? 0 : list.Count; } }
+
+        // ---------- binding ----------
+
+        internal DataGridView Grid { get { return grid == null ? null : grid.Grid; } }
+
+        internal override void AttachGrid(GridControl g)
+        {
+            if (grid == g) return;
+            base.AttachGrid(g);
+        }
+
+        bool IsMain { get { return grid != null && grid.MainView == this; } }
+
+        internal override void Detach()
+        {
+            if (grid == null) return;
+            DataGridView dgv = grid.Grid;
+            dgv.CurrentCellChanged -= OnCurrentCellChanged;
+            dgv.CellFormatting -= OnCellFormatting;
+            dgv.CellMouseClick -= OnCellMouseClick;
+            dgv.CellMouseDown -= OnCellMouseDown;
+            dgv.CellDoubleClick -= OnCellDoubleClick;
+            dgv.KeyDown -= OnGridKeyDown;
+            dgv.KeyPress -= OnGridKeyPress;
+            dgv.ColumnWidthChanged -= OnColumnWidthChanged;
+            dgv.Scroll -= OnGridScroll;
+            dgv.SelectionChanged -= OnGridSelectionChanged;
+            dgv.Sorted -= OnGridSorted;
+            hooked = false;
+        }
+
+        bool hooked;
+
+        void Hook()
+        {
+            if (hooked || grid == null) return;
+            hooked = true;
+            DataGridView dgv = grid.Grid;
+            dgv.CurrentCellChanged += OnCurrentCellChanged;
+            dgv.CellFormatting += OnCellFormatting;
+            dgv.CellMouseClick += OnCellMouseClick;
+            dgv.CellMouseDown += OnCellMouseDown;
+            dgv.CellDoubleClick += OnCellDoubleClick;
+            dgv.KeyDown += OnGridKeyDown;
+            dgv.KeyPress += OnGridKeyPress;
+            dgv.ColumnWidthChanged += OnColumnWidthChanged;
+            dgv.Scroll += OnGridScroll;
+            dgv.SelectionChanged += OnGridSelectionChanged;
+            dgv.Sorted += OnGridSorted;
+            dgv.MouseDown += (s, e) => RaiseMouseDown(e);
+            dgv.MouseUp += (s, e) => RaiseMouseUp(e);
+            dgv.MouseMove += (s, e) => RaiseMouseMove(e);
+            dgv.Click += (s, e) => RaiseClick(e);
+            dgv.DoubleClick += (s, e) => RaiseDoubleClick(e);
+            dgv.KeyUp += (s, e) => RaiseKeyUp(e);
+            dgv.Enter += (s, e) => RaiseGotFocus(e);
+            dgv.Leave += (s, e) => RaiseLostFocus(e);
+        }
+
+        internal override void Bind()
+        {
+            if (grid == null || !IsMain || binding) return;
+            binding = true;
+            try
+            {
+                CloseEditor();
+                Hook();
+                object src = grid.DataSource;
+                IList newList = null;
+                if (src != null)
+                {
+                    object l = ListBindingHelper.GetList(src, grid.DataMember);
+                    newList = l as IList;
+                    if (newList == null && l is IEnumerable)
+                    {
+                        List<object> copy = new List<object>();
+                        foreach (object o in (IEnumerable)l) copy.Add(o);
+                        newList = copy;
+                    }
+                }
+                if (watched != null) watched.ListChanged -= OnListChanged;
+                list = newList;
+                watched = list as IBindingList;
+                if (watched != null) watched.ListChanged += OnListChanged;
+                props = list == null ? null : ListBindingHelper.GetListItemProperties(list);
+                unbound.Clear();
+                selected.Clear();
+                if (list != null && Columns.Count == 0 && OptionsBehavior.AutoPopulateColumns) PopulateColumns();
+                ApplyFilter();
+                BuildGridColumns();
+                syncing = true;
+                try
+                {
+                    grid.Grid.DataSource = list;
+                }
+                finally { syncing = false; }
+                int prev = focusedRow;
+                focusedRow = DataRowCount > 0 ? 0 : GridControl.InvalidRowHandle;
+                if (focusedColumn == null || !focusedColumn.Visible) focusedColumn = FirstFocusableColumn();
+                SyncCurrentCell();
+                UpdateFooter();
+                RaiseDataSourceChanged();
+                if (prev != focusedRow) OnFocusedRowChanged(prev, focusedRow);
+            }
+            finally { binding = false; }
+        }
+
+        void OnListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType == ListChangedType.PropertyDescriptorAdded || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted
+                || e.ListChangedType == ListChangedType.PropertyDescriptorChanged)
+            {
+                props = ListBindingHelper.GetListItemProperties(list);
+                BuildGridColumns();
+            }
+            if (e.ListChangedType == ListChangedType.Reset || e.ListChangedType == ListChangedType.ItemDeleted)
+                selected.Clear();
+            if (focusedRow >= DataRowCount) focusedRow = DataRowCount - 1;
+            if (focusedRow < 0 && DataRowCount > 0) focusedRow = 0;
+            if (DataRowCount == 0) focusedRow = GridControl.InvalidRowHandle;
+            UpdateFooter();
+        }
+
+        public virtual void PopulateColumns()
+        {
+            if (props == null && grid != null && grid.DataSource != null)
+            {
+                object l = ListBindingHelper.GetList(grid.DataSource, grid.DataMember);
+                props = ListBindingHelper.GetListItemProperties(l);
+            }
+            if (props == null) return;
+            BeginColumnsUpdate();
+            Columns.Clear();
+            int i = 0;
+            foreach (PropertyDescriptor pd in props)
+            {
+                GridColumn c = new GridColumn();
+                c.FieldName = pd.Name;
+                c.Caption = pd.DisplayName;
+                c.Name = "col" + pd.Name;
+                Columns.Add(c);
+                c.SetVisibleRaw(true);
+                c.StoredVisibleIndex = i++;
+            }
+            EndColumnsUpdate();
+        }
+
+        public void PopulateColumns(object dataSource)
+        {
+            props = ListBindingHelper.GetListItemProperties(dataSource);
+            PopulateColumns();
+        }
+
+        internal void BeginColumnsUpdate() { columnsUpdate++; }
+        internal void EndColumnsUpdate() { columnsUpdate--; if (columnsUpdate == 0) BuildGridColumns(); }
+
+        internal void ColumnAdded(GridColumn c)
+        {
+            c.View = this;
+            foreach (GridColumnSummaryItem s in c.Summary) { s.View = this; s.Column = c; }
+            if (c.Visible && c.StoredVisibleIndex < 0) c.StoredVisibleIndex = VisibleColumns.Count;
+            BuildGridColumns();
+        }
+
+        internal void ColumnRemoved(GridColumn c)
+        {
+            if (focusedColumn == c) focusedColumn = null;
+            BuildGridColumns();
+        }
+
+        internal void ColumnChanged(GridColumn c, bool structure)
+        {
+            if (structure) { BuildGridColumns(); return; }
+            DataGridViewColumn dc = GridColumnFor(c);
+            if (dc != null)
+            {
+                dc.HeaderText = c.Caption;
+                if (c.Width > 0 && !OptionsView.ColumnAutoWidth) dc.Width = Math.Max(c.Width, 5);
+            }
+            UpdateFooter();
+        }
+
+        internal void SetColumnVisible(GridColumn c, bool value)
+        {
+            GridColumnReadOnlyCollection vis = VisibleColumns;
+            if (value)
+            {
+                c.SetVisibleRaw(true);
+                if (c.StoredVisibleIndex < 0) c.StoredVisibleIndex = vis.Count;
+            }
+            else
+            {
+                c.SetVisibleRaw(false);
+                c.StoredVisibleIndex = -1;
+                if (focusedColumn == c) focusedColumn = null;
+            }
+            Renumber();
+            BuildGridColumns();
+        }
+
+        internal void SetColumnVisibleIndex(GridColumn c, int index)
+        {
+            if (index < 0) { SetColumnVisible(c, false); return; }
+            List<GridColumn> vis = new List<GridColumn>(VisibleColumns);
+            vis.Remove(c);
+            if (index > vis.Count) index = vis.Count;
+            vis.Insert(index, c);
+            c.SetVisibleRaw(true);
+            for (int i = 0; i < vis.Count; i++) vis[i].StoredVisibleIndex = i;
+            BuildGridColumns();
+        }
+
+        void Renumber()
+        {
+            GridColumnReadOnlyCollection vis = VisibleColumns;
+            for (int i = 0; i < vis.Count; i++) vis[i].StoredVisibleIndex = i;
+        }
+
+        internal Type FieldType(string field)
+        {
+            PropertyDescriptor pd = Prop(field);
+            return pd == null ? typeof(object) : pd.PropertyType;
+        }
+
+        PropertyDescriptor Prop(string field)
+        {
+            if (props == null || string.IsNullOrEmpty(field)) return null;
+            return props.Find(field, false) ?? props.Find(field, true);
+        }
+
+        bool IsBound(GridColumn c) { return c.UnboundType == UnboundColumnType.Bound && Prop(c.FieldName) != null; }
+
+        DataGridViewColumn GridColumnFor(GridColumn c)
+        {
+            if (grid == null || !IsMain) return null;
+            foreach (DataGridViewColumn dc in grid.Grid.Columns) if (dc.Tag == c) return dc;
+            return null;
+        }
+
+        GridColumn ColumnOf(int dgvColumnIndex)
+        {
+            if (grid == null || dgvColumnIndex < 0 || dgvColumnIndex >= grid.Grid.Columns.Count) return null;
+            return grid.Grid.Columns[dgvColumnIndex].Tag as GridColumn;
+        }
+
+        void BuildGridColumns()
+        {
+            if (grid == null || !IsMain || columnsUpdate > 0) return;
+            DataGridView dgv = grid.Grid;
+            syncing = true;
+            try
+            {
+                dgv.Columns.Clear();
+                foreach (GridColumn c in VisibleColumns)
+                {
+                    DataGridViewColumn dc;
+                    Type t = FieldType(c.FieldName);
+                    if (c.ColumnEdit is RepositoryItemCheckEdit || (c.ColumnEdit == null && (t == typeof(bool) || t == typeof(bool?))))
+                        dc = new DataGridViewCheckBoxColumn();
+                    else dc = new DataGridViewTextBoxColumn();
+                    dc.Tag = c;
+                    dc.Name = string.IsNullOrEmpty(c.Name) ? "col" + c.FieldName : c.Name;
+                    dc.HeaderText = c.Caption == "" ? c.FieldName : c.Caption;
+                    if (IsBound(c)) dc.DataPropertyName = Prop(c.FieldName).Name;
+                    dc.SortMode = OptionsCustomization.AllowSort && c.OptionsColumn.AllowSort != DefaultBoolean.False && IsBound(c)
+                        && list is IBindingList && ((IBindingList)list).SupportsSorting
+                        ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
+                    dc.ReadOnly = true;
+                    if (c.Width > 0) dc.Width = Math.Max(c.Width, 5);
+                    if (c.MinWidth > 0) dc.MinimumWidth = Math.Max(c.MinWidth, 2);
+                    if (c.Fixed == FixedStyle.Left) dc.Frozen = true;
+                    switch (c.AppearanceCell.TextOptions.HAlignment)
+                    {
+                        case HorzAlignment.Far: dc.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight; break;
+                        case HorzAlignment.Center: dc.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter; break;
+                    }
+                    dgv.Columns.Add(dc);
+                }
+                dgv.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+                dgv.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
+                dgv.MultiSelect = OptionsSelection.MultiSelect;
+                dgv.SelectionMode = OptionsSelection.MultiSelect ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.CellSelect;
+            }
+            finally { syncing = false; }
+            SyncCurrentCell();
+            UpdateFooter();
+        }
+
+        // ---------- rows ----------
+
+        public bool IsValidRowHandle(int rowHandle) { return rowHandle >= 0 && rowHandle < DataRowCount; }
+        public bool IsDataRow(int rowHandle) { return IsValidRowHandle(rowHandle); }
+        public bool IsGroupRow(int rowHandle) { return false; }
+        public bool IsNewItemRow(int rowHandle) { return rowHandle == GridControl.NewItemRowHandle; }
+        public bool IsFilterRow(int rowHandle) { return rowHandle == GridControl.AutoFilterRowHandle; }
+        public int GetVisibleIndex(int rowHandle) { return rowHandle; }
+        public int GetVisibleRowHandle(int visibleIndex) { return visibleIndex; }
+        public int GetRowHandle(int listSourceIndex) { return listSourceIndex; }
+        public int GetDataSourceRowIndex(int rowHandle) { return rowHandle; }
+        public bool IsLastVisibleRow { get { return focusedRow == DataRowCount - 1; } }
+        public int GetParentRowHandle(int rowHandle) { return GridControl.InvalidRowHandle; }
+        public int GetChildRowCount(int rowHandle) { return 0; }
+        public int GetChildRowHandle(int rowHandle, int childIndex) { return GridControl.InvalidRowHandle; }
+        public object GetGroupRowValue(int rowHandle) { return null; }
+        public object GetGroupRowValue(int rowHandle, GridColumn column) { return null; }
+
+        int RealRow(int rowHandle)
+        {
+            if (rowHandle == GridControl.NewItemRowHandle) return DataRowCount - 1;
+            return rowHandle;
+        }
+
+        public object GetRow(int rowHandle)
+        {
+            rowHandle = RealRow(rowHandle);
+            if (!IsValidRowHandle(rowHandle)) return null;
+            return list[rowHandle];
+        }
+
+        public DataRow GetDataRow(int rowHandle)
+        {
+            DataRowView drv = GetRow(rowHandle) as DataRowView;
+            return drv == null ? null : drv.Row;
+        }
+
+        public object GetFocusedRow() { return GetRow(focusedRow); }
+        public DataRow GetFocusedDataRow() { return GetDataRow(focusedRow); }
+
+        public object GetRowCellValue(int rowHandle, GridColumn column)
+        {
+            if (column == null) return null;
+            if (editor != null && rowHandle == editorRow && column == editorColumn) { }
+            return CellValue(RealRow(rowHandle), column);
+        }
+
+        public object GetRowCellValue(int rowHandle, string fieldName)
+        {
+            GridColumn c = Columns[fieldName];
+            if (c != null) return GetRowCellValue(rowHandle, c);
+            object row = GetRow(rowHandle);
+            PropertyDescriptor pd = Prop(fieldName);
+            return row == null || pd == null ? null : pd.GetValue(row);
+        }
+
+        public object GetListSourceRowCellValue(int listSourceRowIndex, GridColumn column) { return GetRowCellValue(listSourceRowIndex, column); }
+        public object GetListSourceRowCellValue(int listSourceRowIndex, string fieldName) { return GetRowCellValue(listSourceRowIndex, fieldName); }
+        public object GetFocusedRowCellValue(GridColumn column) { return GetRowCellValue(focusedRow, column); }
+        public object GetFocusedRowCellValue(string fieldName) { return GetRowCellValue(focusedRow, fieldName); }
+        public object GetFocusedValue() { return focusedColumn == null ? null : GetRowCellValue(focusedRow, focusedColumn); }
+
+        public string GetRowCellDisplayText(int rowHandle, GridColumn column)
+        {
+            if (column == null) return "";
+            return DisplayText(RealRow(rowHandle), column, GetRowCellValue(rowHandle, column));
+        }
+
+        public string GetRowCellDisplayText(int rowHandle, string fieldName) { return GetRowCellDisplayText(rowHandle, Columns[fieldName]); }
+        public string GetFocusedRowCellDisplayText(GridColumn column) { return GetRowCellDisplayText(focusedRow, column); }
+        public string GetFocusedRowCellDisplayText(string fieldName) { return GetRowCellDisplayText(focusedRow, fieldName); }
+        public string GetFocusedDisplayText() { return GetRowCellDisplayText(focusedRow, focusedColumn); }
+
+        object CellValue(int row, GridColumn column)
+        {
+            if (!IsValidRowHandle(row)) return null;
+            object item = list[row];
+            if (IsBound(column))
+            {
+                object v = Prop(column.FieldName).GetValue(item);
+                return v;
+            }
+            Dictionary<GridColumn, object> d;
+            if (unbound.TryGetValue(item, out d))
+            {
+                object v;
+                if (d.TryGetValue(column, out v)) return v;
+            }
+            if (CustomUnboundColumnData != null)
+            {
+                CustomColumnDataEventArgs e = new CustomColumnDataEventArgs(column, row, null, true);
+                e.Row = item;
+                CustomUnboundColumnData(this, e);
+                return e.Value;
+            }
+            return null;
+        }
+
+        internal string DisplayText(int row, GridColumn column, object value)
+        {
+            string text;
+            RepositoryItem item = column.ColumnEdit;
+            if (column.DisplayFormat.FormatType != FormatType.None && !string.IsNullOrEmpty(column.DisplayFormat.FormatString)
+                && value != null && value != DBNull.Value)
+                text = column.DisplayFormat.GetDisplayText(value);
+            else if (item != null) text = item.GetDisplayText(value);
+            else text = value == null || value == DBNull.Value ? "" : Convert.ToString(value);
+            if (CustomColumnDisplayText != null)
+            {
+                CustomColumnDisplayTextEventArgs e = new CustomColumnDisplayTextEventArgs(row, column, value, text, row);
+                CustomColumnDisplayText(this, e);
+                text = e.DisplayText;
+            }
+            return text;
+        }
+
+        public void SetRowCellValue(int rowHandle, GridColumn column, object value)
+        {
+            if (column == null) return;
+            int row = RealRow(rowHandle);
+            if (!IsValidRowHandle(row)) return;
+            if (CellValueChanging != null) CellValueChanging(this, new CellValueChangedEventArgs(row, column, value));
+            StoreValue(row, column, value);
+            if (grid != null && IsMain) grid.Grid.InvalidateRow(Math.Min(row, grid.Grid.Rows.Count - 1 < 0 ? 0 : grid.Grid.Rows.Count - 1));
+            if (CellValueChanged != null) CellValueChanged(this, new CellValueChangedEventArgs(rowHandle, column, value));
+            UpdateFooter();
+        }
+
+        public void SetRowCellValue(int rowHandle, string fieldName, object value)
+        {
+            GridColumn c = Columns[fieldName];
+            if (c != null) { SetRowCellValue(rowHandle, c, value); return; }
+            int row = RealRow(rowHandle);
+            PropertyDescriptor pd = Prop(fieldName);
+            if (pd != null && IsValidRowHandle(row)) pd.SetValue(list[row], ConvertTo(value, pd.PropertyType));
+        }
+
+        public void SetFocusedRowCellValue(GridColumn column, object value) { SetRowCellValue(focusedRow, column, value); }
+        public void SetFocusedRowCellValue(string fieldName, object value) { SetRowCellValue(focusedRow, fieldName, value); }
+        public void SetFocusedValue(object value) { SetRowCellValue(focusedRow, focusedColumn, value); }
+
+        void StoreValue(int row, GridColumn column, object value)
+        {
+            object item = list[row];
+            if (IsBound(column))
+            {
+                PropertyDescriptor pd = Prop(column.FieldName);
+                if (pd.IsReadOnly && !(item is DataRowView)) return;
+                object v = ConvertTo(value, pd.PropertyType);
+                DataRowView drv = item as DataRowView;
+                if (drv != null)
+                {
+                    DataColumn dcol = drv.Row.Table.Columns[pd.Name];
+                    bool wasReadOnly = dcol != null && dcol.ReadOnly;
+                    if (wasReadOnly) dcol.ReadOnly = false;
+                    try { drv.Row[pd.Name] = v ?? DBNull.Value; }
+                    finally { if (wasReadOnly) dcol.ReadOnly = true; }
+                }
+                else pd.SetValue(item, v);
+                return;
+            }
+            Dictionary<GridColumn, object> d;
+            if (!unbound.TryGetValue(item, out d)) unbound[item] = d = new Dictionary<GridColumn, object>();
+            d[column] = value;
+            if (CustomUnboundColumnData != null)
+            {
+                CustomColumnDataEventArgs e = new CustomColumnDataEventArgs(column, row, value, false);
+                e.Row = item;
+                CustomUnboundColumnData(this, e);
+            }
+        }
+
+        static object ConvertTo(object value, Type type)
+        {
+            if (value == null || value == DBNull.Value) return type == typeof(string) ? (object)DBNull.Value : DBNull.Value;
+            Type t = Nullable.GetUnderlyingType(type) ?? type;
+            if (t == typeof(object) || t.IsInstanceOfType(value)) return value;
+            string s = value as string;
+            if (s != null && s.Trim() == "" && t != typeof(string)) return DBNull.Value;
+            try
+            {
+                if (t.IsEnum) return Enum.Parse(t, Convert.ToString(value));
+                return Convert.ChangeType(value, t, CultureInfo.CurrentCulture);
+            }
+            catch (Exception)
+            {
+                try { return Convert.ChangeType(value, t, CultureInfo.InvariantCulture); }
+                catch (Exception) { return value; }
+            }
+        }
+
+        public virtual void AddNewRow()
+        {
+            if (list == null) return;
+            CloseEditor();
+            int index;
+            DataView dv = list as DataView;
+            IBindingList bl = list as IBindingList;
+            if (dv != null)
+            {
+                DataRowView drv = dv.AddNew();
+                drv.EndEdit();
+                index = IndexOfItem(drv.Row);
+            }
+            else if (bl != null && bl.AllowNew)
+            {
+                object o = bl.AddNew();
+                ICancelAddNew can = bl as ICancelAddNew;
+                if (can != null) can.EndNew(bl.Count - 1);
+                index = list.IndexOf(o);
+            }
+            else
+            {
+                Type t = ListBindingHelper.GetListItemType(list);
+                object o = Activator.CreateInstance(t);
+                index = list.Add(o);
+                if (grid != null && IsMain && !(list is IBindingList)) RebindGrid();
+            }
+            if (index < 0) index = DataRowCount - 1;
+            FocusedRowHandle = index;
+            if (InitNewRow != null) InitNewRow(this, new InitNewRowEventArgs(index));
+            UpdateFooter();
+        }
+
+        int IndexOfItem(DataRow row)
+        {
+            DataView dv = list as DataView;
+            if (dv == null) return -1;
+            for (int i = dv.Count - 1; i >= 0; i--) if (dv[i].Row == row) return i;
+            return -1;
+        }
+
+        void RebindGrid()
+        {
+            syncing = true;
+            try
+            {
+                grid.Grid.DataSource = null;
+                grid.Grid.DataSource = list;
+            }
+            finally { syncing = false; }
+            SyncCurrentCell();
+        }
+
+        public virtual void DeleteRow(int rowHandle)
+        {
+            int row = RealRow(rowHandle);
+            if (!IsValidRowHandle(row)) return;
+            CloseEditor();
+            object item = list[row];
+            unbound.Remove(item);
+            DataRowView drv = item as DataRowView;
+            if (drv != null) drv.Delete();
+            else
+            {
+                list.RemoveAt(row);
+                if (grid != null && IsMain && !(list is IBindingList)) RebindGrid();
+            }
+            int prev = focusedRow;
+            if (focusedRow >= DataRowCount) focusedRow = DataRowCount - 1;
+            if (DataRowCount == 0) focusedRow = GridControl.InvalidRowHandle;
+            SyncCurrentCell();
+            UpdateFooter();
+            OnFocusedRowChanged(prev, focusedRow);
+        }
+
+        public void DeleteSelectedRows()
+        {
+            int[] rows = GetSelectedRows();
+            Array.Sort(rows);
+            for (int i = rows.Length - 1; i >= 0; i--) DeleteRow(rows[i]);
+        }
+
+        public bool UpdateCurrentRow()
+        {
+            if (!PostEditor()) return false;
+            if (ValidateRow != null && IsValidRowHandle(focusedRow))
+            {
+                ValidateRowEventArgs e = new ValidateRowEventArgs(focusedRow, GetRow(focusedRow));
+                ValidateRow(this, e);
+                if (!e.Valid)
+                {
+                    if (!string.IsNullOrEmpty(e.ErrorText)) MessageBox.Show(e.ErrorText);
+                    return false;
+                }
+            }
+            if (RowUpdated != null && IsValidRowHandle(focusedRow)) RowUpdated(this, new RowObjectEventArgs(focusedRow, GetRow(focusedRow)));
+            return true;
+        }
+
+        public void CancelUpdateCurrentRow() { HideEditor(); }
+        public override void RefreshData()
+        {
+            if (grid != null && IsMain) grid.Grid.Refresh();
+            UpdateFooter();
+        }
+        public void RefreshRow(int rowHandle) { RefreshData(); }
+        public void RefreshRowCell(int rowHandle, GridColumn column) { RefreshData(); }
+        public void InvalidateRow(int rowHandle) { Invalidate(); }
+        public void InvalidateRowCell(int rowHandle, GridColumn column) { Invalidate(); }
+        public void InvalidateColumnHeader(GridColumn column) { Invalidate(); }
+        public void InvalidateFooter() { UpdateFooter(); }
+        public void UpdateTotalSummary() { UpdateFooter(); }
+        public void UpdateSummary() { UpdateFooter(); }
+
+        public int LocateByValue(string fieldName, object value)
+        {
+            GridColumn c = Columns[fieldName];
+            for (int i = 0; i < DataRowCount; i++)
+            {
+                object v = c != null ? GetRowCellValue(i, c) : GetRowCellValue(i, fieldName);
+                if (Equals(v, value) || (v != null && value != null && Convert.ToString(v) == Convert.ToString(value))) return i;
+            }
+            return GridControl.InvalidRowHandle;
+        }
+
+        public int LocateByValue(int startRowHandle, GridColumn column, object value)
+        {
+            for (int i = Math.Max(0, startRowHandle); i < DataRowCount; i++)
+            {
+                object v = GetRowCellValue(i, column);
+                if (Equals(v, value) || (v != null && value != null && Convert.ToString(v) == Convert.ToString(value))) return i;
+            }
+            return GridControl.InvalidRowHandle;
+        }
+
+        // ---------- focus ----------
+
+        public int FocusedRowHandle
+        {
+            get { return focusedRow; }
+            set
+            {
+                if (value == GridControl.NewItemRowHandle) value = DataRowCount - 1;
+                if (value != GridControl.InvalidRowHandle)
+                {
+                    if (value >= DataRowCount) value = DataRowCount - 1;
+                    if (value < 0) value = DataRowCount > 0 ? 0 : GridControl.InvalidRowHandle;
+                }
+                if (value == focusedRow) { SyncCurrentCell(); return; }
+                CloseEditor();
+                int prev = focusedRow;
+                focusedRow = value;
+                SyncCurrentCell();
+                OnFocusedRowChanged(prev, value);
+            }
+        }
+
+        public GridColumn FocusedColumn
+        {
+            get { return focusedColumn; }
+            set
+            {
+                if (value == focusedColumn) { SyncCurrentCell(); return; }
+                CloseEditor();
+                GridColumn prev = focusedColumn;
+                focusedColumn = value;
+                SyncCurrentCell();
+                if (FocusedColumnChanged != null) FocusedColumnChanged(this, new FocusedColumnChangedEventArgs(prev, value));
+            }
+        }
+
+        public object FocusedValue { get { return GetFocusedValue(); } }
+
+        void OnFocusedRowChanged(int prev, int now)
+        {
+            if (prev == now) return;
+            if (FocusedRowChanged != null) FocusedRowChanged(this, new FocusedRowChangedEventArgs(prev, now));
+        }
+
+        GridColumn FirstFocusableColumn()
+        {
+            foreach (GridColumn c in VisibleColumns) if (c.OptionsColumn.AllowFocus) return c;
+            GridColumnReadOnlyCollection v = VisibleColumns;
+            return v.Count > 0 ? v[0] : null;
+        }
+
+        void SyncCurrentCell()
+        {
+            if (grid == null || !IsMain) return;
+            DataGridView dgv = grid.Grid;
+            if (focusedRow < 0 || focusedRow >= dgv.Rows.Count) return;
+            DataGridViewColumn dc = focusedColumn == null ? null : GridColumnFor(focusedColumn);
+            if (dc == null)
+            {
+                GridColumn first = FirstFocusableColumn();
+                dc = first == null ? null : GridColumnFor(first);
+            }
+            if (dc == null || !dc.Visible) return;
+            DataGridViewCell cell = dgv.Rows[focusedRow].Cells[dc.Index];
+            if (dgv.CurrentCell == cell) return;
+            syncing = true;
+            try { dgv.CurrentCell = cell; }
+            catch (InvalidOperationException) { }
+            finally { syncing = false; }
+        }
+
+        void OnCurrentCellChanged(object sender, EventArgs e)
+        {
+            if (syncing || binding) return;
+            DataGridViewCell cell = grid.Grid.CurrentCell;
+            if (cell == null) return;
+            CloseEditor();
+            int prevRow = focusedRow;
+            GridColumn prevCol = focusedColumn;
+            focusedRow = cell.RowIndex;
+            focusedColumn = ColumnOf(cell.ColumnIndex) ?? focusedColumn;
+            if (prevCol != focusedColumn && FocusedColumnChanged != null)
+                FocusedColumnChanged(this, new FocusedColumnChangedEventArgs(prevCol, focusedColumn));
+            OnFocusedRowChanged(prevRow, focusedRow);
+        }
+
+        public void MoveFirst() { FocusedRowHandle = 0; }
+        public void MoveLast() { FocusedRowHandle = DataRowCount - 1; }
+        public void MoveNext() { if (focusedRow < DataRowCount - 1) FocusedRowHandle = focusedRow + 1; }
+        public void MovePrev() { if (focusedRow > 0) FocusedRowHandle = focusedRow - 1; }
+        public void MoveBy(int delta) { FocusedRowHandle = Math.Max(0, focusedRow + delta); }
+        public void MakeRowVisible(int rowHandle) { }
+        public void MakeRowVisible(int rowHandle, bool invalidate) { }
+        public void MakeColumnVisible(GridColumn column) { }
+
+        // ---------- selection ----------
+
+        public int[] GetSelectedRows()
+        {
+            if (grid != null && IsMain && OptionsSelection.MultiSelect)
+            {
+                List<int> rows = new List<int>();
+                foreach (DataGridViewRow r in grid.Grid.SelectedRows) rows.Add(r.Index);
+                foreach (int r in selected) if (!rows.Contains(r)) rows.Add(r);
+                rows.Sort();
+                return rows.ToArray();
+            }
+            if (selected.Count > 0) { List<int> l = new List<int>(selected); l.Sort(); return l.ToArray(); }
+            return IsValidRowHandle(focusedRow) ? new[] { focusedRow } : new int[0];
+        }
+
+        public void SelectRow(int rowHandle)
+        {
+            if (!IsValidRowHandle(rowHandle)) return;
+            selected.Add(rowHandle);
+            if (grid != null && IsMain && rowHandle < grid.Grid.Rows.Count) grid.Grid.Rows[rowHandle].Selected = true;
+        }
+
+        public void UnselectRow(int rowHandle)
+        {
+            selected.Remove(rowHandle);
+            if (grid != null && IsMain && rowHandle >= 0 && rowHandle < grid.Grid.Rows.Count) grid.Grid.Rows[rowHandle].Selected = false;
+        }
+
+        public void SelectRange(int startRowHandle, int endRowHandle)
+        {
+            for (int i = Math.Min(startRowHandle, endRowHandle); i <= Math.Max(startRowHandle, endRowHandle); i++) SelectRow(i);
+        }
+
+        public void SelectAll() { for (int i = 0; i < DataRowCount; i++) SelectRow(i); }
+
+        public void ClearSelection()
+        {
+            selected.Clear();
+            if (grid != null && IsMain) grid.Grid.ClearSelection();
+        }
+
+        public bool IsRowSelected(int rowHandle) { return Array.IndexOf(GetSelectedRows(), rowHandle) >= 0; }
+
+        public void SelectCell(int rowHandle, GridColumn column)
+        {
+            FocusedRowHandle = rowHandle;
+            FocusedColumn = column;
+        }
+
+        void OnGridSelectionChanged(object sender, EventArgs e)
+        {
+            if (syncing || binding) return;
+            if (SelectionChanged != null) SelectionChanged(this, new DevExpress.Data.SelectionChangedEventArgs());
+        }
+
+        // ---------- sorting and filtering ----------
+
+        public void ClearSorting()
+        {
+            foreach (GridColumn c in Columns) c.SortOrder = ColumnSortOrder.None;
+            DataView dv = list as DataView;
+            if (dv != null) dv.Sort = "";
+        }
+
+        public void BeginSort() { }
+        public void EndSort() { ApplySort(); }
+        public void ExpandAllGroups() { }
+        public void CollapseAllGroups() { }
+        public void ClearGrouping() { foreach (GridColumn c in Columns) c.GroupIndex = -1; }
+
+        internal void ApplySort()
+        {
+            DataView dv = list as DataView;
+            if (dv == null) return;
+            List<GridColumn> keys = Columns.FindAll(c => (c.GroupIndex >= 0 || c.SortOrder != ColumnSortOrder.None) && IsBound(c));
+            keys.Sort((a, b) =>
+            {
+                int ga = a.GroupIndex < 0 ? int.MaxValue : a.GroupIndex, gb = b.GroupIndex < 0 ? int.MaxValue : b.GroupIndex;
+                if (ga != gb) return ga.CompareTo(gb);
+                return a.SortIndex.CompareTo(b.SortIndex);
+            });
+            List<string> parts = new List<string>();
+            foreach (GridColumn c in keys)
+                parts.Add("[" + Prop(c.FieldName).Name + "]" + (c.SortOrder == ColumnSortOrder.Descending ? " DESC" : " ASC"));
+            string sort = string.Join(", ", parts.ToArray());
+            if (dv.Sort != sort) dv.Sort = sort;
+            if (EndSorting != null) EndSorting(this, EventArgs.Empty);
+        }
+
+        void OnGridSorted(object sender, EventArgs e)
+        {
+            if (EndSorting != null) EndSorting(this, EventArgs.Empty);
+        }
+
+        public string FindFilterText
+        {
+            get { return findFilterText; }
+            set { findFilterText = value ?? ""; ApplyFilter(); }
+        }
+
+        public void ApplyFindFilter(string text) { FindFilterText = text; }
+        public void ClearFindFilter() { FindFilterText = ""; }
+        public void ShowFindPanel() { }
+        public void HideFindPanel() { }
+
+        public string ActiveFilterString
+        {
+            get { return activeFilterString; }
+            set { activeFilterString = value ?? ""; ApplyFilter(); }
+        }
+
+        public void ClearColumnsFilter() { ActiveFilterString = ""; }
+
+        void ApplyFilter()
+        {
+            DataView dv = list as DataView;
+            if (dv == null) return;
+            List<string> parts = new List<string>();
+            if (ActiveFilterEnabled && activeFilterString.Trim() != "") parts.Add("(" + activeFilterString + ")");
+            if (findFilterText.Trim() != "")
+            {
+                List<string> any = new List<string>();
+                string text = findFilterText.Trim().Replace("'", "''").Replace("[", "[[]").Replace("*", "[*]").Replace("%", "[%]");
+                foreach (GridColumn c in VisibleColumns)
+                    if (IsBound(c)) any.Add("CONVERT([" + Prop(c.FieldName).Name + "], 'System.String') LIKE '%" + text + "%'");
+                if (any.Count > 0) parts.Add("(" + string.Join(" OR ", any.ToArray()) + ")");
+            }
+            string filter = string.Join(" AND ", parts.ToArray());
+            try { if (dv.RowFilter != filter) dv.RowFilter = filter; }
+            catch (Exception) { }
+            if (focusedRow >= DataRowCount) focusedRow = DataRowCount - 1;
+            if (ColumnFilterChanged != null) ColumnFilterChanged(this, EventArgs.Empty);
+            UpdateFooter();
+        }
+
+        // ---------- summaries ----------
+
+        internal object CalcSummary(GridSummaryItem item)
+        {
+            if (item.SummaryType == SummaryItemType.None) return null;
+            if (item.SummaryType == SummaryItemType.Custom) return item.customValue;
+            GridColumn c = Columns[item.FieldName] ?? item.Column;
+            int n = DataRowCount;
+            if (item.SummaryType == SummaryItemType.Count) return n;
+            decimal sum = 0; int count = 0;
+            object min = null, max = null;
+            for (int i = 0; i < n; i++)
+            {
+                object v = c != null ? CellValue(i, c) : GetRowCellValue(i, item.FieldName);
+                if (v == null || v == DBNull.Value) continue;
+                if (item.SummaryType == SummaryItemType.Min || item.SummaryType == SummaryItemType.Max)
+                {
+                    IComparable cv = v as IComparable;
+                    if (cv == null) continue;
+                    if (min == null || cv.CompareTo(min) < 0) min = v;
+                    if (max == null || cv.CompareTo(max) > 0) max = v;
+                    continue;
+                }
+                decimal d;
+                if (v is IConvertible)
+                {
+                    try { d = Convert.ToDecimal(v, CultureInfo.CurrentCulture); }
+                    catch (Exception) { continue; }
+                    sum += d; count++;
+                }
+            }
+            switch (item.SummaryType)
+            {
+                case SummaryItemType.Sum: return sum;
+                case SummaryItemType.Average: return count == 0 ? 0m : sum / count;
+                case SummaryItemType.Min: return min;
+                case SummaryItemType.Max: return max;
+            }
+            return null;
+        }
+
+        internal virtual void RaiseCustomSummary(GridSummaryItem item) { }
+
+        internal void UpdateFooter()
+        {
+            if (grid == null || !IsMain) return;
+            if (!OptionsView.ShowFooter) { grid.Footer.Visible = false; return; }
+            StringBuilder sb = new StringBuilder();
+            foreach (GridColumn c in VisibleColumns)
+            {
+                foreach (GridColumnSummaryItem s in c.Summary)
+                {
+                    if (s.SummaryType == SummaryItemType.None) continue;
+                    if (s.SummaryType == SummaryItemType.Custom) RaiseCustomSummary(s);
+                    string text = s.GetDisplayText(s.SummaryValue, false);
+                    if (sb.Length > 0) sb.Append("    ");
+                    sb.Append(c.Caption == "" ? c.FieldName : c.Caption).Append(": ").Append(text);
+                }
+            }
+            grid.Footer.Text = sb.ToString();
+            grid.Footer.Visible = true;
+        }
+
+        // ---------- display ----------
+
+        void OnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (binding || e.RowIndex < 0) return;
+            GridColumn c = ColumnOf(e.ColumnIndex);
+            if (c == null) return;
+            object value = CellValue(e.RowIndex, c);
+            if (grid.Grid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)
+            {
+                bool b = false;
+                if (value is bool) b = (bool)value;
+                else if (value != null && value != DBNull.Value)
+                {
+                    string s = Convert.ToString(value).Trim();
+                    b = s == "1" || s.Equals("true", StringComparison.OrdinalIgnoreCase) || s.Equals("y", StringComparison.OrdinalIgnoreCase);
+                }
+                e.Value = b;
+                e.FormattingApplied = true;
+                return;
+            }
+            e.Value = DisplayText(e.RowIndex, c, value);
+            e.FormattingApplied = true;
+        }
+
+        void OnColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
+        {
+            if (syncing) return;
+            GridColumn c = e.Column.Tag as GridColumn;
+            if (c != null && !OptionsView.ColumnAutoWidth) c.Width = e.Column.Width;
+        }
+
+        void OnGridScroll(object sender, ScrollEventArgs e) { CloseEditor(); }
+
+        internal void BestFit(GridColumn c)
+        {
+            DataGridViewColumn dc = GridColumnFor(c);
+            if (dc != null && !OptionsView.ColumnAutoWidth) grid.Grid.AutoResizeColumn(dc.Index, DataGridViewAutoSizeColumnMode.AllCells);
+        }
+
+        public void BestFitColumns()
+        {
+            if (grid != null && IsMain && !OptionsView.ColumnAutoWidth) grid.Grid.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
+        }
+
+        internal Rectangle CellBounds(int row, GridColumn column)
+        {
+            DataGridViewColumn dc = GridColumnFor(column);
+            if (dc == null || row < 0 || row >= grid.Grid.Rows.Count) return Rectangle.Empty;
+            return grid.Grid.GetCellDisplayRectangle(dc.Index, row, false);
+        }
+
+        // ---------- editing ----------
+
+        protected virtual RepositoryItem GetEditItem(int row, GridColumn column, bool forEditing)
+        {
+            RepositoryItem item = column.ColumnEdit;
+            if (item == null)
+            {
+                Type t = FieldType(column.FieldName);
+                if (t == typeof(bool) || t == typeof(bool?)) item = new RepositoryItemCheckEdit();
+                else if (t == typeof(DateTime) || t == typeof(DateTime?)) item = new RepositoryItemDateEdit();
+                else item = new RepositoryItemTextEdit();
+            }
+            return item;
+        }
+
+        public RepositoryItem GetRowCellRepositoryItem(int rowHandle, GridColumn column)
+        {
+            return column == null ? null : GetEditItem(rowHandle, column, false);
+        }
+
+        bool CanEdit(GridColumn column)
+        {
+            return column != null && Editable && column.OptionsColumn.AllowEdit && !column.OptionsColumn.ReadOnly
+                && column.OptionsColumn.AllowFocus;
+        }
+
+        public void ShowEditor()
+        {
+            if (editor != null || grid == null || !IsMain) return;
+            if (!IsValidRowHandle(focusedRow) || focusedColumn == null) return;
+            if (!CanEdit(focusedColumn)) return;
+            CancelEventArgs ce = new CancelEventArgs();
+            if (ShowingEditor != null) ShowingEditor(this, ce);
+            if (ce.Cancel) return;
+            SyncCurrentCell();
+            RepositoryItem item = GetEditItem(focusedRow, focusedColumn, true);
+            if (item == null || item.ReadOnly) return;
+            Rectangle r = CellBounds(focusedRow, focusedColumn);
+            if (r.IsEmpty)
+            {
+                DataGridViewColumn dc = GridColumnFor(focusedColumn);
+                if (dc != null && focusedRow < grid.Grid.Rows.Count)
+                {
+                    grid.Grid.FirstDisplayedScrollingRowIndex = focusedRow;
+                    r = CellBounds(focusedRow, focusedColumn);
+                }
+                if (r.IsEmpty) return;
+            }
+            BaseEdit ed = item.CreateEditor();
+            editorItem = item;
+            editorRow = focusedRow;
+            editorColumn = focusedColumn;
+            object value = CellValue(focusedRow, focusedColumn);
+            ed.EditValue = value == DBNull.Value ? null : value;
+            ed.Bounds = r;
+            editor = ed;
+            ed.KeyDown += OnEditorKeyDown;
+            ed.KeyPress += OnEditorKeyPress;
+            ed.KeyUp += OnEditorKeyUp;
+            ed.Leave += OnEditorLeave;
+            grid.Grid.Controls.Add(ed);
+            ed.BringToFront();
+            ed.Focus();
+            if (ShownEditor != null) ShownEditor(this, EventArgs.Empty);
+        }
+
+        void OnEditorKeyDown(object sender, KeyEventArgs e)
+        {
+            RaiseKeyDown(e);
+            if (e.Handled || editor == null) return;
+            switch (e.KeyCode)
+            {
+                case Keys.Escape:
+                    e.Handled = true;
+                    HideEditor();
+                    grid.Grid.Focus();
+                    break;
+                case Keys.Enter:
+                    e.Handled = true;
+                    if (CloseEditor() && OptionsNavigation.EnterMoveNextColumn) MoveToNextColumn();
+                    grid.Grid.Focus();
+                    break;
+                case Keys.Tab:
+                    e.Handled = true;
+                    if (CloseEditor())
+                    {
+                        if (e.Shift) MoveToPrevColumn(); else MoveToNextColumn();
+                    }
+                    grid.Grid.Focus();
+                    break;
+                case Keys.Up:
+                case Keys.Down:
+                    if (editor is PopupBaseEdit || editor is MemoEdit) return;
+                    e.Handled = true;
+                    if (CloseEditor())
+                    {
+                        if (e.KeyCode == Keys.Up) MovePrev(); else MoveNext();
+                    }
+                    grid.Grid.Focus();
+                    break;
+            }
+        }
+
+        void OnEditorKeyPress(object sender, KeyPressEventArgs e) { RaiseKeyPress(e); }
+        void OnEditorKeyUp(object sender, KeyEventArgs e) { RaiseKeyUp(e); }
+
+        void OnEditorLeave(object sender, EventArgs e)
+        {
+            if (editor == null || closing) return;
+            if (editor.ContainsFocus) return;
+            CloseEditor();
+        }
+
+        bool closing;
+
+        /// <summary>Checks the editor's value, stores it in the cell and raises CellValueChanged.</summary>
+        public bool PostEditor()
+        {
+            if (editor == null) return true;
+            object value = editor.EditValue;
+            BaseContainerValidateEditorEventArgs ve = new BaseContainerValidateEditorEventArgs(value);
+            if (ValidatingEditor != null) ValidatingEditor(this, ve);
+            if (!ve.Valid)
+            {
+                InvalidValueExceptionEventArgs ie = new InvalidValueExceptionEventArgs(ve.ErrorText, null, value);
+                if (InvalidValueException != null) InvalidValueException(this, ie);
+                else if (!string.IsNullOrEmpty(ve.ErrorText)) MessageBox.Show(ve.ErrorText);
+                return false;
+            }
+            value = ve.Value;
+            object old = CellValue(editorRow, editorColumn);
+            object oldCmp = old == DBNull.Value ? null : old;
+            if (!Equals(oldCmp, value) && !(oldCmp != null && value != null && Convert.ToString(oldCmp) == Convert.ToString(value)
+                && oldCmp.GetType() == value.GetType()))
+            {
+                if (IsValidRowHandle(editorRow))
+                {
+                    if (CellValueChanging != null) CellValueChanging(this, new CellValueChangedEventArgs(editorRow, editorColumn, value));
+                    StoreValue(editorRow, editorColumn, value);
+                    if (CellValueChanged != null) CellValueChanged(this, new CellValueChangedEventArgs(editorRow, editorColumn, value));
+                    UpdateFooter();
+                }
+            }
+            return true;
+        }
+
+        /// <summary>Posts the value and removes the editor; false if the value was refused.</summary>
+        public bool CloseEditor()
+        {
+            if (editor == null) return true;
+            if (closing) return true;
+            closing = true;
+            try
+            {
+                if (!PostEditor()) { editor.Focus(); return false; }
+                RemoveEditor();
+                return true;
+            }
+            finally { closing = false; }
+        }
+
+        public void HideEditor()
+        {
+            if (editor == null) return;
+            closing = true;
+            try { RemoveEditor(); }
+            finally { closing = false; }
+        }
+
+        void RemoveEditor()
+        {
+            BaseEdit ed = editor;
+            editor = null;
+            editorItem = null;
+            editorColumn = null;
+            editorRow = GridControl.InvalidRowHandle;
+            ed.KeyDown -= OnEditorKeyDown;
+            ed.KeyPress -= OnEditorKeyPress;
+            ed.KeyUp -= OnEditorKeyUp;
+            ed.Leave -= OnEditorLeave;
+            bool hadFocus = ed.ContainsFocus;
+            if (grid != null) grid.Grid.Controls.Remove(ed);
+            ed.Dispose();
+            if (hadFocus && grid != null) grid.Grid.Focus();
+            if (grid != null) grid.Grid.InvalidateRow(Math.Max(0, Math.Min(focusedRow, grid.Grid.Rows.Count - 1)));
+            if (HiddenEditor != null) HiddenEditor(this, EventArgs.Empty);
+        }
+
+        void MoveToNextColumn()
+        {
+            GridColumnReadOnlyCollection vis = VisibleColumns;
+            int i = focusedColumn == null ? -1 : vis.IndexOf(focusedColumn);
+            for (int j = i + 1; j < vis.Count; j++)
+                if (vis[j].OptionsColumn.AllowFocus) { FocusedColumn = vis[j]; return; }
+            if (focusedRow < DataRowCount - 1)
+            {
+                FocusedRowHandle = focusedRow + 1;
+                FocusedColumn = FirstFocusableColumn();
+            }
+        }
+
+        void MoveToPrevColumn()
+        {
+            GridColumnReadOnlyCollection vis = VisibleColumns;
+            int i = focusedColumn == null ? vis.Count : vis.IndexOf(focusedColumn);
+            for (int j = i - 1; j >= 0; j--)
+                if (vis[j].OptionsColumn.AllowFocus) { FocusedColumn = vis[j]; return; }
+        }
+
+        void OnCellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
+            GridColumn c = ColumnOf(e.ColumnIndex);
+            if (c != null && !c.OptionsColumn.AllowFocus)
+            {
+                FocusedRowHandle = e.RowIndex;
+            }
+        }
+
+        void OnCellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.ColumnIndex < 0 || e.Button != MouseButtons.Left) return;
+            OnRowCellClick(e);
+            GridColumn c = ColumnOf(e.ColumnIndex);
+            if (c == null || !CanEdit(c)) return;
+            if (e.RowIndex != focusedRow || c != focusedColumn) return;
+            ShowEditor();
+            CheckEdit ce = editor as CheckEdit;
+            if (ce != null) ce.Checked = !ce.Checked;
+        }
+
+        internal virtual void OnRowCellClick(DataGridViewCellMouseEventArgs e) { }
+        internal virtual void OnRowDoubleClick(DataGridViewCellEventArgs e) { }
+
+        void OnCellDoubleClick(object sender, DataGridViewCellEventArgs e) { OnRowDoubleClick(e); }
+
+        void OnGridKeyDown(object sender, KeyEventArgs e)
+        {
+            RaiseKeyDown(e);
+            if (e.Handled) return;
+            switch (e.KeyCode)
+            {
+                case Keys.F2:
+                    ShowEditor();
+                    e.Handled = true;
+                    break;
+                case Keys.Enter:
+                    e.Handled = true;
+                    if (OptionsNavigation.EnterMoveNextColumn) MoveToNextColumn();
+                    else ShowEditor();
+                    break;
+                case Keys.Tab:
+                    if (!OptionsNavigation.UseTabKey) return;
+                    e.Handled = true;
+                    if (e.Shift) MoveToPrevColumn(); else MoveToNextColumn();
+                    break;
+                case Keys.Delete:
+                    break;
+            }
+        }
+
+        void OnGridKeyPress(object sender, KeyPressEventArgs e)
+        {
+            RaiseKeyPress(e);
+            if (e.Handled || editor != null) return;
+            if (char.IsControl(e.KeyChar)) return;
+            if (!CanEdit(focusedColumn)) return;
+            ShowEditor();
+            if (editor == null) return;
+            e.Handled = true;
+            TextBoxBase tb = FindTextBox(editor);
+            if (tb != null)
+            {
+                tb.Text = e.KeyChar.ToString();
+                tb.SelectionStart = tb.Text.Length;
+            }
+        }
+
+        static TextBoxBase FindTextBox(Control c)
+        {
+            TextBoxBase tb = c as TextBoxBase;
+            if (tb != null) return tb;
+            foreach (Control child in c.Controls)
+            {
+                tb = FindTextBox(child);
+                if (tb != null) return tb;
+            }
+            return null;
+        }
+
+        // ---------- layout ----------
+
+        public void SaveLayoutToStream(Stream stream)
+        {
+            StreamWriter w = new StreamWriter(stream, Encoding.UTF8);
+            foreach (GridColumn c in Columns)
+                w.WriteLine(string.Join("\t", new[] { c.FieldName, c.Visible ? "1" : "0", c.StoredVisibleIndex.ToString(CultureInfo.InvariantCulture), c.Width.ToString(CultureInfo.InvariantCulture) }));
+            w.Flush();
+        }
+
+        public void SaveLayoutToStream(Stream stream, object options) { SaveLayoutToStream(stream); }
+
+        public void RestoreLayoutFromStream(Stream stream)
+        {
+            StreamReader r = new StreamReader(stream, Encoding.UTF8);
+            string line;
+            BeginColumnsUpdate();
+            try
+            {
+                while ((line = r.ReadLine()) != null)
+                {
+                    string[] p = line.Split('\t');
+                    if (p.Length < 4) continue;
+                    GridColumn c = Columns.ColumnByFieldName(p[0]);
+                    if (c == null) continue;
+                    int vi, w;
+                    c.SetVisibleRaw(p[1] == "1");
+                    if (int.TryParse(p[2], NumberStyles.Integer, CultureInfo.InvariantCulture, out vi)) c.StoredVisibleIndex = vi;
+                    if (int.TryParse(p[3], NumberStyles.Integer, CultureInfo.InvariantCulture, out w)) c.Width = w;
+                }
+            }
+            finally { EndColumnsUpdate(); }
+        }
+
+        public void RestoreLayoutFromStream(Stream stream, object options) { RestoreLayoutFromStream(stream); }
+        public void SaveLayoutToXml(string path) { using (FileStream f = File.Create(path)) SaveLayoutToStream(f); }
+        public void RestoreLayoutFromXml(string path) { if (File.Exists(path)) using (FileStream f = File.OpenRead(path)) RestoreLayoutFromStream(f); }
+        public void SaveLayoutToRegistry(string path) { }
+        public void RestoreLayoutFromRegistry(string path) { }
+
+        // ---------- printing and export ----------
+
+        internal XtraPrinting.TableData GetTableData()
+        {
+            XtraPrinting.TableData t = new XtraPrinting.TableData();
+            t.Title = ViewCaption;
+            GridColumnReadOnlyCollection vis = VisibleColumns;
+            foreach (GridColumn c in vis) t.Headers.Add(c.Caption == "" ? c.FieldName : c.Caption);
+            for (int i = 0; i < DataRowCount; i++)
+            {
+                string[] row = new string[vis.Count];
+                for (int j = 0; j < vis.Count; j++) row[j] = GetRowCellDisplayText(i, vis[j]);
+                t.Rows.Add(row);
+            }
+            if (OptionsView.ShowFooter)
+            {
+                string[] foot = new string[vis.Count];
+                bool any = false;
+                for (int j = 0; j < vis.Count; j++)
+                {
+                    foreach (GridColumnSummaryItem s in vis[j].Summary)
+                        if (s.SummaryType != SummaryItemType.None) { foot[j] = s.GetDisplayText(s.SummaryValue, true); any = true; break; }
+                }
+                if (any) t.Footer = foot;
+            }
+            return t;
+        }
+    }
+
+    public class GridColumnSortInfo
+    {
+        public GridColumnSortInfo(GridColumn column, ColumnSortOrder sortOrder) { Column = column; SortOrder = sortOrder; }
+        public GridColumn Column { get; private set; }
+        public ColumnSortOrder SortOrder { get; private set; }
+    }
+
+    public class GridColumnSortInfoCollection : List<GridColumnSortInfo>
+    {
+        readonly ColumnView view;
+        internal GridColumnSortInfoCollection(ColumnView view) { this.view = view; }
+        public new void Add(GridColumnSortInfo info)
+        {
+            base.Add(info);
+            info.Column.SortOrder = info.SortOrder;
+            info.Column.SortIndex = Count - 1;
+            view.ApplySort();
+        }
+        public GridColumnSortInfo Add(GridColumn column, ColumnSortOrder sortOrder)
+        {
+            GridColumnSortInfo i = new GridColumnSortInfo(column, sortOrder);
+            Add(i);
+            return i;
+        }
+        public new void Clear()
+        {
+            foreach (GridColumnSortInfo i in this) i.Column.SortOrder = ColumnSortOrder.None;
+            base.Clear();
+            view.ApplySort();
+        }
+        public void ClearAndAddRange(GridColumnSortInfo[] infos)
+        {
+            Clear();
+            foreach (GridColumnSortInfo i in infos) Add(i);
+        }
+    }
+
+    public delegate void InvalidRowExceptionEventHandler(object sender, InvalidRowExceptionEventArgs e);
+    public class InvalidRowExceptionEventArgs : EventArgs
+    {
+        public InvalidRowExceptionEventArgs(string errorText, int rowHandle) { ErrorText = errorText; RowHandle = rowHandle; }
+        public string ErrorText { get; set; }
+        public int RowHandle { get; private set; }
+        public ExceptionMode ExceptionMode { get; set; }
+    }
+}

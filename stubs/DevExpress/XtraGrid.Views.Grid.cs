@@ -1,0 +1,398 @@
+// Stand-in for DevExpress XtraGrid.Views.Grid (the grid view, its event arguments and hit
+// information), written from how the program calls it. Data, focus and editing live in ColumnView;
+// this adds the grid's own events. Custom-draw and style events are declared and kept; the
+// cell editor event (CustomRowCellEdit) chooses the editor of a cell.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Data;
+using DevExpress.Utils;
+using DevExpress.Utils.Drawing;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public enum GroupFooterShowMode { Hidden, VisibleIfExpanded, VisibleAlways }
+    public enum NewItemRowPosition { None, Top, Bottom }
+    public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
+    public enum GridMultiSelectMode { RowSelect, CellSelect, CheckBoxRowSelect }
+    public enum GridGroupDrawMode { Default, Standard, Office2003, Office }
+    public enum GridMenuType { User, Column, Group, Summary, Row }
+
+    public delegate void CustomRowCellEditEventHandler(object sender, CustomRowCellEditEventArgs e);
+    public class CustomRowCellEditEventArgs : EventArgs
+    {
+        public CustomRowCellEditEventArgs(int rowHandle, GridColumn column, RepositoryItem repositoryItem)
+        {
+            RowHandle = rowHandle; Column = column; RepositoryItem = repositoryItem;
+        }
+        public int RowHandle { get; private set; }
+        public GridColumn Column { get; private set; }
+        public RepositoryItem RepositoryItem { get; set; }
+    }
+
+    public delegate void RowCellStyleEventHandler(object sender, RowCellStyleEventArgs e);
+    public class RowCellStyleEventArgs : EventArgs
+    {
+        public RowCellStyleEventArgs(int rowHandle, GridColumn column, AppearanceObject appearance)
+        {
+            RowHandle = rowHandle; Column = column; Appearance = appearance;
+        }
+        public int RowHandle { get; private set; }
+        public GridColumn Column { get; private set; }
+        public AppearanceObject Appearance { get; private set; }
+        public object CellValue { get; internal set; }
+    }
+
+    public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
+    public class RowStyleEventArgs : EventArgs
+    {
+        public RowStyleEventArgs(int rowHandle, AppearanceObject appearance) { RowHandle = rowHandle; Appearance = appearance; }
+        public int RowHandle { get; private set; }
+        public AppearanceObject Appearance { get; private set; }
+        public bool HighPriority { get; set; }
+    }
+
+    public delegate void ColumnHeaderCustomDrawEventHandler(object sender, ColumnHeaderCustomDrawEventArgs e);
+    public class ColumnHeaderCustomDrawEventArgs : EventArgs
+    {
+        public GraphicsCache Cache { get; set; }
+        public Graphics Graphics { get { return Cache == null ? null : Cache.Graphics; } }
+        public Rectangle Bounds { get; set; }
+        public GridColumn Column { get; set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public bool Handled { get; set; }
+        public ViewInfo.GridColumnInfoArgs Info { get; set; }
+        public ObjectPainter Painter { get; } = new ObjectPainter();
+        public void DefaultDraw() { }
+    }
+
+    public class ObjectPainter
+    {
+        public void DrawObject(object info) { }
+    }
+
+    public delegate void RowIndicatorCustomDrawEventHandler(object sender, RowIndicatorCustomDrawEventArgs e);
+    public class RowIndicatorCustomDrawEventArgs : EventArgs
+    {
+        public GraphicsCache Cache { get; set; }
+        public Graphics Graphics { get { return Cache == null ? null : Cache.Graphics; } }
+        public Rectangle Bounds { get; set; }
+        public int RowHandle { get; set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public bool Handled { get; set; }
+        public ViewInfo.IndicatorObjectInfoArgs Info { get; } = new ViewInfo.IndicatorObjectInfoArgs();
+        public void DefaultDraw() { }
+    }
+
+    public delegate void FooterCellCustomDrawEventHandler(object sender, FooterCellCustomDrawEventArgs e);
+    public class FooterCellCustomDrawEventArgs : EventArgs
+    {
+        public GraphicsCache Cache { get; set; }
+        public Graphics Graphics { get { return Cache == null ? null : Cache.Graphics; } }
+        public Rectangle Bounds { get; set; }
+        public GridColumn Column { get; set; }
+        public int RowHandle { get; set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public bool Handled { get; set; }
+        public ViewInfo.FooterCellInfoArgs Info { get; } = new ViewInfo.FooterCellInfoArgs();
+        public void DefaultDraw() { }
+    }
+
+    public delegate void CellMergeEventHandler(object sender, CellMergeEventArgs e);
+    public class CellMergeEventArgs : EventArgs
+    {
+        public GridColumn Column { get; set; }
+        public int RowHandle1 { get; set; }
+        public int RowHandle2 { get; set; }
+        public object CellValue1 { get; set; }
+        public object CellValue2 { get; set; }
+        public bool Merge { get; set; }
+        public bool Handled { get; set; }
+    }
+
+    public delegate void RowHeightEventHandler(object sender, RowHeightEventArgs e);
+    public class RowHeightEventArgs : EventArgs
+    {
+        public int RowHandle { get; set; }
+        public int RowHeight { get; set; }
+    }
+
+    public delegate void RowClickEventHandler(object sender, RowClickEventArgs e);
+    public class RowClickEventArgs : DXMouseEventArgs
+    {
+        public RowClickEventArgs(DXMouseEventArgs e, int rowHandle) : base(e.Button, e.Clicks, e.X, e.Y, e.Delta) { RowHandle = rowHandle; }
+        public int RowHandle { get; private set; }
+    }
+
+    public delegate void RowCellClickEventHandler(object sender, RowCellClickEventArgs e);
+    public class RowCellClickEventArgs : DXMouseEventArgs
+    {
+        public RowCellClickEventArgs(DXMouseEventArgs e, int rowHandle, GridColumn column, object cellValue)
+            : base(e.Button, e.Clicks, e.X, e.Y, e.Delta) { RowHandle = rowHandle; Column = column; CellValue = cellValue; }
+        public int RowHandle { get; private set; }
+        public GridColumn Column { get; private set; }
+        public object CellValue { get; private set; }
+    }
+
+    public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
+    public class PopupMenuShowingEventArgs : EventArgs
+    {
+        public GridMenuType MenuType { get; set; }
+        public Menu.GridViewMenu Menu { get; set; }
+        public ViewInfo.GridHitInfo HitInfo { get; set; }
+        public Point Point { get; set; }
+        public bool Allow { get; set; } = true;
+    }
+
+
+    /// <summary>The grid view: rows and columns in the grid control.</summary>
+    public class GridView : ColumnView
+    {
+        public GridView() { }
+        public GridView(GridControl grid) : base(grid) { }
+
+        public event CustomRowCellEditEventHandler CustomRowCellEdit;
+        public event CustomRowCellEditEventHandler CustomRowCellEditForEditing;
+        public event RowCellStyleEventHandler RowCellStyle;
+        public event RowStyleEventHandler RowStyle;
+        public event RowCellCustomDrawEventHandler CustomDrawCell;
+        public event ColumnHeaderCustomDrawEventHandler CustomDrawColumnHeader;
+        public event RowIndicatorCustomDrawEventHandler CustomDrawRowIndicator;
+        public event FooterCellCustomDrawEventHandler CustomDrawFooterCell;
+        public event FooterCellCustomDrawEventHandler CustomDrawRowFooterCell;
+        public event RowObjectCustomDrawEventHandler CustomDrawGroupRow;
+        public event RowObjectCustomDrawEventHandler CustomDrawFooter;
+        public event CustomSummaryEventHandler CustomSummaryCalculate;
+        public event CustomSummaryExistEventHandler CustomSummaryExists;
+        public event CellMergeEventHandler CellMerge;
+        public event RowHeightEventHandler CalcRowHeight;
+        public event ColumnEventHandler ColumnWidthChanged;
+        public event EventHandler ColumnPositionChanged;
+        public event RowClickEventHandler RowClick;
+        public event RowCellClickEventHandler RowCellClick;
+        public event PopupMenuShowingEventHandler PopupMenuShowing;
+        public event EventHandler ShowCustomizationForm;
+
+        public int ColumnPanelRowHeight { get; set; } = -1;
+        public int FooterPanelHeight { get; set; } = -1;
+        public int IndicatorWidth { get; set; } = -1;
+        public int RowHeight { get; set; } = -1;
+        public int RowSeparatorHeight { get; set; }
+        public int GroupRowHeight { get; set; } = -1;
+        public int GroupCount { get { return GroupedColumns.Count; } }
+        public int HorzScrollStep { get; set; }
+        public string GroupPanelText { get; set; }
+        public string NewItemRowText { get; set; }
+        public string GroupFormat { get; set; }
+        public DrawFocusRectStyle FocusRectStyle { get; set; }
+        public GroupFooterShowMode GroupFooterShowMode { get { return OptionsView.GroupFooterShowMode; } set { OptionsView.GroupFooterShowMode = value; } }
+        public Rectangle CustomizationFormBounds { get; set; }
+        public string PreviewFieldName { get; set; }
+        public int PreviewIndent { get; set; }
+        public int PreviewLineCount { get; set; }
+        public int LevelIndent { get; set; }
+        public bool IsPrinting { get { return false; } }
+
+        protected override RepositoryItem GetEditItem(int row, GridColumn column, bool forEditing)
+        {
+            RepositoryItem item = base.GetEditItem(row, column, forEditing);
+            if (CustomRowCellEdit != null)
+            {
+                CustomRowCellEditEventArgs e = new CustomRowCellEditEventArgs(row, column, column.ColumnEdit);
+                CustomRowCellEdit(this, e);
+                if (e.RepositoryItem != null) item = e.RepositoryItem;
+            }
+            if (forEditing && CustomRowCellEditForEditing != null)
+            {
+                CustomRowCellEditEventArgs e = new CustomRowCellEditEventArgs(row, column, item);
+                CustomRowCellEditForEditing(this, e);
+                if (e.RepositoryItem != null) item = e.RepositoryItem;
+            }
+            return item;
+        }
+
+        internal override void RaiseCustomSummary(GridSummaryItem item)
+        {
+            if (CustomSummaryCalculate == null) return;
+            CustomSummaryEventArgs start = new CustomSummaryEventArgs(item, CustomSummaryProcess.Start, GridControl.InvalidRowHandle, null);
+            CustomSummaryCalculate(this, start);
+            object total = start.TotalValue;
+            GridColumn c = Columns[item.FieldName];
+            for (int i = 0; i < DataRowCount; i++)
+            {
+                CustomSummaryEventArgs calc = new CustomSummaryEventArgs(item, CustomSummaryProcess.Calculate, i, c == null ? null : GetRowCellValue(i, c));
+                calc.TotalValue = total;
+                CustomSummaryCalculate(this, calc);
+                total = calc.TotalValue;
+            }
+            CustomSummaryEventArgs fin = new CustomSummaryEventArgs(item, CustomSummaryProcess.Finalize, GridControl.InvalidRowHandle, null);
+            fin.TotalValue = total;
+            CustomSummaryCalculate(this, fin);
+            item.customValue = fin.TotalValue;
+        }
+
+        internal override void OnRowCellClick(DataGridViewCellMouseEventArgs e)
+        {
+            DXMouseEventArgs me = new DXMouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta);
+            if (RowClick != null) RowClick(this, new RowClickEventArgs(me, e.RowIndex));
+            if (RowCellClick != null && grid != null)
+            {
+                GridColumn c = grid.Grid.Columns[e.ColumnIndex].Tag as GridColumn;
+                RowCellClick(this, new RowCellClickEventArgs(me, e.RowIndex, c, c == null ? null : GetRowCellValue(e.RowIndex, c)));
+            }
+        }
+
+        public ViewInfo.GridHitInfo CalcHitInfo(Point pt)
+        {
+            ViewInfo.GridHitInfo hi = new ViewInfo.GridHitInfo();
+            hi.HitPoint = pt;
+            hi.View = this;
+            if (grid == null) return hi;
+            DataGridView.HitTestInfo h = grid.Grid.HitTest(pt.X, pt.Y);
+            hi.RowHandle = h.RowIndex >= 0 ? h.RowIndex : GridControl.InvalidRowHandle;
+            if (h.ColumnIndex >= 0) hi.Column = grid.Grid.Columns[h.ColumnIndex].Tag as GridColumn;
+            switch (h.Type)
+            {
+                case DataGridViewHitTestType.Cell: hi.HitTest = ViewInfo.GridHitTest.RowCell; break;
+                case DataGridViewHitTestType.ColumnHeader: hi.HitTest = ViewInfo.GridHitTest.Column; break;
+                case DataGridViewHitTestType.RowHeader: hi.HitTest = ViewInfo.GridHitTest.RowIndicator; break;
+                case DataGridViewHitTestType.TopLeftHeader: hi.HitTest = ViewInfo.GridHitTest.ColumnPanel; break;
+                default: hi.HitTest = ViewInfo.GridHitTest.EmptyRow; break;
+            }
+            return hi;
+        }
+
+        public ViewInfo.GridHitInfo CalcHitInfo(int x, int y) { return CalcHitInfo(new Point(x, y)); }
+        public ViewInfo.GridHitInfo CalcHitInfo(MouseEventArgs e) { return CalcHitInfo(new Point(e.X, e.Y)); }
+
+        public ViewInfo.GridViewInfo GetViewInfo() { return new ViewInfo.GridViewInfo(this); }
+
+        public void ShowCustomization() { if (ShowCustomizationForm != null) ShowCustomizationForm(this, EventArgs.Empty); }
+        public void HideCustomization() { }
+        public void ColumnsCustomization() { ShowCustomization(); }
+        public void ExpandMasterRow(int rowHandle) { }
+        public void CollapseMasterRow(int rowHandle) { }
+        public void SetMasterRowExpanded(int rowHandle, bool expanded) { }
+        public bool GetRowExpanded(int rowHandle) { return false; }
+        public void ExpandGroupRow(int rowHandle) { }
+        public void FocusInvalidRow() { }
+        public void ShowFilterEditor(GridColumn column) { }
+        public void CopyToClipboard()
+        {
+            if (grid == null) return;
+            DataObject d = grid.Grid.GetClipboardContent();
+            if (d != null) Clipboard.SetDataObject(d);
+        }
+        public string GetGroupSummaryText(int rowHandle) { return ""; }
+        public string GetRowFooterCellText(int rowHandle, GridColumn column) { return ""; }
+        public void UpdateGroupSummary() { UpdateFooter(); }
+    }
+
+    public enum CustomSummaryProcess { Start, Calculate, Finalize }
+
+    public delegate void CustomSummaryEventHandler(object sender, CustomSummaryEventArgs e);
+    public class CustomSummaryEventArgs : EventArgs
+    {
+        public CustomSummaryEventArgs(GridSummaryItem item, CustomSummaryProcess process, int rowHandle, object fieldValue)
+        {
+            Item = item; SummaryProcess = process; RowHandle = rowHandle; FieldValue = fieldValue;
+        }
+        public object Item { get; private set; }
+        public CustomSummaryProcess SummaryProcess { get; private set; }
+        public int RowHandle { get; private set; }
+        public object FieldValue { get; private set; }
+        public object TotalValue { get; set; }
+        public bool TotalValueReady { get; set; }
+        public bool IsTotalSummary { get { return true; } }
+        public bool IsGroupSummary { get { return false; } }
+        public int GroupRowHandle { get { return GridControl.InvalidRowHandle; } }
+        public int GroupLevel { get { return 0; } }
+        public object GetValue(string fieldName) { return null; }
+    }
+
+    public delegate void CustomSummaryExistEventHandler(object sender, CustomSummaryExistEventArgs e);
+    public class CustomSummaryExistEventArgs : EventArgs
+    {
+        public object Item { get; set; }
+        public bool Exists { get; set; } = true;
+        public bool IsGroupSummary { get; set; }
+        public bool IsTotalSummary { get; set; }
+        public int GroupRowHandle { get; set; }
+        public int GroupLevel { get; set; }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
+{
+    public enum GridHitTest { None, Column, ColumnEdge, ColumnButton, ColumnPanel, ColumnFilterButton, RowIndicator, RowCell, Row, RowEdge, EmptyRow, GroupPanel, Footer, RowFooter, RowDetail, FilterPanel, VScrollBar, HScrollBar }
+    public enum ObjectState { Normal, Hot, Pressed, Disabled, Selected }
+
+    public class GridHitInfo
+    {
+        public GridHitTest HitTest { get; set; }
+        public int RowHandle { get; set; } = GridControl.InvalidRowHandle;
+        public GridColumn Column { get; set; }
+        public Point HitPoint { get; set; }
+        public Base.BaseView View { get; set; }
+        public bool InRow { get { return RowHandle >= 0; } }
+        public bool InRowCell { get { return HitTest == GridHitTest.RowCell; } }
+        public bool InColumn { get { return HitTest == GridHitTest.Column; } }
+        public bool InColumnPanel { get { return HitTest == GridHitTest.Column || HitTest == GridHitTest.ColumnPanel; } }
+        public bool InGroupPanel { get { return HitTest == GridHitTest.GroupPanel; } }
+        public bool InFooter { get { return HitTest == GridHitTest.Footer; } }
+        public bool InFilterPanel { get { return HitTest == GridHitTest.FilterPanel; } }
+        public bool InGroupColumn { get { return false; } }
+        public bool IsValid { get { return HitTest != GridHitTest.None; } }
+        public bool InDataRow { get { return RowHandle >= 0; } }
+        public bool InRowIndicator { get { return HitTest == GridHitTest.RowIndicator; } }
+    }
+
+    public class GridViewInfo
+    {
+        readonly GridView view;
+        internal GridViewInfo(GridView view) { this.view = view; }
+        public GridHitInfo CalcHitInfo(Point pt) { return view.CalcHitInfo(pt); }
+        public Rectangle Bounds { get { return view.GridControl == null ? Rectangle.Empty : view.GridControl.ClientRectangle; } }
+        public int ColumnRowHeight { get { return view.GridControl == null ? 0 : view.GridControl.Grid.ColumnHeadersHeight; } }
+    }
+
+    public class GridColumnInfoArgs
+    {
+        public GridColumn Column { get; set; }
+        public string Caption { get; set; }
+        public Rectangle CaptionRect { get; set; }
+        public Rectangle Bounds { get; set; }
+        public ObjectState State { get; set; }
+        public string DisplayText { get { return Caption; } set { Caption = value; } }
+    }
+
+    public class IndicatorObjectInfoArgs
+    {
+        public string DisplayText { get; set; }
+        public int ImageIndex { get; set; }
+        public Rectangle Bounds { get; set; }
+        public bool IsRowIndicator { get; set; }
+        public object Kind { get; set; }
+    }
+
+    public class FooterCellInfoArgs
+    {
+        public string DisplayText { get; set; }
+        public object Value { get; set; }
+        public Rectangle Bounds { get; set; }
+        public GridColumn Column { get; set; }
+    }
+}
+
+namespace DevExpress.XtraGrid.Menu
+{
+    public class GridViewMenu
+    {
+        public GridViewMenu(Views.Grid.GridView view) { View = view; }
+        public Views.Grid.GridView View { get; private set; }
+    }
+}

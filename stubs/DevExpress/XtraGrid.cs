@@ -1,0 +1,293 @@
+// Stand-in for DevExpress XtraGrid (grid control, summaries), written from how the program
+// calls it. The grid control hosts a Windows Forms DataGridView driven by its main view.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using DevExpress.Data;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+
+namespace DevExpress.XtraGrid
+{
+    public enum ColumnSortMode { Default, Value, DisplayText, Custom }
+
+    public class GridLevelTree
+    {
+        public GridLevelNode Nodes { get; } = new GridLevelNode();
+    }
+
+    public class GridLevelNode : List<GridLevelNode>
+    {
+        public string RelationName { get; set; }
+        public BaseView LevelTemplate { get; set; }
+        public void AddRange(GridLevelNode[] nodes) { base.AddRange(nodes); }
+    }
+
+    public class ViewRepositoryCollection : List<BaseView>
+    {
+        readonly GridControl grid;
+        internal ViewRepositoryCollection(GridControl grid) { this.grid = grid; }
+        public new void Add(BaseView view) { base.Add(view); view.AttachGrid(grid); }
+        public new void AddRange(IEnumerable<BaseView> views) { foreach (BaseView v in views) Add(v); }
+    }
+
+    public class ControlNavigator
+    {
+        public NavigatorButtons Buttons { get; } = new NavigatorButtons();
+        public string TextStringFormat { get; set; }
+    }
+
+    public class NavigatorButton
+    {
+        public bool Visible { get; set; } = true;
+        public bool Enabled { get; set; } = true;
+    }
+
+    public class NavigatorButtons
+    {
+        public NavigatorButton Append { get; } = new NavigatorButton();
+        public NavigatorButton Remove { get; } = new NavigatorButton();
+        public NavigatorButton Edit { get; } = new NavigatorButton();
+        public NavigatorButton EndEdit { get; } = new NavigatorButton();
+        public NavigatorButton CancelEdit { get; } = new NavigatorButton();
+    }
+
+    /// <summary>The grid control: a DataGridView with a footer line, shown and driven by MainView.</summary>
+    public class GridControl : UserControl, ISupportInitialize
+    {
+        public const int InvalidRowHandle = int.MinValue;
+        public const int NewItemRowHandle = int.MinValue + 1;
+        public const int AutoFilterRowHandle = int.MinValue + 2;
+
+        internal readonly DataGridView Grid;
+        internal readonly Label Footer;
+        BaseView mainView;
+        object dataSource;
+        string dataMember = "";
+
+        public GridControl()
+        {
+            Grid = new GridDataGridView();
+            Grid.Dock = DockStyle.Fill;
+            Grid.AutoGenerateColumns = false;
+            Grid.AllowUserToAddRows = false;
+            Grid.AllowUserToDeleteRows = false;
+            Grid.AllowUserToResizeRows = false;
+            Grid.ReadOnly = true;
+            Grid.RowHeadersWidth = 24;
+            Grid.SelectionMode = DataGridViewSelectionMode.CellSelect;
+            Grid.BackgroundColor = SystemColors.Window;
+            Grid.StandardTab = false;
+            Footer = new Label();
+            Footer.Dock = DockStyle.Bottom;
+            Footer.AutoSize = false;
+            Footer.Height = 20;
+            Footer.TextAlign = ContentAlignment.MiddleLeft;
+            Footer.Visible = false;
+            Controls.Add(Grid);
+            Controls.Add(Footer);
+            ViewCollection = new ViewRepositoryCollection(this);
+            RepositoryItems = new List<RepositoryItem>();
+            LevelTree = new GridLevelTree();
+            EmbeddedNavigator = new ControlNavigator();
+            LookAndFeel = new LookAndFeel.UserLookAndFeel(this);
+
+            Grid.KeyDown += (s, e) => OnKeyDown(e);
+            Grid.KeyUp += (s, e) => OnKeyUp(e);
+            Grid.KeyPress += (s, e) => OnKeyPress(e);
+            Grid.MouseDown += (s, e) => OnMouseDown(e);
+            Grid.MouseUp += (s, e) => OnMouseUp(e);
+            Grid.MouseMove += (s, e) => OnMouseMove(e);
+            Grid.Click += (s, e) => OnClick(e);
+            Grid.DoubleClick += (s, e) => OnDoubleClick(e);
+            Grid.Enter += (s, e) => OnGotFocus(e);
+            Grid.Leave += (s, e) => OnLostFocus(e);
+        }
+
+        public BaseView MainView
+        {
+            get { return mainView; }
+            set
+            {
+                if (mainView == value) return;
+                if (mainView != null) mainView.Detach();
+                mainView = value;
+                if (mainView != null)
+                {
+                    if (!ViewCollection.Contains(mainView)) ViewCollection.Add(mainView);
+                    mainView.AttachGrid(this);
+                    mainView.Bind();
+                }
+            }
+        }
+
+        public BaseView FocusedView { get { return mainView; } set { } }
+        public BaseView DefaultView { get { return mainView; } }
+        public ViewRepositoryCollection ViewCollection { get; private set; }
+        public ViewRepositoryCollection Views { get { return ViewCollection; } }
+        public List<RepositoryItem> RepositoryItems { get; private set; }
+        public GridLevelTree LevelTree { get; private set; }
+        public ControlNavigator EmbeddedNavigator { get; private set; }
+        public bool UseEmbeddedNavigator { get; set; }
+        public bool ShowOnlyPredefinedDetails { get; set; }
+        public LookAndFeel.UserLookAndFeel LookAndFeel { get; private set; }
+        public object ExternalRepository { get; set; }
+        public bool IsPrintingAvailable { get { return true; } }
+        public ToolTipController ToolTipController { get; set; }
+        public bool UseDisabledStatePainter { get; set; }
+
+        public object DataSource
+        {
+            get { return dataSource; }
+            set { dataSource = value; if (mainView != null) mainView.Bind(); }
+        }
+
+        public string DataMember
+        {
+            get { return dataMember; }
+            set { dataMember = value ?? ""; if (mainView != null && dataSource != null) mainView.Bind(); }
+        }
+
+        public void BeginInit() { }
+        public void EndInit() { if (mainView != null) mainView.Bind(); }
+        public void BeginUpdate() { }
+        public void EndUpdate() { }
+        public void ForceInitialize() { if (mainView != null) mainView.Bind(); }
+        public void RefreshDataSource() { if (mainView != null) mainView.Bind(); }
+
+        public void ShowPrintPreview() { XtraPrinting.TablePrinter.Preview(this); }
+        public void ShowRibbonPrintPreview() { ShowPrintPreview(); }
+        public void Print() { XtraPrinting.TablePrinter.Print(this); }
+        public void ExportToPdf(string path) { XtraPrinting.TableExport.Write(this, path, "pdf"); }
+        public void ExportToPdf(Stream stream) { XtraPrinting.TableExport.Write(this, stream, "pdf"); }
+        public void ExportToXls(string path) { XtraPrinting.TableExport.Write(this, path, "xls"); }
+        public void ExportToXls(string path, object options) { ExportToXls(path); }
+        public void ExportToXls(Stream stream) { XtraPrinting.TableExport.Write(this, stream, "xls"); }
+        public void ExportToXlsx(string path) { XtraPrinting.TableExport.Write(this, path, "xlsx"); }
+        public void ExportToXlsx(string path, object options) { ExportToXlsx(path); }
+        public void ExportToXlsx(Stream stream) { XtraPrinting.TableExport.Write(this, stream, "xlsx"); }
+        public void ExportToHtml(string path) { XtraPrinting.TableExport.Write(this, path, "html"); }
+        public void ExportToCsv(string path) { XtraPrinting.TableExport.Write(this, path, "csv"); }
+        public void ExportToText(string path) { XtraPrinting.TableExport.Write(this, path, "txt"); }
+        public void ExportToRtf(string path) { XtraPrinting.TableExport.Write(this, path, "txt"); }
+
+        /// <summary>What the grid shows, for printing and export.</summary>
+        internal XtraPrinting.TableData GetTableData()
+        {
+            ColumnView view = mainView as ColumnView;
+            if (view == null) return new XtraPrinting.TableData();
+            return view.GetTableData();
+        }
+
+        /// <summary>A DataGridView whose dialog keys (Enter, Tab, arrows) reach the view first.</summary>
+        class GridDataGridView : DataGridView
+        {
+            public GridDataGridView() { DoubleBuffered = true; }
+
+            protected override bool ProcessDialogKey(Keys keyData)
+            {
+                GridControl owner = Parent as GridControl;
+                Keys key = keyData & Keys.KeyCode;
+                if (owner != null && (key == Keys.Enter || key == Keys.Tab || key == Keys.Escape))
+                {
+                    KeyEventArgs e = new KeyEventArgs(keyData);
+                    OnKeyDown(e);
+                    if (e.Handled) return true;
+                }
+                return base.ProcessDialogKey(keyData);
+            }
+
+            protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+            {
+                if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Tab) return true;
+                return base.ProcessDataGridViewKey(e);
+            }
+        }
+    }
+
+    /// <summary>A total shown in the footer under a column, computed from the rows.</summary>
+    public class GridSummaryItem
+    {
+        string fieldName = "";
+        public GridSummaryItem() { DisplayFormat = ""; }
+        public GridSummaryItem(SummaryItemType type, string fieldName, string displayFormat)
+        {
+            SummaryType = type; FieldName = fieldName; DisplayFormat = displayFormat ?? "";
+        }
+
+        public SummaryItemType SummaryType { get; set; }
+        public string FieldName { get { return fieldName; } set { fieldName = value ?? ""; } }
+        public string DisplayFormat { get; set; }
+        public object Tag { get; set; }
+        internal ColumnView View;
+        internal GridColumn Column;
+        internal object customValue;
+
+        public object SummaryValue
+        {
+            get { return View == null ? null : View.CalcSummary(this); }
+        }
+
+        public void SetSummary(SummaryItemType type, string displayFormat)
+        {
+            SummaryType = type; DisplayFormat = displayFormat ?? "";
+            if (View != null) View.UpdateFooter();
+        }
+
+        public void SetSummary(SummaryItemType type, string displayFormat, IFormatProvider format)
+        {
+            SetSummary(type, displayFormat);
+        }
+
+        public string GetDisplayText(object value, bool isExport)
+        {
+            if (value == null) return "";
+            string fmt = string.IsNullOrEmpty(DisplayFormat) ? "{0}" : DisplayFormat;
+            if (!fmt.Contains("{")) fmt = "{0:" + fmt + "}";
+            try { return string.Format(fmt, value); }
+            catch (FormatException) { return Convert.ToString(value); }
+        }
+    }
+
+    public class GridColumnSummaryItem : GridSummaryItem
+    {
+        public GridColumnSummaryItem() { }
+        public GridColumnSummaryItem(SummaryItemType type, string fieldName, string displayFormat)
+            : base(type, fieldName, displayFormat) { }
+        public GridColumnSummaryItem(SummaryItemType type, string fieldName, string displayFormat, object tag)
+            : base(type, fieldName, displayFormat) { Tag = tag; }
+    }
+
+    public class GridGroupSummaryItem : GridSummaryItem
+    {
+        public GridGroupSummaryItem() { }
+        public GridGroupSummaryItem(SummaryItemType type, string fieldName, GridColumn showInColumn, string displayFormat)
+            : base(type, fieldName, displayFormat) { ShowInGroupColumnFooter = showInColumn; }
+        public GridColumn ShowInGroupColumnFooter { get; set; }
+        public GridColumn ShowInColumn { get; set; }
+    }
+
+    public class GridGroupSummaryItemCollection : List<GridGroupSummaryItem>
+    {
+        readonly ColumnView view;
+        internal GridGroupSummaryItemCollection(ColumnView view) { this.view = view; }
+        public new void Add(GridGroupSummaryItem item) { item.View = view; base.Add(item); }
+        public GridGroupSummaryItem Add(SummaryItemType type, string fieldName, GridColumn showInColumn, string displayFormat)
+        {
+            GridGroupSummaryItem item = new GridGroupSummaryItem(type, fieldName, showInColumn, displayFormat);
+            Add(item);
+            return item;
+        }
+        public GridGroupSummaryItem Add(SummaryItemType type, string fieldName, GridColumn showInColumn)
+        {
+            return Add(type, fieldName, showInColumn, "");
+        }
+        public new void AddRange(IEnumerable<GridGroupSummaryItem> items) { foreach (GridGroupSummaryItem i in items) Add(i); }
+    }
+}

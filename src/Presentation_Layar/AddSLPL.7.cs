@@ -15,6 +15,7 @@ using DevExpress.Utils;
 using DevExpress.Utils.Drawing;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Grid;
+using ZalmeNia.BussinessLogic;
 
 namespace ZalmeNia.Presentation_Layar
 {

@@ -9,6 +9,7 @@ using System.Data.SqlClient;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid;
 using ZalmeNia.DataAccess;
+using ZalmeNia.BussinessLogic;
 namespace ZalmeNia.Presentation_Layar
 {
     public partial class BankReconcileIntegration : XtraForm

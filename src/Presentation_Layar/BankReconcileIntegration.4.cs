@@ -12,6 +12,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraEditors.Controls;
 using ZalmeNia.DataAccess;
 using DevExpress.XtraEditors.Repository;
+using ZalmeNia.BussinessLogic;
 
 namespace ZalmeNia.Presentation_Layar
 {

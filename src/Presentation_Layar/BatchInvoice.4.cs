@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using System.Data.SqlClient;
 using ZalmeNia.DataAccess;
+using ZalmeNia.BussinessLogic;
 
 namespace ZalmeNia.Presentation_Layar
 {

@@ -7,6 +7,7 @@ using System.Xml.Linq;
 using System.Data;
 using System.Data.SqlClient;
 using System.Data.Sql;
+using ZalmeNia.BussinessLogic;
 
 namespace ZalmeNia.Presentation_Layar
 {

@@ -1,3 +1,5 @@
+using ZalmeNia.BussinessLogic;
+
 #pragma warning disable 1591
 
 namespace ZalmeNia.Presentation_Layar

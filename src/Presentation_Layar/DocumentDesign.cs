@@ -11,6 +11,7 @@ using Microsoft.Win32;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.Drawing;
 using DevExpress.XtraBars;
+using ZalmeNia.BussinessLogic;
 namespace ZalmeNia.Presentation_Layar
 {
     public partial class DocumentDesign : DevExpress.XtraEditors.XtraForm

@@ -16,6 +16,7 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraGrid.Views.Grid;
 
 using Microsoft.VisualBasic;
+using ZalmeNia.BussinessLogic;
 
 namespace ZalmeNia.Presentation_Layar
 {

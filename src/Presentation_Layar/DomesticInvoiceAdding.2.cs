@@ -19,6 +19,7 @@ using System.Data;
 using System.Windows.Forms;
 
 using ZalmeNia.DataAccess;
+using ZalmeNia.BussinessLogic;
 
 namespace ZalmeNia.Presentation_Layar
 {

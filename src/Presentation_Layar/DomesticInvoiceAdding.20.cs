@@ -8,6 +8,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Base;
 using ZalmeNia.DataAccess;
+using ZalmeNia.BussinessLogic;
 namespace ZalmeNia.Presentation_Layar
 {
     public partial class DomesticInvoiceAdding : DevExpress.XtraEditors.XtraForm

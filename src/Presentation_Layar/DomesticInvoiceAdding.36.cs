@@ -8,6 +8,7 @@ using ZalmeNia.DataAccess;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors;
+using ZalmeNia.BussinessLogic;
 namespace ZalmeNia.Presentation_Layar
 {
     public partial class DomesticInvoiceAdding : DevExpress.XtraEditors.XtraForm

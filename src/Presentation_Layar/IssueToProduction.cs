@@ -7,6 +7,7 @@ using DevExpress.Utils;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Controls;
+using ZalmeNia.BussinessLogic;
 
 
 

@@ -4,6 +4,7 @@ using ZalmeNia.DataAccess;
 using DevExpress.XtraEditors;
 using System.Data;
 using System.Windows.Forms;
+using ZalmeNia.BussinessLogic;
 
 namespace ZalmeNia.Presentation_Layar
 {

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using ZalmeNia.BussinessLogic;
 
 namespace ZalmeNia.Presentation_Layar
 {

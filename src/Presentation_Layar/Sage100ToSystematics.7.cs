@@ -12,6 +12,7 @@ namespace ZalmeNia.Presentation_Layar
     using System.Data.OleDb;
     using ClosedXML.Excel;
     using System.Linq;
+    using ZalmeNia.BussinessLogic;
     public partial class Sage100ToSystematics : XtraForm
     {
         /// <summary>

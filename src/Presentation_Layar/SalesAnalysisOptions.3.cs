@@ -6,6 +6,7 @@ using System.Data.SqlClient;
 using ZalmeNia.DataAccess;
 using System.Linq;
 using System.Windows.Forms;
+using ZalmeNia.BussinessLogic;
 
 namespace ZalmeNia.Presentation_Layar
 {

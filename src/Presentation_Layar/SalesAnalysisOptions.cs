@@ -18,6 +18,7 @@ using Color = System.Drawing.Color;
 using FontStyle = System.Drawing.FontStyle;
 using Pen = System.Drawing.Pen;
 using Rectangle = System.Drawing.Rectangle;
+using ZalmeNia.BussinessLogic;
 
 namespace ZalmeNia.Presentation_Layar
 {

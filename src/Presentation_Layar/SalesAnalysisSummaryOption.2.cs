@@ -4,6 +4,7 @@ using DevExpress.XtraEditors;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data;
+using ZalmeNia.BussinessLogic;
 
 
 namespace ZalmeNia.Presentation_Layar

@@ -7,6 +7,7 @@ namespace ZalmeNia.Presentation_Layar {
     using System.Linq;
     using System.Windows.Forms;
     using ZalmeNia.DataAccess;
+    using ZalmeNia.BussinessLogic;
 
 
     public partial class SalesAnalysisSummaryOption : DevExpress.XtraEditors.XtraForm

@@ -3,6 +3,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using ZalmeNia.DataAccess;
+using ZalmeNia.BussinessLogic;
 namespace ZalmeNia.Presentation_Layar
 {
     public partial class SearchForNew : XtraForm

@@ -3,6 +3,7 @@ using System.Data;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
 using ZalmeNia.DataAccess;
+using ZalmeNia.BussinessLogic;
 
 namespace ZalmeNia.Presentation_Layar {
     public class SearchPOP : DevExpress.XtraEditors.XtraForm {

@@ -26,6 +26,7 @@ using DevExpress.XtraBars;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using ZalmeNia.DataAccess;
+using ZalmeNia.BussinessLogic;
 
 #endregion using directives
 namespace ZalmeNia.Presentation_Layar

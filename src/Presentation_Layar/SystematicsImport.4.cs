@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using ClosedXML;
 using ClosedXML.Excel;
 using System.Data.SqlClient;
+using ZalmeNia.BussinessLogic;
 
 namespace ZalmeNia.Presentation_Layar
 {

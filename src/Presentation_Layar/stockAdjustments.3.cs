@@ -5,6 +5,7 @@ using DevExpress.XtraPrinting;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
+using ZalmeNia.BussinessLogic;
 
 namespace ZalmeNia.Presentation_Layar
 {

@@ -1,0 +1,141 @@
+namespace ZalmeNia.Presentation_Layar
+{
+    partial class frmExtraDescription
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.lblProduct = new DevExpress.XtraEditors.LabelControl();
+            this.txtProduct = new DevExpress.XtraEditors.TextEdit();
+            this.lblDescription = new DevExpress.XtraEditors.LabelControl();
+            this.txtDescription = new DevExpress.XtraEditors.TextEdit();
+            this.lblExtraDesc = new DevExpress.XtraEditors.LabelControl();
+            this.memExtraDesc = new DevExpress.XtraEditors.MemoEdit();
+            this.btnOk = new DevExpress.XtraEditors.SimpleButton();
+            this.btnCancel = new DevExpress.XtraEditors.SimpleButton();
+            ((System.ComponentModel.ISupportInitialize)(this.txtProduct.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtDescription.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.memExtraDesc.Properties)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // lblProduct
+            // 
+            this.lblProduct.Location = new System.Drawing.Point(12, 15);
+            this.lblProduct.Name = "lblProduct";
+            this.lblProduct.Size = new System.Drawing.Size(37, 13);
+            this.lblProduct.TabIndex = 5;
+            this.lblProduct.Text = "Product";
+            // 
+            // txtProduct
+            // 
+            this.txtProduct.Location = new System.Drawing.Point(92, 12);
+            this.txtProduct.Name = "txtProduct";
+            this.txtProduct.Properties.ReadOnly = true;
+            this.txtProduct.Size = new System.Drawing.Size(150, 20);
+            this.txtProduct.TabIndex = 6;
+            this.txtProduct.TabStop = false;
+            // 
+            // lblDescription
+            // 
+            this.lblDescription.Location = new System.Drawing.Point(12, 44);
+            this.lblDescription.Name = "lblDescription";
+            this.lblDescription.Size = new System.Drawing.Size(53, 13);
+            this.lblDescription.TabIndex = 7;
+            this.lblDescription.Text = "Description";
+            // 
+            // txtDescription
+            // 
+            this.txtDescription.EnterMoveNextControl = true;
+            this.txtDescription.Location = new System.Drawing.Point(92, 41);
+            this.txtDescription.Name = "txtDescription";
+            this.txtDescription.Properties.MaxLength = 255;
+            this.txtDescription.Size = new System.Drawing.Size(320, 20);
+            this.txtDescription.TabIndex = 0;
+            // 
+            // lblExtraDesc
+            // 
+            this.lblExtraDesc.Location = new System.Drawing.Point(12, 72);
+            this.lblExtraDesc.Name = "lblExtraDesc";
+            this.lblExtraDesc.Size = new System.Drawing.Size(87, 13);
+            this.lblExtraDesc.TabIndex = 8;
+            this.lblExtraDesc.Text = "Extra Description";
+            // 
+            // memExtraDesc
+            // 
+            this.memExtraDesc.Location = new System.Drawing.Point(12, 91);
+            this.memExtraDesc.Name = "memExtraDesc";
+            this.memExtraDesc.Size = new System.Drawing.Size(400, 150);
+            this.memExtraDesc.TabIndex = 1;
+            // 
+            // btnOk
+            // 
+            this.btnOk.Location = new System.Drawing.Point(256, 252);
+            this.btnOk.Name = "btnOk";
+            this.btnOk.Size = new System.Drawing.Size(75, 23);
+            this.btnOk.TabIndex = 2;
+            this.btnOk.Text = "&Ok";
+            this.btnOk.Click += new System.EventHandler(this.btnOk_Click);
+            // 
+            // btnCancel
+            // 
+            this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnCancel.Location = new System.Drawing.Point(337, 252);
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Size = new System.Drawing.Size(75, 23);
+            this.btnCancel.TabIndex = 3;
+            this.btnCancel.Text = "&Cancel";
+            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
+            // 
+            // frmExtraDescription
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.CancelButton = this.btnCancel;
+            this.ClientSize = new System.Drawing.Size(424, 287);
+            this.Controls.Add(this.lblProduct);
+            this.Controls.Add(this.txtProduct);
+            this.Controls.Add(this.lblDescription);
+            this.Controls.Add(this.txtDescription);
+            this.Controls.Add(this.lblExtraDesc);
+            this.Controls.Add(this.memExtraDesc);
+            this.Controls.Add(this.btnOk);
+            this.Controls.Add(this.btnCancel);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "frmExtraDescription";
+            this.ShowInTaskbar = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "Line Extra Description";
+            this.Load += new System.EventHandler(this.frmExtraDescription_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.txtProduct.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtDescription.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.memExtraDesc.Properties)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+
+        private DevExpress.XtraEditors.LabelControl lblProduct;
+        private DevExpress.XtraEditors.TextEdit txtProduct;
+        private DevExpress.XtraEditors.LabelControl lblDescription;
+        private DevExpress.XtraEditors.TextEdit txtDescription;
+        private DevExpress.XtraEditors.LabelControl lblExtraDesc;
+        private DevExpress.XtraEditors.MemoEdit memExtraDesc;
+        private DevExpress.XtraEditors.SimpleButton btnOk;
+        private DevExpress.XtraEditors.SimpleButton btnCancel;
+    }
+}

@@ -92,7 +92,9 @@ namespace FastReport
 
     internal class Engine
     {
+        private const float MinCellWidth = 60f;
         private static readonly Regex Expression = new Regex(@"\[([^\[\]]+)\]");
+        private float contentWidth = 535f;
         private readonly Report report;
         private readonly Dictionary<string, DataRow> current = new Dictionary<string, DataRow>(StringComparer.OrdinalIgnoreCase);
         private readonly List<Row> headerRows = new List<Row>();
@@ -117,12 +119,11 @@ namespace FastReport
                     result.PageWidth = 842f;
                     result.PageHeight = 595f;
                 }
+                contentWidth = result.ContentWidth;
                 headerRows.Clear();
                 footerRows.Clear();
                 bodyRows.Clear();
-                Row loose = TextRow(page);
-                if (loose.Cells.Count > 0)
-                    bodyRows.Add(loose);
+                AddBody(TextRow(page));
                 foreach (XElement child in page.Elements())
                     RenderBand(child);
                 Paginate(result);
@@ -178,11 +179,11 @@ namespace FastReport
             {
                 case "PageHeaderBand":
                 case "ColumnHeaderBand":
-                    headerRows.Add(TextRow(band));
+                    headerRows.AddRange(TextRow(band).Where(r => r.Cells.Count > 0));
                     break;
                 case "PageFooterBand":
                 case "ColumnFooterBand":
-                    footerRows.Add(TextRow(band));
+                    footerRows.AddRange(TextRow(band).Where(r => r.Cells.Count > 0));
                     break;
                 case "DataBand":
                     RenderData(band, null);
@@ -191,24 +192,31 @@ namespace FastReport
                     RenderGroup(band, null);
                     break;
                 default:
-                    AddBody(TextRow(band));
-                    foreach (XElement child in band.Elements())
-                        RenderBand(child);
+                    RenderStatic(band);
                     break;
             }
         }
 
-        private void AddBody(Row row)
+        /// <summary>A band printed once, then the bands inside it.</summary>
+        private void RenderStatic(XElement band)
         {
-            if (row.Cells.Count > 0)
-                bodyRows.Add(row);
+            if (!IsVisible(band))
+                return;
+            AddBody(TextRow(band));
+            foreach (XElement child in band.Elements())
+                RenderBand(child);
+        }
+
+        private void AddBody(List<Row> rows)
+        {
+            bodyRows.AddRange(rows.Where(r => r.Cells.Any(c => c.Text.Trim() != "")));
         }
 
         private DataSourceBase SourceOf(XElement dataBand)
         {
             XAttribute name = dataBand.Attribute("DataSource");
             DataSourceBase ds = name == null ? null : report.GetDataSource(name.Value);
-            return ds != null && ds.Enabled && ds.Table != null ? ds : null;
+            return ds != null && ds.Table != null ? ds : null;
         }
 
         private List<DataRow> SortedRows(XElement dataBand, DataSourceBase ds, IEnumerable<DataRow> rows)
@@ -236,19 +244,16 @@ namespace FastReport
             if (ds == null)
                 return;
             foreach (XElement header in dataBand.Elements("DataHeaderBand"))
-                if (IsVisible(header))
-                    AddBody(TextRow(header));
+                RenderStatic(header);
             foreach (DataRow row in SortedRows(dataBand, ds, rows))
             {
                 current[ds.Name] = row;
                 AddBody(TextRow(dataBand));
                 foreach (XElement child in dataBand.Elements("ChildBand"))
-                    if (IsVisible(child))
-                        AddBody(TextRow(child));
+                    RenderStatic(child);
             }
             foreach (XElement footer in dataBand.Elements("DataFooterBand"))
-                if (IsVisible(footer))
-                    AddBody(TextRow(footer));
+                RenderStatic(footer);
         }
 
         private void RenderGroup(XElement group, IEnumerable<DataRow> rows)
@@ -259,9 +264,7 @@ namespace FastReport
             if (ds == null)
             {
                 // No rows to group: the header and what it holds print once.
-                AddBody(TextRow(group));
-                if (inner != null)
-                    RenderBand(inner);
+                RenderStatic(group);
                 return;
             }
             GroupHeaderBand band = report.ObjectFor(group) as GroupHeaderBand;
@@ -279,10 +282,12 @@ namespace FastReport
                 current[ds.Name] = groupRows[0];
                 if (IsVisible(group))
                 {
-                    Row header = TextRow(group);
-                    header.NewPageBefore = band != null && band.StartNewPage && !firstGroup;
-                    if (header.Cells.Count > 0)
-                        bodyRows.Add(header);
+                    int before = bodyRows.Count;
+                    AddBody(TextRow(group));
+                    foreach (XElement child in group.Elements("ChildBand"))
+                        RenderStatic(child);
+                    if (bodyRows.Count > before)
+                        bodyRows[before].NewPageBefore = band != null && band.StartNewPage && !firstGroup;
                 }
                 if (inner != null && inner.Name.LocalName == "GroupHeaderBand")
                     RenderGroup(inner, groupRows);
@@ -290,16 +295,19 @@ namespace FastReport
                     RenderData(dataBand, groupRows);
                 current[ds.Name] = groupRows[groupRows.Count - 1];
                 foreach (XElement footer in group.Elements("GroupFooterBand"))
-                    if (IsVisible(footer))
-                        AddBody(TextRow(footer));
+                    RenderStatic(footer);
                 firstGroup = false;
             }
         }
 
-        /// <summary>The visible text objects directly inside an element, as one row.</summary>
-        private Row TextRow(XElement container)
+        /// <summary>The visible text objects directly inside an element, as one row, or more
+        /// rows when they don't fit across the page.</summary>
+        private List<Row> TextRow(XElement container)
         {
+            List<Row> rows = new List<Row>();
             Row row = new Row();
+            rows.Add(row);
+            float used = 0;
             foreach (XElement text in container.Elements("TextObject"))
             {
                 if (!IsVisible(text))
@@ -308,16 +316,32 @@ namespace FastReport
                 XAttribute w = text.Attribute("Width");
                 if (w == null || !float.TryParse(w.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out width))
                     width = 0;
+                float need = width > 0 ? width : MinCellWidth;
+                if (row.Cells.Count > 0 && used + need > contentWidth)
+                {
+                    row = new Row();
+                    rows.Add(row);
+                    used = 0;
+                }
+                used += need;
                 XAttribute format = text.Attribute("Format");
                 row.Cells.Add(new Cell
                 {
-                    Text = Fill(Attr(text, "Text"), format == null ? null : format.Value),
+                    Text = DropBlankLines(Fill(Attr(text, "Text"), format == null ? null : format.Value)),
                     Width = width,
                     Bold = IsTrue(text, "Bold"),
                     Right = Attr(text, "HorzAlign") == "Right"
                 });
             }
-            return row;
+            return rows;
+        }
+
+        /// <summary>Lines left empty by empty columns are left out of a text of several lines.</summary>
+        private static string DropBlankLines(string text)
+        {
+            if (text.IndexOf('\n') < 0)
+                return text;
+            return string.Join("\n", text.Split('\n').Where(l => l.Trim() != ""));
         }
 
         /// <summary>Replaces each [table.column] by its value in the current row of that table.</summary>
@@ -333,7 +357,7 @@ namespace FastReport
                 DataSourceBase ds = report.GetDataSource(table);
                 if (ds == null)
                     return m.Value;
-                if (!ds.Enabled || ds.Table == null || !ds.Table.Columns.Contains(column))
+                if (ds.Table == null || !ds.Table.Columns.Contains(column))
                     return "";
                 DataRow row;
                 if (!current.TryGetValue(ds.Name, out row))
@@ -365,8 +389,10 @@ namespace FastReport
         {
             if (value == null || value == DBNull.Value)
                 return "";
-            if (!string.IsNullOrEmpty(format) && value is IFormattable)
+            if (!string.IsNullOrEmpty(format) && (value is decimal || value is double || value is float))
                 return ((IFormattable)value).ToString(format, CultureInfo.CurrentCulture);
+            if (value is decimal)
+                return ((decimal)value).ToString("0.00##", CultureInfo.CurrentCulture);
             if (value is DateTime)
             {
                 DateTime d = (DateTime)value;

@@ -22,6 +22,19 @@ namespace FastReport
             return doc;
         }
 
+        /// <summary>One page drawn on a white bitmap at 96 dots an inch, for the preview window.</summary>
+        public static Bitmap PageImage(PreparedReport prepared, PreparedPage page)
+        {
+            Bitmap bitmap = new Bitmap((int)(prepared.PageWidth * 96f / 72f), (int)(prepared.PageHeight * 96f / 72f));
+            bitmap.SetResolution(96f, 96f);
+            using (Graphics g = Graphics.FromImage(bitmap))
+            {
+                g.Clear(Color.White);
+                DrawPage(g, prepared, page);
+            }
+            return bitmap;
+        }
+
         private static void DrawPage(Graphics g, PreparedReport prepared, PreparedPage page)
         {
             g.PageUnit = GraphicsUnit.Point;

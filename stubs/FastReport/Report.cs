@@ -92,18 +92,12 @@ namespace FastReport
             return true;
         }
 
-        /// <summary>Prepares the report and shows it in a print preview window.</summary>
+        /// <summary>Prepares the report and shows its pages in a preview window.</summary>
         public void Show()
         {
             Prepare();
-            using (PrintDocument doc = Printing.CreateDocument(prepared, DocumentName))
-            using (PrintPreviewDialog dialog = new PrintPreviewDialog())
-            {
-                dialog.Document = doc;
-                dialog.Text = DocumentName;
-                dialog.WindowState = FormWindowState.Maximized;
-                dialog.ShowDialog();
-            }
+            using (PreviewForm form = new PreviewForm(prepared, DocumentName))
+                form.ShowDialog();
         }
 
         /// <summary>Opens the template's XML in a text editor window.</summary>

@@ -12,7 +12,8 @@ namespace FastReport.Data
 
         internal string Name { get; private set; }
 
-        /// <summary>A registered table is used by the report only once it is enabled.</summary>
+        /// <summary>Kept only: the stand-in prints every registered table, as the program enables
+        /// each one it binds to a band.</summary>
         public bool Enabled { get; set; }
     }
 

@@ -156,7 +156,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>Panel on a Panel.</summary>
-    public class PanelControl : Panel
+    public class PanelControl : Panel, ISupportInitialize
     {
         public PanelControl() { Appearance = new AppearanceObject(); }
         public AppearanceObject Appearance { get; private set; }
@@ -165,6 +165,8 @@ namespace DevExpress.XtraEditors
         public object ContentImage { get; set; }
         public ContentAlignment ContentImageAlignment { get; set; }
         public bool AllowTouchScroll { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
         protected override void OnPaint(PaintEventArgs e)
         {
             if (Appearance.Options.UseBackColor && !Appearance.BackColor.IsEmpty && BackColor != Appearance.BackColor) BackColor = Appearance.BackColor;
@@ -175,7 +177,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>Group box on a GroupBox.</summary>
-    public class GroupControl : GroupBox
+    public class GroupControl : GroupBox, ISupportInitialize
     {
         public GroupControl() { Appearance = new AppearanceObject(); AppearanceCaption = new AppearanceObject(); CaptionImageOptions = new GroupControlImageOptions(); }
         public AppearanceObject Appearance { get; private set; }
@@ -187,6 +189,8 @@ namespace DevExpress.XtraEditors
         public Locations CaptionLocation { get; set; }
         public Image CaptionImage { get { return CaptionImageOptions.Image; } set { CaptionImageOptions.Image = value; } }
         public bool AllowTouchScroll { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
         protected override void OnPaint(PaintEventArgs e)
         {
             if (AppearanceCaption.Options.UseFont && !Equals(Font, AppearanceCaption.Font)) Font = AppearanceCaption.Font;

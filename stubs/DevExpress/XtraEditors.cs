@@ -306,6 +306,8 @@ namespace DevExpress.XtraEditors
         public void Paste() { TextBox?.Paste(); }
         public void Cut() { TextBox?.Cut(); }
         public int MaxLength { get { return Properties.MaxLength; } set { Properties.MaxLength = value; } }
+        /// <summary>The text box the user types in.</summary>
+        public TextBoxBase MaskBox { get { return TextBox; } }
         public string[] Lines { get { return TextBox?.Lines ?? new string[0]; } set { Text = string.Join(Environment.NewLine, value); } }
     }
 
@@ -916,6 +918,8 @@ namespace DevExpress.XtraEditors
             return n;
         }
         public SpinEdit() { SetEditValue(0m, true); }
+        public event EventHandler ValueChanged;
+        protected override void OnEditValueChanged() { base.OnEditValueChanged(); ValueChanged?.Invoke(this, EventArgs.Empty); }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public new RepositoryItemSpinEdit Properties { get { return (RepositoryItemSpinEdit)base.Properties; } }

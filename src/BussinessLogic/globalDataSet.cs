@@ -106,7 +106,7 @@ namespace ZalmeNia.BussinessLogic
         /// lines. Any exception is swallowed and reported as false, so callers must check the
         /// result. If dtHeader is empty, no header lines are written and the table starts at row 3.
         /// </summary>
-        public bool ExportDataToExcel(DataTable dtHeader, DataTable dtData, string exportPath, string FileName, bool IsFooter, DataTable dtFooter)
+        public bool ExportDataToExcel(DataTable dtHeader, DataTable dtData, string exportPath, string FileName, bool IsFooter = false, DataTable dtFooter = null)
         {
             try
             {

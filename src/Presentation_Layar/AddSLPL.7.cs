@@ -417,6 +417,14 @@ namespace ZalmeNia.Presentation_Layar
                 throw;
             }
         }
+        /// <summary>
+        /// Builds the payment breakdown table shown by the activity grid (the same table the
+        /// activity options form builds).
+        /// </summary>
+        public DataTable setActivityGridColumns(DataSet dsInvPaytLInk, string custName, string condition, string InvCondition, string tblName1, string tblName3)
+        {
+            return SLPLActivityOption.setActivityGridColumns(dsInvPaytLInk, custName, condition, InvCondition, tblName1, tblName3);
+        }
         private void setActivityGridColumns()
         {
             try

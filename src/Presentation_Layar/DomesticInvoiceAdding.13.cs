@@ -732,7 +732,7 @@ public partial class DomesticInvoiceAdding : DevExpress.XtraEditors.XtraForm {
                             // Only the first grid row is tested: a document whose first line is
                             // blank is refused even if later lines hold products, and periodic
                             // documents skip this test.
-                            if (this.IsPeriodicDoc == false && Convert.ToString(grdViewDomesticInvoice.GetRowCellValue(0, grdViewDomesticInvoice.Columns["Product"])).Trim() == "")
+                            if (IsPeriodicDoc == false && Convert.ToString(grdViewDomesticInvoice.GetRowCellValue(0, grdViewDomesticInvoice.Columns["Product"])).Trim() == "")
                             {
                                 XtraMessageBox.Show("Atleast one detail line should be entered.", GlobalVeriables.CompanyName);
                                 return;
@@ -1277,7 +1277,7 @@ public partial class DomesticInvoiceAdding : DevExpress.XtraEditors.XtraForm {
                                                     // back only on Yes, or always when it is periodic.
                                                     if (GlobalVeriables.FormName == "Credit Note" && this.txtSourceDoc.Text.Trim() == "")
                                                     {
-                                                        if (this.IsPeriodicDoc == true)
+                                                        if (IsPeriodicDoc == true)
                                                         {
                                                             SOPProperties objSOP = new SOPProperties();
                                                             decimal moveNo = objSOP.DorrevikDtlAutoIncrement(trans);
@@ -1398,7 +1398,7 @@ public partial class DomesticInvoiceAdding : DevExpress.XtraEditors.XtraForm {
                                                 //START Updating the summary table for sales ledger Control Acc
                                                 UpdateSlCustomerMaster(trans);
                                                 UpdateSlVatAndControllAccSummary(trans);
-                                                if (this.isFromBankReconcile == true && GlobalVeriables.FormName == "Cash Invoice")
+                                                if (isFromBankReconcile == true && GlobalVeriables.FormName == "Cash Invoice")
                                                 {
                                                     saveBankReconcileIntegration(trans);
                                                 }

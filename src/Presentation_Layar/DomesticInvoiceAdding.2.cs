@@ -169,7 +169,7 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     this.Initialize();
                 }
-                this.tableEntry = 0;
+                tableEntry = 0;
                 BussinessLogic.ProductProperties productProperties = new BussinessLogic.ProductProperties();
                 this.checkDataEntry = productProperties.TableEntryMode(this.curLayoutCode);
                 this.isDescriptionRestrict = productProperties.SOPDescriptionRestrict(this.curLayoutCode);
@@ -203,11 +203,11 @@ namespace ZalmeNia.Presentation_Layar
                     this.btnSmartEntry.Enabled = false;
                     // saveDocument runs only on the first edit load that doesn't come from the
                     // grid. The flag is then set so later loads skip it.
-                    if (!this.isEditFromGrid)
+                    if (!isEditFromGrid)
                     {
                         this.saveDocument();
                     }
-                    this.isEditFromGrid = true;
+                    isEditFromGrid = true;
                 }
                 else
                 {
@@ -237,9 +237,9 @@ namespace ZalmeNia.Presentation_Layar
                 else
                 {
                     this.tabCashDetails.PageVisible = true;
-                    if (this.isFromBankReconcile)
+                    if (isFromBankReconcile)
                     {
-                        this.txtNLBankAccount.Text = this.BankAccountReconcile;
+                        this.txtNLBankAccount.Text = BankAccountReconcile;
                     }
                     this.lblInvoiceReceipts.Visible = true;
                     this.txtInvoiceRecpt.Visible = true;
@@ -307,7 +307,7 @@ namespace ZalmeNia.Presentation_Layar
                 // Bank reconcile hand-over: loads an existing document's header and lines as the
                 // starting point for a new one. Single quotes are doubled so the number stays one
                 // SQL string literal, and a null number is treated as empty.
-                if (this.isFromBankReconcile && this.saveFromBankReconclie)
+                if (isFromBankReconcile && this.saveFromBankReconclie)
                 {
                     using (System.Data.SqlClient.SqlConnection dbConn = Connection.getDbConn())
                     {
@@ -342,7 +342,7 @@ namespace ZalmeNia.Presentation_Layar
                         base.Dispose();
                     }
                 }
-                else if (this.isFromBankReconcile && GlobalVeriables.FormName == "Cash Invoice")
+                else if (isFromBankReconcile && GlobalVeriables.FormName == "Cash Invoice")
                 {
                     // For a cash invoice, the bank account code goes into both the delivery and
                     // the invoice account. Date and description are copied whenever they are
@@ -655,7 +655,7 @@ namespace ZalmeNia.Presentation_Layar
                 this.originalDocCode = strDocPrefix + str;
                 this.txtDocumentNo.Text = this.originalDocCode;
                 // Periodic documents also keep the number to post under.
-                if (this.IsPeriodicDoc)
+                if (IsPeriodicDoc)
                 {
                     this.postDocNo = this.originalDocCode;
                 }

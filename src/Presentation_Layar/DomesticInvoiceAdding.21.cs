@@ -45,7 +45,7 @@ namespace ZalmeNia.Presentation_Layar
                 decimal exchRate;
                 int SlJournalNo;
                 //For Periodic Sales//
-                if (this.IsPeriodicDoc)
+                if (IsPeriodicDoc)
                 {
                     // Periodic postings take the line table and the header values from
                     // dtPeriodicDocDetl, and write them into the form fields the steps below read.

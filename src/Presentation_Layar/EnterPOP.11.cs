@@ -39,7 +39,7 @@ namespace ZalmeNia.Presentation_Layar
                 // Periodic documents always continue into the save branch, because isEdit is
                 // forced false whether or not template rows exist.
                 bool isloaded = false;
-                if (this.IsPeriodicDoc)
+                if (IsPeriodicDoc)
                 {
                     if (dtPeriodicDocDetl != null && dtPeriodicDocDetl.Rows.Count > 0)
                     {
@@ -327,7 +327,7 @@ namespace ZalmeNia.Presentation_Layar
                     // Row 0 of the PL settings supplies fIsLinkedWithNL and the control account
                     // code used below.
                     ds = pop.getPLSettings();
-                    if (this.IsPeriodicDoc)
+                    if (IsPeriodicDoc)
                     {
                         // A periodic document is posted under postDocNo, which is shown in the
                         // document info field.

@@ -449,7 +449,7 @@ namespace ZalmeNia.Presentation_Layar
         /// Same layout as setActivityINVGridColumns, but it builds the table from the payment-side
         /// allocation and link lookups.
         /// </summary>
-        private DataTable setActivityGridColumns(DataSet dsInvPaytLInk, string custName, string condition, string InvCondition, string tblName1, string tblName3)
+        internal static DataTable setActivityGridColumns(DataSet dsInvPaytLInk, string custName, string condition, string InvCondition, string tblName1, string tblName3)
         {
             try
             {

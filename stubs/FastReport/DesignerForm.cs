@@ -41,6 +41,7 @@ namespace FastReport
             Controls.Add(editor);
             Controls.Add(menu);
             MainMenuStrip = menu;
+            Shown += (s, e) => editor.Select(0, 0);
         }
 
         private bool ApplyText()

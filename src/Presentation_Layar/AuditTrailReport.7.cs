@@ -14,7 +14,7 @@ namespace ZalmeNia.Presentation_Layar
         /// These fields are static, so all instances share one copy, and values left by the
         /// previous report stay until another screen overwrites them.
         /// </summary>
-        public static DataSet dsGridList = new DataSet();
+        public static DataSet dsGridList = null;
         /// <summary>
         /// These start empty rather than null.
         /// </summary>

@@ -18,7 +18,7 @@ namespace FastReport
             Element = element;
         }
 
-        public string Name
+        internal string Name
         {
             get { return GetString("Name"); }
         }

@@ -32,6 +32,9 @@ namespace FastReport
         /// <summary>Loads a template file; registered tables stay registered.</summary>
         public void Load(string path)
         {
+            // The program joins its paths with backslashes; where they are no separator, try them as one.
+            if (!File.Exists(path) && Path.DirectorySeparatorChar != '\\' && File.Exists(path.Replace('\\', Path.DirectorySeparatorChar)))
+                path = path.Replace('\\', Path.DirectorySeparatorChar);
             string text = File.ReadAllText(path);
             SetDocument(Parse(text), text);
             fileName = path;

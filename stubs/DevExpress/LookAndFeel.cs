@@ -6,6 +6,7 @@ using System.ComponentModel;
 namespace DevExpress.LookAndFeel
 {
     public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, WindowsXP, Skin }
+    public enum ActiveLookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, WindowsXP, Skin }
 
     public class UserLookAndFeel
     {
@@ -19,6 +20,8 @@ namespace DevExpress.LookAndFeel
         public bool UseWindowsXPTheme { get; set; }
         public DevExpress.Utils.DefaultBoolean TouchUIMode { get; set; }
         public string ActiveSkinName { get { return SkinName; } }
+        public UserLookAndFeel ActiveLookAndFeel { get { return UseDefaultLookAndFeel && this != defaultLookAndFeel ? defaultLookAndFeel : this; } }
+        public ActiveLookAndFeelStyle ActiveStyle { get { return (ActiveLookAndFeelStyle)(int)Style; } }
         public event EventHandler StyleChanged;
         public void SetSkinStyle(string skinName) { SkinName = skinName; Style = LookAndFeelStyle.Skin; StyleChanged?.Invoke(this, EventArgs.Empty); }
         public void SetSkinStyle(string skinName, string paletteName) { SetSkinStyle(skinName); }

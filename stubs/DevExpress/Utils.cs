@@ -196,6 +196,30 @@ namespace DevExpress.Utils
 
 namespace DevExpress.Utils.Drawing
 {
+    public enum ObjectState { Normal = 0, Hot = 1, Pressed = 2, Disabled = 4, Selected = 8 }
+
+    /// <summary>What a painter draws: bounds, state and the cache to draw on.</summary>
+    public class ObjectInfoArgs
+    {
+        public ObjectInfoArgs() { }
+        public ObjectInfoArgs(GraphicsCache cache) { Cache = cache; }
+        public GraphicsCache Cache { get; set; }
+        public Graphics Graphics { get { return Cache?.Graphics; } }
+        public Rectangle Bounds { get; set; }
+        public ObjectState State { get; set; }
+    }
+
+    /// <summary>Draws an ObjectInfoArgs with Windows Forms ControlPaint.</summary>
+    public class ObjectPainter
+    {
+        public virtual void DrawObject(ObjectInfoArgs e)
+        {
+            if (e?.Graphics == null || e.Bounds.Width <= 0 || e.Bounds.Height <= 0) return;
+            ButtonState bs = (e.State & ObjectState.Pressed) != 0 ? ButtonState.Pushed : (e.State & ObjectState.Disabled) != 0 ? ButtonState.Inactive : ButtonState.Normal;
+            ControlPaint.DrawButton(e.Graphics, e.Bounds, bs);
+        }
+    }
+
     /// <summary>Wraps the Graphics a custom-draw handler paints on.</summary>
     public class GraphicsCache : IDisposable
     {

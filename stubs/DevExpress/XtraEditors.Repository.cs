@@ -364,6 +364,12 @@ namespace DevExpress.XtraEditors.Repository
         public override BaseEdit CreateEditor() { LookUpEdit e = new LookUpEdit(); e.SetProperties(this); return e; }
     }
 
+    /// <summary>Lookup with a search box; shown as a lookup.</summary>
+    public class RepositoryItemSearchLookUpEdit : RepositoryItemLookUpEditBase
+    {
+        public override BaseEdit CreateEditor() { LookUpEditBase e = new LookUpEditBase(); e.SetProperties(this); return e; }
+    }
+
     public class RepositoryItemDateEdit : RepositoryItemPopupBase
     {
         public RepositoryItemDateEdit()

@@ -14,14 +14,16 @@ namespace ZalmeNia.BussinessLogic
     {
         #region Discount matrix (tblDiscMatrixMaster)
         /// <summary>
-        /// One row per customer/product category pairing, as "customer-product" in Discount.
+        /// One row per customer/product category pairing, as "customer-product" in Discount. The
+        /// same key is also returned as curSlJrnlNo, the column DiscountMatrix binds to after a
+        /// save.
         /// </summary>
         public DataSet getDistictDiscountCategoryDetail()
         {
             try
             {
-                string strSql = "select distinct isnull(strCustDiscCode,'') + '-' + isnull(strDorrevikDiscCode,'') as Discount"
-                              + " from tblDiscMatrixMaster order by Discount";
+                string strSql = "select Discount, Discount as curSlJrnlNo from (select distinct isnull(strCustDiscCode,'') + '-' + isnull(strDorrevikDiscCode,'') as Discount"
+                              + " from tblDiscMatrixMaster) as Pairings order by Discount";
                 return SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, strSql);
             }
             catch (Exception)

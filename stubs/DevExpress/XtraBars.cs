@@ -177,6 +177,12 @@ namespace DevExpress.XtraBars
         public object Category { get; set; }
         public Size Size { get; set; }
         public BarItemLinkCollection Links { get; } = new BarItemLinkCollection();
+        public Image LargeImage { get { return ImageOptions.LargeImage; } set { ImageOptions.LargeImage = value; } }
+        public int ImageIndexDisabled { get; set; }
+        public int LargeImageIndexHot { get; set; }
+        public int LargeImageIndexDisabled { get; set; }
+        public bool AllowRightClickInMenu { get; set; }
+        public bool ShowCaptionOnBar { get; set; } = true;
 
         public virtual void PerformClick() { OnClick(null); }
 
@@ -344,6 +350,8 @@ namespace DevExpress.XtraBars
         public BarItemLink AddItem(BarItem item) { return ItemLinks.Add(item); }
         public void AddItems(BarItem[] items) { ItemLinks.AddRange(items); }
         public event EventHandler Popup;
+        public DefaultBoolean MultiColumn { get; set; }
+        public string MenuCaption { get; set; }
 
         internal override ToolStripItem CreateStripItem(BarItemLink link, bool inMenu)
         {
@@ -517,6 +525,8 @@ namespace DevExpress.XtraBars
         public LinksInfo LinksPersistInfo { get; private set; }
         public bool Visible { get { return visible; } set { visible = value; if (Strip != null) Strip.Visible = value; } }
         public Control StandaloneBarDockControl { get; set; }
+        public int Offset { get; set; }
+        public DefaultBoolean HideWhenMerging { get; set; }
 
         public BarItemLink AddItem(BarItem item) { return ItemLinks.Add(item); }
         public void AddItems(BarItem[] items) { ItemLinks.AddRange(items); }

@@ -106,6 +106,7 @@ namespace DevExpress.XtraGrid.Columns
         public int ColIndex { get { return VisibleIndex; } }
         public Type ColumnType { get { return View == null ? typeof(object) : View.FieldType(fieldName); } }
         public int AbsoluteIndex { get { return View == null ? absoluteIndex : View.Columns.IndexOf(this); } set { absoluteIndex = value; } }
+        public int ColumnHandle { get { return AbsoluteIndex; } }
         public bool ReadOnly { get { return OptionsColumn.ReadOnly; } }
         public string FilterString { get; set; }
         public object ImageOptions { get; set; }
@@ -155,6 +156,8 @@ namespace DevExpress.XtraGrid.Columns
         internal void SetVisibleRaw(bool value) { visible = value; }
 
         public void BestFit() { if (View != null) View.BestFit(this); }
+        public void Group() { if (View != null) View.GroupBy(this); else GroupIndex = 0; }
+        public void UnGroup() { GroupIndex = -1; if (View != null) View.ApplySort(); }
         public void ClearFilter() { }
 
         internal void Changed(bool structure) { if (View != null) View.ColumnChanged(this, structure); }

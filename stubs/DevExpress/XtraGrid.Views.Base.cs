@@ -472,6 +472,10 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual void LayoutChanged() { }
         public virtual void Invalidate() { if (grid != null) grid.Grid.Invalidate(); }
         public virtual void RefreshData() { }
+        public virtual void PopulateColumns() { }
+        public virtual BaseEdit ActiveEditor { get { return null; } }
+        public IAsyncResult BeginInvoke(Delegate method) { return grid == null ? null : grid.BeginInvoke(method); }
+        public IAsyncResult BeginInvoke(Delegate method, params object[] args) { return grid == null ? null : grid.BeginInvoke(method, args); }
         public void Focus() { if (grid != null) grid.Grid.Focus(); }
 
         internal virtual void AttachGrid(GridControl g) { grid = g; }
@@ -583,7 +587,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public GridColumnSortInfoCollection SortInfo { get; private set; }
         public bool Editable { get { return OptionsBehavior.Editable && !OptionsBehavior.ReadOnly; } }
         public bool ActiveFilterEnabled { get; set; } = true;
-        public BaseEdit ActiveEditor { get { return editor; } }
+        public override BaseEdit ActiveEditor { get { return editor; } }
+        public ShowButtonModeEnum ShowButtonMode { get; set; }
         public object EditingValue
         {
             get { return editor == null ? null : editor.EditValue; }
@@ -748,7 +753,7 @@ namespace DevExpress.XtraGrid.Views.Base
             UpdateFooter();
         }
 
-        public virtual void PopulateColumns()
+        public override void PopulateColumns()
         {
             if (props == null && grid != null && grid.DataSource != null)
             {
@@ -1403,7 +1408,15 @@ namespace DevExpress.XtraGrid.Views.Base
         public void EndSort() { ApplySort(); }
         public void ExpandAllGroups() { }
         public void CollapseAllGroups() { }
-        public void ClearGrouping() { foreach (GridColumn c in Columns) c.GroupIndex = -1; }
+        public void ClearGrouping() { foreach (GridColumn c in Columns) c.GroupIndex = -1; ApplySort(); }
+
+        internal void GroupBy(GridColumn column)
+        {
+            int next = 0;
+            foreach (GridColumn c in Columns) if (c.GroupIndex >= next) next = c.GroupIndex + 1;
+            if (column.GroupIndex < 0) column.GroupIndex = next;
+            ApplySort();
+        }
 
         internal void ApplySort()
         {
@@ -1653,7 +1666,11 @@ namespace DevExpress.XtraGrid.Views.Base
 
         void OnEditorKeyDown(object sender, KeyEventArgs e)
         {
+            if (grid != null) grid.RaiseEditorKeyDown(e);
+            if (e.Handled || editor == null) return;
             RaiseKeyDown(e);
+            if (e.Handled || editor == null) return;
+            if (grid != null) grid.RaiseProcessGridKey(e);
             if (e.Handled || editor == null) return;
             switch (e.KeyCode)
             {
@@ -1688,8 +1705,17 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
-        void OnEditorKeyPress(object sender, KeyPressEventArgs e) { RaiseKeyPress(e); }
-        void OnEditorKeyUp(object sender, KeyEventArgs e) { RaiseKeyUp(e); }
+        void OnEditorKeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (grid != null) grid.RaiseEditorKeyPress(e);
+            if (!e.Handled) RaiseKeyPress(e);
+        }
+
+        void OnEditorKeyUp(object sender, KeyEventArgs e)
+        {
+            if (grid != null) grid.RaiseEditorKeyUp(e);
+            if (!e.Handled) RaiseKeyUp(e);
+        }
 
         void OnEditorLeave(object sender, EventArgs e)
         {
@@ -1824,6 +1850,8 @@ namespace DevExpress.XtraGrid.Views.Base
         void OnGridKeyDown(object sender, KeyEventArgs e)
         {
             RaiseKeyDown(e);
+            if (e.Handled) return;
+            if (grid != null) grid.RaiseProcessGridKey(e);
             if (e.Handled) return;
             switch (e.KeyCode)
             {

@@ -65,14 +65,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridColumn Column { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public bool Handled { get; set; }
-        public ViewInfo.GridColumnInfoArgs Info { get; set; }
+        public XtraGrid.Drawing.GridColumnInfoArgs Info { get; set; }
         public ObjectPainter Painter { get; } = new ObjectPainter();
         public void DefaultDraw() { }
-    }
-
-    public class ObjectPainter
-    {
-        public void DrawObject(object info) { }
     }
 
     public delegate void RowIndicatorCustomDrawEventHandler(object sender, RowIndicatorCustomDrawEventArgs e);
@@ -218,18 +213,22 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal override void RaiseCustomSummary(GridSummaryItem item)
         {
             if (CustomSummaryCalculate == null) return;
-            CustomSummaryEventArgs start = new CustomSummaryEventArgs(item, CustomSummaryProcess.Start, GridControl.InvalidRowHandle, null);
+            GridColumn c = Columns[item.FieldName];
+            Func<int, string, object> values = (row, field) => GetRowCellValue(row, field);
+            CustomSummaryEventArgs start = new CustomSummaryEventArgs(GridControl.InvalidRowHandle, null, CustomSummaryProcess.Start, item);
+            start.GetValueHandler = values;
             CustomSummaryCalculate(this, start);
             object total = start.TotalValue;
-            GridColumn c = Columns[item.FieldName];
             for (int i = 0; i < DataRowCount; i++)
             {
-                CustomSummaryEventArgs calc = new CustomSummaryEventArgs(item, CustomSummaryProcess.Calculate, i, c == null ? null : GetRowCellValue(i, c));
+                CustomSummaryEventArgs calc = new CustomSummaryEventArgs(i, c == null ? null : GetRowCellValue(i, c), CustomSummaryProcess.Calculate, item);
+                calc.GetValueHandler = values;
                 calc.TotalValue = total;
                 CustomSummaryCalculate(this, calc);
                 total = calc.TotalValue;
             }
-            CustomSummaryEventArgs fin = new CustomSummaryEventArgs(item, CustomSummaryProcess.Finalize, GridControl.InvalidRowHandle, null);
+            CustomSummaryEventArgs fin = new CustomSummaryEventArgs(GridControl.InvalidRowHandle, null, CustomSummaryProcess.Finalize, item);
+            fin.GetValueHandler = values;
             fin.TotalValue = total;
             CustomSummaryCalculate(this, fin);
             item.customValue = fin.TotalValue;
@@ -288,48 +287,15 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (d != null) Clipboard.SetDataObject(d);
         }
         public string GetGroupSummaryText(int rowHandle) { return ""; }
+        public string GetGroupRowDisplayText(int rowHandle) { return ""; }
         public string GetRowFooterCellText(int rowHandle, GridColumn column) { return ""; }
         public void UpdateGroupSummary() { UpdateFooter(); }
-    }
-
-    public enum CustomSummaryProcess { Start, Calculate, Finalize }
-
-    public delegate void CustomSummaryEventHandler(object sender, CustomSummaryEventArgs e);
-    public class CustomSummaryEventArgs : EventArgs
-    {
-        public CustomSummaryEventArgs(GridSummaryItem item, CustomSummaryProcess process, int rowHandle, object fieldValue)
-        {
-            Item = item; SummaryProcess = process; RowHandle = rowHandle; FieldValue = fieldValue;
-        }
-        public object Item { get; private set; }
-        public CustomSummaryProcess SummaryProcess { get; private set; }
-        public int RowHandle { get; private set; }
-        public object FieldValue { get; private set; }
-        public object TotalValue { get; set; }
-        public bool TotalValueReady { get; set; }
-        public bool IsTotalSummary { get { return true; } }
-        public bool IsGroupSummary { get { return false; } }
-        public int GroupRowHandle { get { return GridControl.InvalidRowHandle; } }
-        public int GroupLevel { get { return 0; } }
-        public object GetValue(string fieldName) { return null; }
-    }
-
-    public delegate void CustomSummaryExistEventHandler(object sender, CustomSummaryExistEventArgs e);
-    public class CustomSummaryExistEventArgs : EventArgs
-    {
-        public object Item { get; set; }
-        public bool Exists { get; set; } = true;
-        public bool IsGroupSummary { get; set; }
-        public bool IsTotalSummary { get; set; }
-        public int GroupRowHandle { get; set; }
-        public int GroupLevel { get; set; }
     }
 }
 
 namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 {
     public enum GridHitTest { None, Column, ColumnEdge, ColumnButton, ColumnPanel, ColumnFilterButton, RowIndicator, RowCell, Row, RowEdge, EmptyRow, GroupPanel, Footer, RowFooter, RowDetail, FilterPanel, VScrollBar, HScrollBar }
-    public enum ObjectState { Normal, Hot, Pressed, Disabled, Selected }
 
     public class GridHitInfo
     {
@@ -358,16 +324,42 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public GridHitInfo CalcHitInfo(Point pt) { return view.CalcHitInfo(pt); }
         public Rectangle Bounds { get { return view.GridControl == null ? Rectangle.Empty : view.GridControl.ClientRectangle; } }
         public int ColumnRowHeight { get { return view.GridControl == null ? 0 : view.GridControl.Grid.ColumnHeadersHeight; } }
+
+        /// <summary>Header bounds per column, from the DataGridView's headers.</summary>
+        public ColumnsInfoCollection ColumnsInfo { get { return new ColumnsInfoCollection(view); } }
     }
 
-    public class GridColumnInfoArgs
+    public class ColumnsInfoCollection
+    {
+        readonly GridView view;
+        internal ColumnsInfoCollection(GridView view) { this.view = view; }
+        public XtraGrid.Drawing.GridColumnInfoArgs this[GridColumn column]
+        {
+            get
+            {
+                XtraGrid.Drawing.GridColumnInfoArgs a = new XtraGrid.Drawing.GridColumnInfoArgs();
+                a.Column = column;
+                a.Caption = column == null ? "" : column.Caption;
+                GridControl g = view.GridControl;
+                if (g != null && column != null)
+                    foreach (DataGridViewColumn dc in g.Grid.Columns)
+                        if (dc.Tag == column)
+                        {
+                            a.Bounds = g.Grid.GetCellDisplayRectangle(dc.Index, -1, false);
+                            a.CaptionRect = a.Bounds;
+                        }
+                return a;
+            }
+        }
+    }
+
+    public class GridGroupRowInfo
     {
         public GridColumn Column { get; set; }
-        public string Caption { get; set; }
-        public Rectangle CaptionRect { get; set; }
+        public string GroupText { get; set; }
+        public int RowHandle { get; set; }
+        public object EditValue { get; set; }
         public Rectangle Bounds { get; set; }
-        public ObjectState State { get; set; }
-        public string DisplayText { get { return Caption; } set { Caption = value; } }
     }
 
     public class IndicatorObjectInfoArgs
@@ -394,5 +386,16 @@ namespace DevExpress.XtraGrid.Menu
     {
         public GridViewMenu(Views.Grid.GridView view) { View = view; }
         public Views.Grid.GridView View { get; private set; }
+    }
+}
+
+namespace DevExpress.XtraGrid.Drawing
+{
+    public class GridColumnInfoArgs : DevExpress.Utils.Drawing.ObjectInfoArgs
+    {
+        public GridColumn Column { get; set; }
+        public string Caption { get; set; }
+        public Rectangle CaptionRect { get; set; }
+        public string DisplayText { get { return Caption; } set { Caption = value; } }
     }
 }

@@ -37,7 +37,7 @@ namespace DevExpress.XtraGrid
         public new void AddRange(IEnumerable<BaseView> views) { foreach (BaseView v in views) Add(v); }
     }
 
-    public class ControlNavigator
+    public class ControlNavigator : Control
     {
         public NavigatorButtons Buttons { get; } = new NavigatorButtons();
         public string TextStringFormat { get; set; }
@@ -141,6 +141,19 @@ namespace DevExpress.XtraGrid
         public bool IsPrintingAvailable { get { return true; } }
         public ToolTipController ToolTipController { get; set; }
         public bool UseDisabledStatePainter { get; set; }
+        public object MenuManager { get; set; }
+        public DefaultBoolean AllowRestoreSelectionAndFocusedRow { get; set; }
+
+        /// <summary>Raised for each key the grid gets, also while a cell editor is open.</summary>
+        public event KeyEventHandler ProcessGridKey;
+        public event KeyEventHandler EditorKeyDown;
+        public event KeyEventHandler EditorKeyUp;
+        public event KeyPressEventHandler EditorKeyPress;
+
+        internal void RaiseProcessGridKey(KeyEventArgs e) { if (ProcessGridKey != null) ProcessGridKey(this, e); }
+        internal void RaiseEditorKeyDown(KeyEventArgs e) { if (EditorKeyDown != null) EditorKeyDown(this, e); }
+        internal void RaiseEditorKeyUp(KeyEventArgs e) { if (EditorKeyUp != null) EditorKeyUp(this, e); }
+        internal void RaiseEditorKeyPress(KeyPressEventArgs e) { if (EditorKeyPress != null) EditorKeyPress(this, e); }
 
         public object DataSource
         {

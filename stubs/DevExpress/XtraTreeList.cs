@@ -16,6 +16,8 @@ using DevExpress.XtraTreeList.Nodes;
 
 namespace DevExpress.XtraTreeList
 {
+    public enum ShowFilterPanelMode { Default, ShowAlways, Never }
+
     public delegate void FocusedNodeChangedEventHandler(object sender, FocusedNodeChangedEventArgs e);
     public class FocusedNodeChangedEventArgs : EventArgs
     {
@@ -55,7 +57,7 @@ namespace DevExpress.XtraTreeList
         public bool ShowRoot { get; set; } = true;
         public bool ShowCheckBoxes { get; set; }
         public bool ShowSummaryFooter { get; set; }
-        public XtraGrid.Views.Base.ShowFilterPanelMode ShowFilterPanelMode { get; set; }
+        public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
     }
 
     public class TreeListOptionsPrint

@@ -25,6 +25,7 @@ namespace FastReport
     {
         public readonly List<Cell> Cells = new List<Cell>();
         public bool NewPageBefore;
+        public List<Row> RepeatedHeader;    // group header rows printed again atop a new page
 
         public int LineCount
         {
@@ -163,7 +164,15 @@ namespace FastReport
             {
                 float h = PreparedReport.RowHeight(row);
                 if ((row.NewPageBefore && !first) || (y + h > bottom && y > PreparedReport.Margin + headerHeight))
+                {
                     newPage();
+                    if (row.RepeatedHeader != null && !row.RepeatedHeader.Contains(row))
+                        foreach (Row r in row.RepeatedHeader)
+                        {
+                            page.Rows.Add(new PlacedRow { Top = y, Row = r });
+                            y += PreparedReport.RowHeight(r);
+                        }
+                }
                 page.Rows.Add(new PlacedRow { Top = y, Row = row });
                 y += h;
                 first = false;
@@ -280,6 +289,7 @@ namespace FastReport
                 while (i < sorted.Count && ValueComparer.Instance.Compare(key, Evaluate(condition, ds.Name, sorted[i])) == 0)
                     groupRows.Add(sorted[i++]);
                 current[ds.Name] = groupRows[0];
+                int groupStart = bodyRows.Count;
                 if (IsVisible(group))
                 {
                     int before = bodyRows.Count;
@@ -289,10 +299,18 @@ namespace FastReport
                     if (bodyRows.Count > before)
                         bodyRows[before].NewPageBefore = band != null && band.StartNewPage && !firstGroup;
                 }
+                int headerEnd = bodyRows.Count;
                 if (inner != null && inner.Name.LocalName == "GroupHeaderBand")
                     RenderGroup(inner, groupRows);
                 else
                     RenderData(dataBand, groupRows);
+                if (band != null && band.RepeatOnEveryPage)
+                {
+                    List<Row> header = bodyRows.GetRange(groupStart, headerEnd - groupStart);
+                    for (int r = headerEnd; r < bodyRows.Count; r++)
+                        if (bodyRows[r].RepeatedHeader == null)
+                            bodyRows[r].RepeatedHeader = header;
+                }
                 current[ds.Name] = groupRows[groupRows.Count - 1];
                 foreach (XElement footer in group.Elements("GroupFooterBand"))
                     RenderStatic(footer);

@@ -33,6 +33,8 @@ namespace DevExpress.XtraEditors
         public BaseEdit()
         {
             SetStyle(ControlStyles.Selectable, true);
+            // tabbing reaches the inner control directly; the outer one only passes focus on
+            base.TabStop = false;
             properties = CreateRepositoryItem();
             properties.PropertiesChanged += OnPropertiesChangedHandler;
             inner = CreateInnerControl();
@@ -73,8 +75,8 @@ namespace DevExpress.XtraEditors
             {
                 e.Handled = true;
                 e.SuppressKeyPress = true;
-                Control p = Parent;
-                if (p != null) p.SelectNextControl(this, true, true, true, true);
+                Control top = (Control)FindForm() ?? Parent;
+                if (top != null) top.SelectNextControl(inner ?? this, true, true, true, true);
             }
         }
         protected virtual bool AllowEnterMove { get { return true; } }
@@ -152,8 +154,10 @@ namespace DevExpress.XtraEditors
             set { if (inner != null) inner.Text = value; else base.Text = value; }
         }
 
-        protected override void OnEnter(EventArgs e) { base.OnEnter(e); properties.RaiseEnter(this, e); }
-        protected override void OnLeave(EventArgs e) { base.OnLeave(e); properties.RaiseLeave(this, e); }
+        bool entered;
+        // focus passes from this control to the inner one; the chain must raise Enter only once
+        protected override void OnEnter(EventArgs e) { if (entered) return; entered = true; base.OnEnter(e); properties.RaiseEnter(this, e); }
+        protected override void OnLeave(EventArgs e) { if (!entered) return; entered = false; base.OnLeave(e); properties.RaiseLeave(this, e); }
         protected override void OnClick(EventArgs e) { base.OnClick(e); properties.RaiseClick(this, e); }
         protected override void OnDoubleClick(EventArgs e) { base.OnDoubleClick(e); properties.RaiseDoubleClick(this, e); }
         protected override void OnMouseDown(MouseEventArgs e) { base.OnMouseDown(e); properties.RaiseMouseDown(this, e); }
@@ -1102,9 +1106,24 @@ namespace DevExpress.XtraEditors
             if (buttons.Length > 0 && updating == 0) ApplyProperties();
         }
 
+        int selIndex = -2;
+
+        /// <summary>Index shown: kept while it matches the value (items may share a value, e.g. null).</summary>
+        int CurrentIndex
+        {
+            get
+            {
+                if (selIndex >= 0 && selIndex < Properties.Items.Count && Equals(Properties.Items[selIndex].Value, EditValue)) return selIndex;
+                if (selIndex == -1 && EditValue == null && selIndexExplicit) return -1;
+                return Properties.Items.GetItemIndexByValue(EditValue);
+            }
+        }
+        bool selIndexExplicit;
+
         protected override void UpdateDisplay()
         {
-            int index = Properties.Items.GetItemIndexByValue(EditValue);
+            int index = CurrentIndex;
+            selIndex = index;
             updating++;
             try { for (int i = 0; i < buttons.Length; i++) buttons[i].Checked = i == index; }
             finally { updating--; }
@@ -1113,8 +1132,14 @@ namespace DevExpress.XtraEditors
 
         public int SelectedIndex
         {
-            get { return Properties.Items.GetItemIndexByValue(EditValue); }
-            set { EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value].Value : null; }
+            get { return CurrentIndex; }
+            set
+            {
+                int i = value >= 0 && value < Properties.Items.Count ? value : -1;
+                selIndex = i;
+                selIndexExplicit = true;
+                if (!SetEditValue(i >= 0 ? Properties.Items[i].Value : null, true)) UpdateDisplay();
+            }
         }
 
         public override string Text

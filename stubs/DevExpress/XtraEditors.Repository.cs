@@ -158,6 +158,52 @@ namespace DevExpress.XtraEditors.Repository
             return base.FormatByMask(editValue);
         }
 
+        string charMaskSource;
+        System.Text.RegularExpressions.Regex charMask;
+        string allowedChars;
+
+        /// <summary>Whether a typed character can be part of the text the mask allows.</summary>
+        internal bool AcceptsChar(char c)
+        {
+            if (ReadOnly) return false;
+            switch (Mask.MaskType)
+            {
+                case MaskType.Numeric:
+                    NumberFormatInfo nf = (Mask.Culture ?? CultureInfo.CurrentCulture).NumberFormat;
+                    return char.IsDigit(c) || c == '-' || nf.NumberDecimalSeparator.IndexOf(c) >= 0 || nf.NumberGroupSeparator.IndexOf(c) >= 0;
+                case MaskType.RegEx:
+                case MaskType.Regular:
+                    PrepareMask();
+                    if (charMask != null) return charMask.IsMatch(c.ToString());
+                    if (allowedChars != null) return allowedChars.IndexOf(c) >= 0;
+                    return true;
+            }
+            return true;
+        }
+
+        void PrepareMask()
+        {
+            string m = Mask.EditMask ?? "";
+            if (m == charMaskSource) return;
+            charMaskSource = m;
+            charMask = null;
+            allowedChars = null;
+            // one character class repeated: each typed character must belong to it
+            System.Text.RegularExpressions.Match cls = System.Text.RegularExpressions.Regex.Match(m, @"^(\[(?:\\.|[^\]])+\])(?:[*+?]|\{\d+(?:,\d*)?\})?$");
+            if (cls.Success)
+            {
+                try { charMask = new System.Text.RegularExpressions.Regex("^" + cls.Groups[1].Value + "$"); } catch (ArgumentException) { }
+                return;
+            }
+            // digit patterns with separators (dates, periods, sort codes): digits and those separators
+            if (m.Contains("[0-9]") || m.Contains("\\d") || m.Contains("[123]"))
+            {
+                string lit = "";
+                foreach (char ch in m) if ((ch == '/' || ch == '-' || ch == '.' || ch == ':') && lit.IndexOf(ch) < 0) lit += ch;
+                if (System.Text.RegularExpressions.Regex.IsMatch(m, @"^[0-9\[\]\(\)\|\?\*\+\{\},/\-\.:d\\]*$")) allowedChars = "0123456789" + lit;
+            }
+        }
+
         /// <summary>Value the editor holds for the text typed (numbers for numeric masks).</summary>
         internal object ParseText(string text)
         {
@@ -399,9 +445,9 @@ namespace DevExpress.XtraEditors.Repository
             get
             {
                 if (!string.IsNullOrEmpty(DisplayFormat.FormatString)) return DisplayFormat.FormatString;
-                if (!string.IsNullOrEmpty(Mask.EditMask) && Mask.EditMask.Length > 1) return Mask.EditMask;
-                if (!string.IsNullOrEmpty(Mask.EditMask)) return CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern;
-                return "dd/MM/yyyy";
+                bool dateMask = Mask.MaskType == MaskType.DateTime || Mask.MaskType == MaskType.DateTimeAdvancingCaret || Mask.MaskType == MaskType.None;
+                if (dateMask && !string.IsNullOrEmpty(Mask.EditMask)) return Mask.EditMask;
+                return "d";
             }
         }
         public override string GetDisplayText(object editValue)
@@ -409,7 +455,7 @@ namespace DevExpress.XtraEditors.Repository
             if (editValue is DateTime dt)
             {
                 string f = DateFormat;
-                try { return f.Length == 1 ? dt.ToString(f) : dt.ToString(f); } catch (FormatException) { return dt.ToShortDateString(); }
+                try { return f.Contains("{") ? string.Format(f, dt) : dt.ToString(f); } catch (FormatException) { return dt.ToShortDateString(); }
             }
             return base.GetDisplayText(editValue);
         }

@@ -297,6 +297,12 @@ namespace DevExpress.XtraEditors
             set { EditValue = Properties.ParseText(value ?? ""); }
         }
 
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            base.OnKeyPress(e);
+            if (!e.Handled && !char.IsControl(e.KeyChar) && !Properties.AcceptsChar(e.KeyChar)) e.Handled = true;
+        }
+
         public override void SelectAll() { TextBox?.SelectAll(); }
         public override void DeselectAll() { TextBox?.DeselectAll(); }
         public void Select(int start, int length) { TextBox?.Select(start, length); }

@@ -1112,7 +1112,27 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual void AddNewRow()
         {
             if (list == null) return;
-            CloseEditor();
+            if (!CloseEditor()) return;
+            int index;
+            bool wasSyncing = syncing;
+            syncing = true;
+            try
+            {
+                index = AddItem();
+            }
+            finally { syncing = wasSyncing; }
+            if (grid != null && IsMain) RebindGrid();
+            if (index < 0) index = DataRowCount - 1;
+            int prev = focusedRow;
+            focusedRow = index;
+            SyncCurrentCell();
+            OnFocusedRowChanged(prev, index);
+            if (InitNewRow != null) InitNewRow(this, new InitNewRowEventArgs(index));
+            UpdateFooter();
+        }
+
+        int AddItem()
+        {
             int index;
             DataView dv = list as DataView;
             IBindingList bl = list as IBindingList;
@@ -1134,12 +1154,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 Type t = ListBindingHelper.GetListItemType(list);
                 object o = Activator.CreateInstance(t);
                 index = list.Add(o);
-                if (grid != null && IsMain && !(list is IBindingList)) RebindGrid();
             }
-            if (index < 0) index = DataRowCount - 1;
-            FocusedRowHandle = index;
-            if (InitNewRow != null) InitNewRow(this, new InitNewRowEventArgs(index));
-            UpdateFooter();
+            return index;
         }
 
         int IndexOfItem(DataRow row)
@@ -1152,13 +1168,14 @@ namespace DevExpress.XtraGrid.Views.Base
 
         void RebindGrid()
         {
+            bool wasSyncing = syncing;
             syncing = true;
             try
             {
                 grid.Grid.DataSource = null;
                 grid.Grid.DataSource = list;
             }
-            finally { syncing = false; }
+            finally { syncing = wasSyncing; }
             SyncCurrentCell();
         }
 
@@ -1166,16 +1183,19 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             int row = RealRow(rowHandle);
             if (!IsValidRowHandle(row)) return;
-            CloseEditor();
+            HideEditor();
             object item = list[row];
             unbound.Remove(item);
             DataRowView drv = item as DataRowView;
-            if (drv != null) drv.Delete();
-            else
+            bool wasSyncing = syncing;
+            syncing = true;
+            try
             {
-                list.RemoveAt(row);
-                if (grid != null && IsMain && !(list is IBindingList)) RebindGrid();
+                if (drv != null) drv.Delete();
+                else list.RemoveAt(row);
             }
+            finally { syncing = wasSyncing; }
+            if (grid != null && IsMain) RebindGrid();
             int prev = focusedRow;
             if (focusedRow >= DataRowCount) focusedRow = DataRowCount - 1;
             if (DataRowCount == 0) focusedRow = GridControl.InvalidRowHandle;
@@ -1661,6 +1681,12 @@ namespace DevExpress.XtraGrid.Views.Base
             grid.Grid.Controls.Add(ed);
             ed.BringToFront();
             ed.Focus();
+            TextBoxBase box = FindTextBox(ed);
+            if (box != null)
+            {
+                box.Focus();
+                if (OptionsBehavior.AutoSelectAllInEditor) box.SelectAll();
+            }
             if (ShownEditor != null) ShownEditor(this, EventArgs.Empty);
         }
 
@@ -1849,6 +1875,12 @@ namespace DevExpress.XtraGrid.Views.Base
 
         void OnGridKeyDown(object sender, KeyEventArgs e)
         {
+            if (editor != null)
+            {
+                // dialog keys (Enter, Tab, Escape) typed in the open editor come up through the grid
+                OnEditorKeyDown(editor, e);
+                return;
+            }
             RaiseKeyDown(e);
             if (e.Handled) return;
             if (grid != null) grid.RaiseProcessGridKey(e);

@@ -20,7 +20,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
     public enum GridMultiSelectMode { RowSelect, CellSelect, CheckBoxRowSelect }
     public enum GridGroupDrawMode { Default, Standard, Office2003, Office }
-    public enum GridMenuType { User, Column, Group, Summary, Row }
 
     public delegate void CustomRowCellEditEventHandler(object sender, CustomRowCellEditEventArgs e);
     public class CustomRowCellEditEventArgs : EventArgs
@@ -123,26 +122,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int RowHandle { get; private set; }
     }
 
-    public delegate void RowCellClickEventHandler(object sender, RowCellClickEventArgs e);
-    public class RowCellClickEventArgs : DXMouseEventArgs
-    {
-        public RowCellClickEventArgs(DXMouseEventArgs e, int rowHandle, GridColumn column, object cellValue)
-            : base(e.Button, e.Clicks, e.X, e.Y, e.Delta) { RowHandle = rowHandle; Column = column; CellValue = cellValue; }
-        public int RowHandle { get; private set; }
-        public GridColumn Column { get; private set; }
-        public object CellValue { get; private set; }
-    }
-
-    public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
-    public class PopupMenuShowingEventArgs : EventArgs
-    {
-        public GridMenuType MenuType { get; set; }
-        public Menu.GridViewMenu Menu { get; set; }
-        public ViewInfo.GridHitInfo HitInfo { get; set; }
-        public Point Point { get; set; }
-        public bool Allow { get; set; } = true;
-    }
-
 
     /// <summary>The grid view: rows and columns in the grid control.</summary>
     public class GridView : ColumnView
@@ -168,9 +147,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event ColumnEventHandler ColumnWidthChanged;
         public event EventHandler ColumnPositionChanged;
         public event RowClickEventHandler RowClick;
-        public event RowCellClickEventHandler RowCellClick;
-        public event PopupMenuShowingEventHandler PopupMenuShowing;
-        public event EventHandler ShowCustomizationForm;
 
         public int ColumnPanelRowHeight { get; set; } = -1;
         public int FooterPanelHeight { get; set; } = -1;
@@ -238,11 +214,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             DXMouseEventArgs me = new DXMouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta);
             if (RowClick != null) RowClick(this, new RowClickEventArgs(me, e.RowIndex));
-            if (RowCellClick != null && grid != null)
-            {
-                GridColumn c = grid.Grid.Columns[e.ColumnIndex].Tag as GridColumn;
-                RowCellClick(this, new RowCellClickEventArgs(me, e.RowIndex, c, c == null ? null : GetRowCellValue(e.RowIndex, c)));
-            }
         }
 
         public ViewInfo.GridHitInfo CalcHitInfo(Point pt)
@@ -270,7 +241,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public ViewInfo.GridViewInfo GetViewInfo() { return new ViewInfo.GridViewInfo(this); }
 
-        public void ShowCustomization() { if (ShowCustomizationForm != null) ShowCustomizationForm(this, EventArgs.Empty); }
+        public void ShowCustomization() { }
         public void HideCustomization() { }
         public void ColumnsCustomization() { ShowCustomization(); }
         public void ExpandMasterRow(int rowHandle) { }
@@ -377,15 +348,6 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public object Value { get; set; }
         public Rectangle Bounds { get; set; }
         public GridColumn Column { get; set; }
-    }
-}
-
-namespace DevExpress.XtraGrid.Menu
-{
-    public class GridViewMenu
-    {
-        public GridViewMenu(Views.Grid.GridView view) { View = view; }
-        public Views.Grid.GridView View { get; private set; }
     }
 }
 

@@ -17,18 +17,6 @@ namespace DevExpress.XtraGrid
 {
     public enum ColumnSortMode { Default, Value, DisplayText, Custom }
 
-    public class GridLevelTree
-    {
-        public GridLevelNode Nodes { get; } = new GridLevelNode();
-    }
-
-    public class GridLevelNode : List<GridLevelNode>
-    {
-        public string RelationName { get; set; }
-        public BaseView LevelTemplate { get; set; }
-        public void AddRange(GridLevelNode[] nodes) { base.AddRange(nodes); }
-    }
-
     public class ViewRepositoryCollection : List<BaseView>
     {
         readonly GridControl grid;
@@ -94,7 +82,6 @@ namespace DevExpress.XtraGrid
             Controls.Add(Footer);
             ViewCollection = new ViewRepositoryCollection(this);
             RepositoryItems = new List<RepositoryItem>();
-            LevelTree = new GridLevelTree();
             EmbeddedNavigator = new ControlNavigator();
             LookAndFeel = new LookAndFeel.UserLookAndFeel(this);
 
@@ -132,7 +119,6 @@ namespace DevExpress.XtraGrid
         public ViewRepositoryCollection ViewCollection { get; private set; }
         public ViewRepositoryCollection Views { get { return ViewCollection; } }
         public List<RepositoryItem> RepositoryItems { get; private set; }
-        public GridLevelTree LevelTree { get; private set; }
         public ControlNavigator EmbeddedNavigator { get; private set; }
         public bool UseEmbeddedNavigator { get; set; }
         public bool ShowOnlyPredefinedDetails { get; set; }

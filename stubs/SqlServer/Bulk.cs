@@ -126,9 +126,10 @@ public sealed partial class Session
             for (int i = 0; i < cols.Count; i++)
             {
                 var tc = tableCols.FirstOrDefault(c => c.Name.Equals(cols[i].name, StringComparison.OrdinalIgnoreCase));
-                if (tc == null || tc.Computed || (tc.Identity && !bulk.KeepIdentity)) continue;
+                if (tc == null || tc.Computed) continue;
                 use.Add(i);
             }
+            if (Environment.GetEnvironmentVariable("TSQL_DEBUG") == "1") Console.Error.WriteLine($"BULK {bulk.Table} keepIdentity={bulk.KeepIdentity} cols={cols.Count} rows={rows.Count} use={use.Count}");
             string head = $"INSERT INTO {QTable(bulk.Db, bulk.Table)} ({string.Join(", ", use.Select(i => Catalog.Q(cols[i].name)))}) VALUES ";
             for (int start = 0; start < rows.Count; start += 500)
             {
@@ -194,10 +195,13 @@ public sealed partial class Session
         p.StandardOutput.ReadToEnd();
         p.WaitForExit();
         if (p.ExitCode != 0) throw new TsqlException(3201, $"Cannot open backup device '{path}'. {err.Trim()}");
+        File.WriteAllText(path, NoDefiner(File.ReadAllText(path)));
         long size = new FileInfo(path).Length;
         W.Message(false, 4035, 1, 0, $"Processed {size / 8192 + 1} pages for database '{db}', file '{db}' on file 1.", null, 1);
         W.Message(false, 3014, 1, 0, $"BACKUP DATABASE successfully processed {size / 8192 + 1} pages.", null, 1);
     }
+
+    static string NoDefiner(string dump) => Regex.Replace(dump, @"DEFINER\s*=\s*`[^`]*`(@`[^`]*`)?\s*", "");
 
     void Restore(RestoreStatement rs)
     {
@@ -214,7 +218,8 @@ public sealed partial class Session
         var p = Process.Start(psi);
         var errTask = p.StandardError.ReadToEndAsync();
         var outTask = p.StandardOutput.ReadToEndAsync();
-        using (var f = File.OpenRead(path)) f.CopyTo(p.StandardInput.BaseStream);
+        var bytes = Encoding.UTF8.GetBytes(NoDefiner(File.ReadAllText(path)));
+        p.StandardInput.BaseStream.Write(bytes, 0, bytes.Length);
         p.StandardInput.Close();
         p.WaitForExit();
         string err = errTask.Result;

@@ -41,6 +41,7 @@ public sealed partial class Session
     int _returnValue;
     string _procName;
     static readonly ConcurrentDictionary<string, TSqlFragment> ParseCache = new();
+    static readonly bool SqlDebug = Environment.GetEnvironmentVariable("TSQL_DEBUG") == "1";
 
     public SqlType VariableType(string name)
     {
@@ -326,6 +327,7 @@ public sealed partial class Session
 
     MySqlCommand Command(string sql, Translator t)
     {
+        if (SqlDebug) Console.Error.WriteLine("SQL " + sql);
         var cmd = new MySqlCommand(sql, Conn);
         foreach (var name in t.Variables)
         {

@@ -201,6 +201,7 @@ public sealed partial class Session : ITranslateContext, IDisposable
         var m = BulkMeta.Match(text);
         if (m.Success) { BulkMetadata(m.Groups[1].Value.Trim()); return; }
         m = InsertBulk.Match(text);
+        if (Environment.GetEnvironmentVariable("TSQL_DEBUG") == "1") Console.Error.WriteLine("BATCH " + text);
         if (m.Success) { PrepareBulk(m.Groups[1].Value.Trim(), m.Groups[2].Value, m.Groups[4].Value); W.Done(0xFD, 0, 0, 0); W.Flush(true); return; }
         ProcDepth = 0;
         Vars = new Dictionary<string, Variable>(StringComparer.OrdinalIgnoreCase);

@@ -154,6 +154,10 @@ public sealed class Translator
             case QueryDerivedTable d:
                 return "(" + R(d.QueryExpression) + ")" + (d.Alias != null ? " AS " + Q(d.Alias.Value) : "");
             case ScalarSubquery sq: return "(" + R(sq.QueryExpression) + ")";
+            case ExistsPredicate ep: return "EXISTS (" + R(ep.Subquery.QueryExpression) + ")";
+            case InPredicate ip:
+                return R(ip.Expression) + (ip.NotDefined ? " NOT IN (" : " IN (") +
+                       (ip.Subquery != null ? R(ip.Subquery.QueryExpression) : string.Join(", ", ip.Values.Select(R))) + ")";
             case QualifiedJoin j when j.JoinHint != JoinHint.None:
                 return R(j.FirstTableReference) + " " + JoinKeyword(j.QualifiedJoinType) + " " + R(j.SecondTableReference) + " ON " + R(j.SearchCondition);
             case BooleanComparisonExpression bc when bc.ComparisonType is BooleanComparisonType.NotLessThan or BooleanComparisonType.NotGreaterThan:

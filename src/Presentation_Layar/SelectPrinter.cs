@@ -65,6 +65,13 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     cmbPrinter.SelectedIndex = 0;
                 }
+                else
+                {
+                    // Nothing can be printed until a printer is installed.
+                    lblPrinter.Text = "No printer is installed.";
+                    cmbPrinter.Enabled = false;
+                    btnPrint.Enabled = false;
+                }
             }
             catch (Exception)
             {

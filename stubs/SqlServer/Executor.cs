@@ -133,7 +133,7 @@ public sealed partial class Session
             1062 => (2627, $"Violation of PRIMARY KEY constraint. Cannot insert duplicate key. The duplicate key value is ({q}). ({m})"),
             1064 => (102, "Incorrect syntax: " + m),
             1049 => (911, $"Database '{q}' does not exist. Make sure that the name is entered correctly."),
-            1007 => (1801, $"Database '{q}' already exists. Choose a different database name."),
+            1007 => (1801, $"Database '{Regex.Match(m, "'([^']*)'[^']*$").Groups[1].Value}' already exists. Choose a different database name."),
             1050 => (2714, $"There is already an object named '{q}' in the database."),
             1051 => (3701, $"Cannot drop the table '{obj}', because it does not exist or you do not have permission."),
             1048 => (515, $"Cannot insert the value NULL into column '{q}'; column does not allow nulls. INSERT fails."),
@@ -387,7 +387,7 @@ public sealed partial class Session
     {
         var t = new Translator(this);
         t.Begin(root);
-        var r = Scalar("SELECT IF(" + t.R(b) + ", 1, 0)", t);
+        var r = Scalar("SELECT CASE WHEN " + t.R(b) + " THEN 1 ELSE 0 END", t);
         return r != null && Values.ToLong(r) == 1;
     }
 

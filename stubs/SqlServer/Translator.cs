@@ -154,7 +154,8 @@ public sealed class Translator
             case QueryDerivedTable d:
                 return "(" + R(d.QueryExpression) + ")" + (d.Alias != null ? " AS " + Q(d.Alias.Value) : "");
             case ScalarSubquery sq: return "(" + R(sq.QueryExpression) + ")";
-            case ExistsPredicate ep: return "EXISTS (" + R(ep.Subquery.QueryExpression) + ")";
+            case ExistsPredicate ep:
+                return (_tokens[ep.FirstTokenIndex].TokenType == TSqlTokenType.Exists ? "EXISTS (" : "(") + R(ep.Subquery.QueryExpression) + ")";
             case InPredicate ip:
                 return R(ip.Expression) + (ip.NotDefined ? " NOT IN (" : " IN (") +
                        (ip.Subquery != null ? R(ip.Subquery.QueryExpression) : string.Join(", ", ip.Values.Select(R))) + ")";
@@ -699,13 +700,33 @@ public sealed class Translator
     {
         var sb = new StringBuilder("SELECT ");
         if (q.UniqueRowFilter == UniqueRowFilter.Distinct) sb.Append("DISTINCT ");
-        sb.Append(string.Join(", ", q.SelectElements.Select(e => e is SelectSetVariable sv ? R(sv.Expression) : R(e))));
+        sb.Append(string.Join(", ", q.SelectElements.Select(e => e is SelectSetVariable sv ? R(sv.Expression)
+            : e is SelectStarExpression { Qualifier: null } && q.SelectElements.Count > 1 && q.FromClause != null ? QualifiedStar(q.FromClause) : R(e))));
         if (q.FromClause != null) sb.Append(" FROM ").Append(string.Join(", ", q.FromClause.TableReferences.Select(R)));
         if (q.WhereClause != null) sb.Append(" WHERE ").Append(R(q.WhereClause.SearchCondition));
         if (q.GroupByClause != null) sb.Append(" GROUP BY ").Append(string.Join(", ", q.GroupByClause.GroupingSpecifications.Select(R)));
         if (q.HavingClause != null) sb.Append(" HAVING ").Append(R(q.HavingClause.SearchCondition));
         sb.Append(OrderLimit(q.OrderByClause, q.OffsetClause, q.TopRowFilter));
         return sb.ToString();
+    }
+
+    /// <summary>A lone * among other select items, written as every FROM table's alias.*.</summary>
+    static string QualifiedStar(FromClause from)
+    {
+        var names = new List<string>();
+        void Walk(TableReference t)
+        {
+            switch (t)
+            {
+                case NamedTableReference n: names.Add(Q(n.Alias?.Value ?? n.SchemaObject.BaseIdentifier.Value) + ".*"); break;
+                case QueryDerivedTable d: names.Add(Q(d.Alias.Value) + ".*"); break;
+                case VariableTableReference v: names.Add(Q(v.Alias?.Value ?? v.Variable.Name) + ".*"); break;
+                case JoinTableReference j: Walk(j.FirstTableReference); Walk(j.SecondTableReference); break;
+                case JoinParenthesisTableReference p: Walk(p.Join); break;
+            }
+        }
+        foreach (var t in from.TableReferences) Walk(t);
+        return names.Count > 0 ? string.Join(", ", names) : "*";
     }
 
     string OrderLimit(OrderByClause order, OffsetClause offset, TopRowFilter top)
@@ -782,6 +803,13 @@ public sealed class Translator
         var sb = new StringBuilder();
         sb.Append("INSERT INTO ").Append(DmlTarget(s.Target));
         if (s.Columns.Count > 0) sb.Append(" (").Append(string.Join(", ", s.Columns.Select(c => Q(c.MultiPartIdentifier.Identifiers[^1].Value)))).Append(')');
+        else if (s.Target is NamedTableReference nt && s.InsertSource is not ValuesInsertSource { IsDefaultValues: true })
+        {
+            // Without a column list SQL Server fills the columns that are neither identity nor computed.
+            var cols = SafeColumns(nt.SchemaObject.DatabaseIdentifier?.Value ?? _ctx.Database, nt.SchemaObject.BaseIdentifier.Value);
+            if (cols != null && cols.Any(c => c.Identity || c.Computed))
+                sb.Append(" (").Append(string.Join(", ", cols.Where(c => !c.Identity && !c.Computed).Select(c => Q(c.Name)))).Append(')');
+        }
         switch (s.InsertSource)
         {
             case ValuesInsertSource v when v.IsDefaultValues: sb.Append(" () VALUES ()"); break;

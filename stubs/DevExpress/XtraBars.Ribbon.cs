@@ -17,16 +17,14 @@ namespace DevExpress.XtraBars.Ribbon
     public delegate void RibbonPageChangingEventHandler(object sender, RibbonPageChangingEventArgs e);
     public class RibbonPageChangingEventArgs : CancelEventArgs
     {
-        public RibbonPageChangingEventArgs(RibbonPage prevPage, RibbonPage page) { PrevPage = prevPage; Page = page; }
+        public RibbonPageChangingEventArgs(RibbonPage prevPage, RibbonPage page) { Page = page; }
         public RibbonPage Page { get; private set; }
-        public RibbonPage PrevPage { get; private set; }
     }
 
     public delegate void RibbonPageGroupEventHandler(object sender, RibbonPageGroupEventArgs e);
     public class RibbonPageGroupEventArgs : EventArgs
     {
-        public RibbonPageGroupEventArgs(RibbonPageGroup group) { PageGroup = group; }
-        public RibbonPageGroup PageGroup { get; private set; }
+        public RibbonPageGroupEventArgs(RibbonPageGroup group) { }
     }
 
     /// <summary>A form that hosts a RibbonControl.</summary>
@@ -34,7 +32,6 @@ namespace DevExpress.XtraBars.Ribbon
     {
         public RibbonControl Ribbon { get; set; }
         public RibbonStatusBar StatusBar { get; set; }
-        public bool AllowFormGlass { get; set; }
     }
 
     public class RibbonPage : Component
@@ -172,17 +169,12 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonStatusBar StatusBar { get; set; }
         public int MaxItemId { get; set; }
         public object Images { get; set; }
-        public object LargeImages { get; set; }
         public Image ApplicationIcon { get; set; }
-        public string ApplicationButtonText { get; set; }
         public bool ShowToolbarCustomizeItem { get; set; }
         public bool AllowMinimizeRibbon { get; set; }
         public bool AllowTextClipping { get; set; }
         public bool AllowMinimize { get; set; }
         public bool ShowCaptionButton { get; set; }
-        public bool ShowApplicationButton { get; set; }
-        public bool ShowPageHeadersMode { get; set; }
-        public bool Minimized { get; set; }
         public RibbonControl Ribbon { get { return this; } }
 
         public string ApplicationDocumentCaption
@@ -336,8 +328,6 @@ namespace DevExpress.XtraBars.Ribbon.Gallery
     public class GalleryAppearances
     {
         public AppearanceObjectSet ItemCaptionAppearance { get; } = new AppearanceObjectSet();
-        public AppearanceObjectSet ItemDescriptionAppearance { get; } = new AppearanceObjectSet();
-        public AppearanceObjectSet ItemImageAppearance { get; } = new AppearanceObjectSet();
     }
 
     public class AppearanceObjectSet

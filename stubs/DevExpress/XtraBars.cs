@@ -36,7 +36,6 @@ namespace DevExpress.XtraBars
         public bool BeginGroup { get; set; }
         public bool Visible { get; set; }
         public BarItemPaintStyle PaintStyle { get; set; }
-        public BarLinkUserDefines UserDefine { get; set; }
         public string Caption { get { return Item.Caption; } }
         public object Data { get; set; }
     }
@@ -46,18 +45,17 @@ namespace DevExpress.XtraBars
         public LinkPersistInfo(BarItem item) : this(item, false) { }
         public LinkPersistInfo(BarItem item, bool beginGroup) { Item = item; BeginGroup = beginGroup; Visible = true; }
         public LinkPersistInfo(BarLinkUserDefines userDefine, BarItem item, BarItemPaintStyle paintStyle)
-            : this(item, false) { UserDefine = userDefine; PaintStyle = paintStyle; }
+            : this(item, false) { PaintStyle = paintStyle; }
         public LinkPersistInfo(BarLinkUserDefines userDefine, BarItem item, string keyTip, BarItemPaintStyle paintStyle)
-            : this(item, false) { UserDefine = userDefine; PaintStyle = paintStyle; }
+            : this(item, false) { PaintStyle = paintStyle; }
         public LinkPersistInfo(BarLinkUserDefines userDefine, bool beginGroup, BarItem item, bool visible)
-            : this(item, beginGroup) { UserDefine = userDefine; Visible = visible; }
+            : this(item, beginGroup) { Visible = visible; }
         public LinkPersistInfo(BarLinkUserDefines userDefine, BarItem item, string keyTip, bool a, bool b, bool visible,
             int width, Image glyph, BarItemPaintStyle paintStyle)
-            : this(item, false) { UserDefine = userDefine; Visible = visible; PaintStyle = paintStyle; }
+            : this(item, false) { Visible = visible; PaintStyle = paintStyle; }
         public BarItem Item { get; set; }
         public bool BeginGroup { get; set; }
         public bool Visible { get; set; }
-        public BarLinkUserDefines UserDefine { get; set; }
         public BarItemPaintStyle PaintStyle { get; set; }
     }
 
@@ -100,7 +98,6 @@ namespace DevExpress.XtraBars
             BarItemLink link = new BarItemLink(info.Item, info.BeginGroup);
             link.Visible = info.Visible;
             link.PaintStyle = info.PaintStyle;
-            link.UserDefine = info.UserDefine;
             links.Add(link);
         }
     }
@@ -119,7 +116,6 @@ namespace DevExpress.XtraBars
         public int DisabledLargeImageIndex { get; set; }
         public object ImageList { get; set; }
         public object Location { get; set; }
-        public object ImageToTextAlignment { get; set; }
     }
 
     public class BarItemAppearances
@@ -162,13 +158,11 @@ namespace DevExpress.XtraBars
         public BarItemAppearances ItemAppearance { get; private set; }
         public AppearanceObject Appearance { get; private set; }
         public Image Glyph { get { return ImageOptions.Image; } set { ImageOptions.Image = value; } }
-        public Image LargeGlyph { get { return ImageOptions.LargeImage; } set { ImageOptions.LargeImage = value; } }
         public int ImageIndex { get { return ImageOptions.ImageIndex; } set { ImageOptions.ImageIndex = value; } }
         public int LargeImageIndex { get { return ImageOptions.LargeImageIndex; } set { ImageOptions.LargeImageIndex = value; } }
         public BarItemPaintStyle PaintStyle { get; set; }
         public BarItemLinkAlignment Alignment { get; set; }
         public Ribbon.RibbonItemStyles RibbonStyle { get; set; }
-        public BarShortcut ItemShortcut { get; set; }
         public int Width { get; set; }
         public int MinWidth { get; set; }
         public bool AutoSize { get; set; }
@@ -184,7 +178,6 @@ namespace DevExpress.XtraBars
         public bool AllowRightClickInMenu { get; set; }
         public bool ShowCaptionOnBar { get; set; } = true;
 
-        public virtual void PerformClick() { OnClick(null); }
 
         internal virtual void OnClick(BarItemLink link)
         {
@@ -268,19 +261,15 @@ namespace DevExpress.XtraBars
         public BarButtonStyle ButtonStyle { get; set; }
         public PopupMenu DropDownControl { get; set; }
         public bool ActAsDropDown { get; set; }
-        public bool AllowDrawArrow { get; set; }
         public int GroupIndex { get; set; }
-        public bool AllowAllUp { get; set; }
         public bool Down { get { return down; } set { down = value; Refresh(); } }
         public bool Checked { get { return Down; } set { Down = value; } }
-        public event ItemClickEventHandler DownChanged;
 
         internal override void OnClick(BarItemLink link)
         {
             if (ButtonStyle == BarButtonStyle.Check || ButtonStyle == BarButtonStyle.CheckDropDown)
             {
                 Down = !Down;
-                if (DownChanged != null) DownChanged(this, new ItemClickEventArgs(this, link));
             }
             base.OnClick(link);
         }
@@ -328,7 +317,6 @@ namespace DevExpress.XtraBars
     {
         public BarLargeButtonItem() { }
         public BarLargeButtonItem(BarManager manager, string caption) : base(manager, caption) { }
-        public bool CaptionAlignment { get; set; }
     }
 
     public class BarCheckItem : BarButtonItem
@@ -347,9 +335,6 @@ namespace DevExpress.XtraBars
         }
         public BarItemLinkCollection ItemLinks { get; private set; }
         public LinksInfo LinksPersistInfo { get; private set; }
-        public BarItemLink AddItem(BarItem item) { return ItemLinks.Add(item); }
-        public void AddItems(BarItem[] items) { ItemLinks.AddRange(items); }
-        public event EventHandler Popup;
         public DefaultBoolean MultiColumn { get; set; }
         public string MenuCaption { get; set; }
 
@@ -357,11 +342,7 @@ namespace DevExpress.XtraBars
         {
             ToolStripDropDownItem d = inMenu ? (ToolStripDropDownItem)new ToolStripMenuItem() : new ToolStripDropDownButton();
             d.DropDownItems.Add(new ToolStripSeparator());
-            d.DropDownOpening += delegate
-            {
-                if (Popup != null) Popup(this, EventArgs.Empty);
-                BarLinks.Fill(d.DropDownItems, ItemLinks, true);
-            };
+            d.DropDownOpening += delegate { BarLinks.Fill(d.DropDownItems, ItemLinks, true); };
             d.Click += delegate { OnClick(link); };
             return Track(d, link);
         }
@@ -374,9 +355,6 @@ namespace DevExpress.XtraBars
     public class BarListItem : BarItem
     {
         public List<string> Strings { get; } = new List<string>();
-        public bool ShowChecks { get; set; }
-        public int ItemIndex { get; set; }
-        public event ListItemClickEventHandler ListItemClick;
     }
 
     public delegate void ListItemClickEventHandler(object sender, ListItemClickEventArgs e);
@@ -388,14 +366,10 @@ namespace DevExpress.XtraBars
 
     public class BarToolbarsListItem : BarItem
     {
-        public bool ShowCustomizationItem { get; set; }
     }
 
     public class BarStaticItem : BarItem
     {
-        public StringAlignment TextAlignment { get; set; }
-        public bool LeftIndent { get; set; }
-        public bool RightIndent { get; set; }
         internal override ToolStripItem CreateStripItem(BarItemLink link, bool inMenu)
         {
             ToolStripLabel l = new ToolStripLabel();
@@ -410,10 +384,7 @@ namespace DevExpress.XtraBars
         object editValue;
         public event EventHandler EditValueChanged;
         public event EventHandler ShownEditor;
-        public event EventHandler HiddenEditor;
         public XtraEditors.Repository.RepositoryItem Edit { get; set; }
-        public int EditWidth { get; set; }
-        public int EditHeight { get; set; }
         public object EditValue
         {
             get { return editValue; }
@@ -429,7 +400,6 @@ namespace DevExpress.XtraBars
         internal override ToolStripItem CreateStripItem(BarItemLink link, bool inMenu)
         {
             ToolStripTextBox tb = new ToolStripTextBox();
-            if (EditWidth > 0) tb.Width = EditWidth;
             tb.Leave += delegate
             {
                 string old = editValue == null ? "" : Convert.ToString(editValue);
@@ -481,13 +451,7 @@ namespace DevExpress.XtraBars
         public bool DrawDragBorder { get; set; }
         public bool UseWholeRow { get; set; }
         public bool MultiLine { get; set; }
-        public bool DrawSizeGrip { get; set; }
-        public bool AllowDelete { get; set; }
-        public bool AllowRename { get; set; }
-        public bool DisableClose { get; set; }
         public bool DisableCustomization { get; set; }
-        public bool RotateWhenVertical { get; set; }
-        public bool DrawBorder { get; set; }
         public bool Hidden { get; set; }
     }
 
@@ -524,13 +488,9 @@ namespace DevExpress.XtraBars
         public BarItemLinkCollection ItemLinks { get; private set; }
         public LinksInfo LinksPersistInfo { get; private set; }
         public bool Visible { get { return visible; } set { visible = value; if (Strip != null) Strip.Visible = value; } }
-        public Control StandaloneBarDockControl { get; set; }
         public int Offset { get; set; }
         public DefaultBoolean HideWhenMerging { get; set; }
 
-        public BarItemLink AddItem(BarItem item) { return ItemLinks.Add(item); }
-        public void AddItems(BarItem[] items) { ItemLinks.AddRange(items); }
-        public void ApplyDockRowCol() { }
 
         internal ToolStrip CreateStrip()
         {
@@ -614,17 +574,12 @@ namespace DevExpress.XtraBars
         public List<XtraEditors.Repository.RepositoryItem> RepositoryItems { get; private set; }
         public int MaxItemId { get; set; }
         public object Images { get; set; }
-        public object LargeImages { get; set; }
         public Bar MainMenu { get; set; }
         public Bar StatusBar { get; set; }
         public bool AllowCustomization { get; set; }
         public bool AllowQuickCustomization { get; set; }
         public bool AllowShowToolbarsPopup { get; set; }
         public bool AllowMoveBarOnToolbar { get; set; }
-        public bool AllowItemAnimatedHighlighting { get; set; }
-        public bool ShowFullMenus { get; set; }
-        public bool ShowScreenTipsInToolbars { get; set; }
-        public bool CloseButtonAffectAllTabs { get; set; }
         public Control Form
         {
             get { return form; }
@@ -703,9 +658,6 @@ namespace DevExpress.XtraBars
         public PopupMenu(IContainer container) : this() { if (container != null) container.Add(this); }
         public PopupMenu(BarManager manager) : this() { Manager = manager; }
 
-        public event CancelEventHandler BeforePopup;
-        public event EventHandler Popup;
-        public event EventHandler CloseUp;
 
         public string Name { get; set; }
         public BarManager Manager { get; set; }
@@ -713,35 +665,22 @@ namespace DevExpress.XtraBars
         public BarItemLinkCollection ItemLinks { get; private set; }
         public LinksInfo LinksPersistInfo { get; private set; }
         public string MenuCaption { get; set; }
-        public bool ShowCaption { get; set; }
         public bool Visible { get { return strip != null && strip.Visible; } }
 
-        public BarItemLink AddItem(BarItem item) { return ItemLinks.Add(item); }
-        public void AddItems(BarItem[] items) { ItemLinks.AddRange(items); }
-        public void ClearLinks() { ItemLinks.Clear(); }
 
         internal void Fill(ToolStripItemCollection target)
         {
-            if (Popup != null) Popup(this, EventArgs.Empty);
             BarLinks.Fill(target, ItemLinks, true);
         }
 
         public void ShowPopup(Point screenPoint)
         {
-            CancelEventArgs ce = new CancelEventArgs();
-            if (BeforePopup != null) BeforePopup(this, ce);
-            if (ce.Cancel) return;
-            if (strip == null)
-            {
-                strip = new ContextMenuStrip();
-                strip.Closed += delegate { if (CloseUp != null) CloseUp(this, EventArgs.Empty); };
-            }
+            if (strip == null) strip = new ContextMenuStrip();
             Fill(strip.Items);
             strip.Show(screenPoint);
         }
 
         public void ShowPopup(BarManager manager, Point screenPoint) { ShowPopup(screenPoint); }
 
-        public void HidePopup() { if (strip != null) strip.Close(); }
     }
 }

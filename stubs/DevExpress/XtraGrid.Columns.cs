@@ -18,22 +18,13 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowFocus { get; set; } = true;
         public bool ReadOnly { get; set; }
         public DefaultBoolean AllowSort { get; set; } = DefaultBoolean.Default;
-        public bool AllowMove { get; set; } = true;
-        public bool AllowSize { get; set; } = true;
-        public bool AllowGroup { get; set; } = true;
-        public bool ShowCaption { get; set; } = true;
-        public bool ShowInCustomizationForm { get; set; } = true;
-        public bool FixedWidth { get; set; }
-        public bool AllowMerge { get; set; }
         public bool TabStop { get; set; } = true;
         public DefaultBoolean AllowIncrementalSearch { get; set; }
-        public bool Printable { get; set; } = true;
     }
 
     public class OptionsColumnFilter
     {
         public bool AllowFilter { get; set; } = true;
-        public bool AllowAutoFilter { get; set; } = true;
         public DefaultBoolean AllowAutoFilterConditionChange { get; set; }
     }
 
@@ -85,11 +76,8 @@ namespace DevExpress.XtraGrid.Columns
         public string FieldName { get { return fieldName; } set { fieldName = value ?? ""; Changed(true); } }
         public string Name { get { return name; } set { name = value ?? ""; } }
         public string Caption { get { return caption; } set { caption = value ?? ""; Changed(false); } }
-        public string CustomizationCaption { get; set; }
-        public string ToolTip { get; set; }
         public int Width { get { return width; } set { width = value; Changed(false); } }
         public int MinWidth { get; set; }
-        public int MaxWidth { get; set; }
         public object Tag { get; set; }
         public FixedStyle Fixed { get; set; }
         public OptionsColumn OptionsColumn { get; private set; }
@@ -98,17 +86,13 @@ namespace DevExpress.XtraGrid.Columns
         public AppearanceObject AppearanceHeader { get; private set; }
         public FormatInfo DisplayFormat { get; private set; }
         public UnboundColumnType UnboundType { get; set; }
-        public string UnboundExpression { get; set; }
         public ColumnSortMode SortMode { get; set; }
         public int SortIndex { get; set; } = -1;
         public ColumnSortOrder SortOrder { get; set; }
         public int GroupIndex { get; set; } = -1;
-        public int ColIndex { get { return VisibleIndex; } }
-        public Type ColumnType { get { return View == null ? typeof(object) : View.FieldType(fieldName); } }
         public int AbsoluteIndex { get { return View == null ? absoluteIndex : View.Columns.IndexOf(this); } set { absoluteIndex = value; } }
         public int ColumnHandle { get { return AbsoluteIndex; } }
         public bool ReadOnly { get { return OptionsColumn.ReadOnly; } }
-        public string FilterString { get; set; }
         public object ImageOptions { get; set; }
 
         public GridColumnSummaryItemCollection Summary { get; private set; }
@@ -127,7 +111,6 @@ namespace DevExpress.XtraGrid.Columns
             get { return columnEdit; }
             set { columnEdit = value; Changed(true); }
         }
-        public RepositoryItem RealColumnEdit { get { return columnEdit; } }
 
         public bool Visible
         {
@@ -157,8 +140,6 @@ namespace DevExpress.XtraGrid.Columns
 
         public void BestFit() { if (View != null) View.BestFit(this); }
         public void Group() { if (View != null) View.GroupBy(this); else GroupIndex = 0; }
-        public void UnGroup() { GroupIndex = -1; if (View != null) View.ApplySort(); }
-        public void ClearFilter() { }
 
         internal void Changed(bool structure) { if (View != null) View.ColumnChanged(this, structure); }
 
@@ -172,7 +153,7 @@ namespace DevExpress.XtraGrid.Columns
 
         public GridColumn this[string fieldName]
         {
-            get { return ColumnByFieldName(fieldName) ?? ColumnByName(fieldName); }
+            get { return ColumnByFieldName(fieldName) ?? Find(c => c.Name == fieldName); }
         }
 
         public GridColumn ColumnByFieldName(string fieldName)
@@ -182,11 +163,6 @@ namespace DevExpress.XtraGrid.Columns
             return null;
         }
 
-        public GridColumn ColumnByName(string name)
-        {
-            foreach (GridColumn c in this) if (c.Name == name) return c;
-            return null;
-        }
 
         public new void Add(GridColumn column)
         {
@@ -211,15 +187,7 @@ namespace DevExpress.XtraGrid.Columns
             return c;
         }
 
-        public GridColumn AddVisible(string fieldName) { return AddVisible(fieldName, fieldName); }
 
-        public GridColumn AddVisible(string fieldName, string caption)
-        {
-            GridColumn c = AddField(fieldName);
-            c.Caption = caption;
-            c.Visible = true;
-            return c;
-        }
 
         public new void AddRange(IEnumerable<GridColumn> columns)
         {
@@ -235,7 +203,6 @@ namespace DevExpress.XtraGrid.Columns
             return r;
         }
 
-        public new void RemoveAt(int index) { Remove(this[index]); }
 
         public new void Clear()
         {

@@ -79,7 +79,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public GridColumn Column { get; private set; }
         public object Value { get; private set; }
         public string DisplayText { get; set; }
-        public bool IsForGroupRow { get { return false; } }
     }
 
     public delegate void RowCellCustomDrawEventHandler(object sender, RowCellCustomDrawEventArgs e);
@@ -120,11 +119,17 @@ namespace DevExpress.XtraGrid.Views.Base
         public GridColumn Column { get; set; }
         public object Value1 { get; set; }
         public object Value2 { get; set; }
-        public int ListSourceRowIndex1 { get; set; }
-        public int ListSourceRowIndex2 { get; set; }
         public ColumnSortOrder SortOrder { get; set; }
         public int Result { get; set; }
         public bool Handled { get; set; }
+    }
+
+    public delegate void CustomColumnDataEventHandler(object sender, CustomColumnDataEventArgs e);
+    public class CustomColumnDataEventArgs : EventArgs
+    {
+        internal CustomColumnDataEventArgs(GridColumn column, object value) { Column = column; Value = value; }
+        public GridColumn Column { get; private set; }
+        public object Value { get; set; }
     }
 
     public delegate void RowFilterEventHandler(object sender, RowFilterEventArgs e);
@@ -136,20 +141,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool Handled { get; set; }
     }
 
-    public delegate void CustomColumnDataEventHandler(object sender, CustomColumnDataEventArgs e);
-    public class CustomColumnDataEventArgs : EventArgs
-    {
-        public CustomColumnDataEventArgs(GridColumn column, int listSourceRowIndex, object value, bool isGetData)
-        {
-            Column = column; ListSourceRowIndex = listSourceRowIndex; Value = value; IsGetData = isGetData;
-        }
-        public GridColumn Column { get; private set; }
-        public int ListSourceRowIndex { get; private set; }
-        public object Value { get; set; }
-        public bool IsGetData { get; private set; }
-        public bool IsSetData { get { return !IsGetData; } }
-        public object Row { get; internal set; }
-    }
 
     public delegate void ValidateRowEventHandler(object sender, ValidateRowEventArgs e);
     public class ValidateRowEventArgs : EventArgs
@@ -161,20 +152,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public string ErrorText { get; set; }
     }
 
-    public delegate void InitNewRowEventHandler(object sender, InitNewRowEventArgs e);
-    public class InitNewRowEventArgs : EventArgs
-    {
-        public InitNewRowEventArgs(int rowHandle) { RowHandle = rowHandle; }
-        public int RowHandle { get; private set; }
-    }
 
-    public delegate void RowObjectEventHandler(object sender, RowObjectEventArgs e);
-    public class RowObjectEventArgs : EventArgs
-    {
-        public RowObjectEventArgs(int rowHandle, object row) { RowHandle = rowHandle; Row = row; }
-        public int RowHandle { get; private set; }
-        public object Row { get; private set; }
-    }
 
     public class ColumnViewOptionsBehavior
     {
@@ -186,15 +164,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool AutoSelectAllInEditor { get; set; } = true;
         public bool AutoUpdateTotalSummary { get; set; } = true;
         public bool AutoPopulateColumns { get; set; } = true;
-        public bool AllowAddRows { get; set; }
-        public bool AllowDeleteRows { get; set; }
-        public bool ImmediateUpdateRowPosition { get; set; } = true;
-        public bool FocusLeaveOnTab { get; set; }
-        public bool CopyToClipboardWithColumnHeaders { get; set; }
-        public bool KeepFocusedRowOnUpdate { get; set; } = true;
-        public bool AllowFixedGroups { get; set; }
-        public bool SmartVertScrollBar { get; set; }
-        public bool AllowPartialRedrawOnScrolling { get; set; }
     }
 
     public class ColumnViewOptionsView
@@ -207,40 +176,13 @@ namespace DevExpress.XtraGrid.Views.Base
         public DefaultBoolean ShowHorizontalLines { get; set; }
         public DefaultBoolean ShowVerticalLines { get; set; }
         public bool ShowHorzLines { get; set; } = true;
-        public bool ShowVertLines { get; set; } = true;
         public bool RowAutoHeight { get; set; }
         public bool ShowAutoFilterRow { get; set; }
         public bool ShowColumnHeaders { get; set; } = true;
         public bool ShowGroupedColumns { get; set; }
-        public bool ShowIndicator { get; set; } = true;
-        public bool EnableAppearanceEvenRow { get; set; }
-        public bool EnableAppearanceOddRow { get; set; }
-        public bool ShowDetailButtons { get; set; }
-        public bool ShowGroupExpandCollapseButtons { get; set; }
         public bool ShowPreview { get; set; }
-        public bool ShowViewCaption { get; set; }
         public bool ShowButtonMode { get; set; }
-        public bool AllowCellMerge { get; set; }
-        public bool ShowChildrenInGroupPanel { get; set; }
-        public bool ShowFooterPanel { get; set; }
-        public bool AllowHtmlDrawHeaders { get; set; }
-        public bool ShowCardCaption { get; set; }
-        public bool ShowLines { get; set; }
-        public bool ShowQuickCustomizeButton { get; set; }
-        public bool ShowHeaderPanel { get; set; }
-        public bool ShowCardExpandButton { get; set; }
-        public bool ShowFieldHints { get; set; }
-        public bool ShowEmptyFields { get; set; }
-        public bool ShowCardLines { get; set; }
-        public bool ShowCardFieldBorders { get; set; }
-        public bool ShowFieldCaptions { get; set; }
         public Views.Grid.GroupFooterShowMode GroupFooterShowMode { get; set; }
-        public Views.Grid.NewItemRowPosition NewItemRowPosition { get; set; }
-        public Views.Grid.GridGroupDrawMode GroupDrawMode { get; set; }
-        public object ViewMode { get; set; }
-        public object CardsAlignment { get; set; }
-        public object CardArrangeRule { get; set; }
-        public object PartialCardsSimpleScrolling { get; set; }
     }
 
     public class ColumnViewOptionsSelection
@@ -248,12 +190,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool MultiSelect { get; set; }
         public Views.Grid.GridMultiSelectMode MultiSelectMode { get; set; }
         public bool EnableAppearanceFocusedRow { get; set; } = true;
-        public bool EnableAppearanceFocusedCell { get; set; } = true;
-        public bool EnableAppearanceHideSelection { get; set; } = true;
-        public bool InvertSelection { get; set; }
-        public bool UseIndicatorForSelection { get; set; }
-        public DefaultBoolean ShowCheckBoxSelectorInColumnHeader { get; set; }
-        public int CheckBoxSelectorColumnWidth { get; set; }
     }
 
     public class ColumnViewOptionsCustomization
@@ -262,14 +198,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool AllowFilter { get; set; } = true;
         public bool AllowColumnMoving { get; set; } = true;
         public bool AllowColumnResizing { get; set; } = true;
-        public bool AllowGroup { get; set; } = true;
-        public bool AllowQuickHideColumns { get; set; } = true;
-        public bool AllowRowSizing { get; set; }
-        public bool AllowBandMoving { get; set; }
-        public bool AllowBandResizing { get; set; }
-        public bool AllowChangeColumnParent { get; set; }
-        public bool ShowBandsInCustomizationForm { get; set; }
-        public bool AllowHotTrackFields { get; set; }
     }
 
     public class ColumnViewOptionsNavigation
@@ -277,8 +205,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool EnterMoveNextColumn { get; set; }
         public bool UseTabKey { get; set; } = true;
         public bool AutoFocusNewRow { get; set; }
-        public bool AutoMoveRowFocus { get; set; } = true;
-        public bool UseOfficePageNavigation { get; set; }
     }
 
     public class ColumnViewOptionsPrint
@@ -288,17 +214,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool PrintHorzLines { get; set; } = true;
         public bool PrintVertLines { get; set; } = true;
         public bool UsePrintStyles { get; set; }
-        public bool PrintFooter { get; set; } = true;
-        public bool PrintGroupFooter { get; set; } = true;
-        public bool PrintDetails { get; set; }
-        public bool ExpandAllDetails { get; set; }
-        public bool PrintFilterInfo { get; set; }
         public bool PrintPreview { get; set; }
-        public bool EnableAppearanceEvenRow { get; set; }
-        public bool EnableAppearanceOddRow { get; set; }
-        public bool PrintSelectedRowsOnly { get; set; }
-        public bool PrintCardCaption { get; set; }
-        public bool PrintEmptyFields { get; set; }
         public bool PrintAllNodes { get; set; }
         public bool PrintPageHeader { get; set; }
     }
@@ -308,7 +224,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool StoreAllOptions { get; set; }
         public bool StoreAppearance { get; set; }
         public bool StoreDataSettings { get; set; } = true;
-        public bool StoreVisualOptions { get; set; } = true;
         public OptionsColumnLayout Columns { get; } = new OptionsColumnLayout();
     }
 
@@ -316,18 +231,12 @@ namespace DevExpress.XtraGrid.Views.Base
     {
         public bool StoreAllOptions { get; set; }
         public bool StoreAppearance { get; set; }
-        public bool StoreLayout { get; set; } = true;
-        public bool AddNewColumns { get; set; } = true;
-        public bool RemoveOldColumns { get; set; } = true;
     }
 
     public class ColumnViewOptionsDetail
     {
         public bool AllowExpandEmptyDetails { get; set; }
         public bool EnableDetailToolTip { get; set; }
-        public bool EnableMasterViewMode { get; set; } = true;
-        public bool ShowDetailTabs { get; set; } = true;
-        public bool SmartDetailExpand { get; set; } = true;
     }
 
     public class ColumnViewOptionsFind
@@ -335,22 +244,14 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool AlwaysVisible { get; set; }
         public int FindDelay { get; set; }
         public bool SearchInPreview { get; set; }
-        public bool AllowFindPanel { get; set; } = true;
-        public bool ShowCloseButton { get; set; } = true;
-        public string FindNullPrompt { get; set; }
-        public FindMode FindMode { get; set; }
-        public bool ShowFindButton { get; set; } = true;
-        public bool ShowClearButton { get; set; } = true;
     }
 
-    public enum FindMode { Default, Always, FindClick }
 
     public class ColumnViewOptionsFilter
     {
         public bool AllowFilterEditor { get; set; } = true;
         public bool AllowColumnMRUFilterList { get; set; } = true;
         public bool AllowFilterIncrementalSearch { get; set; } = true;
-        public bool AllowMRUFilterList { get; set; } = true;
         public bool ShowAllTableValuesInCheckedFilterPopup { get; set; }
         public bool AllowFilter { get; set; } = true;
         public DefaultBoolean AllowAutoFilterConditionChange { get; set; }
@@ -363,22 +264,10 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class ColumnViewOptionsMenu
     {
-        public bool EnableColumnMenu { get; set; } = true;
-        public bool EnableFooterMenu { get; set; } = true;
-        public bool EnableGroupPanelMenu { get; set; } = true;
-        public bool ShowAutoFilterRowItem { get; set; } = true;
-        public bool ShowGroupSortSummaryItems { get; set; } = true;
-        public bool ShowAddNewSummaryItem { get; set; }
-        public bool ShowDateTimeGroupIntervalItems { get; set; }
-        public bool ShowGroupSummaryEditorItem { get; set; }
-        public bool ShowSplitItem { get; set; }
     }
 
     public class ColumnViewOptionsHint
     {
-        public bool ShowCellHints { get; set; } = true;
-        public bool ShowColumnHeaderHints { get; set; } = true;
-        public bool ShowFooterHints { get; set; } = true;
     }
 
     /// <summary>Appearances of the parts of a view; they keep their values.</summary>
@@ -399,7 +288,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public AppearanceObject FooterPanel { get { return Get("FooterPanel"); } }
         public AppearanceObject GroupRow { get { return Get("GroupRow"); } }
         public AppearanceObject GroupFooter { get { return Get("GroupFooter"); } }
-        public AppearanceObject GroupPanel { get { return Get("GroupPanel"); } }
         public AppearanceObject FilterPanel { get { return Get("FilterPanel"); } }
         public AppearanceObject VertLine { get { return Get("VertLine"); } }
         public AppearanceObject HorzLine { get { return Get("HorzLine"); } }
@@ -409,24 +297,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public AppearanceObject Empty { get { return Get("Empty"); } }
         public AppearanceObject Preview { get { return Get("Preview"); } }
         public AppearanceObject DetailTip { get { return Get("DetailTip"); } }
-        public AppearanceObject ViewCaption { get { return Get("ViewCaption"); } }
-        public AppearanceObject TopNewRow { get { return Get("TopNewRow"); } }
-        public AppearanceObject RowSeparator { get { return Get("RowSeparator"); } }
-        public AppearanceObject ColumnFilterButton { get { return Get("ColumnFilterButton"); } }
-        public AppearanceObject ColumnFilterButtonActive { get { return Get("ColumnFilterButtonActive"); } }
-        public AppearanceObject CustomizationFormHint { get { return Get("CustomizationFormHint"); } }
-        public AppearanceObject FilterCloseButton { get { return Get("FilterCloseButton"); } }
-        public AppearanceObject FixedLine { get { return Get("FixedLine"); } }
-        public AppearanceObject GroupButton { get { return Get("GroupButton"); } }
-        public AppearanceObject HotTrackedRow { get { return Get("HotTrackedRow"); } }
-        public AppearanceObject SelectionFrame { get { return Get("SelectionFrame"); } }
         public AppearanceObject Card { get { return Get("Card"); } }
-        public AppearanceObject CardCaption { get { return Get("CardCaption"); } }
-        public AppearanceObject FieldCaption { get { return Get("FieldCaption"); } }
-        public AppearanceObject FieldValue { get { return Get("FieldValue"); } }
-        public AppearanceObject FocusedCardCaption { get { return Get("FocusedCardCaption"); } }
-        public AppearanceObject BandPanel { get { return Get("BandPanel"); } }
-        public AppearanceObject HeaderPanelBackground { get { return Get("HeaderPanelBackground"); } }
         public AppearanceObject Lines { get { return Get("Lines"); } }
         public AppearanceObject Separator { get { return Get("Separator"); } }
     }
@@ -446,30 +317,20 @@ namespace DevExpress.XtraGrid.Views.Base
         public event MouseEventHandler MouseMove;
         public event EventHandler GotFocus;
         public event EventHandler LostFocus;
-        public event EventHandler DataSourceChanged;
 
         public string Name { get; set; }
         public object Tag { get; set; }
-        public string ViewCaption { get; set; }
-        public string LevelName { get; set; }
         public GridControl GridControl { get { return grid; } set { AttachGrid(value); } }
-        public BaseView ParentView { get { return null; } }
         public bool IsFocusedView { get { return grid != null && grid.ContainsFocus; } }
-        public bool IsDetailView { get { return false; } }
         public ViewAppearances Appearance { get; } = new ViewAppearances();
         public ViewAppearances AppearancePrint { get; } = new ViewAppearances();
-        public ViewAppearances PaintAppearance { get { return Appearance; } }
         public int RowCount { get { return DataRowCount; } }
         public abstract int DataRowCount { get; }
-        public BaseView SourceView { get { return this; } }
 
         public virtual void BeginInit() { }
         public virtual void EndInit() { }
         public virtual void BeginUpdate() { }
         public virtual void EndUpdate() { RefreshData(); }
-        public virtual void BeginDataUpdate() { }
-        public virtual void EndDataUpdate() { RefreshData(); }
-        public virtual void LayoutChanged() { }
         public virtual void Invalidate() { if (grid != null) grid.Grid.Invalidate(); }
         public virtual void RefreshData() { }
         public virtual void PopulateColumns() { }
@@ -492,19 +353,7 @@ namespace DevExpress.XtraGrid.Views.Base
         internal void RaiseMouseMove(MouseEventArgs e) { if (MouseMove != null) MouseMove(this, e); }
         internal void RaiseGotFocus(EventArgs e) { if (GotFocus != null) GotFocus(this, e); }
         internal void RaiseLostFocus(EventArgs e) { if (LostFocus != null) LostFocus(this, e); }
-        internal void RaiseDataSourceChanged() { if (DataSourceChanged != null) DataSourceChanged(this, EventArgs.Empty); }
 
-        public void ShowPrintPreview() { if (grid != null) grid.ShowPrintPreview(); }
-        public void ShowRibbonPrintPreview() { ShowPrintPreview(); }
-        public void Print() { if (grid != null) grid.Print(); }
-        public void ExportToPdf(string path) { if (grid != null) grid.ExportToPdf(path); }
-        public void ExportToXls(string path) { if (grid != null) grid.ExportToXls(path); }
-        public void ExportToXls(string path, object options) { ExportToXls(path); }
-        public void ExportToXlsx(string path) { if (grid != null) grid.ExportToXlsx(path); }
-        public void ExportToXlsx(string path, object options) { ExportToXlsx(path); }
-        public void ExportToHtml(string path) { if (grid != null) grid.ExportToHtml(path); }
-        public void ExportToCsv(string path) { if (grid != null) grid.ExportToCsv(path); }
-        public void ExportToText(string path) { if (grid != null) grid.ExportToText(path); }
     }
 
     /// <summary>The data view with columns: row handles, focus, cell values, editing and summaries.</summary>
@@ -540,10 +389,7 @@ namespace DevExpress.XtraGrid.Views.Base
             OptionsFind = new ColumnViewOptionsFind();
             OptionsFilter = new ColumnViewOptionsFilter();
             OptionsEditForm = new ColumnViewOptionsEditForm();
-            OptionsMenu = new ColumnViewOptionsMenu();
-            OptionsHint = new ColumnViewOptionsHint();
             GroupSummary = new GridGroupSummaryItemCollection(this);
-            SortInfo = new GridColumnSortInfoCollection(this);
         }
         public ColumnView(GridControl grid) : this() { AttachGrid(grid); }
 
@@ -551,23 +397,17 @@ namespace DevExpress.XtraGrid.Views.Base
         public event FocusedColumnChangedEventHandler FocusedColumnChanged;
         public event CellValueChangedEventHandler CellValueChanged;
         public event CellValueChangedEventHandler CellValueChanging;
-        public event ValidateRowEventHandler ValidateRow;
         public event BaseContainerValidateEditorEventHandler ValidatingEditor;
         public event InvalidValueExceptionEventHandler InvalidValueException;
-        public event InvalidRowExceptionEventHandler InvalidRowException;
         public event CancelEventHandler ShowingEditor;
         public event EventHandler ShownEditor;
         public event EventHandler HiddenEditor;
-        public event InitNewRowEventHandler InitNewRow;
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
         public event CustomColumnSortEventHandler CustomColumnSort;
         public event RowFilterEventHandler CustomRowFilter;
-        public event CustomColumnDataEventHandler CustomUnboundColumnData;
         public event EventHandler ColumnFilterChanged;
         public event EventHandler EndSorting;
-        public event EventHandler StartSorting;
         public event DevExpress.Data.SelectionChangedEventHandler SelectionChanged;
-        public event RowObjectEventHandler RowUpdated;
 
         public GridColumnCollection Columns { get; private set; }
         public ColumnViewOptionsBehavior OptionsBehavior { get; private set; }
@@ -581,26 +421,13 @@ namespace DevExpress.XtraGrid.Views.Base
         public ColumnViewOptionsFind OptionsFind { get; private set; }
         public ColumnViewOptionsFilter OptionsFilter { get; private set; }
         public ColumnViewOptionsEditForm OptionsEditForm { get; private set; }
-        public ColumnViewOptionsMenu OptionsMenu { get; private set; }
-        public ColumnViewOptionsHint OptionsHint { get; private set; }
         public GridGroupSummaryItemCollection GroupSummary { get; private set; }
-        public GridColumnSortInfoCollection SortInfo { get; private set; }
         public bool Editable { get { return OptionsBehavior.Editable && !OptionsBehavior.ReadOnly; } }
         public bool ActiveFilterEnabled { get; set; } = true;
         public override BaseEdit ActiveEditor { get { return editor; } }
         public ShowButtonModeEnum ShowButtonMode { get; set; }
-        public object EditingValue
-        {
-            get { return editor == null ? null : editor.EditValue; }
-            set { if (editor != null) editor.EditValue = value; }
-        }
-        public bool IsEditing { get { return editor != null; } }
         public ScrollVisibility VertScrollVisibility { get; set; }
         public ScrollVisibility HorzScrollVisibility { get; set; }
-        public int TopRowIndex { get; set; }
-        public bool IsLastRow { get { return focusedRow == DataRowCount - 1; } }
-        public bool IsFirstRow { get { return focusedRow == 0; } }
-        public int SelectedRowsCount { get { return GetSelectedRows().Length; } }
 
         /// <summary>The bound list (a DataView for tables), as the grid shows it.</summary>
         public object DataSource { get { return list; } }
@@ -619,15 +446,7 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
-        public GridColumnReadOnlyCollection SortedColumns
-        {
-            get { return new GridColumnReadOnlyCollection(Columns.FindAll(c => c.SortOrder != ColumnSortOrder.None)); }
-        }
 
-        public GridColumnReadOnlyCollection GroupedColumns
-        {
-            get { return new GridColumnReadOnlyCollection(Columns.FindAll(c => c.GroupIndex >= 0)); }
-        }
 
         public override int DataRowCount { get { return list == null ? 0 : list.Count; } }
 
@@ -651,7 +470,6 @@ namespace DevExpress.XtraGrid.Views.Base
             dgv.CellFormatting -= OnCellFormatting;
             dgv.CellMouseClick -= OnCellMouseClick;
             dgv.CellMouseDown -= OnCellMouseDown;
-            dgv.CellDoubleClick -= OnCellDoubleClick;
             dgv.KeyDown -= OnGridKeyDown;
             dgv.KeyPress -= OnGridKeyPress;
             dgv.ColumnWidthChanged -= OnColumnWidthChanged;
@@ -672,7 +490,6 @@ namespace DevExpress.XtraGrid.Views.Base
             dgv.CellFormatting += OnCellFormatting;
             dgv.CellMouseClick += OnCellMouseClick;
             dgv.CellMouseDown += OnCellMouseDown;
-            dgv.CellDoubleClick += OnCellDoubleClick;
             dgv.KeyDown += OnGridKeyDown;
             dgv.KeyPress += OnGridKeyPress;
             dgv.ColumnWidthChanged += OnColumnWidthChanged;
@@ -701,7 +518,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 IList newList = null;
                 if (src != null)
                 {
-                    object l = ListBindingHelper.GetList(src, grid.DataMember);
+                    object l = ListBindingHelper.GetList(src);
                     newList = l as IList;
                     if (newList == null && l is IEnumerable)
                     {
@@ -731,7 +548,6 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (focusedColumn == null || !focusedColumn.Visible) focusedColumn = FirstFocusableColumn();
                 SyncCurrentCell();
                 UpdateFooter();
-                RaiseDataSourceChanged();
                 if (prev != focusedRow) OnFocusedRowChanged(prev, focusedRow);
             }
             finally { binding = false; }
@@ -757,7 +573,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (props == null && grid != null && grid.DataSource != null)
             {
-                object l = ListBindingHelper.GetList(grid.DataSource, grid.DataMember);
+                object l = ListBindingHelper.GetList(grid.DataSource);
                 props = ListBindingHelper.GetListItemProperties(l);
             }
             if (props == null) return;
@@ -922,17 +738,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public bool IsValidRowHandle(int rowHandle) { return rowHandle >= 0 && rowHandle < DataRowCount; }
         public bool IsDataRow(int rowHandle) { return IsValidRowHandle(rowHandle); }
-        public bool IsGroupRow(int rowHandle) { return false; }
-        public bool IsNewItemRow(int rowHandle) { return rowHandle == GridControl.NewItemRowHandle; }
-        public bool IsFilterRow(int rowHandle) { return rowHandle == GridControl.AutoFilterRowHandle; }
-        public int GetVisibleIndex(int rowHandle) { return rowHandle; }
-        public int GetVisibleRowHandle(int visibleIndex) { return visibleIndex; }
-        public int GetRowHandle(int listSourceIndex) { return listSourceIndex; }
-        public int GetDataSourceRowIndex(int rowHandle) { return rowHandle; }
         public bool IsLastVisibleRow { get { return focusedRow == DataRowCount - 1; } }
-        public int GetParentRowHandle(int rowHandle) { return GridControl.InvalidRowHandle; }
-        public int GetChildRowCount(int rowHandle) { return 0; }
-        public int GetChildRowHandle(int rowHandle, int childIndex) { return GridControl.InvalidRowHandle; }
         public object GetGroupRowValue(int rowHandle) { return null; }
         public object GetGroupRowValue(int rowHandle, GridColumn column) { return null; }
 
@@ -955,8 +761,6 @@ namespace DevExpress.XtraGrid.Views.Base
             return drv == null ? null : drv.Row;
         }
 
-        public object GetFocusedRow() { return GetRow(focusedRow); }
-        public DataRow GetFocusedDataRow() { return GetDataRow(focusedRow); }
 
         public object GetRowCellValue(int rowHandle, GridColumn column)
         {
@@ -978,7 +782,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public object GetListSourceRowCellValue(int listSourceRowIndex, string fieldName) { return GetRowCellValue(listSourceRowIndex, fieldName); }
         public object GetFocusedRowCellValue(GridColumn column) { return GetRowCellValue(focusedRow, column); }
         public object GetFocusedRowCellValue(string fieldName) { return GetRowCellValue(focusedRow, fieldName); }
-        public object GetFocusedValue() { return focusedColumn == null ? null : GetRowCellValue(focusedRow, focusedColumn); }
 
         public string GetRowCellDisplayText(int rowHandle, GridColumn column)
         {
@@ -987,9 +790,6 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         public string GetRowCellDisplayText(int rowHandle, string fieldName) { return GetRowCellDisplayText(rowHandle, Columns[fieldName]); }
-        public string GetFocusedRowCellDisplayText(GridColumn column) { return GetRowCellDisplayText(focusedRow, column); }
-        public string GetFocusedRowCellDisplayText(string fieldName) { return GetRowCellDisplayText(focusedRow, fieldName); }
-        public string GetFocusedDisplayText() { return GetRowCellDisplayText(focusedRow, focusedColumn); }
 
         object CellValue(int row, GridColumn column)
         {
@@ -1005,13 +805,6 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 object v;
                 if (d.TryGetValue(column, out v)) return v;
-            }
-            if (CustomUnboundColumnData != null)
-            {
-                CustomColumnDataEventArgs e = new CustomColumnDataEventArgs(column, row, null, true);
-                e.Row = item;
-                CustomUnboundColumnData(this, e);
-                return e.Value;
             }
             return null;
         }
@@ -1055,9 +848,6 @@ namespace DevExpress.XtraGrid.Views.Base
             if (pd != null && IsValidRowHandle(row)) pd.SetValue(list[row], ConvertTo(value, pd.PropertyType));
         }
 
-        public void SetFocusedRowCellValue(GridColumn column, object value) { SetRowCellValue(focusedRow, column, value); }
-        public void SetFocusedRowCellValue(string fieldName, object value) { SetRowCellValue(focusedRow, fieldName, value); }
-        public void SetFocusedValue(object value) { SetRowCellValue(focusedRow, focusedColumn, value); }
 
         void StoreValue(int row, GridColumn column, object value)
         {
@@ -1082,12 +872,6 @@ namespace DevExpress.XtraGrid.Views.Base
             Dictionary<GridColumn, object> d;
             if (!unbound.TryGetValue(item, out d)) unbound[item] = d = new Dictionary<GridColumn, object>();
             d[column] = value;
-            if (CustomUnboundColumnData != null)
-            {
-                CustomColumnDataEventArgs e = new CustomColumnDataEventArgs(column, row, value, false);
-                e.Row = item;
-                CustomUnboundColumnData(this, e);
-            }
         }
 
         static object ConvertTo(object value, Type type)
@@ -1127,7 +911,6 @@ namespace DevExpress.XtraGrid.Views.Base
             focusedRow = index;
             SyncCurrentCell();
             OnFocusedRowChanged(prev, index);
-            if (InitNewRow != null) InitNewRow(this, new InitNewRowEventArgs(index));
             UpdateFooter();
         }
 
@@ -1204,65 +987,16 @@ namespace DevExpress.XtraGrid.Views.Base
             OnFocusedRowChanged(prev, focusedRow);
         }
 
-        public void DeleteSelectedRows()
-        {
-            int[] rows = GetSelectedRows();
-            Array.Sort(rows);
-            for (int i = rows.Length - 1; i >= 0; i--) DeleteRow(rows[i]);
-        }
 
-        public bool UpdateCurrentRow()
-        {
-            if (!PostEditor()) return false;
-            if (ValidateRow != null && IsValidRowHandle(focusedRow))
-            {
-                ValidateRowEventArgs e = new ValidateRowEventArgs(focusedRow, GetRow(focusedRow));
-                ValidateRow(this, e);
-                if (!e.Valid)
-                {
-                    if (!string.IsNullOrEmpty(e.ErrorText)) MessageBox.Show(e.ErrorText);
-                    return false;
-                }
-            }
-            if (RowUpdated != null && IsValidRowHandle(focusedRow)) RowUpdated(this, new RowObjectEventArgs(focusedRow, GetRow(focusedRow)));
-            return true;
-        }
 
-        public void CancelUpdateCurrentRow() { HideEditor(); }
         public override void RefreshData()
         {
             if (grid != null && IsMain) grid.Grid.Refresh();
             UpdateFooter();
         }
-        public void RefreshRow(int rowHandle) { RefreshData(); }
-        public void RefreshRowCell(int rowHandle, GridColumn column) { RefreshData(); }
-        public void InvalidateRow(int rowHandle) { Invalidate(); }
-        public void InvalidateRowCell(int rowHandle, GridColumn column) { Invalidate(); }
         public void InvalidateColumnHeader(GridColumn column) { Invalidate(); }
-        public void InvalidateFooter() { UpdateFooter(); }
-        public void UpdateTotalSummary() { UpdateFooter(); }
-        public void UpdateSummary() { UpdateFooter(); }
 
-        public int LocateByValue(string fieldName, object value)
-        {
-            GridColumn c = Columns[fieldName];
-            for (int i = 0; i < DataRowCount; i++)
-            {
-                object v = c != null ? GetRowCellValue(i, c) : GetRowCellValue(i, fieldName);
-                if (Equals(v, value) || (v != null && value != null && Convert.ToString(v) == Convert.ToString(value))) return i;
-            }
-            return GridControl.InvalidRowHandle;
-        }
 
-        public int LocateByValue(int startRowHandle, GridColumn column, object value)
-        {
-            for (int i = Math.Max(0, startRowHandle); i < DataRowCount; i++)
-            {
-                object v = GetRowCellValue(i, column);
-                if (Equals(v, value) || (v != null && value != null && Convert.ToString(v) == Convert.ToString(value))) return i;
-            }
-            return GridControl.InvalidRowHandle;
-        }
 
         // ---------- focus ----------
 
@@ -1300,7 +1034,6 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
-        public object FocusedValue { get { return GetFocusedValue(); } }
 
         void OnFocusedRowChanged(int prev, int now)
         {
@@ -1350,14 +1083,7 @@ namespace DevExpress.XtraGrid.Views.Base
             OnFocusedRowChanged(prevRow, focusedRow);
         }
 
-        public void MoveFirst() { FocusedRowHandle = 0; }
-        public void MoveLast() { FocusedRowHandle = DataRowCount - 1; }
         public void MoveNext() { if (focusedRow < DataRowCount - 1) FocusedRowHandle = focusedRow + 1; }
-        public void MovePrev() { if (focusedRow > 0) FocusedRowHandle = focusedRow - 1; }
-        public void MoveBy(int delta) { FocusedRowHandle = Math.Max(0, focusedRow + delta); }
-        public void MakeRowVisible(int rowHandle) { }
-        public void MakeRowVisible(int rowHandle, bool invalidate) { }
-        public void MakeColumnVisible(GridColumn column) { }
 
         // ---------- selection ----------
 
@@ -1382,16 +1108,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (grid != null && IsMain && rowHandle < grid.Grid.Rows.Count) grid.Grid.Rows[rowHandle].Selected = true;
         }
 
-        public void UnselectRow(int rowHandle)
-        {
-            selected.Remove(rowHandle);
-            if (grid != null && IsMain && rowHandle >= 0 && rowHandle < grid.Grid.Rows.Count) grid.Grid.Rows[rowHandle].Selected = false;
-        }
 
-        public void SelectRange(int startRowHandle, int endRowHandle)
-        {
-            for (int i = Math.Min(startRowHandle, endRowHandle); i <= Math.Max(startRowHandle, endRowHandle); i++) SelectRow(i);
-        }
 
         public void SelectAll() { for (int i = 0; i < DataRowCount; i++) SelectRow(i); }
 
@@ -1401,7 +1118,6 @@ namespace DevExpress.XtraGrid.Views.Base
             if (grid != null && IsMain) grid.Grid.ClearSelection();
         }
 
-        public bool IsRowSelected(int rowHandle) { return Array.IndexOf(GetSelectedRows(), rowHandle) >= 0; }
 
         public void SelectCell(int rowHandle, GridColumn column)
         {
@@ -1427,8 +1143,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public void BeginSort() { }
         public void EndSort() { ApplySort(); }
         public void ExpandAllGroups() { }
-        public void CollapseAllGroups() { }
-        public void ClearGrouping() { foreach (GridColumn c in Columns) c.GroupIndex = -1; ApplySort(); }
 
         internal void GroupBy(GridColumn column)
         {
@@ -1468,18 +1182,8 @@ namespace DevExpress.XtraGrid.Views.Base
             set { findFilterText = value ?? ""; ApplyFilter(); }
         }
 
-        public void ApplyFindFilter(string text) { FindFilterText = text; }
-        public void ClearFindFilter() { FindFilterText = ""; }
-        public void ShowFindPanel() { }
-        public void HideFindPanel() { }
 
-        public string ActiveFilterString
-        {
-            get { return activeFilterString; }
-            set { activeFilterString = value ?? ""; ApplyFilter(); }
-        }
 
-        public void ClearColumnsFilter() { ActiveFilterString = ""; }
 
         void ApplyFilter()
         {
@@ -1633,10 +1337,6 @@ namespace DevExpress.XtraGrid.Views.Base
             return item;
         }
 
-        public RepositoryItem GetRowCellRepositoryItem(int rowHandle, GridColumn column)
-        {
-            return column == null ? null : GetEditItem(rowHandle, column, false);
-        }
 
         bool CanEdit(GridColumn column)
         {
@@ -1692,8 +1392,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
         void OnEditorKeyDown(object sender, KeyEventArgs e)
         {
-            if (grid != null) grid.RaiseEditorKeyDown(e);
-            if (e.Handled || editor == null) return;
             RaiseKeyDown(e);
             if (e.Handled || editor == null) return;
             if (grid != null) grid.RaiseProcessGridKey(e);
@@ -1724,7 +1422,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     e.Handled = true;
                     if (CloseEditor())
                     {
-                        if (e.KeyCode == Keys.Up) MovePrev(); else MoveNext();
+                        if (e.KeyCode == Keys.Up) { if (focusedRow > 0) FocusedRowHandle = focusedRow - 1; } else MoveNext();
                     }
                     grid.Grid.Focus();
                     break;
@@ -1739,8 +1437,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         void OnEditorKeyUp(object sender, KeyEventArgs e)
         {
-            if (grid != null) grid.RaiseEditorKeyUp(e);
-            if (!e.Handled) RaiseKeyUp(e);
+            RaiseKeyUp(e);
         }
 
         void OnEditorLeave(object sender, EventArgs e)
@@ -1859,7 +1556,6 @@ namespace DevExpress.XtraGrid.Views.Base
         void OnCellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             if (e.RowIndex < 0 || e.ColumnIndex < 0 || e.Button != MouseButtons.Left) return;
-            OnRowCellClick(e);
             GridColumn c = ColumnOf(e.ColumnIndex);
             if (c == null || !CanEdit(c)) return;
             if (e.RowIndex != focusedRow || c != focusedColumn) return;
@@ -1868,10 +1564,6 @@ namespace DevExpress.XtraGrid.Views.Base
             if (ce != null) ce.Checked = !ce.Checked;
         }
 
-        internal virtual void OnRowCellClick(DataGridViewCellMouseEventArgs e) { }
-        internal virtual void OnRowDoubleClick(DataGridViewCellEventArgs e) { }
-
-        void OnCellDoubleClick(object sender, DataGridViewCellEventArgs e) { OnRowDoubleClick(e); }
 
         void OnGridKeyDown(object sender, KeyEventArgs e)
         {
@@ -1970,17 +1662,12 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         public void RestoreLayoutFromStream(Stream stream, object options) { RestoreLayoutFromStream(stream); }
-        public void SaveLayoutToXml(string path) { using (FileStream f = File.Create(path)) SaveLayoutToStream(f); }
-        public void RestoreLayoutFromXml(string path) { if (File.Exists(path)) using (FileStream f = File.OpenRead(path)) RestoreLayoutFromStream(f); }
-        public void SaveLayoutToRegistry(string path) { }
-        public void RestoreLayoutFromRegistry(string path) { }
 
         // ---------- printing and export ----------
 
         internal XtraPrinting.TableData GetTableData()
         {
             XtraPrinting.TableData t = new XtraPrinting.TableData();
-            t.Title = ViewCaption;
             GridColumnReadOnlyCollection vis = VisibleColumns;
             foreach (GridColumn c in vis) t.Headers.Add(c.Caption == "" ? c.FieldName : c.Caption);
             for (int i = 0; i < DataRowCount; i++)
@@ -2004,42 +1691,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
     }
 
-    public class GridColumnSortInfo
-    {
-        public GridColumnSortInfo(GridColumn column, ColumnSortOrder sortOrder) { Column = column; SortOrder = sortOrder; }
-        public GridColumn Column { get; private set; }
-        public ColumnSortOrder SortOrder { get; private set; }
-    }
 
-    public class GridColumnSortInfoCollection : List<GridColumnSortInfo>
-    {
-        readonly ColumnView view;
-        internal GridColumnSortInfoCollection(ColumnView view) { this.view = view; }
-        public new void Add(GridColumnSortInfo info)
-        {
-            base.Add(info);
-            info.Column.SortOrder = info.SortOrder;
-            info.Column.SortIndex = Count - 1;
-            view.ApplySort();
-        }
-        public GridColumnSortInfo Add(GridColumn column, ColumnSortOrder sortOrder)
-        {
-            GridColumnSortInfo i = new GridColumnSortInfo(column, sortOrder);
-            Add(i);
-            return i;
-        }
-        public new void Clear()
-        {
-            foreach (GridColumnSortInfo i in this) i.Column.SortOrder = ColumnSortOrder.None;
-            base.Clear();
-            view.ApplySort();
-        }
-        public void ClearAndAddRange(GridColumnSortInfo[] infos)
-        {
-            Clear();
-            foreach (GridColumnSortInfo i in infos) Add(i);
-        }
-    }
 
     public delegate void InvalidRowExceptionEventHandler(object sender, InvalidRowExceptionEventArgs e);
     public class InvalidRowExceptionEventArgs : EventArgs

@@ -52,7 +52,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public RowStyleEventArgs(int rowHandle, AppearanceObject appearance) { RowHandle = rowHandle; Appearance = appearance; }
         public int RowHandle { get; private set; }
         public AppearanceObject Appearance { get; private set; }
-        public bool HighPriority { get; set; }
     }
 
     public delegate void ColumnHeaderCustomDrawEventHandler(object sender, ColumnHeaderCustomDrawEventArgs e);
@@ -100,10 +99,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class CellMergeEventArgs : EventArgs
     {
         public GridColumn Column { get; set; }
-        public int RowHandle1 { get; set; }
-        public int RowHandle2 { get; set; }
-        public object CellValue1 { get; set; }
-        public object CellValue2 { get; set; }
         public bool Merge { get; set; }
         public bool Handled { get; set; }
     }
@@ -112,7 +107,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class RowHeightEventArgs : EventArgs
     {
         public int RowHandle { get; set; }
-        public int RowHeight { get; set; }
     }
 
     public delegate void RowClickEventHandler(object sender, RowClickEventArgs e);
@@ -139,34 +133,19 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event FooterCellCustomDrawEventHandler CustomDrawFooterCell;
         public event FooterCellCustomDrawEventHandler CustomDrawRowFooterCell;
         public event RowObjectCustomDrawEventHandler CustomDrawGroupRow;
-        public event RowObjectCustomDrawEventHandler CustomDrawFooter;
         public event CustomSummaryEventHandler CustomSummaryCalculate;
         public event CustomSummaryExistEventHandler CustomSummaryExists;
         public event CellMergeEventHandler CellMerge;
         public event RowHeightEventHandler CalcRowHeight;
         public event ColumnEventHandler ColumnWidthChanged;
         public event EventHandler ColumnPositionChanged;
-        public event RowClickEventHandler RowClick;
 
         public int ColumnPanelRowHeight { get; set; } = -1;
         public int FooterPanelHeight { get; set; } = -1;
         public int IndicatorWidth { get; set; } = -1;
-        public int RowHeight { get; set; } = -1;
-        public int RowSeparatorHeight { get; set; }
-        public int GroupRowHeight { get; set; } = -1;
-        public int GroupCount { get { return GroupedColumns.Count; } }
-        public int HorzScrollStep { get; set; }
-        public string GroupPanelText { get; set; }
-        public string NewItemRowText { get; set; }
-        public string GroupFormat { get; set; }
         public DrawFocusRectStyle FocusRectStyle { get; set; }
         public GroupFooterShowMode GroupFooterShowMode { get { return OptionsView.GroupFooterShowMode; } set { OptionsView.GroupFooterShowMode = value; } }
         public Rectangle CustomizationFormBounds { get; set; }
-        public string PreviewFieldName { get; set; }
-        public int PreviewIndent { get; set; }
-        public int PreviewLineCount { get; set; }
-        public int LevelIndent { get; set; }
-        public bool IsPrinting { get { return false; } }
 
         protected override RepositoryItem GetEditItem(int row, GridColumn column, bool forEditing)
         {
@@ -210,16 +189,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             item.customValue = fin.TotalValue;
         }
 
-        internal override void OnRowCellClick(DataGridViewCellMouseEventArgs e)
-        {
-            DXMouseEventArgs me = new DXMouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta);
-            if (RowClick != null) RowClick(this, new RowClickEventArgs(me, e.RowIndex));
-        }
-
         public ViewInfo.GridHitInfo CalcHitInfo(Point pt)
         {
             ViewInfo.GridHitInfo hi = new ViewInfo.GridHitInfo();
-            hi.HitPoint = pt;
             hi.View = this;
             if (grid == null) return hi;
             DataGridView.HitTestInfo h = grid.Grid.HitTest(pt.X, pt.Y);
@@ -242,25 +214,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public ViewInfo.GridViewInfo GetViewInfo() { return new ViewInfo.GridViewInfo(this); }
 
         public void ShowCustomization() { }
-        public void HideCustomization() { }
-        public void ColumnsCustomization() { ShowCustomization(); }
-        public void ExpandMasterRow(int rowHandle) { }
-        public void CollapseMasterRow(int rowHandle) { }
-        public void SetMasterRowExpanded(int rowHandle, bool expanded) { }
-        public bool GetRowExpanded(int rowHandle) { return false; }
-        public void ExpandGroupRow(int rowHandle) { }
-        public void FocusInvalidRow() { }
-        public void ShowFilterEditor(GridColumn column) { }
-        public void CopyToClipboard()
-        {
-            if (grid == null) return;
-            DataObject d = grid.Grid.GetClipboardContent();
-            if (d != null) Clipboard.SetDataObject(d);
-        }
-        public string GetGroupSummaryText(int rowHandle) { return ""; }
         public string GetGroupRowDisplayText(int rowHandle) { return ""; }
-        public string GetRowFooterCellText(int rowHandle, GridColumn column) { return ""; }
-        public void UpdateGroupSummary() { UpdateFooter(); }
     }
 }
 
@@ -273,19 +227,10 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public GridHitTest HitTest { get; set; }
         public int RowHandle { get; set; } = GridControl.InvalidRowHandle;
         public GridColumn Column { get; set; }
-        public Point HitPoint { get; set; }
         public Base.BaseView View { get; set; }
-        public bool InRow { get { return RowHandle >= 0; } }
         public bool InRowCell { get { return HitTest == GridHitTest.RowCell; } }
-        public bool InColumn { get { return HitTest == GridHitTest.Column; } }
         public bool InColumnPanel { get { return HitTest == GridHitTest.Column || HitTest == GridHitTest.ColumnPanel; } }
-        public bool InGroupPanel { get { return HitTest == GridHitTest.GroupPanel; } }
-        public bool InFooter { get { return HitTest == GridHitTest.Footer; } }
-        public bool InFilterPanel { get { return HitTest == GridHitTest.FilterPanel; } }
-        public bool InGroupColumn { get { return false; } }
         public bool IsValid { get { return HitTest != GridHitTest.None; } }
-        public bool InDataRow { get { return RowHandle >= 0; } }
-        public bool InRowIndicator { get { return HitTest == GridHitTest.RowIndicator; } }
     }
 
     public class GridViewInfo
@@ -294,7 +239,6 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         internal GridViewInfo(GridView view) { this.view = view; }
         public GridHitInfo CalcHitInfo(Point pt) { return view.CalcHitInfo(pt); }
         public Rectangle Bounds { get { return view.GridControl == null ? Rectangle.Empty : view.GridControl.ClientRectangle; } }
-        public int ColumnRowHeight { get { return view.GridControl == null ? 0 : view.GridControl.Grid.ColumnHeadersHeight; } }
 
         /// <summary>Header bounds per column, from the DataGridView's headers.</summary>
         public ColumnsInfoCollection ColumnsInfo { get { return new ColumnsInfoCollection(view); } }
@@ -338,7 +282,6 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public string DisplayText { get; set; }
         public int ImageIndex { get; set; }
         public Rectangle Bounds { get; set; }
-        public bool IsRowIndicator { get; set; }
         public object Kind { get; set; }
     }
 

@@ -28,7 +28,6 @@ namespace DevExpress.XtraGrid
     public class ControlNavigator : Control
     {
         public NavigatorButtons Buttons { get; } = new NavigatorButtons();
-        public string TextStringFormat { get; set; }
     }
 
     public class NavigatorButton
@@ -42,8 +41,6 @@ namespace DevExpress.XtraGrid
         public NavigatorButton Append { get; } = new NavigatorButton();
         public NavigatorButton Remove { get; } = new NavigatorButton();
         public NavigatorButton Edit { get; } = new NavigatorButton();
-        public NavigatorButton EndEdit { get; } = new NavigatorButton();
-        public NavigatorButton CancelEdit { get; } = new NavigatorButton();
     }
 
     /// <summary>The grid control: a DataGridView with a footer line, shown and driven by MainView.</summary>
@@ -57,7 +54,6 @@ namespace DevExpress.XtraGrid
         internal readonly Label Footer;
         BaseView mainView;
         object dataSource;
-        string dataMember = "";
 
         public GridControl()
         {
@@ -120,11 +116,7 @@ namespace DevExpress.XtraGrid
         public ViewRepositoryCollection Views { get { return ViewCollection; } }
         public List<RepositoryItem> RepositoryItems { get; private set; }
         public ControlNavigator EmbeddedNavigator { get; private set; }
-        public bool UseEmbeddedNavigator { get; set; }
-        public bool ShowOnlyPredefinedDetails { get; set; }
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; private set; }
-        public object ExternalRepository { get; set; }
-        public bool IsPrintingAvailable { get { return true; } }
         public ToolTipController ToolTipController { get; set; }
         public bool UseDisabledStatePainter { get; set; }
         public object MenuManager { get; set; }
@@ -132,13 +124,9 @@ namespace DevExpress.XtraGrid
 
         /// <summary>Raised for each key the grid gets, also while a cell editor is open.</summary>
         public event KeyEventHandler ProcessGridKey;
-        public event KeyEventHandler EditorKeyDown;
-        public event KeyEventHandler EditorKeyUp;
         public event KeyPressEventHandler EditorKeyPress;
 
         internal void RaiseProcessGridKey(KeyEventArgs e) { if (ProcessGridKey != null) ProcessGridKey(this, e); }
-        internal void RaiseEditorKeyDown(KeyEventArgs e) { if (EditorKeyDown != null) EditorKeyDown(this, e); }
-        internal void RaiseEditorKeyUp(KeyEventArgs e) { if (EditorKeyUp != null) EditorKeyUp(this, e); }
         internal void RaiseEditorKeyPress(KeyPressEventArgs e) { if (EditorKeyPress != null) EditorKeyPress(this, e); }
 
         public object DataSource
@@ -147,34 +135,13 @@ namespace DevExpress.XtraGrid
             set { dataSource = value; if (mainView != null) mainView.Bind(); }
         }
 
-        public string DataMember
-        {
-            get { return dataMember; }
-            set { dataMember = value ?? ""; if (mainView != null && dataSource != null) mainView.Bind(); }
-        }
 
         public void BeginInit() { }
         public void EndInit() { if (mainView != null) mainView.Bind(); }
         public void BeginUpdate() { }
         public void EndUpdate() { }
         public void ForceInitialize() { if (mainView != null) mainView.Bind(); }
-        public void RefreshDataSource() { if (mainView != null) mainView.Bind(); }
 
-        public void ShowPrintPreview() { XtraPrinting.TablePrinter.Preview(this); }
-        public void ShowRibbonPrintPreview() { ShowPrintPreview(); }
-        public void Print() { XtraPrinting.TablePrinter.Print(this); }
-        public void ExportToPdf(string path) { XtraPrinting.TableExport.Write(this, path, "pdf"); }
-        public void ExportToPdf(Stream stream) { XtraPrinting.TableExport.Write(this, stream, "pdf"); }
-        public void ExportToXls(string path) { XtraPrinting.TableExport.Write(this, path, "xls"); }
-        public void ExportToXls(string path, object options) { ExportToXls(path); }
-        public void ExportToXls(Stream stream) { XtraPrinting.TableExport.Write(this, stream, "xls"); }
-        public void ExportToXlsx(string path) { XtraPrinting.TableExport.Write(this, path, "xlsx"); }
-        public void ExportToXlsx(string path, object options) { ExportToXlsx(path); }
-        public void ExportToXlsx(Stream stream) { XtraPrinting.TableExport.Write(this, stream, "xlsx"); }
-        public void ExportToHtml(string path) { XtraPrinting.TableExport.Write(this, path, "html"); }
-        public void ExportToCsv(string path) { XtraPrinting.TableExport.Write(this, path, "csv"); }
-        public void ExportToText(string path) { XtraPrinting.TableExport.Write(this, path, "txt"); }
-        public void ExportToRtf(string path) { XtraPrinting.TableExport.Write(this, path, "txt"); }
 
         /// <summary>What the grid shows, for printing and export.</summary>
         internal XtraPrinting.TableData GetTableData()
@@ -269,7 +236,6 @@ namespace DevExpress.XtraGrid
         public GridGroupSummaryItem(SummaryItemType type, string fieldName, GridColumn showInColumn, string displayFormat)
             : base(type, fieldName, displayFormat) { ShowInGroupColumnFooter = showInColumn; }
         public GridColumn ShowInGroupColumnFooter { get; set; }
-        public GridColumn ShowInColumn { get; set; }
     }
 
     public class GridGroupSummaryItemCollection : List<GridGroupSummaryItem>

@@ -21,8 +21,7 @@ namespace DevExpress.XtraTreeList
     public delegate void FocusedNodeChangedEventHandler(object sender, FocusedNodeChangedEventArgs e);
     public class FocusedNodeChangedEventArgs : EventArgs
     {
-        public FocusedNodeChangedEventArgs(TreeListNode oldNode, TreeListNode node) { OldNode = oldNode; Node = node; }
-        public TreeListNode OldNode { get; private set; }
+        public FocusedNodeChangedEventArgs(TreeListNode oldNode, TreeListNode node) { Node = node; }
         public TreeListNode Node { get; private set; }
     }
 
@@ -42,21 +41,13 @@ namespace DevExpress.XtraTreeList
     {
         public bool Editable { get; set; } = true;
         public bool ReadOnly { get; set; }
-        public bool EnableFiltering { get; set; }
         public bool AutoPopulateColumns { get; set; } = true;
-        public bool PopulateServiceColumns { get; set; }
     }
 
     public class TreeListOptionsView
     {
         public bool ShowHorzLines { get; set; } = true;
-        public bool ShowVertLines { get; set; } = true;
         public bool AutoWidth { get; set; } = true;
-        public bool ShowColumns { get; set; } = true;
-        public bool ShowIndicator { get; set; } = true;
-        public bool ShowRoot { get; set; } = true;
-        public bool ShowCheckBoxes { get; set; }
-        public bool ShowSummaryFooter { get; set; }
         public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
     }
 
@@ -66,14 +57,12 @@ namespace DevExpress.XtraTreeList
         public bool PrintHorzLines { get; set; } = true;
         public bool PrintPageHeader { get; set; } = true;
         public bool PrintAllNodes { get; set; }
-        public bool PrintTree { get; set; } = true;
         public bool UsePrintStyles { get; set; }
     }
 
     public class TreeListOptionsSelection
     {
         public bool MultiSelect { get; set; }
-        public bool EnableAppearanceFocusedCell { get; set; } = true;
         public bool EnableAppearanceFocusedRow { get; set; } = true;
     }
 
@@ -88,7 +77,6 @@ namespace DevExpress.XtraTreeList
         public AppearanceObject OddRow { get; } = new AppearanceObject();
         public AppearanceObject HideSelectionRow { get; } = new AppearanceObject();
         public AppearanceObject FocusedCell { get; } = new AppearanceObject();
-        public AppearanceObject TreeLine { get; } = new AppearanceObject();
         public AppearanceObject Empty { get; } = new AppearanceObject();
     }
 
@@ -128,11 +116,6 @@ namespace DevExpress.XtraTreeList
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; private set; }
         public string KeyFieldName { get; set; }
         public string ParentFieldName { get; set; }
-        public object RootValue { get; set; }
-        public string DataMember { get; set; }
-        public object StateImageList { get; set; }
-        public object SelectImageList { get; set; }
-        public int TreeLevelWidth { get; set; }
 
         public object DataSource
         {
@@ -148,8 +131,6 @@ namespace DevExpress.XtraTreeList
 
         public void BeginInit() { updating++; }
         public void EndInit() { updating--; }
-        public void BeginUnboundLoad() { BeginUpdate(); }
-        public void EndUnboundLoad() { EndUpdate(); }
 
         public TreeListNode AppendNode(object nodeData, TreeListNode parentNode)
         {
@@ -163,37 +144,10 @@ namespace DevExpress.XtraTreeList
             return n;
         }
 
-        public TreeListNode AppendNode(object nodeData, int parentNodeId)
-        {
-            return AppendNode(nodeData, FindNodeByID(parentNodeId));
-        }
 
-        public TreeListNode AppendNode(object nodeData, TreeListNode parentNode, object tag)
-        {
-            TreeListNode n = AppendNode(nodeData, parentNode);
-            n.Tag = tag;
-            return n;
-        }
 
-        public TreeListNode FindNodeByID(int id)
-        {
-            foreach (TreeListNode n in AllNodes()) if (n.Id == id) return n;
-            return null;
-        }
 
-        public TreeListNode FindNodeByFieldValue(string fieldName, object value)
-        {
-            TreeListColumn c = Columns[fieldName];
-            foreach (TreeListNode n in AllNodes())
-            {
-                object v = c == null ? null : n.GetValue(c);
-                if (Equals(v, value) || (v != null && value != null && v.ToString() == value.ToString())) return n;
-            }
-            return null;
-        }
 
-        public void DeleteNode(TreeListNode node) { if (node != null) node.Remove(); }
-        public void ClearNodes() { base.Nodes.Clear(); }
 
         internal IEnumerable<TreeListNode> AllNodes()
         {
@@ -217,7 +171,7 @@ namespace DevExpress.XtraTreeList
         {
             base.Nodes.Clear();
             if (dataSource == null) return;
-            IList list = ListBindingHelper.GetList(dataSource, DataMember ?? "") as IList;
+            IList list = ListBindingHelper.GetList(dataSource) as IList;
             if (list == null) return;
             PropertyDescriptorCollection props = ListBindingHelper.GetListItemProperties(list);
             if (Columns.Count == 0 && OptionsBehavior.AutoPopulateColumns)
@@ -297,9 +251,7 @@ namespace DevExpress.XtraTreeList
         }
 
         public void BestFitColumns() { }
-        public void ShowPrintPreview() { XtraPrinting.TablePrinter.Preview(this); }
         public void Print() { XtraPrinting.TablePrinter.Print(this); }
-        public void ExportToXls(string path) { XtraPrinting.TableExport.Write(this, path, "xls"); }
         public void ExportToXlsx(string path) { XtraPrinting.TableExport.Write(this, path, "xlsx"); }
         public void ExportToPdf(string path) { XtraPrinting.TableExport.Write(this, path, "pdf"); }
 
@@ -333,9 +285,7 @@ namespace DevExpress.XtraTreeList
         public new void Add(TreeListColumn c) { c.AbsoluteIndex = Count; c.Tree = tree; base.Add(c); }
         public TreeListColumn Add() { TreeListColumn c = new TreeListColumn(); Add(c); return c; }
         public TreeListColumn AddField(string fieldName) { TreeListColumn c = new TreeListColumn(); c.FieldName = fieldName; c.Caption = fieldName; Add(c); return c; }
-        public TreeListColumn AddVisible(string fieldName) { TreeListColumn c = AddField(fieldName); c.Visible = true; return c; }
         public new void AddRange(IEnumerable<TreeListColumn> columns) { foreach (TreeListColumn c in columns) Add(c); }
-        public TreeListColumn ColumnByFieldName(string fieldName) { return this[fieldName]; }
 
         internal List<TreeListColumn> VisibleOrdered()
         {
@@ -353,11 +303,7 @@ namespace DevExpress.XtraTreeList.Columns
         public bool AllowEdit { get; set; } = true;
         public bool AllowFocus { get; set; } = true;
         public bool AllowSort { get; set; } = true;
-        public bool AllowMove { get; set; } = true;
-        public bool AllowSize { get; set; } = true;
         public bool ReadOnly { get; set; }
-        public bool ShowInCustomizationForm { get; set; } = true;
-        public bool FixedWidth { get; set; }
     }
 
     public class TreeListOptionsColumnFilter
@@ -396,7 +342,6 @@ namespace DevExpress.XtraTreeList.Columns
         public XtraEditors.Repository.RepositoryItem ColumnEdit { get; set; }
         public DevExpress.Data.UnboundColumnType UnboundType { get; set; }
         public DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
-        public int SortIndex { get; set; }
 
         public bool Visible
         {
@@ -436,11 +381,6 @@ namespace DevExpress.XtraTreeList.Nodes
         public new TreeListNodes Nodes { get; private set; }
         public TreeListNode ParentNode { get { return Parent as TreeListNode; } }
         public bool HasChildren { get { return base.Nodes.Count > 0; } }
-        public bool Expanded
-        {
-            get { return IsExpanded; }
-            set { if (value) Expand(); else Collapse(); }
-        }
         public bool Selected { get { return IsSelected; } set { if (value && tree != null) tree.SelectedNode = this; } }
         public bool Visible { get; set; } = true;
 
@@ -472,11 +412,6 @@ namespace DevExpress.XtraTreeList.Nodes
             return i >= 0 && i < values.Length ? values[i] : null;
         }
 
-        public string GetDisplayText(object columnId)
-        {
-            object v = GetValue(columnId);
-            return v == null ? "" : Convert.ToString(v);
-        }
 
         public void SetValue(object columnId, object value)
         {
@@ -519,8 +454,6 @@ namespace DevExpress.XtraTreeList.Nodes
 
         public int Count { get { return inner.Count; } }
         public TreeListNode this[int index] { get { return inner[index] as TreeListNode; } }
-        public TreeListNode FirstNode { get { return Count > 0 ? this[0] : null; } }
-        public TreeListNode LastNode { get { return Count > 0 ? this[Count - 1] : null; } }
         public TreeListNode ParentNode { get { return owner; } }
         public void Clear() { inner.Clear(); }
         public void Remove(TreeListNode node) { inner.Remove(node); }

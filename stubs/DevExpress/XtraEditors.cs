@@ -48,6 +48,10 @@ namespace DevExpress.XtraEditors
         }
 
         protected virtual Size DefaultEditSize { get { return new Size(100, 20); } }
+
+        // a multi-line inner control can keep its first height until the outer one lays out again
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); PerformLayout(); }
+        protected override void OnVisibleChanged(EventArgs e) { base.OnVisibleChanged(e); if (Visible) PerformLayout(); }
         protected virtual RepositoryItem CreateRepositoryItem() { return new RepositoryItem(); }
         protected virtual Control CreateInnerControl() { return null; }
 
@@ -363,6 +367,8 @@ namespace DevExpress.XtraEditors
                 b.Enabled = eb.Enabled;
                 b.FlatStyle = FlatStyle.Flat;
                 b.Margin = Padding.Empty;
+                b.Padding = Padding.Empty;
+                b.UseMnemonic = false;
                 b.Click += (s, e) => PerformClick(eb);
                 buttonPanel.Controls.Add(b);
                 width += b.Width;
@@ -1035,6 +1041,7 @@ namespace DevExpress.XtraEditors
         {
             TextBox t = (TextBox)base.CreateInnerControl();
             t.Multiline = true;
+            t.AutoSize = false;
             t.AcceptsReturn = true;
             t.ScrollBars = ScrollBars.Vertical;
             return t;

@@ -107,6 +107,7 @@ public sealed class Translator
             case TSqlTokenType.QuotedIdentifier: return Q(Unquote(t.Text));
             case TSqlTokenType.UnicodeStringLiteral: return t.Text.Substring(1);
             case TSqlTokenType.Variable: Variables.Add(t.Text); return t.Text;
+            case TSqlTokenType.Exists: return " ";
         }
         return t.Text;
     }
@@ -155,7 +156,7 @@ public sealed class Translator
                 return "(" + R(d.QueryExpression) + ")" + (d.Alias != null ? " AS " + Q(d.Alias.Value) : "");
             case ScalarSubquery sq: return "(" + R(sq.QueryExpression) + ")";
             case ExistsPredicate ep:
-                return (_tokens[ep.FirstTokenIndex].TokenType == TSqlTokenType.Exists ? "EXISTS (" : "(") + R(ep.Subquery.QueryExpression) + ")";
+                return "EXISTS (" + R(ep.Subquery.QueryExpression) + ")";
             case InPredicate ip:
                 return R(ip.Expression) + (ip.NotDefined ? " NOT IN (" : " IN (") +
                        (ip.Subquery != null ? R(ip.Subquery.QueryExpression) : string.Join(", ", ip.Values.Select(R))) + ")";
@@ -497,7 +498,7 @@ public sealed class Translator
         string p = e switch
         {
             ColumnReferenceExpression c => c.MultiPartIdentifier.Identifiers[^1].Value,
-            StringLiteral s => s.Value,
+            Literal l => l.Value,
             _ => e.ToString(),
         };
         switch (p.ToLowerInvariant())

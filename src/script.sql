@@ -4778,7 +4778,7 @@ CREATE PROCEDURE [dbo].[spAddAccountDetails]
     @VerNo nvarchar(4000) = NULL
 AS
 BEGIN
-    IF EXISTS (SELECT * FROM [dbo].[tblAccountSummary] WHERE [strNlAccCode] = @NLAccCode AND [intYearNo] = @YearNo)
+    IF EXISTS (SELECT 1 FROM [dbo].[tblAccountSummary] WHERE [strNlAccCode] = @NLAccCode AND [intYearNo] = @YearNo)
         UPDATE [dbo].[tblAccountSummary] SET
             [curYTDDr] = ISNULL([curYTDDr], 0) + ISNULL(@YTDDr, 0),
             [curYTDCr] = ISNULL([curYTDCr], 0) + ISNULL(@YTDCr, 0),
@@ -4953,7 +4953,7 @@ CREATE PROCEDURE [dbo].[spAddCustomerSummary]
     @CustBal decimal(19,4) = NULL
 AS
 BEGIN
-    IF EXISTS (SELECT * FROM [dbo].[tblCustomerSummary] WHERE [strCustCode] = @CustCode AND [intYearNo] = @YearNo)
+    IF EXISTS (SELECT 1 FROM [dbo].[tblCustomerSummary] WHERE [strCustCode] = @CustCode AND [intYearNo] = @YearNo)
         UPDATE [dbo].[tblCustomerSummary] SET
             [curTurnOver] = ISNULL([curTurnOver], 0) + ISNULL(@TurnOver, 0),
             [curFCTurnOver] = ISNULL([curFCTurnOver], 0) + ISNULL(@FCTurnOver, 0)
@@ -4977,7 +4977,7 @@ CREATE PROCEDURE [dbo].[spAddPLCustomerSummary]
     @CustBal decimal(19,4) = NULL
 AS
 BEGIN
-    IF EXISTS (SELECT * FROM [dbo].[tblPLCustomerSummary] WHERE [strCustCode] = @CustCode AND [intYearNo] = @YearNo)
+    IF EXISTS (SELECT 1 FROM [dbo].[tblPLCustomerSummary] WHERE [strCustCode] = @CustCode AND [intYearNo] = @YearNo)
         UPDATE [dbo].[tblPLCustomerSummary] SET
             [curTurnOver] = ISNULL([curTurnOver], 0) + ISNULL(@TurnOver, 0),
             [curFCTurnOver] = ISNULL([curFCTurnOver], 0) + ISNULL(@FCTurnOver, 0)
@@ -5053,7 +5053,7 @@ CREATE PROCEDURE [dbo].[spAddDetailTran]
     @markupValue decimal(19,4) = NULL
 AS
 BEGIN
-    IF ISNULL(@isUpdate, 0) = 1 AND EXISTS (SELECT * FROM [dbo].[tblDetailTran] WHERE [strSopDocNo] = @SopDocNo AND [lngRecSlNo] = @RecSlNo)
+    IF ISNULL(@isUpdate, 0) = 1 AND EXISTS (SELECT 1 FROM [dbo].[tblDetailTran] WHERE [strSopDocNo] = @SopDocNo AND [lngRecSlNo] = @RecSlNo)
         UPDATE [dbo].[tblDetailTran] SET
             [strDocType] = @DocType,
             [strDorrevikCode] = @DorrevikCode,
@@ -5183,7 +5183,7 @@ CREATE PROCEDURE [dbo].[spAddPOPDetailTran]
     @markupValue decimal(19,4) = NULL
 AS
 BEGIN
-    IF ISNULL(@isUpdate, 0) = 1 AND EXISTS (SELECT * FROM [dbo].[tblPOPDetailTran] WHERE [strSopDocNo] = @SopDocNo AND [lngRecSlNo] = @RecSlNo)
+    IF ISNULL(@isUpdate, 0) = 1 AND EXISTS (SELECT 1 FROM [dbo].[tblPOPDetailTran] WHERE [strSopDocNo] = @SopDocNo AND [lngRecSlNo] = @RecSlNo)
         UPDATE [dbo].[tblPOPDetailTran] SET
             [strDocType] = @DocType,
             [strDorrevikCode] = @DorrevikCode,
@@ -5350,7 +5350,7 @@ CREATE PROCEDURE [dbo].[spAddHeaderTran]
     @strDelPostCode nvarchar(4000) = NULL
 AS
 BEGIN
-    IF ISNULL(@IsUpdate, 0) = 1 AND EXISTS (SELECT * FROM [dbo].[tblHeaderTran] WHERE [strSopDocNo] = @SopDocNo)
+    IF ISNULL(@IsUpdate, 0) = 1 AND EXISTS (SELECT 1 FROM [dbo].[tblHeaderTran] WHERE [strSopDocNo] = @SopDocNo)
         UPDATE [dbo].[tblHeaderTran] SET
             [strDocType] = @DocType,
             [datDocDate] = @DocDate,
@@ -5554,7 +5554,7 @@ CREATE PROCEDURE [dbo].[spAddPOPHeaderTran]
     @strDelPostCode nvarchar(4000) = NULL
 AS
 BEGIN
-    IF ISNULL(@IsUpdate, 0) = 1 AND EXISTS (SELECT * FROM [dbo].[tblPOPHeaderTran] WHERE [strSopDocNo] = @SopDocNo)
+    IF ISNULL(@IsUpdate, 0) = 1 AND EXISTS (SELECT 1 FROM [dbo].[tblPOPHeaderTran] WHERE [strSopDocNo] = @SopDocNo)
         UPDATE [dbo].[tblPOPHeaderTran] SET
             [strDocType] = @DocType,
             [datDocDate] = @DocDate,
@@ -5721,7 +5721,7 @@ CREATE PROCEDURE [dbo].[spAddPLInvoiceDetail]
     @isUpdate int = NULL
 AS
 BEGIN
-    IF ISNULL(@isUpdate, 0) = 1 AND EXISTS (SELECT * FROM [dbo].[tblPLInvoiceDetail] WHERE [curSLJrnlNo] = @SLJrnlNo AND [curJrnlSlNo] = @SubSLJrnlNo)
+    IF ISNULL(@isUpdate, 0) = 1 AND EXISTS (SELECT 1 FROM [dbo].[tblPLInvoiceDetail] WHERE [curSLJrnlNo] = @SLJrnlNo AND [curJrnlSlNo] = @SubSLJrnlNo)
         UPDATE [dbo].[tblPLInvoiceDetail] SET
             [curBasicInvAmount] = @BasicInvAmount,
             [strVATCode] = @VATCode,
@@ -6013,7 +6013,7 @@ AS
 BEGIN
     IF @VATCode IS NOT NULL
     BEGIN
-        IF EXISTS (SELECT * FROM [dbo].[tblPLVatSumm] WHERE [strVATCode] = @VATCode AND [sngVATRate] = ISNULL(@VATRate, 0) AND [sngPeriod] = @Period AND [intYearNo] = @YearNo AND ISNULL([strCustCode], '') = ISNULL(@CustCode, ''))
+        IF EXISTS (SELECT 1 FROM [dbo].[tblPLVatSumm] WHERE [strVATCode] = @VATCode AND [sngVATRate] = ISNULL(@VATRate, 0) AND [sngPeriod] = @Period AND [intYearNo] = @YearNo AND ISNULL([strCustCode], '') = ISNULL(@CustCode, ''))
             UPDATE [dbo].[tblPLVatSumm] SET
                 [curInvSummAmount] = ISNULL([curInvSummAmount], 0) + ISNULL(@InvSummAmount, 0),
                 [curVATSummAmount] = ISNULL([curVATSummAmount], 0) + ISNULL(@VATSummAmount, 0),
@@ -6023,7 +6023,7 @@ BEGIN
             INSERT INTO [dbo].[tblPLVatSumm] ([strVATCode], [sngVATRate], [sngPeriod], [intYearNo], [strCustCode], [curInvSummAmount], [curVATSummAmount], [strUserID], [datModifiedOn], [strVerNo])
             VALUES (@VATCode, ISNULL(@VATRate, 0), @Period, @YearNo, @CustCode, ISNULL(@InvSummAmount, 0), ISNULL(@VATSummAmount, 0), @UserID, @ModifiedOn, @VerNo)
     END
-    IF EXISTS (SELECT * FROM [dbo].[tblPLControlAccSummary] WHERE [sngPeriod] = @Period AND [intYearNo] = @YearNo AND ISNULL([strSLModuleCode], '') = ISNULL(@SLModuleCode, ''))
+    IF EXISTS (SELECT 1 FROM [dbo].[tblPLControlAccSummary] WHERE [sngPeriod] = @Period AND [intYearNo] = @YearNo AND ISNULL([strSLModuleCode], '') = ISNULL(@SLModuleCode, ''))
         UPDATE [dbo].[tblPLControlAccSummary] SET
             [curInvSummAmount] = ISNULL([curInvSummAmount], 0) + ISNULL(@InvSummAmount, 0),
             [curPaytSummAmount] = ISNULL([curPaytSummAmount], 0) + ISNULL(@PaytSummAmount, 0),
@@ -6055,7 +6055,7 @@ AS
 BEGIN
     IF @PaytSummAmount IS NULL AND @SetlDiscSummAmount IS NULL
     BEGIN
-        IF EXISTS (SELECT * FROM [dbo].[tblVatSumm] WHERE [strVATCode] = @VATCode AND [sngVATRate] = ISNULL(@VATRate, 0) AND [sngPeriod] = @Period AND [intYearNo] = @YearNo AND ISNULL([strCustCode], '') = ISNULL(@CustCode, ''))
+        IF EXISTS (SELECT 1 FROM [dbo].[tblVatSumm] WHERE [strVATCode] = @VATCode AND [sngVATRate] = ISNULL(@VATRate, 0) AND [sngPeriod] = @Period AND [intYearNo] = @YearNo AND ISNULL([strCustCode], '') = ISNULL(@CustCode, ''))
             UPDATE [dbo].[tblVatSumm] SET
                 [curInvSummAmount] = ISNULL([curInvSummAmount], 0) + ISNULL(@InvSummAmount, 0),
                 [curVATSummAmount] = ISNULL([curVATSummAmount], 0) + ISNULL(@VATSummAmount, 0),
@@ -6067,7 +6067,7 @@ BEGIN
     END
     ELSE
     BEGIN
-        IF EXISTS (SELECT * FROM [dbo].[tblControlAccSummary] WHERE [sngPeriod] = @Period AND [intYearNo] = @YearNo AND ISNULL([strSLModuleCode], '') = ISNULL(@SLModuleCode, ''))
+        IF EXISTS (SELECT 1 FROM [dbo].[tblControlAccSummary] WHERE [sngPeriod] = @Period AND [intYearNo] = @YearNo AND ISNULL([strSLModuleCode], '') = ISNULL(@SLModuleCode, ''))
             UPDATE [dbo].[tblControlAccSummary] SET
                 [curInvSummAmount] = ISNULL([curInvSummAmount], 0) + ISNULL(@InvSummAmount, 0),
                 [curPaytSummAmount] = ISNULL([curPaytSummAmount], 0) + ISNULL(@PaytSummAmount, 0),
@@ -6094,7 +6094,7 @@ CREATE PROCEDURE [dbo].[spUpdateControlAccSummary]
     @SetlDiscSummAmount decimal(19,4) = NULL
 AS
 BEGIN
-    IF EXISTS (SELECT * FROM [dbo].[tblPLControlAccSummary] WHERE [sngPeriod] = @Period AND [intYearNo] = @YearNo)
+    IF EXISTS (SELECT 1 FROM [dbo].[tblPLControlAccSummary] WHERE [sngPeriod] = @Period AND [intYearNo] = @YearNo)
         UPDATE [dbo].[tblPLControlAccSummary] SET
             [curInvSummAmount] = ISNULL([curInvSummAmount], 0) + ISNULL(@InvSummAmount, 0),
             [curPaytSummAmount] = ISNULL([curPaytSummAmount], 0) + ISNULL(@PaytSummAmount, 0),
@@ -6121,7 +6121,7 @@ CREATE PROCEDURE [dbo].[spUpdateSlReceiptCtrlAccSummry]
     @SetlDiscSummAmount decimal(19,4) = NULL
 AS
 BEGIN
-    IF EXISTS (SELECT * FROM [dbo].[tblControlAccSummary] WHERE [sngPeriod] = @Period AND [intYearNo] = @YearNo AND ISNULL([strSLModuleCode], '') = ISNULL(@SLModuleCode, ''))
+    IF EXISTS (SELECT 1 FROM [dbo].[tblControlAccSummary] WHERE [sngPeriod] = @Period AND [intYearNo] = @YearNo AND ISNULL([strSLModuleCode], '') = ISNULL(@SLModuleCode, ''))
         UPDATE [dbo].[tblControlAccSummary] SET
             [curInvSummAmount] = ISNULL([curInvSummAmount], 0) + ISNULL(@InvSummAmount, 0),
             [curPaytSummAmount] = ISNULL([curPaytSummAmount], 0) + ISNULL(@PaytSummAmount, 0),
@@ -6155,7 +6155,7 @@ CREATE PROCEDURE [dbo].[spSavePeriodDate]
     @MonthEndDate datetime = NULL
 AS
 BEGIN
-    IF EXISTS (SELECT * FROM [dbo].[tblPeriodSummary] WHERE [strNlAccCode] = @NlAccCode AND ISNULL([strAnalCode], '') = ISNULL(@AnalCode, '')
+    IF EXISTS (SELECT 1 FROM [dbo].[tblPeriodSummary] WHERE [strNlAccCode] = @NlAccCode AND ISNULL([strAnalCode], '') = ISNULL(@AnalCode, '')
             AND ISNULL([strAnal1Code], '') = ISNULL(@Anal1Code, '') AND ISNULL([strAnal2Code], '') = ISNULL(@Anal2Code, '') AND ISNULL([strAnal3Code], '') = ISNULL(@Anal3Code, '')
             AND [intPeriod] = @TRanPeriod AND [intYearNo] = @TranYear)
         UPDATE [dbo].[tblPeriodSummary] SET
@@ -6176,7 +6176,7 @@ BEGIN
             ISNULL(@CurCredit, 0), ISNULL(@CurDebit, 0), ISNULL(@NetAmount, 0), ISNULL(@CrBudget, 0), ISNULL(@DrBudget, 0), @UserId, @ModifiedOn, @VerNo)
     IF @MonthEndDate IS NOT NULL
     BEGIN
-        IF EXISTS (SELECT * FROM [dbo].[tblDateSummary] WHERE [strNLAccCode] = @NlAccCode AND ISNULL([strAnalCode], '') = ISNULL(@AnalCode, '')
+        IF EXISTS (SELECT 1 FROM [dbo].[tblDateSummary] WHERE [strNLAccCode] = @NlAccCode AND ISNULL([strAnalCode], '') = ISNULL(@AnalCode, '')
                 AND ISNULL([strAnal1Code], '') = ISNULL(@Anal1Code, '') AND ISNULL([strAnal2Code], '') = ISNULL(@Anal2Code, '') AND ISNULL([strAnal3Code], '') = ISNULL(@Anal3Code, '')
                 AND [datMonthEndDate] = @MonthEndDate)
             UPDATE [dbo].[tblDateSummary] SET
@@ -6253,7 +6253,7 @@ CREATE PROCEDURE [dbo].[spAddStockMst]
     @fIsHidden int = NULL
 AS
 BEGIN
-    IF EXISTS (SELECT * FROM [dbo].[tblStockMst] WHERE [strDorrevikCode] = @DorrevikCode)
+    IF EXISTS (SELECT 1 FROM [dbo].[tblStockMst] WHERE [strDorrevikCode] = @DorrevikCode)
         UPDATE [dbo].[tblStockMst] SET
             [strDorrevikDesc] = @DorrevikDesc,
             [strUOM] = @UOM,
@@ -6412,7 +6412,7 @@ CREATE PROCEDURE [dbo].[spAddDorrevikTranDetl]
     @isSourceProgress int = NULL
 AS
 BEGIN
-    IF ISNULL(@isUpdate, 0) = 1 AND EXISTS (SELECT * FROM [dbo].[tblDorrevikTranDetl] WHERE [curMoveNo] = @MoveNo AND [intMoveSrlNo] = @MoveSrlNo)
+    IF ISNULL(@isUpdate, 0) = 1 AND EXISTS (SELECT 1 FROM [dbo].[tblDorrevikTranDetl] WHERE [curMoveNo] = @MoveNo AND [intMoveSrlNo] = @MoveSrlNo)
         UPDATE [dbo].[tblDorrevikTranDetl] SET
             [intMasterMoveSlNo] = @MasterMoveSlNo,
             [strSourceDocRef] = @SourceDocRef,
@@ -6513,7 +6513,7 @@ AS
 BEGIN
     IF ISNULL(@isDelete, 0) = 1
         DELETE FROM [dbo].[tblDorrevikSummary] WHERE [strDorrevikCode] = @DorrevikCode AND [strWhCode] = @WhCode AND ISNULL([strBinCode], '') = ISNULL(@BinCode, '')
-    ELSE IF EXISTS (SELECT * FROM [dbo].[tblDorrevikSummary] WHERE [strDorrevikCode] = @DorrevikCode AND [strWhCode] = @WhCode AND ISNULL([strBinCode], '') = ISNULL(@BinCode, ''))
+    ELSE IF EXISTS (SELECT 1 FROM [dbo].[tblDorrevikSummary] WHERE [strDorrevikCode] = @DorrevikCode AND [strWhCode] = @WhCode AND ISNULL([strBinCode], '') = ISNULL(@BinCode, ''))
         UPDATE [dbo].[tblDorrevikSummary] SET
             [curOpenDorrevik] = ISNULL(@OpenDorrevik, [curOpenDorrevik]),
             [curQtyIssued] = ISNULL(@QtyIssued, [curQtyIssued]),
@@ -6576,7 +6576,7 @@ CREATE PROCEDURE [dbo].[spAddPOSummary]
     @isUpdate int = NULL
 AS
 BEGIN
-    IF EXISTS (SELECT * FROM [dbo].[tblPOSummary] WHERE [curPoNo] = @PoNo AND [strstkCode] = @dorrevikCode AND ISNULL([strWhCode], '') = ISNULL(@WhCode, ''))
+    IF EXISTS (SELECT 1 FROM [dbo].[tblPOSummary] WHERE [curPoNo] = @PoNo AND [strstkCode] = @dorrevikCode AND ISNULL([strWhCode], '') = ISNULL(@WhCode, ''))
         UPDATE [dbo].[tblPOSummary] SET
             [curPOQty] = CASE WHEN ISNULL(@isUpdate, 0) = 1 THEN ISNULL(@POQty, [curPOQty]) ELSE ISNULL([curPOQty], 0) + ISNULL(@POQty, 0) END,
             [curReceiptQty] = ISNULL([curReceiptQty], 0) + ISNULL(@ReceiptQty, 0),
@@ -6663,7 +6663,7 @@ CREATE PROCEDURE [dbo].[spAddSpecPrice]
     @strDorrevikDesc nvarchar(4000) = NULL
 AS
 BEGIN
-    IF EXISTS (SELECT * FROM [dbo].[tblSplCustPriceMaster] WHERE [strCustCode] = @strCustCode AND [strDorrevikCode] = @strDorrevikCode AND ISNULL([fIsSupplier], 0) = ISNULL(@fIsSupplier, 0))
+    IF EXISTS (SELECT 1 FROM [dbo].[tblSplCustPriceMaster] WHERE [strCustCode] = @strCustCode AND [strDorrevikCode] = @strDorrevikCode AND ISNULL([fIsSupplier], 0) = ISNULL(@fIsSupplier, 0))
         UPDATE [dbo].[tblSplCustPriceMaster] SET
             [curSplCustPrice] = @curSplCustPrice, [curMinQty] = @curMinQty, [datExpiryDate] = @datExpiryDate, [intLeadTime] = @intLeadTime,
             [strReference] = @strReference, [intRecSource] = @intRecSource, [strUserID] = @strUserID, [datModifiedOn] = @datModifiedOn,
@@ -6693,7 +6693,7 @@ CREATE PROCEDURE [dbo].[spTemplateJournalHeadEntry]
     @FIsStoredJrnl int = NULL
 AS
 BEGIN
-    IF EXISTS (SELECT * FROM [dbo].[tblTemplHeader] WHERE [strTemplCode] = @StrTemplCode)
+    IF EXISTS (SELECT 1 FROM [dbo].[tblTemplHeader] WHERE [strTemplCode] = @StrTemplCode)
         UPDATE [dbo].[tblTemplHeader] SET
             [strTemplName] = @StrTemplName,
             [intStartPeriod] = @IntStartPeriod,
@@ -6736,7 +6736,7 @@ CREATE PROCEDURE [dbo].[spAddTemplateTranDetails]
     @strVATCode nvarchar(4000) = NULL
 AS
 BEGIN
-    IF ISNULL(@IsEdit, 0) = 1 AND EXISTS (SELECT * FROM [dbo].[tblTemplDetail] WHERE [strTemplCode] = @StrTemplCode AND [lngSerialNo] = @TempSubNo)
+    IF ISNULL(@IsEdit, 0) = 1 AND EXISTS (SELECT 1 FROM [dbo].[tblTemplDetail] WHERE [strTemplCode] = @StrTemplCode AND [lngSerialNo] = @TempSubNo)
         UPDATE [dbo].[tblTemplDetail] SET
             [strNLAccCode] = @NlAccCode,
             [strAnalCode] = @AnalCode,
@@ -6810,7 +6810,7 @@ CREATE PROCEDURE [dbo].[spAddPeriodicDocument]
     @NoGenerated int = NULL
 AS
 BEGIN
-    IF EXISTS (SELECT * FROM [dbo].[tblPeriodicDocument] WHERE [strSopDocNo] = @DocNo AND [strModuleType] = @ModuleType)
+    IF EXISTS (SELECT 1 FROM [dbo].[tblPeriodicDocument] WHERE [strSopDocNo] = @DocNo AND [strModuleType] = @ModuleType)
         UPDATE [dbo].[tblPeriodicDocument] SET
             [strSopDocName] = @DocName,
             [strDocPrefix] = @DocPrefix,

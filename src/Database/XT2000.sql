@@ -165,7 +165,7 @@ CREATE PROCEDURE [dbo].[spUpdateUserAccess]
     @compID int = NULL
 AS
 BEGIN
-    IF EXISTS (SELECT * FROM [dbo].[tblUserDocAccess] WHERE [strUserName] = @UserName AND [intCompId] = @compID AND [strModuleType] = @ModuleType
+    IF EXISTS (SELECT 1 FROM [dbo].[tblUserDocAccess] WHERE [strUserName] = @UserName AND [intCompId] = @compID AND [strModuleType] = @ModuleType
             AND ISNULL([intLayoutCode], 0) = ISNULL(@LayoutCode, 0) AND ISNULL([strDocType], '') = ISNULL(@DocType, ''))
         UPDATE [dbo].[tblUserDocAccess] SET
             [fIsPost] = ISNULL(@fIsPost, 0), [fIsView] = ISNULL(@fIsView, 0), [fIsEdit] = ISNULL(@fIsEdit, 0), [fIsPrint] = ISNULL(@fIsPrint, 0),
@@ -187,7 +187,7 @@ CREATE PROCEDURE [dbo].[spUpdateLevels]
     @IsPermitted int = NULL
 AS
 BEGIN
-    IF EXISTS (SELECT * FROM [dbo].[tblLevels] WHERE [intLevelId] = @LevelId AND [strActionId] = @ActionId)
+    IF EXISTS (SELECT 1 FROM [dbo].[tblLevels] WHERE [intLevelId] = @LevelId AND [strActionId] = @ActionId)
         UPDATE [dbo].[tblLevels] SET [fIsPermitted] = ISNULL(@IsPermitted, 0)
         WHERE [intLevelId] = @LevelId AND [strActionId] = @ActionId
     ELSE
@@ -203,7 +203,7 @@ CREATE PROCEDURE [dbo].[spUpdateUserLevels]
     @LevelId int = NULL
 AS
 BEGIN
-    IF EXISTS (SELECT * FROM [dbo].[tblUserLevels] WHERE [strUserIntRefId] = @UserIntRefId AND [intCompId] = @CompId AND [strModuleType] = @ModuleType)
+    IF EXISTS (SELECT 1 FROM [dbo].[tblUserLevels] WHERE [strUserIntRefId] = @UserIntRefId AND [intCompId] = @CompId AND [strModuleType] = @ModuleType)
         UPDATE [dbo].[tblUserLevels] SET [intLevelId] = @LevelId
         WHERE [strUserIntRefId] = @UserIntRefId AND [intCompId] = @CompId AND [strModuleType] = @ModuleType
     ELSE
@@ -219,7 +219,7 @@ CREATE PROCEDURE [dbo].[spUpdateUserDetails]
     @IsActive int = NULL
 AS
 BEGIN
-    IF EXISTS (SELECT * FROM [dbo].[tblUsers] WHERE [strUserName] = @UserName)
+    IF EXISTS (SELECT 1 FROM [dbo].[tblUsers] WHERE [strUserName] = @UserName)
         UPDATE [dbo].[tblUsers] SET
             [strPassword] = ISNULL(@Password, [strPassword]),
             [strIntRefId] = ISNULL(@IntRefId, [strIntRefId]),

@@ -110,6 +110,7 @@ namespace DevExpress.Utils
 
     /// <summary>Carries the images of an ImageCollection (read from resources).</summary>
     [Serializable]
+    [TypeConverter(typeof(ImageCollectionStreamerConverter))]
     public class ImageCollectionStreamer
     {
         readonly List<Image> images = new List<Image>();
@@ -117,6 +118,23 @@ namespace DevExpress.Utils
         public ImageCollectionStreamer(ImageList list) { foreach (Image i in list.Images) images.Add(i); }
         public ImageCollectionStreamer(ImageCollection collection) : this(collection.ImageList) { }
         internal void Fill(ImageList list) { foreach (Image i in images) list.Images.Add(i); }
+    }
+
+    /// <summary>Reads an ImageCollectionStreamer stored in a .resx as text (an empty value gives no images).</summary>
+    public class ImageCollectionStreamerConverter : TypeConverter
+    {
+        public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType) { return sourceType == typeof(string) || base.CanConvertFrom(context, sourceType); }
+        public override object ConvertFrom(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value)
+        {
+            if (value is string) return new ImageCollectionStreamer();
+            return base.ConvertFrom(context, culture, value);
+        }
+        public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType) { return destinationType == typeof(string) || base.CanConvertTo(context, destinationType); }
+        public override object ConvertTo(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value, Type destinationType)
+        {
+            if (destinationType == typeof(string)) return "";
+            return base.ConvertTo(context, culture, value, destinationType);
+        }
     }
 
     public abstract class BaseToolTipItem { }

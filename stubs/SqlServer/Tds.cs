@@ -98,7 +98,6 @@ public sealed class TdsStream
 {
     readonly NetworkStream _net;
     public int PacketSize = 4096;
-    static readonly bool Debug = Environment.GetEnvironmentVariable("TDS_DEBUG") == "1";
     byte _packetId;
 
     public TdsStream(NetworkStream net) { _net = net; }
@@ -149,7 +148,6 @@ public sealed class TdsStream
             pkt[2] = (byte)((n + 8) >> 8); pkt[3] = (byte)(n + 8);
             pkt[6] = ++_packetId;
             Buffer.BlockCopy(data, off, pkt, 8, n);
-            if (Debug) Console.Error.WriteLine("SEND " + Convert.ToHexString(pkt));
             _net.Write(pkt, 0, pkt.Length);
             off += n;
         } while (off < count);

@@ -23,6 +23,7 @@ public sealed class Translator
     readonly HashSet<TSqlFragment> _active = new();
     readonly Dictionary<string, string> _aliases = new(StringComparer.OrdinalIgnoreCase);
     readonly List<string> _tables = new();
+    readonly HashSet<TSqlFragment> _rawStrings = new();
     public readonly HashSet<string> Variables = new(StringComparer.OrdinalIgnoreCase);
     static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
 
@@ -55,7 +56,7 @@ public sealed class Translator
     {
         _tokens = root.ScriptTokenStream;
         _starts = new Dictionary<int, List<TSqlFragment>>();
-        _aliases.Clear(); _tables.Clear(); Variables.Clear();
+        _aliases.Clear(); _tables.Clear(); Variables.Clear(); _rawStrings.Clear();
         root.Accept(new Collector(this));
         foreach (var l in _starts.Values) l.Sort((a, b) => (b.LastTokenIndex - b.FirstTokenIndex).CompareTo(a.LastTokenIndex - a.FirstTokenIndex));
     }
@@ -133,7 +134,17 @@ public sealed class Translator
             case VariableReference v: Variables.Add(v.Name); return v.Name;
             case VariableTableReference vt: return Q(vt.Variable.Name) + (vt.Alias != null ? " AS " + Q(vt.Alias.Value) : "");
             case GlobalVariableExpression g: return GlobalVar(g.Name);
-            case StringLiteral s: return StringLit(s.Value);
+            case StringLiteral s: return _rawStrings.Contains(s) ? Lit(s.Value) : StringLit(s.Value);
+            case BooleanComparisonExpression bc when bc.FirstExpression is StringLiteral || bc.SecondExpression is StringLiteral:
+                {
+                    var other = bc.FirstExpression is StringLiteral ? bc.SecondExpression : bc.FirstExpression;
+                    if (TypeOf(other)?.IsString == true)
+                    {
+                        if (bc.FirstExpression is StringLiteral) _rawStrings.Add(bc.FirstExpression);
+                        if (bc.SecondExpression is StringLiteral) _rawStrings.Add(bc.SecondExpression);
+                    }
+                    return null;
+                }
             case MoneyLiteral m: return m.Value.TrimStart('$');
             case BinaryLiteral b: return b.Value.Length <= 2 ? "''" : "0x" + b.Value.Substring(2);
             case FunctionCall fc: return Function(fc);
@@ -639,6 +650,26 @@ public sealed class Translator
             case "CEILING": return $"CEILING({A(0)})";
             case "SYSDATETIMEOFFSET": return "NOW(6)";
             case "GETANSINULL": return "1";
+            case "SERVERPROPERTY":
+                return ps[0] is StringLiteral sp ? sp.Value.ToLowerInvariant() switch
+                {
+                    "engineedition" => "3",
+                    "productversion" => "'15.0.2000.5'",
+                    "productlevel" => "'RTM'",
+                    "edition" => "'Developer Edition (64-bit)'",
+                    "servername" or "machinename" => "'localhost'",
+                    "collation" => "'SQL_Latin1_General_CP1_CI_AS'",
+                    _ => "NULL",
+                } : "NULL";
+            case "DATABASEPROPERTYEX":
+                return ps.Count > 1 && ps[1] is StringLiteral dp ? dp.Value.ToLowerInvariant() switch
+                {
+                    "collation" => "'SQL_Latin1_General_CP1_CI_AS'",
+                    "status" => "'ONLINE'",
+                    "useraccess" => "'MULTI_USER'",
+                    "recovery" => "'SIMPLE'",
+                    _ => "NULL",
+                } : "NULL";
             case "PATINDEX": return $"(LOCATE(REPLACE({A(0)}, '%', ''), {A(1)}))";
         }
         return name + "(" + distinct + All() + ")" + over;
@@ -815,6 +846,15 @@ public sealed class Translator
         {
             case ValuesInsertSource v when v.IsDefaultValues: sb.Append(" () VALUES ()"); break;
             case ValuesInsertSource v:
+                if (s.Columns.Count > 0 && s.Target is NamedTableReference it)
+                {
+                    var tcols = SafeColumns(it.SchemaObject.DatabaseIdentifier?.Value ?? _ctx.Database, it.SchemaObject.BaseIdentifier.Value);
+                    if (tcols != null)
+                        foreach (var row in v.RowValues)
+                            for (int i = 0; i < Math.Min(row.ColumnValues.Count, s.Columns.Count); i++)
+                                if (row.ColumnValues[i] is StringLiteral && tcols.FirstOrDefault(c => c.Name.Equals(s.Columns[i].MultiPartIdentifier.Identifiers[^1].Value, StringComparison.OrdinalIgnoreCase))?.Type.IsString == true)
+                                    _rawStrings.Add(row.ColumnValues[i]);
+                }
                 sb.Append(" VALUES ").Append(string.Join(", ", v.RowValues.Select(r => "(" + string.Join(", ", r.ColumnValues.Select(R)) + ")")));
                 break;
             case SelectInsertSource sel: sb.Append(' ').Append(Ctes(st.WithCtesAndXmlNamespaces)).Append(R(sel.Select)); break;
@@ -868,6 +908,7 @@ public sealed class Translator
         {
             if (c is AssignmentSetClause a && a.Column != null)
             {
+                if (a.NewValue is StringLiteral && TypeOf(a.Column)?.IsString == true) _rawStrings.Add(a.NewValue);
                 string col = Q(a.Column.MultiPartIdentifier.Identifiers[^1].Value);
                 if (qual != null) col = Q(qual) + "." + col;
                 string v = R(a.NewValue);

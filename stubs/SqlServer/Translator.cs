@@ -30,7 +30,7 @@ public sealed class Translator
     public Translator(ITranslateContext ctx) { _ctx = ctx; }
 
     public static string Q(string ident) => Catalog.Q(ident);
-    static string Lit(string s) => s == null ? "NULL" : "'" + s.Replace("'", "''") + "'";
+    static string Lit(string s) => s == null ? "NULL" : "'" + s.Replace("\\", "\\\\").Replace("'", "''") + "'";
 
     sealed class Collector : TSqlFragmentVisitor
     {
@@ -106,7 +106,8 @@ public sealed class Translator
         {
             case TSqlTokenType.WhiteSpace: case TSqlTokenType.SingleLineComment: case TSqlTokenType.MultilineComment: return " ";
             case TSqlTokenType.QuotedIdentifier: return Q(Unquote(t.Text));
-            case TSqlTokenType.UnicodeStringLiteral: return t.Text.Substring(1);
+            case TSqlTokenType.UnicodeStringLiteral: return t.Text.Substring(1).Replace("\\", "\\\\");
+            case TSqlTokenType.AsciiStringLiteral: return t.Text.Replace("\\", "\\\\");
             case TSqlTokenType.Variable: Variables.Add(t.Text); return t.Text;
             case TSqlTokenType.Exists: return " ";
         }

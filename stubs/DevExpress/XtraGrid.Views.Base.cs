@@ -606,7 +606,13 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             c.View = this;
             foreach (GridColumnSummaryItem s in c.Summary) { s.View = this; s.Column = c; }
-            if (c.Visible && c.StoredVisibleIndex < 0) c.StoredVisibleIndex = VisibleColumns.Count;
+            if (c.Visible && initDepth == 0)
+            {
+                int raw = c.StoredVisibleIndex;
+                SetColumnVisibleIndex(c, raw < 0 ? int.MaxValue : raw);
+                return;
+            }
+            if (c.Visible && c.StoredVisibleIndex < 0) c.StoredVisibleIndex = int.MaxValue / 2;
             BuildGridColumns();
         }
 
@@ -628,8 +634,28 @@ namespace DevExpress.XtraGrid.Views.Base
             UpdateFooter();
         }
 
+        int initDepth;
+
+        /// <summary>While the designer initializes the view, visible indexes are kept as set and ordered at EndInit.</summary>
+        public override void BeginInit() { initDepth++; BeginColumnsUpdate(); }
+
+        public override void EndInit()
+        {
+            if (initDepth == 0) return;
+            initDepth--;
+            if (initDepth == 0) Renumber();
+            EndColumnsUpdate();
+        }
+
         internal void SetColumnVisible(GridColumn c, bool value)
         {
+            if (initDepth > 0)
+            {
+                c.SetVisibleRaw(value);
+                if (!value) c.StoredVisibleIndex = -1;
+                else if (c.StoredVisibleIndex < 0) c.StoredVisibleIndex = int.MaxValue / 2;
+                return;
+            }
             GridColumnReadOnlyCollection vis = VisibleColumns;
             if (value)
             {
@@ -649,6 +675,7 @@ namespace DevExpress.XtraGrid.Views.Base
         internal void SetColumnVisibleIndex(GridColumn c, int index)
         {
             if (index < 0) { SetColumnVisible(c, false); return; }
+            if (initDepth > 0) { c.SetVisibleRaw(true); c.StoredVisibleIndex = index; return; }
             List<GridColumn> vis = new List<GridColumn>(VisibleColumns);
             vis.Remove(c);
             if (index > vis.Count) index = vis.Count;

@@ -95,7 +95,7 @@ namespace DevExpress.XtraEditors.Repository
         public void EndUpdate() { OnPropertiesChanged(); }
 
         /// <summary>Makes an editor that uses these settings (grid cells edit through it).</summary>
-        public virtual BaseEdit CreateEditor() { TextEdit e = new TextEdit(); e.SetProperties(this); return e; }
+        public virtual BaseEdit CreateEditor() { TextEdit e = new TextEdit(); if (this is RepositoryItemTextEdit) e.SetProperties(this); else e.Properties.ReadOnly = ReadOnly; return e; }
 
         /// <summary>Text shown for a value by an editor with these settings.</summary>
         public virtual string GetDisplayText(object editValue)
@@ -531,11 +531,10 @@ namespace DevExpress.XtraEditors.Repository
         public override BaseEdit CreateEditor() { MemoEdit e = new MemoEdit(); e.SetProperties(this); return e; }
     }
 
-    public class RepositoryItemMemoExEdit : RepositoryItemPopupBase
+    public class RepositoryItemMemoExEdit : RepositoryItemMemoEdit
     {
-        public ScrollBars ScrollBars { get; set; } = ScrollBars.Vertical;
         public bool ShowIcon { get; set; }
-        public override BaseEdit CreateEditor() { MemoEdit e = new MemoEdit(); return e; }
+        public override BaseEdit CreateEditor() { MemoExEdit e = new MemoExEdit(); e.SetProperties(this); return e; }
     }
 
     public class RepositoryItemRadioGroup : RepositoryItem
@@ -586,12 +585,14 @@ namespace DevExpress.XtraEditors.Repository
         public int Step { get; set; } = 10;
         public bool ShowTitle { get; set; }
         public bool PercentView { get; set; } = true;
+        public override BaseEdit CreateEditor() { ProgressBarControl e = new ProgressBarControl(); e.SetProperties(this); return e; }
     }
 
     public class RepositoryItemMarqueeProgressBar : RepositoryItem
     {
         public int MarqueeAnimationSpeed { get; set; } = 100;
         public bool ShowTitle { get; set; }
+        public override BaseEdit CreateEditor() { MarqueeProgressBarControl e = new MarqueeProgressBarControl(); e.SetProperties(this); return e; }
     }
 
     /// <summary>Repository of editors a grid or tree shares.</summary>

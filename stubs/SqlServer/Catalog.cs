@@ -167,6 +167,7 @@ BEGIN
   SET r = STR_TO_DATE(s, CONCAT(f, ' %H:%i:%s'));
   IF r IS NULL THEN SET r = STR_TO_DATE(s, CONCAT(f, ' %h:%i:%s %p')); END IF;
   IF r IS NULL THEN SET r = STR_TO_DATE(s, f); END IF;
+  IF r IS NULL THEN SET r = `_tsql`.`todt`(s); END IF;
   RETURN r;
 END",
             "DROP FUNCTION IF EXISTS `_tsql`.`object_id`",

@@ -24,6 +24,8 @@ public sealed class Translator
     readonly Dictionary<string, string> _aliases = new(StringComparer.OrdinalIgnoreCase);
     readonly List<string> _tables = new();
     readonly HashSet<TSqlFragment> _rawStrings = new();
+    readonly Dictionary<string, QueryExpression> _derived = new(StringComparer.OrdinalIgnoreCase);
+    readonly HashSet<QueryExpression> _resolving = new();
     public readonly HashSet<string> Variables = new(StringComparer.OrdinalIgnoreCase);
     static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
 
@@ -41,6 +43,8 @@ public sealed class Translator
             if (node.FirstTokenIndex < 0) return;
             if (!_t._starts.TryGetValue(node.FirstTokenIndex, out var l)) _t._starts[node.FirstTokenIndex] = l = new List<TSqlFragment>();
             l.Add(node);
+            if (node is QueryDerivedTable d && d.Alias != null) _t._derived[d.Alias.Value] = d.QueryExpression;
+            if (node is CommonTableExpression cte) _t._derived[cte.ExpressionName.Value] = cte.QueryExpression;
             if (node is NamedTableReference n && n.SchemaObject?.BaseIdentifier != null)
             {
                 string table = n.SchemaObject.BaseIdentifier.Value;
@@ -56,7 +60,7 @@ public sealed class Translator
     {
         _tokens = root.ScriptTokenStream;
         _starts = new Dictionary<int, List<TSqlFragment>>();
-        _aliases.Clear(); _tables.Clear(); Variables.Clear(); _rawStrings.Clear();
+        _aliases.Clear(); _tables.Clear(); Variables.Clear(); _rawStrings.Clear(); _derived.Clear();
         root.Accept(new Collector(this));
         foreach (var l in _starts.Values) l.Sort((a, b) => (b.LastTokenIndex - b.FirstTokenIndex).CompareTo(a.LastTokenIndex - a.FirstTokenIndex));
     }
@@ -326,6 +330,9 @@ public sealed class Translator
         var parts = c.MultiPartIdentifier?.Identifiers;
         if (parts == null || parts.Count == 0 || c.ColumnType != Microsoft.SqlServer.TransactSql.ScriptDom.ColumnType.Regular) return null;
         string col = parts[^1].Value;
+        if (parts.Count >= 2 && _derived.TryGetValue(parts[^2].Value, out var dq)) return DerivedColumnType(dq, col);
+        if (parts.Count == 1)
+            foreach (var q in _derived.Values) { var dt = DerivedColumnType(q, col); if (dt != null) return dt; }
         IEnumerable<string> candidates;
         if (parts.Count >= 2)
         {
@@ -345,6 +352,25 @@ public sealed class Translator
         }
         if (parts.Count == 1 && IsCatalogColumn(col)) return new SqlType(SqlKind.NVarChar, 128);
         return null;
+    }
+
+    SqlType DerivedColumnType(QueryExpression q, string col)
+    {
+        while (q is BinaryQueryExpression b) q = b.FirstQueryExpression;
+        while (q is QueryParenthesisExpression p) q = p.QueryExpression;
+        if (q is not QuerySpecification qs || !_resolving.Add(qs)) return null;
+        try
+        {
+            foreach (var e in qs.SelectElements)
+            {
+                if (e is not SelectScalarExpression se) continue;
+                string name = se.ColumnName?.Value ?? se.ColumnName?.Identifier?.Value
+                              ?? (se.Expression is ColumnReferenceExpression c && c.MultiPartIdentifier != null ? c.MultiPartIdentifier.Identifiers[^1].Value : null);
+                if (name != null && name.Equals(col, StringComparison.OrdinalIgnoreCase)) return TypeOf(se.Expression);
+            }
+            return null;
+        }
+        finally { _resolving.Remove(qs); }
     }
 
     static bool IsCatalogColumn(string c) => c.ToUpperInvariant() is "TABLE_NAME" or "TABLE_SCHEMA" or "TABLE_CATALOG" or "COLUMN_NAME" or "TABLE_TYPE" or "SPECIFIC_NAME" or "PARAMETER_NAME" or "ROUTINE_NAME" or "DATA_TYPE" or "NAME";

@@ -40,13 +40,14 @@ public static class Program
         var listener = new TcpListener(IPAddress.Loopback, port);
         listener.Start();
         var stopped = new ManualResetEventSlim();
+        int stopping = 0;
         void Stop()
         {
-            if (stopped.IsSet) return;
-            stopped.Set();
+            if (Interlocked.Exchange(ref stopping, 1) == 1) { stopped.Wait(); return; }
             try { listener.Stop(); } catch (Exception) { }
             maria.Stop();
             try { File.Delete(pidFile); } catch (Exception) { }
+            stopped.Set();
         }
         using var term = PosixSignalRegistration.Create(PosixSignal.SIGTERM, ctx => { ctx.Cancel = true; Stop(); });
         using var intr = PosixSignalRegistration.Create(PosixSignal.SIGINT, ctx => { ctx.Cancel = true; Stop(); });

@@ -757,6 +757,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 dgv.SelectionMode = OptionsSelection.MultiSelect ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.CellSelect;
             }
             finally { syncing = false; }
+            if (focusedColumn == null || !focusedColumn.Visible) focusedColumn = FirstFocusableColumn();
             SyncCurrentCell();
             UpdateFooter();
         }
@@ -792,7 +793,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public object GetRowCellValue(int rowHandle, GridColumn column)
         {
             if (column == null) return null;
-            if (editor != null && rowHandle == editorRow && column == editorColumn) { }
             return CellValue(RealRow(rowHandle), column);
         }
 
@@ -861,6 +861,12 @@ namespace DevExpress.XtraGrid.Views.Base
             if (!IsValidRowHandle(row)) return;
             if (CellValueChanging != null) CellValueChanging(this, new CellValueChangedEventArgs(row, column, value));
             StoreValue(row, column, value);
+            if (editor != null && row == editorRow && column == editorColumn)
+            {
+                // the open editor shows the value set from code and does not post its old text over it
+                editor.EditValue = value == DBNull.Value ? null : value;
+                editor.IsModified = false;
+            }
             if (grid != null && IsMain) grid.Grid.InvalidateRow(Math.Min(row, grid.Grid.Rows.Count - 1 < 0 ? 0 : grid.Grid.Rows.Count - 1));
             if (CellValueChanged != null) CellValueChanged(this, new CellValueChangedEventArgs(rowHandle, column, value));
             UpdateFooter();
@@ -1326,8 +1332,12 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (syncing) return;
             GridColumn c = e.Column.Tag as GridColumn;
-            if (c != null && !OptionsView.ColumnAutoWidth) c.Width = e.Column.Width;
+            if (c == null) return;
+            if (!OptionsView.ColumnAutoWidth) c.Width = e.Column.Width;
+            OnColumnWidthChanged(c);
         }
+
+        internal virtual void OnColumnWidthChanged(GridColumn column) { }
 
         void OnGridScroll(object sender, ScrollEventArgs e) { CloseEditor(); }
 
@@ -1399,6 +1409,7 @@ namespace DevExpress.XtraGrid.Views.Base
             editorColumn = focusedColumn;
             object value = CellValue(focusedRow, focusedColumn);
             ed.EditValue = value == DBNull.Value ? null : value;
+            ed.IsModified = false;
             ed.Bounds = r;
             editor = ed;
             ed.KeyDown += OnEditorKeyDown;
@@ -1480,6 +1491,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool PostEditor()
         {
             if (editor == null) return true;
+            if (!editor.IsModified) return true;
             object value = editor.EditValue;
             BaseContainerValidateEditorEventArgs ve = new BaseContainerValidateEditorEventArgs(value);
             if (ValidatingEditor != null) ValidatingEditor(this, ve);
@@ -1487,8 +1499,20 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 InvalidValueExceptionEventArgs ie = new InvalidValueExceptionEventArgs(ve.ErrorText, null, value);
                 if (InvalidValueException != null) InvalidValueException(this, ie);
-                else if (!string.IsNullOrEmpty(ve.ErrorText)) MessageBox.Show(ve.ErrorText);
-                return false;
+                switch (ie.ExceptionMode)
+                {
+                    case ExceptionMode.Ignore:
+                        editor.EditValue = CellValue(editorRow, editorColumn);
+                        editor.IsModified = false;
+                        return true;
+                    case ExceptionMode.NoAction:
+                        return false;
+                    case ExceptionMode.ThrowException:
+                        throw new Exception(ie.ErrorText);
+                    default:
+                        if (!string.IsNullOrEmpty(ie.ErrorText)) MessageBox.Show(ie.ErrorText, ie.WindowCaption ?? "");
+                        return false;
+                }
             }
             value = ve.Value;
             object old = CellValue(editorRow, editorColumn);
@@ -1504,6 +1528,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     UpdateFooter();
                 }
             }
+            if (editor != null) editor.IsModified = false;
             return true;
         }
 
@@ -1533,6 +1558,7 @@ namespace DevExpress.XtraGrid.Views.Base
         void RemoveEditor()
         {
             BaseEdit ed = editor;
+            if (ed == null) return;
             editor = null;
             editorItem = null;
             editorColumn = null;

@@ -165,6 +165,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             return item;
         }
 
+        internal override void OnColumnWidthChanged(GridColumn column)
+        {
+            if (ColumnWidthChanged != null) ColumnWidthChanged(this, new ColumnEventArgs(column));
+        }
+
         internal override void RaiseCustomSummary(GridSummaryItem item)
         {
             if (CustomSummaryCalculate == null) return;

@@ -214,6 +214,8 @@ namespace DevExpress.XtraEditors
         public DefaultBoolean FormBorderEffect { get; set; }
         public bool ShowMdiChildCaptionInParentTitle { get; set; }
         public string HtmlText { get; set; }
+        public Image BackgroundImageStore { get { return BackgroundImage; } set { BackgroundImage = value; } }
+        public ImageLayout BackgroundImageLayoutStore { get { return BackgroundImageLayout; } set { BackgroundImageLayout = value; } }
     }
 
     public class FormIconOptions

@@ -95,7 +95,14 @@ public sealed partial class Session
         foreach (var st in statements)
         {
             Flow f;
-            try { f = Exec(st); }
+            try
+            {
+                try { f = Exec(st); }
+                catch (Exception ex) when (ex is not (TsqlException or MySqlException or ReturnSignal or BatchAbort))
+                {
+                    throw new TsqlException(50000, ex.Message);
+                }
+            }
             catch (Exception ex) when ((ex is TsqlException or MySqlException) && _tryDepth == 0)
             {
                 ReportError(ex);
@@ -144,6 +151,7 @@ public sealed partial class Session
             1292 or 1366 => (245, "Conversion failed. " + m),
             1365 => (8134, "Divide by zero error encountered."),
             1305 => (2812, $"Could not find stored procedure '{obj}'."),
+            1242 => (512, "Subquery returned more than 1 value. This is not permitted when the subquery follows =, !=, <, <= , >, >= or when the subquery is used as an expression."),
             1060 => (2705, $"Column names in each table must be unique. Column name '{q}' is specified more than once."),
             1091 => (4924, m),
             _ => (50000, m),

@@ -118,6 +118,13 @@ public sealed class Translator
         return t.Text;
     }
 
+    TSqlParserToken PrevToken(int i)
+    {
+        for (i--; i >= 0; i--)
+            if (_tokens[i].TokenType is not (TSqlTokenType.WhiteSpace or TSqlTokenType.SingleLineComment or TSqlTokenType.MultilineComment)) return _tokens[i];
+        return null;
+    }
+
     static string Unquote(string s)
     {
         if (s.Length >= 2 && s[0] == '[') return s.Substring(1, s.Length - 2).Replace("]]", "]");
@@ -129,7 +136,11 @@ public sealed class Translator
     {
         switch (f)
         {
-            case Identifier id: return Q(id.Value);
+            case Identifier id:
+                if (PrevToken(id.FirstTokenIndex)?.TokenType == TSqlTokenType.Collate)
+                    return id.Value.Contains("_CS_", StringComparison.OrdinalIgnoreCase) || id.Value.EndsWith("_BIN", StringComparison.OrdinalIgnoreCase) || id.Value.EndsWith("_BIN2", StringComparison.OrdinalIgnoreCase)
+                        ? "utf8mb4_bin" : "utf8mb4_general_ci";
+                return Q(id.Value);
             case SchemaObjectName n: return Table(n);
             case NamedTableReference n: return NamedTable(n);
             case ColumnReferenceExpression c: return Column(c);

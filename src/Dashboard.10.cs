@@ -4,11 +4,9 @@ using System.Windows.Forms;
 using System.Drawing;
 using DevExpress.XtraBars;
 using System.IO;
-using DevExpress.XtraBars.Docking;
 using DevExpress.XtraTab;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraTab.ViewInfo;
 using DevExpress.XtraEditors;
 using System.Data.SqlClient;
 

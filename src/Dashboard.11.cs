@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using System.IO;
-using DevExpress.XtraReports.UI;
 using System.Drawing;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;

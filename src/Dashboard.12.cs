@@ -11,7 +11,6 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using System.Reflection;
-using DevExpress.XtraReports.UI;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using DevExpress.XtraEditors.Mask;

@@ -7,9 +7,7 @@ using DevExpress.LookAndFeel;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using ZalmeNia.Presentation_Layar;
-using DevExpress.XtraBars.Helpers;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraBars.Ribbon.Drawing;
 using DevExpress.XtraBars.Ribbon;
 using System.Net.Mail;
 

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraBars.Ribbon;
-using DevExpress.XtraBars.Helpers;
 using ZalmeNia.DataAccess;
 using ZalmeNia.BussinessLogic;
 using ZalmeNia.Presentation_Layar;

@@ -9,7 +9,6 @@ using ZalmeNia.BussinessLogic;
 using ZalmeNia.Presentation_Layar;
 using ZalmeNia.DataAccess;
 using System.Data.SqlClient;
-using DevExpress.XtraReports.UI;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 

@@ -3,9 +3,7 @@ namespace ZalmeNia
     using DevExpress.Data;
     using DevExpress.Utils;
     using DevExpress.XtraBars;
-    using DevExpress.XtraBars.Controls;
     using DevExpress.XtraEditors;
-    using DevExpress.XtraEditors.DXErrorProvider;
     using DevExpress.XtraEditors.Mask;
     using DevExpress.XtraEditors.Repository;
     using DevExpress.XtraGrid;
@@ -13,8 +11,6 @@ namespace ZalmeNia
     using DevExpress.XtraGrid.Views.Base;
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraPrinting;
-    using DevExpress.XtraPrinting.Drawing;
-    using DevExpress.XtraPrinting.Native;
     using DevExpress.XtraPrintingLinks;
     using ZalmeNia.BussinessLogic;
     using ZalmeNia.DataAccess;

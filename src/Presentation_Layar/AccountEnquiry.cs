@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraReports.UI;
 using ZalmeNia.BussinessLogic;
 using ZalmeNia.DataAccess;
 

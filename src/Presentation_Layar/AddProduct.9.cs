@@ -9,7 +9,6 @@ using DevExpress.XtraGrid.Columns;
 using System.Data.OleDb;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.Utils;
-using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTreeList.Columns;

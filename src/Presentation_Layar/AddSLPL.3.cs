@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Views.Card;
 using ZalmeNia.BussinessLogic;
 using ZalmeNia.DataAccess;
 using DevExpress.XtraEditors.Repository;

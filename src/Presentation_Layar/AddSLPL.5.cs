@@ -8,7 +8,6 @@ using FastReport;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Drawing.Text;
 using DevExpress.Utils;
-using DevExpress.Utils.Paint;
 
 namespace ZalmeNia.Presentation_Layar
 {

@@ -2,7 +2,6 @@ namespace ZalmeNia.Presentation_Layar
 {
     using DevExpress.Utils;
     using DevExpress.XtraEditors;
-    using DevExpress.XtraGrid.Views.Layout;
     using DevExpress.XtraTab;
     using DevExpress.XtraTreeList;
     using DevExpress.XtraTreeList.Nodes;

@@ -4,9 +4,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraReports.UI;
 #endregion
 
 namespace ZalmeNia.Presentation_Layar

@@ -2,7 +2,6 @@ namespace ZalmeNia.Presentation_Layar
 {
     using System;
     using System.Windows.Forms;
-    using DevExpress.XtraEditors.DXErrorProvider;
     
     
     partial class AgedAnalysisFilter

@@ -18,7 +18,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.BandedGrid;
 using ZalmeNia.Report_GridView;
 
 namespace ZalmeNia.Presentation_Layar

@@ -14,9 +14,7 @@ using ZalmeNia.DataAccess;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.BandedGrid;
 using System.Text;
-using DevExpress.XtraReports.UI;
 
 using DevExpress.XtraPrintingLinks;
 using System.Drawing.Drawing2D;

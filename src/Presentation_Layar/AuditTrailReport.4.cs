@@ -13,7 +13,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Utils;
-using DevExpress.Utils.Serializing;
 using DevExpress.XtraGrid.Views;
 using DevExpress;
 using ZalmeNia.DataAccess;

@@ -11,7 +11,6 @@ using System.IO;
 using DevExpress.XtraEditors;
 using DevExpress.Utils;
 using DevExpress.LookAndFeel;
-using DevExpress.XtraExport;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrintingLinks;
 using DevExpress.XtraBars;

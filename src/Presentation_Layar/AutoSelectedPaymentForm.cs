@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using ZalmeNia.DataAccess;
 using System.Globalization;
 using ZalmeNia.BussinessLogic;
-using DevExpress.XtraReports.UI;
 
 namespace ZalmeNia.Presentation_Layar
 {

@@ -7,7 +7,6 @@ using System.Data.SqlClient;
 
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraEditors.SearchLookUpEdit;
 using ZalmeNia.DataAccess;
 using ZalmeNia.BussinessLogic;
 using ZalmeNia.Presentation_Layar;

@@ -15,9 +15,7 @@ using DevExpress.XtraEditors.Repository;
 using ZalmeNia.Presentation_Layar;
 using Microsoft.VisualBasic;
 using DevExpress.XtraSplashScreen;
-using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.Preview;
 using FastReport;
 
 namespace ZalmeNia.Presentation_Layar

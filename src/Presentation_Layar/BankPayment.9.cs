@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Data;
 using ZalmeNia.DataAccess;
 using ZalmeNia.BussinessLogic;
-using DevExpress.XtraReports.UI;
 using DevExpress.XtraBars;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
@@ -12,10 +11,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Drawing;
-using DevExpress.XtraGrid.Handler;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraGrid.Editors;
-using DevExpress.Data.Filtering;
 using Newtonsoft.Json.Linq;
 
 namespace ZalmeNia.Presentation_Layar

@@ -14,13 +14,10 @@ using System.Text;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Data;
-using DevExpress.XtraGrid.Views.Printing;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraReports.UI;
 using DevExpress.XtraGrid.Views.Base;
 using System.Windows.Forms;
-using DevExpress.Skins;
 
 
 namespace ZalmeNia.Presentation_Layar

@@ -1,13 +1,10 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Views.Layout;
 using ZalmeNia.DataAccess;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Data.SqlClient;
-using DevExpress.XtraGrid.Views.BandedGrid;
 using ZalmeNia.BussinessLogic;
-using DevExpress.XtraReports.UI;
 using DevExpress.XtraGrid.Columns;
 using System.Data;
 using System.Globalization;

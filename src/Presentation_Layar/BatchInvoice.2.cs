@@ -8,7 +8,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors;
 using ZalmeNia.DataAccess;
-using DevExpress.XtraGrid.Views.BandedGrid;
 
 namespace ZalmeNia.Presentation_Layar
 {

@@ -9,7 +9,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.Data;
-using DevExpress.XtraReports.UI;
 using ZalmeNia.Presentation_Layar;
 
 namespace ZalmeNia.Presentation_Layar

@@ -9,7 +9,6 @@ using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
-using DevExpress.XtraPrinting.Drawing;
 using DevExpress.XtraTreeList;
 using DevExpress.Utils.Behaviors;
 using System.ComponentModel.Design;
@@ -18,7 +17,6 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using Microsoft.VisualBasic;
-using DevExpress.Utils.Menu;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 

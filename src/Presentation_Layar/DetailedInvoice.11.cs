@@ -6,8 +6,6 @@ using ClosedXML;
 using ClosedXML.Excel;
 using DevExpress.Data;
 using DevExpress.LookAndFeel;
-using DevExpress.Skins;
-using DevExpress.UserSkins;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;

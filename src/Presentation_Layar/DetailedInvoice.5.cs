@@ -8,8 +8,6 @@ using System.Data.SqlClient;
 
 using ZalmeNia.DataAccess;
 using ZalmeNia.BussinessLogic;
-using DevExpress.XtraReports.UI;
-using DevExpress.XtraReports;
 using ZalmeNia;
 
 namespace ZalmeNia.Presentation_Layar

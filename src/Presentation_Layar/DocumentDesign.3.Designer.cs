@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraReports.UI;
 using DevExpress.XtraTreeList;
 using DevExpress.Utils;
 using DevExpress.XtraBars;

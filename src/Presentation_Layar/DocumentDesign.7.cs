@@ -6,8 +6,6 @@ using DevExpress.LookAndFeel;
 using System.Windows.Forms;
 using System.Net.Mail;
 using System.Data.SqlClient;
-using DevExpress.Skins;
-using DevExpress.LookAndFeel.Helpers;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Base;

@@ -9,7 +9,6 @@ using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using Microsoft.Win32;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.Drawing;
 using DevExpress.XtraBars;
 using ZalmeNia.BussinessLogic;
 namespace ZalmeNia.Presentation_Layar

@@ -8,11 +8,8 @@ using ZalmeNia.DataAccess;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.Skins;
 using DevExpress.LookAndFeel;
-using DevExpress.UserSkins;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraTabbedMdi;
 using DevExpress.XtraTab;
 
 using DevExpress.Utils;

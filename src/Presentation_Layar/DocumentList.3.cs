@@ -17,7 +17,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Data.Linq;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraGrid.Export;
 using DevExpress.Utils;
 using DevExpress.Utils.Drawing;
 

@@ -5,7 +5,6 @@ using DevExpress.Utils;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Data;
 using DevExpress.XtraEditors;
-using DevExpress.XtraBars.Alerter;
 
 
 

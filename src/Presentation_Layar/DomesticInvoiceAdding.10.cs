@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraReports.UI;
 using DevExpress.XtraTreeList;
 using System.Data.SqlClient;
 using ZalmeNia.Presentation_Layar;

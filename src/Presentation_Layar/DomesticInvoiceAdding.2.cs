@@ -1,10 +1,7 @@
 using DevExpress.Utils;
-using DevExpress.Utils.Menu;
-using DevExpress.Utils.ViewInfo;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;

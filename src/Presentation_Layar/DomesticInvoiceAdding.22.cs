@@ -8,13 +8,10 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraBars;
 using ZalmeNia.BussinessLogic;
 using ZalmeNia.Presentation_Layar;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraGrid.Menu;
-using DevExpress.XtraGrid.Views.Base.Handler;
 using DevExpress.XtraPrinting;
 
 namespace ZalmeNia.Presentation_Layar

@@ -1,6 +1,5 @@
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraReports.UI;
 using ZalmeNia.BussinessLogic;
 using ZalmeNia.DataAccess;
 using ZalmeNia.Presentation_Layar;
@@ -11,15 +10,11 @@ using System.Management;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraGrid.Menu;
 using System.Data.SqlClient;
-using DevExpress.XtraPrinting.Export;
 using DevExpress.XtraPrinting;
-using DevExpress.Export;
 using DevExpress.XtraPrintingLinks;
 using DevExpress.XtraGrid;
 using DevExpress.Data;
-using DevExpress.XtraGrid.Editors;
 
 namespace ZalmeNia.Presentation_Layar
 {

@@ -15,7 +15,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using FastReport;
 using FastReport.Export.Html;
 using ZalmeNia.DataAccess;
-using DevExpress.XtraReports.UI;
 
 #endregion
 

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Management;
 using System.Windows.Forms;
 using ZalmeNia.DataAccess;
-using DevExpress.XtraReports.UI;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors;
 using ZalmeNia.BussinessLogic;

@@ -20,7 +20,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using ClosedXML.Excel;
 using FastReport;
 using FastReport.Design;
-using DevExpress.XtraGrid.Views.Layout.ViewInfo;
 using DevExpress.XtraTreeList;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;

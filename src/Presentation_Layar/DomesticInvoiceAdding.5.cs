@@ -12,7 +12,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraSplashScreen;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraReports.UI;
 
 namespace ZalmeNia.Presentation_Layar
 {

@@ -10,10 +10,7 @@ using ZalmeNia.BussinessLogic;
 using DevExpress.XtraEditors;
 using System.Data.OleDb;
 using System.Data.Common;
-using DevExpress.XtraReports.Design;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraReports.UI;
-using DevExpress.XtraReports.Parameters;
 
 using Microsoft.VisualBasic;
 

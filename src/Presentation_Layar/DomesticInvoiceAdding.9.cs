@@ -9,7 +9,6 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using FastReport;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraReports.UI;
 using DevExpress.XtraTreeList.Nodes;
 using ZalmeNia.Presentation_Layar;
 using DevExpress.XtraGrid.Views.Grid;

@@ -5,7 +5,6 @@ namespace ZalmeNia.Presentation_Layar
   using System.Windows.Forms;
   using DevExpress.XtraEditors;
   using DevExpress.XtraPrinting;
-  using DevExpress.XtraReports.UI;
   using DevExpress.XtraGrid.Views.Grid;
   using DevExpress.XtraGrid.Columns;
   using BussinessLogic;

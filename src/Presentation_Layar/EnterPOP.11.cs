@@ -15,7 +15,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using FastReport;
 using DevExpress.LookAndFeel;
-using DevExpress.XtraGrid.Views.Layout;
 using ZalmeNia.BussinessLogic;
 using ZalmeNia.DataAccess;
 

@@ -12,7 +12,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraGrid.Views.BandedGrid;
 using ZalmeNia.BussinessLogic;
 using DevExpress.Utils;
 using ZalmeNia.DataAccess;

@@ -5,12 +5,10 @@ using DevExpress.XtraEditors;
 using ZalmeNia.DataAccess;
 using System.Data.SqlClient;
 using ZalmeNia.BussinessLogic;
-using DevExpress.XtraEditors.DXErrorProvider;
 using FastReport;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Drawing.Imaging;
 

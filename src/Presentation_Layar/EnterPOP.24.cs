@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraEditors;
-using DevExpress.XtraReports.UserDesigner;
 using DevExpress.XtraBars;
 using System.Data;
 using ZalmeNia.DataAccess;

@@ -10,7 +10,6 @@ using ZalmeNia.BussinessLogic;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Views.BandedGrid;
 using FastReport;
 using FastReport.Data;
 using Newtonsoft.Json;

@@ -1,4 +1,3 @@
-using DevExpress.BarCodes;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;

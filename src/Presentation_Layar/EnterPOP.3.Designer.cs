@@ -6,7 +6,6 @@ using System.Media;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid;
-using DevExpress.XtraReports.UI;
 
 namespace ZalmeNia.Presentation_Layar
 {

@@ -13,7 +13,6 @@ using DevExpress.XtraGrid;
 using System.Data.SqlClient;
 using FastReport;
 using DevExpress.Utils;
-using DevExpress.Utils.Menu;
 
 namespace ZalmeNia.Presentation_Layar
 {

@@ -10,7 +10,6 @@ namespace ZalmeNia.Presentation_Layar
     using ZalmeNia.DataAccess;
     using ZalmeNia.Properties;
     using System.Data.SqlClient;
-    using DevExpress.XtraBars.Docking;
     using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.Base;

@@ -3,24 +3,12 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using DevExpress.XtraEditors;
-using DevExpress.XtraRichEdit;
-using DevExpress.XtraRichEdit.API.Native;
 using System.Data.SqlClient;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Repository;
 using ZalmeNia.BussinessLogic;
 using ZalmeNia.DataAccess;
-using DevExpress.XtraVerticalGrid;
-using DevExpress.XtraVerticalGrid.Rows;
-using DevExpress.XtraGrid.Views.Layout.ViewInfo;
-using DevExpress.XtraVerticalGrid.ViewInfo;
-using DevExpress.XtraGrid.Views.Layout;
-using DevExpress.XtraLayout.Customization;
-using DevExpress.Skins;
 using DevExpress.LookAndFeel;
-using DevExpress.UserSkins;
-using DevExpress.XtraExport.Texts;
-using DevExpress.XtraLayout.Localization;
 
 
 namespace ZalmeNia.Presentation_Layar

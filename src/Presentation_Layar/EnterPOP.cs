@@ -9,7 +9,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraGrid.Views.Layout;
 using FastReport;
 using DevExpress.XtraGrid.Views.Base;
 using System.Drawing;

@@ -8,7 +8,6 @@ using DevExpress.XtraBars;
 using ZalmeNia.BussinessLogic;
 using ZalmeNia.DataAccess;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 
 namespace ZalmeNia.Presentation_Layar

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using DevExpress.XtraReports.UI;
 using ZalmeNia.DataAccess;
 using Microsoft.VisualBasic;
 using ZalmeNia.BussinessLogic;

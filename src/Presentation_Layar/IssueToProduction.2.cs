@@ -6,7 +6,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using System.Data;
 using System.Data.SqlClient;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.Utils;
 using ZalmeNia.DataAccess;
 using ZalmeNia.BussinessLogic;

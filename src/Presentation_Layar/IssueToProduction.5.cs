@@ -9,9 +9,7 @@ using DevExpress.XtraEditors;
 using ZalmeNia.BussinessLogic;
 using ZalmeNia.DataAccess;
 using ZalmeNia.Presentation_Layar;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.Utils;
-using DevExpress.XtraGrid.Menu;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Repository;
 

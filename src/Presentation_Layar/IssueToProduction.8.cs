@@ -6,7 +6,6 @@ using ClosedXML.Excel;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraPrinting;
 using ZalmeNia.BussinessLogic;

@@ -7,7 +7,6 @@ using ZalmeNia.BussinessLogic;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.LookAndFeel;
-using DevExpress.Skins;
 using System.Data.SqlClient;
 
 

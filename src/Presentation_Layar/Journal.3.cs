@@ -10,7 +10,6 @@ using ZalmeNia.BussinessLogic;
 using DevExpress.XtraEditors;
 using ZalmeNia.DataAccess;
 using DevExpress.XtraGrid;
-using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraGrid.Views.Grid;
 

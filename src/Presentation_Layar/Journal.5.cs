@@ -5,7 +5,6 @@ namespace ZalmeNia.Presentation_Layar
     using System.Windows.Forms;
     using System.Data.SqlClient;
     using DevExpress.XtraEditors;
-    using DevExpress.XtraEditors.Menu;
     using DevExpress.XtraGrid.Views.Grid;
     using ZalmeNia.DataAccess;
     using ZalmeNia.BussinessLogic;

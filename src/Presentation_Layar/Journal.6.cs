@@ -8,14 +8,10 @@ using ZalmeNia.DataAccess;
 using ZalmeNia.BussinessLogic;
 
 using DevExpress.LookAndFeel;
-using DevExpress.Skins;
-using DevExpress.UserSkins;
 
-using DevExpress.XtraReports.UI;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraGrid.Views.Layout.ViewInfo;
 
 namespace ZalmeNia.Presentation_Layar
 {

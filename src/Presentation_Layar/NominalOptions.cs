@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.Skins;
 using DevExpress.LookAndFeel;
-using DevExpress.UserSkins;
 using DevExpress.Utils;
 using ZalmeNia.DataAccess;
 using ZalmeNia.BussinessLogic;

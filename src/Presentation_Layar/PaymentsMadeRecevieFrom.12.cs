@@ -7,7 +7,6 @@ using ZalmeNia.Presentation_Layar;
 using ZalmeNia.BussinessLogic;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Layout;
 
 namespace ZalmeNia.Presentation_Layar
 {

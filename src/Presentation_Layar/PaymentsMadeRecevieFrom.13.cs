@@ -17,12 +17,9 @@ using FastReport.Export.OoXML;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraBars.Ribbon;
 
-using DevExpress.XtraGrid.Repository;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraGrid.Views.Card;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
@@ -30,8 +27,6 @@ using DevExpress.XtraGrid.Views.Base;
 
 using System.Management;
 using DevExpress.LookAndFeel;
-using DevExpress.UserSkins;
-using DevExpress.Skins;
 namespace ZalmeNia.Presentation_Layar
 {
     public partial class PaymentsMadeRecevieFrom : DevExpress.XtraEditors.XtraForm

@@ -10,7 +10,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Layout;
 using ZalmeNia.BussinessLogic;
 using ZalmeNia.DataAccess;
 namespace ZalmeNia.Presentation_Layar

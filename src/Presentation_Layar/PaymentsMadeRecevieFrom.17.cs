@@ -5,7 +5,6 @@ using DevExpress.XtraEditors;
 using System.Data.SqlClient;
 using System.IO;
 using DevExpress.XtraBars;
-using DevExpress.XtraReports.UI;
 using FastReport.Export.Pdf;
 using System.Net;
 using System.Net.Mail;

@@ -11,7 +11,6 @@ using System.Linq;
 using System.Data.Entity.Core.Metadata.Edm;
 
 
-using DevExpress.XtraReports.UI;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid;

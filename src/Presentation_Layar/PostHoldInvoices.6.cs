@@ -11,7 +11,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraReports.UI;
 using Microsoft.VisualBasic;
 using ZalmeNia.BussinessLogic;
 using ZalmeNia.DataAccess;

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using DevExpress.XtraReports.UI;
 using DevExpress.XtraEditors;
 using ZalmeNia.BussinessLogic;
 using ZalmeNia.DataAccess;

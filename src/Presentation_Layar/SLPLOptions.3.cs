@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraReports.UI;
 using FastReport;
 using FastReport.Export.Pdf;
 using ZalmeNia.DataAccess;

@@ -14,9 +14,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraReports;
-using DevExpress.XtraReports.UI;
-using DevExpress.XtraRichEdit;
 using DevExpress.XtraSplashScreen;
 
 using ZalmeNia.BussinessLogic;

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using DevExpress.Data.Filtering;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraPrintingLinks;
@@ -12,7 +11,6 @@ using System.IO;
 using System.Linq;
 using ClosedXML.Excel;
 using System.Dynamic;
-using DevExpress.XtraEditors.DXErrorProvider;
 
 namespace ZalmeNia.Presentation_Layar
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using ZalmeNia.DataAccess;
 using System.Linq;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraBars;
 using ZalmeNia.BussinessLogic;
 using DevExpress.XtraEditors.Repository;

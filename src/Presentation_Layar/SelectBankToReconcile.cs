@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using ZalmeNia.BussinessLogic;
 using ZalmeNia.DataAccess;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
 namespace ZalmeNia.Presentation_Layar
 {
     public partial class SelectBankToReconcile : DevExpress.XtraEditors.XtraForm

@@ -11,7 +11,6 @@ using ZalmeNia.DataAccess;
 using Newtonsoft.Json;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Utils;
-using DevExpress.XtraGrid.Repository;
 using DevExpress.XtraGrid.Columns;
 using System.Resources;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;

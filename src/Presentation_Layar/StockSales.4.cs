@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
-using DevExpress.XtraReports.UI;
 using FastReport;
 using ZalmeNia.Properties;
 using ZalmeNia.BussinessLogic;

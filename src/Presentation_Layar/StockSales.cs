@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Repository;
 using System.Data.SqlClient;
 using System.Globalization;
 using Microsoft.VisualBasic.CompilerServices;

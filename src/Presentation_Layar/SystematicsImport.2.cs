@@ -6,8 +6,6 @@ using DevExpress.XtraEditors;
 using System.Data.SqlClient;
 using DevExpress.XtraGrid.Views.Grid;
 using ZalmeNia.BussinessLogic;
-using DevExpress.Data.Mask;
-using DevExpress.XtraGrid.Menu;
 using ZalmeNia.DataAccess;
 
 namespace ZalmeNia.Presentation_Layar

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Data.OleDb;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
-using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraGrid.Views.Grid;
 using ZalmeNia.BussinessLogic;

@@ -4,12 +4,10 @@ using System.Windows.Forms;
 using ZalmeNia.BussinessLogic;
 using ZalmeNia.DataAccess;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Layout;
 
 namespace ZalmeNia.Presentation_Layar
 {

@@ -9,7 +9,6 @@ using DevExpress.XtraBars;
 using ZalmeNia.DataAccess;
 using ZalmeNia.BussinessLogic;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraReports.UI;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Views.Grid;
 

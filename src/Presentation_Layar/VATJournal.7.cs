@@ -7,8 +7,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using System.Collections.Generic;
 using System.Linq;
-using DevExpress.XtraReports.UI;
-using DevExpress.Utils.Controls;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid;
@@ -16,9 +14,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
 using DevExpress.XtraEditors.Controls;
 using System.Data.SqlClient;
-using DevExpress.Utils.Extensions;
-using DevExpress.Utils.Win;
-using DevExpress.XtraGrid.Views.Card;
 
 namespace ZalmeNia.Presentation_Layar
 {

@@ -7,7 +7,6 @@ using System.Data.Sql;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTab;
-using DevExpress.XtraEditors.DXErrorProvider;
 using ZalmeNia.DataAccess;
 using ZalmeNia.BussinessLogic;
 namespace ZalmeNia.Presentation_Layar

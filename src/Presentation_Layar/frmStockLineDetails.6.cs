@@ -10,7 +10,6 @@ using ZalmeNia.DataAccess;
 using ZalmeNia.BussinessLogic;
 using DevExpress.XtraEditors.Controls;
 using ZalmeNia.Presentation_Layar;
-using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraGrid.Columns;
 

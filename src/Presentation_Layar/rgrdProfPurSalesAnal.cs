@@ -7,7 +7,6 @@ using ZalmeNia.DataAccess;
 using System.Data;
 using System.Data.SqlClient;
 using DevExpress.Data;
-using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 using ZalmeNia.Presentation_Layar;
 using DevExpress.XtraEditors;

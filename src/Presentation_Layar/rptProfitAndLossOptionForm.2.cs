@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using DevExpress.XtraReports.UI;
 using DevExpress.XtraEditors;
 using ZalmeNia;
 using ZalmeNia.BussinessLogic;

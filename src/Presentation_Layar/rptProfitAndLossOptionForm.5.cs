@@ -5,8 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using ZalmeNia.BussinessLogic;
-using DevExpress.XtraLayout;
-using DevExpress.XtraReports.UI;
 namespace ZalmeNia.Presentation_Layar
 {
     public partial class rptProfitAndLossOptionForm : DevExpress.XtraEditors.XtraForm

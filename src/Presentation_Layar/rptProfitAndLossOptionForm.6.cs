@@ -3,13 +3,10 @@ using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraReports.UI;
 using DevExpress.XtraBars;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraGrid.Columns;
 using ZalmeNia.DataAccess;
 using ZalmeNia.BussinessLogic;
-using DevExpress.Data.Filtering;
 
 namespace ZalmeNia.Presentation_Layar
 {

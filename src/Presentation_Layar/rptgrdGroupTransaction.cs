@@ -12,7 +12,6 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraPrintingLinks;
 using System.Drawing.Printing;
 using System.Drawing;
-using DevExpress.XtraPrinting.Export.Pdf;
 using System.Text;
 
 namespace ZalmeNia.Presentation_Layar

@@ -9,7 +9,6 @@ namespace ZalmeNia.Presentation_Layar
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraPrinting;
     using DevExpress.XtraPrintingLinks;
-    using DevExpress.XtraReports.UI;
     using System;
     using System.ComponentModel;
     using System.Data;

@@ -9,7 +9,6 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraPrintingLinks;
 using System.Drawing.Printing;
 using DevExpress.XtraTreeList.Nodes;
-using DevExpress.XtraExport;
 using ClosedXML.Excel;
 using DevExpress.XtraTreeList;
 

@@ -13,7 +13,6 @@ using ZalmeNia.DataAccess;
 
 using DevExpress.Data;
 using DevExpress.XtraBars;
-using DevExpress.Utils.Menu;
 
 namespace ZalmeNia.Presentation_Layar
 {

@@ -4,8 +4,6 @@ using System.Data;
 using DevExpress.Utils;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraEditors;
-using DevExpress.XtraReports;
-using DevExpress.XtraReports.UI;
 using ZalmeNia.DataAccess;
 using ZalmeNia.BussinessLogic;
 using System.Linq;

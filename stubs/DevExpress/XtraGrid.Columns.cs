@@ -120,7 +120,6 @@ namespace DevExpress.XtraGrid.Columns
                 if (visible == value) return;
                 visible = value;
                 if (View != null) View.SetColumnVisible(this, value);
-                else if (value && visibleIndex < 0) visibleIndex = 0;
                 else if (!value) visibleIndex = -1;
             }
         }

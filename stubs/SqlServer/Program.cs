@@ -27,8 +27,11 @@ public static class Program
             }
         }
 
+        var listener = new TcpListener(IPAddress.Loopback, port);
+        listener.Start();
         var maria = new MariaDb(data);
-        maria.Start();
+        try { maria.Start(); }
+        catch (Exception) { maria.Stop(); throw; }
         using (var c = new MySqlConnector.MySqlConnection(maria.ConnectionString()))
         {
             c.Open();
@@ -37,8 +40,6 @@ public static class Program
         string pidFile = Path.Combine(maria.DataDir, "sqlserver.pid");
         File.WriteAllText(pidFile, Environment.ProcessId.ToString());
 
-        var listener = new TcpListener(IPAddress.Loopback, port);
-        listener.Start();
         var stopped = new ManualResetEventSlim();
         int stopping = 0;
         void Stop()

@@ -3,6 +3,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
@@ -92,10 +93,10 @@ namespace DevExpress.Utils
     /// <summary>Image list with the members the designers use (ImageStream, Images.SetKeyName).</summary>
     public class ImageCollection : Component, ISupportInitialize
     {
-        ImageList list = new ImageList();
-        public ImageCollection() { }
-        public ImageCollection(IContainer container) { if (container != null) container.Add(this); }
-        public ImageList.ImageCollection Images { get { return list.Images; } }
+        readonly ImageList list = new ImageList();
+        public ImageCollection() { Images = new ImageCollectionImages(list); }
+        public ImageCollection(IContainer container) : this() { if (container != null) container.Add(this); }
+        public ImageCollectionImages Images { get; private set; }
         public Size ImageSize { get { return list.ImageSize; } set { list.ImageSize = value; } }
         public ImageList ImageList { get { return list; } }
         public ImageCollectionStreamer ImageStream
@@ -103,9 +104,34 @@ namespace DevExpress.Utils
             get { return new ImageCollectionStreamer(list); }
             set { if (value != null) value.Fill(list); }
         }
+        public void AddImage(Image image) { Images.Add(image); }
+        public void AddImage(Image image, string key) { Images.Add(image, key); }
         public void BeginInit() { }
         public void EndInit() { }
         protected override void Dispose(bool disposing) { if (disposing) list.Dispose(); base.Dispose(disposing); }
+    }
+
+    /// <summary>The images of an ImageCollection. Naming an image that is not there (the resources
+    /// hold no picture for it) adds a blank placeholder in its place.</summary>
+    public class ImageCollectionImages : IEnumerable
+    {
+        readonly ImageList list;
+        internal ImageCollectionImages(ImageList list) { this.list = list; }
+        public int Count { get { return list.Images.Count; } }
+        public Image this[int index] { get { return list.Images[index]; } }
+        public Image this[string key] { get { return list.Images[key]; } }
+        public StringCollection Keys { get { return list.Images.Keys; } }
+        public void Add(Image image) { list.Images.Add(image); }
+        public void Add(Image image, string key) { list.Images.Add(key, image); }
+        public void AddRange(Image[] images) { list.Images.AddRange(images); }
+        public void Clear() { list.Images.Clear(); }
+        public void RemoveAt(int index) { list.Images.RemoveAt(index); }
+        public void SetKeyName(int index, string name)
+        {
+            while (list.Images.Count <= index) list.Images.Add(new Bitmap(Math.Max(1, list.ImageSize.Width), Math.Max(1, list.ImageSize.Height)));
+            list.Images.SetKeyName(index, name);
+        }
+        public IEnumerator GetEnumerator() { return list.Images.GetEnumerator(); }
     }
 
     /// <summary>Carries the images of an ImageCollection (read from resources).</summary>

@@ -107,6 +107,7 @@ namespace DevExpress.XtraTreeList
         public event GetCustomNodeCellStyleEventHandler NodeCellStyle;
 
         public TreeListColumnCollection Columns { get; private set; }
+        public List<XtraEditors.Repository.RepositoryItem> RepositoryItems { get; } = new List<XtraEditors.Repository.RepositoryItem>();
         public new TreeListNodes Nodes { get; private set; }
         public TreeListOptionsBehavior OptionsBehavior { get; private set; }
         public TreeListOptionsView OptionsView { get; private set; }

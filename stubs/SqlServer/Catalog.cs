@@ -203,11 +203,11 @@ END",
         schema = (schema ?? "").ToLowerInvariant();
         name = name.ToLowerInvariant();
         string objId(string d, string n) => $"CRC32(CONCAT(LOWER({d}),'.',LOWER({n})))";
-        string dbs = "SELECT COALESCE(n.name, s.SCHEMA_NAME) AS name, `_tsql`.`db_id`(s.SCHEMA_NAME) AS database_id, `_tsql`.`db_id`(s.SCHEMA_NAME) AS dbid, " +
+        string dbs = "SELECT CONVERT(COALESCE(n.name, s.SCHEMA_NAME) USING utf8mb4) COLLATE utf8mb4_general_ci AS name, `_tsql`.`db_id`(s.SCHEMA_NAME) AS database_id, `_tsql`.`db_id`(s.SCHEMA_NAME) AS dbid, " +
                      "1 AS snapshot_isolation_state, 'ON' AS snapshot_isolation_state_desc, 0 AS state, 'ONLINE' AS state_desc, 0 AS user_access, 'MULTI_USER' AS user_access_desc, " +
                      "COALESCE(n.created, NOW()) AS create_date, COALESCE(n.created, NOW()) AS crdate, 150 AS compatibility_level, 150 AS cmptlevel, 'SQL_Latin1_General_CP1_CI_AS' AS collation_name, 0 AS status " +
                      "FROM information_schema.SCHEMATA s LEFT JOIN `_tsql`.`dbnames` n ON n.lname = s.SCHEMA_NAME WHERE s.SCHEMA_NAME NOT IN ('mysql','information_schema','performance_schema','sys','_tsql')";
-        string tname = "IF(TABLE_TYPE <> 'VIEW' AND TABLE_COMMENT <> '', TABLE_COMMENT, TABLE_NAME)";
+        string tname = "CONVERT(IF(TABLE_TYPE <> 'VIEW' AND TABLE_COMMENT <> '', TABLE_COMMENT, TABLE_NAME) USING utf8mb4) COLLATE utf8mb4_general_ci";
         string objects = $"SELECT {tname} AS name, {objId("TABLE_SCHEMA", "TABLE_NAME")} AS object_id, {objId("TABLE_SCHEMA", "TABLE_NAME")} AS id, 1 AS schema_id, 1 AS uid, 0 AS parent_object_id, 0 AS parent_obj, " +
                          "IF(TABLE_TYPE = 'VIEW', 'V', 'U') AS type, IF(TABLE_TYPE = 'VIEW', 'V', 'U') AS xtype, IF(TABLE_TYPE = 'VIEW', 'VIEW', 'USER_TABLE') AS type_desc, COALESCE(CREATE_TIME, NOW()) AS create_date, COALESCE(UPDATE_TIME, CREATE_TIME, NOW()) AS modify_date, COALESCE(CREATE_TIME, NOW()) AS crdate, 0 AS is_ms_shipped " +
                          $"FROM information_schema.TABLES WHERE TABLE_SCHEMA = {dbExpr}{NotHelper} " +
@@ -220,7 +220,7 @@ END",
                 case "tables":
                     return $"SELECT TABLE_SCHEMA AS TABLE_CATALOG, 'dbo' AS TABLE_SCHEMA, {tname} AS TABLE_NAME, IF(TABLE_TYPE = 'VIEW', 'VIEW', 'BASE TABLE') AS TABLE_TYPE FROM information_schema.TABLES WHERE TABLE_SCHEMA = {dbExpr}{NotHelper}";
                 case "columns":
-                    return "SELECT c.TABLE_SCHEMA AS TABLE_CATALOG, 'dbo' AS TABLE_SCHEMA, IF(t.TABLE_TYPE <> 'VIEW' AND t.TABLE_COMMENT <> '', t.TABLE_COMMENT, c.TABLE_NAME) AS TABLE_NAME, c.COLUMN_NAME, c.ORDINAL_POSITION, c.COLUMN_DEFAULT, c.IS_NULLABLE, " +
+                    return "SELECT c.TABLE_SCHEMA AS TABLE_CATALOG, 'dbo' AS TABLE_SCHEMA, CONVERT(IF(t.TABLE_TYPE <> 'VIEW' AND t.TABLE_COMMENT <> '', t.TABLE_COMMENT, c.TABLE_NAME) USING utf8mb4) COLLATE utf8mb4_general_ci AS TABLE_NAME, c.COLUMN_NAME, c.ORDINAL_POSITION, c.COLUMN_DEFAULT, c.IS_NULLABLE, " +
                            "IF(c.COLUMN_COMMENT <> '', SUBSTRING_INDEX(c.COLUMN_COMMENT, '(', 1), c.DATA_TYPE) AS DATA_TYPE, c.CHARACTER_MAXIMUM_LENGTH, c.CHARACTER_OCTET_LENGTH, c.NUMERIC_PRECISION, 10 AS NUMERIC_PRECISION_RADIX, c.NUMERIC_SCALE, c.DATETIME_PRECISION, " +
                            "NULL AS CHARACTER_SET_CATALOG, NULL AS CHARACTER_SET_SCHEMA, c.CHARACTER_SET_NAME, NULL AS COLLATION_CATALOG, NULL AS COLLATION_SCHEMA, c.COLLATION_NAME, NULL AS DOMAIN_CATALOG, NULL AS DOMAIN_SCHEMA, NULL AS DOMAIN_NAME " +
                            $"FROM information_schema.COLUMNS c JOIN information_schema.TABLES t ON t.TABLE_SCHEMA = c.TABLE_SCHEMA AND t.TABLE_NAME = c.TABLE_NAME WHERE c.TABLE_SCHEMA = {dbExpr} AND c.TABLE_NAME NOT LIKE '!_tsql%' ESCAPE '!'";

@@ -150,6 +150,7 @@ public sealed partial class Session
             1406 => (8152, "String or binary data would be truncated."),
             1292 or 1366 => (245, "Conversion failed. " + m),
             1365 => (8134, "Divide by zero error encountered."),
+            1305 when m.StartsWith("FUNCTION") => (195, $"'{Regex.Match(m, @"FUNCTION \S+?\.(\S+)").Groups[1].Value}' is not a recognized built-in function name."),
             1305 => (2812, $"Could not find stored procedure '{obj}'."),
             1242 => (512, "Subquery returned more than 1 value. This is not permitted when the subquery follows =, !=, <, <= , >, >= or when the subquery is used as an expression."),
             1060 => (2705, $"Column names in each table must be unique. Column name '{q}' is specified more than once."),

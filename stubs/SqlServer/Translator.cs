@@ -671,6 +671,8 @@ public sealed class Translator
                 return $"(SELECT o.name FROM ({Catalog.CatalogView("sys", "objects", Lit((_ctx.Database ?? "").ToLowerInvariant()))}) o WHERE o.object_id = {A(0)})";
             case "USER_NAME": case "SUSER_SNAME": case "SUSER_NAME": case "SYSTEM_USER": case "CURRENT_USER": case "ORIGINAL_LOGIN": return "'dbo'";
             case "HOST_NAME": return "'localhost'";
+            case "SCHEMA_NAME": case "OBJECT_SCHEMA_NAME": return "'dbo'";
+            case "SCHEMA_ID": return "1";
             case "APP_NAME": return "'sqlclient'";
             case "ERROR_MESSAGE": Variables.Add("@__errmsg"); return "@__errmsg";
             case "ERROR_NUMBER": Variables.Add("@__errnum"); return "@__errnum";

@@ -359,8 +359,8 @@ namespace DevExpress.XtraEditors
                 EditorButton eb = p.Buttons[i];
                 if (!ShowsButton(eb)) continue;
                 Button b = new Button();
-                b.Text = !string.IsNullOrEmpty(eb.Caption) ? eb.Caption : ButtonGlyph(eb.Kind);
-                b.Image = eb.Image;
+                b.Text = eb.Caption ?? "";
+                b.Image = eb.Image ?? (string.IsNullOrEmpty(eb.Caption) ? ButtonGlyph(eb.Kind) : null);
                 b.Width = eb.Width > 0 ? eb.Width : 20;
                 b.Dock = DockStyle.Right;
                 b.TabStop = false;
@@ -377,18 +377,32 @@ namespace DevExpress.XtraEditors
             buttonPanel.Visible = width > 0;
         }
 
-        static string ButtonGlyph(ButtonPredefines kind)
+        /// <summary>A small drawn glyph for a predefined button kind.</summary>
+        static Image ButtonGlyph(ButtonPredefines kind)
         {
-            switch (kind)
+            Bitmap bmp = new Bitmap(12, 12);
+            using (Graphics g = Graphics.FromImage(bmp))
+            using (Pen pen = new Pen(Color.Black, 1.6f))
             {
-                case ButtonPredefines.Combo: case ButtonPredefines.Down: case ButtonPredefines.DropDown: return "v";
-                case ButtonPredefines.Plus: return "+";
-                case ButtonPredefines.Minus: return "-";
-                case ButtonPredefines.Close: case ButtonPredefines.Delete: case ButtonPredefines.Clear: return "x";
-                case ButtonPredefines.Search: return "?";
-                case ButtonPredefines.Glyph: return "";
-                default: return "...";
+                g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
+                switch (kind)
+                {
+                    case ButtonPredefines.Combo: case ButtonPredefines.Down: case ButtonPredefines.DropDown: case ButtonPredefines.SpinDown:
+                        g.FillPolygon(Brushes.Black, new[] { new Point(2, 4), new Point(10, 4), new Point(6, 9) }); break;
+                    case ButtonPredefines.Up: case ButtonPredefines.SpinUp:
+                        g.FillPolygon(Brushes.Black, new[] { new Point(2, 8), new Point(10, 8), new Point(6, 3) }); break;
+                    case ButtonPredefines.Plus: g.DrawLine(pen, 2, 6, 10, 6); g.DrawLine(pen, 6, 2, 6, 10); break;
+                    case ButtonPredefines.Minus: g.DrawLine(pen, 2, 6, 10, 6); break;
+                    case ButtonPredefines.Close: case ButtonPredefines.Delete: case ButtonPredefines.Clear:
+                        g.DrawLine(pen, 3, 3, 9, 9); g.DrawLine(pen, 9, 3, 3, 9); break;
+                    case ButtonPredefines.Search: g.DrawEllipse(pen, 2, 2, 6, 6); g.DrawLine(pen, 7, 7, 10, 10); break;
+                    case ButtonPredefines.Glyph: break;
+                    default:
+                        for (int x = 2; x <= 10; x += 4) g.FillRectangle(Brushes.Black, x - 1, 8, 2, 2);
+                        break;
+                }
             }
+            return bmp;
         }
 
         public void PerformClick(EditorButton button)

@@ -37,7 +37,7 @@ public sealed class MariaDb
             $"--no-defaults --datadir=\"{db}\" --socket=\"{Socket}\" --skip-networking --user={UserName()} " +
             $"--pid-file=\"{Path.Combine(DataDir, "mariadbd.pid")}\" --log-error=\"{Path.Combine(DataDir, "mariadbd.err")}\" " +
             "--lower-case-table-names=1 --skip-grant-tables --character-set-server=utf8mb4 --collation-server=utf8mb4_general_ci " +
-            "--sql-mode=NO_ENGINE_SUBSTITUTION --innodb-strict-mode=0 --default-time-zone=+00:00 " +
+            "--sql-mode=NO_ENGINE_SUBSTITUTION --innodb-strict-mode=0 " +
             "--transaction-isolation=READ-COMMITTED --max-connections=500 --innodb-buffer-pool-size=128M --innodb-log-file-size=48M " +
             "--innodb-flush-log-at-trx-commit=2 --log-bin-trust-function-creators=1 --max-allowed-packet=256M --skip-log-bin " +
             "--group-concat-max-len=1048576 --explicit-defaults-for-timestamp=1")

@@ -281,6 +281,7 @@ public sealed partial class Session : ITranslateContext, IDisposable
         {
             ReportError(ex);
         }
+        catch (Exception ex) when (ex.GetType().Name is "BatchAbort" or "ReturnSignal") { }
         ProcDepth = 0;
         W.ReturnStatus(returnStatus);
         foreach (var (ordinal, a) in outputs) W.ReturnValue(ordinal, a.Name, a.Type, Values.Coerce(a.Value, a.Type));

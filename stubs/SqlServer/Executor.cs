@@ -817,7 +817,7 @@ public sealed partial class Session
         foreach (var a in args)
             if (!string.IsNullOrEmpty(a.Name) && !body.Parameters.Any(p => p.VariableName.Value.Equals(a.Name, StringComparison.OrdinalIgnoreCase) || p.VariableName.Value.Equals("@" + a.Name, StringComparison.OrdinalIgnoreCase)))
                 throw new TsqlException(8145, $"{a.Name} is not a parameter for procedure {proc}.");
-        var saved = Vars; string savedDb = Database; string savedProc = _procName; int savedTry = _tryDepth;
+        var saved = Vars; string savedDb = Database; string savedProc = _procName; int savedTry = _tryDepth; bool savedNoCount = NoCount;
         Vars = scope; ProcDepth++; _procName = proc; _returnValue = 0;
         bool switched = !db.Equals(Database, StringComparison.OrdinalIgnoreCase);
         try
@@ -830,7 +830,7 @@ public sealed partial class Session
         }
         finally
         {
-            Vars = saved; ProcDepth--; _procName = savedProc; _tryDepth = savedTry;
+            Vars = saved; ProcDepth--; _procName = savedProc; _tryDepth = savedTry; NoCount = savedNoCount;
             if (switched) UseDatabase(savedDb, false);
         }
     }

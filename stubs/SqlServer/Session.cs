@@ -263,7 +263,9 @@ public sealed partial class Session : ITranslateContext, IDisposable
                 string text = args.Count > 0 ? Values.ToText(args[0].Value) : "";
                 for (int i = 2; i < args.Count; i++)
                     Vars[args[i].Name] = new Variable { Type = args[i].Type, Value = args[i].Value };
+                bool savedNoCount = NoCount;
                 RunBatchText(text);
+                NoCount = savedNoCount;
                 for (int i = 2; i < args.Count; i++)
                     if (args[i].Output) { args[i].Value = Vars[args[i].Name].Value; outputs.Add((i, args[i])); }
             }

@@ -628,8 +628,10 @@ namespace DevExpress.XtraGrid.Views.Base
             DataGridViewColumn dc = GridColumnFor(c);
             if (dc != null)
             {
-                dc.HeaderText = c.Caption;
-                if (c.Width > 0 && !OptionsView.ColumnAutoWidth) dc.Width = Math.Max(c.Width, 5);
+                bool wasSyncing = syncing;
+                syncing = true;
+                try { ApplyColumn(c, dc); }
+                finally { syncing = wasSyncing; }
             }
             UpdateFooter();
         }
@@ -718,6 +720,7 @@ namespace DevExpress.XtraGrid.Views.Base
             return grid.Grid.Columns[dgvColumnIndex].Tag as GridColumn;
         }
 
+        /// <summary>Brings the DataGridView's columns in line with the visible columns, reusing those that still fit.</summary>
         void BuildGridColumns()
         {
             if (grid == null || !IsMain || columnsUpdate > 0) return;
@@ -725,31 +728,40 @@ namespace DevExpress.XtraGrid.Views.Base
             syncing = true;
             try
             {
-                dgv.Columns.Clear();
-                foreach (GridColumn c in VisibleColumns)
+                GridColumnReadOnlyCollection visible = VisibleColumns;
+                Dictionary<GridColumn, DataGridViewColumn> existing = new Dictionary<GridColumn, DataGridViewColumn>();
+                foreach (DataGridViewColumn dc in dgv.Columns)
+                {
+                    GridColumn c = dc.Tag as GridColumn;
+                    if (c != null && !existing.ContainsKey(c)) existing[c] = dc;
+                }
+                Dictionary<GridColumn, DataGridViewColumn> keep = new Dictionary<GridColumn, DataGridViewColumn>();
+                foreach (GridColumn c in visible)
                 {
                     DataGridViewColumn dc;
-                    Type t = FieldType(c.FieldName);
-                    if (c.ColumnEdit is RepositoryItemCheckEdit || (c.ColumnEdit == null && (t == typeof(bool) || t == typeof(bool?))))
-                        dc = new DataGridViewCheckBoxColumn();
-                    else dc = new DataGridViewTextBoxColumn();
-                    dc.Tag = c;
-                    dc.Name = string.IsNullOrEmpty(c.Name) ? "col" + c.FieldName : c.Name;
-                    dc.HeaderText = c.Caption == "" ? c.FieldName : c.Caption;
-                    if (IsBound(c)) dc.DataPropertyName = Prop(c.FieldName).Name;
-                    dc.SortMode = OptionsCustomization.AllowSort && c.OptionsColumn.AllowSort != DefaultBoolean.False && IsBound(c)
-                        && list is IBindingList && ((IBindingList)list).SupportsSorting
-                        ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
-                    dc.ReadOnly = true;
-                    if (c.Width > 0) dc.Width = Math.Max(c.Width, 5);
-                    if (c.MinWidth > 0) dc.MinimumWidth = Math.Max(c.MinWidth, 2);
-                    if (c.Fixed == FixedStyle.Left) dc.Frozen = true;
-                    switch (c.AppearanceCell.TextOptions.HAlignment)
+                    if (existing.TryGetValue(c, out dc) && dc is DataGridViewCheckBoxColumn == IsCheckColumn(c)
+                        && dc.DataPropertyName == (IsBound(c) ? Prop(c.FieldName).Name : ""))
+                        keep[c] = dc;
+                }
+                for (int i = dgv.Columns.Count - 1; i >= 0; i--)
+                {
+                    GridColumn c = dgv.Columns[i].Tag as GridColumn;
+                    if (c == null || !keep.ContainsKey(c) || keep[c] != dgv.Columns[i]) dgv.Columns.RemoveAt(i);
+                }
+                for (int i = 0; i < visible.Count; i++)
+                {
+                    GridColumn c = visible[i];
+                    DataGridViewColumn dc;
+                    if (!keep.TryGetValue(c, out dc))
                     {
-                        case HorzAlignment.Far: dc.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight; break;
-                        case HorzAlignment.Center: dc.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter; break;
+                        dc = IsCheckColumn(c) ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+                        dc.Tag = c;
+                        if (IsBound(c)) dc.DataPropertyName = Prop(c.FieldName).Name;
+                        dc.ReadOnly = true;
+                        dgv.Columns.Add(dc);
                     }
-                    dgv.Columns.Add(dc);
+                    ApplyColumn(c, dc);
+                    dc.DisplayIndex = i;
                 }
                 dgv.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
                 dgv.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
@@ -760,6 +772,31 @@ namespace DevExpress.XtraGrid.Views.Base
             if (focusedColumn == null || !focusedColumn.Visible) focusedColumn = FirstFocusableColumn();
             SyncCurrentCell();
             UpdateFooter();
+        }
+
+        bool IsCheckColumn(GridColumn c)
+        {
+            Type t = FieldType(c.FieldName);
+            return c.ColumnEdit is RepositoryItemCheckEdit || (c.ColumnEdit == null && (t == typeof(bool) || t == typeof(bool?)));
+        }
+
+        void ApplyColumn(GridColumn c, DataGridViewColumn dc)
+        {
+            dc.Name = string.IsNullOrEmpty(c.Name) ? "col" + c.FieldName : c.Name;
+            dc.HeaderText = c.Caption == "" ? c.FieldName : c.Caption;
+            dc.SortMode = OptionsCustomization.AllowSort && c.OptionsColumn.AllowSort != DefaultBoolean.False && IsBound(c)
+                && list is IBindingList && ((IBindingList)list).SupportsSorting
+                ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
+            if (c.MinWidth > 0) dc.MinimumWidth = Math.Max(c.MinWidth, 2);
+            // with ColumnAutoWidth the columns share the grid's width in proportion to their widths
+            if (OptionsView.ColumnAutoWidth) dc.FillWeight = Math.Max(c.Width, 1);
+            else if (c.Width > 0) dc.Width = Math.Max(c.Width, 5);
+            dc.Frozen = c.Fixed == FixedStyle.Left;
+            switch (c.AppearanceCell.TextOptions.HAlignment)
+            {
+                case HorzAlignment.Far: dc.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight; break;
+                case HorzAlignment.Center: dc.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter; break;
+            }
         }
 
         // ---------- rows ----------

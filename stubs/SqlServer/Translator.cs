@@ -185,8 +185,18 @@ public sealed class Translator
             case ExistsPredicate ep:
                 return "EXISTS (" + R(ep.Subquery.QueryExpression) + ")";
             case InPredicate ip:
-                return R(ip.Expression) + (ip.NotDefined ? " NOT IN (" : " IN (") +
-                       (ip.Subquery != null ? R(ip.Subquery.QueryExpression) : string.Join(", ", ip.Values.Select(R))) + ")";
+                {
+                    string list;
+                    if (ip.Subquery == null) list = string.Join(", ", ip.Values.Select(R));
+                    else
+                    {
+                        list = R(ip.Subquery.QueryExpression);
+                        // MariaDB takes no LIMIT in an IN subquery unless it sits in a derived table.
+                        if (ip.Subquery.QueryExpression is QuerySpecification { TopRowFilter: not null } or { OffsetClause: not null })
+                            list = "SELECT * FROM (" + list + ") AS `__in`";
+                    }
+                    return R(ip.Expression) + (ip.NotDefined ? " NOT IN (" : " IN (") + list + ")";
+                }
             case QualifiedJoin j when j.JoinHint != JoinHint.None:
                 return R(j.FirstTableReference) + " " + JoinKeyword(j.QualifiedJoinType) + " " + R(j.SecondTableReference) + " ON " + R(j.SearchCondition);
             case BooleanComparisonExpression bc when bc.ComparisonType is BooleanComparisonType.NotLessThan or BooleanComparisonType.NotGreaterThan:

@@ -94,6 +94,7 @@ public sealed partial class Session
     {
         foreach (var st in statements)
         {
+            if (_attention) throw new BatchAbort();
             Flow f;
             try
             {
@@ -298,6 +299,12 @@ public sealed partial class Session
                 return Flow.Normal;
             case BackupDatabaseStatement bk: Backup(bk); return Flow.Normal;
             case RestoreStatement rs: Restore(rs); return Flow.Normal;
+            case WaitForStatement wf when wf.WaitForOption == WaitForOption.Delay:
+                {
+                    var ts = TimeSpan.Parse(Values.ToText(Eval(wf.Parameter, st)), CultureInfo.InvariantCulture);
+                    Sql("DO SLEEP(" + ts.TotalSeconds.ToString(CultureInfo.InvariantCulture) + ")");
+                    return Flow.Normal;
+                }
             case CreateSchemaStatement: case GrantStatement: case RevokeStatement: case DenyStatement: case CreateLoginStatement: case CreateUserStatement:
             case AlterLoginStatement: case AlterUserStatement: case AlterAuthorizationStatement: case CheckpointStatement: case DbccStatement: case LabelStatement:
             case AlterTableConstraintModificationStatement: case AlterIndexStatement: case UpdateStatisticsStatement: case WaitForStatement:

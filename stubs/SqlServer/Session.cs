@@ -20,13 +20,62 @@ public sealed partial class Session : ITranslateContext, IDisposable
     public Session(TcpClient client, MariaDb maria)
     {
         var net = client.GetStream();
+        _client = client;
         _stream = new TdsStream(net);
         W = new TdsWriter(_stream);
+        W.BeforeFinal = EndBusy;
         _maria = maria;
+        new Thread(WatchForAttention) { IsBackground = true }.Start();
+    }
+
+    // ---- attention: a client cancels (or times out) a running request
+    readonly TcpClient _client;
+    readonly object _ioLock = new();
+    readonly ManualResetEventSlim _busySignal = new();
+    bool _busy, _closed;
+    volatile bool _attention;
+
+    void BeginBusy() { lock (_ioLock) { _busy = true; _busySignal.Set(); } }
+    void EndBusy() { lock (_ioLock) { _busy = false; _busySignal.Reset(); } }
+
+    /// <summary>While a request runs, reads an attention packet the client sends and stops the running MariaDB query.</summary>
+    void WatchForAttention()
+    {
+        while (true)
+        {
+            _busySignal.Wait();
+            if (_closed) return;
+            lock (_ioLock)
+            {
+                try
+                {
+                    if (_busy && !_attention && _client.Client.Available >= 8)
+                    {
+                        int type = _stream.ReadMessage(out _, out _);
+                        if (type == 6)
+                        {
+                            _attention = true;
+                            try
+                            {
+                                using var k = new MySqlConnection(_maria.ConnectionString());
+                                k.Open();
+                                using var cmd = new MySqlCommand("KILL QUERY " + Conn.ServerThread, k);
+                                cmd.ExecuteNonQuery();
+                            }
+                            catch (Exception) { }
+                        }
+                    }
+                }
+                catch (Exception) { return; }
+            }
+            Thread.Sleep(20);
+        }
     }
 
     public void Dispose()
     {
+        _closed = true;
+        _busySignal.Set();
         try { if (TranCount > 0) Sql("ROLLBACK"); } catch (Exception) { }
         Conn?.Dispose();
     }
@@ -44,10 +93,10 @@ public sealed partial class Session : ITranslateContext, IDisposable
                 {
                     case 0x12: PreLogin(); break;
                     case 0x10: if (!Login(payload)) return; break;
-                    case 0x01: EnsureOpen(); SqlBatch(payload); break;
-                    case 0x03: EnsureOpen(); Rpc(payload); break;
-                    case 0x0E: EnsureOpen(); TransactionManager(payload); break;
-                    case 0x07: EnsureOpen(); BulkLoad(payload); break;
+                    case 0x01: BeginBusy(); EnsureOpen(); SqlBatch(payload); break;
+                    case 0x03: BeginBusy(); EnsureOpen(); Rpc(payload); break;
+                    case 0x0E: BeginBusy(); EnsureOpen(); TransactionManager(payload); break;
+                    case 0x07: BeginBusy(); EnsureOpen(); BulkLoad(payload); break;
                     case 0x06: W.Done(0xFD, TdsWriter.DoneAttn, 0, 0); W.Flush(true); break;
                     default:
                         W.Message(true, 40000, 1, 20, "Unsupported TDS message type " + type, null, 0);
@@ -57,6 +106,7 @@ public sealed partial class Session : ITranslateContext, IDisposable
             }
             catch (IOException) { return; }
             catch (SocketException) { return; }
+            catch (Exception ex) when (ex.GetType().Name == "BatchAbort") { W.Done(0xFD, 0, 0, 0); W.Flush(true); }
             catch (Exception ex)
             {
                 Console.Error.WriteLine(ex);
@@ -66,6 +116,15 @@ public sealed partial class Session : ITranslateContext, IDisposable
                     W.Done(0xFD, TdsWriter.DoneError, 0, 0); W.Flush(true);
                 }
                 catch (Exception) { return; }
+            }
+            finally
+            {
+                EndBusy();
+                if (_attention)
+                {
+                    _attention = false;
+                    try { W.Done(0xFD, TdsWriter.DoneAttn, 0, 0); W.Flush(true); } catch (Exception) { }
+                }
             }
         }
     }

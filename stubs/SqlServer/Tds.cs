@@ -173,8 +173,11 @@ public sealed class TdsWriter
     public void USVarChar(string s) { s ??= ""; UShort(s.Length); Bytes(Encoding.Unicode.GetBytes(s)); }
 
     /// <summary>Sends what is buffered; final ends the message.</summary>
+    public Action BeforeFinal;
+
     public void Flush(bool final)
     {
+        if (final) BeforeFinal?.Invoke();
         if (_buf.Length == 0 && !final) return;
         _stream.Send(4, _buf.GetBuffer(), (int)_buf.Length, final);
         _buf = new MemoryStream();

@@ -6,6 +6,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
@@ -329,6 +330,7 @@ namespace DevExpress.XtraEditors
     public class ButtonEdit : TextEdit
     {
         Panel buttonPanel;
+        string buttonSignature;
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemButtonEdit(); }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
@@ -346,12 +348,18 @@ namespace DevExpress.XtraEditors
             RepositoryItemButtonEdit p = Properties;
             TextBox t = inner as TextBox;
             if (t != null && p.TextEditStyle != TextEditStyles.Standard) t.ReadOnly = true;
+            string signature = "";
+            foreach (EditorButton eb in p.Buttons)
+                if (ShowsButton(eb)) signature += eb.GetHashCode() + ":" + eb.Kind + ":" + eb.Caption + ":" + eb.Enabled + ":" + eb.Width + ":" + (eb.Image != null) + ";";
+            if (buttonPanel != null && signature == buttonSignature) return;
+            buttonSignature = signature;
             if (buttonPanel == null)
             {
                 buttonPanel = new Panel();
                 buttonPanel.Dock = DockStyle.Right;
                 Controls.Add(buttonPanel);
             }
+            foreach (Control old in buttonPanel.Controls.Cast<Control>().ToArray()) old.Dispose();
             buttonPanel.Controls.Clear();
             int width = 0;
             for (int i = p.Buttons.Count - 1; i >= 0; i--)
@@ -514,13 +522,18 @@ namespace DevExpress.XtraEditors
             {
                 c.DropDownStyle = p.TextEditStyle == TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
                 c.MaxDropDownItems = Math.Max(1, Math.Min(100, p.DropDownRows));
-                bool same = c.Items.Count == p.Items.Count;
-                for (int i = 0; same && i < p.Items.Count; i++) same = ReferenceEquals(c.Items[i], p.Items[i]) || Equals(c.Items[i], p.Items[i]);
-                if (!same)
+                // items usually grow by Add: keep the common start and add the rest
+                int common = 0, shown = c.Items.Count, wanted = p.Items.Count;
+                while (common < shown && common < wanted && (ReferenceEquals(c.Items[common], p.Items[common]) || Equals(c.Items[common], p.Items[common]))) common++;
+                if (common < shown || common < wanted)
                 {
                     c.BeginUpdate();
-                    c.Items.Clear();
-                    foreach (object o in p.Items) c.Items.Add(o ?? "");
+                    if (common < shown)
+                    {
+                        if (common == 0) c.Items.Clear();
+                        else for (int i = shown - 1; i >= common; i--) c.Items.RemoveAt(i);
+                    }
+                    for (int i = common; i < wanted; i++) c.Items.Add(p.Items[i] ?? "");
                     c.EndUpdate();
                 }
                 c.Enabled = true;

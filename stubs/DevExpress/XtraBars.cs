@@ -123,7 +123,6 @@ namespace DevExpress.XtraBars
         public AppearanceObject Normal { get; } = new AppearanceObject();
         public AppearanceObject Hovered { get; } = new AppearanceObject();
         public AppearanceObject Pressed { get; } = new AppearanceObject();
-        public AppearanceObject Disabled { get; } = new AppearanceObject();
     }
 
     /// <summary>A command. Each link shows as a tool strip item; Caption, Enabled and
@@ -168,7 +167,6 @@ namespace DevExpress.XtraBars
         public bool AutoSize { get; set; }
         public BarManager Manager { get; set; }
         public Ribbon.RibbonControl Ribbon { get; internal set; }
-        public object Category { get; set; }
         public Size Size { get; set; }
         public BarItemLinkCollection Links { get; } = new BarItemLinkCollection();
         public Image LargeImage { get { return ImageOptions.LargeImage; } set { ImageOptions.LargeImage = value; } }
@@ -354,7 +352,6 @@ namespace DevExpress.XtraBars
 
     public class BarListItem : BarItem
     {
-        public List<string> Strings { get; } = new List<string>();
     }
 
     public delegate void ListItemClickEventHandler(object sender, ListItemClickEventArgs e);
@@ -568,6 +565,7 @@ namespace DevExpress.XtraBars
 
         public event ItemClickEventHandler ItemClick;
 
+        public string Name { get; set; }
         public Bars Bars { get; private set; }
         public BarItems Items { get; private set; }
         public List<BarDockControl> DockControls { get; private set; }

@@ -10,8 +10,6 @@ using DevExpress.XtraGrid.Views.Base;
 
 namespace DevExpress.XtraGrid.Columns
 {
-    public enum FixedStyle { None, Left, Right }
-
     public class OptionsColumn
     {
         public bool AllowEdit { get; set; } = true;
@@ -79,7 +77,6 @@ namespace DevExpress.XtraGrid.Columns
         public int Width { get { return width; } set { width = value; Changed(false); } }
         public int MinWidth { get; set; }
         public object Tag { get; set; }
-        public FixedStyle Fixed { get; set; }
         public OptionsColumn OptionsColumn { get; private set; }
         public OptionsColumnFilter OptionsFilter { get; private set; }
         public AppearanceObject AppearanceCell { get; private set; }

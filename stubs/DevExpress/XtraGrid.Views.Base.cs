@@ -214,7 +214,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool PrintHorzLines { get; set; } = true;
         public bool PrintVertLines { get; set; } = true;
         public bool UsePrintStyles { get; set; }
-        public bool PrintPreview { get; set; }
         public bool PrintAllNodes { get; set; }
         public bool PrintPageHeader { get; set; }
     }
@@ -299,7 +298,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public AppearanceObject DetailTip { get { return Get("DetailTip"); } }
         public AppearanceObject Card { get { return Get("Card"); } }
         public AppearanceObject Lines { get { return Get("Lines"); } }
-        public AppearanceObject Separator { get { return Get("Separator"); } }
     }
 
     /// <summary>A view of the grid control.</summary>
@@ -791,7 +789,6 @@ namespace DevExpress.XtraGrid.Views.Base
             // with ColumnAutoWidth the columns share the grid's width in proportion to their widths
             if (OptionsView.ColumnAutoWidth) dc.FillWeight = Math.Max(c.Width, 1);
             else if (c.Width > 0) dc.Width = Math.Max(c.Width, 5);
-            dc.Frozen = c.Fixed == FixedStyle.Left;
             switch (c.AppearanceCell.TextOptions.HAlignment)
             {
                 case HorzAlignment.Far: dc.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight; break;
@@ -809,7 +806,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
         int RealRow(int rowHandle)
         {
-            if (rowHandle == GridControl.NewItemRowHandle) return DataRowCount - 1;
             return rowHandle;
         }
 
@@ -1075,7 +1071,6 @@ namespace DevExpress.XtraGrid.Views.Base
             get { return focusedRow; }
             set
             {
-                if (value == GridControl.NewItemRowHandle) value = DataRowCount - 1;
                 if (value != GridControl.InvalidRowHandle)
                 {
                     if (value >= DataRowCount) value = DataRowCount - 1;

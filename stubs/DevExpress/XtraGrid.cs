@@ -21,7 +21,11 @@ namespace DevExpress.XtraGrid
     {
         readonly GridControl grid;
         internal ViewRepositoryCollection(GridControl grid) { this.grid = grid; }
-        public new void Add(BaseView view) { base.Add(view); view.AttachGrid(grid); }
+        public new void Add(BaseView view)
+        {
+            if (!Contains(view)) base.Add(view);
+            view.AttachGrid(grid);
+        }
         public new void AddRange(IEnumerable<BaseView> views) { foreach (BaseView v in views) Add(v); }
     }
 
@@ -47,8 +51,6 @@ namespace DevExpress.XtraGrid
     public class GridControl : UserControl, ISupportInitialize
     {
         public const int InvalidRowHandle = int.MinValue;
-        public const int NewItemRowHandle = int.MinValue + 1;
-        public const int AutoFilterRowHandle = int.MinValue + 2;
 
         internal readonly DataGridView Grid;
         internal readonly Label Footer;
@@ -113,7 +115,6 @@ namespace DevExpress.XtraGrid
         public BaseView FocusedView { get { return mainView; } set { } }
         public BaseView DefaultView { get { return mainView; } }
         public ViewRepositoryCollection ViewCollection { get; private set; }
-        public ViewRepositoryCollection Views { get { return ViewCollection; } }
         public List<RepositoryItem> RepositoryItems { get; private set; }
         public ControlNavigator EmbeddedNavigator { get; private set; }
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; private set; }

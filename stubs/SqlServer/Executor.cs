@@ -730,7 +730,11 @@ public sealed partial class Session
                 using var rd = cmd.ExecuteReader();
                 while (rd.Read()) ids.Add(Convert.ToInt64(rd.GetValue(0)));
             }
-            foreach (var id in ids) { try { Sql("KILL " + id); } catch (MySqlException) { } }
+            foreach (var id in ids)
+            {
+                if (ByThread.TryGetValue((int)id, out var other)) other.Drop();
+                try { Sql("KILL " + id); } catch (MySqlException) { }
+            }
         }
     }
 

@@ -72,8 +72,18 @@ public sealed partial class Session : ITranslateContext, IDisposable
         }
     }
 
+    /// <summary>Sessions by the MariaDB connection they use, so that SINGLE_USER WITH ROLLBACK IMMEDIATE can drop them.</summary>
+    public static readonly System.Collections.Concurrent.ConcurrentDictionary<int, Session> ByThread = new();
+
+    public void Drop()
+    {
+        try { _client.Client.Shutdown(SocketShutdown.Both); } catch (Exception) { }
+        try { _client.Close(); } catch (Exception) { }
+    }
+
     public void Dispose()
     {
+        if (Conn != null) ByThread.TryRemove(Conn.ServerThread, out _);
         _closed = true;
         _busySignal.Set();
         try { if (TranCount > 0) Sql("ROLLBACK"); } catch (Exception) { }
@@ -133,8 +143,10 @@ public sealed partial class Session : ITranslateContext, IDisposable
     {
         if (Conn != null && Conn.State == System.Data.ConnectionState.Open) return;
         Conn?.Dispose();
+        if (Conn != null) ByThread.TryRemove(Conn.ServerThread, out _);
         Conn = new MySqlConnection(_maria.ConnectionString());
         Conn.Open();
+        ByThread[Conn.ServerThread] = this;
         TranCount = 0;
         try { UseDatabase(Database, false); } catch (TsqlException) { UseDatabase("master", false); }
     }
@@ -199,6 +211,7 @@ public sealed partial class Session : ITranslateContext, IDisposable
         Login_User = string.IsNullOrEmpty(user) ? "sa" : user;
         Conn = new MySqlConnection(_maria.ConnectionString());
         Conn.Open();
+        ByThread[Conn.ServerThread] = this;
         try { UseDatabase(db, false); }
         catch (TsqlException)
         {

@@ -1138,17 +1138,40 @@ namespace DevExpress.XtraGrid.Views.Base
             if (syncing || binding) return;
             DataGridViewCell cell = grid.Grid.CurrentCell;
             if (cell == null) return;
-            CloseEditor();
+            if (!CloseEditor())
+            {
+                // the open editor refused its value: the focus goes back to it
+                ResyncLater();
+                return;
+            }
             int prevRow = focusedRow;
             GridColumn prevCol = focusedColumn;
             focusedRow = cell.RowIndex;
-            focusedColumn = ColumnOf(cell.ColumnIndex) ?? focusedColumn;
+            GridColumn col = ColumnOf(cell.ColumnIndex);
+            if (col != null && !col.OptionsColumn.AllowFocus)
+            {
+                // a column that takes no focus: the row is focused, the column moves on past it
+                GridColumnReadOnlyCollection vis = VisibleColumns;
+                int from = prevCol == null ? -1 : vis.IndexOf(prevCol), at = vis.IndexOf(col);
+                int step = at < from ? -1 : 1;
+                GridColumn next = null;
+                for (int i = at + step; i >= 0 && i < vis.Count; i += step)
+                    if (vis[i].OptionsColumn.AllowFocus) { next = vis[i]; break; }
+                col = next ?? prevCol;
+                ResyncLater();
+            }
+            focusedColumn = col ?? focusedColumn;
             if (prevCol != focusedColumn && FocusedColumnChanged != null)
                 FocusedColumnChanged(this, new FocusedColumnChangedEventArgs(prevCol, focusedColumn));
             OnFocusedRowChanged(prevRow, focusedRow);
         }
 
         public void MoveNext() { if (focusedRow < DataRowCount - 1) FocusedRowHandle = focusedRow + 1; }
+
+        void ResyncLater()
+        {
+            if (grid != null && grid.IsHandleCreated) grid.BeginInvoke((MethodInvoker)SyncCurrentCell);
+        }
 
         // ---------- selection ----------
 

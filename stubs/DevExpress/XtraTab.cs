@@ -101,7 +101,22 @@ namespace DevExpress.XtraTab
         public XtraTabPage SelectedTabPage
         {
             get { return base.SelectedTab as XtraTabPage; }
-            set { if (value != null && value.PageVisible && base.TabPages.Contains(value)) base.SelectedTab = value; }
+            set { if (value != null && value.PageVisible && base.TabPages.Contains(value)) SelectQuietly(value); }
+        }
+
+        // Mono's TabControl focuses itself when its selection is set, which would raise Leave and
+        // Validating on the editor the user is in; a page chosen by code must not move the focus.
+        static readonly System.Reflection.FieldInfo monoFocusing = typeof(Control).GetField("is_focusing", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+        void SelectQuietly(TabPage page)
+        {
+            if (base.SelectedTab != page) Quietly(() => base.SelectedTab = page);
+        }
+        void Quietly(Action change)
+        {
+            bool quiet = monoFocusing != null && monoFocusing.FieldType == typeof(bool) && !ContainsFocus;
+            if (quiet) monoFocusing.SetValue(this, true);
+            try { change(); }
+            finally { if (quiet) monoFocusing.SetValue(this, false); }
         }
         public int SelectedTabPageIndex
         {
@@ -170,17 +185,20 @@ namespace DevExpress.XtraTab
                 for (int i = 0; same && i < visible.Count; i++) same = base.TabPages[i] == visible[i];
                 if (same) return;
                 SuspendLayout();
-                for (int i = base.TabPages.Count - 1; i >= 0; i--)
-                    if (!visible.Contains(base.TabPages[i] as XtraTabPage)) base.TabPages.RemoveAt(i);
-                for (int i = 0; i < visible.Count; i++)
+                Quietly(() =>
                 {
-                    int at = base.TabPages.IndexOf(visible[i]);
-                    if (at == i) continue;
-                    if (at >= 0) base.TabPages.RemoveAt(at);
-                    base.TabPages.Insert(i, visible[i]);
-                }
+                    for (int i = base.TabPages.Count - 1; i >= 0; i--)
+                        if (!visible.Contains(base.TabPages[i] as XtraTabPage)) base.TabPages.RemoveAt(i);
+                    for (int i = 0; i < visible.Count; i++)
+                    {
+                        int at = base.TabPages.IndexOf(visible[i]);
+                        if (at == i) continue;
+                        if (at >= 0) base.TabPages.RemoveAt(at);
+                        base.TabPages.Insert(i, visible[i]);
+                    }
+                });
                 ResumeLayout();
-                if (selected != null && selected.PageVisible && base.SelectedTab != selected) base.SelectedTab = selected;
+                if (selected != null && selected.PageVisible && base.SelectedTab != selected) SelectQuietly(selected);
             }
             finally { changing--; }
             RaiseChanged();

@@ -173,8 +173,12 @@ public sealed partial class Session
     {
         var d = devices.FirstOrDefault() ?? throw new TsqlException(3201, "No backup device was named.");
         string path = Values.ToText(d.PhysicalDevice != null ? s.Eval(d.PhysicalDevice, root) : d.LogicalDevice?.Value);
-        if (path.Contains('\\') && !File.Exists(path) && !Directory.Exists(Path.GetDirectoryName(path) ?? ""))
-            path = path.Replace('\\', '/');
+        if (path.Contains('\\') && !File.Exists(path))
+        {
+            string g = path.Replace('\\', '/');
+            string dir = Path.GetDirectoryName(g);
+            if (File.Exists(g) || string.IsNullOrEmpty(dir) || Directory.Exists(dir)) path = g;
+        }
         return path;
     }
 

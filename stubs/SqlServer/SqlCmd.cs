@@ -35,7 +35,13 @@ public static class SqlCmd
         if (output != null)
         {
             string o = output;
-            if (o.Contains('\\') && !Directory.Exists(Path.GetDirectoryName(o) ?? "")) o = o.Replace('\\', '/');
+            if (o.Contains('\\'))
+            {
+                // A Windows-style path from the program: its folder part is a real folder here.
+                string g = o.Replace('\\', '/');
+                string dir = Path.GetDirectoryName(g);
+                if (string.IsNullOrEmpty(dir) || Directory.Exists(dir)) o = g;
+            }
             w = new StreamWriter(o, false, new UTF8Encoding(false));
         }
         bool failed = false;

@@ -194,6 +194,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class ColumnViewOptionsCustomization
     {
+        public bool AllowGroup { get; set; } = true;
         public bool AllowSort { get; set; } = true;
         public bool AllowFilter { get; set; } = true;
         public bool AllowColumnMoving { get; set; } = true;

@@ -155,7 +155,7 @@ public sealed partial class Session
             1305 => (2812, $"Could not find stored procedure '{obj}'."),
             1242 => (512, "Subquery returned more than 1 value. This is not permitted when the subquery follows =, !=, <, <= , >, >= or when the subquery is used as an expression."),
             1060 => (2705, $"Column names in each table must be unique. Column name '{q}' is specified more than once."),
-            1091 => (4924, m),
+            1091 => (3701, $"Cannot drop the index or constraint {q}, because it does not exist or you do not have permission."),
             _ => (50000, m),
         };
     }

@@ -59,8 +59,8 @@ namespace DevExpress.XtraEditors
         protected void HookInner(Control c)
         {
             c.KeyDown += InnerKeyDown;
-            c.KeyUp += (s, e) => { OnKeyUp(e); properties.RaiseKeyUp(this, e); };
-            c.KeyPress += (s, e) => { OnKeyPress(e); if (!e.Handled) properties.RaiseKeyPress(this, e); };
+            c.KeyUp += (s, e) => { properties.RaiseKeyUp(this, e); OnKeyUp(e); };
+            c.KeyPress += (s, e) => { properties.RaiseKeyPress(this, e); OnKeyPress(e); };
             c.Click += (s, e) => OnClick(e);
             c.DoubleClick += (s, e) => OnDoubleClick(e);
             c.MouseDown += (s, e) => OnMouseDown(e);
@@ -74,8 +74,9 @@ namespace DevExpress.XtraEditors
 
         void InnerKeyDown(object sender, KeyEventArgs e)
         {
-            OnKeyDown(e);
-            if (!e.Handled) properties.RaiseKeyDown(this, e);
+            // the settings' (repository item's) handlers run first, as in a grid cell
+            properties.RaiseKeyDown(this, e);
+            if (!e.Handled) OnKeyDown(e);
             if (!e.Handled && EnterMoveNextControl && e.KeyCode == Keys.Enter && e.Modifiers == Keys.None && AllowEnterMove)
             {
                 e.Handled = true;

@@ -50,11 +50,14 @@ namespace ZalmeNia.Presentation_Layar
                              " where " + masterTable + ".strDocType=@DocType order by " + masterTable + ".strLayoutCode";
                 DataSet dsLayouts = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, sql,
                              new SqlParameter("@DocType", GlobalVeriables.curDocType ?? string.Empty));
+                // A new document type starts on its default layout, which the list then filters
+                // on; reading the same type again (paging, reloads) keeps the layout picked.
+                if (layoutsDocType != GlobalVeriables.curDocType)
+                {
+                    selectedLayoutCode = 0;
+                }
                 dtDocLayouts = dsLayouts.Tables[0];
                 layoutsDocType = GlobalVeriables.curDocType;
-                // A new document type starts on its default layout, which the list then filters
-                // on.
-                selectedLayoutCode = 0;
                 applyLayout();
             }
             catch (Exception)

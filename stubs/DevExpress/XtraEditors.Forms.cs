@@ -46,6 +46,27 @@ namespace DevExpress.XtraEditors
 
     public class LabelControlAppearanceObject : AppearanceObject { }
 
+    /// <summary>Copies appearance settings onto a control when they change, so colours set on the
+    /// control itself later are kept.</summary>
+    internal sealed class AppearanceApplier
+    {
+        Color fore, back;
+        Font font;
+        HorzAlignment align = HorzAlignment.Default;
+        public void Apply(Control c, AppearanceObject a, bool back = true, bool useFont = true, bool useFore = true)
+        {
+            if (useFore && a.Options.UseForeColor && !a.ForeColor.IsEmpty && a.ForeColor != fore) { fore = a.ForeColor; c.ForeColor = fore; }
+            if (back && a.Options.UseBackColor && !a.BackColor.IsEmpty && a.BackColor != this.back) { this.back = a.BackColor; c.BackColor = this.back; }
+            if (useFont && a.Options.UseFont && !ReferenceEquals(a.Font, font)) { font = a.Font; c.Font = font; }
+            Label l = c as Label;
+            if (l != null && a.TextOptions.HAlignment != align)
+            {
+                align = a.TextOptions.HAlignment;
+                l.TextAlign = align == HorzAlignment.Far ? ContentAlignment.MiddleRight : align == HorzAlignment.Center ? ContentAlignment.MiddleCenter : ContentAlignment.MiddleLeft;
+            }
+        }
+    }
+
     /// <summary>Label on a Label.</summary>
     public class LabelControl : Label
     {
@@ -78,25 +99,8 @@ namespace DevExpress.XtraEditors
             ApplyAppearance();
             base.OnPaint(e);
         }
-        bool applying;
-        void ApplyAppearance()
-        {
-            if (applying) return;
-            applying = true;
-            try
-            {
-                AppearanceObject a = Appearance;
-                if (a.Options.UseForeColor && !a.ForeColor.IsEmpty && ForeColor != a.ForeColor) ForeColor = a.ForeColor;
-                if (a.Options.UseBackColor && !a.BackColor.IsEmpty && BackColor != a.BackColor) BackColor = a.BackColor;
-                if (a.Options.UseFont && !Equals(Font, a.Font)) Font = a.Font;
-                if (a.Options.UseTextOptions || a.TextOptions.HAlignment != HorzAlignment.Default)
-                {
-                    ContentAlignment al = a.TextOptions.HAlignment == HorzAlignment.Far ? ContentAlignment.MiddleRight : a.TextOptions.HAlignment == HorzAlignment.Center ? ContentAlignment.MiddleCenter : ContentAlignment.MiddleLeft;
-                    if (TextAlign != al) TextAlign = al;
-                }
-            }
-            finally { applying = false; }
-        }
+        readonly AppearanceApplier applier = new AppearanceApplier();
+        void ApplyAppearance() { applier.Apply(this, Appearance); }
         protected override void OnHandleCreated(EventArgs e) { ApplyAppearance(); base.OnHandleCreated(e); }
     }
 
@@ -134,11 +138,11 @@ namespace DevExpress.XtraEditors
         public DevExpress.XtraEditors.Controls.BorderStyles PaintStyle { get; set; }
         public new DialogResult DialogResult { get { return base.DialogResult; } set { base.DialogResult = value; } }
 
+        readonly AppearanceApplier applier = new AppearanceApplier();
+        protected override void OnHandleCreated(EventArgs e) { applier.Apply(this, Appearance, false); base.OnHandleCreated(e); }
         protected override void OnPaint(PaintEventArgs pevent)
         {
-            AppearanceObject a = Appearance;
-            if (a.Options.UseForeColor && !a.ForeColor.IsEmpty && ForeColor != a.ForeColor) ForeColor = a.ForeColor;
-            if (a.Options.UseFont && !Equals(Font, a.Font)) Font = a.Font;
+            applier.Apply(this, Appearance, false);
             base.OnPaint(pevent);
         }
     }
@@ -162,6 +166,7 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; private set; }
         public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
+        readonly AppearanceApplier applier = new AppearanceApplier();
         public object ContentImage { get; set; }
         public ContentAlignment ContentImageAlignment { get; set; }
         public bool AllowTouchScroll { get; set; }
@@ -169,7 +174,7 @@ namespace DevExpress.XtraEditors
         public void EndInit() { }
         protected override void OnPaint(PaintEventArgs e)
         {
-            if (Appearance.Options.UseBackColor && !Appearance.BackColor.IsEmpty && BackColor != Appearance.BackColor) BackColor = Appearance.BackColor;
+            applier.Apply(this, Appearance, true, false, false);
             base.OnPaint(e);
             if (BorderStyle != DevExpress.XtraEditors.Controls.BorderStyles.NoBorder)
                 ControlPaint.DrawBorder(e.Graphics, ClientRectangle, SystemColors.ControlDark, ButtonBorderStyle.Solid);
@@ -187,14 +192,15 @@ namespace DevExpress.XtraEditors
         public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
         public Locations CaptionLocation { get; set; }
+        readonly AppearanceApplier applier = new AppearanceApplier();
         public Image CaptionImage { get { return CaptionImageOptions.Image; } set { CaptionImageOptions.Image = value; } }
         public bool AllowTouchScroll { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
         protected override void OnPaint(PaintEventArgs e)
         {
-            if (AppearanceCaption.Options.UseFont && !Equals(Font, AppearanceCaption.Font)) Font = AppearanceCaption.Font;
-            if (Appearance.Options.UseBackColor && !Appearance.BackColor.IsEmpty && BackColor != Appearance.BackColor) BackColor = Appearance.BackColor;
+            // a container's font and fore colour pass to every child: only the back colour is copied
+            applier.Apply(this, Appearance, true, false, false);
             base.OnPaint(e);
         }
     }

@@ -454,6 +454,7 @@ namespace DevExpress.XtraEditors.Repository
         {
             if (editValue is DateTime dt)
             {
+                if (dt == NullDate) return NullText ?? "";
                 string f = DateFormat;
                 try { return f.Contains("{") ? string.Format(f, dt) : dt.ToString(f); } catch (FormatException) { return dt.ToShortDateString(); }
             }

@@ -815,7 +815,6 @@ namespace DevExpress.XtraEditors
                 object v = value;
                 if (v == DBNull.Value) v = null;
                 else if (v is string s) v = ParseDate(s);
-                else if (v is DateTime dt && dt == DateTime.MinValue) v = null;
                 base.EditValue = v;
             }
         }

@@ -51,28 +51,28 @@ namespace ZalmeNia.Presentation_Layar
             this.labelControl9 = new DevExpress.XtraEditors.LabelControl();
             this.txtUdf4 = new DevExpress.XtraEditors.TextEdit();
             this.txtUdfSize4 = new DevExpress.XtraEditors.TextEdit();
-            this.lblTxtUdf5 = new DevExpress.XtraEditors.LabelControl();
+            this.lblUdf5 = new DevExpress.XtraEditors.LabelControl();
             this.txtUdf5 = new DevExpress.XtraEditors.TextEdit();
             this.txtUdfSize5 = new DevExpress.XtraEditors.TextEdit();
-            this.lblTxtUdf6 = new DevExpress.XtraEditors.LabelControl();
+            this.lblUdf6 = new DevExpress.XtraEditors.LabelControl();
             this.txtUdf6 = new DevExpress.XtraEditors.TextEdit();
             this.txtUdfSize6 = new DevExpress.XtraEditors.TextEdit();
-            this.lblTxtUdf7 = new DevExpress.XtraEditors.LabelControl();
+            this.lblUdf7 = new DevExpress.XtraEditors.LabelControl();
             this.txtUdf7 = new DevExpress.XtraEditors.TextEdit();
             this.txtUdfSize7 = new DevExpress.XtraEditors.TextEdit();
-            this.lblTxtUdf8 = new DevExpress.XtraEditors.LabelControl();
+            this.lblUdf8 = new DevExpress.XtraEditors.LabelControl();
             this.txtUdf8 = new DevExpress.XtraEditors.TextEdit();
             this.txtUdfSize8 = new DevExpress.XtraEditors.TextEdit();
-            this.lblTxtUdf9 = new DevExpress.XtraEditors.LabelControl();
+            this.lblUdf9 = new DevExpress.XtraEditors.LabelControl();
             this.txtUdf9 = new DevExpress.XtraEditors.TextEdit();
             this.txtUdfSize9 = new DevExpress.XtraEditors.TextEdit();
-            this.lblTxtUdf10 = new DevExpress.XtraEditors.LabelControl();
+            this.lblUdf10 = new DevExpress.XtraEditors.LabelControl();
             this.txtUdf10 = new DevExpress.XtraEditors.TextEdit();
             this.txtUdfSize10 = new DevExpress.XtraEditors.TextEdit();
-            this.lblTxtUdf11 = new DevExpress.XtraEditors.LabelControl();
+            this.lblUdf11 = new DevExpress.XtraEditors.LabelControl();
             this.txtUdf11 = new DevExpress.XtraEditors.TextEdit();
             this.txtUdfSize11 = new DevExpress.XtraEditors.TextEdit();
-            this.lblTxtUdf12 = new DevExpress.XtraEditors.LabelControl();
+            this.lblUdf12 = new DevExpress.XtraEditors.LabelControl();
             this.txtUdf12 = new DevExpress.XtraEditors.TextEdit();
             this.txtUdfSize12 = new DevExpress.XtraEditors.TextEdit();
             this.groupControl4 = new DevExpress.XtraEditors.GroupControl();
@@ -82,11 +82,11 @@ namespace ZalmeNia.Presentation_Layar
             this.cmbStockFileName = new DevExpress.XtraEditors.ComboBoxEdit();
             this.labelControl4 = new DevExpress.XtraEditors.LabelControl();
             this.txtCurrencyDecimal = new DevExpress.XtraEditors.TextEdit();
-            this.lblCmbInvoiceConsMethod = new DevExpress.XtraEditors.LabelControl();
+            this.lblInvoiceConsMethod = new DevExpress.XtraEditors.LabelControl();
             this.cmbInvoiceConsMethod = new DevExpress.XtraEditors.ComboBoxEdit();
-            this.lblCmbListSequence = new DevExpress.XtraEditors.LabelControl();
+            this.lblListSequence = new DevExpress.XtraEditors.LabelControl();
             this.cmbListSequence = new DevExpress.XtraEditors.ComboBoxEdit();
-            this.lblCmbDefaultColumn = new DevExpress.XtraEditors.LabelControl();
+            this.lblDefaultColumn = new DevExpress.XtraEditors.LabelControl();
             this.cmbDefaultColumn = new DevExpress.XtraEditors.ComboBoxEdit();
             this.lblKeyStocke = new DevExpress.XtraEditors.LabelControl();
             this.chkRefreshKeyStroke = new DevExpress.XtraEditors.CheckEdit();
@@ -582,13 +582,13 @@ namespace ZalmeNia.Presentation_Layar
             this.txtUdfSize4.TabIndex = 45;
             this.txtUdfSize4.Leave += new System.EventHandler(this.txtUdfSize4_Leave);
             // 
-            // lblTxtUdf5
+            // lblUdf5
             // 
-            this.lblTxtUdf5.Location = new System.Drawing.Point(12, 171);
-            this.lblTxtUdf5.Name = "lblTxtUdf5";
-            this.lblTxtUdf5.Size = new System.Drawing.Size(34, 13);
-            this.lblTxtUdf5.TabIndex = 46;
-            this.lblTxtUdf5.Text = "UDF 5";
+            this.lblUdf5.Location = new System.Drawing.Point(12, 171);
+            this.lblUdf5.Name = "lblUdf5";
+            this.lblUdf5.Size = new System.Drawing.Size(34, 13);
+            this.lblUdf5.TabIndex = 46;
+            this.lblUdf5.Text = "UDF 5";
             // 
             // txtUdf5
             // 
@@ -605,13 +605,13 @@ namespace ZalmeNia.Presentation_Layar
             this.txtUdfSize5.TabIndex = 48;
             this.txtUdfSize5.Leave += new System.EventHandler(this.txtUdfSize5_Leave);
             // 
-            // lblTxtUdf6
+            // lblUdf6
             // 
-            this.lblTxtUdf6.Location = new System.Drawing.Point(12, 199);
-            this.lblTxtUdf6.Name = "lblTxtUdf6";
-            this.lblTxtUdf6.Size = new System.Drawing.Size(34, 13);
-            this.lblTxtUdf6.TabIndex = 49;
-            this.lblTxtUdf6.Text = "UDF 6";
+            this.lblUdf6.Location = new System.Drawing.Point(12, 199);
+            this.lblUdf6.Name = "lblUdf6";
+            this.lblUdf6.Size = new System.Drawing.Size(34, 13);
+            this.lblUdf6.TabIndex = 49;
+            this.lblUdf6.Text = "UDF 6";
             // 
             // txtUdf6
             // 
@@ -628,13 +628,13 @@ namespace ZalmeNia.Presentation_Layar
             this.txtUdfSize6.TabIndex = 51;
             this.txtUdfSize6.Leave += new System.EventHandler(this.txtUdfSize6_Leave);
             // 
-            // lblTxtUdf7
+            // lblUdf7
             // 
-            this.lblTxtUdf7.Location = new System.Drawing.Point(12, 227);
-            this.lblTxtUdf7.Name = "lblTxtUdf7";
-            this.lblTxtUdf7.Size = new System.Drawing.Size(34, 13);
-            this.lblTxtUdf7.TabIndex = 52;
-            this.lblTxtUdf7.Text = "UDF 7";
+            this.lblUdf7.Location = new System.Drawing.Point(12, 227);
+            this.lblUdf7.Name = "lblUdf7";
+            this.lblUdf7.Size = new System.Drawing.Size(34, 13);
+            this.lblUdf7.TabIndex = 52;
+            this.lblUdf7.Text = "UDF 7";
             // 
             // txtUdf7
             // 
@@ -651,13 +651,13 @@ namespace ZalmeNia.Presentation_Layar
             this.txtUdfSize7.TabIndex = 54;
             this.txtUdfSize7.Leave += new System.EventHandler(this.txtUdfSize7_Leave);
             // 
-            // lblTxtUdf8
+            // lblUdf8
             // 
-            this.lblTxtUdf8.Location = new System.Drawing.Point(12, 255);
-            this.lblTxtUdf8.Name = "lblTxtUdf8";
-            this.lblTxtUdf8.Size = new System.Drawing.Size(34, 13);
-            this.lblTxtUdf8.TabIndex = 55;
-            this.lblTxtUdf8.Text = "UDF 8";
+            this.lblUdf8.Location = new System.Drawing.Point(12, 255);
+            this.lblUdf8.Name = "lblUdf8";
+            this.lblUdf8.Size = new System.Drawing.Size(34, 13);
+            this.lblUdf8.TabIndex = 55;
+            this.lblUdf8.Text = "UDF 8";
             // 
             // txtUdf8
             // 
@@ -674,13 +674,13 @@ namespace ZalmeNia.Presentation_Layar
             this.txtUdfSize8.TabIndex = 57;
             this.txtUdfSize8.Leave += new System.EventHandler(this.txtUdfSize8_Leave);
             // 
-            // lblTxtUdf9
+            // lblUdf9
             // 
-            this.lblTxtUdf9.Location = new System.Drawing.Point(12, 283);
-            this.lblTxtUdf9.Name = "lblTxtUdf9";
-            this.lblTxtUdf9.Size = new System.Drawing.Size(34, 13);
-            this.lblTxtUdf9.TabIndex = 58;
-            this.lblTxtUdf9.Text = "UDF 9";
+            this.lblUdf9.Location = new System.Drawing.Point(12, 283);
+            this.lblUdf9.Name = "lblUdf9";
+            this.lblUdf9.Size = new System.Drawing.Size(34, 13);
+            this.lblUdf9.TabIndex = 58;
+            this.lblUdf9.Text = "UDF 9";
             // 
             // txtUdf9
             // 
@@ -697,13 +697,13 @@ namespace ZalmeNia.Presentation_Layar
             this.txtUdfSize9.TabIndex = 60;
             this.txtUdfSize9.Leave += new System.EventHandler(this.txtUdfSize9_Leave);
             // 
-            // lblTxtUdf10
+            // lblUdf10
             // 
-            this.lblTxtUdf10.Location = new System.Drawing.Point(12, 311);
-            this.lblTxtUdf10.Name = "lblTxtUdf10";
-            this.lblTxtUdf10.Size = new System.Drawing.Size(40, 13);
-            this.lblTxtUdf10.TabIndex = 61;
-            this.lblTxtUdf10.Text = "UDF 10";
+            this.lblUdf10.Location = new System.Drawing.Point(12, 311);
+            this.lblUdf10.Name = "lblUdf10";
+            this.lblUdf10.Size = new System.Drawing.Size(40, 13);
+            this.lblUdf10.TabIndex = 61;
+            this.lblUdf10.Text = "UDF 10";
             // 
             // txtUdf10
             // 
@@ -720,13 +720,13 @@ namespace ZalmeNia.Presentation_Layar
             this.txtUdfSize10.TabIndex = 63;
             this.txtUdfSize10.Leave += new System.EventHandler(this.txtUdfSize10_Leave);
             // 
-            // lblTxtUdf11
+            // lblUdf11
             // 
-            this.lblTxtUdf11.Location = new System.Drawing.Point(12, 339);
-            this.lblTxtUdf11.Name = "lblTxtUdf11";
-            this.lblTxtUdf11.Size = new System.Drawing.Size(40, 13);
-            this.lblTxtUdf11.TabIndex = 64;
-            this.lblTxtUdf11.Text = "UDF 11";
+            this.lblUdf11.Location = new System.Drawing.Point(12, 339);
+            this.lblUdf11.Name = "lblUdf11";
+            this.lblUdf11.Size = new System.Drawing.Size(40, 13);
+            this.lblUdf11.TabIndex = 64;
+            this.lblUdf11.Text = "UDF 11";
             // 
             // txtUdf11
             // 
@@ -743,13 +743,13 @@ namespace ZalmeNia.Presentation_Layar
             this.txtUdfSize11.TabIndex = 66;
             this.txtUdfSize11.Leave += new System.EventHandler(this.txtUdfSize11_Leave);
             // 
-            // lblTxtUdf12
+            // lblUdf12
             // 
-            this.lblTxtUdf12.Location = new System.Drawing.Point(12, 367);
-            this.lblTxtUdf12.Name = "lblTxtUdf12";
-            this.lblTxtUdf12.Size = new System.Drawing.Size(40, 13);
-            this.lblTxtUdf12.TabIndex = 67;
-            this.lblTxtUdf12.Text = "UDF 12";
+            this.lblUdf12.Location = new System.Drawing.Point(12, 367);
+            this.lblUdf12.Name = "lblUdf12";
+            this.lblUdf12.Size = new System.Drawing.Size(40, 13);
+            this.lblUdf12.TabIndex = 67;
+            this.lblUdf12.Text = "UDF 12";
             // 
             // txtUdf12
             // 
@@ -782,28 +782,28 @@ namespace ZalmeNia.Presentation_Layar
             this.groupControl4.Controls.Add(this.labelControl9);
             this.groupControl4.Controls.Add(this.txtUdf4);
             this.groupControl4.Controls.Add(this.txtUdfSize4);
-            this.groupControl4.Controls.Add(this.lblTxtUdf5);
+            this.groupControl4.Controls.Add(this.lblUdf5);
             this.groupControl4.Controls.Add(this.txtUdf5);
             this.groupControl4.Controls.Add(this.txtUdfSize5);
-            this.groupControl4.Controls.Add(this.lblTxtUdf6);
+            this.groupControl4.Controls.Add(this.lblUdf6);
             this.groupControl4.Controls.Add(this.txtUdf6);
             this.groupControl4.Controls.Add(this.txtUdfSize6);
-            this.groupControl4.Controls.Add(this.lblTxtUdf7);
+            this.groupControl4.Controls.Add(this.lblUdf7);
             this.groupControl4.Controls.Add(this.txtUdf7);
             this.groupControl4.Controls.Add(this.txtUdfSize7);
-            this.groupControl4.Controls.Add(this.lblTxtUdf8);
+            this.groupControl4.Controls.Add(this.lblUdf8);
             this.groupControl4.Controls.Add(this.txtUdf8);
             this.groupControl4.Controls.Add(this.txtUdfSize8);
-            this.groupControl4.Controls.Add(this.lblTxtUdf9);
+            this.groupControl4.Controls.Add(this.lblUdf9);
             this.groupControl4.Controls.Add(this.txtUdf9);
             this.groupControl4.Controls.Add(this.txtUdfSize9);
-            this.groupControl4.Controls.Add(this.lblTxtUdf10);
+            this.groupControl4.Controls.Add(this.lblUdf10);
             this.groupControl4.Controls.Add(this.txtUdf10);
             this.groupControl4.Controls.Add(this.txtUdfSize10);
-            this.groupControl4.Controls.Add(this.lblTxtUdf11);
+            this.groupControl4.Controls.Add(this.lblUdf11);
             this.groupControl4.Controls.Add(this.txtUdf11);
             this.groupControl4.Controls.Add(this.txtUdfSize11);
-            this.groupControl4.Controls.Add(this.lblTxtUdf12);
+            this.groupControl4.Controls.Add(this.lblUdf12);
             this.groupControl4.Controls.Add(this.txtUdf12);
             this.groupControl4.Controls.Add(this.txtUdfSize12);
             this.groupControl4.Location = new System.Drawing.Point(12, 12);
@@ -859,13 +859,13 @@ namespace ZalmeNia.Presentation_Layar
             this.txtCurrencyDecimal.Size = new System.Drawing.Size(200, 20);
             this.txtCurrencyDecimal.TabIndex = 76;
             // 
-            // lblCmbInvoiceConsMethod
+            // lblInvoiceConsMethod
             // 
-            this.lblCmbInvoiceConsMethod.Location = new System.Drawing.Point(12, 97);
-            this.lblCmbInvoiceConsMethod.Name = "lblCmbInvoiceConsMethod";
-            this.lblCmbInvoiceConsMethod.Size = new System.Drawing.Size(130, 13);
-            this.lblCmbInvoiceConsMethod.TabIndex = 77;
-            this.lblCmbInvoiceConsMethod.Text = "Invoice Consolidation";
+            this.lblInvoiceConsMethod.Location = new System.Drawing.Point(12, 97);
+            this.lblInvoiceConsMethod.Name = "lblInvoiceConsMethod";
+            this.lblInvoiceConsMethod.Size = new System.Drawing.Size(130, 13);
+            this.lblInvoiceConsMethod.TabIndex = 77;
+            this.lblInvoiceConsMethod.Text = "Invoice Consolidation";
             // 
             // cmbInvoiceConsMethod
             // 
@@ -879,13 +879,13 @@ namespace ZalmeNia.Presentation_Layar
             this.cmbInvoiceConsMethod.Size = new System.Drawing.Size(200, 20);
             this.cmbInvoiceConsMethod.TabIndex = 78;
             // 
-            // lblCmbListSequence
+            // lblListSequence
             // 
-            this.lblCmbListSequence.Location = new System.Drawing.Point(12, 125);
-            this.lblCmbListSequence.Name = "lblCmbListSequence";
-            this.lblCmbListSequence.Size = new System.Drawing.Size(130, 13);
-            this.lblCmbListSequence.TabIndex = 79;
-            this.lblCmbListSequence.Text = "Picking List Sequence";
+            this.lblListSequence.Location = new System.Drawing.Point(12, 125);
+            this.lblListSequence.Name = "lblListSequence";
+            this.lblListSequence.Size = new System.Drawing.Size(130, 13);
+            this.lblListSequence.TabIndex = 79;
+            this.lblListSequence.Text = "Picking List Sequence";
             // 
             // cmbListSequence
             // 
@@ -900,13 +900,13 @@ namespace ZalmeNia.Presentation_Layar
             this.cmbListSequence.Size = new System.Drawing.Size(200, 20);
             this.cmbListSequence.TabIndex = 80;
             // 
-            // lblCmbDefaultColumn
+            // lblDefaultColumn
             // 
-            this.lblCmbDefaultColumn.Location = new System.Drawing.Point(12, 153);
-            this.lblCmbDefaultColumn.Name = "lblCmbDefaultColumn";
-            this.lblCmbDefaultColumn.Size = new System.Drawing.Size(130, 13);
-            this.lblCmbDefaultColumn.TabIndex = 81;
-            this.lblCmbDefaultColumn.Text = "Default Search Column";
+            this.lblDefaultColumn.Location = new System.Drawing.Point(12, 153);
+            this.lblDefaultColumn.Name = "lblDefaultColumn";
+            this.lblDefaultColumn.Size = new System.Drawing.Size(130, 13);
+            this.lblDefaultColumn.TabIndex = 81;
+            this.lblDefaultColumn.Text = "Default Search Column";
             // 
             // cmbDefaultColumn
             // 
@@ -945,11 +945,11 @@ namespace ZalmeNia.Presentation_Layar
             this.panelControl1.Controls.Add(this.cmbStockFileName);
             this.panelControl1.Controls.Add(this.labelControl4);
             this.panelControl1.Controls.Add(this.txtCurrencyDecimal);
-            this.panelControl1.Controls.Add(this.lblCmbInvoiceConsMethod);
+            this.panelControl1.Controls.Add(this.lblInvoiceConsMethod);
             this.panelControl1.Controls.Add(this.cmbInvoiceConsMethod);
-            this.panelControl1.Controls.Add(this.lblCmbListSequence);
+            this.panelControl1.Controls.Add(this.lblListSequence);
             this.panelControl1.Controls.Add(this.cmbListSequence);
-            this.panelControl1.Controls.Add(this.lblCmbDefaultColumn);
+            this.panelControl1.Controls.Add(this.lblDefaultColumn);
             this.panelControl1.Controls.Add(this.cmbDefaultColumn);
             this.panelControl1.Controls.Add(this.lblKeyStocke);
             this.panelControl1.Controls.Add(this.chkRefreshKeyStroke);
@@ -1104,16 +1104,16 @@ namespace ZalmeNia.Presentation_Layar
         }
 
         private DevExpress.XtraEditors.PanelControl panelFoot;
-        private DevExpress.XtraEditors.LabelControl lblTxtUdf5;
-        private DevExpress.XtraEditors.LabelControl lblTxtUdf6;
-        private DevExpress.XtraEditors.LabelControl lblTxtUdf7;
-        private DevExpress.XtraEditors.LabelControl lblTxtUdf8;
-        private DevExpress.XtraEditors.LabelControl lblTxtUdf9;
-        private DevExpress.XtraEditors.LabelControl lblTxtUdf10;
-        private DevExpress.XtraEditors.LabelControl lblTxtUdf11;
-        private DevExpress.XtraEditors.LabelControl lblTxtUdf12;
-        private DevExpress.XtraEditors.LabelControl lblCmbInvoiceConsMethod;
-        private DevExpress.XtraEditors.LabelControl lblCmbListSequence;
-        private DevExpress.XtraEditors.LabelControl lblCmbDefaultColumn;
+        private DevExpress.XtraEditors.LabelControl lblUdf5;
+        private DevExpress.XtraEditors.LabelControl lblUdf6;
+        private DevExpress.XtraEditors.LabelControl lblUdf7;
+        private DevExpress.XtraEditors.LabelControl lblUdf8;
+        private DevExpress.XtraEditors.LabelControl lblUdf9;
+        private DevExpress.XtraEditors.LabelControl lblUdf10;
+        private DevExpress.XtraEditors.LabelControl lblUdf11;
+        private DevExpress.XtraEditors.LabelControl lblUdf12;
+        private DevExpress.XtraEditors.LabelControl lblInvoiceConsMethod;
+        private DevExpress.XtraEditors.LabelControl lblListSequence;
+        private DevExpress.XtraEditors.LabelControl lblDefaultColumn;
     }
 }

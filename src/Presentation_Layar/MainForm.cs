@@ -73,7 +73,7 @@ namespace ZalmeNia.Presentation_Layar
                 if(!Application.StartupPath.ToUpper().Contains("DEBUG"))
                 {
                     WebClient wcCV = new WebClient();
-                    string cvurl = "http://download.vendor.example/Accounts/Current_Version.txt";
+                    string cvurl = ConfigurationManager.AppSettings["UpdateUrl"] + "Current_Version.txt";
                     try
                     {
                         Cursor.Current = Cursors.WaitCursor;
@@ -91,6 +91,7 @@ namespace ZalmeNia.Presentation_Layar
                     }
                     catch(Exception)
                     {
+                        lblVersion.Text = GlobalVeriables.VersionNo + "   (update address not reachable)";
                     }
                 }
                 if (GlobalVeriables.UserID == "CONTROLLER" || GlobalVeriables.UserID == "SYSTEM")//controller and system user

@@ -644,7 +644,7 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>A context menu of links, shown as a ContextMenuStrip.</summary>
-    public class PopupMenu : Component
+    public class PopupMenu : Component, ISupportInitialize
     {
         ContextMenuStrip strip;
 
@@ -679,6 +679,8 @@ namespace DevExpress.XtraBars
         }
 
         public void ShowPopup(BarManager manager, Point screenPoint) { ShowPopup(screenPoint); }
+        public void BeginInit() { }
+        public void EndInit() { }
 
     }
 }

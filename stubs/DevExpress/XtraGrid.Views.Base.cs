@@ -168,9 +168,11 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class ColumnViewOptionsView
     {
+        bool showFooter, columnAutoWidth = true, showColumnHeaders = true;
+        internal Action Changed;
         public bool ShowGroupPanel { get; set; } = true;
-        public bool ShowFooter { get; set; }
-        public bool ColumnAutoWidth { get; set; } = true;
+        public bool ShowFooter { get { return showFooter; } set { showFooter = value; if (Changed != null) Changed(); } }
+        public bool ColumnAutoWidth { get { return columnAutoWidth; } set { columnAutoWidth = value; if (Changed != null) Changed(); } }
         public bool AutoWidth { get { return ColumnAutoWidth; } set { ColumnAutoWidth = value; } }
         public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
         public DefaultBoolean ShowHorizontalLines { get; set; }
@@ -178,7 +180,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool ShowHorzLines { get; set; } = true;
         public bool RowAutoHeight { get; set; }
         public bool ShowAutoFilterRow { get; set; }
-        public bool ShowColumnHeaders { get; set; } = true;
+        public bool ShowColumnHeaders { get { return showColumnHeaders; } set { showColumnHeaders = value; if (Changed != null) Changed(); } }
         public bool ShowGroupedColumns { get; set; }
         public bool ShowPreview { get; set; }
         public bool ShowButtonMode { get; set; }
@@ -187,7 +189,9 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class ColumnViewOptionsSelection
     {
-        public bool MultiSelect { get; set; }
+        bool multiSelect;
+        internal Action Changed;
+        public bool MultiSelect { get { return multiSelect; } set { multiSelect = value; if (Changed != null) Changed(); } }
         public Views.Grid.GridMultiSelectMode MultiSelectMode { get; set; }
         public bool EnableAppearanceFocusedRow { get; set; } = true;
     }
@@ -379,7 +383,9 @@ namespace DevExpress.XtraGrid.Views.Base
             Columns = new GridColumnCollection(this);
             OptionsBehavior = new ColumnViewOptionsBehavior();
             OptionsView = new ColumnViewOptionsView();
+            OptionsView.Changed = BuildGridColumns;
             OptionsSelection = new ColumnViewOptionsSelection();
+            OptionsSelection.Changed = BuildGridColumns;
             OptionsCustomization = new ColumnViewOptionsCustomization();
             OptionsNavigation = new ColumnViewOptionsNavigation();
             OptionsPrint = new ColumnViewOptionsPrint();

@@ -77,15 +77,40 @@ namespace DevExpress.XtraEditors
             // the settings' (repository item's) handlers run first, as in a grid cell
             properties.RaiseKeyDown(this, e);
             if (!e.Handled) OnKeyDown(e);
+            // Mono hands Tab and Shift+Tab to the text box instead of moving the focus: move it here
+            if (!e.Handled && (e.KeyData == Keys.Tab || e.KeyData == (Keys.Tab | Keys.Shift)) && !InplaceType
+                && !(sender is TextBoxBase box && box.AcceptsTab))
+            {
+                if (MoveFocus(e.KeyData == Keys.Tab)) { e.Handled = true; e.SuppressKeyPress = true; }
+            }
             if (!e.Handled && EnterMoveNextControl && e.KeyCode == Keys.Enter && e.Modifiers == Keys.None && AllowEnterMove)
             {
                 e.Handled = true;
                 e.SuppressKeyPress = true;
-                Control top = (Control)FindForm() ?? Parent;
-                if (top != null) top.SelectNextControl(inner ?? this, true, true, true, true);
+                MoveFocus(true);
             }
         }
         protected virtual bool AllowEnterMove { get { return true; } }
+
+        /// <summary>Focuses the next (or previous) tab stop outside this editor.</summary>
+        bool MoveFocus(bool forward)
+        {
+            Control top = (Control)FindForm() ?? Parent;
+            if (top == null) return false;
+            Control c = this;
+            for (int guard = 0; guard < 100000; guard++)
+            {
+                c = top.GetNextControl(c, forward);
+                if (c == null) { c = top.GetNextControl(null, forward); if (c == null) return false; }
+                if (c == this) return false;
+                if (Contains(c) || !c.CanSelect || !c.TabStop || !c.Visible) continue;
+                if (c is RadioButton rb && !rb.Checked && rb.Parent != null && rb.Parent.Controls.OfType<RadioButton>().Any(o => o.Checked)) continue;
+                c.Focus();
+                return true;
+            }
+            return false;
+        }
+
 
         void OnPropertiesChangedHandler(object sender, EventArgs e) { if (updating == 0) ApplyProperties(); }
 

@@ -122,78 +122,189 @@ namespace ZalmeNia.BussinessLogic
 
         #region Stock movements
         /// <summary>
-        /// Sends the stock summary movement held in this object to spAddStockSummary inside the
-        /// caller's transaction. The quantities are the movement of this document line for the
-        /// stock code, warehouse and bin; the procedure adds them to the summary row and creates
-        /// the row when the item has none in that warehouse yet. The calling form and module are
-        /// taken from GlobalVeriables.
+        /// Posts the stock summary movement held in this object for DORREVIKCode in WhCode,
+        /// inside the caller's transaction. The quantities are the change this document line
+        /// makes (callers pass negated figures to reverse a line, isDelete marking such
+        /// reversals), so they are added to the warehouse's summary row; a product with no row
+        /// in that warehouse yet gets one holding these figures, with the bin, reorder levels,
+        /// weekly usage and stock take figures given. On an existing row those settings are left
+        /// as they are (a bin is only filled in when the row has none), the last move date is
+        /// set and the last issue date only when stock is issued. curTotalCost and
+        /// QtyForAvgPrice (the value and quantity in parts that the movement brings in or takes
+        /// back) move the product's average cost price, before the quantities change.
         /// </summary>
         public void AddDorrevikSummary(SqlTransaction trans)
         {
             try
             {
-                SqlParameter[] sqlparam = new SqlParameter[54];
-                sqlparam[0] = valueParam("@FormName", GlobalVeriables.FormName);
-                sqlparam[1] = valueParam("@ModuleName", GlobalVeriables.ModuleType);
-                sqlparam[2] = valueParam("@DorrevikCode", DORREVIKCode);
-                sqlparam[3] = valueParam("@WhCode", WhCode);
-                sqlparam[4] = valueParam("@BinCode", BinCode);
-                sqlparam[5] = new SqlParameter("@OpenDorrevik", OpenDorrevik);
-                sqlparam[6] = new SqlParameter("@QtyIssued", QtyIssued);
-                sqlparam[7] = new SqlParameter("@QtyReceived", QtyReceived);
-                sqlparam[8] = new SqlParameter("@QtyAdjusted", QtyAdjusted);
-                sqlparam[9] = new SqlParameter("@AllocQty", AllocQty);
-                sqlparam[10] = new SqlParameter("@RtReceiptQty", RtReceiptQty);
-                sqlparam[11] = new SqlParameter("@RtIssueQty", RtIssueQty);
-                sqlparam[12] = new SqlParameter("@QtyOnOrder", QtyOnOrder);
-                sqlparam[13] = new SqlParameter("@PhysicalQty", PhysicalQty);
-                sqlparam[14] = new SqlParameter("@FreeQty", FreeQty);
-                sqlparam[15] = new SqlParameter("@MinDorrevikQty", MinDorrevikQty);
-                sqlparam[16] = new SqlParameter("@MaxDorrevikQty", MaxDorrevikQty);
-                sqlparam[17] = new SqlParameter("@StdWeeklyUsage", StdWeeklyUsage);
-                sqlparam[18] = new SqlParameter("@PeriodDemand", PeriodDemand);
-                sqlparam[19] = new SqlParameter("@TotalDemand", TotalDemand);
-                sqlparam[20] = new SqlParameter("@ObAllocQty", ObAllocQty);
-                sqlparam[21] = new SqlParameter("@ObQtyOnOrder", ObQtyOnOrder);
-                sqlparam[22] = new SqlParameter("@ObPeriodDemand", ObPeriodDemand);
-                sqlparam[23] = new SqlParameter("@ObTotalDemand", ObTotalDemand);
-                sqlparam[24] = new SqlParameter("@QtyIssuedDelSum", QtyIssuedDelSum);
-                sqlparam[25] = new SqlParameter("@QtyReceivedDelSum", QtyReceivedDelSum);
-                sqlparam[26] = new SqlParameter("@QtyAdjustedDelSum", QtyAdjustedDelSum);
-                sqlparam[27] = new SqlParameter("@AllocQtyDelSum", AllocQtyDelSum);
-                sqlparam[28] = new SqlParameter("@RtReceiptQtyDelSum", RtReceiptQtyDelSum);
-                sqlparam[29] = new SqlParameter("@RtIssueQtyDelSum", RtIssueQtyDelSum);
-                sqlparam[30] = new SqlParameter("@QtyOnOrderDelSum", QtyOnOrderDelSum);
-                sqlparam[31] = valueParam("@LastIssueDate", dateOrNull(LastIssueDate));
-                sqlparam[32] = valueParam("@LastMoveDate", dateOrNull(LastMoveDate));
-                sqlparam[33] = new SqlParameter("@LastDorrevikTakeQty", LastDorrevikTakeQty);
-                sqlparam[34] = new SqlParameter("@LastDorrevikTakeAdj", LastDorrevikTakeAdj);
-                sqlparam[35] = valueParam("@LastDorrevikTakeDate", dateOrNull(LastDorrevikTakeDate));
-                sqlparam[36] = valueParam("@UserID", UserID);
-                sqlparam[37] = valueParam("@ModifiedOn", dateOrNull(ModifiedOn));
-                sqlparam[38] = new SqlParameter("@YearDemand", YearDemand);
-                sqlparam[39] = new SqlParameter("@PrYearDemand", PrYearDemand);
-                sqlparam[40] = new SqlParameter("@ObYearDemand", ObYearDemand);
-                sqlparam[41] = new SqlParameter("@ObPrYearDemand", ObPrYearDemand);
-                sqlparam[42] = new SqlParameter("@ManualAdjustQty", ManualAdjustQty);
-                sqlparam[43] = new SqlParameter("@isSourceAvailable", isSourceAvailable);
-                sqlparam[44] = valueParam("@SourceDoc", SourceDocNo);
-                sqlparam[45] = valueParam("@CurrentDoc", currDocNo);
-                sqlparam[46] = valueParam("@DocStatus", docStatus);
-                sqlparam[47] = new SqlParameter("@CurCost", curTotalCost);
-                sqlparam[48] = new SqlParameter("@SourceDocQty", SourceDocQty);
-                sqlparam[49] = new SqlParameter("@isUpdate", Convert.ToInt32(isUpdateDoc));
-                sqlparam[50] = new SqlParameter("@SourceRecSrNo", SourceRecSrNo);
-                sqlparam[51] = new SqlParameter("@isSourceProgress", Convert.ToInt32(isSourceProgress));
-                sqlparam[52] = new SqlParameter("@isDelete", Convert.ToInt32(isDelete));
-                sqlparam[53] = new SqlParameter("@QtyForAvgPrice", QtyForAvgPrice);
+                if (curTotalCost != 0 || QtyForAvgPrice != 0)
+                {
+                    updateAverageCost(trans);
+                }
 
-                SqlHelper.ExecuteNonQuery(trans, CommandType.StoredProcedure, "spAddStockSummary", sqlparam);
+                string strUpdate = "update tblDorrevikSummary set"
+                    + " curOpenDorrevik=isnull(curOpenDorrevik,0)+@OpenDorrevik,"
+                    + " curQtyIssued=isnull(curQtyIssued,0)+@QtyIssued,"
+                    + " curQtyReceived=isnull(curQtyReceived,0)+@QtyReceived,"
+                    + " curQtyAdjusted=isnull(curQtyAdjusted,0)+@QtyAdjusted,"
+                    + " curAllocQty=isnull(curAllocQty,0)+@AllocQty,"
+                    + " curRtReceiptQty=isnull(curRtReceiptQty,0)+@RtReceiptQty,"
+                    + " curRtIssueQty=isnull(curRtIssueQty,0)+@RtIssueQty,"
+                    + " curQtyOnOrder=isnull(curQtyOnOrder,0)+@QtyOnOrder,"
+                    + " curPhysicalQty=isnull(curPhysicalQty,0)+@PhysicalQty,"
+                    + " curFreeQty=isnull(curFreeQty,0)+@FreeQty,"
+                    + " curPeriodDemand=isnull(curPeriodDemand,0)+@PeriodDemand,"
+                    + " curTotalDemand=isnull(curTotalDemand,0)+@TotalDemand,"
+                    + " curObAllocQty=isnull(curObAllocQty,0)+@ObAllocQty,"
+                    + " curObQtyOnOrder=isnull(curObQtyOnOrder,0)+@ObQtyOnOrder,"
+                    + " curObPeriodDemand=isnull(curObPeriodDemand,0)+@ObPeriodDemand,"
+                    + " curObTotalDemand=isnull(curObTotalDemand,0)+@ObTotalDemand,"
+                    + " curQtyIssuedDelSum=isnull(curQtyIssuedDelSum,0)+@QtyIssuedDelSum,"
+                    + " curQtyReceivedDelSum=isnull(curQtyReceivedDelSum,0)+@QtyReceivedDelSum,"
+                    + " curQtyAdjustedDelSum=isnull(curQtyAdjustedDelSum,0)+@QtyAdjustedDelSum,"
+                    + " curAllocQtyDelSum=isnull(curAllocQtyDelSum,0)+@AllocQtyDelSum,"
+                    + " curRtReceiptQtyDelSum=isnull(curRtReceiptQtyDelSum,0)+@RtReceiptQtyDelSum,"
+                    + " curRtIssueQtyDelSum=isnull(curRtIssueQtyDelSum,0)+@RtIssueQtyDelSum,"
+                    + " curQtyOnOrderDelSum=isnull(curQtyOnOrderDelSum,0)+@QtyOnOrderDelSum,"
+                    + " curYearDemand=isnull(curYearDemand,0)+@YearDemand,"
+                    + " curPrYearDemand=isnull(curPrYearDemand,0)+@PrYearDemand,"
+                    + " curObYearDemand=isnull(curObYearDemand,0)+@ObYearDemand,"
+                    + " curObPrYearDemand=isnull(curObPrYearDemand,0)+@ObPrYearDemand,"
+                    + " curManualAdjustQty=isnull(curManualAdjustQty,0)+@ManualAdjustQty,"
+                    + " strBinCode=case when isnull(strBinCode,'')='' then @BinCode else strBinCode end,"
+                    + " datLastMoveDate=isnull(@LastMoveDate,datLastMoveDate),"
+                    + " datLastIssueDate=case when @QtyIssued>0 then isnull(@LastIssueDate,datLastIssueDate) else datLastIssueDate end,"
+                    + " strUserID=@UserID, datModifiedOn=@ModifiedOn"
+                    + " where strDorrevikCode=@DorrevikCode and strWhCode=@WhCode";
+                int rows = SqlHelper.ExecuteNonQuery(trans, CommandType.Text, strUpdate, summaryParams());
+
+                if (rows == 0)
+                {
+                    string strInsert = "insert into tblDorrevikSummary (strDorrevikCode, strWhCode, strBinCode, curOpenDorrevik, curQtyIssued, curQtyReceived,"
+                        + " curQtyAdjusted, curAllocQty, curRtReceiptQty, curRtIssueQty, curQtyOnOrder, curPhysicalQty, curFreeQty, curMinDorrevikQty,"
+                        + " curMaxDorrevikQty, curStdWeeklyUsage, curPeriodDemand, curTotalDemand, curObAllocQty, curObQtyOnOrder, curObPeriodDemand,"
+                        + " curObTotalDemand, curQtyIssuedDelSum, curQtyReceivedDelSum, curQtyAdjustedDelSum, curAllocQtyDelSum, curRtReceiptQtyDelSum,"
+                        + " curRtIssueQtyDelSum, curQtyOnOrderDelSum, datLastIssueDate, datLastMoveDate, curLastDorrevikTakeQty, curLastDorrevikTakeAdj,"
+                        + " datLastDorrevikTakeDate, strUserID, datModifiedOn, curYearDemand, curPrYearDemand, curObYearDemand, curObPrYearDemand, curManualAdjustQty)"
+                        + " values (@DorrevikCode, @WhCode, @BinCode, @OpenDorrevik, @QtyIssued, @QtyReceived,"
+                        + " @QtyAdjusted, @AllocQty, @RtReceiptQty, @RtIssueQty, @QtyOnOrder, @PhysicalQty, @FreeQty, @MinDorrevikQty,"
+                        + " @MaxDorrevikQty, @StdWeeklyUsage, @PeriodDemand, @TotalDemand, @ObAllocQty, @ObQtyOnOrder, @ObPeriodDemand,"
+                        + " @ObTotalDemand, @QtyIssuedDelSum, @QtyReceivedDelSum, @QtyAdjustedDelSum, @AllocQtyDelSum, @RtReceiptQtyDelSum,"
+                        + " @RtIssueQtyDelSum, @QtyOnOrderDelSum, @LastIssueDate, @LastMoveDate, @LastDorrevikTakeQty, @LastDorrevikTakeAdj,"
+                        + " @LastDorrevikTakeDate, @UserID, @ModifiedOn, @YearDemand, @PrYearDemand, @ObYearDemand, @ObPrYearDemand, @ManualAdjustQty)";
+                    SqlHelper.ExecuteNonQuery(trans, CommandType.Text, strInsert, summaryParams());
+                }
             }
             catch (Exception)
             {
                 throw;
             }
+        }
+
+        /// <summary>
+        /// The values of the stock summary row, for the statements of AddDorrevikSummary.
+        /// </summary>
+        private SqlParameter[] summaryParams()
+        {
+            return new SqlParameter[] {
+                textParam("@DorrevikCode", DORREVIKCode),
+                textParam("@WhCode", WhCode),
+                textParam("@BinCode", BinCode),
+                new SqlParameter("@OpenDorrevik", OpenDorrevik),
+                new SqlParameter("@QtyIssued", QtyIssued),
+                new SqlParameter("@QtyReceived", QtyReceived),
+                new SqlParameter("@QtyAdjusted", QtyAdjusted),
+                new SqlParameter("@AllocQty", AllocQty),
+                new SqlParameter("@RtReceiptQty", RtReceiptQty),
+                new SqlParameter("@RtIssueQty", RtIssueQty),
+                new SqlParameter("@QtyOnOrder", QtyOnOrder),
+                new SqlParameter("@PhysicalQty", PhysicalQty),
+                new SqlParameter("@FreeQty", FreeQty),
+                new SqlParameter("@MinDorrevikQty", MinDorrevikQty),
+                new SqlParameter("@MaxDorrevikQty", MaxDorrevikQty),
+                new SqlParameter("@StdWeeklyUsage", StdWeeklyUsage),
+                new SqlParameter("@PeriodDemand", PeriodDemand),
+                new SqlParameter("@TotalDemand", TotalDemand),
+                new SqlParameter("@ObAllocQty", ObAllocQty),
+                new SqlParameter("@ObQtyOnOrder", ObQtyOnOrder),
+                new SqlParameter("@ObPeriodDemand", ObPeriodDemand),
+                new SqlParameter("@ObTotalDemand", ObTotalDemand),
+                new SqlParameter("@QtyIssuedDelSum", QtyIssuedDelSum),
+                new SqlParameter("@QtyReceivedDelSum", QtyReceivedDelSum),
+                new SqlParameter("@QtyAdjustedDelSum", QtyAdjustedDelSum),
+                new SqlParameter("@AllocQtyDelSum", AllocQtyDelSum),
+                new SqlParameter("@RtReceiptQtyDelSum", RtReceiptQtyDelSum),
+                new SqlParameter("@RtIssueQtyDelSum", RtIssueQtyDelSum),
+                new SqlParameter("@QtyOnOrderDelSum", QtyOnOrderDelSum),
+                dateParam("@LastIssueDate", LastIssueDate),
+                dateParam("@LastMoveDate", LastMoveDate),
+                new SqlParameter("@LastDorrevikTakeQty", LastDorrevikTakeQty),
+                new SqlParameter("@LastDorrevikTakeAdj", LastDorrevikTakeAdj),
+                dateParam("@LastDorrevikTakeDate", LastDorrevikTakeDate),
+                textParam("@UserID", UserID),
+                dateParam("@ModifiedOn", ModifiedOn),
+                new SqlParameter("@YearDemand", YearDemand),
+                new SqlParameter("@PrYearDemand", PrYearDemand),
+                new SqlParameter("@ObYearDemand", ObYearDemand),
+                new SqlParameter("@ObPrYearDemand", ObPrYearDemand),
+                new SqlParameter("@ManualAdjustQty", ManualAdjustQty)
+            };
+        }
+
+        /// <summary>
+        /// Moves the product's average cost price (per unit of lngPartsPerUnit parts) by the
+        /// movement's value curTotalCost for QtyForAvgPrice parts: the stock held in every
+        /// warehouse at the old average plus the movement, divided by the quantity after it.
+        /// With no stock on hand before, the movement's own price is taken. Nothing changes when
+        /// no stock would be left.
+        /// </summary>
+        private void updateAverageCost(SqlTransaction trans)
+        {
+            DataSet dsStock = SqlHelper.ExecuteDataset(trans, CommandType.Text,
+                "select curAvgCostPrice, lngPartsPerUnit from tblStockMst where strDorrevikCode=@DorrevikCode",
+                textParam("@DorrevikCode", DORREVIKCode));
+            if (dsStock.Tables[0].Rows.Count == 0)
+            {
+                return;
+            }
+            DataRow drStock = dsStock.Tables[0].Rows[0];
+            decimal partsPerUnit = drStock["lngPartsPerUnit"] == DBNull.Value ? 1 : Convert.ToDecimal(drStock["lngPartsPerUnit"]);
+            if (partsPerUnit < 1)
+            {
+                partsPerUnit = 1;
+            }
+            decimal oldAverage = drStock["curAvgCostPrice"] == DBNull.Value ? 0 : Convert.ToDecimal(drStock["curAvgCostPrice"]);
+            object onHand = SqlHelper.ExecuteScalar(trans, CommandType.Text,
+                "select sum(curPhysicalQty) from tblDorrevikSummary where strDorrevikCode=@DorrevikCode",
+                textParam("@DorrevikCode", DORREVIKCode));
+            decimal oldQty = (onHand == null || onHand == DBNull.Value) ? 0 : Convert.ToDecimal(onHand);
+
+            decimal newAverage;
+            if (oldQty <= 0)
+            {
+                if (QtyForAvgPrice <= 0)
+                {
+                    return;
+                }
+                newAverage = curTotalCost * partsPerUnit / QtyForAvgPrice;
+            }
+            else
+            {
+                decimal newQty = oldQty + QtyForAvgPrice;
+                if (newQty <= 0)
+                {
+                    return;
+                }
+                newAverage = (oldAverage * oldQty / partsPerUnit + curTotalCost) * partsPerUnit / newQty;
+            }
+            if (newAverage < 0)
+            {
+                return;
+            }
+            SqlHelper.ExecuteNonQuery(trans, CommandType.Text,
+                "update tblStockMst set curAvgCostPrice=@AvgCostPrice where strDorrevikCode=@DorrevikCode",
+                new SqlParameter("@AvgCostPrice", Math.Round(newAverage, 4, MidpointRounding.AwayFromZero)),
+                textParam("@DorrevikCode", DORREVIKCode));
         }
 
         /// <summary>
@@ -422,6 +533,11 @@ namespace ZalmeNia.BussinessLogic
             {
                 throw;
             }
+        }
+
+        private static SqlParameter dateParam(string name, DateTime value)
+        {
+            return valueParam(name, dateOrNull(value));
         }
 
         /// <summary>

@@ -422,7 +422,7 @@ namespace ZalmeNia.Presentation_Layar
                     }
                 }
                 dtDocPostingList.AcceptChanges();
-                PeriodicDocPostingList PostingList = new PeriodicDocPostingList();
+                PeriodicDocPostingList PostingList = new PeriodicDocPostingList() { dtDocPostingList = dtDocPostingList, docList = this };
                 PostingList.ShowDialog();
             }
             }

@@ -199,9 +199,11 @@ namespace ZalmeNia.Presentation_Layar
                     // Reset first so that a text with no matching code does not keep the last
                     // found analysis.
                     this.strCCNLAnalCode = "";
+                    this.strCCPLAnalCode = "";
                     if (dsAnalCode.Tables[0].Rows.Count > 0)
                     {
                         this.strCCNLAnalCode = this.getNLAnalysis("CC", this.txtSupplierClasfn.Text);
+                        this.strCCPLAnalCode = this.txtSupplierClasfn.Text;
                     }
                 }
             }

@@ -884,6 +884,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 && value != null && value != DBNull.Value)
                 text = column.DisplayFormat.GetDisplayText(value);
             else if (item != null) text = item.GetDisplayText(value);
+            else if (value is DateTime) text = ((DateTime)value).ToString("d", CultureInfo.CurrentCulture);
             else text = value == null || value == DBNull.Value ? "" : Convert.ToString(value);
             if (CustomColumnDisplayText != null)
             {

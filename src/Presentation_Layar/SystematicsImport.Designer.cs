@@ -2,6 +2,18 @@ namespace ZalmeNia.Presentation_Layar
 {
     partial class SystematicsImport
     {
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         #region Windows Form Designer generated code
 
         private void InitializeComponent()

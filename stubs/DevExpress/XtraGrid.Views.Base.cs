@@ -1374,6 +1374,7 @@ namespace DevExpress.XtraGrid.Views.Base
             GridColumn c = ColumnOf(e.ColumnIndex);
             if (c == null) return;
             object value = CellValue(e.RowIndex, c);
+            ApplyCellStyle(e.RowIndex, c, e.CellStyle);
             if (grid.Grid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)
             {
                 bool b = false;
@@ -1390,6 +1391,9 @@ namespace DevExpress.XtraGrid.Views.Base
             e.Value = DisplayText(e.RowIndex, c, value);
             e.FormattingApplied = true;
         }
+
+        /// <summary>Colours and font the program's style events give a cell.</summary>
+        internal virtual void ApplyCellStyle(int row, GridColumn column, DataGridViewCellStyle style) { }
 
         void OnColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
         {

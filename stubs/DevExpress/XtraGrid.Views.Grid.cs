@@ -1,7 +1,7 @@
 // Stand-in for DevExpress XtraGrid.Views.Grid (the grid view, its event arguments and hit
 // information), written from how the program calls it. Data, focus and editing live in ColumnView;
-// this adds the grid's own events. Custom-draw and style events are declared and kept; the
-// cell editor event (CustomRowCellEdit) chooses the editor of a cell.
+// this adds the grid's own events. The cell editor event (CustomRowCellEdit) chooses the editor of
+// a cell, the style events colour cells; custom-draw events are declared and kept.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -163,6 +163,25 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (e.RepositoryItem != null) item = e.RepositoryItem;
             }
             return item;
+        }
+
+        internal override void ApplyCellStyle(int row, GridColumn column, DataGridViewCellStyle style)
+        {
+            if (RowStyle == null && RowCellStyle == null) return;
+            AppearanceObject a = new AppearanceObject();
+            try
+            {
+                if (RowStyle != null) RowStyle(this, new RowStyleEventArgs(row, a));
+                if (RowCellStyle != null) RowCellStyle(this, new RowCellStyleEventArgs(row, column, a));
+            }
+            catch (Exception)
+            {
+                // a failing style handler leaves the cell in its plain colours
+                return;
+            }
+            if (!a.BackColor.IsEmpty && a.BackColor.A > 0) style.BackColor = a.BackColor;
+            if (!a.ForeColor.IsEmpty) style.ForeColor = a.ForeColor;
+            if (a.Options.UseFont) style.Font = a.Font;
         }
 
         internal override void OnColumnWidthChanged(GridColumn column)

@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Data.Common;
 using System.Data.SqlClient;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using DevExpress.XtraEditors;
 using ZalmeNia.DataAccess;
 
@@ -239,12 +241,49 @@ namespace ZalmeNia.Presentation_Layar
             }
 
             config.Save();
+            keepAttributeOrder(config.FilePath);
             ConfigurationManager.RefreshSection("connectionStrings");
 
             Connection.getDbConn();
             Connection.getDbConnXT();
             MainForm.conn123 = ConfigurationManager.ConnectionStrings["conn"].ConnectionString;
             Login.conn123 = ConfigurationManager.ConnectionStrings["conn"].ConnectionString;
+        }
+
+        /// <summary>
+        /// The company list finds the server in the first entry whose name attribute is directly
+        /// followed by connectionString. Some runtimes save providerName in between, so each
+        /// entry gets its attributes back in the order name, connectionString, then the rest.
+        /// </summary>
+        private static void keepAttributeOrder(string configFile)
+        {
+            XDocument document = XDocument.Load(configFile, LoadOptions.PreserveWhitespace);
+            bool changed = false;
+            foreach (XElement element in document.Descendants("connectionStrings").Descendants("add"))
+            {
+                XAttribute name = element.Attribute("name");
+                XAttribute connectionString = element.Attribute("connectionString");
+                if (name == null || connectionString == null || name.NextAttribute == connectionString)
+                {
+                    continue;
+                }
+                List<XAttribute> attributes = new List<XAttribute>();
+                attributes.Add(new XAttribute(name));
+                attributes.Add(new XAttribute(connectionString));
+                foreach (XAttribute attribute in element.Attributes())
+                {
+                    if (attribute.Name != "name" && attribute.Name != "connectionString")
+                    {
+                        attributes.Add(new XAttribute(attribute));
+                    }
+                }
+                element.ReplaceAttributes(attributes);
+                changed = true;
+            }
+            if (changed)
+            {
+                document.Save(configFile, SaveOptions.DisableFormatting);
+            }
         }
 
         private static string getCatalog(string connectionString, string defaultCatalog)

@@ -35,12 +35,12 @@ namespace ZalmeNia.Presentation_Layar
             this.grdReportGrid = new ZalmeNia.Report_GridView.CustomGridControl();
             this.grdvwReportGrid = new ZalmeNia.Report_GridView.CustomGridView();
             this.panelControl2 = new DevExpress.XtraEditors.PanelControl();
+            this.imageCollection1 = new DevExpress.Utils.ImageCollection(this.components);
+            this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
             this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlRight = new DevExpress.XtraBars.BarDockControl();
-            this.imageCollection1 = new DevExpress.Utils.ImageCollection(this.components);
-            this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).BeginInit();
             this.panelControl1.SuspendLayout();
@@ -329,37 +329,41 @@ namespace ZalmeNia.Presentation_Layar
             this.panelControl2.Size = new System.Drawing.Size(624, 270);
             this.panelControl2.TabIndex = 7;
             // 
+            // saveFileDialog1
+            // 
+            this.saveFileDialog1.FileOk += new System.ComponentModel.CancelEventHandler(this.saveFileDialog1_FileOk);
+            // 
             // barDockControlTop
             // 
             this.barDockControlTop.CausesValidation = false;
             this.barDockControlTop.Dock = System.Windows.Forms.DockStyle.Top;
+            this.barDockControlTop.Location = new System.Drawing.Point(0, 0);
             this.barDockControlTop.Manager = this.barManager1;
-            this.barDockControlTop.Name = "barDockControlTop";
+            this.barDockControlTop.Size = new System.Drawing.Size(1000, 48);
             // 
             // barDockControlBottom
             // 
             this.barDockControlBottom.CausesValidation = false;
             this.barDockControlBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.barDockControlBottom.Location = new System.Drawing.Point(0, 620);
             this.barDockControlBottom.Manager = this.barManager1;
-            this.barDockControlBottom.Name = "barDockControlBottom";
+            this.barDockControlBottom.Size = new System.Drawing.Size(1000, 0);
             // 
             // barDockControlLeft
             // 
             this.barDockControlLeft.CausesValidation = false;
             this.barDockControlLeft.Dock = System.Windows.Forms.DockStyle.Left;
+            this.barDockControlLeft.Location = new System.Drawing.Point(0, 48);
             this.barDockControlLeft.Manager = this.barManager1;
-            this.barDockControlLeft.Name = "barDockControlLeft";
+            this.barDockControlLeft.Size = new System.Drawing.Size(0, 572);
             // 
             // barDockControlRight
             // 
             this.barDockControlRight.CausesValidation = false;
             this.barDockControlRight.Dock = System.Windows.Forms.DockStyle.Right;
+            this.barDockControlRight.Location = new System.Drawing.Point(1000, 48);
             this.barDockControlRight.Manager = this.barManager1;
-            this.barDockControlRight.Name = "barDockControlRight";
-            // 
-            // saveFileDialog1
-            // 
-            this.saveFileDialog1.FileOk += new System.ComponentModel.CancelEventHandler(this.saveFileDialog1_FileOk);
+            this.barDockControlRight.Size = new System.Drawing.Size(0, 572);
             // 
             // AuditTrailReport
             // 

@@ -41,11 +41,11 @@ namespace ZalmeNia.Presentation_Layar
             this.btnCancel = new DevExpress.XtraEditors.SimpleButton();
             this.btnFinish = new DevExpress.XtraEditors.SimpleButton();
             this.panelControl3 = new DevExpress.XtraEditors.PanelControl();
+            this.imageCollection1 = new DevExpress.Utils.ImageCollection(this.components);
             this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlRight = new DevExpress.XtraBars.BarDockControl();
-            this.imageCollection1 = new DevExpress.Utils.ImageCollection(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainer1)).BeginInit();
             this.splitContainer1.SuspendLayout();
@@ -336,32 +336,32 @@ namespace ZalmeNia.Presentation_Layar
             // 
             this.btnInsertLine.Location = new System.Drawing.Point(93, 122);
             this.btnInsertLine.Name = "btnInsertLine";
-            this.btnInsertLine.Size = new System.Drawing.Size(75, 23);
+            this.btnInsertLine.Size = new System.Drawing.Size(93, 23);
             this.btnInsertLine.TabIndex = 20;
             this.btnInsertLine.Text = "Insert Line";
             this.btnInsertLine.Click += new System.EventHandler(this.btnInsertLine_Click);
             // 
             // btnDeleteLine
             // 
-            this.btnDeleteLine.Location = new System.Drawing.Point(174, 122);
+            this.btnDeleteLine.Location = new System.Drawing.Point(192, 122);
             this.btnDeleteLine.Name = "btnDeleteLine";
-            this.btnDeleteLine.Size = new System.Drawing.Size(75, 23);
+            this.btnDeleteLine.Size = new System.Drawing.Size(93, 23);
             this.btnDeleteLine.TabIndex = 21;
             this.btnDeleteLine.Text = "Delete Line";
             this.btnDeleteLine.Click += new System.EventHandler(this.btnDeleteLine_Click);
             // 
             // btnBankRule
             // 
-            this.btnBankRule.Location = new System.Drawing.Point(255, 122);
+            this.btnBankRule.Location = new System.Drawing.Point(291, 122);
             this.btnBankRule.Name = "btnBankRule";
-            this.btnBankRule.Size = new System.Drawing.Size(75, 23);
+            this.btnBankRule.Size = new System.Drawing.Size(79, 23);
             this.btnBankRule.TabIndex = 22;
             this.btnBankRule.Text = "Bank Rule";
             this.btnBankRule.Click += new System.EventHandler(this.btnBankRule_Click);
             // 
             // btnReport
             // 
-            this.btnReport.Location = new System.Drawing.Point(336, 122);
+            this.btnReport.Location = new System.Drawing.Point(376, 122);
             this.btnReport.Name = "btnReport";
             this.btnReport.Size = new System.Drawing.Size(75, 23);
             this.btnReport.TabIndex = 23;
@@ -370,7 +370,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             // btnSave
             // 
-            this.btnSave.Location = new System.Drawing.Point(417, 122);
+            this.btnSave.Location = new System.Drawing.Point(457, 122);
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(75, 23);
             this.btnSave.TabIndex = 24;
@@ -379,7 +379,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             // btnCancel
             // 
-            this.btnCancel.Location = new System.Drawing.Point(498, 122);
+            this.btnCancel.Location = new System.Drawing.Point(538, 122);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(75, 23);
             this.btnCancel.TabIndex = 25;
@@ -388,7 +388,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             // btnFinish
             // 
-            this.btnFinish.Location = new System.Drawing.Point(579, 122);
+            this.btnFinish.Location = new System.Drawing.Point(619, 122);
             this.btnFinish.Name = "btnFinish";
             this.btnFinish.Size = new System.Drawing.Size(75, 23);
             this.btnFinish.TabIndex = 26;
@@ -414,36 +414,40 @@ namespace ZalmeNia.Presentation_Layar
             this.panelControl3.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panelControl3.Location = new System.Drawing.Point(0, 400);
             this.panelControl3.Name = "panelControl3";
-            this.panelControl3.Size = new System.Drawing.Size(672, 157);
+            this.panelControl3.Size = new System.Drawing.Size(712, 157);
             this.panelControl3.TabIndex = 27;
             // 
             // barDockControlTop
             // 
             this.barDockControlTop.CausesValidation = false;
             this.barDockControlTop.Dock = System.Windows.Forms.DockStyle.Top;
+            this.barDockControlTop.Location = new System.Drawing.Point(0, 0);
             this.barDockControlTop.Manager = this.barManager1;
-            this.barDockControlTop.Name = "barDockControlTop";
+            this.barDockControlTop.Size = new System.Drawing.Size(1000, 24);
             // 
             // barDockControlBottom
             // 
             this.barDockControlBottom.CausesValidation = false;
             this.barDockControlBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.barDockControlBottom.Location = new System.Drawing.Point(0, 600);
             this.barDockControlBottom.Manager = this.barManager1;
-            this.barDockControlBottom.Name = "barDockControlBottom";
+            this.barDockControlBottom.Size = new System.Drawing.Size(1000, 0);
             // 
             // barDockControlLeft
             // 
             this.barDockControlLeft.CausesValidation = false;
             this.barDockControlLeft.Dock = System.Windows.Forms.DockStyle.Left;
+            this.barDockControlLeft.Location = new System.Drawing.Point(0, 24);
             this.barDockControlLeft.Manager = this.barManager1;
-            this.barDockControlLeft.Name = "barDockControlLeft";
+            this.barDockControlLeft.Size = new System.Drawing.Size(0, 576);
             // 
             // barDockControlRight
             // 
             this.barDockControlRight.CausesValidation = false;
             this.barDockControlRight.Dock = System.Windows.Forms.DockStyle.Right;
+            this.barDockControlRight.Location = new System.Drawing.Point(1000, 24);
             this.barDockControlRight.Manager = this.barManager1;
-            this.barDockControlRight.Name = "barDockControlRight";
+            this.barDockControlRight.Size = new System.Drawing.Size(0, 576);
             // 
             // BankPayment
             // 

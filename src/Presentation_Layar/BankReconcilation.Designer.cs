@@ -18,7 +18,6 @@ namespace ZalmeNia.Presentation_Layar
             this.lblFCReconcile = new DevExpress.XtraEditors.LabelControl();
             this.cmbSortByFC = new DevExpress.XtraEditors.ComboBoxEdit();
             this.panelControl3 = new DevExpress.XtraEditors.PanelControl();
-            this.lblProgressBarGridControl = new DevExpress.XtraEditors.LabelControl();
             this.progressBarGridControl = new DevExpress.XtraEditors.ProgressBarControl();
             this.grdBankReconcilation = new DevExpress.XtraGrid.GridControl();
             this.grdvwBankReconcilation = new DevExpress.XtraGrid.Views.Grid.GridView();
@@ -196,20 +195,12 @@ namespace ZalmeNia.Presentation_Layar
             this.panelControl3.Size = new System.Drawing.Size(604, 126);
             this.panelControl3.TabIndex = 12;
             // 
-            // lblProgressBarGridControl
-            // 
-            this.lblProgressBarGridControl.Location = new System.Drawing.Point(12, 13);
-            this.lblProgressBarGridControl.Name = "lblProgressBarGridControl";
-            this.lblProgressBarGridControl.Size = new System.Drawing.Size(154, 13);
-            this.lblProgressBarGridControl.TabIndex = 13;
-            this.lblProgressBarGridControl.Text = "Progress Bar Grid Control";
-            // 
             // progressBarGridControl
             // 
-            this.progressBarGridControl.Location = new System.Drawing.Point(174, 10);
+            this.progressBarGridControl.Location = new System.Drawing.Point(12, 10);
             this.progressBarGridControl.Name = "progressBarGridControl";
             this.progressBarGridControl.Size = new System.Drawing.Size(400, 20);
-            this.progressBarGridControl.TabIndex = 14;
+            this.progressBarGridControl.TabIndex = 13;
             this.progressBarGridControl.Visible = false;
             // 
             // grdBankReconcilation
@@ -219,7 +210,7 @@ namespace ZalmeNia.Presentation_Layar
             this.grdBankReconcilation.MainView = this.grdvwBankReconcilation;
             this.grdBankReconcilation.Name = "grdBankReconcilation";
             this.grdBankReconcilation.Size = new System.Drawing.Size(600, 250);
-            this.grdBankReconcilation.TabIndex = 15;
+            this.grdBankReconcilation.TabIndex = 14;
             this.grdBankReconcilation.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.grdvwBankReconcilation});
             // 
@@ -235,21 +226,20 @@ namespace ZalmeNia.Presentation_Layar
             // 
             // panelControl2
             // 
-            this.panelControl2.Controls.Add(this.lblProgressBarGridControl);
             this.panelControl2.Controls.Add(this.progressBarGridControl);
             this.panelControl2.Controls.Add(this.grdBankReconcilation);
             this.panelControl2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelControl2.Location = new System.Drawing.Point(0, 126);
             this.panelControl2.Name = "panelControl2";
             this.panelControl2.Size = new System.Drawing.Size(624, 298);
-            this.panelControl2.TabIndex = 16;
+            this.panelControl2.TabIndex = 15;
             // 
             // lblName
             // 
             this.lblName.Location = new System.Drawing.Point(12, 13);
             this.lblName.Name = "lblName";
             this.lblName.Size = new System.Drawing.Size(76, 13);
-            this.lblName.TabIndex = 17;
+            this.lblName.TabIndex = 16;
             this.lblName.Text = "Bank Balance";
             // 
             // txtBankBalance
@@ -258,14 +248,14 @@ namespace ZalmeNia.Presentation_Layar
             this.txtBankBalance.Name = "txtBankBalance";
             this.txtBankBalance.Properties.ReadOnly = true;
             this.txtBankBalance.Size = new System.Drawing.Size(200, 20);
-            this.txtBankBalance.TabIndex = 18;
+            this.txtBankBalance.TabIndex = 17;
             // 
             // lblBankBalanceCrDr
             // 
             this.lblBankBalanceCrDr.Location = new System.Drawing.Point(320, 10);
             this.lblBankBalanceCrDr.Name = "lblBankBalanceCrDr";
             this.lblBankBalanceCrDr.Size = new System.Drawing.Size(20, 13);
-            this.lblBankBalanceCrDr.TabIndex = 19;
+            this.lblBankBalanceCrDr.TabIndex = 18;
             this.lblBankBalanceCrDr.Text = "";
             // 
             // lblTotal
@@ -273,7 +263,7 @@ namespace ZalmeNia.Presentation_Layar
             this.lblTotal.Location = new System.Drawing.Point(12, 41);
             this.lblTotal.Name = "lblTotal";
             this.lblTotal.Size = new System.Drawing.Size(82, 13);
-            this.lblTotal.TabIndex = 20;
+            this.lblTotal.TabIndex = 19;
             this.lblTotal.Text = "Cleared Total";
             // 
             // txtTotalAmount
@@ -282,14 +272,14 @@ namespace ZalmeNia.Presentation_Layar
             this.txtTotalAmount.Name = "txtTotalAmount";
             this.txtTotalAmount.Properties.ReadOnly = true;
             this.txtTotalAmount.Size = new System.Drawing.Size(200, 20);
-            this.txtTotalAmount.TabIndex = 21;
+            this.txtTotalAmount.TabIndex = 20;
             // 
             // lblTotalCrDr
             // 
             this.lblTotalCrDr.Location = new System.Drawing.Point(320, 38);
             this.lblTotalCrDr.Name = "lblTotalCrDr";
             this.lblTotalCrDr.Size = new System.Drawing.Size(20, 13);
-            this.lblTotalCrDr.TabIndex = 22;
+            this.lblTotalCrDr.TabIndex = 21;
             this.lblTotalCrDr.Text = "";
             // 
             // lblUncleared
@@ -297,7 +287,7 @@ namespace ZalmeNia.Presentation_Layar
             this.lblUncleared.Location = new System.Drawing.Point(12, 69);
             this.lblUncleared.Name = "lblUncleared";
             this.lblUncleared.Size = new System.Drawing.Size(94, 13);
-            this.lblUncleared.TabIndex = 23;
+            this.lblUncleared.TabIndex = 22;
             this.lblUncleared.Text = "Uncleared Total";
             // 
             // txtUncleared
@@ -306,14 +296,14 @@ namespace ZalmeNia.Presentation_Layar
             this.txtUncleared.Name = "txtUncleared";
             this.txtUncleared.Properties.ReadOnly = true;
             this.txtUncleared.Size = new System.Drawing.Size(200, 20);
-            this.txtUncleared.TabIndex = 24;
+            this.txtUncleared.TabIndex = 23;
             // 
             // lblUnclearedCrDr
             // 
             this.lblUnclearedCrDr.Location = new System.Drawing.Point(320, 66);
             this.lblUnclearedCrDr.Name = "lblUnclearedCrDr";
             this.lblUnclearedCrDr.Size = new System.Drawing.Size(20, 13);
-            this.lblUnclearedCrDr.TabIndex = 25;
+            this.lblUnclearedCrDr.TabIndex = 24;
             this.lblUnclearedCrDr.Text = "";
             // 
             // lblDiff
@@ -321,7 +311,7 @@ namespace ZalmeNia.Presentation_Layar
             this.lblDiff.Location = new System.Drawing.Point(12, 97);
             this.lblDiff.Name = "lblDiff";
             this.lblDiff.Size = new System.Drawing.Size(64, 13);
-            this.lblDiff.TabIndex = 26;
+            this.lblDiff.TabIndex = 25;
             this.lblDiff.Text = "Difference";
             // 
             // txtDiff
@@ -330,14 +320,14 @@ namespace ZalmeNia.Presentation_Layar
             this.txtDiff.Name = "txtDiff";
             this.txtDiff.Properties.ReadOnly = true;
             this.txtDiff.Size = new System.Drawing.Size(200, 20);
-            this.txtDiff.TabIndex = 27;
+            this.txtDiff.TabIndex = 26;
             // 
             // lblDiffCrDr
             // 
             this.lblDiffCrDr.Location = new System.Drawing.Point(320, 94);
             this.lblDiffCrDr.Name = "lblDiffCrDr";
             this.lblDiffCrDr.Size = new System.Drawing.Size(20, 13);
-            this.lblDiffCrDr.TabIndex = 28;
+            this.lblDiffCrDr.TabIndex = 27;
             this.lblDiffCrDr.Text = "";
             // 
             // lblRunningQty
@@ -345,7 +335,7 @@ namespace ZalmeNia.Presentation_Layar
             this.lblRunningQty.Location = new System.Drawing.Point(12, 125);
             this.lblRunningQty.Name = "lblRunningQty";
             this.lblRunningQty.Size = new System.Drawing.Size(82, 13);
-            this.lblRunningQty.TabIndex = 29;
+            this.lblRunningQty.TabIndex = 28;
             this.lblRunningQty.Text = "Running Total";
             // 
             // txtRunningQty
@@ -353,7 +343,7 @@ namespace ZalmeNia.Presentation_Layar
             this.txtRunningQty.Location = new System.Drawing.Point(114, 122);
             this.txtRunningQty.Name = "txtRunningQty";
             this.txtRunningQty.Size = new System.Drawing.Size(200, 20);
-            this.txtRunningQty.TabIndex = 30;
+            this.txtRunningQty.TabIndex = 29;
             this.txtRunningQty.Leave += new System.EventHandler(this.txtRunningQty_Leave);
             // 
             // lblRunningQtyCrDr
@@ -361,123 +351,123 @@ namespace ZalmeNia.Presentation_Layar
             this.lblRunningQtyCrDr.Location = new System.Drawing.Point(320, 122);
             this.lblRunningQtyCrDr.Name = "lblRunningQtyCrDr";
             this.lblRunningQtyCrDr.Size = new System.Drawing.Size(20, 13);
-            this.lblRunningQtyCrDr.TabIndex = 31;
+            this.lblRunningQtyCrDr.TabIndex = 30;
             this.lblRunningQtyCrDr.Text = "";
             // 
             // btnSelectAll
             // 
             this.btnSelectAll.Location = new System.Drawing.Point(12, 150);
             this.btnSelectAll.Name = "btnSelectAll";
-            this.btnSelectAll.Size = new System.Drawing.Size(75, 23);
-            this.btnSelectAll.TabIndex = 32;
+            this.btnSelectAll.Size = new System.Drawing.Size(86, 23);
+            this.btnSelectAll.TabIndex = 31;
             this.btnSelectAll.Text = "Select All";
             this.btnSelectAll.Click += new System.EventHandler(this.btnSelectAll_Click);
             // 
             // btnClearAll
             // 
-            this.btnClearAll.Location = new System.Drawing.Point(93, 150);
+            this.btnClearAll.Location = new System.Drawing.Point(104, 150);
             this.btnClearAll.Name = "btnClearAll";
-            this.btnClearAll.Size = new System.Drawing.Size(75, 23);
-            this.btnClearAll.TabIndex = 33;
+            this.btnClearAll.Size = new System.Drawing.Size(79, 23);
+            this.btnClearAll.TabIndex = 32;
             this.btnClearAll.Text = "Clear All";
             this.btnClearAll.Click += new System.EventHandler(this.btnClearAll_Click);
             // 
             // btnFilters
             // 
-            this.btnFilters.Location = new System.Drawing.Point(174, 150);
+            this.btnFilters.Location = new System.Drawing.Point(189, 150);
             this.btnFilters.Name = "btnFilters";
             this.btnFilters.Size = new System.Drawing.Size(75, 23);
-            this.btnFilters.TabIndex = 34;
+            this.btnFilters.TabIndex = 33;
             this.btnFilters.Text = "Filters";
             this.btnFilters.Click += new System.EventHandler(this.btnFilters_Click);
             // 
             // btnPostJournal
             // 
-            this.btnPostJournal.Location = new System.Drawing.Point(255, 150);
+            this.btnPostJournal.Location = new System.Drawing.Point(270, 150);
             this.btnPostJournal.Name = "btnPostJournal";
-            this.btnPostJournal.Size = new System.Drawing.Size(75, 23);
-            this.btnPostJournal.TabIndex = 35;
+            this.btnPostJournal.Size = new System.Drawing.Size(100, 23);
+            this.btnPostJournal.TabIndex = 34;
             this.btnPostJournal.Text = "Post Journal";
             this.btnPostJournal.Click += new System.EventHandler(this.btnPostJournal_Click);
             // 
             // bntnContract
             // 
-            this.bntnContract.Location = new System.Drawing.Point(336, 150);
+            this.bntnContract.Location = new System.Drawing.Point(376, 150);
             this.bntnContract.Name = "bntnContract";
             this.bntnContract.Size = new System.Drawing.Size(75, 23);
-            this.bntnContract.TabIndex = 36;
+            this.bntnContract.TabIndex = 35;
             this.bntnContract.Text = "Contra";
             this.bntnContract.Click += new System.EventHandler(this.bntnContract_Click);
             // 
             // btnBankReconcileReport
             // 
-            this.btnBankReconcileReport.Location = new System.Drawing.Point(417, 150);
+            this.btnBankReconcileReport.Location = new System.Drawing.Point(457, 150);
             this.btnBankReconcileReport.Name = "btnBankReconcileReport";
             this.btnBankReconcileReport.Size = new System.Drawing.Size(75, 23);
-            this.btnBankReconcileReport.TabIndex = 37;
+            this.btnBankReconcileReport.TabIndex = 36;
             this.btnBankReconcileReport.Text = "Report";
             this.btnBankReconcileReport.Click += new System.EventHandler(this.btnBankReconcileReport_Click);
             // 
             // btnReceipts
             // 
-            this.btnReceipts.Location = new System.Drawing.Point(498, 150);
+            this.btnReceipts.Location = new System.Drawing.Point(538, 150);
             this.btnReceipts.Name = "btnReceipts";
             this.btnReceipts.Size = new System.Drawing.Size(75, 23);
-            this.btnReceipts.TabIndex = 38;
+            this.btnReceipts.TabIndex = 37;
             this.btnReceipts.Text = "Receipts";
             this.btnReceipts.Click += new System.EventHandler(this.btnReceipts_Click);
             // 
             // btnPayment
             // 
-            this.btnPayment.Location = new System.Drawing.Point(579, 150);
+            this.btnPayment.Location = new System.Drawing.Point(619, 150);
             this.btnPayment.Name = "btnPayment";
             this.btnPayment.Size = new System.Drawing.Size(75, 23);
-            this.btnPayment.TabIndex = 39;
+            this.btnPayment.TabIndex = 38;
             this.btnPayment.Text = "Payments";
             this.btnPayment.Click += new System.EventHandler(this.btnPayment_Click);
             // 
             // btnBankReceipts
             // 
-            this.btnBankReceipts.Location = new System.Drawing.Point(660, 150);
+            this.btnBankReceipts.Location = new System.Drawing.Point(700, 150);
             this.btnBankReceipts.Name = "btnBankReceipts";
-            this.btnBankReceipts.Size = new System.Drawing.Size(75, 23);
-            this.btnBankReceipts.TabIndex = 40;
+            this.btnBankReceipts.Size = new System.Drawing.Size(107, 23);
+            this.btnBankReceipts.TabIndex = 39;
             this.btnBankReceipts.Text = "Bank Receipts";
             this.btnBankReceipts.Click += new System.EventHandler(this.btnBankReceipts_Click);
             // 
             // btnBankPayment
             // 
-            this.btnBankPayment.Location = new System.Drawing.Point(741, 150);
+            this.btnBankPayment.Location = new System.Drawing.Point(813, 150);
             this.btnBankPayment.Name = "btnBankPayment";
-            this.btnBankPayment.Size = new System.Drawing.Size(75, 23);
-            this.btnBankPayment.TabIndex = 41;
+            this.btnBankPayment.Size = new System.Drawing.Size(107, 23);
+            this.btnBankPayment.TabIndex = 40;
             this.btnBankPayment.Text = "Bank Payments";
             this.btnBankPayment.Click += new System.EventHandler(this.btnBankPayment_Click);
             // 
             // btnSave
             // 
-            this.btnSave.Location = new System.Drawing.Point(822, 150);
+            this.btnSave.Location = new System.Drawing.Point(926, 150);
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(75, 23);
-            this.btnSave.TabIndex = 42;
+            this.btnSave.TabIndex = 41;
             this.btnSave.Text = "Save";
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             // 
             // btnCancel
             // 
-            this.btnCancel.Location = new System.Drawing.Point(903, 150);
+            this.btnCancel.Location = new System.Drawing.Point(1007, 150);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(75, 23);
-            this.btnCancel.TabIndex = 43;
+            this.btnCancel.TabIndex = 42;
             this.btnCancel.Text = "Cancel";
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
             // btnExit
             // 
-            this.btnExit.Location = new System.Drawing.Point(984, 150);
+            this.btnExit.Location = new System.Drawing.Point(1088, 150);
             this.btnExit.Name = "btnExit";
             this.btnExit.Size = new System.Drawing.Size(75, 23);
-            this.btnExit.TabIndex = 44;
+            this.btnExit.TabIndex = 43;
             this.btnExit.Text = "Exit";
             this.btnExit.Click += new System.EventHandler(this.btnExit_Click);
             // 
@@ -514,8 +504,8 @@ namespace ZalmeNia.Presentation_Layar
             this.panelControl1.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panelControl1.Location = new System.Drawing.Point(0, 424);
             this.panelControl1.Name = "panelControl1";
-            this.panelControl1.Size = new System.Drawing.Size(1077, 185);
-            this.panelControl1.TabIndex = 45;
+            this.panelControl1.Size = new System.Drawing.Size(1181, 185);
+            this.panelControl1.TabIndex = 44;
             // 
             // BankReconcilation
             // 
@@ -554,7 +544,5 @@ namespace ZalmeNia.Presentation_Layar
             this.PerformLayout();
 
         }
-
-        private DevExpress.XtraEditors.LabelControl lblProgressBarGridControl;
     }
 }

@@ -151,23 +151,23 @@ namespace ZalmeNia.Presentation_Layar
             // 
             this.btnInsertLine.Location = new System.Drawing.Point(12, 10);
             this.btnInsertLine.Name = "btnInsertLine";
-            this.btnInsertLine.Size = new System.Drawing.Size(75, 23);
+            this.btnInsertLine.Size = new System.Drawing.Size(93, 23);
             this.btnInsertLine.TabIndex = 8;
             this.btnInsertLine.Text = "Insert Line";
             this.btnInsertLine.Click += new System.EventHandler(this.btnInsertLine_Click);
             // 
             // btnDeleteLine
             // 
-            this.btnDeleteLine.Location = new System.Drawing.Point(93, 10);
+            this.btnDeleteLine.Location = new System.Drawing.Point(111, 10);
             this.btnDeleteLine.Name = "btnDeleteLine";
-            this.btnDeleteLine.Size = new System.Drawing.Size(75, 23);
+            this.btnDeleteLine.Size = new System.Drawing.Size(93, 23);
             this.btnDeleteLine.TabIndex = 9;
             this.btnDeleteLine.Text = "Delete Line";
             this.btnDeleteLine.Click += new System.EventHandler(this.btnDeleteLine_Click);
             // 
             // lblDeleteGridLine
             // 
-            this.lblDeleteGridLine.Location = new System.Drawing.Point(174, 10);
+            this.lblDeleteGridLine.Location = new System.Drawing.Point(210, 10);
             this.lblDeleteGridLine.Name = "lblDeleteGridLine";
             this.lblDeleteGridLine.Size = new System.Drawing.Size(100, 13);
             this.lblDeleteGridLine.TabIndex = 10;
@@ -190,7 +190,7 @@ namespace ZalmeNia.Presentation_Layar
             this.panelControl3.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panelControl3.Location = new System.Drawing.Point(0, 386);
             this.panelControl3.Name = "panelControl3";
-            this.panelControl3.Size = new System.Drawing.Size(292, 73);
+            this.panelControl3.Size = new System.Drawing.Size(328, 73);
             this.panelControl3.TabIndex = 12;
             // 
             // lblVatRate
@@ -309,29 +309,33 @@ namespace ZalmeNia.Presentation_Layar
             // 
             this.barDockControlTop.CausesValidation = false;
             this.barDockControlTop.Dock = System.Windows.Forms.DockStyle.Top;
+            this.barDockControlTop.Location = new System.Drawing.Point(0, 0);
             this.barDockControlTop.Manager = this.barManager1;
-            this.barDockControlTop.Name = "barDockControlTop";
+            this.barDockControlTop.Size = new System.Drawing.Size(1000, 0);
             // 
             // barDockControlBottom
             // 
             this.barDockControlBottom.CausesValidation = false;
             this.barDockControlBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.barDockControlBottom.Location = new System.Drawing.Point(0, 600);
             this.barDockControlBottom.Manager = this.barManager1;
-            this.barDockControlBottom.Name = "barDockControlBottom";
+            this.barDockControlBottom.Size = new System.Drawing.Size(1000, 0);
             // 
             // barDockControlLeft
             // 
             this.barDockControlLeft.CausesValidation = false;
             this.barDockControlLeft.Dock = System.Windows.Forms.DockStyle.Left;
+            this.barDockControlLeft.Location = new System.Drawing.Point(0, 0);
             this.barDockControlLeft.Manager = this.barManager1;
-            this.barDockControlLeft.Name = "barDockControlLeft";
+            this.barDockControlLeft.Size = new System.Drawing.Size(0, 600);
             // 
             // barDockControlRight
             // 
             this.barDockControlRight.CausesValidation = false;
             this.barDockControlRight.Dock = System.Windows.Forms.DockStyle.Right;
+            this.barDockControlRight.Location = new System.Drawing.Point(1000, 0);
             this.barDockControlRight.Manager = this.barManager1;
-            this.barDockControlRight.Name = "barDockControlRight";
+            this.barDockControlRight.Size = new System.Drawing.Size(0, 600);
             // 
             // BatchInvoice
             // 

@@ -18,7 +18,7 @@ namespace ZalmeNia.Presentation_Layar
             this.bar2 = new DevExpress.XtraBars.Bar();
             this.bar4 = new DevExpress.XtraBars.Bar();
             this.bar5 = new DevExpress.XtraBars.Bar();
-            this.lblTxtInvNo = new DevExpress.XtraEditors.LabelControl();
+            this.lblInvNo = new DevExpress.XtraEditors.LabelControl();
             this.txtInvNo = new DevExpress.XtraEditors.TextEdit();
             this.lblEntryDetails = new DevExpress.XtraEditors.LabelControl();
             this.lblAccount = new DevExpress.XtraEditors.LabelControl();
@@ -69,11 +69,11 @@ namespace ZalmeNia.Presentation_Layar
             this.btnCancel = new DevExpress.XtraEditors.SimpleButton();
             this.btnFinish = new DevExpress.XtraEditors.SimpleButton();
             this.panelControl1 = new DevExpress.XtraEditors.PanelControl();
+            this.imageCollection1 = new DevExpress.Utils.ImageCollection(this.components);
             this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlRight = new DevExpress.XtraBars.BarDockControl();
-            this.imageCollection1 = new DevExpress.Utils.ImageCollection(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtInvNo.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtAccount.Properties)).BeginInit();
@@ -202,6 +202,7 @@ namespace ZalmeNia.Presentation_Layar
             this.bar2.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
 });
             this.bar2.OptionsBar.UseWholeRow = true;
+            this.bar2.Visible = false;
             this.bar2.Text = "Main Menu";
             // 
             // bar4
@@ -213,6 +214,7 @@ namespace ZalmeNia.Presentation_Layar
             this.bar4.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
 });
             this.bar4.OptionsBar.UseWholeRow = true;
+            this.bar4.Visible = false;
             this.bar4.Text = "Tools";
             // 
             // bar5
@@ -224,15 +226,16 @@ namespace ZalmeNia.Presentation_Layar
             this.bar5.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
 });
             this.bar5.OptionsBar.UseWholeRow = true;
+            this.bar5.Visible = false;
             this.bar5.Text = "Status";
             // 
-            // lblTxtInvNo
+            // lblInvNo
             // 
-            this.lblTxtInvNo.Location = new System.Drawing.Point(12, 31);
-            this.lblTxtInvNo.Name = "lblTxtInvNo";
-            this.lblTxtInvNo.Size = new System.Drawing.Size(64, 13);
-            this.lblTxtInvNo.TabIndex = 0;
-            this.lblTxtInvNo.Text = "Invoice No";
+            this.lblInvNo.Location = new System.Drawing.Point(12, 31);
+            this.lblInvNo.Name = "lblInvNo";
+            this.lblInvNo.Size = new System.Drawing.Size(64, 13);
+            this.lblInvNo.TabIndex = 0;
+            this.lblInvNo.Text = "Invoice No";
             // 
             // txtInvNo
             // 
@@ -562,13 +565,13 @@ namespace ZalmeNia.Presentation_Layar
             // 
             this.btnHeaderNotes.Location = new System.Drawing.Point(494, 224);
             this.btnHeaderNotes.Name = "btnHeaderNotes";
-            this.btnHeaderNotes.Size = new System.Drawing.Size(28, 20);
+            this.btnHeaderNotes.Size = new System.Drawing.Size(100, 23);
             this.btnHeaderNotes.TabIndex = 36;
             this.btnHeaderNotes.Text = "Header Notes";
             // 
             // grpInvoiceData
             // 
-            this.grpInvoiceData.Controls.Add(this.lblTxtInvNo);
+            this.grpInvoiceData.Controls.Add(this.lblInvNo);
             this.grpInvoiceData.Controls.Add(this.txtInvNo);
             this.grpInvoiceData.Controls.Add(this.lblEntryDetails);
             this.grpInvoiceData.Controls.Add(this.lblAccount);
@@ -608,7 +611,7 @@ namespace ZalmeNia.Presentation_Layar
             this.grpInvoiceData.Dock = System.Windows.Forms.DockStyle.Top;
             this.grpInvoiceData.Location = new System.Drawing.Point(0, 0);
             this.grpInvoiceData.Name = "grpInvoiceData";
-            this.grpInvoiceData.Size = new System.Drawing.Size(932, 256);
+            this.grpInvoiceData.Size = new System.Drawing.Size(932, 259);
             this.grpInvoiceData.TabIndex = 37;
             this.grpInvoiceData.Text = "Invoice Details";
             // 
@@ -650,7 +653,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             this.grpInvoiceEntry.Controls.Add(this.grdSalesInovice);
             this.grpInvoiceEntry.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.grpInvoiceEntry.Location = new System.Drawing.Point(0, 256);
+            this.grpInvoiceEntry.Location = new System.Drawing.Point(0, 259);
             this.grpInvoiceEntry.Name = "grpInvoiceEntry";
             this.grpInvoiceEntry.Size = new System.Drawing.Size(624, 288);
             this.grpInvoiceEntry.TabIndex = 39;
@@ -668,32 +671,32 @@ namespace ZalmeNia.Presentation_Layar
             // 
             this.btnInsertLine.Location = new System.Drawing.Point(12, 38);
             this.btnInsertLine.Name = "btnInsertLine";
-            this.btnInsertLine.Size = new System.Drawing.Size(75, 23);
+            this.btnInsertLine.Size = new System.Drawing.Size(93, 23);
             this.btnInsertLine.TabIndex = 41;
             this.btnInsertLine.Text = "Insert Line";
             this.btnInsertLine.Click += new System.EventHandler(this.btnInsertLine_Click);
             // 
             // btnDeleteLine
             // 
-            this.btnDeleteLine.Location = new System.Drawing.Point(93, 38);
+            this.btnDeleteLine.Location = new System.Drawing.Point(111, 38);
             this.btnDeleteLine.Name = "btnDeleteLine";
-            this.btnDeleteLine.Size = new System.Drawing.Size(75, 23);
+            this.btnDeleteLine.Size = new System.Drawing.Size(93, 23);
             this.btnDeleteLine.TabIndex = 42;
             this.btnDeleteLine.Text = "Delete Line";
             this.btnDeleteLine.Click += new System.EventHandler(this.btnDeleteLine_Click);
             // 
             // btnCreateRule
             // 
-            this.btnCreateRule.Location = new System.Drawing.Point(174, 38);
+            this.btnCreateRule.Location = new System.Drawing.Point(210, 38);
             this.btnCreateRule.Name = "btnCreateRule";
-            this.btnCreateRule.Size = new System.Drawing.Size(75, 23);
+            this.btnCreateRule.Size = new System.Drawing.Size(93, 23);
             this.btnCreateRule.TabIndex = 43;
             this.btnCreateRule.Text = "Create Rule";
             this.btnCreateRule.Click += new System.EventHandler(this.simpleButton1_Click);
             // 
             // btnAdd
             // 
-            this.btnAdd.Location = new System.Drawing.Point(255, 38);
+            this.btnAdd.Location = new System.Drawing.Point(309, 38);
             this.btnAdd.Name = "btnAdd";
             this.btnAdd.Size = new System.Drawing.Size(75, 23);
             this.btnAdd.TabIndex = 44;
@@ -702,7 +705,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             // btnSave
             // 
-            this.btnSave.Location = new System.Drawing.Point(336, 38);
+            this.btnSave.Location = new System.Drawing.Point(390, 38);
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(75, 23);
             this.btnSave.TabIndex = 45;
@@ -711,7 +714,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             // btnStore
             // 
-            this.btnStore.Location = new System.Drawing.Point(417, 38);
+            this.btnStore.Location = new System.Drawing.Point(471, 38);
             this.btnStore.Name = "btnStore";
             this.btnStore.Size = new System.Drawing.Size(75, 23);
             this.btnStore.TabIndex = 46;
@@ -720,7 +723,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             // btnCancel
             // 
-            this.btnCancel.Location = new System.Drawing.Point(498, 38);
+            this.btnCancel.Location = new System.Drawing.Point(552, 38);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(75, 23);
             this.btnCancel.TabIndex = 47;
@@ -729,7 +732,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             // btnFinish
             // 
-            this.btnFinish.Location = new System.Drawing.Point(579, 38);
+            this.btnFinish.Location = new System.Drawing.Point(633, 38);
             this.btnFinish.Name = "btnFinish";
             this.btnFinish.Size = new System.Drawing.Size(75, 23);
             this.btnFinish.TabIndex = 48;
@@ -748,38 +751,42 @@ namespace ZalmeNia.Presentation_Layar
             this.panelControl1.Controls.Add(this.btnCancel);
             this.panelControl1.Controls.Add(this.btnFinish);
             this.panelControl1.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.panelControl1.Location = new System.Drawing.Point(0, 544);
+            this.panelControl1.Location = new System.Drawing.Point(0, 547);
             this.panelControl1.Name = "panelControl1";
-            this.panelControl1.Size = new System.Drawing.Size(672, 73);
+            this.panelControl1.Size = new System.Drawing.Size(726, 73);
             this.panelControl1.TabIndex = 49;
             // 
             // barDockControlTop
             // 
             this.barDockControlTop.CausesValidation = false;
             this.barDockControlTop.Dock = System.Windows.Forms.DockStyle.Top;
+            this.barDockControlTop.Location = new System.Drawing.Point(0, 0);
             this.barDockControlTop.Manager = this.barManager1;
-            this.barDockControlTop.Name = "barDockControlTop";
+            this.barDockControlTop.Size = new System.Drawing.Size(1100, 24);
             // 
             // barDockControlBottom
             // 
             this.barDockControlBottom.CausesValidation = false;
             this.barDockControlBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.barDockControlBottom.Location = new System.Drawing.Point(0, 680);
             this.barDockControlBottom.Manager = this.barManager1;
-            this.barDockControlBottom.Name = "barDockControlBottom";
+            this.barDockControlBottom.Size = new System.Drawing.Size(1100, 0);
             // 
             // barDockControlLeft
             // 
             this.barDockControlLeft.CausesValidation = false;
             this.barDockControlLeft.Dock = System.Windows.Forms.DockStyle.Left;
+            this.barDockControlLeft.Location = new System.Drawing.Point(0, 24);
             this.barDockControlLeft.Manager = this.barManager1;
-            this.barDockControlLeft.Name = "barDockControlLeft";
+            this.barDockControlLeft.Size = new System.Drawing.Size(0, 656);
             // 
             // barDockControlRight
             // 
             this.barDockControlRight.CausesValidation = false;
             this.barDockControlRight.Dock = System.Windows.Forms.DockStyle.Right;
+            this.barDockControlRight.Location = new System.Drawing.Point(1100, 24);
             this.barDockControlRight.Manager = this.barManager1;
-            this.barDockControlRight.Name = "barDockControlRight";
+            this.barDockControlRight.Size = new System.Drawing.Size(0, 656);
             // 
             // DetailedInvoice
             // 
@@ -831,6 +838,6 @@ namespace ZalmeNia.Presentation_Layar
 
         }
 
-        private DevExpress.XtraEditors.LabelControl lblTxtInvNo;
+        private DevExpress.XtraEditors.LabelControl lblInvNo;
     }
 }

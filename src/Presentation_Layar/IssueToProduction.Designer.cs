@@ -63,12 +63,12 @@ namespace ZalmeNia.Presentation_Layar
             this.btnCancel = new DevExpress.XtraEditors.SimpleButton();
             this.btnExit = new DevExpress.XtraEditors.SimpleButton();
             this.panelControl3 = new DevExpress.XtraEditors.PanelControl();
+            this.imageCollection1 = new DevExpress.Utils.ImageCollection(this.components);
+            this.repositoryItemTextEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
             this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlRight = new DevExpress.XtraBars.BarDockControl();
-            this.imageCollection1 = new DevExpress.Utils.ImageCollection(this.components);
-            this.repositoryItemTextEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtWorkOrderRef.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtWorkOrderRef1.Properties)).BeginInit();
@@ -596,14 +596,14 @@ namespace ZalmeNia.Presentation_Layar
             // 
             this.btnDeleteRow.Location = new System.Drawing.Point(12, 10);
             this.btnDeleteRow.Name = "btnDeleteRow";
-            this.btnDeleteRow.Size = new System.Drawing.Size(75, 23);
+            this.btnDeleteRow.Size = new System.Drawing.Size(86, 23);
             this.btnDeleteRow.TabIndex = 37;
             this.btnDeleteRow.Text = "Delete Row";
             this.btnDeleteRow.Click += new System.EventHandler(this.btnDeleteRow_Click);
             // 
             // btnAdd
             // 
-            this.btnAdd.Location = new System.Drawing.Point(93, 10);
+            this.btnAdd.Location = new System.Drawing.Point(104, 10);
             this.btnAdd.Name = "btnAdd";
             this.btnAdd.Size = new System.Drawing.Size(75, 23);
             this.btnAdd.TabIndex = 38;
@@ -612,7 +612,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             // btnSave
             // 
-            this.btnSave.Location = new System.Drawing.Point(174, 10);
+            this.btnSave.Location = new System.Drawing.Point(185, 10);
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(75, 23);
             this.btnSave.TabIndex = 39;
@@ -621,7 +621,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             // btnCancel
             // 
-            this.btnCancel.Location = new System.Drawing.Point(255, 10);
+            this.btnCancel.Location = new System.Drawing.Point(266, 10);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(75, 23);
             this.btnCancel.TabIndex = 40;
@@ -630,7 +630,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             // btnExit
             // 
-            this.btnExit.Location = new System.Drawing.Point(336, 10);
+            this.btnExit.Location = new System.Drawing.Point(347, 10);
             this.btnExit.Name = "btnExit";
             this.btnExit.Size = new System.Drawing.Size(75, 23);
             this.btnExit.TabIndex = 41;
@@ -647,40 +647,44 @@ namespace ZalmeNia.Presentation_Layar
             this.panelControl3.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panelControl3.Location = new System.Drawing.Point(0, 494);
             this.panelControl3.Name = "panelControl3";
-            this.panelControl3.Size = new System.Drawing.Size(429, 45);
+            this.panelControl3.Size = new System.Drawing.Size(440, 45);
             this.panelControl3.TabIndex = 42;
+            // 
+            // repositoryItemTextEdit1
+            // 
+            this.repositoryItemTextEdit1.Name = "repositoryItemTextEdit1";
             // 
             // barDockControlTop
             // 
             this.barDockControlTop.CausesValidation = false;
             this.barDockControlTop.Dock = System.Windows.Forms.DockStyle.Top;
+            this.barDockControlTop.Location = new System.Drawing.Point(0, 0);
             this.barDockControlTop.Manager = this.barManager1;
-            this.barDockControlTop.Name = "barDockControlTop";
+            this.barDockControlTop.Size = new System.Drawing.Size(1000, 72);
             // 
             // barDockControlBottom
             // 
             this.barDockControlBottom.CausesValidation = false;
             this.barDockControlBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.barDockControlBottom.Location = new System.Drawing.Point(0, 640);
             this.barDockControlBottom.Manager = this.barManager1;
-            this.barDockControlBottom.Name = "barDockControlBottom";
+            this.barDockControlBottom.Size = new System.Drawing.Size(1000, 0);
             // 
             // barDockControlLeft
             // 
             this.barDockControlLeft.CausesValidation = false;
             this.barDockControlLeft.Dock = System.Windows.Forms.DockStyle.Left;
+            this.barDockControlLeft.Location = new System.Drawing.Point(0, 72);
             this.barDockControlLeft.Manager = this.barManager1;
-            this.barDockControlLeft.Name = "barDockControlLeft";
+            this.barDockControlLeft.Size = new System.Drawing.Size(0, 568);
             // 
             // barDockControlRight
             // 
             this.barDockControlRight.CausesValidation = false;
             this.barDockControlRight.Dock = System.Windows.Forms.DockStyle.Right;
+            this.barDockControlRight.Location = new System.Drawing.Point(1000, 72);
             this.barDockControlRight.Manager = this.barManager1;
-            this.barDockControlRight.Name = "barDockControlRight";
-            // 
-            // repositoryItemTextEdit1
-            // 
-            this.repositoryItemTextEdit1.Name = "repositoryItemTextEdit1";
+            this.barDockControlRight.Size = new System.Drawing.Size(0, 568);
             // 
             // IssueToProduction
             // 

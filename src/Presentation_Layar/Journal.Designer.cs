@@ -20,7 +20,7 @@ namespace ZalmeNia.Presentation_Layar
             this.bar6 = new DevExpress.XtraBars.Bar();
             this.bar7 = new DevExpress.XtraBars.Bar();
             this.bar8 = new DevExpress.XtraBars.Bar();
-            this.lblTxtJournalNo = new DevExpress.XtraEditors.LabelControl();
+            this.lblJournalNo = new DevExpress.XtraEditors.LabelControl();
             this.txtJournalNo = new DevExpress.XtraEditors.TextEdit();
             this.lblEntryDetails = new DevExpress.XtraEditors.LabelControl();
             this.lblDate = new DevExpress.XtraEditors.LabelControl();
@@ -56,12 +56,12 @@ namespace ZalmeNia.Presentation_Layar
             this.btnCancel = new DevExpress.XtraEditors.SimpleButton();
             this.btnFinish = new DevExpress.XtraEditors.SimpleButton();
             this.panelControl1 = new DevExpress.XtraEditors.PanelControl();
+            this.repositryChkAlloNull = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
+            this.imageCollection1 = new DevExpress.Utils.ImageCollection(this.components);
             this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlRight = new DevExpress.XtraBars.BarDockControl();
-            this.repositryChkAlloNull = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
-            this.imageCollection1 = new DevExpress.Utils.ImageCollection(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtJournalNo.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dateTrandate.Properties)).BeginInit();
@@ -247,13 +247,13 @@ namespace ZalmeNia.Presentation_Layar
             this.bar8.Visible = false;
             this.bar8.Text = "Bar 8";
             // 
-            // lblTxtJournalNo
+            // lblJournalNo
             // 
-            this.lblTxtJournalNo.Location = new System.Drawing.Point(12, 31);
-            this.lblTxtJournalNo.Name = "lblTxtJournalNo";
-            this.lblTxtJournalNo.Size = new System.Drawing.Size(64, 13);
-            this.lblTxtJournalNo.TabIndex = 0;
-            this.lblTxtJournalNo.Text = "Journal No";
+            this.lblJournalNo.Location = new System.Drawing.Point(12, 31);
+            this.lblJournalNo.Name = "lblJournalNo";
+            this.lblJournalNo.Size = new System.Drawing.Size(64, 13);
+            this.lblJournalNo.TabIndex = 0;
+            this.lblJournalNo.Text = "Journal No";
             // 
             // txtJournalNo
             // 
@@ -401,7 +401,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             // groupControl1
             // 
-            this.groupControl1.Controls.Add(this.lblTxtJournalNo);
+            this.groupControl1.Controls.Add(this.lblJournalNo);
             this.groupControl1.Controls.Add(this.txtJournalNo);
             this.groupControl1.Controls.Add(this.lblEntryDetails);
             this.groupControl1.Controls.Add(this.lblDate);
@@ -505,41 +505,41 @@ namespace ZalmeNia.Presentation_Layar
             // 
             this.btnInsertLine.Location = new System.Drawing.Point(93, 38);
             this.btnInsertLine.Name = "btnInsertLine";
-            this.btnInsertLine.Size = new System.Drawing.Size(75, 23);
+            this.btnInsertLine.Size = new System.Drawing.Size(93, 23);
             this.btnInsertLine.TabIndex = 25;
             this.btnInsertLine.Text = "Insert Line";
             this.btnInsertLine.Click += new System.EventHandler(this.btnInsertLine_Click);
             // 
             // btnDeleteLine
             // 
-            this.btnDeleteLine.Location = new System.Drawing.Point(174, 38);
+            this.btnDeleteLine.Location = new System.Drawing.Point(192, 38);
             this.btnDeleteLine.Name = "btnDeleteLine";
-            this.btnDeleteLine.Size = new System.Drawing.Size(75, 23);
+            this.btnDeleteLine.Size = new System.Drawing.Size(93, 23);
             this.btnDeleteLine.TabIndex = 26;
             this.btnDeleteLine.Text = "Delete Line";
             this.btnDeleteLine.Click += new System.EventHandler(this.btnDeleteLine_Click);
             // 
             // btnSaveAsTemp
             // 
-            this.btnSaveAsTemp.Location = new System.Drawing.Point(255, 38);
+            this.btnSaveAsTemp.Location = new System.Drawing.Point(291, 38);
             this.btnSaveAsTemp.Name = "btnSaveAsTemp";
-            this.btnSaveAsTemp.Size = new System.Drawing.Size(75, 23);
+            this.btnSaveAsTemp.Size = new System.Drawing.Size(128, 23);
             this.btnSaveAsTemp.TabIndex = 27;
             this.btnSaveAsTemp.Text = "Save As Template";
             this.btnSaveAsTemp.Click += new System.EventHandler(this.btnSaveAsTemp_Click);
             // 
             // btnStoreJournal
             // 
-            this.btnStoreJournal.Location = new System.Drawing.Point(336, 38);
+            this.btnStoreJournal.Location = new System.Drawing.Point(425, 38);
             this.btnStoreJournal.Name = "btnStoreJournal";
-            this.btnStoreJournal.Size = new System.Drawing.Size(75, 23);
+            this.btnStoreJournal.Size = new System.Drawing.Size(107, 23);
             this.btnStoreJournal.TabIndex = 28;
             this.btnStoreJournal.Text = "Store Journal";
             this.btnStoreJournal.Click += new System.EventHandler(this.btnStoreJournal_Click);
             // 
             // btnJournalReversal
             // 
-            this.btnJournalReversal.Location = new System.Drawing.Point(417, 38);
+            this.btnJournalReversal.Location = new System.Drawing.Point(538, 38);
             this.btnJournalReversal.Name = "btnJournalReversal";
             this.btnJournalReversal.Size = new System.Drawing.Size(75, 23);
             this.btnJournalReversal.TabIndex = 29;
@@ -548,7 +548,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             // btnJournalReport
             // 
-            this.btnJournalReport.Location = new System.Drawing.Point(498, 38);
+            this.btnJournalReport.Location = new System.Drawing.Point(619, 38);
             this.btnJournalReport.Name = "btnJournalReport";
             this.btnJournalReport.Size = new System.Drawing.Size(75, 23);
             this.btnJournalReport.TabIndex = 30;
@@ -557,7 +557,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             // btnSave
             // 
-            this.btnSave.Location = new System.Drawing.Point(579, 38);
+            this.btnSave.Location = new System.Drawing.Point(700, 38);
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(75, 23);
             this.btnSave.TabIndex = 31;
@@ -566,7 +566,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             // btnCancel
             // 
-            this.btnCancel.Location = new System.Drawing.Point(660, 38);
+            this.btnCancel.Location = new System.Drawing.Point(781, 38);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(75, 23);
             this.btnCancel.TabIndex = 32;
@@ -575,7 +575,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             // btnFinish
             // 
-            this.btnFinish.Location = new System.Drawing.Point(741, 38);
+            this.btnFinish.Location = new System.Drawing.Point(862, 38);
             this.btnFinish.Name = "btnFinish";
             this.btnFinish.Size = new System.Drawing.Size(75, 23);
             this.btnFinish.TabIndex = 33;
@@ -600,40 +600,44 @@ namespace ZalmeNia.Presentation_Layar
             this.panelControl1.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panelControl1.Location = new System.Drawing.Point(0, 432);
             this.panelControl1.Name = "panelControl1";
-            this.panelControl1.Size = new System.Drawing.Size(834, 73);
+            this.panelControl1.Size = new System.Drawing.Size(955, 73);
             this.panelControl1.TabIndex = 34;
+            // 
+            // repositryChkAlloNull
+            // 
+            this.repositryChkAlloNull.Name = "repositryChkAlloNull";
             // 
             // barDockControlTop
             // 
             this.barDockControlTop.CausesValidation = false;
             this.barDockControlTop.Dock = System.Windows.Forms.DockStyle.Top;
+            this.barDockControlTop.Location = new System.Drawing.Point(0, 0);
             this.barDockControlTop.Manager = this.barManager1;
-            this.barDockControlTop.Name = "barDockControlTop";
+            this.barDockControlTop.Size = new System.Drawing.Size(1000, 24);
             // 
             // barDockControlBottom
             // 
             this.barDockControlBottom.CausesValidation = false;
             this.barDockControlBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.barDockControlBottom.Location = new System.Drawing.Point(0, 640);
             this.barDockControlBottom.Manager = this.barManager1;
-            this.barDockControlBottom.Name = "barDockControlBottom";
+            this.barDockControlBottom.Size = new System.Drawing.Size(1000, 0);
             // 
             // barDockControlLeft
             // 
             this.barDockControlLeft.CausesValidation = false;
             this.barDockControlLeft.Dock = System.Windows.Forms.DockStyle.Left;
+            this.barDockControlLeft.Location = new System.Drawing.Point(0, 24);
             this.barDockControlLeft.Manager = this.barManager1;
-            this.barDockControlLeft.Name = "barDockControlLeft";
+            this.barDockControlLeft.Size = new System.Drawing.Size(0, 616);
             // 
             // barDockControlRight
             // 
             this.barDockControlRight.CausesValidation = false;
             this.barDockControlRight.Dock = System.Windows.Forms.DockStyle.Right;
+            this.barDockControlRight.Location = new System.Drawing.Point(1000, 24);
             this.barDockControlRight.Manager = this.barManager1;
-            this.barDockControlRight.Name = "barDockControlRight";
-            // 
-            // repositryChkAlloNull
-            // 
-            this.repositryChkAlloNull.Name = "repositryChkAlloNull";
+            this.barDockControlRight.Size = new System.Drawing.Size(0, 616);
             // 
             // Journal
             // 
@@ -678,6 +682,6 @@ namespace ZalmeNia.Presentation_Layar
 
         }
 
-        private DevExpress.XtraEditors.LabelControl lblTxtJournalNo;
+        private DevExpress.XtraEditors.LabelControl lblJournalNo;
     }
 }

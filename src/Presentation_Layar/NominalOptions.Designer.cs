@@ -1588,7 +1588,7 @@ namespace ZalmeNia.Presentation_Layar
             this.xtraTabPage2.Controls.Add(this.groupControl2);
             this.xtraTabPage2.Name = "xtraTabPage2";
             this.xtraTabPage2.Size = new System.Drawing.Size(676, 490);
-            this.xtraTabPage2.Text = "Currency & Accounts";
+            this.xtraTabPage2.Text = "Currency and Accounts";
             // 
             // xtraTabPage3
             // 

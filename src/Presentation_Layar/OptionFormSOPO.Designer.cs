@@ -168,7 +168,7 @@ namespace ZalmeNia.Presentation_Layar
             this.xtraTabControl1.Location = new System.Drawing.Point(0, 0);
             this.xtraTabControl1.Name = "xtraTabControl1";
             this.xtraTabControl1.SelectedTabPage = this.xtraTabPage1;
-            this.xtraTabControl1.Size = new System.Drawing.Size(524, 582);
+            this.xtraTabControl1.Size = new System.Drawing.Size(468, 582);
             this.xtraTabControl1.TabIndex = 86;
             this.xtraTabControl1.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] {
             this.xtraTabPage1,
@@ -480,15 +480,15 @@ namespace ZalmeNia.Presentation_Layar
             this.labelName.Name = "labelName";
             this.labelName.Size = new System.Drawing.Size(200, 13);
             this.labelName.TabIndex = 32;
-            this.labelName.Text = "Label Name";
+            this.labelName.Text = "Name";
             // 
             // labelSize
             // 
             this.labelSize.Location = new System.Drawing.Point(318, 28);
             this.labelSize.Name = "labelSize";
-            this.labelSize.Size = new System.Drawing.Size(64, 13);
+            this.labelSize.Size = new System.Drawing.Size(28, 13);
             this.labelSize.TabIndex = 33;
-            this.labelSize.Text = "Label Size";
+            this.labelSize.Text = "Size";
             // 
             // labelControl6
             // 
@@ -509,7 +509,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             this.txtUdfSize1.Location = new System.Drawing.Point(278, 56);
             this.txtUdfSize1.Name = "txtUdfSize1";
-            this.txtUdfSize1.Size = new System.Drawing.Size(200, 20);
+            this.txtUdfSize1.Size = new System.Drawing.Size(60, 20);
             this.txtUdfSize1.TabIndex = 36;
             this.txtUdfSize1.Leave += new System.EventHandler(this.txtUdfSize1_Leave);
             // 
@@ -532,7 +532,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             this.txtUdfSize2.Location = new System.Drawing.Point(278, 84);
             this.txtUdfSize2.Name = "txtUdfSize2";
-            this.txtUdfSize2.Size = new System.Drawing.Size(200, 20);
+            this.txtUdfSize2.Size = new System.Drawing.Size(60, 20);
             this.txtUdfSize2.TabIndex = 39;
             this.txtUdfSize2.Leave += new System.EventHandler(this.txtUdfSize2_Leave);
             // 
@@ -555,7 +555,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             this.txtUdfSize3.Location = new System.Drawing.Point(278, 112);
             this.txtUdfSize3.Name = "txtUdfSize3";
-            this.txtUdfSize3.Size = new System.Drawing.Size(200, 20);
+            this.txtUdfSize3.Size = new System.Drawing.Size(60, 20);
             this.txtUdfSize3.TabIndex = 42;
             this.txtUdfSize3.Leave += new System.EventHandler(this.txtUdfSize3_Leave);
             // 
@@ -578,7 +578,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             this.txtUdfSize4.Location = new System.Drawing.Point(278, 140);
             this.txtUdfSize4.Name = "txtUdfSize4";
-            this.txtUdfSize4.Size = new System.Drawing.Size(200, 20);
+            this.txtUdfSize4.Size = new System.Drawing.Size(60, 20);
             this.txtUdfSize4.TabIndex = 45;
             this.txtUdfSize4.Leave += new System.EventHandler(this.txtUdfSize4_Leave);
             // 
@@ -601,7 +601,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             this.txtUdfSize5.Location = new System.Drawing.Point(278, 168);
             this.txtUdfSize5.Name = "txtUdfSize5";
-            this.txtUdfSize5.Size = new System.Drawing.Size(200, 20);
+            this.txtUdfSize5.Size = new System.Drawing.Size(60, 20);
             this.txtUdfSize5.TabIndex = 48;
             this.txtUdfSize5.Leave += new System.EventHandler(this.txtUdfSize5_Leave);
             // 
@@ -624,7 +624,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             this.txtUdfSize6.Location = new System.Drawing.Point(278, 196);
             this.txtUdfSize6.Name = "txtUdfSize6";
-            this.txtUdfSize6.Size = new System.Drawing.Size(200, 20);
+            this.txtUdfSize6.Size = new System.Drawing.Size(60, 20);
             this.txtUdfSize6.TabIndex = 51;
             this.txtUdfSize6.Leave += new System.EventHandler(this.txtUdfSize6_Leave);
             // 
@@ -647,7 +647,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             this.txtUdfSize7.Location = new System.Drawing.Point(278, 224);
             this.txtUdfSize7.Name = "txtUdfSize7";
-            this.txtUdfSize7.Size = new System.Drawing.Size(200, 20);
+            this.txtUdfSize7.Size = new System.Drawing.Size(60, 20);
             this.txtUdfSize7.TabIndex = 54;
             this.txtUdfSize7.Leave += new System.EventHandler(this.txtUdfSize7_Leave);
             // 
@@ -670,7 +670,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             this.txtUdfSize8.Location = new System.Drawing.Point(278, 252);
             this.txtUdfSize8.Name = "txtUdfSize8";
-            this.txtUdfSize8.Size = new System.Drawing.Size(200, 20);
+            this.txtUdfSize8.Size = new System.Drawing.Size(60, 20);
             this.txtUdfSize8.TabIndex = 57;
             this.txtUdfSize8.Leave += new System.EventHandler(this.txtUdfSize8_Leave);
             // 
@@ -693,7 +693,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             this.txtUdfSize9.Location = new System.Drawing.Point(278, 280);
             this.txtUdfSize9.Name = "txtUdfSize9";
-            this.txtUdfSize9.Size = new System.Drawing.Size(200, 20);
+            this.txtUdfSize9.Size = new System.Drawing.Size(60, 20);
             this.txtUdfSize9.TabIndex = 60;
             this.txtUdfSize9.Leave += new System.EventHandler(this.txtUdfSize9_Leave);
             // 
@@ -716,7 +716,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             this.txtUdfSize10.Location = new System.Drawing.Point(278, 308);
             this.txtUdfSize10.Name = "txtUdfSize10";
-            this.txtUdfSize10.Size = new System.Drawing.Size(200, 20);
+            this.txtUdfSize10.Size = new System.Drawing.Size(60, 20);
             this.txtUdfSize10.TabIndex = 63;
             this.txtUdfSize10.Leave += new System.EventHandler(this.txtUdfSize10_Leave);
             // 
@@ -739,7 +739,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             this.txtUdfSize11.Location = new System.Drawing.Point(278, 336);
             this.txtUdfSize11.Name = "txtUdfSize11";
-            this.txtUdfSize11.Size = new System.Drawing.Size(200, 20);
+            this.txtUdfSize11.Size = new System.Drawing.Size(60, 20);
             this.txtUdfSize11.TabIndex = 66;
             this.txtUdfSize11.Leave += new System.EventHandler(this.txtUdfSize11_Leave);
             // 
@@ -762,7 +762,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             this.txtUdfSize12.Location = new System.Drawing.Point(278, 364);
             this.txtUdfSize12.Name = "txtUdfSize12";
-            this.txtUdfSize12.Size = new System.Drawing.Size(200, 20);
+            this.txtUdfSize12.Size = new System.Drawing.Size(60, 20);
             this.txtUdfSize12.TabIndex = 69;
             this.txtUdfSize12.Leave += new System.EventHandler(this.txtUdfSize12_Leave);
             // 
@@ -808,7 +808,7 @@ namespace ZalmeNia.Presentation_Layar
             this.groupControl4.Controls.Add(this.txtUdfSize12);
             this.groupControl4.Location = new System.Drawing.Point(12, 12);
             this.groupControl4.Name = "groupControl4";
-            this.groupControl4.Size = new System.Drawing.Size(496, 396);
+            this.groupControl4.Size = new System.Drawing.Size(364, 396);
             this.groupControl4.TabIndex = 70;
             this.groupControl4.Text = "User Defined Fields";
             // 
@@ -964,21 +964,21 @@ namespace ZalmeNia.Presentation_Layar
             this.xtraTabPage1.Controls.Add(this.groupControl2);
             this.xtraTabPage1.Controls.Add(this.groupControl3);
             this.xtraTabPage1.Name = "xtraTabPage1";
-            this.xtraTabPage1.Size = new System.Drawing.Size(520, 556);
+            this.xtraTabPage1.Size = new System.Drawing.Size(464, 556);
             this.xtraTabPage1.Text = "General";
             // 
             // xtraTabPage2
             // 
             this.xtraTabPage2.Controls.Add(this.groupControl4);
             this.xtraTabPage2.Name = "xtraTabPage2";
-            this.xtraTabPage2.Size = new System.Drawing.Size(520, 556);
+            this.xtraTabPage2.Size = new System.Drawing.Size(464, 556);
             this.xtraTabPage2.Text = "User Defined Fields";
             // 
             // xtraTabPage3
             // 
             this.xtraTabPage3.Controls.Add(this.panelControl1);
             this.xtraTabPage3.Name = "xtraTabPage3";
-            this.xtraTabPage3.Size = new System.Drawing.Size(520, 556);
+            this.xtraTabPage3.Size = new System.Drawing.Size(464, 556);
             this.xtraTabPage3.Text = "Settings";
             // 
             // panelFoot

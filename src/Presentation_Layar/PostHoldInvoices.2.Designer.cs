@@ -28,11 +28,11 @@ namespace ZalmeNia.Presentation_Layar
             this.lblReferenceDesc = new DevExpress.XtraEditors.LabelControl();
             this.txtReferenceDesc = new DevExpress.XtraEditors.TextEdit();
             this.btnReference = new DevExpress.XtraEditors.SimpleButton();
-            this.btnLoadInv = new DevExpress.XtraEditors.SimpleButton();
-            this.btnClear = new DevExpress.XtraEditors.SimpleButton();
             this.lblCSVPath = new DevExpress.XtraEditors.LabelControl();
             this.txtBoxCSVPath = new DevExpress.XtraEditors.TextEdit();
             this.btnImport = new DevExpress.XtraEditors.SimpleButton();
+            this.btnLoadInv = new DevExpress.XtraEditors.SimpleButton();
+            this.btnClear = new DevExpress.XtraEditors.SimpleButton();
             this.panelFilter = new DevExpress.XtraEditors.PanelControl();
             this.grdPostHoldInv = new DevExpress.XtraGrid.GridControl();
             this.grdvwPostHoldInv = new DevExpress.XtraGrid.Views.Grid.GridView();
@@ -84,7 +84,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             this.dateEditPeriod.Location = new System.Drawing.Point(90, 38);
             this.dateEditPeriod.Name = "dateEditPeriod";
-            this.dateEditPeriod.Size = new System.Drawing.Size(80, 20);
+            this.dateEditPeriod.Size = new System.Drawing.Size(90, 20);
             this.dateEditPeriod.TabIndex = 2;
             this.dateEditPeriod.Leave += new System.EventHandler(this.dateEditPeriod_Leave);
             this.dateEditPeriod.Enter += new System.EventHandler(this.dateEditPeriod_Enter);
@@ -93,7 +93,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             // lblToPeriod
             // 
-            this.lblToPeriod.Location = new System.Drawing.Point(176, 38);
+            this.lblToPeriod.Location = new System.Drawing.Point(186, 38);
             this.lblToPeriod.Name = "lblToPeriod";
             this.lblToPeriod.Size = new System.Drawing.Size(20, 13);
             this.lblToPeriod.TabIndex = 3;
@@ -101,9 +101,9 @@ namespace ZalmeNia.Presentation_Layar
             // 
             // datEditToPeriod
             // 
-            this.datEditToPeriod.Location = new System.Drawing.Point(202, 38);
+            this.datEditToPeriod.Location = new System.Drawing.Point(212, 38);
             this.datEditToPeriod.Name = "datEditToPeriod";
-            this.datEditToPeriod.Size = new System.Drawing.Size(200, 20);
+            this.datEditToPeriod.Size = new System.Drawing.Size(90, 20);
             this.datEditToPeriod.TabIndex = 4;
             this.datEditToPeriod.Leave += new System.EventHandler(this.datEditToPeriod_Leave);
             this.datEditToPeriod.Enter += new System.EventHandler(this.datEditToPeriod_Enter);
@@ -161,7 +161,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             // lblCustomerAcc
             // 
-            this.lblCustomerAcc.Location = new System.Drawing.Point(432, 13);
+            this.lblCustomerAcc.Location = new System.Drawing.Point(372, 13);
             this.lblCustomerAcc.Name = "lblCustomerAcc";
             this.lblCustomerAcc.Size = new System.Drawing.Size(46, 13);
             this.lblCustomerAcc.TabIndex = 10;
@@ -169,7 +169,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             // txtCustomerAcc
             // 
-            this.txtCustomerAcc.Location = new System.Drawing.Point(510, 10);
+            this.txtCustomerAcc.Location = new System.Drawing.Point(450, 10);
             this.txtCustomerAcc.Name = "txtCustomerAcc";
             this.txtCustomerAcc.Size = new System.Drawing.Size(200, 20);
             this.txtCustomerAcc.TabIndex = 11;
@@ -180,7 +180,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             // btnFindDeliveryAcc
             // 
-            this.btnFindDeliveryAcc.Location = new System.Drawing.Point(716, 10);
+            this.btnFindDeliveryAcc.Location = new System.Drawing.Point(656, 10);
             this.btnFindDeliveryAcc.Name = "btnFindDeliveryAcc";
             this.btnFindDeliveryAcc.Size = new System.Drawing.Size(28, 20);
             this.btnFindDeliveryAcc.TabIndex = 12;
@@ -189,14 +189,14 @@ namespace ZalmeNia.Presentation_Layar
             // 
             // txtCustDesc
             // 
-            this.txtCustDesc.Location = new System.Drawing.Point(750, 10);
+            this.txtCustDesc.Location = new System.Drawing.Point(690, 10);
             this.txtCustDesc.Name = "txtCustDesc";
             this.txtCustDesc.Size = new System.Drawing.Size(220, 20);
             this.txtCustDesc.TabIndex = 13;
             // 
             // lblNLAccCode
             // 
-            this.lblNLAccCode.Location = new System.Drawing.Point(432, 41);
+            this.lblNLAccCode.Location = new System.Drawing.Point(372, 41);
             this.lblNLAccCode.Name = "lblNLAccCode";
             this.lblNLAccCode.Size = new System.Drawing.Size(64, 13);
             this.lblNLAccCode.TabIndex = 14;
@@ -204,7 +204,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             // txtNLAccCode
             // 
-            this.txtNLAccCode.Location = new System.Drawing.Point(510, 38);
+            this.txtNLAccCode.Location = new System.Drawing.Point(450, 38);
             this.txtNLAccCode.Name = "txtNLAccCode";
             this.txtNLAccCode.Size = new System.Drawing.Size(200, 20);
             this.txtNLAccCode.TabIndex = 15;
@@ -217,7 +217,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             // btnNLAcc
             // 
-            this.btnNLAcc.Location = new System.Drawing.Point(716, 38);
+            this.btnNLAcc.Location = new System.Drawing.Point(656, 38);
             this.btnNLAcc.Name = "btnNLAcc";
             this.btnNLAcc.Size = new System.Drawing.Size(28, 20);
             this.btnNLAcc.TabIndex = 16;
@@ -226,7 +226,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             // lblNLAnal
             // 
-            this.lblNLAnal.Location = new System.Drawing.Point(432, 69);
+            this.lblNLAnal.Location = new System.Drawing.Point(372, 69);
             this.lblNLAnal.Name = "lblNLAnal";
             this.lblNLAnal.Size = new System.Drawing.Size(70, 13);
             this.lblNLAnal.TabIndex = 17;
@@ -234,7 +234,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             // txtNLAnal
             // 
-            this.txtNLAnal.Location = new System.Drawing.Point(510, 66);
+            this.txtNLAnal.Location = new System.Drawing.Point(450, 66);
             this.txtNLAnal.Name = "txtNLAnal";
             this.txtNLAnal.Size = new System.Drawing.Size(200, 20);
             this.txtNLAnal.TabIndex = 18;
@@ -247,7 +247,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             // btnNLAnal
             // 
-            this.btnNLAnal.Location = new System.Drawing.Point(716, 66);
+            this.btnNLAnal.Location = new System.Drawing.Point(656, 66);
             this.btnNLAnal.Name = "btnNLAnal";
             this.btnNLAnal.Size = new System.Drawing.Size(28, 20);
             this.btnNLAnal.TabIndex = 19;
@@ -256,7 +256,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             // lblReferenceDesc
             // 
-            this.lblReferenceDesc.Location = new System.Drawing.Point(432, 97);
+            this.lblReferenceDesc.Location = new System.Drawing.Point(372, 97);
             this.lblReferenceDesc.Name = "lblReferenceDesc";
             this.lblReferenceDesc.Size = new System.Drawing.Size(58, 13);
             this.lblReferenceDesc.TabIndex = 20;
@@ -264,7 +264,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             // txtReferenceDesc
             // 
-            this.txtReferenceDesc.Location = new System.Drawing.Point(510, 94);
+            this.txtReferenceDesc.Location = new System.Drawing.Point(450, 94);
             this.txtReferenceDesc.Name = "txtReferenceDesc";
             this.txtReferenceDesc.Size = new System.Drawing.Size(200, 20);
             this.txtReferenceDesc.TabIndex = 21;
@@ -276,54 +276,54 @@ namespace ZalmeNia.Presentation_Layar
             // 
             // btnReference
             // 
-            this.btnReference.Location = new System.Drawing.Point(716, 94);
+            this.btnReference.Location = new System.Drawing.Point(656, 94);
             this.btnReference.Name = "btnReference";
             this.btnReference.Size = new System.Drawing.Size(28, 20);
             this.btnReference.TabIndex = 22;
             this.btnReference.Text = "...";
             this.btnReference.Click += new System.EventHandler(this.btnReference_Click);
             // 
+            // lblCSVPath
+            // 
+            this.lblCSVPath.Location = new System.Drawing.Point(372, 125);
+            this.lblCSVPath.Name = "lblCSVPath";
+            this.lblCSVPath.Size = new System.Drawing.Size(70, 13);
+            this.lblCSVPath.TabIndex = 23;
+            this.lblCSVPath.Text = "Import File";
+            // 
+            // txtBoxCSVPath
+            // 
+            this.txtBoxCSVPath.Location = new System.Drawing.Point(450, 122);
+            this.txtBoxCSVPath.Name = "txtBoxCSVPath";
+            this.txtBoxCSVPath.Size = new System.Drawing.Size(200, 20);
+            this.txtBoxCSVPath.TabIndex = 24;
+            // 
+            // btnImport
+            // 
+            this.btnImport.Location = new System.Drawing.Point(656, 122);
+            this.btnImport.Name = "btnImport";
+            this.btnImport.Size = new System.Drawing.Size(75, 20);
+            this.btnImport.TabIndex = 25;
+            this.btnImport.Text = "Import";
+            this.btnImport.Click += new System.EventHandler(this.btnImport_Click);
+            // 
             // btnLoadInv
             // 
-            this.btnLoadInv.Location = new System.Drawing.Point(432, 122);
+            this.btnLoadInv.Location = new System.Drawing.Point(372, 150);
             this.btnLoadInv.Name = "btnLoadInv";
             this.btnLoadInv.Size = new System.Drawing.Size(75, 23);
-            this.btnLoadInv.TabIndex = 23;
+            this.btnLoadInv.TabIndex = 26;
             this.btnLoadInv.Text = "Load";
             this.btnLoadInv.Click += new System.EventHandler(this.btnLoadInv_Click);
             // 
             // btnClear
             // 
-            this.btnClear.Location = new System.Drawing.Point(513, 122);
+            this.btnClear.Location = new System.Drawing.Point(453, 150);
             this.btnClear.Name = "btnClear";
             this.btnClear.Size = new System.Drawing.Size(75, 23);
-            this.btnClear.TabIndex = 24;
+            this.btnClear.TabIndex = 27;
             this.btnClear.Text = "Clear";
             this.btnClear.Click += new System.EventHandler(this.btnClear_Click);
-            // 
-            // lblCSVPath
-            // 
-            this.lblCSVPath.Location = new System.Drawing.Point(1000, 13);
-            this.lblCSVPath.Name = "lblCSVPath";
-            this.lblCSVPath.Size = new System.Drawing.Size(70, 13);
-            this.lblCSVPath.TabIndex = 25;
-            this.lblCSVPath.Text = "Import File";
-            // 
-            // txtBoxCSVPath
-            // 
-            this.txtBoxCSVPath.Location = new System.Drawing.Point(1078, 10);
-            this.txtBoxCSVPath.Name = "txtBoxCSVPath";
-            this.txtBoxCSVPath.Size = new System.Drawing.Size(260, 20);
-            this.txtBoxCSVPath.TabIndex = 26;
-            // 
-            // btnImport
-            // 
-            this.btnImport.Location = new System.Drawing.Point(1344, 10);
-            this.btnImport.Name = "btnImport";
-            this.btnImport.Size = new System.Drawing.Size(28, 20);
-            this.btnImport.TabIndex = 27;
-            this.btnImport.Text = "Import";
-            this.btnImport.Click += new System.EventHandler(this.btnImport_Click);
             // 
             // panelFilter
             // 
@@ -350,15 +350,15 @@ namespace ZalmeNia.Presentation_Layar
             this.panelFilter.Controls.Add(this.lblReferenceDesc);
             this.panelFilter.Controls.Add(this.txtReferenceDesc);
             this.panelFilter.Controls.Add(this.btnReference);
-            this.panelFilter.Controls.Add(this.btnLoadInv);
-            this.panelFilter.Controls.Add(this.btnClear);
             this.panelFilter.Controls.Add(this.lblCSVPath);
             this.panelFilter.Controls.Add(this.txtBoxCSVPath);
             this.panelFilter.Controls.Add(this.btnImport);
+            this.panelFilter.Controls.Add(this.btnLoadInv);
+            this.panelFilter.Controls.Add(this.btnClear);
             this.panelFilter.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelFilter.Location = new System.Drawing.Point(0, 0);
             this.panelFilter.Name = "panelFilter";
-            this.panelFilter.Size = new System.Drawing.Size(1390, 157);
+            this.panelFilter.Size = new System.Drawing.Size(928, 185);
             this.panelFilter.TabIndex = 28;
             // 
             // grdPostHoldInv
@@ -387,7 +387,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             this.panelGrid.Controls.Add(this.grdPostHoldInv);
             this.panelGrid.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panelGrid.Location = new System.Drawing.Point(0, 157);
+            this.panelGrid.Location = new System.Drawing.Point(0, 185);
             this.panelGrid.Name = "panelGrid";
             this.panelGrid.Size = new System.Drawing.Size(624, 270);
             this.panelGrid.TabIndex = 30;
@@ -443,7 +443,7 @@ namespace ZalmeNia.Presentation_Layar
             this.panelButtons.Controls.Add(this.btnDelete);
             this.panelButtons.Controls.Add(this.btnExit);
             this.panelButtons.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.panelButtons.Location = new System.Drawing.Point(0, 427);
+            this.panelButtons.Location = new System.Drawing.Point(0, 455);
             this.panelButtons.Name = "panelButtons";
             this.panelButtons.Size = new System.Drawing.Size(429, 45);
             this.panelButtons.TabIndex = 36;

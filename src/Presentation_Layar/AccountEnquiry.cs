@@ -38,8 +38,8 @@ namespace ZalmeNia.Presentation_Layar
             {
                 this.Cursor = Cursors.WaitCursor;
                 // Before any account is chosen, the range covers every transaction period.
-                txtPeriodFrom.Text = objNLProp.MinTranPeriod.ToString().Trim();
-                txtPeriodTo.Text = objNLProp.MaxTranPeriod.ToString().Trim(); 
+                txtPeriodFrom.Text = objNLProp.get_MinTranPeriod().ToString().Trim();
+                txtPeriodTo.Text = objNLProp.get_MaxTranPeriod().ToString().Trim(); 
             }
             catch (Exception)
             {
@@ -139,8 +139,8 @@ namespace ZalmeNia.Presentation_Layar
                             txtName.Text = ds.Tables[0].Rows[0]["strNLAccName"].ToString().Trim();
                             // From defaults to this account's first transaction period, and To to
                             // the latest period across all accounts.
-                            txtPeriodFrom.Text = objNLProp.GetMinTranPeriod(txtAcc.Text).ToString().Trim();
-                           txtPeriodTo.Text = objNLProp.MaxTranPeriod.ToString().Trim();
+                            txtPeriodFrom.Text = objNLProp.get_MinTranPeriod(txtAcc.Text).ToString().Trim();
+                           txtPeriodTo.Text = objNLProp.get_MaxTranPeriod().ToString().Trim();
                         }
 
                     }
@@ -184,8 +184,8 @@ namespace ZalmeNia.Presentation_Layar
                         if (ds != null && ds.Tables[0].Rows.Count > 0)
                         {
                             txtName.Text = ds.Tables[0].Rows[0]["strNLAccName"].ToString().Trim();
-                            txtPeriodFrom.Text = objNLProp.GetMinTranPeriod(txtAcc.Text).ToString().Trim();
-                            txtPeriodTo.Text = objNLProp.MaxTranPeriod.ToString().Trim();
+                            txtPeriodFrom.Text = objNLProp.get_MinTranPeriod(txtAcc.Text).ToString().Trim();
+                            txtPeriodTo.Text = objNLProp.get_MaxTranPeriod().ToString().Trim();
                         }
                     }
                     
@@ -264,7 +264,7 @@ namespace ZalmeNia.Presentation_Layar
                     }
                     else
                     {
-                        AccountEnquiryReport.PeriodFrom = objNLProp.GetMinTranPeriod(txtAcc.Text).ToString().Trim();
+                        AccountEnquiryReport.PeriodFrom = objNLProp.get_MinTranPeriod(txtAcc.Text).ToString().Trim();
                     }
 
                     if (txtPeriodTo.Text != "")
@@ -273,7 +273,7 @@ namespace ZalmeNia.Presentation_Layar
                     }
                     else
                     {
-                        AccountEnquiryReport.PeriodTo = objNLProp.MaxTranPeriod.ToString().Trim();
+                        AccountEnquiryReport.PeriodTo = objNLProp.get_MaxTranPeriod().ToString().Trim();
                     }
 
                     // This parses the text boxes, not the fallback values set above, so both

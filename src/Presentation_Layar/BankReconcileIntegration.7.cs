@@ -1446,6 +1446,14 @@ namespace ZalmeNia.Presentation_Layar
                         }
                         else
                         {
+                            // The working copy of the statement lines for this branch, taken the same
+                            // way as at the top of the handler.
+                            entryData = (DataView)grdvwBankStatement.DataSource;
+                            if (entryData != null)
+                            {
+                                entryData.Table.AcceptChanges();
+                                entryTable1 = entryData.Table.Copy();
+                            }
                             // These collect the allocated amounts of every reconciliation row in
                             // the released group.
                             decimal dbrecon = 0.00m;

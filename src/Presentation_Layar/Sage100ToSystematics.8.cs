@@ -23,7 +23,7 @@ namespace ZalmeNia.Presentation_Layar
         /// Posts each row of dtData as an entry in the sales or purchase ledger inside tran.
         /// Returns true when every row was written and false on the first failure.
         /// </summary>
-        private bool SalesLedgerImport(SqlTransaction tran, DataTable dtData, string ModuleType)
+        internal bool SalesLedgerImport(SqlTransaction tran, DataTable dtData, string ModuleType)
         {
             try
             {

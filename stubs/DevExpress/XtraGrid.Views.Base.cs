@@ -1146,6 +1146,12 @@ namespace DevExpress.XtraGrid.Views.Base
             if (syncing || binding) return;
             DataGridViewCell cell = grid.Grid.CurrentCell;
             if (cell == null) return;
+            if (!grid.UserInput && IsValidRowHandle(focusedRow) && focusedColumn != null && focusedColumn.Visible)
+            {
+                // the DataGridView moved its current cell by itself (binding, showing): the view's focus stays
+                ResyncLater();
+                return;
+            }
             if (!CloseEditor())
             {
                 // the open editor refused its value: the focus goes back to it

@@ -153,9 +153,27 @@ namespace DevExpress.XtraGrid
         }
 
         /// <summary>A DataGridView whose dialog keys (Enter, Tab, arrows) reach the view first.</summary>
+        /// <summary>True while the DataGridView handles the user's mouse or keys.</summary>
+        internal bool UserInput { get { return ((GridDataGridView)Grid).UserInput > 0; } }
+
         class GridDataGridView : DataGridView
         {
+            public int UserInput;
             public GridDataGridView() { DoubleBuffered = true; }
+
+            protected override void OnMouseDown(MouseEventArgs e)
+            {
+                UserInput++;
+                try { base.OnMouseDown(e); }
+                finally { UserInput--; }
+            }
+
+            protected override void OnKeyDown(KeyEventArgs e)
+            {
+                UserInput++;
+                try { base.OnKeyDown(e); }
+                finally { UserInput--; }
+            }
 
             protected override bool ProcessDialogKey(Keys keyData)
             {
@@ -173,7 +191,9 @@ namespace DevExpress.XtraGrid
             protected override bool ProcessDataGridViewKey(KeyEventArgs e)
             {
                 if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Tab) return true;
-                return base.ProcessDataGridViewKey(e);
+                UserInput++;
+                try { return base.ProcessDataGridViewKey(e); }
+                finally { UserInput--; }
             }
         }
     }

@@ -232,6 +232,7 @@ namespace ZalmeNia.Presentation_Layar
             this.rdoShowDateLogin.EnterMoveNextControl = true;
             this.rdoShowDateLogin.Location = new System.Drawing.Point(12, 77);
             this.rdoShowDateLogin.Name = "rdoShowDateLogin";
+            this.rdoShowDateLogin.Properties.Columns = 1;
             this.rdoShowDateLogin.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
             new DevExpress.XtraEditors.Controls.RadioGroupItem("N", "Never"),
             new DevExpress.XtraEditors.Controls.RadioGroupItem("C", "When a company is opened"),

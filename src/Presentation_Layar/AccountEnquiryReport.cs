@@ -1,0 +1,422 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraPrinting;
+using ZalmeNia.BussinessLogic;
+using ZalmeNia.DataAccess;
+
+namespace ZalmeNia.Presentation_Layar
+{
+    /// <summary>
+    /// Transactions of one nominal account between two periods, with the balance brought
+    /// forward and a running balance. The callers (account enquiry, bank account) set the static
+    /// inputs before ShowDialog; periods are "MM/YYYY".
+    /// </summary>
+    public partial class AccountEnquiryReport : DevExpress.XtraEditors.XtraForm
+    {
+        private globalDataSet objGLobal = new globalDataSet();
+        private DataSet dsPrintSetting;
+        private string ReportType = "";
+        private string ReportName = "";
+        private string PdfFileName = "";
+        private string ExcelSheetName = "Account Enquiry";
+        public static string selectedCode = "";
+        public static string Desc = "";
+        public static string PeriodFrom = "";
+        public static string PeriodTo = "";
+        NLAccountList objNLAccList = new NLAccountList();
+
+        public AccountEnquiryReport()
+        {
+            InitializeComponent();
+        }
+
+        private void AccountEnquiryReport_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                Cursor.Current = Cursors.WaitCursor;
+                GlobalVeriables.CompanyName = objGLobal.getCompName(GlobalVeriables.CompanyId);
+                ReportType = "NL";
+                ReportName = "Account Enquiry";
+                GlobalVeriables.FormName = "Account Enquiry";
+                PdfFileName = "NL_AccountEnquiryReport";
+
+                lblCompany.Text = GlobalVeriables.CompanyName;
+                lblReportHeader.Text = "Account Enquiry - " + selectedCode + " " + Desc;
+                lblStatus.Text = "Period from " + PeriodFrom + " to " + PeriodTo;
+                lblDate.Text = "Date:" + DateTime.Now.ToShortDateString();
+
+                int fromPeriod, fromYear, toPeriod, toYear;
+                splitPeriod(PeriodFrom, out fromPeriod, out fromYear);
+                splitPeriod(PeriodTo, out toPeriod, out toYear);
+
+                DataTable dtList = new DataTable();
+                dtList.Columns.Add("Date", typeof(string));
+                dtList.Columns.Add("Period", typeof(string));
+                dtList.Columns.Add("Journal", typeof(string));
+                dtList.Columns.Add("Analysis", typeof(string));
+                dtList.Columns.Add("Description", typeof(string));
+                dtList.Columns.Add("Debit", typeof(decimal));
+                dtList.Columns.Add("Credit", typeof(decimal));
+                dtList.Columns.Add("Balance", typeof(decimal));
+
+                // The stored opening total is credits less debits before the from-period; the
+                // report shows balances as debits less credits.
+                decimal balance = -objNLAccList.get_openingBalance(selectedCode, fromPeriod, fromYear);
+                DataRow rowBf = dtList.NewRow();
+                rowBf["Description"] = "Balance brought forward";
+                if (balance >= 0)
+                {
+                    rowBf["Debit"] = Math.Round(balance, 2, MidpointRounding.AwayFromZero);
+                }
+                else
+                {
+                    rowBf["Credit"] = Math.Round(-balance, 2, MidpointRounding.AwayFromZero);
+                }
+                rowBf["Balance"] = Math.Round(balance, 2, MidpointRounding.AwayFromZero);
+                dtList.Rows.Add(rowBf);
+
+                DataSet ds = objNLAccList.get_AccountEnquiryDetails(selectedCode, fromPeriod, toPeriod, fromYear, toYear);
+                foreach (DataRow dr in ds.Tables[0].Select("", "Period, Journal"))
+                {
+                    decimal dr_ = dr["curDr"].ToString() != "" ? Convert.ToDecimal(dr["curDr"]) : 0;
+                    decimal cr_ = dr["curCr"].ToString() != "" ? Convert.ToDecimal(dr["curCr"]) : 0;
+                    balance = balance + dr_ - cr_;
+                    DataRow row = dtList.NewRow();
+                    row["Date"] = dr["Date"].ToString() != "" ? Convert.ToDateTime(dr["Date"]).ToShortDateString() : "";
+                    // The query gives "yyyy/MM"; the report shows periods as "MM/yyyy".
+                    string[] per = dr["Period"].ToString().Trim().Split('/');
+                    row["Period"] = per.Length == 2 ? per[1].Trim() + "/" + per[0].Trim() : dr["Period"].ToString().Trim();
+                    row["Journal"] = dr["Journal"].ToString() != "" ? Convert.ToDecimal(dr["Journal"]).ToString("0") : "";
+                    row["Analysis"] = dr["Analysis"].ToString().Trim();
+                    row["Description"] = dr["Description"].ToString().Trim();
+                    if (dr_ != 0)
+                    {
+                        row["Debit"] = Math.Round(dr_, 2, MidpointRounding.AwayFromZero);
+                    }
+                    if (cr_ != 0)
+                    {
+                        row["Credit"] = Math.Round(cr_, 2, MidpointRounding.AwayFromZero);
+                    }
+                    row["Balance"] = Math.Round(balance, 2, MidpointRounding.AwayFromZero);
+                    dtList.Rows.Add(row);
+                }
+                bindGrid(dtList, true, new string[0], new string[] { "Balance" });
+                if (ds.Tables[0].Rows.Count == 0)
+                {
+                    XtraMessageBox.Show("No transactions in this period range.", GlobalVeriables.CompanyName);
+                }
+            }
+            catch (Exception)
+            {
+                XtraMessageBox.Show("An error occurred while loading report.", GlobalVeriables.CompanyName);
+            }
+            finally
+            {
+                Cursor.Current = Cursors.Default;
+            }
+        }
+
+        /// <summary>
+        /// Splits "MM/YYYY" into period and year; anything else throws, and the load reports it.
+        /// </summary>
+        private void splitPeriod(string strPeriod, out int period, out int year)
+        {
+            string[] parts = (strPeriod ?? "").Trim().Split('/');
+            period = Convert.ToInt32(parts[0]);
+            year = Convert.ToInt32(parts[1]);
+        }
+
+        /// <summary>
+        /// Binds the table to the grid: decimal columns show two places with their sum in the
+        /// footer (except the columns named in noSum), columns named in hide are left out of view,
+        /// and grid lines on screen and in print follow showLines.
+        /// </summary>
+        private void bindGrid(DataTable dt, bool showLines, string[] hide, string[] noSum)
+        {
+            grdReport.DataSource = dt;
+            grdVwReport.PopulateColumns();
+            foreach (DataColumn col in dt.Columns)
+            {
+                DevExpress.XtraGrid.Columns.GridColumn gc = grdVwReport.Columns[col.ColumnName];
+                if (gc == null)
+                {
+                    continue;
+                }
+                if (Array.IndexOf(hide, col.ColumnName) >= 0)
+                {
+                    gc.VisibleIndex = -1;
+                    continue;
+                }
+                if (col.DataType == typeof(decimal) || col.DataType == typeof(double))
+                {
+                    gc.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+                    gc.DisplayFormat.FormatString = "n2";
+                    if (Array.IndexOf(noSum, col.ColumnName) < 0)
+                    {
+                        gc.SummaryItem.SetSummary(DevExpress.Data.SummaryItemType.Sum, "{0:n2}");
+                    }
+                }
+            }
+            grdVwReport.OptionsPrint.PrintHorzLines = grdVwReport.OptionsPrint.PrintVertLines = showLines;
+            grdVwReport.OptionsView.ShowHorizontalLines = grdVwReport.OptionsView.ShowVerticalLines = showLines ? DevExpress.Utils.DefaultBoolean.True : DevExpress.Utils.DefaultBoolean.False;
+            grdVwReport.BestFitColumns();
+        }
+
+        private void barBtnFilter_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                // The enquiry that opened this report is still open beneath it.
+                this.Close();
+                this.Dispose();
+            }
+            catch (Exception)
+            {
+                XtraMessageBox.Show("An error occurred while loading filter.", GlobalVeriables.CompanyName);
+            }
+        }
+
+        #region "Printing and Export"
+
+        /// <summary>
+        /// Builds a print link of the grid with the stored print settings of ReportType and
+        /// ReportName; without a settings row the report prints on A4 with narrow margins.
+        /// </summary>
+        private PrintableComponentLink getPrintLink(PrintingSystem printingSystem1, bool isLandscape)
+        {
+            PrintableComponentLink link1 = new PrintableComponentLink(printingSystem1);
+            link1.Component = grdReport;
+            link1.Landscape = isLandscape;
+            link1.PaperKind = System.Drawing.Printing.PaperKind.A4;
+            link1.Margins.Top = 10;
+            link1.Margins.Bottom = 10;
+            link1.Margins.Left = 20;
+            link1.Margins.Right = 20;
+            printingSystem1.ShowMarginsWarning = false;
+
+            // Settings are read on every print, so changes from Print Setting apply at once.
+            dsPrintSetting = objGLobal.getPrintCustomization(ReportType, ReportName);
+            if (dsPrintSetting != null && dsPrintSetting.Tables.Count > 0 && dsPrintSetting.Tables[0].Rows.Count > 0)
+            {
+                // Stored margins are in inches; link margins are in hundredths of an inch.
+                link1.Landscape = Convert.ToInt32(dsPrintSetting.Tables[0].Rows[0]["Orientation"]) == 0;
+                link1.Margins.Left = Convert.ToInt32(Convert.ToDecimal(dsPrintSetting.Tables[0].Rows[0]["LeftMargin"]) * 100);
+                link1.Margins.Right = Convert.ToInt32(Convert.ToDecimal(dsPrintSetting.Tables[0].Rows[0]["RightMargin"]) * 100);
+                link1.Margins.Top = Convert.ToInt32(Convert.ToDecimal(dsPrintSetting.Tables[0].Rows[0]["TopMargin"]) * 100);
+                link1.Margins.Bottom = Convert.ToInt32(Convert.ToDecimal(dsPrintSetting.Tables[0].Rows[0]["BottomMargin"]) * 100);
+            }
+            link1.CreateReportHeaderArea += new CreateAreaEventHandler(link_CreateReportHeaderArea);
+            return link1;
+        }
+
+        /// <summary>
+        /// The printed header repeats the company name and the form's header labels.
+        /// </summary>
+        private void link_CreateReportHeaderArea(object sender, CreateAreaEventArgs e)
+        {
+            TextBrick brick1 = e.Graph.DrawString(GlobalVeriables.CompanyName,
+                Color.Black, new RectangleF(0, 0, 700, 30), DevExpress.XtraPrinting.BorderSide.None);
+            brick1.Font = new Font("Arial", 14, FontStyle.Bold);
+            brick1.StringFormat = new DevExpress.XtraPrinting.BrickStringFormat(StringAlignment.Near);
+
+            TextBrick brick2 = e.Graph.DrawString(lblReportHeader.Text,
+               Color.Black, new RectangleF(0, 30, 700, 25), DevExpress.XtraPrinting.BorderSide.None);
+            brick2.Font = new Font("Arial", 12, FontStyle.Bold);
+            brick2.StringFormat = new DevExpress.XtraPrinting.BrickStringFormat(StringAlignment.Near);
+
+            TextBrick brick3 = e.Graph.DrawString(lblStatus.Text,
+                Color.Black, new RectangleF(0, 55, 700, 25), DevExpress.XtraPrinting.BorderSide.None);
+            brick3.Font = new Font("Arial", 10, FontStyle.Regular);
+            brick3.StringFormat = new DevExpress.XtraPrinting.BrickStringFormat(StringAlignment.Near);
+
+            TextBrick brick4 = e.Graph.DrawString(lblDate.Text,
+                Color.Black, new RectangleF(0, 80, 700, 25), DevExpress.XtraPrinting.BorderSide.None);
+            brick4.Font = new Font("Arial", 10, FontStyle.Regular);
+            brick4.StringFormat = new DevExpress.XtraPrinting.BrickStringFormat(StringAlignment.Near);
+        }
+
+        private void barBtnPrintPreview_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                Cursor.Current = Cursors.WaitCursor;
+                PrintingSystem printingSystem1 = new PrintingSystem();
+                PrintableComponentLink link1 = getPrintLink(printingSystem1, false);
+                link1.CreateDocument();
+                link1.ShowPreview();
+            }
+            catch (Exception)
+            {
+                XtraMessageBox.Show("An error occurred while opening print preview", GlobalVeriables.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                Cursor.Current = Cursors.Default;
+            }
+        }
+
+        private void barBtnPrint_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                Cursor.Current = Cursors.WaitCursor;
+                PrintingSystem printingSystem1 = new PrintingSystem();
+                PrintableComponentLink link1 = getPrintLink(printingSystem1, true);
+                link1.CreateDocument();
+                link1.PrintDlg();
+            }
+            catch (Exception)
+            {
+                XtraMessageBox.Show("An error occurred while printing report", GlobalVeriables.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                Cursor.Current = Cursors.Default;
+            }
+        }
+
+        private void barBtnPrintSetting_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                PrintCustomizationOptions dlg = new PrintCustomizationOptions();
+                // The dialog stores settings under the keys getPrintCustomization reads.
+                dlg.ReportType = ReportType;
+                dlg.ReportName = ReportName;
+                dlg.ShowDialog();
+            }
+            catch (Exception)
+            {
+                XtraMessageBox.Show("An error occurred while opening print setting", GlobalVeriables.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void barBtnModify_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                // The column chooser lets the user change which columns show.
+                grdVwReport.ShowCustomization();
+            }
+            catch (Exception)
+            {
+                XtraMessageBox.Show("An error occurred while modifying report.", GlobalVeriables.CompanyName);
+            }
+        }
+
+        private void barBtnEmail_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                Cursor.Current = Cursors.WaitCursor;
+                PrintingSystem printingSystem1 = new PrintingSystem();
+                PrintableComponentLink link1 = getPrintLink(printingSystem1, false);
+                link1.CreateDocument();
+                // The PDF goes to the application folder under the name the mail dialog attaches.
+                link1.ExportToPdf(Application.StartupPath + "\\" + PdfFileName + ".pdf");
+                link1.Dispose();
+                printingSystem1.Dispose();
+
+                DataSet objDS = objGLobal.getEmailMasterSetting();
+                if (objDS == null || objDS.Tables[0].Rows.Count == 0 || objDS.Tables[0].Rows[0]["strSMTPServer"].ToString().Trim() == "" ||
+                    objDS.Tables[0].Rows[0]["strReplyAddress"].ToString().Trim() == "" || objDS.Tables[0].Rows[0]["strSMTPPWD"].ToString().Trim() == "")
+                {
+                    XtraMessageBox.Show(("No email setting for company."), GlobalVeriables.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
+                }
+                SendMailDialogForm frmMailDialog = new SendMailDialogForm();
+                frmMailDialog.ReportName = GlobalVeriables.FormName;
+                frmMailDialog.ShowDialog();
+            }
+            catch (Exception)
+            {
+                XtraMessageBox.Show("An error occurred while sending email.", GlobalVeriables.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                Cursor.Current = Cursors.Default;
+            }
+        }
+
+        private void barBtnExport_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                // The export itself runs in saveFileDialog1_FileOk once a file name is confirmed.
+                saveFileDialog1.ShowDialog();
+            }
+            catch (Exception)
+            {
+                XtraMessageBox.Show("An error occurred while exporting file.", GlobalVeriables.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void saveFileDialog1_FileOk(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            try
+            {
+                Cursor.Current = Cursors.WaitCursor;
+                DataTable dt = ((DataTable)grdReport.DataSource).Copy();
+
+                // One header column with the company name, the report title, the status and
+                // the date, in that order.
+                DataTable dtHeader = new DataTable();
+                dtHeader.Columns.Add("Company Name", typeof(string));
+                dtHeader.Rows.Add(GlobalVeriables.CompanyName);
+                dtHeader.Rows.Add(lblReportHeader.Text);
+                dtHeader.Rows.Add(lblStatus.Text);
+                dtHeader.Rows.Add(lblDate.Text);
+
+                if (objGLobal.ExportDataToExcel(dtHeader, dt, saveFileDialog1.FileName, ExcelSheetName, false, null))
+                {
+                    XtraMessageBox.Show("Report exported to Excel successfully.", GlobalVeriables.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
+                else
+                {
+                    XtraMessageBox.Show("An error occurred while exporting file.", GlobalVeriables.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
+            }
+            catch (Exception)
+            {
+                XtraMessageBox.Show("An error occurred while exporting file.", GlobalVeriables.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                Cursor.Current = Cursors.Default;
+            }
+        }
+
+        private void barBtnExit_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            this.Close();
+            this.Dispose();
+        }
+
+        protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, System.Windows.Forms.Keys keyData)
+        {
+            try
+            {
+                // GlobalVeriables.Exit holds the exit key as an integer key code in text.
+                if (keyData == (System.Windows.Forms.Keys)int.Parse(GlobalVeriables.Exit))
+                {
+                    this.Close();
+                    this.Dispose();
+                    return true;
+                }
+            }
+            catch (System.Exception)
+            {
+                XtraMessageBox.Show("An error occurred while closing form.", GlobalVeriables.CompanyName);
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+
+        #endregion
+    }
+}

@@ -104,7 +104,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             // barBtnModify
             // 
-            this.barBtnModify.Caption = "Btn Modify";
+            this.barBtnModify.Caption = "Modify";
             this.barBtnModify.Id = 0;
             this.barBtnModify.Name = "barBtnModify";
             this.barBtnModify.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barBtnModify_ItemClick);
@@ -125,7 +125,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             // barBtnPrint
             // 
-            this.barBtnPrint.Caption = "Btn Print";
+            this.barBtnPrint.Caption = "Print";
             this.barBtnPrint.Id = 3;
             this.barBtnPrint.Name = "barBtnPrint";
             this.barBtnPrint.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barBtnPrint_ItemClick);
@@ -139,14 +139,14 @@ namespace ZalmeNia.Presentation_Layar
             // 
             // barBtnExport
             // 
-            this.barBtnExport.Caption = "Btn Export";
+            this.barBtnExport.Caption = "Export";
             this.barBtnExport.Id = 5;
             this.barBtnExport.Name = "barBtnExport";
             this.barBtnExport.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barBtnExport_ItemClick);
             // 
             // barBtnEmail
             // 
-            this.barBtnEmail.Caption = "Btn Email";
+            this.barBtnEmail.Caption = "Email";
             this.barBtnEmail.Id = 6;
             this.barBtnEmail.Name = "barBtnEmail";
             this.barBtnEmail.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barBtnEmail_ItemClick);
@@ -167,7 +167,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             // barBtnExit
             // 
-            this.barBtnExit.Caption = "Btn Exit";
+            this.barBtnExit.Caption = "Exit";
             this.barBtnExit.Id = 9;
             this.barBtnExit.Name = "barBtnExit";
             this.barBtnExit.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barBtnExit_ItemClick);
@@ -177,7 +177,7 @@ namespace ZalmeNia.Presentation_Layar
             this.bar2.BarName = "Transactions";
             this.bar2.DockCol = 0;
             this.bar2.DockRow = 1;
-            this.bar2.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
+            this.bar2.DockStyle = DevExpress.XtraBars.BarDockStyle.Bottom;
             this.bar2.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
             new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.barBtnAlltransactions, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
             new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.barBtnInvoices, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
@@ -204,14 +204,14 @@ namespace ZalmeNia.Presentation_Layar
             // 
             // barBtnInvoices
             // 
-            this.barBtnInvoices.Caption = "Btn Invoices";
+            this.barBtnInvoices.Caption = "Invoices";
             this.barBtnInvoices.Id = 11;
             this.barBtnInvoices.Name = "barBtnInvoices";
             this.barBtnInvoices.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barBtnInvoices_ItemClick);
             // 
             // barBtnPayments
             // 
-            this.barBtnPayments.Caption = "Btn Payments";
+            this.barBtnPayments.Caption = "Payments";
             this.barBtnPayments.Id = 12;
             this.barBtnPayments.Name = "barBtnPayments";
             this.barBtnPayments.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barBtnPayments_ItemClick);
@@ -339,21 +339,21 @@ namespace ZalmeNia.Presentation_Layar
             this.barDockControlTop.Dock = System.Windows.Forms.DockStyle.Top;
             this.barDockControlTop.Location = new System.Drawing.Point(0, 0);
             this.barDockControlTop.Manager = this.barManager1;
-            this.barDockControlTop.Size = new System.Drawing.Size(1000, 48);
+            this.barDockControlTop.Size = new System.Drawing.Size(1000, 24);
             // 
             // barDockControlBottom
             // 
             this.barDockControlBottom.CausesValidation = false;
             this.barDockControlBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.barDockControlBottom.Location = new System.Drawing.Point(0, 620);
+            this.barDockControlBottom.Location = new System.Drawing.Point(0, 596);
             this.barDockControlBottom.Manager = this.barManager1;
-            this.barDockControlBottom.Size = new System.Drawing.Size(1000, 0);
+            this.barDockControlBottom.Size = new System.Drawing.Size(1000, 24);
             // 
             // barDockControlLeft
             // 
             this.barDockControlLeft.CausesValidation = false;
             this.barDockControlLeft.Dock = System.Windows.Forms.DockStyle.Left;
-            this.barDockControlLeft.Location = new System.Drawing.Point(0, 48);
+            this.barDockControlLeft.Location = new System.Drawing.Point(0, 24);
             this.barDockControlLeft.Manager = this.barManager1;
             this.barDockControlLeft.Size = new System.Drawing.Size(0, 572);
             // 
@@ -361,7 +361,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             this.barDockControlRight.CausesValidation = false;
             this.barDockControlRight.Dock = System.Windows.Forms.DockStyle.Right;
-            this.barDockControlRight.Location = new System.Drawing.Point(1000, 48);
+            this.barDockControlRight.Location = new System.Drawing.Point(1000, 24);
             this.barDockControlRight.Manager = this.barManager1;
             this.barDockControlRight.Size = new System.Drawing.Size(0, 572);
             // 

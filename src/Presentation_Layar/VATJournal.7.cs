@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using ZalmeNia.BussinessLogic;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid;
 using System.Collections.Generic;
 using System.Linq;
 using DevExpress.XtraEditors.Mask;

@@ -50,15 +50,40 @@ namespace ZalmeNia.BussinessLogic
                 {
                     return;
                 }
+                HashSet<string> objects = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+                HashSet<string> columns = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+                try
+                {
+                    curCmd = new SqlCommand("SELECT name FROM sysobjects", Thiscon);
+                    using (SqlDataReader reader = curCmd.ExecuteReader())
+                    {
+                        while (reader.Read())
+                        {
+                            objects.Add(reader.GetValue(0).ToString());
+                        }
+                    }
+                    curCmd = new SqlCommand("SELECT TABLE_NAME, COLUMN_NAME FROM INFORMATION_SCHEMA.COLUMNS", Thiscon);
+                    using (SqlDataReader reader = curCmd.ExecuteReader())
+                    {
+                        while (reader.Read())
+                        {
+                            columns.Add(reader.GetValue(0).ToString() + "." + reader.GetValue(1).ToString());
+                        }
+                    }
+                }
+                catch (Exception)
+                {
+                    return;
+                }
                 Regex routine = new Regex(@"^\s*CREATE\s+(PROCEDURE|PROC|VIEW|FUNCTION)\s+(\[?dbo\]?\.)?\[?([^\]\s\(]+)\]?", RegexOptions.IgnoreCase | RegexOptions.Multiline);
                 foreach (string text in batches)
                 {
-                    Match m = routine.Match(text);
-                    if (m.Success && m.Index == text.Length - text.TrimStart().Length)
+                    Match m = routine.Match(text.TrimStart());
+                    if (m.Success && m.Index == 0)
                     {
                         try
                         {
-                            if (!objectExists(Thiscon, m.Groups[3].Value))
+                            if (!objects.Contains(m.Groups[3].Value))
                             {
                                 currentQuery = text.Trim();
                                 curCmd = new SqlCommand(currentQuery, Thiscon);
@@ -72,7 +97,7 @@ namespace ZalmeNia.BussinessLogic
                     }
                     foreach (string table in splitCreateTables(text))
                     {
-                        installTable(Thiscon, table);
+                        installTable(Thiscon, table, objects, columns);
                     }
                 }
             }
@@ -102,7 +127,7 @@ namespace ZalmeNia.BussinessLogic
         /// Creates a table of the script when it is missing; otherwise adds the columns it lacks
         /// (as nullable columns, keys and identities left out).
         /// </summary>
-        private void installTable(SqlConnection con, string statement)
+        private void installTable(SqlConnection con, string statement, HashSet<string> objects, HashSet<string> columns)
         {
             try
             {
@@ -112,7 +137,7 @@ namespace ZalmeNia.BussinessLogic
                     return;
                 }
                 string tableName = name.Groups[2].Value;
-                if (!objectExists(con, tableName))
+                if (!objects.Contains(tableName))
                 {
                     currentQuery = statement;
                     curCmd = new SqlCommand(currentQuery, con);
@@ -130,10 +155,7 @@ namespace ZalmeNia.BussinessLogic
                     {
                         continue;
                     }
-                    curCmd = new SqlCommand("SELECT COUNT(*) FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = @Table AND COLUMN_NAME = @Column", con);
-                    curCmd.Parameters.AddWithValue("@Table", tableName);
-                    curCmd.Parameters.AddWithValue("@Column", col.Groups[1].Value);
-                    if (Convert.ToInt32(curCmd.ExecuteScalar()) > 0)
+                    if (columns.Contains(tableName + "." + col.Groups[1].Value))
                     {
                         continue;
                     }
@@ -150,13 +172,6 @@ namespace ZalmeNia.BussinessLogic
             catch (Exception)
             {
             }
-        }
-
-        private bool objectExists(SqlConnection con, string objectName)
-        {
-            curCmd = new SqlCommand("SELECT COUNT(*) FROM sysobjects WHERE name = @Name", con);
-            curCmd.Parameters.AddWithValue("@Name", objectName);
-            return Convert.ToInt32(curCmd.ExecuteScalar()) > 0;
         }
     }
 }

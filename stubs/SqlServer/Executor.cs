@@ -531,7 +531,7 @@ public sealed partial class Session
             if (info != null && (type == null || SameFamily(type, info.Type))) type = info.Type;
             type ??= FromProvider(c, rows, i);
             if (type.IsString && type.Length > 0 && type.Length < 4000 && rows.Any(r => r[i] is string s && s.Length > type.Length)) type = new SqlType(type.Kind, 4000);
-            if (type.Kind == SqlKind.Int && rows.Any(r => r[i] != null && Values.IsNumeric(r[i]) && (Convert.ToDecimal(r[i]) > int.MaxValue || Convert.ToDecimal(r[i]) < int.MinValue))) type = new SqlType(SqlKind.BigInt);
+            for (int guard = 0; guard < 6 && rows.Any(r => !Fits(r[i], type)); guard++) type = Wider(type, rows, i);
             string name = useNames ? names[i] : c.ColumnName;
             cols.Add(new TdsColumn
             {
@@ -547,6 +547,56 @@ public sealed partial class Session
             W.MaybeFlush();
         }
         return rows.Count;
+    }
+
+    /// <summary>Whether a value from MariaDB can be sent as the given type (an expression may outgrow the type its operands give it).</summary>
+    static bool Fits(object v, SqlType t)
+    {
+        if (v == null || !t.IsNumber || !Values.IsNumeric(v) || t.Kind is SqlKind.Bit or SqlKind.Float) return true;
+        if (v is double or float)
+        {
+            double d = Convert.ToDouble(v);
+            if (double.IsNaN(d) || double.IsInfinity(d)) return false;
+            if (t.Kind == SqlKind.Real) return Math.Abs(d) <= float.MaxValue;
+            if (Math.Abs(d) >= 7.9e28) return false;
+        }
+        decimal m = v is ulong ul ? ul : Convert.ToDecimal(v);
+        return t.Kind switch
+        {
+            SqlKind.TinyInt => m >= 0 && m <= 255,
+            SqlKind.SmallInt => m >= short.MinValue && m <= short.MaxValue,
+            SqlKind.Int => m >= int.MinValue && m <= int.MaxValue,
+            SqlKind.BigInt => m >= long.MinValue && m <= long.MaxValue,
+            SqlKind.SmallMoney => m >= -214748.3648m && m <= 214748.3647m,
+            SqlKind.Money => m >= -922337203685477.5808m && m <= 922337203685477.5807m,
+            SqlKind.Decimal => IntegerDigits(m) <= Math.Max(t.Precision - t.Scale, 0) && t.Scale <= 28,
+            _ => true,
+        };
+    }
+
+    static int IntegerDigits(decimal m)
+    {
+        m = Math.Abs(decimal.Truncate(m));
+        int n = 0;
+        while (m >= 1) { m = decimal.Truncate(m / 10); n++; }
+        return n;
+    }
+
+    /// <summary>The next wider type that holds the column's values.</summary>
+    static SqlType Wider(SqlType t, List<object[]> rows, int i)
+    {
+        switch (t.Kind)
+        {
+            case SqlKind.TinyInt: return new SqlType(SqlKind.SmallInt);
+            case SqlKind.SmallInt: return new SqlType(SqlKind.Int);
+            case SqlKind.Int: return new SqlType(SqlKind.BigInt);
+            case SqlKind.SmallMoney: return new SqlType(SqlKind.Money, 0, 19, 4);
+            case SqlKind.Real: return new SqlType(SqlKind.Float);
+        }
+        if (rows.Any(r => r[i] is double or float && !Fits(r[i], new SqlType(SqlKind.Decimal, 0, 38, 0)))) return new SqlType(SqlKind.Float);
+        int digits = rows.Where(r => r[i] != null && Values.IsNumeric(r[i])).Select(r => IntegerDigits(r[i] is ulong ul ? ul : Convert.ToDecimal(r[i]))).DefaultIfEmpty(0).Max();
+        byte scale = (byte)Math.Min(Math.Min((int)t.Scale, 28), Math.Max(0, 38 - digits));
+        return new SqlType(SqlKind.Decimal, 0, 38, scale);
     }
 
     static bool SameFamily(SqlType a, SqlType b) => a.IsString == b.IsString && a.IsDate == b.IsDate && a.IsNumber == b.IsNumber;

@@ -284,9 +284,9 @@ public sealed class TdsWriter
             case SqlKind.Bit:
                 if (v == null) Byte(0); else { Byte(1); Byte(Values.ToBool(v) ? (byte)1 : (byte)0); }
                 break;
-            case SqlKind.TinyInt: if (v == null) Byte(0); else { Byte(1); Byte((byte)Convert.ToInt64(v)); } break;
+            case SqlKind.TinyInt: if (v == null) Byte(0); else { Byte(1); Byte(checked((byte)Values.ToLong(v))); } break;
             case SqlKind.SmallInt: if (v == null) Byte(0); else { Byte(2); UShort((ushort)Convert.ToInt16(Values.ToLong(v))); } break;
-            case SqlKind.Int: if (v == null) Byte(0); else { Byte(4); Int((int)Values.ToLong(v)); } break;
+            case SqlKind.Int: if (v == null) Byte(0); else { Byte(4); Int(checked((int)Values.ToLong(v))); } break;
             case SqlKind.BigInt: if (v == null) Byte(0); else { Byte(8); Long(Values.ToLong(v)); } break;
             case SqlKind.Real:
                 if (v == null) Byte(0); else { Byte(4); UInt(BitConverter.SingleToUInt32Bits(Convert.ToSingle(v))); }
@@ -308,8 +308,13 @@ public sealed class TdsWriter
             case SqlKind.Decimal:
                 if (v == null) { Byte(0); break; }
                 {
-                    decimal d = Math.Round(Convert.ToDecimal(v), Math.Min(t.Scale, (byte)28));
-                    var bi = new System.Numerics.BigInteger(Math.Abs(d) * Pow10(t.Scale));
+                    decimal d = Math.Round(Convert.ToDecimal(v), Math.Min(t.Scale, (byte)28), MidpointRounding.AwayFromZero);
+                    int[] bits = decimal.GetBits(d);
+                    int dscale = (bits[3] >> 16) & 0xFF;
+                    var bi = (new System.Numerics.BigInteger((uint)bits[2]) << 64) | (new System.Numerics.BigInteger((uint)bits[1]) << 32) | (uint)bits[0];
+                    bi *= System.Numerics.BigInteger.Pow(10, Math.Max(t.Scale - dscale, 0));
+                    if (bi >= System.Numerics.BigInteger.Pow(10, Math.Min(Math.Max((int)t.Precision, 1), 38)))
+                        throw new OverflowException();
                     Byte(17); Byte(d < 0 ? (byte)0 : (byte)1);
                     var mag = new byte[16];
                     var bb = bi.ToByteArray(isUnsigned: true, isBigEndian: false);
@@ -366,7 +371,9 @@ public sealed class TdsWriter
                 break;
             default:
                 {
-                    byte[] b = v == null ? null : Encoding.Unicode.GetBytes(Values.ToText(v));
+                    string text = v == null ? null : Values.ToText(v);
+                    if (text != null && t.Kind is SqlKind.Char or SqlKind.NChar && t.Length > 0 && text.Length < t.Length) text = text.PadRight(t.Length);
+                    byte[] b = text == null ? null : Encoding.Unicode.GetBytes(text);
                     if (IsPlp(t)) Plp(b);
                     else if (b == null) UShort(0xFFFF);
                     else { UShort(b.Length); Bytes(b); }
@@ -375,7 +382,6 @@ public sealed class TdsWriter
         }
     }
 
-    static decimal Pow10(int n) { decimal r = 1; for (int i = 0; i < n; i++) r *= 10; return r; }
     static int TimeLen(int scale) => scale <= 2 ? 3 : scale <= 4 ? 4 : 5;
 
     void WriteTime(TimeSpan ts, int scale, bool withLen)
@@ -395,10 +401,22 @@ public sealed class TdsWriter
         Int(0);
     }
 
+    /// <summary>Writes a ROW token; a value that does not fit its column leaves nothing written and raises the arithmetic overflow error.</summary>
     public void Row(IList<TdsColumn> cols, object[] row)
     {
-        Byte(0xD1);
-        for (int i = 0; i < cols.Count; i++) Value(cols[i].Type, row[i]);
+        long start = _buf.Length;
+        int i = 0;
+        try
+        {
+            Byte(0xD1);
+            for (; i < cols.Count; i++) Value(cols[i].Type, row[i]);
+        }
+        catch (Exception ex) when (ex is not TsqlException)
+        {
+            _buf.SetLength(start);
+            _buf.Position = start;
+            throw new TsqlException(8115, $"Arithmetic overflow error converting expression to data type {cols[i].Type}.");
+        }
     }
 
     public void ReturnValue(int ordinal, string name, SqlType t, object v)

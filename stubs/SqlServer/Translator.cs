@@ -287,7 +287,14 @@ public sealed class Translator
         {
             case StringLiteral s: return new SqlType(SqlKind.VarChar, Math.Max(1, s.Value.Length));
             case IntegerLiteral: return new SqlType(SqlKind.Int);
-            case NumericLiteral: return new SqlType(SqlKind.Decimal, 0, 18, 6);
+            case NumericLiteral nl:
+                {
+                    string digits = nl.Value.TrimStart('-', '+');
+                    int dot = digits.IndexOf('.');
+                    int scale = dot < 0 ? 0 : digits.Length - dot - 1;
+                    int prec = Math.Max(digits.Replace(".", "").TrimStart('0').Length, scale);
+                    return new SqlType(SqlKind.Decimal, 0, (byte)Math.Clamp(Math.Max(prec, 1), 1, 38), (byte)Math.Min(scale, 38));
+                }
             case RealLiteral: return new SqlType(SqlKind.Float);
             case MoneyLiteral: return new SqlType(SqlKind.Money, 0, 19, 4);
             case VariableReference v: return _ctx.VariableType(v.Name);
@@ -301,9 +308,9 @@ public sealed class Translator
             case TryConvertCall c: return DeclaredType(c.DataType);
             case LeftFunctionCall: case RightFunctionCall: return new SqlType(SqlKind.NVarChar, 4000);
             case IIfCall i: return TypeOf(i.ThenExpression) ?? TypeOf(i.ElseExpression);
-            case SearchedCaseExpression sc: return sc.WhenClauses.Select(w => TypeOf(w.ThenExpression)).FirstOrDefault(t => t != null) ?? TypeOf(sc.ElseExpression);
-            case SimpleCaseExpression sc: return sc.WhenClauses.Select(w => TypeOf(w.ThenExpression)).FirstOrDefault(t => t != null) ?? TypeOf(sc.ElseExpression);
-            case CoalesceExpression co: return co.Expressions.Select(TypeOf).FirstOrDefault(t => t != null);
+            case SearchedCaseExpression sc: return Highest(sc.WhenClauses.Select(w => w.ThenExpression).Append(sc.ElseExpression));
+            case SimpleCaseExpression sc: return Highest(sc.WhenClauses.Select(w => w.ThenExpression).Append(sc.ElseExpression));
+            case CoalesceExpression co: return Highest(co.Expressions);
             case NullIfExpression ni: return TypeOf(ni.FirstExpression);
             case ScalarSubquery sq:
                 if (sq.QueryExpression is QuerySpecification qs && qs.SelectElements.Count == 1 && qs.SelectElements[0] is SelectScalarExpression se) return TypeOf(se.Expression);
@@ -334,8 +341,10 @@ public sealed class Translator
                             return new SqlType(SqlKind.Int);
                         case "COUNT_BIG": return new SqlType(SqlKind.BigInt);
                         case "GETDATE": case "GETUTCDATE": case "SYSDATETIME": case "DATEADD": case "EOMONTH": return new SqlType(SqlKind.DateTime);
-                        case "ISNULL": case "ABS": case "ROUND": case "SUM": case "MAX": case "MIN": case "CEILING": case "FLOOR": case "AVG":
+                        case "ISNULL": case "ABS": case "ROUND": case "MAX": case "MIN": case "CEILING": case "FLOOR":
                             return fc.Parameters.Count > 0 ? TypeOf(fc.Parameters[0]) ?? (n == "ISNULL" && fc.Parameters.Count > 1 ? TypeOf(fc.Parameters[1]) : null) : null;
+                        case "SUM": case "AVG":
+                            return fc.Parameters.Count > 0 ? AggregateType(n, TypeOf(fc.Parameters[0])) : null;
                         case "SCOPE_IDENTITY": case "IDENT_CURRENT": return new SqlType(SqlKind.Decimal, 0, 38, 0);
                     }
                     return null;
@@ -343,6 +352,52 @@ public sealed class Translator
         }
         return null;
     }
+
+    /// <summary>The type SQL Server gives SUM and AVG of a value of type t.</summary>
+    static SqlType AggregateType(string fn, SqlType t)
+    {
+        if (t == null) return null;
+        switch (t.Kind)
+        {
+            case SqlKind.Bit: case SqlKind.TinyInt: case SqlKind.SmallInt: case SqlKind.Int: return new SqlType(SqlKind.Int);
+            case SqlKind.BigInt: return new SqlType(SqlKind.BigInt);
+            case SqlKind.Money: case SqlKind.SmallMoney: return new SqlType(SqlKind.Money, 0, 19, 4);
+            case SqlKind.Real: case SqlKind.Float: return new SqlType(SqlKind.Float);
+            case SqlKind.Decimal: return new SqlType(SqlKind.Decimal, 0, 38, fn == "AVG" ? Math.Max(t.Scale, (byte)6) : t.Scale);
+        }
+        return t;
+    }
+
+    /// <summary>The result type of CASE and COALESCE: the argument type of highest precedence.</summary>
+    SqlType Highest(IEnumerable<ScalarExpression> exprs)
+    {
+        SqlType best = null;
+        foreach (var e in exprs)
+        {
+            if (e == null || e is NullLiteral) continue;
+            var t = TypeOf(e);
+            if (t == null) continue;
+            if (best == null || Precedence(t) > Precedence(best)) best = t;
+            else if (Precedence(t) == Precedence(best))
+            {
+                if (t.IsString && best.Length >= 0 && (t.Length < 0 || t.Length > best.Length)) best = t;
+                else if (t.Kind == SqlKind.Decimal && (t.Scale > best.Scale || t.Precision - t.Scale > best.Precision - best.Scale))
+                    best = new SqlType(SqlKind.Decimal, 0, (byte)Math.Min(38, Math.Max(t.Precision - t.Scale, best.Precision - best.Scale) + Math.Max(t.Scale, best.Scale)), Math.Max(t.Scale, best.Scale));
+            }
+        }
+        return best;
+    }
+
+    static int Precedence(SqlType t) => t.Kind switch
+    {
+        SqlKind.Variant => 30,
+        SqlKind.DateTime2 => 27, SqlKind.DateTime => 26, SqlKind.SmallDateTime => 25, SqlKind.Date => 24, SqlKind.Time => 23,
+        SqlKind.Float => 22, SqlKind.Real => 21, SqlKind.Decimal => 20, SqlKind.Money => 19, SqlKind.SmallMoney => 18,
+        SqlKind.BigInt => 17, SqlKind.Int => 16, SqlKind.SmallInt => 15, SqlKind.TinyInt => 14, SqlKind.Bit => 13,
+        SqlKind.NText => 12, SqlKind.Text => 11, SqlKind.Image => 10, SqlKind.UniqueIdentifier => 9,
+        SqlKind.NVarChar => 8, SqlKind.NChar => 7, SqlKind.VarChar => 6, SqlKind.Char => 5, SqlKind.VarBinary => 4, SqlKind.Binary => 3,
+        _ => 0,
+    };
 
     static bool IsInteger(SqlType t) => t.Kind is SqlKind.Int or SqlKind.BigInt or SqlKind.SmallInt or SqlKind.TinyInt or SqlKind.Bit;
 

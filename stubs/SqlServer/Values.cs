@@ -81,7 +81,7 @@ public static class Values
             switch (t.Kind)
             {
                 case SqlKind.Bit: return ToBool(v);
-                case SqlKind.TinyInt: case SqlKind.SmallInt: case SqlKind.Int: return (int)ToLong(v is string s0 ? decimal.Parse(s0, Us) : v);
+                case SqlKind.TinyInt: case SqlKind.SmallInt: case SqlKind.Int: return checked((int)ToLong(v is string s0 ? decimal.Parse(s0, Us) : v));
                 case SqlKind.BigInt: return ToLong(v is string s1 ? decimal.Parse(s1, Us) : v);
                 case SqlKind.Real: case SqlKind.Float: return v is string s2 ? double.Parse(s2, Us) : Convert.ToDouble(v);
                 case SqlKind.Decimal: case SqlKind.Money: case SqlKind.SmallMoney:

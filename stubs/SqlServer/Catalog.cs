@@ -30,7 +30,10 @@ public static class Catalog
         db = (db ?? "").ToLowerInvariant();
         if (Tables.TryGetValue(db, out var t)) return t;
         var r = new Dictionary<string, List<ColumnInfo>>(StringComparer.OrdinalIgnoreCase);
-        using (var cmd = new MySqlCommand("SELECT TABLE_NAME, COLUMN_NAME, COLUMN_TYPE, COLUMN_COMMENT, EXTRA, IS_NULLABLE FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = @db ORDER BY TABLE_NAME, ORDINAL_POSITION", conn))
+        // A connection of its own (from the pool): the session's connection may still be reading a result.
+        using var own = new MySqlConnection(conn.ConnectionString);
+        own.Open();
+        using (var cmd = new MySqlCommand("SELECT TABLE_NAME, COLUMN_NAME, COLUMN_TYPE, COLUMN_COMMENT, EXTRA, IS_NULLABLE FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = @db ORDER BY TABLE_NAME, ORDINAL_POSITION", own))
         {
             cmd.Parameters.AddWithValue("@db", db);
             using var rd = cmd.ExecuteReader();

@@ -9,6 +9,9 @@ public static class Program
 {
     public static int Main(string[] args)
     {
+        // Numbers and dates are written into SQL text and read from T-SQL the same way on every machine.
+        System.Globalization.CultureInfo.DefaultThreadCurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
+        System.Globalization.CultureInfo.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
         if (args.Length > 0 && args[0].Equals("sqlcmd", StringComparison.OrdinalIgnoreCase))
             return SqlCmd.Run(args.Skip(1).ToArray());
 

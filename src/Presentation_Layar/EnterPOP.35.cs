@@ -105,7 +105,7 @@ namespace ZalmeNia.Presentation_Layar
                 ppties.TranFrom = GlobalVeriables.ModuleType;
                 if (GlobalVeriables.FormName == "Purchase Order")
                 {
-                    ppties.MoveType = (cboStatus.SelectedItem != null && cboStatus.SelectedItem.ToString() == "Cancelled") ? "PUT" : "PO";
+                    ppties.MoveType = "PO";
                 }
                 else if (GlobalVeriables.FormName == "Goods Receipt" || GlobalVeriables.FormName == " Invoice" || GlobalVeriables.FormName == "Cash Purchase")
                 {
@@ -155,8 +155,8 @@ namespace ZalmeNia.Presentation_Layar
 
         /// <summary>
         /// Adds one purchase order summary row per stock line of the grid: everything ordered
-        /// starts pending, with nothing received, returned or adjusted. A line's own warehouse
-        /// wins over the header warehouse.
+        /// starts pending, with nothing received, returned or adjusted (a cancelled order has
+        /// nothing on order). A line's own warehouse wins over the header warehouse.
         /// </summary>
         private void Save_POSummary(SqlTransaction tran)
         {
@@ -216,7 +216,10 @@ namespace ZalmeNia.Presentation_Layar
                     }
                     else if (this.cboStatus.SelectedItem != null && this.cboStatus.SelectedItem.ToString() == "Cancelled")
                     {
+                        // A cancelled order leaves nothing on order.
                         objPOPPrp.DocStatus = "C";
+                        objPOPPrp.POQty = 0;
+                        objPOPPrp.PendingQty = 0;
                     }
                     else
                     {

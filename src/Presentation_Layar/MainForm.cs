@@ -149,7 +149,7 @@ namespace ZalmeNia.Presentation_Layar
                     {
                             bool machineNameFound = false;
                             IEnumerable<XElement> connectionStrings =
-                                XDocument.Load(Application.StartupPath + @"//ZalmeNia.exe.config").Descendants("connectionStrings").Select(p => p);
+                                XDocument.Load(Application.StartupPath + @"//ZalmeNia.exe.config").Descendants("connectionStrings").Descendants().Select(p => p);
                             SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder(ConfigurationManager.ConnectionStrings["conn"].ConnectionString);
                             serverUserName = builder.UserID;
                             serverPassword = builder.Password;
@@ -490,7 +490,7 @@ namespace ZalmeNia.Presentation_Layar
                     {
                         bool machineNameFound = false;
                         IEnumerable<XElement> connectionStrings =
-                            XDocument.Load(Application.StartupPath + @"//ZalmeNia.exe.config").Descendants("connectionStrings").Select(p => p);
+                            XDocument.Load(Application.StartupPath + @"//ZalmeNia.exe.config").Descendants("connectionStrings").Descendants().Select(p => p);
                         SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder(ConfigurationManager.ConnectionStrings["conn"].ConnectionString);
                         serverUserName = builder.UserID;
                         serverPassword = builder.Password;

@@ -112,7 +112,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             this.label6.Location = new System.Drawing.Point(16, 120);
             this.label6.Name = "label6";
-            this.label6.Text = "Choose the ledger first, then the data type and the file to import.";
+            this.label6.Text = "Pick the ledger, the data type and the file, then press Import.";
             this.label6.Size = new System.Drawing.Size(440, 32);
             this.label6.TabIndex = 8;
             // 

@@ -52,8 +52,8 @@ namespace ZalmeNia.Presentation_Layar
                 lblDate.Text = "Date:" + DateTime.Now.ToShortDateString();
                 ReportType = "PL";
                 ReportName = "AutoPaymentList";
-                GlobalVeriables.FormName = "AutoPaymentList";
-                PdfFileName = "PL_AutoPaymentList";
+                GlobalVeriables.FormName = "Selected Payment Listing";
+                PdfFileName = GlobalVeriables.ModuleType + "_AutoPaymentReport";
                 lblStatus.Text = "Supplier from " + (SupplierFrom == "" ? "first" : SupplierFrom) + " to " + (SupplierTo == "" ? "last" : SupplierTo) +
                     ", priority " + PriorityFrom + " to " + PriorityTo + ", currency " + Currency +
                     ", invoices due by " + INVDate + ", settlement by " + PAYSettDate;

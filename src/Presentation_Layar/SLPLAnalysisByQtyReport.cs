@@ -58,9 +58,10 @@ namespace ZalmeNia.Presentation_Layar
                 lblCompany.Text = GlobalVeriables.CompanyName;
                 lblDate.Text = "Date:" + DateTime.Now.ToShortDateString();
                 ReportType = GlobalVeriables.ModuleType;
-                string strReportKey = isByValue ? "AnalysisByValue" : "AnalysisByQty";
-                GlobalVeriables.FormName = strReportKey;
-                PdfFileName = GlobalVeriables.ModuleType + "_" + strReportKey;
+                // Mailed under the detailed analysis names the mail dialog knows.
+                bool isPurchase = GlobalVeriables.ModuleType == "PO" || GlobalVeriables.ModuleType == "PL";
+                GlobalVeriables.FormName = isPurchase ? "Detailed Purchase Analysis Report" : "Detailed Sales Analysis Report";
+                PdfFileName = GlobalVeriables.ModuleType + (isPurchase ? "_DetailedPurchaseAnalysisReport" : "_DetailedSalesAnalysisReport");
                 this.Text = ReportName;
                 lblReportHeader.Text = ReportName;
                 lblStatus.Text = Status;
@@ -122,8 +123,17 @@ namespace ZalmeNia.Presentation_Layar
             {
                 this.Close();
                 this.Dispose();
-                SalesAnalysisByValue frmOptions = new SalesAnalysisByValue();
-                frmOptions.ShowDialog();
+                // The option form that built the report opens again.
+                if (isByValue)
+                {
+                    SalesAnalysisByValue frmOptions = new SalesAnalysisByValue();
+                    frmOptions.ShowDialog();
+                }
+                else
+                {
+                    SalesPurchaseAnalysisByQty frmOptions = new SalesPurchaseAnalysisByQty();
+                    frmOptions.ShowDialog();
+                }
             }
             catch (Exception)
             {

@@ -61,8 +61,9 @@ namespace ZalmeNia.Presentation_Layar
                 lblDate.Text = "Date:" + DateTime.Now.ToShortDateString();
                 // Print settings are kept per module and per kind of summary.
                 ReportType = GlobalVeriables.ModuleType;
+                // SendMailDialogForm attaches ModuleType + "_" + the form name without spaces.
                 GlobalVeriables.FormName = FormName;
-                PdfFileName = GlobalVeriables.ModuleType + "_" + ChildReportName;
+                PdfFileName = GlobalVeriables.ModuleType + "_" + FormName.Replace(" ", "");
                 this.Text = FormName;
                 lblReportHeader.Text = SalesAnalysisReportJalrozo.ReportName;
                 // The status line names the grouping levels and the ranges that were left open.

@@ -52,8 +52,9 @@ namespace ZalmeNia.Presentation_Layar
                 lblCompany.Text = GlobalVeriables.CompanyName;
                 lblDate.Text = "Date:" + DateTime.Now.ToShortDateString();
                 ReportType = GlobalVeriables.ModuleType;
-                GlobalVeriables.FormName = "CustomisedAnalysis";
-                PdfFileName = GlobalVeriables.ModuleType + "_CustomisedAnalysis";
+                bool isPurchase = GlobalVeriables.ModuleType == "PO" || GlobalVeriables.ModuleType == "PL";
+                GlobalVeriables.FormName = isPurchase ? "Detailed Purchase Analysis Report" : "Detailed Sales Analysis Report";
+                PdfFileName = GlobalVeriables.ModuleType + (isPurchase ? "_DetailedPurchaseAnalysisReport" : "_DetailedSalesAnalysisReport");
                 this.Text = ReportName;
                 lblReportHeader.Text = ReportName;
                 lblStatus.Text = Status;

@@ -46,8 +46,9 @@ namespace ZalmeNia.Presentation_Layar
                 lblDate.Text = "Date:" + DateTime.Now.ToShortDateString();
                 ReportType = GlobalVeriables.ModuleType;
                 ReportName = "ActivityBreakup";
-                GlobalVeriables.FormName = "ActivityBreakup";
-                PdfFileName = GlobalVeriables.ModuleType + "_ActivityBreakup";
+                // Mailed as the payment details the mail dialog knows.
+                GlobalVeriables.FormName = "PaymentActivityDetails";
+                PdfFileName = GlobalVeriables.ModuleType + "_PaymentDetails";
                 bool isPL = GlobalVeriables.ModuleType == "PL" || GlobalVeriables.ModuleType == "PO";
                 lblReportHeader.Text = (isPL ? "Supplier" : "Customer") + " Allocation Break-up";
                 // The first column holds the account code, so the status names it.

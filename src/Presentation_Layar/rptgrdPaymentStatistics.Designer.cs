@@ -32,7 +32,6 @@ namespace ZalmeNia.Presentation_Layar
             this.barManager1 = new DevExpress.XtraBars.BarManager(this.components);
             this.bar1 = new DevExpress.XtraBars.Bar();
             this.barBtnModify = new DevExpress.XtraBars.BarLargeButtonItem();
-            this.barBtnEmail = new DevExpress.XtraBars.BarLargeButtonItem();
             this.barBtnExport = new DevExpress.XtraBars.BarLargeButtonItem();
             this.barBtnPrintSetting = new DevExpress.XtraBars.BarLargeButtonItem();
             this.barBtnPrintPreview = new DevExpress.XtraBars.BarLargeButtonItem();
@@ -75,13 +74,12 @@ namespace ZalmeNia.Presentation_Layar
             this.barManager1.Form = this;
             this.barManager1.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
             this.barBtnModify,
-            this.barBtnEmail,
             this.barBtnExport,
             this.barBtnPrintSetting,
             this.barBtnPrintPreview,
             this.barBtnPrint,
             this.barBtnExit});
-            this.barManager1.MaxItemId = 7;
+            this.barManager1.MaxItemId = 6;
             // 
             // bar1
             // 
@@ -91,7 +89,6 @@ namespace ZalmeNia.Presentation_Layar
             this.bar1.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
             this.bar1.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
             new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.barBtnModify, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.barBtnEmail, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
             new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.barBtnExport, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
             new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.barBtnPrintSetting, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
             new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.barBtnPrintPreview, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
@@ -107,18 +104,10 @@ namespace ZalmeNia.Presentation_Layar
             this.barBtnModify.Name = "barBtnModify";
             this.barBtnModify.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barBtnModify_ItemClick);
             // 
-            // barBtnEmail
-            // 
-            this.barBtnEmail.Caption = "Email";
-            this.barBtnEmail.Id = 1;
-            this.barBtnEmail.ImageOptions.Image = global::ZalmeNia.Properties.Resources.mail_attachment;
-            this.barBtnEmail.Name = "barBtnEmail";
-            this.barBtnEmail.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barBtnEmail_ItemClick);
-            // 
             // barBtnExport
             // 
             this.barBtnExport.Caption = "Export";
-            this.barBtnExport.Id = 2;
+            this.barBtnExport.Id = 1;
             this.barBtnExport.ImageOptions.Image = global::ZalmeNia.Properties.Resources.Export_Exel;
             this.barBtnExport.Name = "barBtnExport";
             this.barBtnExport.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barBtnExport_ItemClick);
@@ -126,7 +115,7 @@ namespace ZalmeNia.Presentation_Layar
             // barBtnPrintSetting
             // 
             this.barBtnPrintSetting.Caption = "Print Setting";
-            this.barBtnPrintSetting.Id = 3;
+            this.barBtnPrintSetting.Id = 2;
             this.barBtnPrintSetting.ImageOptions.Image = global::ZalmeNia.Properties.Resources.copy;
             this.barBtnPrintSetting.Name = "barBtnPrintSetting";
             this.barBtnPrintSetting.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barBtnPrintSetting_ItemClick);
@@ -134,7 +123,7 @@ namespace ZalmeNia.Presentation_Layar
             // barBtnPrintPreview
             // 
             this.barBtnPrintPreview.Caption = "Print Preview";
-            this.barBtnPrintPreview.Id = 4;
+            this.barBtnPrintPreview.Id = 3;
             this.barBtnPrintPreview.ImageOptions.Image = global::ZalmeNia.Properties.Resources.printer_view;
             this.barBtnPrintPreview.Name = "barBtnPrintPreview";
             this.barBtnPrintPreview.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barBtnPrintPreview_ItemClick);
@@ -142,7 +131,7 @@ namespace ZalmeNia.Presentation_Layar
             // barBtnPrint
             // 
             this.barBtnPrint.Caption = "Print";
-            this.barBtnPrint.Id = 5;
+            this.barBtnPrint.Id = 4;
             this.barBtnPrint.ImageOptions.Image = global::ZalmeNia.Properties.Resources.printer_ok;
             this.barBtnPrint.Name = "barBtnPrint";
             this.barBtnPrint.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barBtnPrint_ItemClick);
@@ -150,7 +139,7 @@ namespace ZalmeNia.Presentation_Layar
             // barBtnExit
             // 
             this.barBtnExit.Caption = "Exit";
-            this.barBtnExit.Id = 6;
+            this.barBtnExit.Id = 5;
             this.barBtnExit.ImageOptions.Image = global::ZalmeNia.Properties.Resources.exit24;
             this.barBtnExit.Name = "barBtnExit";
             this.barBtnExit.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barBtnExit_ItemClick);
@@ -375,7 +364,6 @@ namespace ZalmeNia.Presentation_Layar
         private DevExpress.XtraBars.BarManager barManager1;
         private DevExpress.XtraBars.Bar bar1;
         private DevExpress.XtraBars.BarLargeButtonItem barBtnModify;
-        private DevExpress.XtraBars.BarLargeButtonItem barBtnEmail;
         private DevExpress.XtraBars.BarLargeButtonItem barBtnExport;
         private DevExpress.XtraBars.BarLargeButtonItem barBtnPrintSetting;
         private DevExpress.XtraBars.BarLargeButtonItem barBtnPrintPreview;

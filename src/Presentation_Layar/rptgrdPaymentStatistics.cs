@@ -21,7 +21,6 @@ namespace ZalmeNia.Presentation_Layar
         private DataSet dsPrintSetting;
         private string ReportType = "";
         private string ReportName = "";
-        private string PdfFileName = "";
         private string ExcelSheetName = "Payment Statistics";
         /// <summary>
         /// The statistics option form fills dtReport and the statistic labels before ShowDialog.
@@ -43,7 +42,6 @@ namespace ZalmeNia.Presentation_Layar
                 lblDate.Text = "Date:" + DateTime.Now.ToShortDateString();
                 ReportType = GlobalVeriables.ModuleType;
                 ReportName = "PaymentStatistics";
-                PdfFileName = GlobalVeriables.ModuleType + "_PaymentStatistics";
                 // The caller puts its title in lblReportHeader; the status line repeats the
                 // figures so that they print with the grid.
                 lblStatus.Text = lblAvgCaption.Text + " " + lblAvarageDays.Text + "   " + lbl30Caption.Text + " " + lbl30Days.Text + "   " +
@@ -213,40 +211,6 @@ namespace ZalmeNia.Presentation_Layar
             catch (Exception)
             {
                 XtraMessageBox.Show("An error occurred while modifying report.", GlobalVeriables.CompanyName);
-            }
-        }
-
-        private void barBtnEmail_ItemClick(object sender, ItemClickEventArgs e)
-        {
-            try
-            {
-                Cursor.Current = Cursors.WaitCursor;
-                PrintingSystem printingSystem1 = new PrintingSystem();
-                PrintableComponentLink link1 = getPrintLink(printingSystem1, false);
-                link1.CreateDocument();
-                // The PDF goes to the application folder under the name the mail dialog attaches.
-                link1.ExportToPdf(Application.StartupPath + "\\" + PdfFileName + ".pdf");
-                link1.Dispose();
-                printingSystem1.Dispose();
-
-                DataSet objDS = objGLobal.getEmailMasterSetting();
-                if (objDS == null || objDS.Tables[0].Rows.Count == 0 || objDS.Tables[0].Rows[0]["strSMTPServer"].ToString().Trim() == "" ||
-                    objDS.Tables[0].Rows[0]["strReplyAddress"].ToString().Trim() == "" || objDS.Tables[0].Rows[0]["strSMTPPWD"].ToString().Trim() == "")
-                {
-                    XtraMessageBox.Show(("No email setting for company."), GlobalVeriables.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    return;
-                }
-                SendMailDialogForm frmMailDialog = new SendMailDialogForm();
-                frmMailDialog.ReportName = GlobalVeriables.FormName;
-                frmMailDialog.ShowDialog();
-            }
-            catch (Exception)
-            {
-                XtraMessageBox.Show("An error occurred while sending email.", GlobalVeriables.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
-            finally
-            {
-                Cursor.Current = Cursors.Default;
             }
         }
 

@@ -275,6 +275,7 @@ public sealed class TdsWriter
     static bool IsPlp(SqlType t) => t.IsBinary ? (t.Length < 0 || t.Length > 8000) : (t.Length < 0 || t.Length > 4000);
 
     static readonly DateTime Base1900 = new DateTime(1900, 1, 1);
+    static readonly DateTime MinDateTime = new DateTime(1753, 1, 1);
 
     public void Value(SqlType t, object v)
     {
@@ -326,7 +327,7 @@ public sealed class TdsWriter
                 if (v == null) { Byte(0); break; }
                 {
                     DateTime dt = Values.ToDateTime(v);
-                    if (dt < Base1900) dt = Base1900;
+                    if (dt < MinDateTime) dt = MinDateTime;
                     int days = (dt.Date - Base1900).Days;
                     long ticks = (long)Math.Round(dt.TimeOfDay.Ticks * 300.0 / TimeSpan.TicksPerSecond);
                     if (ticks >= 300L * 86400) { days++; ticks = 0; }
@@ -422,7 +423,15 @@ public sealed class TdsWriter
     public void ReturnValue(int ordinal, string name, SqlType t, object v)
     {
         Byte(0xAC); UShort(ordinal); BVarChar(name); Byte(1); UInt(0); UShort(1);
-        TypeInfo(t); Value(t, v);
+        TypeInfo(t);
+        long start = _buf.Length;
+        try { Value(t, v); }
+        catch (Exception)
+        {
+            // A value that does not fit its type goes back as NULL rather than as half a token.
+            _buf.SetLength(start); _buf.Position = start;
+            Value(t, null);
+        }
     }
 }
 

@@ -62,7 +62,7 @@ public static class Values
     {
         string s => s,
         bool b => b ? "1" : "0",
-        DateTime d => d.ToString("MMM d yyyy h:mmtt", Us),
+        DateTime d => DefaultDateText(d),
         decimal m => m.ToString(Us),
         double d => d.ToString("R", Us),
         float f => f.ToString("R", Us),
@@ -71,6 +71,13 @@ public static class Values
         IFormattable f => f.ToString(null, Us),
         _ => v.ToString(),
     };
+
+    /// <summary>A datetime as text in SQL Server's default style 0 ("Jan  5 2026  9:03AM").</summary>
+    public static string DefaultDateText(DateTime d)
+    {
+        int h = d.Hour % 12 == 0 ? 12 : d.Hour % 12;
+        return $"{d.ToString("MMM", Us)} {d.Day,2} {d.Year} {h,2}:{d.Minute:00}{(d.Hour < 12 ? "AM" : "PM")}";
+    }
 
     /// <summary>Converts a value to a SQL Server type, as an assignment or a parameter does.</summary>
     public static object Coerce(object v, SqlType t)
@@ -97,7 +104,7 @@ public static class Values
                 case SqlKind.Variant: return v;
                 default:
                     {
-                        string s = v is DateTime dt ? dt.ToString("MMM d yyyy h:mmtt", Us) : ToText(v);
+                        string s = ToText(v);
                         if (t.Length > 0 && s.Length > t.Length) s = s.Substring(0, t.Length);
                         return s;
                     }

@@ -23,6 +23,10 @@ namespace ZalmeNia.Presentation_Layar
         private string ReportType = "";
         private string ReportName = "";
         private string PdfFileName = "";
+        /// <summary>
+        /// The caller's form name, put back on closing: this form sets its own for e-mail.
+        /// </summary>
+        private string strCallerFormName = GlobalVeriables.FormName;
         private string ExcelSheetName = "Account Enquiry";
         public static string selectedCode = "";
         public static string Desc = "";
@@ -43,8 +47,8 @@ namespace ZalmeNia.Presentation_Layar
                 GlobalVeriables.CompanyName = objGLobal.getCompName(GlobalVeriables.CompanyId);
                 ReportType = "NL";
                 ReportName = "Account Enquiry";
-                GlobalVeriables.FormName = "Account Enquiry";
-                PdfFileName = "NL_AccountEnquiryReport";
+                GlobalVeriables.FormName = "Account Enquiry Report";
+                PdfFileName = GlobalVeriables.ModuleType + "_AccountEnquiryReport";
 
                 lblCompany.Text = GlobalVeriables.CompanyName;
                 lblReportHeader.Text = "Account Enquiry - " + selectedCode + " " + Desc;
@@ -180,6 +184,12 @@ namespace ZalmeNia.Presentation_Layar
             {
                 XtraMessageBox.Show("An error occurred while loading filter.", GlobalVeriables.CompanyName);
             }
+        }
+
+        private void AccountEnquiryReport_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            // The form that opened the report may still branch on its own form name.
+            GlobalVeriables.FormName = strCallerFormName;
         }
 
         #region "Printing and Export"

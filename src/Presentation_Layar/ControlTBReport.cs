@@ -14,7 +14,8 @@ namespace ZalmeNia.Presentation_Layar
     /// <summary>
     /// Control account and trial balance comparison: for each period and ledger, the control
     /// account figures beside the trial balance figures and their difference. ControlTBFilter
-    /// builds the rows and shows the form; Filter returns to it.
+    /// builds the rows and shows the form; Filter returns to it. ControlAccountOptionForm shows
+    /// the sales or purchase control account per period in it too.
     /// </summary>
     public partial class ControlTBReport : DevExpress.XtraEditors.XtraForm
     {
@@ -22,6 +23,10 @@ namespace ZalmeNia.Presentation_Layar
         private DataSet dsPrintSetting;
         private string ReportType = "";
         private string PdfFileName = "";
+        /// <summary>
+        /// The caller's form name, put back on closing: this form sets its own for e-mail.
+        /// </summary>
+        private string strCallerFormName = GlobalVeriables.FormName;
         private string ExcelSheetName = "Control TB";
         /// <summary>
         /// Set before ShowDialog: the rows, the period range text and the report title.
@@ -46,8 +51,11 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     ReportName = "Control and Trial Balance Report";
                 }
-                GlobalVeriables.FormName = ReportName;
-                PdfFileName = "NL_ControlTBReport";
+                // E-mail finds the PDF by these names: the control account report, or the
+                // control account summary against the trial balance.
+                bool isControlAccount = dtReport != null && dtReport.Columns.Contains("Opening Balance");
+                GlobalVeriables.FormName = isControlAccount ? "ControlAccount" : "Control Account Summary";
+                PdfFileName = GlobalVeriables.ModuleType + (isControlAccount ? "ControlAccount" : "_ControlAccountSummary");
 
                 lblCompany.Text = GlobalVeriables.CompanyName;
                 lblReportHeader.Text = ReportName;
@@ -55,9 +63,10 @@ namespace ZalmeNia.Presentation_Layar
                 lblDate.Text = "Date:" + DateTime.Now.ToShortDateString();
 
                 DataTable dt = dtReport ?? new DataTable();
-                // The figures come as text, one block of ledgers per period; a total across
-                // periods and ledgers would mean nothing, so the footer stays empty.
-                bindGrid(dt, true, new string[0], new string[0]);
+                // The control/trial balance figures come as text, one block of ledgers per
+                // period, and get no footer. The control account report's movements are numbers
+                // and are totalled; its balances are not.
+                bindGrid(dt, true, new string[0], new string[] { "Opening Balance", "Closing Balance" });
                 foreach (string colName in new string[] { "Control Debit", "Control Credit", "TB Debit", "TB Credit", "Difference" })
                 {
                     if (grdVwReport.Columns[colName] != null)
@@ -128,6 +137,12 @@ namespace ZalmeNia.Presentation_Layar
             {
                 XtraMessageBox.Show("An error occurred while loading filter.", GlobalVeriables.CompanyName);
             }
+        }
+
+        private void ControlTBReport_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            // The form that opened the report may still branch on its own form name.
+            GlobalVeriables.FormName = strCallerFormName;
         }
 
         #region "Printing and Export"

@@ -24,6 +24,10 @@ namespace ZalmeNia.Presentation_Layar
         private string PdfFileName = "";
         private string ExcelSheetName = "NL Analysis Listing";
         /// <summary>
+        /// The caller's form name, put back on closing: this form sets its own for e-mail.
+        /// </summary>
+        private string strCallerFormName = GlobalVeriables.FormName;
+        /// <summary>
         /// Set by NLAnalysisOption before ShowDialog: the inclusive analysis code range.
         /// </summary>
         public string frmAnal = "";
@@ -43,8 +47,8 @@ namespace ZalmeNia.Presentation_Layar
                 GlobalVeriables.CompanyName = objGLobal.getCompName(GlobalVeriables.CompanyId);
                 ReportType = "NL";
                 ReportName = "Analysis Listing";
-                GlobalVeriables.FormName = "NL Analysis Listing";
-                PdfFileName = "NL_AnalysisListingReport";
+                GlobalVeriables.FormName = "Analysis Listing";
+                PdfFileName = GlobalVeriables.ModuleType + "_AnalysisListingReport";
 
                 lblCompany.Text = GlobalVeriables.CompanyName;
                 lblStatus.Text = "Analysis code from " + frmAnal + " to " + toAnal;
@@ -117,6 +121,12 @@ namespace ZalmeNia.Presentation_Layar
             {
                 XtraMessageBox.Show("An error occurred while loading filter.", GlobalVeriables.CompanyName);
             }
+        }
+
+        private void NLAnalysisListing_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            // The form that opened the report may still branch on its own form name.
+            GlobalVeriables.FormName = strCallerFormName;
         }
 
         #region "Printing and Export"

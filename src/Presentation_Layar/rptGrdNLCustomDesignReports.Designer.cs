@@ -274,6 +274,7 @@ namespace ZalmeNia.Presentation_Layar
             this.Text = "Custom Report";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.rptGrdNLCustomDesignReports_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.rptGrdNLCustomDesignReports_FormClosed);
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.grdReport)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.grdVwReport)).EndInit();

@@ -23,6 +23,10 @@ namespace ZalmeNia.Presentation_Layar
         private string ReportType = "";
         private string ReportName = "";
         private string PdfFileName = "";
+        /// <summary>
+        /// The caller's form name, put back on closing: this form sets its own for e-mail.
+        /// </summary>
+        private string strCallerFormName = GlobalVeriables.FormName;
         private string ExcelSheetName = "Custom Report";
         /// <summary>
         /// Set by rptProfitAndLossOptionForm before ShowDialog.
@@ -58,8 +62,14 @@ namespace ZalmeNia.Presentation_Layar
                 GlobalVeriables.CompanyName = objGLobal.getCompName(GlobalVeriables.CompanyId);
                 ReportType = "NL";
                 ReportName = strTitle != "" ? strTitle : "Custom Report";
-                GlobalVeriables.FormName = ReportName;
-                PdfFileName = "NL_CustomDesignReport";
+                // E-mail finds the PDF by the name of the statement the options were opened for.
+                if (strCallerFormName == "rptBalanceSheet")
+                    GlobalVeriables.FormName = "Balance Sheet";
+                else if (strCallerFormName == "rptNLACCManagement")
+                    GlobalVeriables.FormName = "Management Report";
+                else
+                    GlobalVeriables.FormName = "Profit and Loss";
+                PdfFileName = GlobalVeriables.ModuleType + "_" + GlobalVeriables.FormName.Replace(" ", "");
                 ExcelSheetName = ReportName.Length > 31 ? ReportName.Substring(0, 31) : ReportName;
 
                 lblCompany.Text = GlobalVeriables.CompanyName;
@@ -216,6 +226,12 @@ namespace ZalmeNia.Presentation_Layar
             {
                 XtraMessageBox.Show("An error occurred while loading filter.", GlobalVeriables.CompanyName);
             }
+        }
+
+        private void rptGrdNLCustomDesignReports_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            // The form that opened the report may still branch on its own form name.
+            GlobalVeriables.FormName = strCallerFormName;
         }
 
         #region "Printing and Export"

@@ -24,6 +24,10 @@ namespace ZalmeNia.Presentation_Layar
         private string ReportType = "";
         private string ReportName = "";
         private string PdfFileName = "";
+        /// <summary>
+        /// The caller's form name, put back on closing: this form sets its own for e-mail.
+        /// </summary>
+        private string strCallerFormName = GlobalVeriables.FormName;
         private string ExcelSheetName = "Accounts";
         public DataTable dtAccountList;
         /// <summary>
@@ -71,8 +75,8 @@ namespace ZalmeNia.Presentation_Layar
                 GlobalVeriables.CompanyName = objGLobal.getCompName(GlobalVeriables.CompanyId);
                 ReportType = "NL";
                 ReportName = isFromFCAccount ? "FC Accounts" : "Accounts";
-                GlobalVeriables.FormName = ReportName;
-                PdfFileName = isFromFCAccount ? "NL_FCAccountsReport" : "NL_AccountsReport";
+                GlobalVeriables.FormName = "AccountsDetails";
+                PdfFileName = GlobalVeriables.ModuleType + "_AccountsDetails";
 
                 lblCompany.Text = GlobalVeriables.CompanyName;
                 lblReportHeader.Text = (isFromFCAccount ? "Foreign Currency Accounts" : (fIsFromPnL ? "Profit and Loss Accounts" : "Accounts")) + (inclueTranDetl ? " - Details" : " - Summary");
@@ -313,6 +317,12 @@ namespace ZalmeNia.Presentation_Layar
             {
                 XtraMessageBox.Show("An error occurred while loading filter.", GlobalVeriables.CompanyName);
             }
+        }
+
+        private void rptgrdNLAccountsDetails_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            // The form that opened the report may still branch on its own form name.
+            GlobalVeriables.FormName = strCallerFormName;
         }
 
         #region "Printing and Export"

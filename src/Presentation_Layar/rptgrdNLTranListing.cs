@@ -22,6 +22,10 @@ namespace ZalmeNia.Presentation_Layar
         private string ReportType = "";
         private string ReportName = "";
         private string PdfFileName = "";
+        /// <summary>
+        /// The caller's form name, put back on closing: this form sets its own for e-mail.
+        /// </summary>
+        private string strCallerFormName = GlobalVeriables.FormName;
         private string ExcelSheetName = "Transaction Listing";
         /// <summary>
         /// The listing rows, set before ShowDialog.
@@ -47,8 +51,8 @@ namespace ZalmeNia.Presentation_Layar
                 GlobalVeriables.CompanyName = objGLobal.getCompName(GlobalVeriables.CompanyId);
                 ReportType = "NL";
                 ReportName = isFromFCTransactionListing ? "FC Transaction Listing" : "Transaction Listing";
-                GlobalVeriables.FormName = ReportName;
-                PdfFileName = isFromFCTransactionListing ? "NL_FCTransactionListingReport" : "NL_TransactionListingReport";
+                GlobalVeriables.FormName = "NLTransactionList";
+                PdfFileName = GlobalVeriables.ModuleType + "_NLTransactionList";
 
                 lblCompany.Text = GlobalVeriables.CompanyName;
                 lblReportHeader.Text = (isFromFCTransactionListing ? "Foreign Currency Transaction Listing" : "Nominal Transaction Listing") + " - Customisable Report";
@@ -119,6 +123,12 @@ namespace ZalmeNia.Presentation_Layar
             {
                 XtraMessageBox.Show("An error occurred while loading filter.", GlobalVeriables.CompanyName);
             }
+        }
+
+        private void rptgrdNLTranListing_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            // The form that opened the report may still branch on its own form name.
+            GlobalVeriables.FormName = strCallerFormName;
         }
 
         #region "Printing and Export"

@@ -23,6 +23,10 @@ namespace ZalmeNia.Presentation_Layar
         private string ReportType = "";
         private string ReportName = "";
         private string PdfFileName = "";
+        /// <summary>
+        /// The caller's form name, put back on closing: this form sets its own for e-mail.
+        /// </summary>
+        private string strCallerFormName = GlobalVeriables.FormName;
         private string ExcelSheetName = "Profit and Loss";
         public DataTable dtProfitLossGridDetails;
         /// <summary>
@@ -71,8 +75,27 @@ namespace ZalmeNia.Presentation_Layar
                 else
                     ReportName = "Profit and Loss";
                 ExcelSheetName = ReportName;
-                GlobalVeriables.FormName = ReportName;
-                PdfFileName = "NL_" + ReportName.Replace(" ", "") + "Report";
+                // E-mail finds the PDF by these names.
+                if (fIsBalanceSheet)
+                {
+                    GlobalVeriables.FormName = "Balance Sheet";
+                    PdfFileName = GlobalVeriables.ModuleType + "_BalanceSheet";
+                }
+                else if (fIsCostCentrePnL)
+                {
+                    GlobalVeriables.FormName = "ProfitNLossCostCentre";
+                    PdfFileName = GlobalVeriables.ModuleType + "_ProfitNLoss_CostCentre";
+                }
+                else if (fIsMonthlyAnalysis)
+                {
+                    GlobalVeriables.FormName = "ProfitNLossMonthly";
+                    PdfFileName = GlobalVeriables.ModuleType + "_ProfitNLoss_monthly";
+                }
+                else
+                {
+                    GlobalVeriables.FormName = "ProfitNLossStandard";
+                    PdfFileName = GlobalVeriables.ModuleType + "_ProfitNLoss_Standard";
+                }
 
                 lblCompany.Text = GlobalVeriables.CompanyName;
                 lblReportHeader.Text = ReportName + " - Customisable Report";
@@ -242,6 +265,12 @@ namespace ZalmeNia.Presentation_Layar
             {
                 XtraMessageBox.Show("An error occurred while loading filter.", GlobalVeriables.CompanyName);
             }
+        }
+
+        private void rptgrdProfitAndLoss_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            // The form that opened the report may still branch on its own form name.
+            GlobalVeriables.FormName = strCallerFormName;
         }
 
         #region "Printing and Export"

@@ -22,6 +22,10 @@ namespace ZalmeNia.Presentation_Layar
         private DataSet dsPrintSetting;
         private string ReportType = "";
         private string PdfFileName = "";
+        /// <summary>
+        /// The caller's form name, put back on closing: this form sets its own for e-mail.
+        /// </summary>
+        private string strCallerFormName = GlobalVeriables.FormName;
         private string ExcelSheetName = "Trial Balance";
         /// <summary>
         /// Set before ShowDialog by the trial balance options.
@@ -59,11 +63,11 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     ReportName = "Trial Balance";
                 }
-                GlobalVeriables.FormName = FormName != "" ? FormName : ReportName;
-                PdfFileName = "NL_TrialBalanceReport";
+                GlobalVeriables.FormName = "Trial Balance Report";
+                PdfFileName = GlobalVeriables.ModuleType + "_TrailBalanceReport";
 
                 lblCompany.Text = GlobalVeriables.CompanyName;
-                lblReportHeader.Text = ReportName + " - Customisable Report";
+                lblReportHeader.Text = (FormName != "" ? FormName : ReportName) + " - Customisable Report";
                 // The caller sets datePeriod for both choices; the period or date alone is the
                 // fallback when it is left empty.
                 if (datePeriod != "")
@@ -158,6 +162,12 @@ namespace ZalmeNia.Presentation_Layar
             {
                 XtraMessageBox.Show("An error occurred while loading filter.", GlobalVeriables.CompanyName);
             }
+        }
+
+        private void rptgrdTrailBalanceReport_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            // The form that opened the report may still branch on its own form name.
+            GlobalVeriables.FormName = strCallerFormName;
         }
 
         #region "Printing and Export"

@@ -83,6 +83,19 @@ public static class Values
     public static object Coerce(object v, SqlType t)
     {
         if (v == null || v is DBNull || t == null) return v is DBNull ? null : v;
+        if (v is string blank && blank.Trim().Length == 0)
+        {
+            // Empty text converts to zero (and to 1900-01-01), except to decimal, as in SQL Server.
+            switch (t.Kind)
+            {
+                case SqlKind.Bit: return false;
+                case SqlKind.TinyInt: case SqlKind.SmallInt: case SqlKind.Int: return 0;
+                case SqlKind.BigInt: return 0L;
+                case SqlKind.Real: case SqlKind.Float: return 0d;
+                case SqlKind.Money: case SqlKind.SmallMoney: return 0m;
+                case SqlKind.DateTime: case SqlKind.SmallDateTime: case SqlKind.DateTime2: case SqlKind.Date: return new DateTime(1900, 1, 1);
+            }
+        }
         try
         {
             switch (t.Kind)

@@ -169,7 +169,7 @@ public sealed class TdsWriter
     public void Int(int v) { Span<byte> s = stackalloc byte[4]; BinaryPrimitives.WriteInt32LittleEndian(s, v); _buf.Write(s); }
     public void UInt(uint v) { Span<byte> s = stackalloc byte[4]; BinaryPrimitives.WriteUInt32LittleEndian(s, v); _buf.Write(s); }
     public void Long(long v) { Span<byte> s = stackalloc byte[8]; BinaryPrimitives.WriteInt64LittleEndian(s, v); _buf.Write(s); }
-    public void BVarChar(string s) { s ??= ""; Byte((byte)s.Length); Bytes(Encoding.Unicode.GetBytes(s)); }
+    public void BVarChar(string s) { s ??= ""; if (s.Length > 255) s = s.Substring(0, 255); Byte((byte)s.Length); Bytes(Encoding.Unicode.GetBytes(s)); }
     public void USVarChar(string s) { s ??= ""; UShort(s.Length); Bytes(Encoding.Unicode.GetBytes(s)); }
 
     /// <summary>Sends what is buffered; final ends the message.</summary>
@@ -219,6 +219,7 @@ public sealed class TdsWriter
 
     public void Message(bool error, int number, byte state, byte cls, string text, string proc, int line)
     {
+        if (text != null && text.Length > 4000) text = text.Substring(0, 4000);
         var b = Sub(w => { w.Int(number); w.Byte(state); w.Byte(cls); w.USVarChar(text); w.BVarChar("localhost"); w.BVarChar(proc ?? ""); w.Int(line); });
         Byte(error ? (byte)0xAA : (byte)0xAB); UShort(b.Length); Bytes(b);
     }

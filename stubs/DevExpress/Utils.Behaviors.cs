@@ -4,9 +4,11 @@ using System.ComponentModel;
 
 namespace DevExpress.Utils.Behaviors
 {
-    public class BehaviorManager : Component
+    public class BehaviorManager : Component, ISupportInitialize
     {
         public BehaviorManager() { }
         public BehaviorManager(IContainer container) { if (container != null) container.Add(this); }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 }

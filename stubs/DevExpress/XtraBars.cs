@@ -484,7 +484,17 @@ namespace DevExpress.XtraBars
         public AppearanceObject Appearance { get; private set; }
         public BarItemLinkCollection ItemLinks { get; private set; }
         public LinksInfo LinksPersistInfo { get; private set; }
-        public bool Visible { get { return visible; } set { visible = value; if (Strip != null) Strip.Visible = value; } }
+        public bool Visible
+        {
+            get { return visible; }
+            set
+            {
+                visible = value;
+                if (Strip == null) return;
+                Strip.Visible = value;
+                if (Manager != null) Manager.LayoutDock(Strip.Parent as BarDockControl);
+            }
+        }
         public int Offset { get; set; }
         public DefaultBoolean HideWhenMerging { get; set; }
 
@@ -515,6 +525,7 @@ namespace DevExpress.XtraBars
             Strip.SuspendLayout();
             BarLinks.Fill(Strip.Items, ItemLinks, false);
             Strip.ResumeLayout();
+            if (Manager != null) Manager.LayoutDock(Strip.Parent as BarDockControl);
         }
     }
 
@@ -615,17 +626,33 @@ namespace DevExpress.XtraBars
             }
             host.Controls.Add(strip);
             strip.BringToFront();
-            BarDockControl dock = host as BarDockControl;
-            if (dock != null)
+            LayoutDock(host as BarDockControl);
+        }
+
+        /// <summary>Orders the bars of a dock by their row and sizes the dock to hold every shown bar.</summary>
+        internal void LayoutDock(BarDockControl dock)
+        {
+            if (dock == null) return;
+            List<Bar> bars = new List<Bar>();
+            foreach (Bar b in Bars) if (b.Strip != null && b.Strip.Parent == dock) bars.Add(b);
+            // a stable sort: bars of one row keep the order they were added in
+            List<Bar> ordered = new List<Bar>(bars);
+            ordered.Sort((a, b) =>
             {
-                if (dock.IsVertical) dock.Width = Math.Max(dock.Width, 0) + strip.PreferredSize.Width;
-                else
-                {
-                    int h = 0;
-                    foreach (Control c in dock.Controls) if (c.Visible || c == strip) h += c.Height;
-                    dock.Height = h;
-                }
+                int r = a.DockRow.CompareTo(b.DockRow);
+                if (r == 0) r = a.DockCol.CompareTo(b.DockCol);
+                return r != 0 ? r : bars.IndexOf(a).CompareTo(bars.IndexOf(b));
+            });
+            // docked controls fill from the last child index down: the first bar takes the highest index
+            for (int i = 0; i < ordered.Count; i++) dock.Controls.SetChildIndex(ordered[i].Strip, ordered.Count - 1 - i);
+            int size = 0;
+            foreach (Bar b in ordered)
+            {
+                if (!b.Visible) continue;
+                Size pref = b.Strip.PreferredSize;
+                size += dock.IsVertical ? pref.Width : pref.Height;
             }
+            if (dock.IsVertical) dock.Width = size; else dock.Height = size;
         }
 
         BarDockControl DockFor(BarDockStyle style)

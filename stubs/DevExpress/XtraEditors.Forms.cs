@@ -218,6 +218,7 @@ namespace DevExpress.XtraEditors
         public bool AllowFormSkin { get; set; } = true;
         public bool AllowMdiBar { get; set; }
         public DefaultBoolean FormBorderEffect { get; set; }
+        public Color ActiveGlowColor { get; set; }
         public bool ShowMdiChildCaptionInParentTitle { get; set; }
         public string HtmlText { get; set; }
         public Image BackgroundImageStore { get { return BackgroundImage; } set { BackgroundImage = value; } }

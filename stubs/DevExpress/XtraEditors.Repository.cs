@@ -434,7 +434,8 @@ namespace DevExpress.XtraEditors.Repository
         public DateTime MaxValue { get; set; }
         public bool ShowToday { get; set; } = true;
         public bool ShowClear { get; set; } = true;
-        public DateTime NullDate { get; set; } = DateTime.MinValue;
+        /// <summary>The value that stands for no date (a DateTime or DBNull.Value); it shows as NullText.</summary>
+        public object NullDate { get; set; } = DateTime.MinValue;
         public bool ShowWeekNumbers { get; set; }
         public DevExpress.XtraEditors.Repository.CalendarView CalendarView { get; set; }
         public override BaseEdit CreateEditor() { DateEdit e = new DateEdit(); e.SetProperties(this); return e; }
@@ -454,7 +455,7 @@ namespace DevExpress.XtraEditors.Repository
         {
             if (editValue is DateTime dt)
             {
-                if (dt == NullDate) return NullText ?? "";
+                if (NullDate is DateTime nd && dt == nd) return NullText ?? "";
                 string f = DateFormat;
                 try { return f.Contains("{") ? string.Format(f, dt) : dt.ToString(f); } catch (FormatException) { return dt.ToShortDateString(); }
             }

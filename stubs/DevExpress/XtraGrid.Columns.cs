@@ -44,6 +44,13 @@ namespace DevExpress.XtraGrid.Columns
             Add(item);
             return item;
         }
+        public GridColumnSummaryItem Add(SummaryItemType type, string fieldName, string displayFormat, IFormatProvider format)
+        {
+            GridColumnSummaryItem item = new GridColumnSummaryItem(type, fieldName, displayFormat);
+            item.Format = format;
+            Add(item);
+            return item;
+        }
         public GridColumnSummaryItem Add(SummaryItemType type)
         {
             return Add(type, column.FieldName, "");

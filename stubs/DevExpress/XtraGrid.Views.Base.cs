@@ -501,10 +501,6 @@ namespace DevExpress.XtraGrid.Views.Base
             dgv.Scroll += OnGridScroll;
             dgv.SelectionChanged += OnGridSelectionChanged;
             dgv.Sorted += OnGridSorted;
-            dgv.MouseDown += (s, e) => RaiseMouseDown(e);
-            dgv.MouseUp += (s, e) => RaiseMouseUp(e);
-            dgv.MouseMove += (s, e) => RaiseMouseMove(e);
-            dgv.Click += (s, e) => RaiseClick(e);
             dgv.DoubleClick += (s, e) => RaiseDoubleClick(e);
             dgv.KeyUp += (s, e) => RaiseKeyUp(e);
             dgv.Enter += (s, e) => RaiseGotFocus(e);
@@ -1062,6 +1058,15 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
 
+
+        /// <summary>Posts the open editor and ends the edit of the focused row, so its values stand in the bound list.</summary>
+        public void UpdateCurrentRow()
+        {
+            if (!CloseEditor()) return;
+            IEditableObject row = GetRow(focusedRow) as IEditableObject;
+            if (row != null) row.EndEdit();
+            UpdateFooter();
+        }
 
         public override void RefreshData()
         {

@@ -138,6 +138,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event CellMergeEventHandler CellMerge;
         public event RowHeightEventHandler CalcRowHeight;
         public event ColumnEventHandler ColumnWidthChanged;
+        /// <summary>Raised when the user clicks a row's cell or indicator, before the grid acts on the click.</summary>
+        public event RowClickEventHandler RowClick;
         public event EventHandler ColumnPositionChanged;
 
         public int ColumnPanelRowHeight { get; set; } = -1;
@@ -183,6 +185,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (!a.ForeColor.IsEmpty) style.ForeColor = a.ForeColor;
             if (a.Options.UseFont) style.Font = a.Font;
         }
+
+        internal void RaiseRowClick(RowClickEventArgs e) { if (RowClick != null) RowClick(this, e); }
 
         internal override void OnColumnWidthChanged(GridColumn column)
         {

@@ -86,10 +86,6 @@ namespace DevExpress.XtraGrid
             Grid.KeyDown += (s, e) => OnKeyDown(e);
             Grid.KeyUp += (s, e) => OnKeyUp(e);
             Grid.KeyPress += (s, e) => OnKeyPress(e);
-            Grid.MouseDown += (s, e) => OnMouseDown(e);
-            Grid.MouseUp += (s, e) => OnMouseUp(e);
-            Grid.MouseMove += (s, e) => OnMouseMove(e);
-            Grid.Click += (s, e) => OnClick(e);
             Grid.DoubleClick += (s, e) => OnDoubleClick(e);
             Grid.Enter += (s, e) => OnGotFocus(e);
             Grid.Leave += (s, e) => OnLostFocus(e);
@@ -156,16 +152,80 @@ namespace DevExpress.XtraGrid
         /// <summary>True while the DataGridView handles the user's mouse or keys.</summary>
         internal bool UserInput { get { return ((GridDataGridView)Grid).UserInput > 0; } }
 
+        enum MouseStep { Down, Up, Move, Click }
+
+        /// <summary>Raises a mouse event of the grid control and of its main view with one
+        /// DXMouseEventArgs; true when a handler set Handled (the grid then skips its own action).</summary>
+        bool RaiseMouse(MouseStep step, MouseEventArgs e)
+        {
+            DXMouseEventArgs dx = new DXMouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta);
+            BaseView view = mainView;
+            switch (step)
+            {
+                case MouseStep.Down: OnMouseDown(dx); if (view != null) view.RaiseMouseDown(dx); break;
+                case MouseStep.Up: OnMouseUp(dx); if (view != null) view.RaiseMouseUp(dx); break;
+                case MouseStep.Move: OnMouseMove(dx); if (view != null) view.RaiseMouseMove(dx); break;
+                case MouseStep.Click:
+                    Views.Grid.GridView gv = view as Views.Grid.GridView;
+                    if (gv == null) break;
+                    DataGridView.HitTestInfo hit = Grid.HitTest(e.X, e.Y);
+                    if (hit.RowIndex >= 0 && (hit.Type == DataGridViewHitTestType.Cell || hit.Type == DataGridViewHitTestType.RowHeader))
+                        gv.RaiseRowClick(new Views.Grid.RowClickEventArgs(dx, hit.RowIndex));
+                    break;
+            }
+            return dx.Handled;
+        }
+
+        void RaiseClickEvents(EventArgs e)
+        {
+            OnClick(e);
+            if (mainView != null) mainView.RaiseClick(e);
+        }
+
         class GridDataGridView : DataGridView
         {
             public int UserInput;
+            bool pressHandled;
             public GridDataGridView() { DoubleBuffered = true; }
 
+            GridControl Owner { get { return Parent as GridControl; } }
+
+            // The program's mouse handlers run first; one that sets DXMouseEventArgs.Handled stops
+            // the grid's own action (focus, editor, sorting) for that press, its release and click.
             protected override void OnMouseDown(MouseEventArgs e)
             {
+                pressHandled = Owner != null && Owner.RaiseMouse(MouseStep.Down, e);
+                if (pressHandled) return;
                 UserInput++;
                 try { base.OnMouseDown(e); }
                 finally { UserInput--; }
+            }
+
+            protected override void OnMouseUp(MouseEventArgs e)
+            {
+                if (Owner != null && Owner.RaiseMouse(MouseStep.Up, e)) pressHandled = true;
+                if (pressHandled) return;
+                base.OnMouseUp(e);
+            }
+
+            protected override void OnMouseMove(MouseEventArgs e)
+            {
+                if (Owner != null && Owner.RaiseMouse(MouseStep.Move, e)) return;
+                base.OnMouseMove(e);
+            }
+
+            protected override void OnMouseClick(MouseEventArgs e)
+            {
+                if (pressHandled) return;
+                if (Owner != null && Owner.RaiseMouse(MouseStep.Click, e)) { pressHandled = true; return; }
+                base.OnMouseClick(e);
+            }
+
+            protected override void OnClick(EventArgs e)
+            {
+                if (pressHandled) return;
+                base.OnClick(e);
+                if (Owner != null) Owner.RaiseClickEvents(e);
             }
 
             protected override void OnKeyDown(KeyEventArgs e)
@@ -211,6 +271,8 @@ namespace DevExpress.XtraGrid
         public SummaryItemType SummaryType { get; set; }
         public string FieldName { get { return fieldName; } set { fieldName = value ?? ""; } }
         public string DisplayFormat { get; set; }
+        /// <summary>The culture the total is formatted with (null: the current culture).</summary>
+        internal IFormatProvider Format;
         public object Tag { get; set; }
         internal ColumnView View;
         internal GridColumn Column;
@@ -229,6 +291,7 @@ namespace DevExpress.XtraGrid
 
         public void SetSummary(SummaryItemType type, string displayFormat, IFormatProvider format)
         {
+            Format = format;
             SetSummary(type, displayFormat);
         }
 
@@ -237,7 +300,7 @@ namespace DevExpress.XtraGrid
             if (value == null) return "";
             string fmt = string.IsNullOrEmpty(DisplayFormat) ? "{0}" : DisplayFormat;
             if (!fmt.Contains("{")) fmt = "{0:" + fmt + "}";
-            try { return string.Format(fmt, value); }
+            try { return string.Format(Format, fmt, value); }
             catch (FormatException) { return Convert.ToString(value); }
         }
     }

@@ -49,7 +49,7 @@ namespace DevExpress.XtraTab
     }
 
     /// <summary>All pages of an XtraTabControl, shown or hidden, in order.</summary>
-    public class XtraTabPageCollection : IEnumerable
+    public class XtraTabPageCollection : IEnumerable<XtraTabPage>
     {
         readonly XtraTabControl owner;
         internal readonly List<XtraTabPage> pages = new List<XtraTabPage>();
@@ -66,7 +66,8 @@ namespace DevExpress.XtraTab
         public void Clear() { foreach (XtraTabPage p in pages.ToArray()) owner.RemovePage(p); }
         public bool Contains(XtraTabPage page) { return pages.Contains(page); }
         public int IndexOf(XtraTabPage page) { return pages.IndexOf(page); }
-        public IEnumerator GetEnumerator() { return pages.ToArray().GetEnumerator(); }
+        public IEnumerator<XtraTabPage> GetEnumerator() { return ((IEnumerable<XtraTabPage>)pages.ToArray()).GetEnumerator(); }
+        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 
     public class TabPageChangedEventArgs : EventArgs

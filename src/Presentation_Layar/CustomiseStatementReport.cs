@@ -80,7 +80,8 @@ namespace ZalmeNia.Presentation_Layar
                 }
                 if (cmbCustomer.Properties.Items.Count > 0)
                 {
-                    // Selecting the first account fills the grid through SelectedIndexChanged.
+                    // The first account is shown at once; choosing another one in the list shows
+                    // that account through SelectedIndexChanged.
                     cmbCustomer.SelectedIndex = 0;
                     showStatement(cmbCustomer.Properties.Items[0].ToString());
                 }

@@ -64,7 +64,7 @@ namespace ZalmeNia.Presentation_Layar
                 PdfFileName = GlobalVeriables.ModuleType + (isPurchase ? "_DetailedPurchaseAnalysisReport" : "_DetailedSalesAnalysisReport");
                 this.Text = ReportName;
                 lblReportHeader.Text = ReportName;
-                lblStatus.Text = Status;
+                lblStatus.Text = Status + getGroupingText(isPurchase);
 
                 DataTable dtShow = dtReport.Copy();
                 // Margin rows are shown only when asked for.
@@ -115,6 +115,22 @@ namespace ZalmeNia.Presentation_Layar
             {
                 Cursor.Current = Cursors.Default;
             }
+        }
+
+        /// <summary>
+        /// Names the grouping levels: each of ProdCat, CustAcc and CustClass holds the level
+        /// (1 or 2) its dimension was chosen at, 0 when unused; MaxCount is the deepest level.
+        /// </summary>
+        private string getGroupingText(bool isPurchase)
+        {
+            string text = "";
+            for (int level = 1; level <= Math.Max(MaxCount, 1); level++)
+            {
+                string name = ProdCat == level ? "Product Category" : CustAcc == level ? (isPurchase ? "Supplier" : "Customer") : CustClass == level ? "Classification" : "";
+                if (name != "")
+                    text = text + (text == "" ? "" : ", ") + level + " / " + name;
+            }
+            return text == "" ? "" : "   Group by " + text;
         }
 
         private void barBtnFilter_ItemClick(object sender, ItemClickEventArgs e)

@@ -369,9 +369,9 @@ public sealed class Translator
     }
 
     /// <summary>The result type of CASE and COALESCE: the argument type of highest precedence.</summary>
-    SqlType Highest(IEnumerable<ScalarExpression> exprs)
+    SqlType Highest(IEnumerable<ScalarExpression> exprs, SqlType start = null)
     {
-        SqlType best = null;
+        SqlType best = start;
         foreach (var e in exprs)
         {
             if (e == null || e is NullLiteral) continue;
@@ -926,12 +926,32 @@ public sealed class Translator
     /// <summary>The column types the T-SQL of a select list declares (null where it declares none).</summary>
     public List<SqlType> SelectTypes(SelectStatement s)
     {
-        var q = s.QueryExpression;
-        while (q is BinaryQueryExpression b) q = b.FirstQueryExpression;
-        while (q is QueryParenthesisExpression p) q = p.QueryExpression;
-        if (q is not QuerySpecification qs) return null;
-        if (qs.SelectElements.Any(e => e is not SelectScalarExpression)) return null;
-        return qs.SelectElements.Select(e => TypeOf(((SelectScalarExpression)e).Expression)).ToList();
+        var specs = new List<QuerySpecification>();
+        void Collect(QueryExpression q)
+        {
+            switch (q)
+            {
+                case BinaryQueryExpression b: Collect(b.FirstQueryExpression); Collect(b.SecondQueryExpression); break;
+                case QueryParenthesisExpression p: Collect(p.QueryExpression); break;
+                case QuerySpecification qs: specs.Add(qs); break;
+                default: specs.Add(null); break;
+            }
+        }
+        Collect(s.QueryExpression);
+        var first = specs[0];
+        if (first == null || first.SelectElements.Any(e => e is not SelectScalarExpression)) return null;
+        var types = first.SelectElements.Select(e => TypeOf(((SelectScalarExpression)e).Expression)).ToList();
+        // A UNION's columns take the type of highest precedence among its branches, as in SQL Server.
+        foreach (var qs in specs.Skip(1))
+        {
+            if (qs == null || qs.SelectElements.Count != types.Count || qs.SelectElements.Any(e => e is not SelectScalarExpression)) continue;
+            for (int i = 0; i < types.Count; i++)
+            {
+                var e = ((SelectScalarExpression)qs.SelectElements[i]).Expression;
+                types[i] = types[i] == null ? (e is NullLiteral ? null : TypeOf(e)) : Highest(new[] { e, null }.Where(x => x != null), types[i]);
+            }
+        }
+        return types;
     }
 
     public string Insert(InsertStatement st)

@@ -196,6 +196,10 @@ namespace DevExpress.XtraGrid
             {
                 pressHandled = Owner != null && Owner.RaiseMouse(MouseStep.Down, e);
                 if (pressHandled) return;
+                // a press on a column header (sorting, resizing) first closes the open cell editor
+                ColumnView view = Owner == null ? null : Owner.MainView as ColumnView;
+                if (view != null && view.ActiveEditor != null && HitTest(e.X, e.Y).Type == DataGridViewHitTestType.ColumnHeader
+                    && !view.CloseEditor()) return;
                 UserInput++;
                 try { base.OnMouseDown(e); }
                 finally { UserInput--; }

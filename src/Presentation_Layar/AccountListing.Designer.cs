@@ -273,6 +273,7 @@ namespace ZalmeNia.Presentation_Layar
             this.Text = "Account Listing";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.AccountListing_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.AccountListing_FormClosed);
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.grdReport)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.grdVwReport)).EndInit();

@@ -19,6 +19,7 @@ namespace ZalmeNia.Presentation_Layar
     {
         private globalDataSet objGLobal = new globalDataSet();
         private DataSet dsPrintSetting;
+        private string strCallerFormName = GlobalVeriables.FormName;
         private string ReportType = "";
         private string ReportName = "";
         private string PdfFileName = "";
@@ -99,6 +100,11 @@ namespace ZalmeNia.Presentation_Layar
             {
                 XtraMessageBox.Show("An error occurred while loading filter.", GlobalVeriables.CompanyName);
             }
+        }
+
+        private void AccountListing_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            GlobalVeriables.FormName = strCallerFormName;
         }
 
         #region "Printing and Export"

@@ -262,6 +262,7 @@ namespace ZalmeNia.Presentation_Layar
             this.Text = "Auto Payment List";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.AutoPaymentListReport_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.AutoPaymentListReport_FormClosed);
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.grdReport)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.grdVwReport)).EndInit();

@@ -316,6 +316,7 @@ namespace ZalmeNia.Presentation_Layar
             this.Text = "Statement";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.CustomiseStatementReport_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.CustomiseStatementReport_FormClosed);
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.grdReport)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.grdVwReport)).EndInit();

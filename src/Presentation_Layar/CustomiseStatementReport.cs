@@ -21,6 +21,7 @@ namespace ZalmeNia.Presentation_Layar
     {
         private globalDataSet objGLobal = new globalDataSet();
         private DataSet dsPrintSetting;
+        private string strCallerFormName = GlobalVeriables.FormName;
         private string ReportType = "";
         private string ReportName = "";
         private string PdfFileName = "";
@@ -302,6 +303,11 @@ namespace ZalmeNia.Presentation_Layar
                 smtp.Send(mail);
             }
             mail.Dispose();
+        }
+
+        private void CustomiseStatementReport_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            GlobalVeriables.FormName = strCallerFormName;
         }
 
         #region "Printing and Export"

@@ -273,6 +273,7 @@ namespace ZalmeNia.Presentation_Layar
             this.Text = "Analysis Listing";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.SLPLAnalysisListing_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.SLPLAnalysisListing_FormClosed);
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.grdReport)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.grdVwReport)).EndInit();

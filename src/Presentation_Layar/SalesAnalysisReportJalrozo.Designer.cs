@@ -273,6 +273,7 @@ namespace ZalmeNia.Presentation_Layar
             this.Text = "Summary Analysis Report";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.SalesAnalysisReportJalrozo_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.SalesAnalysisReportJalrozo_FormClosed);
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.grdReport)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.grdVwReport)).EndInit();

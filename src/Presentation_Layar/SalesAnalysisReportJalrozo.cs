@@ -19,6 +19,7 @@ namespace ZalmeNia.Presentation_Layar
     {
         private globalDataSet objGLobal = new globalDataSet();
         private DataSet dsPrintSetting;
+        private string strCallerFormName = GlobalVeriables.FormName;
         private string ReportType = "";
         private string PdfFileName = "";
         private string ExcelSheetName = "Summary Analysis";
@@ -133,6 +134,11 @@ namespace ZalmeNia.Presentation_Layar
                     }
                 }
             }
+        }
+
+        private void SalesAnalysisReportJalrozo_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            GlobalVeriables.FormName = strCallerFormName;
         }
 
         #region "Printing and Export"

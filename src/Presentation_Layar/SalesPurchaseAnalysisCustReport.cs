@@ -19,6 +19,7 @@ namespace ZalmeNia.Presentation_Layar
     {
         private globalDataSet objGLobal = new globalDataSet();
         private DataSet dsPrintSetting;
+        private string strCallerFormName = GlobalVeriables.FormName;
         private string ReportType = "";
         private string PdfFileName = "";
         private string ExcelSheetName = "Analysis";
@@ -113,6 +114,11 @@ namespace ZalmeNia.Presentation_Layar
         private static bool isNumeric(Type t)
         {
             return t == typeof(decimal) || t == typeof(double) || t == typeof(float) || t == typeof(int) || t == typeof(long);
+        }
+
+        private void SalesPurchaseAnalysisCustReport_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            GlobalVeriables.FormName = strCallerFormName;
         }
 
         #region "Printing and Export"

@@ -263,6 +263,7 @@ namespace ZalmeNia.Presentation_Layar
             this.Text = "Allocation Break-up";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.rptCustomActivityGrid_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.rptCustomActivityGrid_FormClosed);
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.grdReport)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.grdVwReport)).EndInit();

@@ -19,6 +19,7 @@ namespace ZalmeNia.Presentation_Layar
     {
         private globalDataSet objGLobal = new globalDataSet();
         private DataSet dsPrintSetting;
+        private string strCallerFormName = GlobalVeriables.FormName;
         private string ReportType = "";
         private string ReportName = "";
         private string PdfFileName = "";
@@ -136,6 +137,11 @@ namespace ZalmeNia.Presentation_Layar
                     }
                 }
             }
+        }
+
+        private void rptCustomActivityGrid_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            GlobalVeriables.FormName = strCallerFormName;
         }
 
         #region "Printing and Export"

@@ -40,7 +40,7 @@ public sealed class MariaDb
             "--sql-mode=NO_ENGINE_SUBSTITUTION --innodb-strict-mode=0 " +
             "--transaction-isolation=READ-COMMITTED --max-connections=500 --innodb-buffer-pool-size=128M --innodb-log-file-size=48M " +
             "--innodb-flush-log-at-trx-commit=2 --log-bin-trust-function-creators=1 --max-allowed-packet=256M --skip-log-bin " +
-            "--group-concat-max-len=1048576 --explicit-defaults-for-timestamp=1")
+            "--group-concat-max-len=1048576 --explicit-defaults-for-timestamp=1 --div-precision-increment=12")
         { UseShellExecute = false };
         _proc = Process.Start(psi);
         for (int i = 0; i < 600; i++)

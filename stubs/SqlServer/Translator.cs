@@ -325,7 +325,7 @@ public sealed class Translator
                     if (l == null || r == null) return l ?? r;
                     if (IsInteger(l) && IsInteger(r)) return l.Kind == SqlKind.BigInt || r.Kind == SqlKind.BigInt ? new SqlType(SqlKind.BigInt) : new SqlType(SqlKind.Int);
                     if (l.Kind == SqlKind.Float || r.Kind == SqlKind.Float || l.Kind == SqlKind.Real || r.Kind == SqlKind.Real) return new SqlType(SqlKind.Float);
-                    return new SqlType(SqlKind.Decimal, 0, 38, Math.Max(l.Scale, r.Scale));
+                    return Arithmetic(b.BinaryExpressionType, l, r);
                 }
             case FunctionCall fc:
                 {
@@ -351,6 +351,36 @@ public sealed class Translator
                 }
         }
         return null;
+    }
+
+    /// <summary>The exact numeric type SQL Server gives l op r (money stays money with money and integers; decimals by their precision and scale).</summary>
+    static SqlType Arithmetic(BinaryExpressionType op, SqlType l, SqlType r)
+    {
+        bool lm = l.Kind is SqlKind.Money or SqlKind.SmallMoney, rm = r.Kind is SqlKind.Money or SqlKind.SmallMoney;
+        if ((lm && (rm || IsInteger(r))) || (rm && IsInteger(l))) return new SqlType(SqlKind.Money, 0, 19, 4);
+        static (int p, int s) Shape(SqlType t) => t.Kind switch
+        {
+            SqlKind.Decimal => (Math.Max((int)t.Precision, 1), t.Scale),
+            SqlKind.Money => (19, 4), SqlKind.SmallMoney => (10, 4),
+            SqlKind.BigInt => (19, 0), SqlKind.Int => (10, 0), SqlKind.SmallInt => (5, 0), SqlKind.TinyInt => (3, 0), SqlKind.Bit => (1, 0),
+            _ => (38, 6),
+        };
+        var (p1, s1) = Shape(l); var (p2, s2) = Shape(r);
+        int p, sc;
+        switch (op)
+        {
+            case BinaryExpressionType.Multiply: sc = s1 + s2; p = p1 + p2 + 1; break;
+            case BinaryExpressionType.Divide: sc = Math.Max(6, s1 + p2 + 1); p = p1 - s1 + s2 + sc; break;
+            case BinaryExpressionType.Modulo: sc = Math.Max(s1, s2); p = Math.Min(p1 - s1, p2 - s2) + sc; break;
+            default: sc = Math.Max(s1, s2); p = Math.Max(p1 - s1, p2 - s2) + sc + 1; break;
+        }
+        if (p > 38)
+        {
+            int whole = p - sc;
+            sc = Math.Max(Math.Min(sc, 6), 38 - whole);
+            p = 38;
+        }
+        return new SqlType(SqlKind.Decimal, 0, (byte)Math.Max(p, 1), (byte)Math.Clamp(sc, 0, 38));
     }
 
     /// <summary>The type SQL Server gives SUM and AVG of a value of type t.</summary>

@@ -322,7 +322,8 @@ public sealed class Translator
                     var l = TypeOf(b.FirstExpression); var r = TypeOf(b.SecondExpression);
                     if (b.BinaryExpressionType == BinaryExpressionType.Add && ((l?.IsString ?? false) || (r?.IsString ?? false))) return new SqlType(SqlKind.NVarChar, 4000);
                     if (l?.IsDate ?? false) return l;
-                    if (l == null || r == null) return l ?? r;
+                    // An operand of unknown type leaves the result to MariaDB's own type.
+                    if (l == null || r == null) return null;
                     if (IsInteger(l) && IsInteger(r)) return l.Kind == SqlKind.BigInt || r.Kind == SqlKind.BigInt ? new SqlType(SqlKind.BigInt) : new SqlType(SqlKind.Int);
                     if (l.Kind == SqlKind.Float || r.Kind == SqlKind.Float || l.Kind == SqlKind.Real || r.Kind == SqlKind.Real) return new SqlType(SqlKind.Float);
                     return Arithmetic(b.BinaryExpressionType, l, r);
@@ -341,8 +342,10 @@ public sealed class Translator
                             return new SqlType(SqlKind.Int);
                         case "COUNT_BIG": return new SqlType(SqlKind.BigInt);
                         case "GETDATE": case "GETUTCDATE": case "SYSDATETIME": case "DATEADD": case "EOMONTH": return new SqlType(SqlKind.DateTime);
-                        case "ISNULL": case "ABS": case "ROUND": case "MAX": case "MIN": case "CEILING": case "FLOOR":
-                            return fc.Parameters.Count > 0 ? TypeOf(fc.Parameters[0]) ?? (n == "ISNULL" && fc.Parameters.Count > 1 ? TypeOf(fc.Parameters[1]) : null) : null;
+                        case "ISNULL":
+                            return fc.Parameters.Count > 0 ? (fc.Parameters[0] is NullLiteral && fc.Parameters.Count > 1 ? TypeOf(fc.Parameters[1]) : TypeOf(fc.Parameters[0])) : null;
+                        case "ABS": case "ROUND": case "MAX": case "MIN": case "CEILING": case "FLOOR":
+                            return fc.Parameters.Count > 0 ? TypeOf(fc.Parameters[0]) : null;
                         case "SUM": case "AVG":
                             return fc.Parameters.Count > 0 ? AggregateType(n, TypeOf(fc.Parameters[0])) : null;
                         case "SCOPE_IDENTITY": case "IDENT_CURRENT": return new SqlType(SqlKind.Decimal, 0, 38, 0);
@@ -399,14 +402,14 @@ public sealed class Translator
     }
 
     /// <summary>The result type of CASE and COALESCE: the argument type of highest precedence.</summary>
-    SqlType Highest(IEnumerable<ScalarExpression> exprs, SqlType start = null)
+    SqlType Highest(IEnumerable<ScalarExpression> exprs)
     {
-        SqlType best = start;
+        SqlType best = null;
         foreach (var e in exprs)
         {
             if (e == null || e is NullLiteral) continue;
             var t = TypeOf(e);
-            if (t == null) continue;
+            if (t == null) return null;
             if (best == null || Precedence(t) > Precedence(best)) best = t;
             else if (Precedence(t) == Precedence(best))
             {
@@ -970,18 +973,14 @@ public sealed class Translator
         Collect(s.QueryExpression);
         var first = specs[0];
         if (first == null || first.SelectElements.Any(e => e is not SelectScalarExpression)) return null;
-        var types = first.SelectElements.Select(e => TypeOf(((SelectScalarExpression)e).Expression)).ToList();
+        var exprs = first.SelectElements.Select(e => new List<ScalarExpression> { ((SelectScalarExpression)e).Expression }).ToList();
         // A UNION's columns take the type of highest precedence among its branches, as in SQL Server.
         foreach (var qs in specs.Skip(1))
         {
-            if (qs == null || qs.SelectElements.Count != types.Count || qs.SelectElements.Any(e => e is not SelectScalarExpression)) continue;
-            for (int i = 0; i < types.Count; i++)
-            {
-                var e = ((SelectScalarExpression)qs.SelectElements[i]).Expression;
-                types[i] = types[i] == null ? (e is NullLiteral ? null : TypeOf(e)) : Highest(new[] { e, null }.Where(x => x != null), types[i]);
-            }
+            if (qs == null || qs.SelectElements.Count != exprs.Count || qs.SelectElements.Any(e => e is not SelectScalarExpression)) return exprs.Select(x => TypeOf(x[0])).ToList();
+            for (int i = 0; i < exprs.Count; i++) exprs[i].Add(((SelectScalarExpression)qs.SelectElements[i]).Expression);
         }
-        return types;
+        return exprs.Select(x => x.Count == 1 ? TypeOf(x[0]) : Highest(x)).ToList();
     }
 
     public string Insert(InsertStatement st)

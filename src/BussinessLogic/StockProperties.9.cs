@@ -327,13 +327,13 @@ namespace ZalmeNia.BussinessLogic
         /// Position of a product in code order (1 for the first); 0 when the code is unknown.
         /// Range checks compare these positions.
         /// </summary>
-        public double getRowProductNumber(string productCode)
+        public int getRowProductNumber(string productCode)
         {
             try
             {
                 string strQuery = "SELECT CASE WHEN EXISTS (SELECT 1 FROM tblStockMst WHERE strDorrevikCode = @Code) " +
                                   "THEN (SELECT COUNT(*) FROM tblStockMst WHERE strDorrevikCode <= @Code) ELSE 0 END";
-                return Convert.ToDouble(SqlHelper.ExecuteScalar(Connection.conn, CommandType.Text, strQuery, new SqlParameter("@Code", (productCode ?? "").Trim())));
+                return Convert.ToInt32(SqlHelper.ExecuteScalar(Connection.conn, CommandType.Text, strQuery, new SqlParameter("@Code", (productCode ?? "").Trim())));
             }
             catch (Exception)
             {
@@ -344,13 +344,13 @@ namespace ZalmeNia.BussinessLogic
         /// <summary>
         /// Position of a product category in code order (1 for the first); 0 when unknown.
         /// </summary>
-        public double getRowProductCatNumber(string categoryCode)
+        public int getRowProductCatNumber(string categoryCode)
         {
             try
             {
                 string strQuery = "SELECT CASE WHEN EXISTS (SELECT 1 FROM tblDorrevikCategMst WHERE strDorrevikCategCode = @Code) " +
                                   "THEN (SELECT COUNT(*) FROM tblDorrevikCategMst WHERE strDorrevikCategCode <= @Code) ELSE 0 END";
-                return Convert.ToDouble(SqlHelper.ExecuteScalar(Connection.conn, CommandType.Text, strQuery, new SqlParameter("@Code", (categoryCode ?? "").Trim())));
+                return Convert.ToInt32(SqlHelper.ExecuteScalar(Connection.conn, CommandType.Text, strQuery, new SqlParameter("@Code", (categoryCode ?? "").Trim())));
             }
             catch (Exception)
             {

@@ -566,6 +566,8 @@ public sealed class Translator
         [7] = "%b %d, %y", [107] = "%b %d, %Y", [8] = "%H:%i:%s", [108] = "%H:%i:%s", [10] = "%m-%d-%y", [110] = "%m-%d-%Y",
         [11] = "%y/%m/%d", [111] = "%Y/%m/%d", [12] = "%y%m%d", [112] = "%Y%m%d", [20] = "%Y-%m-%d %H:%i:%s", [120] = "%Y-%m-%d %H:%i:%s",
         [23] = "%Y-%m-%d", [126] = "%Y-%m-%dT%H:%i:%s.%f", [127] = "%Y-%m-%dT%H:%i:%s.%f",
+        [21] = "%Y-%m-%d %H:%i:%s.%f", [121] = "%Y-%m-%d %H:%i:%s.%f", [13] = "%d %b %Y %H:%i:%s:%f", [113] = "%d %b %Y %H:%i:%s:%f",
+        [14] = "%H:%i:%s:%f", [114] = "%H:%i:%s:%f",
     };
 
     string Cast(ScalarExpression arg, DataTypeReference dt, ScalarExpression styleExpr)
@@ -580,12 +582,18 @@ public sealed class Translator
             string cut(string x) => len > 0 ? $"LEFT({x}, {len})" : x;
             if (source != null && source.IsDate)
             {
+                // Without a style, date, time and datetime2 read as ISO text; datetime and smalldatetime as style 0.
+                if (style == null && source.Kind == SqlKind.Date) return cut($"DATE_FORMAT({a}, '%Y-%m-%d')");
+                if (style == null && source.Kind == SqlKind.DateTime2) return cut($"CONCAT(DATE_FORMAT({a}, '%Y-%m-%d %H:%i:%s.%f'), '0')");
+                if (style == null && source.Kind == SqlKind.Time) return cut($"CONCAT(TIME_FORMAT({a}, '%H:%i:%s.%f'), '0')");
                 int st = style ?? 0;
                 if (DateStyles.TryGetValue(st, out var fmt))
                 {
                     string r = $"DATE_FORMAT({a}, {Lit(fmt)})";
                     if (st == 121 || st == 21) r = $"LEFT(DATE_FORMAT({a}, '%Y-%m-%d %H:%i:%s.%f'), 23)";
                     if (st == 126 || st == 127) r = $"LEFT(DATE_FORMAT({a}, '%Y-%m-%dT%H:%i:%s.%f'), 23)";
+                    if (st == 13 || st == 113) r = $"LEFT(DATE_FORMAT({a}, '%d %b %Y %H:%i:%s:%f'), 24)";
+                    if (st == 14 || st == 114) r = $"LEFT(DATE_FORMAT({a}, '%H:%i:%s:%f'), 12)";
                     return cut(r);
                 }
                 if (st == 9 || st == 109)

@@ -301,7 +301,7 @@ public sealed partial class Session : ITranslateContext, IDisposable
                 string pname = r.BVarChar();
                 byte status = r.Byte();
                 var (tok, type) = r.TypeInfo();
-                object value = r.Value(tok, type);
+                object value = r.Value(tok, type, true);
                 args.Add(new Arg { Name = pname, Value = value, Type = type, Output = (status & 1) != 0, Default = (status & 2) != 0 });
             }
             bool last = r.Eof;

@@ -546,8 +546,8 @@ public sealed class TdsReader
         return ms.ToArray();
     }
 
-    /// <summary>Reads a value of the type read by TypeInfo.</summary>
-    public object Value(byte tok, SqlType t)
+    /// <summary>Reads a value of the type read by TypeInfo; rpc: an RPC parameter, whose text/ntext/image value has no text pointer.</summary>
+    public object Value(byte tok, SqlType t, bool rpc = false)
     {
         switch (tok)
         {
@@ -572,6 +572,14 @@ public sealed class TdsReader
             if (data == null) return null;
             if (t.IsBinary) return data;
             return t.Kind is SqlKind.NVarChar or SqlKind.NChar ? Encoding.Unicode.GetString(data) : Encoding.Latin1.GetString(data);
+        }
+        if (rpc && tok is 0x63 or 0x23 or 0x22)
+        {
+            // The client sends text longer than 4000 characters (sp_executesql's statement among them) as ntext.
+            int l = Int();
+            if (l < 0) return null;
+            var data = Bytes(l);
+            return tok == 0x22 ? data : tok == 0x63 ? Encoding.Unicode.GetString(data) : Encoding.Latin1.GetString(data);
         }
         if (tok is 0x63 or 0x23 or 0x22)
         {

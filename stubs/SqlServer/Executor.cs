@@ -569,10 +569,12 @@ public sealed partial class Session
             SqlKind.BigInt => m >= long.MinValue && m <= long.MaxValue,
             SqlKind.SmallMoney => m >= -214748.3648m && m <= 214748.3647m,
             SqlKind.Money => m >= -922337203685477.5808m && m <= 922337203685477.5807m,
-            SqlKind.Decimal => IntegerDigits(m) <= Math.Max(t.Precision - t.Scale, 0) && t.Scale <= 28,
+            SqlKind.Decimal => t.Scale <= 28 && (t.Precision - t.Scale >= 29 || Math.Abs(decimal.Truncate(m)) < Pow10[Math.Max(t.Precision - t.Scale, 0)]),
             _ => true,
         };
     }
+
+    static readonly decimal[] Pow10 = Enumerable.Range(0, 29).Select(n => Enumerable.Repeat(10m, n).Aggregate(1m, (a, b) => a * b)).ToArray();
 
     static int IntegerDigits(decimal m)
     {

@@ -337,8 +337,9 @@ public sealed class Translator
                         case "SPACE": case "REPLICATE": case "DATENAME": case "CONCAT": case "STUFF": case "REVERSE": case "QUOTENAME": case "FORMAT": case "DB_NAME":
                         case "USER_NAME": case "SUSER_SNAME": case "HOST_NAME": case "ERROR_MESSAGE": case "OBJECT_NAME": case "NEWID": case "CONCAT_WS": case "STRING_AGG":
                             return new SqlType(SqlKind.NVarChar, 4000);
-                        case "LEN": case "CHARINDEX": case "DATEDIFF": case "DATEPART": case "YEAR": case "MONTH": case "DAY": case "COUNT": case "ROW_NUMBER":
-                        case "RANK": case "DENSE_RANK": case "ASCII": case "UNICODE": case "DATALENGTH": case "ISNUMERIC": case "ISDATE": case "PATINDEX": case "ERROR_NUMBER": case "SIGN":
+                        case "ROW_NUMBER": case "RANK": case "DENSE_RANK": case "NTILE": return new SqlType(SqlKind.BigInt);
+                        case "LEN": case "CHARINDEX": case "DATEDIFF": case "DATEPART": case "YEAR": case "MONTH": case "DAY": case "COUNT":
+                        case "ASCII": case "UNICODE": case "DATALENGTH": case "ISNUMERIC": case "ISDATE": case "PATINDEX": case "ERROR_NUMBER": case "SIGN":
                             return new SqlType(SqlKind.Int);
                         case "COUNT_BIG": return new SqlType(SqlKind.BigInt);
                         case "GETDATE": case "GETUTCDATE": case "SYSDATETIME": case "DATEADD": case "EOMONTH": return new SqlType(SqlKind.DateTime);

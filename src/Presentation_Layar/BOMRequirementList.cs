@@ -33,6 +33,11 @@ namespace ZalmeNia.Presentation_Layar
         /// its own parent somewhere below stops there instead of looping.
         /// </summary>
         const int MaxLevels = 20;
+        /// <summary>
+        /// Stock in hand plus on order not yet taken by earlier lines of the components list,
+        /// by product code.
+        /// </summary>
+        Dictionary<string, decimal> stockLeft = new Dictionary<string, decimal>();
         #endregion
 
         #region Constructor
@@ -387,8 +392,10 @@ namespace ZalmeNia.Presentation_Layar
         /// holds it): the product's own quantity times its parts per unit, and for a bill line
         /// the bill quantity (parts of the component per unit of its parent) times the parent's
         /// required units. In Stock and On Order are the stock summary's physical and on order
-        /// quantities over all warehouses, and ShortFall what the two leave uncovered. Labour
-        /// is not held in stock, so it shows no stock and no shortfall.
+        /// quantities over all warehouses. A product needed on several lines is covered by its
+        /// stock and orders once, line by line in list order, so ShortFall shows what is left
+        /// uncovered on each line and the shortfalls of a product add up to what the whole build
+        /// lacks. Labour is not held in stock, so it shows no stock and no shortfall.
         /// </summary>
         private DataTable getComponentsList()
         {
@@ -406,6 +413,7 @@ namespace ZalmeNia.Presentation_Layar
             dtReport.Columns.Add("Supplier's Code", typeof(string));
 
             StockProperties objStock = new StockProperties();
+            stockLeft.Clear();
             int rootNo = 0;
             foreach (DataRow drBuild in dtBuild.Rows)
             {
@@ -464,7 +472,19 @@ namespace ZalmeNia.Presentation_Layar
                     onOrder = Convert.ToDecimal(dsStock.Tables[0].Rows[0]["curQtyOnOrder"]);
                 }
             }
-            decimal shortFall = labour ? 0 : required - inStock - onOrder;
+            required = Math.Round(required, 4, MidpointRounding.AwayFromZero);
+            decimal shortFall = 0;
+            if (!labour)
+            {
+                string stockKey = code.ToUpper();
+                if (!stockLeft.ContainsKey(stockKey))
+                {
+                    stockLeft[stockKey] = Math.Max(inStock + onOrder, 0);
+                }
+                decimal covered = Math.Max(Math.Min(required, stockLeft[stockKey]), 0);
+                stockLeft[stockKey] -= covered;
+                shortFall = Math.Max(required - covered, 0);
+            }
 
             DataRow dr = dtReport.NewRow();
             dr["ChildCode"] = key;
@@ -474,7 +494,7 @@ namespace ZalmeNia.Presentation_Layar
             dr["Required"] = required;
             dr["In Stock"] = inStock;
             dr["On Order"] = onOrder;
-            dr["ShortFall"] = shortFall > 0 ? shortFall : 0;
+            dr["ShortFall"] = shortFall;
             dr["Cost Price"] = drProduct == null ? 0 : Math.Round(Convert.ToDecimal(drProduct["curUdCostPrice"]), CurrencyDecimalPlaces, MidpointRounding.AwayFromZero);
             dr["Supplier Ref."] = drProduct == null ? "" : drProduct["strUDRefDesc"].ToString().Trim();
             dr["Supplier's Code"] = drProduct == null ? "" : drProduct["strSuppCode"].ToString().Trim();

@@ -13,7 +13,9 @@ namespace ZalmeNia.Presentation_Layar
     /// Stock > Exception > Delete Movements: lists the stock movements of a movement number and
     /// date range and deletes them in one transaction, taking each line's quantity back out of
     /// the stock summary. Movements written by sales, invoicing and purchase documents
-    /// (strTranFrom SO, IN, PO) belong to their documents and are left to Delete Documents.
+    /// (strTranFrom SO, IN, PO) belong to their documents and are left to Delete Documents;
+    /// movements a work order points to (tblWorkOrders.curTranHeadNo) belong to the production
+    /// screens and are left to them.
     /// </summary>
     public partial class DeleteStockMovements : DevExpress.XtraEditors.XtraForm
     {
@@ -219,7 +221,8 @@ namespace ZalmeNia.Presentation_Layar
             string strQuery = "SELECT H.curMoveNo AS [Movement No], ISNULL(D.intMoveSrlNo, 0) AS [Line], H.datMoveDate AS [Date], H.strMoveType AS [Type], " +
                               "H.strTranFrom AS [From], H.strDocRef AS [Reference], D.strDorrevikCode AS [Product], D.strWhCode AS [Warehouse], " +
                               "ISNULL(D.curMoveQty, 0) AS [Quantity], ISNULL(D.curAllocQty, 0) AS [Allocated], ISNULL(D.fIsAllocation, 0) AS fIsAllocation, " +
-                              "ISNULL(D.curTransValue, 0) AS [Value], D.strNarration AS [Narration] " +
+                              "ISNULL(D.curTransValue, 0) AS [Value], D.strNarration AS [Narration], " +
+                              "CASE WHEN EXISTS (SELECT 1 FROM tblWorkOrders W WHERE W.curTranHeadNo = H.curMoveNo) THEN 1 ELSE 0 END AS fIsWorkOrder " +
                               "FROM tblDorrevikTranHd H LEFT JOIN tblDorrevikTranDetl D ON D.curMoveNo = H.curMoveNo " +
                               "WHERE 1 = 1" + rangeCondition(parameters) +
                               " ORDER BY H.curMoveNo, D.intMoveSrlNo";
@@ -235,10 +238,14 @@ namespace ZalmeNia.Presentation_Layar
             return ds.Tables[0];
         }
 
+        /// <summary>
+        /// A movement this form leaves alone: one written by a sales, invoicing or purchase
+        /// document, or one a work order points to.
+        /// </summary>
         private static bool isDocumentMovement(DataRow dr)
         {
             string tranFrom = dr["From"].ToString().Trim().ToUpper();
-            return tranFrom == "SO" || tranFrom == "IN" || tranFrom == "PO";
+            return tranFrom == "SO" || tranFrom == "IN" || tranFrom == "PO" || Convert.ToInt32(dr["fIsWorkOrder"]) == 1;
         }
 
         private void loadMovements()
@@ -252,6 +259,7 @@ namespace ZalmeNia.Presentation_Layar
             grdMovements.EndUpdate();
             grdvwMovements.OptionsBehavior.Editable = false;
             grdvwMovements.Columns["fIsAllocation"].Visible = false;
+            grdvwMovements.Columns["fIsWorkOrder"].Visible = false;
             grdvwMovements.Columns["Movement No"].DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             grdvwMovements.Columns["Movement No"].DisplayFormat.FormatString = "0";
             grdvwMovements.Columns["Date"].DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
@@ -266,7 +274,7 @@ namespace ZalmeNia.Presentation_Layar
                     documentLines++;
                 }
             }
-            lblCount.Text = dtMovements.Rows.Count.ToString() + " line(s) listed, " + documentLines.ToString() + " from documents (these are not deleted here).";
+            lblCount.Text = dtMovements.Rows.Count.ToString() + " line(s) listed, " + documentLines.ToString() + " from documents or work orders (these are not deleted here).";
             btnDelete.Enabled = dtMovements.Rows.Count > documentLines;
 
             if (dtMovements.Rows.Count == 0)
@@ -310,14 +318,14 @@ namespace ZalmeNia.Presentation_Layar
                     if (moveNos.Count == 0)
                     {
                         tran.Rollback();
-                        XtraMessageBox.Show("There are no stock movements to delete. Movements from sales, invoicing and purchase documents are deleted with their documents.", GlobalVeriables.CompanyName);
+                        XtraMessageBox.Show("There are no stock movements to delete. Movements from sales, invoicing and purchase documents are deleted with their documents, and those of work orders through production.", GlobalVeriables.CompanyName);
                         return;
                     }
 
                     string question = "Delete " + moveNos.Count.ToString() + " stock movement(s)?";
                     if (documentMoves.Count > 0)
                     {
-                        question = documentMoves.Count.ToString() + " movement(s) in this range came from sales, invoicing or purchase documents and will be left; delete them with their documents.\n" + question;
+                        question = documentMoves.Count.ToString() + " movement(s) in this range came from sales, invoicing or purchase documents or work orders and will be left; delete them with their documents or through production.\n" + question;
                     }
                     if (XtraMessageBox.Show(question, GlobalVeriables.CompanyName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
                     {

@@ -84,14 +84,19 @@ namespace Microsoft.Office.Interop.Excel
     {
         private readonly IXLWorksheet sheet;
         private readonly IXLRangeBase range;
+        private readonly IXLColumn column;
         private readonly bool columns;
 
-        internal Range(IXLWorksheet sheet, IXLRangeBase range, bool columns = false)
+        internal Range(IXLWorksheet sheet, IXLRangeBase range, bool columns = false, IXLColumn column = null)
         {
             this.sheet = sheet;
             this.range = range;
             this.columns = columns;
+            this.column = column;
         }
+
+        /// <summary>A whole column is styled as a column, not cell by cell.</summary>
+        private IXLStyle Style { get { return column != null ? column.Style : range.Style; } }
 
         /// <summary>Cells[row, column] is one cell; Columns[n] is the n-th column.</summary>
         public dynamic this[object RowIndex, object ColumnIndex = null]
@@ -99,7 +104,7 @@ namespace Microsoft.Office.Interop.Excel
             get
             {
                 if (columns)
-                    return new Range(sheet, sheet.Column(Convert.ToInt32(RowIndex)).AsRange());
+                    return new Range(sheet, null, false, sheet.Column(Convert.ToInt32(RowIndex)));
                 return new Range(sheet, sheet.Cell(Convert.ToInt32(RowIndex), Convert.ToInt32(ColumnIndex)).AsRange());
             }
             set
@@ -112,13 +117,13 @@ namespace Microsoft.Office.Interop.Excel
 
         public object NumberFormat
         {
-            get { return range.Style.NumberFormat.Format; }
-            set { range.Style.NumberFormat.Format = Convert.ToString(value); }
+            get { return Style.NumberFormat.Format; }
+            set { Style.NumberFormat.Format = Convert.ToString(value); }
         }
 
-        public Font Font { get { return new Font(range.Style.Font); } }
+        public Font Font { get { return new Font(Style.Font); } }
 
-        public Borders Borders { get { return new Borders(range.Style.Border); } }
+        public Borders Borders { get { return new Borders(Style.Border); } }
     }
 
     public class Font

@@ -115,8 +115,26 @@ namespace DevExpress.XtraTreeList
         public TreeListOptionsSelection OptionsSelection { get; private set; }
         public TreeListAppearances Appearance { get; private set; }
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; private set; }
-        public string KeyFieldName { get; set; }
-        public string ParentFieldName { get; set; }
+        public string KeyFieldName
+        {
+            get { return keyFieldName; }
+            set { keyFieldName = value; RebuildForKeys(); }
+        }
+        public string ParentFieldName
+        {
+            get { return parentFieldName; }
+            set { parentFieldName = value; RebuildForKeys(); }
+        }
+        string keyFieldName, parentFieldName;
+        bool autoColumns;
+
+        /// <summary>The key and parent fields shape the tree, so nodes bound before they are set are built again.</summary>
+        void RebuildForKeys()
+        {
+            if (dataSource == null) return;
+            if (autoColumns) Columns.Clear();
+            BuildFromData();
+        }
 
         public object DataSource
         {
@@ -177,6 +195,7 @@ namespace DevExpress.XtraTreeList
             PropertyDescriptorCollection props = ListBindingHelper.GetListItemProperties(list);
             if (Columns.Count == 0 && OptionsBehavior.AutoPopulateColumns)
             {
+                autoColumns = true;
                 foreach (PropertyDescriptor pd in props)
                 {
                     if (pd.Name == KeyFieldName || pd.Name == ParentFieldName) continue;

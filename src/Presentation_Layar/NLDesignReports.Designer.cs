@@ -505,7 +505,7 @@ namespace ZalmeNia.Presentation_Layar
             this.grdLevels.MainView = this.grdvwLevels;
             this.grdLevels.Location = new System.Drawing.Point(12, 500);
             this.grdLevels.Name = "grdLevels";
-            this.grdLevels.Size = new System.Drawing.Size(560, 150);
+            this.grdLevels.Size = new System.Drawing.Size(560, 185);
             this.grdLevels.TabIndex = 27;
             this.grdLevels.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.grdvwLevels});
@@ -528,7 +528,7 @@ namespace ZalmeNia.Presentation_Layar
             this.grdNotes.MainView = this.grdvwNotes;
             this.grdNotes.Location = new System.Drawing.Point(580, 500);
             this.grdNotes.Name = "grdNotes";
-            this.grdNotes.Size = new System.Drawing.Size(306, 150);
+            this.grdNotes.Size = new System.Drawing.Size(306, 185);
             this.grdNotes.TabIndex = 28;
             this.grdNotes.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.grdvwNotes});
@@ -541,7 +541,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             // btnAddNote
             // 
-            this.btnAddNote.Location = new System.Drawing.Point(580, 654);
+            this.btnAddNote.Location = new System.Drawing.Point(580, 689);
             this.btnAddNote.Name = "btnAddNote";
             this.btnAddNote.Size = new System.Drawing.Size(90, 23);
             this.btnAddNote.TabIndex = 29;
@@ -550,7 +550,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             // btnSave
             // 
-            this.btnSave.Location = new System.Drawing.Point(644, 684);
+            this.btnSave.Location = new System.Drawing.Point(644, 719);
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(75, 23);
             this.btnSave.TabIndex = 30;
@@ -559,7 +559,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             // btnDelete
             // 
-            this.btnDelete.Location = new System.Drawing.Point(727, 684);
+            this.btnDelete.Location = new System.Drawing.Point(727, 719);
             this.btnDelete.Name = "btnDelete";
             this.btnDelete.Size = new System.Drawing.Size(75, 23);
             this.btnDelete.TabIndex = 31;
@@ -568,7 +568,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             // btnClose
             // 
-            this.btnClose.Location = new System.Drawing.Point(810, 684);
+            this.btnClose.Location = new System.Drawing.Point(810, 719);
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(75, 23);
             this.btnClose.TabIndex = 32;
@@ -580,7 +580,7 @@ namespace ZalmeNia.Presentation_Layar
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.btnClose;
-            this.ClientSize = new System.Drawing.Size(898, 716);
+            this.ClientSize = new System.Drawing.Size(898, 751);
             this.Controls.Add(this.lblLayout);
             this.Controls.Add(this.cboLayout);
             this.Controls.Add(this.btnNew);

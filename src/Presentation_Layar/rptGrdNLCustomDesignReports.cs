@@ -13,8 +13,8 @@ namespace ZalmeNia.Presentation_Layar
 {
     /// <summary>
     /// Grid of a profit and loss or balance sheet built from a custom layout (NLDesignReports):
-    /// one row per layout line with up to six amount columns titled by the layout. Each line is
-    /// indented and styled as the layout's level settings say.
+    /// one row per layout line with up to six amount columns titled by the layout. The options
+    /// indent each line's text by its level; here each line takes its level's font.
     /// </summary>
     public partial class rptGrdNLCustomDesignReports : DevExpress.XtraEditors.XtraForm
     {
@@ -78,17 +78,6 @@ namespace ZalmeNia.Presentation_Layar
                 lblDate.Text = "Date:" + DateTime.Now.ToShortDateString();
 
                 DataTable dt = dtAccountDetailList != null ? dtAccountDetailList.Copy() : new DataTable();
-                if (dt.Columns.Contains("Account Name") && dt.Columns.Contains("Level"))
-                {
-                    foreach (DataRow dr in dt.Rows)
-                    {
-                        DataRow level = getLevel(dr["Level"]);
-                        if (level != null && level["intIndentbyChr"].ToString() != "")
-                        {
-                            dr["Account Name"] = new string(' ', Convert.ToInt32(level["intIndentbyChr"])) + dr["Account Name"].ToString();
-                        }
-                    }
-                }
                 dt.AcceptChanges();
                 // The lines hold their own totals, so the footer stays empty.
                 string[] noSum = new string[dt.Columns.Count];
@@ -96,7 +85,7 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     noSum[i] = dt.Columns[i].ColumnName;
                 }
-                bindGrid(dt, IsShowGridLines, new string[] { "Level", "IsSubListItem", "SignChange" }, noSum);
+                bindGrid(dt, IsShowGridLines, new string[] { "Type", "Level", "IsSubListItem", "SignChange" }, noSum);
                 if (strColFieldHeadArr != null)
                 {
                     for (int i = 0; i < strColFieldHeadArr.GetLength(0); i++)

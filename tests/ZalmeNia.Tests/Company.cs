@@ -1,0 +1,115 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Data;
+using System.Data.SqlClient;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace ZalmeNia.Tests
+{
+    /// <summary>
+    /// The company database and system database that tests/run makes fresh from src/Database and
+    /// script.sql, reached through the program's own connection strings (its App.config).
+    /// </summary>
+    static class Company
+    {
+        public static string Conn { get { return ConfigurationManager.ConnectionStrings["ConnectionString"].ConnectionString; } }
+        public static string XT { get { return ConfigurationManager.ConnectionStrings["conn"].ConnectionString; } }
+
+        public static DataTable Query(string connection, string sql, params SqlParameter[] parameters)
+        {
+            using (SqlConnection conn = new SqlConnection(connection))
+            using (SqlCommand command = new SqlCommand(sql, conn))
+            {
+                command.Parameters.AddRange(parameters);
+                DataTable table = new DataTable();
+                new SqlDataAdapter(command).Fill(table);
+                return table;
+            }
+        }
+
+        public static void Execute(string sql, params SqlParameter[] parameters)
+        {
+            using (SqlConnection conn = new SqlConnection(Conn))
+            using (SqlCommand command = new SqlCommand(sql, conn))
+            {
+                command.Parameters.AddRange(parameters);
+                conn.Open();
+                command.ExecuteNonQuery();
+            }
+        }
+
+        public static object Call(object target, string method, params object[] args)
+        {
+            return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
+        }
+
+        public static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+        }
+
+        /// <summary>
+        /// Runs a step of the program the way a user who answers its dialogs would: a timer on the
+        /// same thread closes each message box the step opens with its default button and keeps
+        /// the text shown. The forms that are open before the step are left alone.
+        /// </summary>
+        public static List<string> AnsweringDialogs(Action step)
+        {
+            List<string> shown = new List<string>();
+            HashSet<Form> before = new HashSet<Form>();
+            foreach (Form form in Application.OpenForms)
+                before.Add(form);
+            using (Timer timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form form in new List<Form>(OpenForms()))
+                    {
+                        if (before.Contains(form) || !form.Modal || !form.GetType().Name.Contains("MessageBox"))
+                            continue;
+                        shown.Add(TextOf(form));
+                        Button answer = DefaultButton(form);
+                        if (answer != null)
+                            answer.PerformClick();
+                        else
+                            form.Close();
+                    }
+                };
+                timer.Start();
+                step();
+            }
+            return shown;
+        }
+
+        private static IEnumerable<Form> OpenForms()
+        {
+            foreach (Form form in Application.OpenForms)
+                yield return form;
+        }
+
+        /// <summary>The button a user accepting the dialog presses: OK or Yes.</summary>
+        private static Button DefaultButton(Control control)
+        {
+            foreach (Control child in control.Controls)
+            {
+                Button button = child as Button;
+                if (button != null && (button.DialogResult == DialogResult.OK || button.DialogResult == DialogResult.Yes))
+                    return button;
+                Button inner = DefaultButton(child);
+                if (inner != null)
+                    return inner;
+            }
+            return null;
+        }
+
+        private static string TextOf(Control control)
+        {
+            string text = control.Text;
+            foreach (Control child in control.Controls)
+                text += " " + TextOf(child);
+            return text;
+        }
+    }
+}

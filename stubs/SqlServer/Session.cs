@@ -345,7 +345,8 @@ public sealed partial class Session : ITranslateContext, IDisposable
                 throw new TsqlException(2812, "Stored procedure id " + procId + " is not supported.");
             else
             {
-                var call = args.Select(a => new CallArg { Name = a.Name, Value = a.Value, Type = a.Type, Output = a.Output, UseDefault = a.Default }).ToList();
+                // Trailing blanks of a parameter name do not count, as in SQL Server ("@SpareField ").
+                var call = args.Select(a => new CallArg { Name = a.Name?.TrimEnd(), Value = a.Value, Type = a.Type, Output = a.Output, UseDefault = a.Default }).ToList();
                 returnStatus = CallProcedure(name, call);
                 for (int i = 0; i < args.Count; i++)
                     if (args[i].Output) { args[i].Value = call[i].Value; outputs.Add((i, args[i])); }

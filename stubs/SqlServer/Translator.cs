@@ -99,10 +99,19 @@ public sealed class Translator
                     if (r != null) { sb.Append(' ').Append(r).Append(' '); i = f.LastTokenIndex + 1; done = true; break; }
                 }
             }
-            if (!done) { sb.Append(Tok(_tokens[i])); i++; }
+            if (!done)
+            {
+                string tok = Tok(_tokens[i]);
+                // T-SQL lets a number run straight into a keyword ("0and"); MariaDB needs them apart.
+                if (sb.Length > 0 && tok.Length > 0 && IsWordChar(sb[sb.Length - 1]) && IsWordChar(tok[0])) sb.Append(' ');
+                sb.Append(tok);
+                i++;
+            }
         }
         return sb.ToString();
     }
+
+    static bool IsWordChar(char c) => char.IsLetterOrDigit(c) || c == '_';
 
     string Tok(TSqlParserToken t)
     {

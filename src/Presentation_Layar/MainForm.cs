@@ -469,9 +469,12 @@ namespace ZalmeNia.Presentation_Layar
         private void btnNew_Click(object sender, EventArgs e)
         {
             NewCompanyWizard n = new NewCompanyWizard();
+            // Hidden, not disposed, while the wizard shows: under Mono, disposing the dialog
+            // whose loop is running ends the wizard's loop at once.
+            this.Hide();
+            n.ShowDialog();
             this.Close();
             this.Dispose();
-            n.ShowDialog();
         }
 
         private void btndeletecomp_Click(object sender, EventArgs e)

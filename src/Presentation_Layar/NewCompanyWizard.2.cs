@@ -516,10 +516,11 @@ namespace ZalmeNia.Presentation_Layar
                         objMainProp.updateConstr(txtCompanyNo.Text);
 
                         // finalize and close
-                        Close();
-                        Dispose();
+                        Hide();
                         Login frmLogin = new Login();
                         frmLogin.ShowDialog();
+                        Close();
+                        Dispose();
                     }
                     else
                     {
@@ -546,10 +547,11 @@ namespace ZalmeNia.Presentation_Layar
                         CreateBackupNRestore();
 
                         // finalize and close
-                        Close();
-                        Dispose();
+                        Hide();
                         Login frmLogin = new Login();
                         frmLogin.ShowDialog();
+                        Close();
+                        Dispose();
                     }
                 }
                 else if (!validateCompany())

@@ -552,10 +552,11 @@ namespace ZalmeNia.Presentation_Layar
             try
             {
              
-                this.Dispose();
-                this.Close();
+                this.Hide();
                 MainForm mf = new MainForm();
                 mf.ShowDialog();
+                this.Dispose();
+                this.Close();
             }
             catch (Exception exp)
             {

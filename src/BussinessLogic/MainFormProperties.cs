@@ -239,7 +239,7 @@ namespace ZalmeNia.BussinessLogic
                 // this server-only string.
                 _config.ConnectionStrings.ConnectionStrings["ConnectionString"].ConnectionString = "Data Source=" + defaultMachineName + ";User ID=" + serverUserName + ";Password=" + serverPassword;
                 _config.Save();
-                ConfigurationManager.RefreshSection("connectionStrings");
+                RefreshConnectionStrings();
                 Connection.getDbConn();
             }
             catch (Exception exp)
@@ -291,7 +291,7 @@ namespace ZalmeNia.BussinessLogic
                 _config1.ConnectionStrings.ConnectionStrings["ConnectionString"].ConnectionString = "Data Source=" + defaultMachineName + ";Initial Catalog=" + strCompNo +
                     "N0101;User ID=" + serverUserName + ";Password=" + serverPassword;
                 _config1.Save();
-                ConfigurationManager.RefreshSection("connectionStrings");
+                RefreshConnectionStrings();
                 
                 
                 Configuration _config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
@@ -303,12 +303,34 @@ namespace ZalmeNia.BussinessLogic
                 WebUtility.HtmlDecode("&") + "quot;Data Source=" + defaultMachineName + ";Initial Catalog=" + strCompNo +
                     "N0101;User ID=" + serverUserName + ";Password=" + serverPassword + ";MultipleActiveResultSets=True" + WebUtility.HtmlDecode("&") + "quot;");
                 _config.Save();
-                ConfigurationManager.RefreshSection("connectionStrings");
+                RefreshConnectionStrings();
                 Connection.getDbConn();
             }
             catch (Exception exp)
             {
                 throw;
+            }
+        }
+
+        /// <summary>
+        /// Rereads the saved connection strings after the configuration file is saved. Mono's
+        /// RefreshSection keeps the strings read at start-up; there the loaded collection can be
+        /// written, so the saved values are copied into it.
+        /// </summary>
+        public static void RefreshConnectionStrings()
+        {
+            ConfigurationManager.RefreshSection("connectionStrings");
+            if (ConfigurationManager.ConnectionStrings.IsReadOnly())
+            {
+                return;
+            }
+            foreach (ConnectionStringSettings saved in ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).ConnectionStrings.ConnectionStrings)
+            {
+                ConnectionStringSettings loaded = ConfigurationManager.ConnectionStrings[saved.Name];
+                if (loaded != null)
+                {
+                    loaded.ConnectionString = saved.ConnectionString;
+                }
             }
         }
 

@@ -193,12 +193,12 @@ namespace ZalmeNia.Presentation_Layar
                                 Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
                                 config.ConnectionStrings.ConnectionStrings["ConnectionString"].ConnectionString = "Data Source=" + defaultMachineName + ";Initial Catalog=" + dbname + "N0101;User ID="+serverUserName+";Password="+serverPassword+"";
                                 config.Save();
-                                ConfigurationManager.RefreshSection("connectionStrings");
+                                MainFormProperties.RefreshConnectionStrings();
 
                                 Configuration eFConfig = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
                                 eFConfig.ConnectionStrings.ConnectionStrings["AccountsEntities"].ConnectionString = WebUtility.HtmlDecode("metadata=res://*/BussinessLogic.AccountsEntity.csdl|res://*/BussinessLogic.AccountsEntity.ssdl|res://*/BussinessLogic.AccountsEntity.msl;provider=System.Data.SqlClient;provider connection string=" + WebUtility.HtmlDecode("&") + "quot;Data Source=" + defaultMachineName + ";Initial Catalog=" + dbname + "N0101;User ID=" + serverUserName + ";Password="+serverPassword+";MultipleActiveResultSets=True" + WebUtility.HtmlDecode("&") + "quot;");
                                 eFConfig.Save();
-                                ConfigurationManager.RefreshSection("connectionStrings");
+                                MainFormProperties.RefreshConnectionStrings();
                                 this.Hide();
 
                                 Connection.getDbConn();
@@ -526,12 +526,12 @@ namespace ZalmeNia.Presentation_Layar
                         Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
                         config.ConnectionStrings.ConnectionStrings["ConnectionString"].ConnectionString = "Data Source=" + defaultMachineName + ";Initial Catalog=XT2000;User ID=" + serverUserName + ";Password=" + serverPassword + ""; ;
                         config.Save();
-                        ConfigurationManager.RefreshSection("connectionStrings");
+                        MainFormProperties.RefreshConnectionStrings();
 
                         Configuration eFConfig = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
                         eFConfig.ConnectionStrings.ConnectionStrings["AccountsEntities"].ConnectionString = WebUtility.HtmlDecode("metadata=res://*/BussinessLogic.AccountsEntity.csdl|res://*/BussinessLogic.AccountsEntity.ssdl|res://*/BussinessLogic.AccountsEntity.msl;provider=System.Data.SqlClient;provider connection string=" + WebUtility.HtmlDecode("&") + "quot;Data Source=" + defaultMachineName + ";Initial Catalog=XT2000;User ID=" + serverUserName + ";Password="+serverPassword+";MultipleActiveResultSets=True" + WebUtility.HtmlDecode("&") + "quot;");
                         eFConfig.Save();
-                        ConfigurationManager.RefreshSection("connectionStrings");
+                        MainFormProperties.RefreshConnectionStrings();
                         this.Hide();
                         Connection.getDbConn();
 

@@ -242,7 +242,7 @@ namespace ZalmeNia.Presentation_Layar
 
             config.Save();
             keepAttributeOrder(config.FilePath);
-            ConfigurationManager.RefreshSection("connectionStrings");
+            BussinessLogic.MainFormProperties.RefreshConnectionStrings();
 
             Connection.getDbConn();
             Connection.getDbConnXT();

@@ -548,6 +548,9 @@ namespace ZalmeNia.Presentation_Layar
             {
                 // A failed save is reported but does not cancel the close.
                 saveLayout();
+                // Nor does a failed validation (the journal number bound to a cleared box): under
+                // Mono the forms ShowDialog disabled are enabled again only once the form closes.
+                e.Cancel = false;
             }
             catch (Exception)
             {

@@ -818,8 +818,12 @@ namespace DevExpress.XtraEditors
                 else d.CustomFormat = " ";
             }
             finally { updating--; }
-            OnTextChanged(EventArgs.Empty);
+            // TextChanged is raised only when the shown text changes, so a handler that puts back
+            // the same text does not raise it again.
+            string t = Text;
+            if (t != shownText) { shownText = t; OnTextChanged(EventArgs.Empty); }
         }
+        string shownText;
 
         public DateTime DateTime
         {

@@ -1301,7 +1301,10 @@ namespace DevExpress.XtraGrid.Views.Base
             if (findFilterText.Trim() != "")
             {
                 List<string> any = new List<string>();
-                string text = findFilterText.Trim().Replace("'", "''").Replace("[", "[[]").Replace("*", "[*]").Replace("%", "[%]");
+                string text = findFilterText.Trim();
+                // Text in double quotes is searched for as one phrase, without the quotes.
+                if (text.Length >= 2 && text.StartsWith("\"") && text.EndsWith("\"")) text = text.Substring(1, text.Length - 2);
+                text = text.Replace("'", "''").Replace("[", "[[]").Replace("*", "[*]").Replace("%", "[%]");
                 foreach (GridColumn c in VisibleColumns)
                     if (IsBound(c)) any.Add("CONVERT([" + Prop(c.FieldName).Name + "], 'System.String') LIKE '%" + text + "%'");
                 if (any.Count > 0) parts.Add("(" + string.Join(" OR ", any.ToArray()) + ")");

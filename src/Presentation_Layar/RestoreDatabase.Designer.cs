@@ -69,7 +69,7 @@ namespace ZalmeNia.Presentation_Layar
             {
                 if (txtRestoreFileLocation.Text.Trim() != "")
                 {
-                    int FileNameStartPositionToTake = txtRestoreFileLocation.Text.LastIndexOf('\\') + 1;
+                    int FileNameStartPositionToTake = txtRestoreFileLocation.Text.LastIndexOfAny(new char[] { '\\', '/' }) + 1;
                     int FileNameLastPosition = txtRestoreFileLocation.Text.LastIndexOf('.');
                     if (FileNameLastPosition < 0)
                     {
@@ -124,6 +124,9 @@ namespace ZalmeNia.Presentation_Layar
                                 XtraMessageBox.Show("Please select a shared drive/folder on the server [" + Servername + "] ", "ZalmeNia Software");
                                 return;
                             }
+                            File.Copy(NewPath + "\\" + NewFileName + ".bak",
+                                      getServerSharedPath() + "\\" + NewFileName + ".bak", true);
+                            strFrom = getServerSharedPath() + "\\" + NewFileName + ".bak";
                         }
 
                     }

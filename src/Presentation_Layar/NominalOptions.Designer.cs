@@ -1646,7 +1646,7 @@ namespace ZalmeNia.Presentation_Layar
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(75, 23);
             this.btnSave.TabIndex = 145;
-            this.btnSave.Text = "Save";
+            this.btnSave.Text = "Edit";
             this.btnSave.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right));
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             // 

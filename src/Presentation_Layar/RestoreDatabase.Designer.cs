@@ -197,6 +197,9 @@ namespace ZalmeNia.Presentation_Layar
 
                     DevExpress.XtraEditors.XtraMessageBox.Show("User: " + GlobalVeriables.UserID +" going to logged out." , GlobalVeriables.CompanyName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
                     Application.Restart();
+                    // Under Mono the exit ends only the innermost dialog loop, and this process
+                    // would stay behind the new one, holding its connections.
+                    Environment.Exit(0);
                     return;
                 }
 

@@ -211,7 +211,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             // lblAllEditCancelDoc
             // 
-            this.lblAllEditCancelDoc.Location = new System.Drawing.Point(12, 84);
+            this.lblAllEditCancelDoc.Location = new System.Drawing.Point(12, 59);
             this.lblAllEditCancelDoc.Name = "lblAllEditCancelDoc";
             this.lblAllEditCancelDoc.Size = new System.Drawing.Size(232, 13);
             this.lblAllEditCancelDoc.TabIndex = 4;

@@ -749,6 +749,9 @@ namespace ZalmeNia.Presentation_Layar
         {
             try
             {
+                // loadPeriods sets the year before the period; the period's own change loads then.
+                if (cboPeriod.SelectedItem == null)
+                    return;
                 this.loadActivityEntries(RangeCondition);
             }
             catch (Exception)

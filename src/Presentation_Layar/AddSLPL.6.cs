@@ -654,6 +654,7 @@ namespace ZalmeNia.Presentation_Layar
                     // year list.
                     rowintIndex = GlobalVeriables.curPeriod;
                     cboYears.SelectedItem = curYear;
+                    cboPeriods.SelectedIndex = rowintIndex;
 
                 }
 

@@ -219,9 +219,10 @@ namespace ZalmeNia.Presentation_Layar
                     }
                     else if (dtOptions.Rows[0]["strAgeMethod"].ToString() == "I" && IsMethodI == true && isAgeingPeriodSetup != false)
                     {
-                        // Day mode with method "I" also uses >=, so the as-at day is Future here,
-                        // unlike monthly mode with method "I".
-                        if (Convert.ToDateTime(dr["datTranDate"]) >= dteCurrentDate)
+                        // Day mode with method "I", as monthly mode: only dates after the as-at
+                        // date are Future; the as-at day itself is Current (the Current test and
+                        // the totals take it there).
+                        if (Convert.ToDateTime(dr["datTranDate"]) > dteCurrentDate)
                         {
                             dr["Future"] = dr["Outstanding"];
                         }

@@ -199,7 +199,7 @@ namespace ZalmeNia.Presentation_Layar
             this.lblVatRate.Name = "lblVatRate";
             this.lblVatRate.Size = new System.Drawing.Size(58, 13);
             this.lblVatRate.TabIndex = 13;
-            this.lblVatRate.Text = "VAT Total";
+            this.lblVatRate.Text = "VAT Rate";
             // 
             // txtVarRate
             // 

@@ -132,8 +132,13 @@ namespace ZalmeNia.Presentation_Layar
                     dtData = objVAT.dtGetVATAnalRecords(includeEarlier);
                     if (chkShowSummary.Checked)
                     {
+                        // getSummaryValues clears box 6 before adding EC sales, so for SL the
+                        // grand total (all sales, box 1 and 6) is read after it; PL adds to 4 and 7.
+                        if (module != "PL")
+                            objVAT.getSummaryValues(includeEarlier, includeEarlier);
                         objReport.dtGrandTotal = objVAT.dtGrandTotal(includeEarlier);
-                        objVAT.getSummaryValues(includeEarlier, includeEarlier);
+                        if (module == "PL")
+                            objVAT.getSummaryValues(includeEarlier, includeEarlier);
                     }
                     lastEntry = SqlHelper.ExecuteScalar(Connection.conn, CommandType.Text,
                         module == "PL" ? "select max(curSLJrnlNo) from tblPLTranHeader" : "select max(curSLJrnlNo) from tblTranHeader");

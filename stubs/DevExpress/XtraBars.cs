@@ -216,7 +216,9 @@ namespace DevExpress.XtraBars
         protected virtual void Apply(ToolStripItem t)
         {
             BarItemLink link = t.Tag as BarItemLink;
-            t.Text = caption;
+            // A two-line ribbon caption ("VAT\r\nCodes") shows on one line: a strip item draws no text
+            // that is taller than its row.
+            t.Text = caption.Replace("\r\n", " ");
             t.Enabled = enabled;
             t.Visible = ShownAtRuntime && (link == null || link.Visible);
             t.ToolTipText = Hint;

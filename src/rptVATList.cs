@@ -1171,6 +1171,9 @@ namespace ZalmeNia
                 // in table order, not in the grid's grouped order.
                 dv = (DataView)grdvwReportGrid1.DataSource;
                 DataTable dt = dv.ToTable();
+                // Home-only data has no EC or other-country rows to merge these columns back in.
+                if (!dt.Columns.Contains("strVATType")) dt.Columns.Add("strVATType", typeof(string));
+                if (!dt.Columns.Contains("ECVATRate")) dt.Columns.Add("ECVATRate", typeof(string));
                 // Hidden key columns are dropped and the rest renamed to the names the loop below
                 // reads (Country, VATCode, VATRate, Goods, VAT). DataTable column lookup ignores
                 // case when the name is unique, so "Vatcode" finds the VatCode column.

@@ -48,6 +48,7 @@ namespace ZalmeNia.Presentation_Layar
             this.cmbLedgerName.Name = "cmbLedgerName";
             this.cmbLedgerName.Size = new System.Drawing.Size(200, 21);
             this.cmbLedgerName.TabIndex = 1;
+            this.cmbLedgerName.SelectedIndexChanged += new System.EventHandler(this.cmbLedgerName_SelectedIndexChanged);
             // 
             // panel1
             // 

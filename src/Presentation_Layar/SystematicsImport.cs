@@ -103,6 +103,12 @@ namespace ZalmeNia.Presentation_Layar
             }
         }
 
+        // Choosing a ledger offers that ledger's data types.
+        private void cmbLedgerName_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            LoadDataModules();
+        }
+
         /// <summary>
         /// The item strings are compared literally in LoadDataModules, LoadCSV and BtnImport_Click,
         /// so renaming one means changing every comparison.

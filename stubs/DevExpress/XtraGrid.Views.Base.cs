@@ -481,6 +481,7 @@ namespace DevExpress.XtraGrid.Views.Base
             dgv.Scroll -= OnGridScroll;
             dgv.SelectionChanged -= OnGridSelectionChanged;
             dgv.Sorted -= OnGridSorted;
+            dgv.CellPainting -= OnCellPainting;
             hooked = false;
         }
 
@@ -501,6 +502,7 @@ namespace DevExpress.XtraGrid.Views.Base
             dgv.Scroll += OnGridScroll;
             dgv.SelectionChanged += OnGridSelectionChanged;
             dgv.Sorted += OnGridSorted;
+            dgv.CellPainting += OnCellPainting;
             dgv.DoubleClick += (s, e) => RaiseDoubleClick(e);
             dgv.KeyUp += (s, e) => RaiseKeyUp(e);
             dgv.Enter += (s, e) => RaiseGotFocus(e);
@@ -715,7 +717,7 @@ namespace DevExpress.XtraGrid.Views.Base
             return null;
         }
 
-        GridColumn ColumnOf(int dgvColumnIndex)
+        internal GridColumn ColumnOf(int dgvColumnIndex)
         {
             if (grid == null || dgvColumnIndex < 0 || dgvColumnIndex >= grid.Grid.Columns.Count) return null;
             return grid.Grid.Columns[dgvColumnIndex].Tag as GridColumn;
@@ -1405,6 +1407,20 @@ namespace DevExpress.XtraGrid.Views.Base
             e.Value = DisplayText(e.RowIndex, c, value);
             e.FormattingApplied = true;
         }
+
+        void OnCellPainting(object sender, DataGridViewCellPaintingEventArgs e)
+        {
+            if (binding) return;
+            try { PaintCell(e); }
+            catch (Exception)
+            {
+                // a failing draw handler leaves the part to the grid's own painting
+                e.Handled = false;
+            }
+        }
+
+        /// <summary>Raises the custom-draw events of a header, row indicator or cell being painted.</summary>
+        internal virtual void PaintCell(DataGridViewCellPaintingEventArgs e) { }
 
         /// <summary>Colours and font the program's style events give a cell.</summary>
         internal virtual void ApplyCellStyle(int row, GridColumn column, DataGridViewCellStyle style) { }

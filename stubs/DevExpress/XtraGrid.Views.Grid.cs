@@ -1,7 +1,8 @@
 // Stand-in for DevExpress XtraGrid.Views.Grid (the grid view, its event arguments and hit
 // information), written from how the program calls it. Data, focus and editing live in ColumnView;
 // this adds the grid's own events. The cell editor event (CustomRowCellEdit) chooses the editor of
-// a cell, the style events colour cells; custom-draw events are declared and kept.
+// a cell, the style events colour cells; the custom-draw events of column headers, row indicators
+// and cells are raised as the grid paints them.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -64,8 +65,24 @@ namespace DevExpress.XtraGrid.Views.Grid
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public bool Handled { get; set; }
         public XtraGrid.Drawing.GridColumnInfoArgs Info { get; set; }
-        public ObjectPainter Painter { get; } = new ObjectPainter();
+        public ObjectPainter Painter { get; internal set; } = new ObjectPainter();
         public void DefaultDraw() { }
+    }
+
+    /// <summary>Paints a column header as the grid does: its background and border, and the caption
+    /// in the info's CaptionRect.</summary>
+    class ColumnHeaderPainter : ObjectPainter
+    {
+        readonly DataGridViewCellPaintingEventArgs paint;
+        internal ColumnHeaderPainter(DataGridViewCellPaintingEventArgs paint) { this.paint = paint; }
+        public override void DrawObject(ObjectInfoArgs e)
+        {
+            paint.PaintBackground(paint.ClipBounds, false);
+            XtraGrid.Drawing.GridColumnInfoArgs h = e as XtraGrid.Drawing.GridColumnInfoArgs;
+            if (h == null || e.Graphics == null) return;
+            TextRenderer.DrawText(e.Graphics, h.Caption ?? "", paint.CellStyle.Font, h.CaptionRect, paint.CellStyle.ForeColor,
+                TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
+        }
     }
 
     public delegate void RowIndicatorCustomDrawEventHandler(object sender, RowIndicatorCustomDrawEventArgs e);
@@ -184,6 +201,93 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (!a.BackColor.IsEmpty && a.BackColor.A > 0) style.BackColor = a.BackColor;
             if (!a.ForeColor.IsEmpty) style.ForeColor = a.ForeColor;
             if (a.Options.UseFont) style.Font = a.Font;
+        }
+
+        internal override void PaintCell(DataGridViewCellPaintingEventArgs e)
+        {
+            if (e.RowIndex < 0 && e.ColumnIndex >= 0) PaintColumnHeader(e);
+            else if (e.RowIndex >= 0 && e.ColumnIndex < 0) PaintRowIndicator(e);
+            else if (e.RowIndex >= 0) PaintRowCell(e);
+        }
+
+        static AppearanceObject AppearanceOf(DataGridViewCellStyle style, bool selected)
+        {
+            AppearanceObject a = new AppearanceObject();
+            a.BackColor = selected ? style.SelectionBackColor : style.BackColor;
+            a.ForeColor = selected ? style.SelectionForeColor : style.ForeColor;
+            a.Font = style.Font;
+            switch (style.Alignment)
+            {
+                case DataGridViewContentAlignment.MiddleRight: case DataGridViewContentAlignment.TopRight: case DataGridViewContentAlignment.BottomRight:
+                    a.TextOptions.HAlignment = HorzAlignment.Far; break;
+                case DataGridViewContentAlignment.MiddleCenter: case DataGridViewContentAlignment.TopCenter: case DataGridViewContentAlignment.BottomCenter:
+                    a.TextOptions.HAlignment = HorzAlignment.Center; break;
+            }
+            return a;
+        }
+
+        void PaintColumnHeader(DataGridViewCellPaintingEventArgs e)
+        {
+            GridColumn column = ColumnOf(e.ColumnIndex);
+            if (CustomDrawColumnHeader == null || column == null) return;
+            Rectangle b = e.CellBounds;
+            XtraGrid.Drawing.GridColumnInfoArgs info = new XtraGrid.Drawing.GridColumnInfoArgs();
+            info.Cache = new GraphicsCache(e.Graphics);
+            info.Bounds = b;
+            info.Column = column;
+            info.Caption = Convert.ToString(e.FormattedValue);
+            info.CaptionRect = new Rectangle(b.X + 4, b.Y + 2, Math.Max(0, b.Width - 8), Math.Max(0, b.Height - 4));
+            ColumnHeaderCustomDrawEventArgs a = new ColumnHeaderCustomDrawEventArgs();
+            a.Cache = info.Cache;
+            a.Bounds = b;
+            a.Column = column;
+            a.Info = info;
+            a.Painter = new ColumnHeaderPainter(e);
+            a.Appearance.Font = e.CellStyle.Font;
+            a.Appearance.ForeColor = e.CellStyle.ForeColor;
+            a.Appearance.BackColor = e.CellStyle.BackColor;
+            CustomDrawColumnHeader(this, a);
+            if (a.Handled) e.Handled = true;
+        }
+
+        void PaintRowIndicator(DataGridViewCellPaintingEventArgs e)
+        {
+            if (CustomDrawRowIndicator == null) return;
+            RowIndicatorCustomDrawEventArgs a = new RowIndicatorCustomDrawEventArgs();
+            a.Cache = new GraphicsCache(e.Graphics);
+            a.Bounds = e.CellBounds;
+            a.RowHandle = e.RowIndex;
+            a.Info.Bounds = e.CellBounds;
+            a.Appearance.Font = e.CellStyle.Font;
+            a.Appearance.ForeColor = e.CellStyle.ForeColor;
+            CustomDrawRowIndicator(this, a);
+            if (a.Handled) { e.Handled = true; return; }
+            if (string.IsNullOrEmpty(a.Info.DisplayText)) return;
+            // the indicator shows the text the handler gave it in place of the row glyph
+            e.Paint(e.ClipBounds, DataGridViewPaintParts.Background | DataGridViewPaintParts.Border);
+            TextRenderer.DrawText(e.Graphics, a.Info.DisplayText, a.Appearance.Font, e.CellBounds, a.Appearance.ForeColor,
+                TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPrefix);
+            e.Handled = true;
+        }
+
+        void PaintRowCell(DataGridViewCellPaintingEventArgs e)
+        {
+            GridColumn column = ColumnOf(e.ColumnIndex);
+            if (CustomDrawCell == null || column == null) return;
+            bool selected = (e.State & DataGridViewElementStates.Selected) != 0;
+            AppearanceObject appearance = AppearanceOf(e.CellStyle, selected);
+            Color back = appearance.BackColor, fore = appearance.ForeColor;
+            Font font = appearance.Font;
+            // the cell's bounds inside its grid lines
+            Rectangle b = new Rectangle(e.CellBounds.X, e.CellBounds.Y, e.CellBounds.Width - 1, e.CellBounds.Height - 1);
+            RowCellCustomDrawEventArgs a = new RowCellCustomDrawEventArgs(new GraphicsCache(e.Graphics), b, appearance, e.RowIndex, column,
+                GetRowCellValue(e.RowIndex, column), Convert.ToString(e.FormattedValue));
+            CustomDrawCell(this, a);
+            if (a.Handled) { e.Handled = true; return; }
+            // colours and font the handler set are the ones the grid paints the cell with
+            if (appearance.BackColor != back) { if (selected) e.CellStyle.SelectionBackColor = appearance.BackColor; else e.CellStyle.BackColor = appearance.BackColor; }
+            if (appearance.ForeColor != fore) { if (selected) e.CellStyle.SelectionForeColor = appearance.ForeColor; else e.CellStyle.ForeColor = appearance.ForeColor; }
+            if (appearance.Font != font) e.CellStyle.Font = appearance.Font;
         }
 
         internal void RaiseRowClick(RowClickEventArgs e) { if (RowClick != null) RowClick(this, e); }

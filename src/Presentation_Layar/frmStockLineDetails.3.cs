@@ -430,7 +430,7 @@ namespace ZalmeNia.Presentation_Layar
                             }
                             else
                             {
-                                tempDocQty = Convert.ToInt32(this.txtQty.Text);
+                                tempDocQty = this.txtQty.Text == "" ? 0 : Convert.ToInt32(this.txtQty.Text);
                             }
                             POPExtraQty = 0;
                         }

@@ -1111,14 +1111,14 @@ namespace ZalmeNia.Presentation_Layar
             // 
             this.cboPriceCode.Location = new System.Drawing.Point(122, 366);
             this.cboPriceCode.Properties.Items.AddRange(new object[] {
-            "Cost Price",
-            "Sale Price 1",
-            "Sale Price 2",
-            "Sale Price 3",
-            "Sale Price 4",
-            "Sale Price 5",
-            "Sale Price 6",
-            "Sale Price 7"});
+            "C",
+            "1",
+            "2",
+            "3",
+            "4",
+            "5",
+            "6",
+            "7"});
             this.cboPriceCode.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
             this.cboPriceCode.Name = "cboPriceCode";
             this.cboPriceCode.EnterMoveNextControl = true;

@@ -607,7 +607,9 @@ namespace DevExpress.XtraEditors
         public object SelectedItem
         {
             get { int i = SelectedIndex; return i >= 0 ? Properties.Items[i] : null; }
-            set { EditValue = value; }
+            // as a ComboBox's SelectedItem: a value the list doesn't hold leaves the selection as it is
+            // (the sales entry clears its price code with SelectedItem = 0, which no item is)
+            set { int i = FindItem(value); if (i >= 0) EditValue = Properties.Items[i]; else if (value == null || value == DBNull.Value) EditValue = null; }
         }
 
         public override void SelectAll() { if (Combo.DropDownStyle != ComboBoxStyle.DropDownList) Combo.SelectAll(); }
@@ -746,11 +748,13 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemDateEdit(); }
         protected override Control CreateInnerControl()
         {
-            DateTimePicker d = new DateTimePicker();
+            DateTimePicker d = new TypingPicker { Owner = this };
             d.Format = DateTimePickerFormat.Custom;
             d.ValueChanged += (s, e) => PickerChanged();
             d.CloseUp += (s, e) => { if (EditValue == null) PickerChanged(); Properties.RaiseCloseUp(this, new CloseUpEventArgs(true) { Value = EditValue }); };
-            d.DropDown += (s, e) => Properties.RaisePopup(this);
+            // an empty date opens its calendar on today's date and takes it, as the picker raises no
+            // change when today is chosen there (Mono raises no CloseUp either)
+            d.DropDown += (s, e) => { if (EditValue == null && !Properties.ReadOnly) PickerChanged(); Properties.RaisePopup(this); };
             d.KeyDown += (s, e) =>
             {
                 if ((e.KeyCode == Keys.Delete || (e.KeyCode == Keys.D0 && e.Control)) && !Properties.ReadOnly && Properties.AllowNullInput != DefaultBoolean.False)
@@ -761,6 +765,28 @@ namespace DevExpress.XtraEditors
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public new RepositoryItemDateEdit Properties { get { return (RepositoryItemDateEdit)base.Properties; } }
+
+        /// <summary>An empty picker shows no parts to type into: a digit typed there first takes today's
+        /// date and selects its first part; a date separator moves on to the next part.</summary>
+        class TypingPicker : DateTimePicker
+        {
+            internal DateEdit Owner;
+            protected override void OnKeyPress(KeyPressEventArgs e)
+            {
+                if (char.IsDigit(e.KeyChar) && Owner.EditValue == null && !Owner.Properties.ReadOnly)
+                {
+                    Owner.PickerChanged();
+                    base.OnKeyDown(new KeyEventArgs(Keys.Right));
+                }
+                else if (e.KeyChar == '/' || e.KeyChar == '.' || e.KeyChar == '-')
+                {
+                    base.OnKeyDown(new KeyEventArgs(Keys.Right));
+                    e.Handled = true;
+                    return;
+                }
+                base.OnKeyPress(e);
+            }
+        }
 
         void PickerChanged()
         {

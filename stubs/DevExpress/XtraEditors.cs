@@ -754,7 +754,7 @@ namespace DevExpress.XtraEditors
             d.CloseUp += (s, e) => { if (EditValue == null) PickerChanged(); Properties.RaiseCloseUp(this, new CloseUpEventArgs(true) { Value = EditValue }); };
             // an empty date opens its calendar on today's date and takes it, as the picker raises no
             // change when today is chosen there (Mono raises no CloseUp either)
-            d.DropDown += (s, e) => { if (EditValue == null && !Properties.ReadOnly) PickerChanged(); Properties.RaisePopup(this); };
+            d.DropDown += (s, e) => { if (EditValue == null && !Properties.ReadOnly) TakeToday(); Properties.RaisePopup(this); };
             d.KeyDown += (s, e) =>
             {
                 if ((e.KeyCode == Keys.Delete || (e.KeyCode == Keys.D0 && e.Control)) && !Properties.ReadOnly && Properties.AllowNullInput != DefaultBoolean.False)
@@ -775,7 +775,7 @@ namespace DevExpress.XtraEditors
             {
                 if (char.IsDigit(e.KeyChar) && Owner.EditValue == null && !Owner.Properties.ReadOnly)
                 {
-                    Owner.PickerChanged();
+                    Owner.TakeToday();
                     base.OnKeyDown(new KeyEventArgs(Keys.Right));
                 }
                 else if (e.KeyChar == '/' || e.KeyChar == '.' || e.KeyChar == '-')
@@ -786,6 +786,11 @@ namespace DevExpress.XtraEditors
                 }
                 base.OnKeyPress(e);
             }
+        }
+
+        void TakeToday()
+        {
+            if (Picker.Value != DateTime.Today) Picker.Value = DateTime.Today; else PickerChanged();
         }
 
         void PickerChanged()

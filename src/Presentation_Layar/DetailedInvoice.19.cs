@@ -39,9 +39,11 @@ namespace ZalmeNia.Presentation_Layar
             try
             {
                 this.Cursor = Cursors.WaitCursor;
-                // A failed save is reported, but the close goes ahead because e.Cancel is never
-                // set.
+                // A failed save is reported, but the close goes ahead.
                 saveLayout();
+                // Nor does a failed validation (the invoice number bound to a cleared box): under
+                // Mono the forms ShowDialog disabled are enabled again only once the form closes.
+                e.Cancel = false;
 
             }
             catch (Exception)

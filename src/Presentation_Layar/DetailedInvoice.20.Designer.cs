@@ -247,7 +247,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             // lblEntryDetails
             // 
-            this.lblEntryDetails.Location = new System.Drawing.Point(344, 28);
+            this.lblEntryDetails.Location = new System.Drawing.Point(800, 31);
             this.lblEntryDetails.Name = "lblEntryDetails";
             this.lblEntryDetails.Size = new System.Drawing.Size(20, 13);
             this.lblEntryDetails.TabIndex = 2;
@@ -555,7 +555,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             // lblLastEntryno
             // 
-            this.lblLastEntryno.Location = new System.Drawing.Point(468, 224);
+            this.lblLastEntryno.Location = new System.Drawing.Point(610, 229);
             this.lblLastEntryno.Name = "lblLastEntryno";
             this.lblLastEntryno.Size = new System.Drawing.Size(20, 13);
             this.lblLastEntryno.TabIndex = 35;

@@ -130,6 +130,7 @@ namespace ZalmeNia.Presentation_Layar
 
                 //for date
                 dateEditDate.Text = DateTime.Now.ToShortDateString();
+                loadPeriodInfo();
 
 
                 bindDorrevikTransfrGrid();

@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using Xunit;
+using ZalmeNia.DataAccess;
 using ZalmeNia.Presentation_Layar;
 
 namespace ZalmeNia.Tests
@@ -26,6 +28,193 @@ namespace ZalmeNia.Tests
                 Assert.Equal("RECA", rows.Rows[0]["strDorrevikCode"]);
                 // Free stock 5 + 3 on order - 2 allocated = 6, so 14 more reach the minimum of 20.
                 Assert.Equal(14m, Convert.ToDecimal(rows.Rows[0]["ActionQty"]));
+            }
+        }
+
+        [Fact]
+        public void StockAdjustment_FoundAddsToStockAndDamagedTakesFromIt()
+        {
+            Product("ADJW1", 4m);
+            Company.Execute("insert into tblAdjustmentMaster (strAdjCode, strAdjDesc, strAdjType) values ('ADJPLUS', 'Found', 'P'), ('ADJMINUS', 'Damaged', 'N')");
+
+            List<string> shown = Adjust("ADJDOC1", "ADJPLUS", "ADJW1", "10");
+            shown.AddRange(Adjust("ADJDOC2", "ADJMINUS", "ADJW1", "3"));
+
+            Assert.Empty(shown);
+            DataTable summary = Summary("ADJW1", "WHOUSE");
+            Assert.Equal(7m, Convert.ToDecimal(summary.Rows[0]["curQtyAdjusted"]));
+            Assert.Equal(7m, Convert.ToDecimal(summary.Rows[0]["curPhysicalQty"]));
+            DataTable lines = Company.Query(Company.Conn, "select h.strDocRef, d.curMoveQty from tblDorrevikTranHd h join tblDorrevikTranDetl d on d.curMoveNo = h.curMoveNo where h.strMoveType = 'ADJ' and d.strDorrevikCode = 'ADJW1' order by h.strDocRef");
+            Assert.Equal(2, lines.Rows.Count);
+            Assert.Equal(10m, Convert.ToDecimal(lines.Rows[0]["curMoveQty"]));
+            Assert.Equal(-3m, Convert.ToDecimal(lines.Rows[1]["curMoveQty"]));
+        }
+
+        [Fact]
+        public void StockAdjustment_RefusesAReferenceAlreadyUsed()
+        {
+            Product("ADJW2", 1m);
+            Company.Execute("insert into tblAdjustmentMaster (strAdjCode, strAdjDesc, strAdjType) values ('ADJONCE', 'Found', 'P')");
+
+            Assert.Empty(Adjust("ADJDUP", "ADJONCE", "ADJW2", "5"));
+            List<string> shown = Adjust("ADJDUP", "ADJONCE", "ADJW2", "5");
+
+            Assert.Single(shown);
+            Assert.Single(Company.Query(Company.Conn, "select curMoveNo from tblDorrevikTranHd where strMoveType = 'ADJ' and strDocRef = 'ADJDUP'").Rows);
+            Assert.Equal(5m, Convert.ToDecimal(Summary("ADJW2", "WHOUSE").Rows[0]["curPhysicalQty"]));
+        }
+
+        [Fact]
+        public void StockTransfer_MovesStockFromOneWarehouseToAnother()
+        {
+            Product("TRW1", 3m);
+            Company.Execute("insert into tblWhMst (strWhCode, strWhDesc) values ('TRWH2', 'Transfer store')");
+            Company.Execute("insert into tblDorrevikSummary (strDorrevikCode, strWhCode, curQtyReceived, curPhysicalQty, curFreeQty) values ('TRW1', 'WHOUSE', 20, 20, 20)");
+
+            using (InternalStockTransfer form = new InternalStockTransfer())
+            {
+                form.Show();
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtDocNo").Text = "TRDOC1";
+                DevExpress.XtraGrid.Views.Grid.GridView lines = Company.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdvwDorrevikTransfer");
+                List<string> shown = Company.AnsweringDialogs(() =>
+                {
+                    lines.FocusedRowHandle = 0;
+                    lines.SetRowCellValue(0, "Product", "TRW1");
+                    lines.SetRowCellValue(0, "From WH", "WHOUSE");
+                    lines.SetRowCellValue(0, "To WH", "TRWH2");
+                    lines.SetRowCellValue(0, "Quantity", "8");
+                    Company.Call(form, "btnSave_Click", form, EventArgs.Empty);
+                });
+                Assert.Empty(shown);
+            }
+
+            Assert.Equal(12m, Convert.ToDecimal(Summary("TRW1", "WHOUSE").Rows[0]["curPhysicalQty"]));
+            Assert.Equal(8m, Convert.ToDecimal(Summary("TRW1", "TRWH2").Rows[0]["curPhysicalQty"]));
+            Assert.Equal(2, Company.Query(Company.Conn, "select d.curMoveNo from tblDorrevikTranHd h join tblDorrevikTranDetl d on d.curMoveNo = h.curMoveNo where h.strMoveType = 'INM' and h.strDocRef = 'TRDOC1'").Rows.Count);
+        }
+
+        [Fact]
+        public void DeleteMovements_TakesTheAdjustmentBackOutOfTheStockSummary()
+        {
+            Product("DELW1", 2m);
+            Company.Execute("insert into tblAdjustmentMaster (strAdjCode, strAdjDesc, strAdjType) values ('DELPLUS', 'Found', 'P')");
+            Assert.Empty(Adjust("DELDOC1", "DELPLUS", "DELW1", "6"));
+            string moveNo = Company.Query(Company.Conn, "select curMoveNo from tblDorrevikTranHd where strMoveType = 'ADJ' and strDocRef = 'DELDOC1'").Rows[0][0].ToString();
+
+            using (DeleteStockMovements form = new DeleteStockMovements())
+            {
+                form.Show();
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtFromMoveNo").Text = Convert.ToDecimal(moveNo).ToString("0");
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtToMoveNo").Text = Convert.ToDecimal(moveNo).ToString("0");
+                Company.AnsweringDialogs(() =>
+                {
+                    Company.Call(form, "btnShow_Click", form, EventArgs.Empty);
+                    Company.Call(form, "btnDelete_Click", form, EventArgs.Empty);
+                });
+            }
+
+            Assert.Equal(0m, Convert.ToDecimal(Summary("DELW1", "WHOUSE").Rows[0]["curPhysicalQty"]));
+            Assert.Empty(Company.Query(Company.Conn, "select curMoveNo from tblDorrevikTranHd where strDocRef = 'DELDOC1'").Rows);
+            Assert.Empty(Company.Query(Company.Conn, "select curMoveNo from tblDorrevikTranDetl where strDorrevikCode = 'DELW1'").Rows);
+        }
+
+        [Fact]
+        public void PurchaseReceipt_BooksTheGoodsIntoTheWarehouse()
+        {
+            Product("GRNW1", 2.5m);
+            GlobalVeriables.FormName = "POReciept";
+            GlobalVeriables.curDocType = "DES";
+            GlobalVeriables.ModuleType = "PO";
+            using (StockPurchase form = new StockPurchase())
+            {
+                form.Show();
+                GlobalVeriables.ModuleType = "ST";
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtDocNo").Text = "GRNDOC1";
+                DevExpress.XtraGrid.Views.Grid.GridView lines = Company.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdvwPOP");
+                List<string> shown = Company.AnsweringDialogs(() =>
+                {
+                    lines.FocusedRowHandle = 0;
+                    lines.SetRowCellValue(0, "Product", "GRNW1");
+                    lines.SetRowCellValue(0, "Quantity", "12");
+                    Company.Call(form, "btnSave_Click", form, EventArgs.Empty);
+                });
+                Assert.Empty(shown);
+            }
+
+            DataTable summary = Summary("GRNW1", "WHOUSE");
+            Assert.Equal(12m, Convert.ToDecimal(summary.Rows[0]["curQtyReceived"]));
+            Assert.Equal(12m, Convert.ToDecimal(summary.Rows[0]["curPhysicalQty"]));
+            DataTable line = Company.Query(Company.Conn, "select d.curMoveQty, d.curTransValue from tblDorrevikTranHd h join tblDorrevikTranDetl d on d.curMoveNo = h.curMoveNo where h.strMoveType = 'PUR' and h.strDocRef = 'GRNDOC1'");
+            Assert.Equal(30m, Convert.ToDecimal(line.Rows[0]["curTransValue"]));
+        }
+
+        [Fact]
+        public void StockOptions_SaveWithTheSeededPriceNames()
+        {
+            using (StockOptions form = new StockOptions())
+            {
+                form.Show();
+                List<string> shown = Company.AnsweringDialogs(() =>
+                {
+                    Company.Call(form, "btnSave_Click", form, EventArgs.Empty);
+                    Company.Call(form, "btnSave_Click", form, EventArgs.Empty);
+                });
+                Assert.Equal("Edit", Company.Field<DevExpress.XtraEditors.SimpleButton>(form, "btnSave").Text);
+                Assert.Equal("Sale Price 1", Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtSalesPrice1").Text);
+            }
+            Assert.Equal("Cost Price", Company.Query(Company.Conn, "select strUdCostPriceDesc from tblStockOptions").Rows[0][0].ToString());
+        }
+
+        [Fact]
+        public void StockOptions_RefuseABlankPriceName()
+        {
+            using (StockOptions form = new StockOptions())
+            {
+                form.Show();
+                List<string> shown = Company.AnsweringDialogs(() =>
+                {
+                    Company.Call(form, "btnSave_Click", form, EventArgs.Empty);
+                    Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtSalesPrice3").Text = "";
+                    Company.Call(form, "btnSave_Click", form, EventArgs.Empty);
+                });
+                // The price check shows its message and opens the Price tab, the form staying in edit mode.
+                Assert.Single(shown);
+                Assert.Equal(1, Company.Field<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl1").SelectedTabPageIndex);
+                Assert.Equal("Save", Company.Field<DevExpress.XtraEditors.SimpleButton>(form, "btnSave").Text);
+            }
+            Assert.Equal("Sale Price 3", Company.Query(Company.Conn, "select strUdSalePrice3Desc from tblStockOptions").Rows[0][0].ToString());
+        }
+
+        private static void Product(string code, decimal cost)
+        {
+            Company.Execute("insert into tblStockMst (strDorrevikCode, strDorrevikDesc, strUOM, strDorrevikType, strVatCode, lngPartsPerUnit, curUdCostPrice, curAvgCostPrice, curUdSalePrice1, fIsNonStock, fIsObsolete, fIsBatchRef, fIsBOM, fIsHidden) values (@Code, 'Test product', 'EA', 'R', 'S', 1, @Cost, @Cost, @Cost, 0, 0, 0, 0, 0)",
+                new System.Data.SqlClient.SqlParameter("@Code", code), new System.Data.SqlClient.SqlParameter("@Cost", cost));
+        }
+
+        private static DataTable Summary(string code, string warehouse)
+        {
+            return Company.Query(Company.Conn, "select * from tblDorrevikSummary where strDorrevikCode = @Code and strWhCode = @Wh",
+                new System.Data.SqlClient.SqlParameter("@Code", code), new System.Data.SqlClient.SqlParameter("@Wh", warehouse));
+        }
+
+        /// <summary>Enters and saves one stock adjustment line the way Stock > Transaction > Adjustments does.</summary>
+        private static List<string> Adjust(string docNo, string adjustmentCode, string product, string quantity)
+        {
+            GlobalVeriables.UserID = "SYSTEM";
+            using (stockAdjustments form = new stockAdjustments())
+            {
+                form.Show();
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtDocNo").Text = docNo;
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtAdjustmentCode").Text = adjustmentCode;
+                DevExpress.XtraGrid.Views.Grid.GridView lines = Company.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdvwDorrevikAdjustments");
+                return Company.AnsweringDialogs(() =>
+                {
+                    lines.FocusedRowHandle = 0;
+                    lines.SetRowCellValue(0, "Product", product);
+                    lines.SetRowCellValue(0, "Warehouse", "WHOUSE");
+                    lines.SetRowCellValue(0, "Quantity", quantity);
+                    Company.Call(form, "btnSave_Click", form, EventArgs.Empty);
+                });
             }
         }
     }

@@ -1485,7 +1485,8 @@ namespace DevExpress.XtraGrid.Views.Base
             if (!CanEdit(focusedColumn)) return;
             CancelEventArgs ce = new CancelEventArgs();
             if (ShowingEditor != null) ShowingEditor(this, ce);
-            if (ce.Cancel) return;
+            // a handler that moved the focus and opened the editor itself leaves that editor open
+            if (ce.Cancel || editor != null) return;
             SyncCurrentCell();
             RepositoryItem item = GetEditItem(focusedRow, focusedColumn, true);
             if (item == null || item.ReadOnly) return;
@@ -1577,7 +1578,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         void OnEditorLeave(object sender, EventArgs e)
         {
-            if (editor == null || closing) return;
+            if (editor == null || closing || sender != editor) return;
             if (editor.ContainsFocus) return;
             CloseEditor();
         }
@@ -1665,9 +1666,11 @@ namespace DevExpress.XtraGrid.Views.Base
             ed.KeyUp -= OnEditorKeyUp;
             ed.Leave -= OnEditorLeave;
             bool hadFocus = ed.ContainsFocus;
+            // the focus goes back to the grid before the editor goes: removing the focused control
+            // would move the focus on and enter the grid anew (raising the view's GotFocus)
+            if (hadFocus && grid != null) grid.Grid.Focus();
             if (grid != null) grid.Grid.Controls.Remove(ed);
             ed.Dispose();
-            if (hadFocus && grid != null) grid.Grid.Focus();
             if (grid != null) grid.Grid.InvalidateRow(Math.Max(0, Math.Min(focusedRow, grid.Grid.Rows.Count - 1)));
             if (HiddenEditor != null) HiddenEditor(this, EventArgs.Empty);
         }

@@ -295,6 +295,15 @@ namespace ZalmeNia
                             {
                                 this.btnSOPDiscountMatrix.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
                             }
+                        // A list another page hid is shown again when it lists this module's documents,
+                        // and replaced (as on a change of module) when it lists another module's.
+                        if (objDocList != null)
+                        {
+                            if (((Presentation_Layar.DocumentList)objDocList).ListModuleType == "SO")
+                                objDocList.Show();
+                            else
+                                DataAccess.GlobalVeriables.PrevModuleType = ((Presentation_Layar.DocumentList)objDocList).ListModuleType;
+                        }
                         if (objDocList == null && DataAccess.GlobalVeriables.PrevModuleType != "PO" && DataAccess.GlobalVeriables.PrevModuleType != "IN")
                         {
                             DataAccess.GlobalVeriables.ModuleType = "SO";
@@ -365,6 +374,15 @@ namespace ZalmeNia
                         if (objFinFCS != null)
                             objFinFCS.Hide();
 
+                        // A list another page hid is shown again when it lists this module's documents,
+                        // and replaced (as on a change of module) when it lists another module's.
+                        if (objDocList != null)
+                        {
+                            if (((Presentation_Layar.DocumentList)objDocList).ListModuleType == "PO")
+                                objDocList.Show();
+                            else
+                                DataAccess.GlobalVeriables.PrevModuleType = ((Presentation_Layar.DocumentList)objDocList).ListModuleType;
+                        }
                         if (objDocList == null && DataAccess.GlobalVeriables.PrevModuleType != "SO" && DataAccess.GlobalVeriables.PrevModuleType != "IN")
                         {
                             DataAccess.GlobalVeriables.ModuleType = "PO";
@@ -544,6 +562,15 @@ namespace ZalmeNia
                             {
                                 this.barBtnINDiscountMatrix.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
                             }
+                        // A list another page hid is shown again when it lists this module's documents,
+                        // and replaced (as on a change of module) when it lists another module's.
+                        if (objDocList != null)
+                        {
+                            if (((Presentation_Layar.DocumentList)objDocList).ListModuleType == "IN")
+                                objDocList.Show();
+                            else
+                                DataAccess.GlobalVeriables.PrevModuleType = ((Presentation_Layar.DocumentList)objDocList).ListModuleType;
+                        }
                         if (objDocList == null && DataAccess.GlobalVeriables.PrevModuleType != "PO" && DataAccess.GlobalVeriables.PrevModuleType != "SO")
                         {
                             DataAccess.GlobalVeriables.ModuleType = "IN";

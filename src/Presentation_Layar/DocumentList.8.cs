@@ -31,6 +31,12 @@ namespace ZalmeNia.Presentation_Layar
         /// </summary>
         private string layoutsDocType = null;
 
+        /// <summary>
+        /// The module (PO, SO or IN) whose documents this list shows: the one current when the
+        /// dashboard opened it.
+        /// </summary>
+        public string ListModuleType = GlobalVeriables.ModuleType;
+
         #region Layouts
 
         /// <summary>
@@ -59,11 +65,32 @@ namespace ZalmeNia.Presentation_Layar
                 dtDocLayouts = dsLayouts.Tables[0];
                 layoutsDocType = GlobalVeriables.curDocType;
                 applyLayout();
+                fillLayoutGallery();
             }
             catch (Exception)
             {
                 throw;
             }
+        }
+
+        /// <summary>
+        /// Shows the layouts of the document type in the layout gallery, one item per layout
+        /// (caption its document name, value its layout code), the current one checked.
+        /// </summary>
+        private void fillLayoutGallery()
+        {
+            galleryControl1.Gallery.Groups.Clear();
+            GalleryItemGroup group = new GalleryItemGroup();
+            group.Caption = GlobalVeriables.FormName;
+            foreach (DataRow row in dtDocLayouts.Rows)
+            {
+                GalleryItem item = new GalleryItem();
+                item.Caption = row["strDocName"].ToString().Trim();
+                item.Value = row["strLayoutCode"].ToString().Trim();
+                item.Checked = item.Value.ToString() == curLayoutCode.ToString();
+                group.Items.Add(item);
+            }
+            galleryControl1.Gallery.Groups.Add(group);
         }
 
         /// <summary>

@@ -306,9 +306,63 @@ namespace DevExpress.XtraBars.Ribbon
         public bool Checked { get; set; }
     }
 
+    public class GalleryItemCollection : System.Collections.ObjectModel.Collection<GalleryItem>
+    {
+        internal event EventHandler Changed;
+        protected override void InsertItem(int index, GalleryItem item) { base.InsertItem(index, item); Changed?.Invoke(this, EventArgs.Empty); }
+        protected override void ClearItems() { base.ClearItems(); Changed?.Invoke(this, EventArgs.Empty); }
+    }
+
+    public class GalleryItemGroup
+    {
+        public GalleryItemGroup() { Items = new GalleryItemCollection(); }
+        public string Caption { get; set; }
+        public GalleryItemCollection Items { get; private set; }
+    }
+
+    public class GalleryItemGroupCollection : System.Collections.ObjectModel.Collection<GalleryItemGroup>
+    {
+        internal event EventHandler Changed;
+        protected override void InsertItem(int index, GalleryItemGroup group)
+        {
+            base.InsertItem(index, group);
+            group.Items.Changed += (s, e) => Changed?.Invoke(this, EventArgs.Empty);
+            Changed?.Invoke(this, EventArgs.Empty);
+        }
+        protected override void ClearItems() { base.ClearItems(); Changed?.Invoke(this, EventArgs.Empty); }
+    }
+
+    /// <summary>The gallery's items show as a list; a click or double-click on one raises the
+    /// gallery's ItemClick or ItemDoubleClick with it.</summary>
     public class GalleryControl : Control, ISupportInitialize
     {
-        public GalleryControl() { Gallery = new Gallery.GalleryControlGallery(); LookAndFeel = new LookAndFeel.UserLookAndFeel(this); }
+        readonly ListBox list = new ListBox { Dock = DockStyle.Fill, IntegralHeight = false };
+        readonly List<GalleryItem> shown = new List<GalleryItem>();
+        public GalleryControl()
+        {
+            Gallery = new Gallery.GalleryControlGallery();
+            LookAndFeel = new LookAndFeel.UserLookAndFeel(this);
+            Controls.Add(list);
+            Gallery.Groups.Changed += (s, e) => Rebuild();
+            list.MouseClick += (s, e) => { GalleryItem item = ItemAt(e.Location); if (item != null) Gallery.RaiseItemClick(item); };
+            list.MouseDoubleClick += (s, e) => { GalleryItem item = ItemAt(e.Location); if (item != null) Gallery.RaiseItemDoubleClick(item); };
+        }
+        GalleryItem ItemAt(Point point)
+        {
+            int index = list.IndexFromPoint(point);
+            return index >= 0 && index < shown.Count ? shown[index] : null;
+        }
+        void Rebuild()
+        {
+            shown.Clear();
+            list.Items.Clear();
+            foreach (GalleryItemGroup group in Gallery.Groups)
+                foreach (GalleryItem item in group.Items)
+                {
+                    shown.Add(item);
+                    list.Items.Add(item.Caption ?? "");
+                }
+        }
         public Gallery.GalleryControlGallery Gallery { get; private set; }
         public int DesignGalleryGroupIndex { get; set; }
         public int DesignGalleryItemIndex { get; set; }
@@ -341,6 +395,9 @@ namespace DevExpress.XtraBars.Ribbon.Gallery
     {
         public event GalleryItemClickEventHandler ItemClick;
         public event GalleryItemClickEventHandler ItemDoubleClick;
+        public GalleryItemGroupCollection Groups { get; } = new GalleryItemGroupCollection();
+        internal void RaiseItemClick(GalleryItem item) { ItemClick?.Invoke(this, new GalleryItemClickEventArgs(item)); }
+        internal void RaiseItemDoubleClick(GalleryItem item) { ItemDoubleClick?.Invoke(this, new GalleryItemClickEventArgs(item)); }
         public GallerySizeMode AutoSize { get; set; }
         public int ColumnCount { get; set; }
         public int RowCount { get; set; }

@@ -102,8 +102,16 @@ namespace DevExpress.XtraTab
         public XtraTabPage SelectedTabPage
         {
             get { return base.SelectedTab as XtraTabPage; }
-            set { if (value != null && value.PageVisible && base.TabPages.Contains(value)) SelectQuietly(value); }
+            // A page chosen by code raises SelectedPageChanged as a click does, also before the
+            // control has its handle (when Mono's TabControl raises no index change).
+            set
+            {
+                if (value != null && value.PageVisible && base.TabPages.Contains(value)) { SelectQuietly(value); RaiseChanged(); }
+                // A designer sets the page before adding the pages: it is selected at EndInit.
+                else if (value != null && !base.TabPages.Contains(value)) initialPage = value;
+            }
         }
+        XtraTabPage initialPage;
 
         // Mono's TabControl focuses itself when its selection is set, which would raise Leave and
         // Validating on the editor the user is in; a page chosen by code must not move the focus.
@@ -150,7 +158,19 @@ namespace DevExpress.XtraTab
         public Color BorderColor { get; set; }
 
         public void BeginInit() { }
-        public void EndInit() { UpdateVisiblePages(); }
+        public void EndInit()
+        {
+            UpdateVisiblePages();
+            if (initialPage != null && initialPage.PageVisible && base.TabPages.Contains(initialPage))
+            {
+                // The page the designer chose is where the control starts, not a change of page.
+                changing++;
+                try { SelectQuietly(initialPage); }
+                finally { changing--; }
+                lastSelected = initialPage;
+            }
+            initialPage = null;
+        }
 
         protected override void OnControlAdded(ControlEventArgs e)
         {

@@ -192,8 +192,9 @@ namespace ZalmeNia.Presentation_Layar
                         " AND " + strHdr + ".datTranDate < '" + dtTo.DateTime.Date.AddDays(1).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "'";
                 }
 
-                // The accounts of the range, in code order; a blank end stays open.
-                string strSql = "select strCustCode, strCustName, strCurCode from " + strMaster + " where 1=1";
+                // The accounts of the range, in code order; a blank end stays open. CodeRefId is
+                // the account whose entries the card shows: the mirror account when one is set.
+                string strSql = "select strCustCode, strCustName, strCurCode, (CASE WHEN strMirrorAccCode <> '' THEN strMirrorAccCode ELSE strCustCode END) AS CodeRefId from " + strMaster + " where 1=1";
                 System.Collections.Generic.List<SqlParameter> parameters = new System.Collections.Generic.List<SqlParameter>();
                 if (txtFromCust.Text.Trim() != "")
                 {

@@ -149,6 +149,62 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void SalesIssue_TakesTheGoodsOutOfTheWarehouseAtTheSalePrice()
+        {
+            Product("SAIW1", 4m);
+            Company.Execute("insert into tblDorrevikSummary (strDorrevikCode, strWhCode, curQtyReceived, curPhysicalQty, curFreeQty) values ('SAIW1', 'WHOUSE', 10, 10, 10)");
+            GlobalVeriables.FormName = "SOIssue";
+            GlobalVeriables.curDocType = "DES";
+            GlobalVeriables.ModuleType = "SO";
+            using (StockSales form = new StockSales())
+            {
+                form.Show();
+                GlobalVeriables.ModuleType = "ST";
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtDocNo").Text = "SAIDOC1";
+                DevExpress.XtraGrid.Views.Grid.GridView lines = Company.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdViewDomesticInvoice");
+                List<string> shown = Company.AnsweringDialogs(() =>
+                {
+                    lines.FocusedRowHandle = 0;
+                    lines.SetRowCellValue(0, "Product", "SAIW1");
+                    lines.SetRowCellValue(0, "Quantity", "3");
+                    Company.Call(form, "btnSave_Click", form, EventArgs.Empty);
+                });
+                Assert.Empty(shown);
+            }
+
+            DataTable summary = Summary("SAIW1", "WHOUSE");
+            Assert.Equal(3m, Convert.ToDecimal(summary.Rows[0]["curQtyIssued"]));
+            Assert.Equal(7m, Convert.ToDecimal(summary.Rows[0]["curPhysicalQty"]));
+            DataTable line = Company.Query(Company.Conn, "select d.curMoveQty, d.curTransValue from tblDorrevikTranHd h join tblDorrevikTranDetl d on d.curMoveNo = h.curMoveNo where h.strMoveType = 'SAI' and h.strDocRef = 'SAIDOC1'");
+            Assert.Equal(-3m, Convert.ToDecimal(line.Rows[0]["curMoveQty"]));
+            Assert.Equal(-12m, Convert.ToDecimal(line.Rows[0]["curTransValue"]));
+        }
+
+        [Fact]
+        public void StockValueList_ValuesThePhysicalStockAtTheChosenPrice()
+        {
+            Product("VALW1", 3m);
+            Company.Execute("insert into tblDorrevikSummary (strDorrevikCode, strWhCode, curQtyReceived, curPhysicalQty, curFreeQty) values ('VALW1', 'WHOUSE', 6, 6, 6)");
+
+            using (rptFilterStock form = new rptFilterStock { Text = "Stock Value List-Options" })
+            {
+                form.Show();
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtProductFrom").Text = "VALW1";
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtProductTo").Text = "VALW1";
+                // The steps of the form's loadReport before it opens the report grid.
+                Company.Call(form, "getQuery");
+                string price = (string)Company.Call(form, "getSelectedPrice");
+                DataTable found = Company.Field<ZalmeNia.BussinessLogic.StockProperties>(form, "StockProp").getReportResult(Company.Field<string>(form, "strQuery"), rptFilterStock.ReportHeader, price).Tables[0];
+                DataTable report = (DataTable)Company.Call(form, "getStockValueList", "Sale Price 1", found);
+
+                DataRow row = report.Select("[Product Code] = 'VALW1'")[0];
+                Assert.Equal(18m, Convert.ToDecimal(row["Stock Value"]));
+                Assert.Equal("6", row["Physical Stock"].ToString());
+                Assert.Equal("WHOUSE", row["Warehouse"].ToString());
+            }
+        }
+
+        [Fact]
         public void StockOptions_SaveWithTheSeededPriceNames()
         {
             using (StockOptions form = new StockOptions())

@@ -176,7 +176,17 @@ namespace ZalmeNia.BussinessLogic
                     + " datLastIssueDate=case when @QtyIssued>0 then isnull(@LastIssueDate,datLastIssueDate) else datLastIssueDate end,"
                     + " strUserID=@UserID, datModifiedOn=@ModifiedOn"
                     + " where strDorrevikCode=@DorrevikCode and strWhCode=@WhCode";
-                int rows = SqlHelper.ExecuteNonQuery(trans, CommandType.Text, strUpdate, summaryParams());
+                SqlParameter[] parameters = summaryParams();
+                // A delivery or invoice raised from a sales order issues the stock the order
+                // allocated: the allocation falls by what the line takes from stock less what its
+                // callers take from free stock (the part issued beyond the order), so free stock
+                // stays physical stock less allocations.
+                if (isSourceAvailable == 1 && isSourceProgress && AllocQty == 0 && PhysicalQty != FreeQty
+                    && Convert.ToString(SqlHelper.ExecuteScalar(trans, CommandType.Text, "select strDocType from tblHeaderTran where strSopDocNo=@SourceDocNo", textParam("@SourceDocNo", SourceDocNo))) == "ORD")
+                {
+                    Array.Find(parameters, p => p.ParameterName == "@AllocQty").Value = PhysicalQty - FreeQty;
+                }
+                int rows = SqlHelper.ExecuteNonQuery(trans, CommandType.Text, strUpdate, parameters);
 
                 if (rows == 0)
                 {

@@ -1,0 +1,177 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+using ZalmeNia.DataAccess;
+using ZalmeNia.Presentation_Layar;
+
+namespace ZalmeNia.Tests
+{
+    /// <summary>
+    /// Sales documents entered through DomesticInvoiceAdding as the document list's Enter opens it
+    /// (invoices, orders, deliveries raised from them), each line through the line details dialog,
+    /// on a customer and product of their own (codes starting with TS).
+    /// </summary>
+    public class SopTests
+    {
+        /// <summary>A customer on standard VAT priced at sale price 1, and a product of 10.00 with 100 in stock.</summary>
+        private static void AddCustomerAndProduct(string customer, string product)
+        {
+            Company.Execute("insert into tblCustomerMaster (strCustCode, strCustName, strAddress1, strCurCode, strCountryCode, strCustSalesAccCode, strCustControlAccCode, strVATCode, strInvPriceCode, curCustDisc, curSetlDisc, strDefaWHCode, intCrDays, curCrLimit, curCustBal, curCustTurnOver) values (@Code, 'Sales test customer', '1 Test Road', 'GBP', 'GB', '4000', '1100', 'S', '1', 0, 0, 'WHOUSE', 30, 10000, 0, 0)",
+                new SqlParameter("@Code", customer));
+            Company.Execute("insert into tblStockMst (strDorrevikCode, strDorrevikDesc, strUOM, lngPartsPerUnit, strUnitSeperator, strVatCode, curUdCostPrice, curAvgCostPrice, curUdSalePrice1, curUdSalePrice2, curWeight, strNLAccCode, fIsNonStock) values (@Code, 'Sales test product', 'EA', 1, '/', 'S', 6, 6, 10, 9, 1, '4000', 0)",
+                new SqlParameter("@Code", product));
+            Company.Execute("insert into tblDorrevikSummary (strDorrevikCode, strWhCode, curOpenDorrevik, curQtyIssued, curQtyReceived, curQtyAdjusted, curAllocQty, curQtyOnOrder, curPhysicalQty, curFreeQty, curPeriodDemand, curTotalDemand, curYearDemand) values (@Code, 'WHOUSE', 0, 0, 0, 0, 0, 0, 100, 100, 0, 0, 0)",
+                new SqlParameter("@Code", product));
+        }
+
+        private static decimal Value(string sql, params SqlParameter[] parameters)
+        {
+            DataTable table = Company.Query(Company.Conn, sql, parameters);
+            return table.Rows.Count == 0 || table.Rows[0][0] == DBNull.Value ? 0m : Convert.ToDecimal(table.Rows[0][0]);
+        }
+
+        /// <summary>
+        /// Enters a document as a user does after the document list's Enter: the invoice account
+        /// (or a source document, whose lines come across), then, without a source, one line
+        /// through the line details dialog the grid opens (product and quantity, OK, then Finish
+        /// on the next line's dialog), and Save. Returns the document number and the messages shown.
+        /// </summary>
+        private static string EnterDocument(string formName, string docType, int layout, string customer, string sourceDoc, string product, string quantity, List<string> shown)
+        {
+            GlobalVeriables.ModuleType = docType == "INV" && sourceDoc == null ? "IN" : "SO";
+            GlobalVeriables.FormName = formName;
+            GlobalVeriables.curDocType = docType;
+            GlobalVeriables.UserID = "SYSTEM";
+            DataTable list = new DataTable();
+            list.Columns.Add("Doc No");
+            using (DomesticInvoiceAdding form = new DomesticInvoiceAdding { curLayoutCode = layout, dtDocumentList = list })
+            {
+                shown.AddRange(Company.AnsweringDialogs(() => form.Show()));
+                string docNo = Company.Field<TextEdit>(form, "txtDocumentNo").Text;
+                if (sourceDoc != null)
+                {
+                    TextEdit txtSourceDoc = Company.Field<TextEdit>(form, "txtSourceDoc");
+                    shown.AddRange(Company.AnsweringDialogs(() =>
+                    {
+                        txtSourceDoc.Text = sourceDoc;
+                        Company.Call(form, "txtSourceDoc_Leave", txtSourceDoc, EventArgs.Empty);
+                    }));
+                }
+                else
+                {
+                    TextEdit txtInvoiceAcc = Company.Field<TextEdit>(form, "txtInvoiceAcc");
+                    shown.AddRange(Company.AnsweringDialogs(() =>
+                    {
+                        txtInvoiceAcc.Text = customer;
+                        Company.Call(form, "txtInvoiceAcc_Leave", txtInvoiceAcc, EventArgs.Empty);
+                    }));
+                    GridView grid = Company.Field<GridView>(form, "grdViewDomesticInvoice");
+                    shown.AddRange(Company.AnsweringDialogs(() => EnteringLines(product, quantity, () =>
+                    {
+                        grid.FocusedRowHandle = 0;
+                        grid.FocusedColumn = grid.Columns["Product"];
+                        Company.Call(form, "grdViewDomesticInvoice_ShowingEditor", grid, new CancelEventArgs());
+                    })));
+                }
+                shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty)));
+                return docNo;
+            }
+        }
+
+        /// <summary>
+        /// Runs a step that opens the line details dialog: the first dialog gets the product and
+        /// quantity typed and OK, the next one (the following empty line) Finish.
+        /// </summary>
+        private static void EnteringLines(string product, string quantity, Action step)
+        {
+            int dialogs = 0;
+            using (Timer timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form open in Application.OpenForms)
+                    {
+                        frmStockLineDetails line = open as frmStockLineDetails;
+                        if (line == null || !line.Visible || !line.Modal || line.Tag != null)
+                            continue;
+                        line.Tag = "answered";
+                        if (dialogs++ == 0)
+                        {
+                            Company.Field<TextEdit>(line, "txtProduct").Text = product;
+                            TextEdit txtQty = Company.Field<TextEdit>(line, "txtQty");
+                            txtQty.Text = quantity;
+                            Company.Call(line, "txtQty_Leave", txtQty, EventArgs.Empty);
+                            Company.Call(line, "btnOk_Click", line, EventArgs.Empty);
+                        }
+                        else
+                        {
+                            Company.Call(line, "btnFinish_Click", line, EventArgs.Empty);
+                        }
+                        return;
+                    }
+                };
+                timer.Start();
+                step();
+            }
+        }
+
+        [Fact]
+        public void InvoiceEntry_SavesTheDocumentAndPostsItToTheLedgersAndStock()
+        {
+            AddCustomerAndProduct("TSC01", "TSP01");
+            decimal salesBefore = Value("select coalesce(sum(curCr), 0) - coalesce(sum(curDr), 0) from tblNlTran where strNlAccCode = '4000'");
+            List<string> shown = new List<string>();
+
+            string docNo = EnterDocument("Invoice", "INV", 5, "TSC01", null, "TSP01", "4", shown);
+
+            Assert.DoesNotContain(shown, text => text.Contains("error") || text.Contains("should be entered"));
+            DataTable header = Company.Query(Company.Conn, "select strInvAccCode, curInvoiceTotal, curVatTotal, curDocValue from tblHeaderTran where strSopDocNo = @No and strDocType = 'INV'", new SqlParameter("@No", docNo));
+            Assert.Single(header.Rows);
+            Assert.Equal("TSC01", header.Rows[0]["strInvAccCode"]);
+            Assert.Equal(40m, Convert.ToDecimal(header.Rows[0]["curInvoiceTotal"]));
+            Assert.Equal(8m, Convert.ToDecimal(header.Rows[0]["curVatTotal"]));
+            Assert.Equal(48m, Convert.ToDecimal(header.Rows[0]["curDocValue"]));
+            DataTable line = Company.Query(Company.Conn, "select strDorrevikCode, curDocQty, curUnitPrice, curVatAmount from tblDetailTran where strSopDocNo = @No", new SqlParameter("@No", docNo));
+            Assert.Single(line.Rows);
+            Assert.Equal("TSP01", line.Rows[0]["strDorrevikCode"]);
+            Assert.Equal(4m, Convert.ToDecimal(line.Rows[0]["curDocQty"]));
+            Assert.Equal(10m, Convert.ToDecimal(line.Rows[0]["curUnitPrice"]));
+            // Posting: the sales ledger item and balance, the sales account, and the stock issued.
+            Assert.Equal(48m, Value("select curTotalTranAmount from tblTranHeader where strVouchRef = @No", new SqlParameter("@No", docNo)));
+            Assert.Equal(48m, Value("select curCustBal from tblCustomerMaster where strCustCode = 'TSC01'"));
+            Assert.Equal(40m, Value("select coalesce(sum(curCr), 0) - coalesce(sum(curDr), 0) from tblNlTran where strNlAccCode = '4000'") - salesBefore);
+            Assert.Equal(96m, Value("select curPhysicalQty from tblDorrevikSummary where strDorrevikCode = 'TSP01'"));
+        }
+
+        [Fact]
+        public void SalesOrder_RaisesADeliveryAndAnInvoiceThatProgressIt()
+        {
+            AddCustomerAndProduct("TSC02", "TSP02");
+            List<string> shown = new List<string>();
+
+            string order = EnterDocument("Sales Order", "ORD", 3, "TSC02", null, "TSP02", "5", shown);
+            Assert.Equal(5m, Value("select curAllocQty from tblDorrevikSummary where strDorrevikCode = 'TSP02'"));
+            string delivery = EnterDocument("Despatch Note", "DES", 4, null, order, null, null, shown);
+            string invoice = EnterDocument("Invoice", "INV", 5, null, delivery, null, null, shown);
+
+            Assert.DoesNotContain(shown, text => text.Contains("error") || text.Contains("should be entered"));
+            Assert.Equal(order, Company.Query(Company.Conn, "select strSourceDocNo from tblHeaderTran where strSopDocNo = @No", new SqlParameter("@No", delivery)).Rows[0][0]);
+            Assert.Equal(delivery, Company.Query(Company.Conn, "select strSourceDocNo from tblHeaderTran where strSopDocNo = @No", new SqlParameter("@No", invoice)).Rows[0][0]);
+            // The order and the delivery are fully progressed; the invoice carries the 5 on.
+            Assert.Equal(0m, Value("select curPendingQty from tblDetailTran where strSopDocNo = @No", new SqlParameter("@No", order)));
+            Assert.Equal(0m, Value("select curPendingQty from tblDetailTran where strSopDocNo = @No", new SqlParameter("@No", delivery)));
+            Assert.Equal(5m, Value("select curDocQty from tblDetailTran where strSopDocNo = @No", new SqlParameter("@No", invoice)));
+            Assert.Equal(60m, Value("select curTotalTranAmount from tblTranHeader where strVouchRef = @No", new SqlParameter("@No", invoice)));
+            // The delivery issued the 5 the order allocated; the invoice raised from it issues nothing more.
+            Assert.Equal(95m, Value("select curPhysicalQty from tblDorrevikSummary where strDorrevikCode = 'TSP02'"));
+            Assert.Equal(0m, Value("select curAllocQty from tblDorrevikSummary where strDorrevikCode = 'TSP02'"));
+            Assert.Equal(95m, Value("select curFreeQty from tblDorrevikSummary where strDorrevikCode = 'TSP02'"));
+        }
+    }
+}

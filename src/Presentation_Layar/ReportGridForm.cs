@@ -19,7 +19,7 @@ namespace ZalmeNia.Presentation_Layar
     {
         internal globalDataSet objGLobal = new globalDataSet();
         private DataSet dsPrintSetting;
-        private string strCallerFormName = GlobalVeriables.FormName;
+        protected string strCallerFormName = GlobalVeriables.FormName;
         protected string ReportType = "";
         /// <summary>
         /// Print settings and the print setting dialog go by this name; some callers set it.

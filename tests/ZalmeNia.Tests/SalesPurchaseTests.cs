@@ -1,0 +1,187 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+using ZalmeNia.BussinessLogic;
+using ZalmeNia.DataAccess;
+using ZalmeNia.Presentation_Layar;
+
+namespace ZalmeNia.Tests
+{
+    /// <summary>
+    /// The sales and purchase ledger jobs, run through the forms and classes their ribbon
+    /// buttons open, on accounts of their own (codes starting with T).
+    /// </summary>
+    public class SalesPurchaseTests
+    {
+        /// <summary>Adds a customer (SL) or supplier (PL) through the account form, as New does.</summary>
+        private static void AddAccount(string module, string code, string name, bool payByBacs = false)
+        {
+            GlobalVeriables.ModuleType = module;
+            GlobalVeriables.UserID = "SYSTEM";
+            AddSLPL.IsOnEdit = false;
+            using (AddSLPL form = new AddSLPL { IsAdding = true, Text = module == "SL" ? "Customer" : "Supplier" })
+            {
+                form.Show();
+                Company.Field<TextEdit>(form, "txtAcc").Text = code;
+                Company.Field<TextEdit>(form, "txtName").Text = name;
+                if (payByBacs)
+                    Company.Field<CheckEdit>(form, "chkPayByBacs").Checked = true;
+                Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+            }
+        }
+
+        private static decimal Value(string sql, params SqlParameter[] parameters)
+        {
+            DataTable table = Company.Query(Company.Conn, sql, parameters);
+            return table.Rows.Count == 0 || table.Rows[0][0] == DBNull.Value ? 0m : Convert.ToDecimal(table.Rows[0][0]);
+        }
+
+        /// <summary>
+        /// Enters one line of a detailed invoice as a user does (account, then nominal, net and
+        /// VAT code in the grid) and saves it, answering its dialogs.
+        /// </summary>
+        private static void PostDetailedInvoice(string module, string account, string reference, string nominal, decimal net, string vatCode)
+        {
+            GlobalVeriables.ModuleType = module;
+            GlobalVeriables.FormName = "DetailInvoice";
+            GlobalVeriables.curDocType = "INV";
+            using (DetailedInvoice form = new DetailedInvoice { IsSales = true })
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                TextEdit txtAccount = Company.Field<TextEdit>(form, "txtAccount");
+                txtAccount.Text = account;
+                Company.AnsweringDialogs(() => Company.Call(form, "txtAccount_Leave", txtAccount, EventArgs.Empty));
+                Company.Field<TextEdit>(form, "txtReference").Text = reference;
+                GridView grid = Company.Field<GridView>(form, "grdvwSalesInvoice");
+                Company.AnsweringDialogs(() =>
+                {
+                    grid.FocusedRowHandle = 0;
+                    grid.SetRowCellValue(0, "NL A/C", nominal);
+                    grid.SetRowCellValue(0, Company.Field<string>(form, "net"), net);
+                    grid.SetRowCellValue(0, "VAT", vatCode);
+                });
+                Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+            }
+        }
+
+        [Fact]
+        public void DetailedSalesInvoice_PostsToTheCustomerTheNominalLedgerAndVat()
+        {
+            AddAccount("SL", "TDI01", "Detailed invoice customer");
+            decimal salesBefore = Value("select sum(curYTDCr) - sum(curYTDDr) from tblAccountSummary where strNlAccCode = '4000'");
+            decimal vatBefore = Value("select sum(curYTDCr) - sum(curYTDDr) from tblAccountSummary where strNlAccCode = '2200'");
+
+            PostDetailedInvoice("SL", "TDI01", "TDIREF", "4000", 100m, "S");
+
+            DataTable header = Company.Query(Company.Conn, "select curTotalTranAmount, curUnAdjustAmount, strSecondDocType from tblTranHeader where strCustCode = 'TDI01'");
+            Assert.Single(header.Rows);
+            Assert.Equal(120m, Convert.ToDecimal(header.Rows[0]["curTotalTranAmount"]));
+            Assert.Equal(120m, Convert.ToDecimal(header.Rows[0]["curUnAdjustAmount"]));
+            Assert.Equal(120m, Value("select curCustBal from tblCustomerMaster where strCustCode = 'TDI01'"));
+            Assert.Equal(100m, Value("select sum(curYTDCr) - sum(curYTDDr) from tblAccountSummary where strNlAccCode = '4000'") - salesBefore);
+            Assert.Equal(20m, Value("select sum(curYTDCr) - sum(curYTDDr) from tblAccountSummary where strNlAccCode = '2200'") - vatBefore);
+        }
+
+        [Fact]
+        public void PurchaseSecondaryAnalysisCodes_AddsTheCodeToThePurchaseLedgerListOnly()
+        {
+            SLPLAnalysisCodes.SLPLFormName = "PLSecAnalysis";
+            using (SLPLAnalysisCodes form = new SLPLAnalysisCodes())
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                Company.Call(form, "btnAdd_Click", form, EventArgs.Empty);
+                Company.Field<TextEdit>(form, "txtCode").Text = "TPLA1";
+                Company.Field<TextEdit>(form, "txtDes").Text = "Purchase department";
+                Company.Field<TextEdit>(form, "txtNLAccCode").Text = "5000";
+                List<string> shown = Company.AnsweringDialogs(() => Company.Call(form, "btnEdit_Click", form, EventArgs.Empty));
+                Assert.Empty(shown);
+            }
+
+            DataTable code = Company.Query(Company.Conn, "select strAnalDesc, strNLAccCode from tblPLAnalMaster where strAnalCode = 'TPLA1' and strAnalType = 'LA'");
+            Assert.Single(code.Rows);
+            Assert.Equal("5000", code.Rows[0]["strNLAccCode"].ToString().Trim());
+            Assert.Empty(Company.Query(Company.Conn, "select 1 from tblSLAnalMaster where strAnalCode = 'TPLA1'").Rows);
+        }
+
+        [Fact]
+        public void BatchPurchaseInvoice_PostsToTheSupplierTheNominalLedgerAndVat()
+        {
+            AddAccount("PL", "TBP01", "Batch invoice supplier");
+            decimal purchasesBefore = Value("select sum(curYTDDr) - sum(curYTDCr) from tblAccountSummary where strNlAccCode = '5000'");
+            decimal vatBefore = Value("select sum(curYTDDr) - sum(curYTDCr) from tblAccountSummary where strNlAccCode = '2201'");
+            GlobalVeriables.ModuleType = "PL";
+            GlobalVeriables.FormName = "BatchInvoice";
+            GlobalVeriables.curDocType = "INV";
+            using (BatchInvoice form = new BatchInvoice())
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                GridView grid = Company.Field<GridView>(form, "grdvwBatchInv");
+                Company.AnsweringDialogs(() =>
+                {
+                    grid.FocusedRowHandle = 0;
+                    grid.SetRowCellValue(0, "Account", "TBP01");
+                    grid.SetRowCellValue(0, "Reference", "TBPREF");
+                    grid.SetRowCellValue(0, "NL A/C", "5000");
+                    grid.SetRowCellValue(0, Company.Field<string>(form, "net"), 200m);
+                    grid.SetRowCellValue(0, "VAT", "S");
+                });
+                Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+            }
+
+            DataTable header = Company.Query(Company.Conn, "select curTotalTranAmount, strSecondDocType from tblPLTranHeader where strCustCode = 'TBP01'");
+            Assert.Single(header.Rows);
+            Assert.Equal(240m, Math.Abs(Convert.ToDecimal(header.Rows[0]["curTotalTranAmount"])));
+            Assert.Equal(240m, Math.Abs(Value("select curCustBal from tblPLCustomerMaster where strCustCode = 'TBP01'")));
+            Assert.Equal(200m, Value("select sum(curYTDDr) - sum(curYTDCr) from tblAccountSummary where strNlAccCode = '5000'") - purchasesBefore);
+            Assert.Equal(40m, Value("select sum(curYTDDr) - sum(curYTDCr) from tblAccountSummary where strNlAccCode = '2201'") - vatBefore);
+        }
+            [Fact]
+        public void LedgerCard_ShowsTheCustomersInvoiceWithItsAmount()
+        {
+            AddAccount("SL", "TLC01", "Ledger card customer");
+            PostDetailedInvoice("SL", "TLC01", "TLCREF", "4000", 50m, "S");
+            GlobalVeriables.CompanyId = 1;
+            GlobalVeriables.ModuleType = "SL";
+            GlobalVeriables.ReportType = "SL";
+            GlobalVeriables.subReportName = "LedgerCard";
+            DataTable card = null;
+            List<string> shown;
+            using (LedgerCardFilterForm filter = new LedgerCardFilterForm())
+            using (Timer closer = new Timer { Interval = 300 })
+            {
+                // The card opens as a dialog: its rows are read and it is closed as a user would.
+                closer.Tick += (sender, e) =>
+                {
+                    foreach (Form form in Application.OpenForms)
+                    {
+                        rptgrdLedgerCard ledgerCard = form as rptgrdLedgerCard;
+                        if (ledgerCard == null || !ledgerCard.Visible)
+                            continue;
+                        DataView view = Company.Field<DevExpress.XtraGrid.GridControl>(ledgerCard, "grdLedgerCard").DataSource as DataView;
+                        card = view == null ? null : view.ToTable();
+                        ledgerCard.Close();
+                        break;
+                    }
+                };
+                shown = Company.AnsweringDialogs(() => filter.Show());
+                Company.Field<TextEdit>(filter, "txtFromCust").Text = "TLC01";
+                Company.Field<TextEdit>(filter, "txtToCust").Text = "TLC01";
+                closer.Start();
+                shown.AddRange(Company.AnsweringDialogs(() => Company.Call(filter, "btnOk_Click", filter, EventArgs.Empty)));
+                closer.Stop();
+            }
+
+            Assert.Empty(shown);
+            Assert.NotNull(card);
+            Assert.Contains(card.AsEnumerable(), row => row.ItemArray.Any(value => value.ToString().Trim() == "TLCREF"));
+            decimal amount;
+            Assert.Contains(card.AsEnumerable(), row => row.ItemArray.Any(value => decimal.TryParse(value.ToString(), out amount) && amount == 60m));
+        }
+    }
+}

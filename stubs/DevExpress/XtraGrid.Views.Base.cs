@@ -482,6 +482,7 @@ namespace DevExpress.XtraGrid.Views.Base
             dgv.SelectionChanged -= OnGridSelectionChanged;
             dgv.Sorted -= OnGridSorted;
             dgv.CellPainting -= OnCellPainting;
+            dgv.GotFocus -= OnGridGotFocus;
             hooked = false;
         }
 
@@ -503,9 +504,10 @@ namespace DevExpress.XtraGrid.Views.Base
             dgv.SelectionChanged += OnGridSelectionChanged;
             dgv.Sorted += OnGridSorted;
             dgv.CellPainting += OnCellPainting;
+            dgv.GotFocus += OnGridGotFocus;
             dgv.DoubleClick += (s, e) => RaiseDoubleClick(e);
             dgv.KeyUp += (s, e) => RaiseKeyUp(e);
-            dgv.Enter += (s, e) => RaiseGotFocus(e);
+            dgv.Enter += (s, e) => { if (!leavingGrid) RaiseGotFocus(e); };
             dgv.Leave += (s, e) => RaiseLostFocus(e);
         }
 
@@ -1579,11 +1581,36 @@ namespace DevExpress.XtraGrid.Views.Base
         void OnEditorLeave(object sender, EventArgs e)
         {
             if (editor == null || closing || sender != editor) return;
-            if (editor.ContainsFocus) return;
+            if (editor.ContainsFocus && FocusOutsideGrid(editor) == null) return;
             CloseEditor();
         }
 
+        /// <summary>
+        /// Mono raises Leave before the focus moves (the editor still holds it), with the form's
+        /// active control already set to where it goes: a button or box outside the grid, or null.
+        /// </summary>
+        Control FocusOutsideGrid(Control ed)
+        {
+            Form form = ed.FindForm();
+            Control active = form == null ? null : form.ActiveControl;
+            while (active is ContainerControl && ((ContainerControl)active).ActiveControl != null)
+                active = ((ContainerControl)active).ActiveControl;
+            return active != null && grid != null && active != grid && !grid.Contains(active) ? active : null;
+        }
+
+        /// <summary>The open editor keeps the focus: a message box shown by a handler gives it back
+        /// to the grid when it closes, and keys typed then were lost.</summary>
+        void OnGridGotFocus(object sender, EventArgs e)
+        {
+            if (editor == null || closing || grid == null || !grid.IsHandleCreated) return;
+            grid.BeginInvoke((MethodInvoker)delegate
+            {
+                if (editor != null && !closing && grid.Grid.Focused && !editor.ContainsFocus) editor.Focus();
+            });
+        }
+
         bool closing;
+        bool leavingGrid;
 
         /// <summary>Checks the editor's value, stores it in the cell and raises CellValueChanged.</summary>
         public bool PostEditor()
@@ -1666,10 +1693,14 @@ namespace DevExpress.XtraGrid.Views.Base
             ed.KeyUp -= OnEditorKeyUp;
             ed.Leave -= OnEditorLeave;
             bool hadFocus = ed.ContainsFocus;
+            // where the focus leaves the grid, Mono still selects the grid's next control as the
+            // editor goes: that is no entering of the grid (the view raises no GotFocus)
+            leavingGrid = hadFocus && FocusOutsideGrid(ed) != null;
             // the focus goes back to the grid before the editor goes: removing the focused control
             // would move the focus on and enter the grid anew (raising the view's GotFocus)
-            if (hadFocus && grid != null) grid.Grid.Focus();
-            if (grid != null) grid.Grid.Controls.Remove(ed);
+            if (hadFocus && !leavingGrid && grid != null) grid.Grid.Focus();
+            try { if (grid != null) grid.Grid.Controls.Remove(ed); }
+            finally { leavingGrid = false; }
             ed.Dispose();
             if (grid != null) grid.Grid.InvalidateRow(Math.Max(0, Math.Min(focusedRow, grid.Grid.Rows.Count - 1)));
             if (HiddenEditor != null) HiddenEditor(this, EventArgs.Empty);

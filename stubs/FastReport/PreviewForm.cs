@@ -1,4 +1,4 @@
-// Stands in for FastReport's preview window: the prepared pages as images, with print and close.
+// Stands in for FastReport's preview window: the prepared pages as images, with print, save as PDF and close.
 using System;
 using System.Drawing;
 using System.Drawing.Printing;
@@ -43,6 +43,7 @@ namespace FastReport
 
             ToolStrip tools = new ToolStrip();
             tools.Items.Add(new ToolStripButton("Print...", null, (s, e) => PrintPages()));
+            tools.Items.Add(new ToolStripButton("Save PDF...", null, (s, e) => SavePdf()));
             tools.Items.Add(new ToolStripButton("Close", null, (s, e) => Close()));
             tools.Items.Add(new ToolStripLabel(prepared.Pages.Count == 1 ? "1 page" : prepared.Pages.Count + " pages"));
             Controls.Add(pages);
@@ -63,6 +64,23 @@ namespace FastReport
                 {
                     if (dialog.ShowDialog(this) == DialogResult.OK)
                         doc.Print();
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>Writes the pages shown to the PDF file the user chooses.</summary>
+        private void SavePdf()
+        {
+            try
+            {
+                using (SaveFileDialog dialog = new SaveFileDialog { Filter = "PDF files (*.pdf)|*.pdf", FileName = name + ".pdf" })
+                {
+                    if (dialog.ShowDialog(this) == DialogResult.OK)
+                        new Export.Pdf.PDFExport().Write(prepared, dialog.FileName);
                 }
             }
             catch (Exception ex)

@@ -30,6 +30,7 @@ namespace ZalmeNia.BussinessLogic
         private System.ComponentModel.IContainer components = null;
         private DevExpress.XtraEditors.LabelControl lblCustCode;
         private DevExpress.XtraEditors.SimpleButton btnCheck;
+        private DevExpress.XtraEditors.SimpleButton btnClose;
         private DevExpress.XtraEditors.LabelControl lblSlCode;
         private System.Windows.Forms.TextBox txtCustCode;
         private System.Windows.Forms.TextBox txtSlJrnlNo;
@@ -155,6 +156,7 @@ namespace ZalmeNia.BussinessLogic
         {
             this.lblCustCode = new DevExpress.XtraEditors.LabelControl();
             this.btnCheck = new DevExpress.XtraEditors.SimpleButton();
+            this.btnClose = new DevExpress.XtraEditors.SimpleButton();
             this.lblSlCode = new DevExpress.XtraEditors.LabelControl();
             this.txtCustCode = new System.Windows.Forms.TextBox();
             this.txtSlJrnlNo = new System.Windows.Forms.TextBox();
@@ -179,6 +181,17 @@ namespace ZalmeNia.BussinessLogic
             this.btnCheck.TabIndex = 71;
             this.btnCheck.Text = "Check";
             this.btnCheck.Click += new System.EventHandler(this.btnCheck_Click);
+            // 
+            // btnClose
+            // 
+            this.btnClose.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.btnClose.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnClose.Location = new System.Drawing.Point(292, 175);
+            this.btnClose.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new System.Drawing.Size(85, 28);
+            this.btnClose.TabIndex = 76;
+            this.btnClose.Text = "Close";
             // 
             // lblSlCode
             // 
@@ -207,7 +220,9 @@ namespace ZalmeNia.BussinessLogic
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 16F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.CancelButton = this.btnClose;
             this.ClientSize = new System.Drawing.Size(800, 450);
+            this.Controls.Add(this.btnClose);
             this.Controls.Add(this.txtSlJrnlNo);
             this.Controls.Add(this.txtCustCode);
             this.Controls.Add(this.lblSlCode);

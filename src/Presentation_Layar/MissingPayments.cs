@@ -18,6 +18,7 @@ namespace ZalmeNia.Presentation_Layar
         private TextEdit txtSLJrnlNoTo;
         private LabelControl lblMissingPayments;
         private SimpleButton btnAdd;
+        private SimpleButton btnClose;
         Utils objUtils = new Utils();
        
         public MissingPayments()
@@ -465,6 +466,7 @@ namespace ZalmeNia.Presentation_Layar
             this.txtSLJrnlNoTo = new DevExpress.XtraEditors.TextEdit();
             this.lblMissingPayments = new DevExpress.XtraEditors.LabelControl();
             this.btnAdd = new DevExpress.XtraEditors.SimpleButton();
+            this.btnClose = new DevExpress.XtraEditors.SimpleButton();
             ((System.ComponentModel.ISupportInitialize)(this.txtSLJrnlNoFrom.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtSLJrnlNoTo.Properties)).BeginInit();
             this.SuspendLayout();
@@ -539,11 +541,24 @@ namespace ZalmeNia.Presentation_Layar
             this.btnAdd.Text = "Ok";
             this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
             // 
+            // btnClose
+            // 
+            this.btnClose.Anchor = ((System.Windows.Forms.AnchorStyles) ((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnClose.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnClose.Location = new System.Drawing.Point(314, 90);
+            this.btnClose.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new System.Drawing.Size(87, 31);
+            this.btnClose.TabIndex = 33;
+            this.btnClose.Text = "Close";
+            // 
             // MissingPayments
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 16F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.CancelButton = this.btnClose;
             this.ClientSize = new System.Drawing.Size(558, 134);
+            this.Controls.Add(this.btnClose);
             this.Controls.Add(this.btnAdd);
             this.Controls.Add(this.lblMissingPayments);
             this.Controls.Add(this.txtSLJrnlNoTo);

@@ -188,6 +188,12 @@ namespace ZalmeNia.Presentation_Layar
                 Cursor.Current = Cursors.Default;
             }
         }
+        private void BankPayment_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // A failed validation (the entry number bound to a cleared box) never holds closing
+            // back: under Mono the forms ShowDialog disabled are enabled again only once it closes.
+            e.Cancel = false;
+        }
         private void btnFinish_Click(object sender, EventArgs e)
         {
             try

@@ -465,6 +465,7 @@ namespace ZalmeNia.Presentation_Layar
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Bank Payment";
             this.Load += new System.EventHandler(this.BankPayment_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.BankPayment_FormClosing);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.BankPayment_KeyDown);
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainer1)).EndInit();

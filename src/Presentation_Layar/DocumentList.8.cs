@@ -476,8 +476,9 @@ namespace ZalmeNia.Presentation_Layar
         }
 
         /// <summary>
-        /// Product: opens the stock records, on the first product, as the product list's Record
-        /// button does; with no products yet it opens a new product.
+        /// Product: opens the stock records, navigable over all products as the product list's
+        /// Record button does, on the first product of the focused document (or the first
+        /// product when the document has none); with no products yet it opens a new product.
         /// </summary>
         public void barBtnProduct1_ItemClick(object sender, ItemClickEventArgs e)
         {
@@ -496,6 +497,17 @@ namespace ZalmeNia.Presentation_Layar
                     AddProduct.IsOnEdit = true;
                     frmAddProduct.dtStockList = dtStockList;
                     AddProduct.selectedProductCode = dtStockList.Rows[0]["ProductCode"].ToString().Trim();
+                    if (grdvw.DataSource != null && grdvw.RowCount > 0 && grdvw.GetDataRow(grdvw.FocusedRowHandle) != null)
+                    {
+                        string detailTable = oldModuleType == "PO" ? "tblPOPDetailTran" : "tblDetailTran";
+                        object productCode = SqlHelper.ExecuteScalar(Connection.conn, CommandType.Text,
+                            "select top 1 strDorrevikCode from " + detailTable + " where strSopDocNo=@DocNo and strDorrevikCode<>'' order by lngRecSlNo",
+                            new SqlParameter("@DocNo", grdvw.GetDataRow(grdvw.FocusedRowHandle)["Doc No"].ToString().Trim()));
+                        if (productCode != null && productCode != DBNull.Value)
+                        {
+                            AddProduct.selectedProductCode = productCode.ToString().Trim();
+                        }
+                    }
                 }
                 else
                 {

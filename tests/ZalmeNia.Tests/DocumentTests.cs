@@ -1,0 +1,244 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTab;
+using Xunit;
+using ZalmeNia.DataAccess;
+using ZalmeNia.Presentation_Layar;
+
+namespace ZalmeNia.Tests
+{
+    /// <summary>
+    /// The document list pages of POP, SOP and invoicing, opened as the dashboard opens them
+    /// (an MDI child of the main window), and the purchase entry screen they open.
+    /// </summary>
+    public class DocumentTests
+    {
+        /// <summary>A purchase order of supplier DLSUP for 5 of product DLWIDGET, saved as the
+        /// purchase entry screen saves one.</summary>
+        private static void SavePurchaseOrder(string docNo)
+        {
+            Company.Execute("if not exists (select 1 from tblPLCustomerMaster where strCustCode = 'DLSUP') insert into tblPLCustomerMaster (strCustCode, strCustName, strAddress1, strCurCode, strVATCode, strCountryCode, strCustControlAccCode, strDefaWHCode, intCrDays, curCustBal, fIsOnHold, curCustDisc, curSetlDisc) values ('DLSUP', 'Doclist Supplies', '1 Mill Lane', 'GBP', 'S', 'GB', '2100', 'WHOUSE', 30, 0, 0, 0, 0)");
+            Company.Execute("if not exists (select 1 from tblStockMst where strDorrevikCode = 'DLWIDGET') insert into tblStockMst (strDorrevikCode, strDorrevikDesc, strUOM, lngPartsPerUnit, strSuppCode, strVatCode, curUdCostPrice, curUdSalePrice1, curAvgCostPrice, fIsNonStock, fIsBOM, fIsObsolete, fIsBatchRef, fIsUseMarkup, fIsHidden, strNLAccCode, curWeight) values ('DLWIDGET', 'Doclist widget', 'EA', 1, 'DLSUP', 'S', 4, 10, 4, 0, 0, 0, 0, 0, 0, '1001', 1)");
+            Company.Execute("insert into tblPOPHeaderTran (strSopDocNo, strDocType, datDocDate, strDocGenType, strRefDocNo, strDocStatus, strDelAccName, strDelAdd1, strInvAccCode, strInvAccName, strInvAdd1, intPeriod, intYearNo, strPayDays, strCountryCode, strVatCode, datDelDueDate, strWhCode, sngDiscount, curSettlDiscAmt, sngCustSetlDiscount, intOrderPriority, strPriceCode, intNoofPrints, datPayDueDate, curInvoiceTotal, curVatTotal, curDocValue, curDocCost, curHCInvoiceTotal, curHCVatTotal, curHCDocValue, curHCDocCost, curExchRate, strCurCode, strConvMethod, curSLJrnlNo, intStockPostStatus, intSalesPostStatus, datPrevFollowUp, datNextFollowUp, strUserID, datModifiedOn, intDocRevisionNo, intRecSource, fIsExcessDeliv, fIsPartDeliv, fisPrinted, fIsUsed, curPaytDiscAmt) " +
+                "values (@DocNo, 'ORD', '12/14/2026', 'M', @DocNo, 'N', 'Demo Company Ltd', '1 High Street', 'DLSUP', 'Doclist Supplies', '1 Mill Lane', 12, 2026, '30', 'GB', 'S', '12/14/2026', 'WHOUSE', 0, 0, 0, 1, 'C', 0, '12/14/2026', 20, 4, 24, 0, 0, 0, 0, 0, 1, 'GBP', 'M', 0, 1, 0, '12/14/2026', '12/14/2026', 'SYSTEM', '12/14/2026', 0, 0, 0, 1, 0, 1, 0)",
+                new SqlParameter("@DocNo", docNo));
+            Company.Execute("insert into tblPOPDetailTran (strSopDocNo, strDocType, lngRecSlNo, strDorrevikCode, strDorrevikUnit, strDorrevikDesc, lngPartsPerUnit, curDocQty, strWhCode, curUnitPrice, sngDiscPercent, curDiscPrice, curPriceForStock, curValueForStock, curInvoiceAmt, curVatAmount, curTotalTranAmt, curCOGS, curHCUnitPrice, curHCDiscPrice, curHCInvoiceAmt, curHCVatAmount, curHCTotalTranAmt, curHCCOGS, strProdVatCode, curServicedQty, curReturnedQty, curClearedQty, curPendingQty, strPriceCode, strNLAccountCode, datDelDueDate, sngVatPer, curSourceDocQty, curSourceDocPendingQty, strUserID, datModifiedOn, fAllocateStock, lngSourceRecSlNo, fIsEditable, markupValue) " +
+                "values (@DocNo, 'ORD', 1, 'DLWIDGET', 'EA', 'Doclist widget', 1, 5, 'WHOUSE', 4, 0, 4, 4, 20, 20, 4, 24, 20, 0, 0, 0, 0, 0, 0, 'S', 0, 0, 0, 5, 'C', '1001', '12/14/2026', 20, 0, 0, 'SYSTEM', '12/14/2026', 1, 0, 1, 0)",
+                new SqlParameter("@DocNo", docNo));
+        }
+
+        /// <summary>Opens the document list of module inside an MDI window, runs step on it with
+        /// message boxes answered, and closes both.</summary>
+        private static List<string> WithList(string module, Action<DocumentList> step)
+        {
+            GlobalVeriables.ModuleType = module;
+            GlobalVeriables.UserID = "SYSTEM";
+            GlobalVeriables.CompanyId = 1;
+            List<string> shown = new List<string>();
+            using (Form main = new Form { IsMdiContainer = true, Width = 1200, Height = 800 })
+            {
+                main.Show();
+                DocumentList list = new DocumentList();
+                GlobalVeriables.objOpenDocumentList = list;
+                list.MdiParent = main;
+                shown.AddRange(Company.AnsweringDialogs(() =>
+                {
+                    list.Show();
+                    step(list);
+                }));
+                list.Close();
+            }
+            return shown;
+        }
+
+        private static XtraTabControl Tabs(DocumentList list)
+        {
+            return Company.Field<XtraTabControl>(list, "xtraTabDocList");
+        }
+
+        /// <summary>The grid of the tab shown, with the row of docNo focused.</summary>
+        private static GridView FocusDocument(DocumentList list, string docNo)
+        {
+            GridView view = Company.Field<GridView>(list, "grdvw");
+            for (int handle = 0; handle < view.RowCount; handle++)
+            {
+                if (view.GetDataRow(handle)["Doc No"].ToString().Trim() == docNo)
+                {
+                    view.FocusedRowHandle = handle;
+                    return view;
+                }
+            }
+            throw new Exception(docNo + " is not listed");
+        }
+
+        /// <summary>Runs step; when it opens a form of type T, read is called on it once it has
+        /// loaded and the form is closed. False when no such form opened.</summary>
+        private static bool Opens<T>(Action step, Action<T> read) where T : Form
+        {
+            bool done = false;
+            using (Timer timer = new Timer { Interval = 300 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                    if (form == null || done)
+                        return;
+                    done = true;
+                    read(form);
+                    form.Close();
+                };
+                timer.Start();
+                step();
+            }
+            return done;
+        }
+
+        [Fact]
+        public void PurchaseOrderTab_ListsTheSavedOrderAndOffersTheOrderLayouts()
+        {
+            SavePurchaseOrder("POR91001");
+            DataTable listed = null;
+            List<string> layouts = null;
+            WithList("PO", list =>
+            {
+                Tabs(list).SelectedTabPageIndex = 2;
+                listed = list.dsDocList.Tables[0];
+                layouts = Company.Field<GalleryControl>(list, "galleryControl1").Gallery.Groups.SelectMany(g => g.Items).Select(i => i.Caption).ToList();
+            });
+
+            DataRow row = listed.Select("[Doc No] = 'POR91001'").Single();
+            Assert.Equal("DLSUP", row["Invoice Acc."].ToString().Trim());
+            Assert.Equal(24m, Convert.ToDecimal(row["Document Value"]));
+            Assert.Equal(new[] { "Purchase Order" }, layouts);
+        }
+
+        [Fact]
+        public void PurchaseList_OpensOnItsFirstTabWithThatTabsDocuments()
+        {
+            WithList("PO", list =>
+            {
+                Assert.Equal(0, Tabs(list).SelectedTabPageIndex);
+                Assert.Equal("PRO", GlobalVeriables.curDocType);
+                Assert.Equal("PPF", list.DocPrifix);
+                Assert.NotEqual(0, Company.Field<GridView>(list, "grdvw").Columns.Count);
+            });
+        }
+
+        [Fact]
+        public void InvoicingList_ShowsOnlyTheInvoiceTabsAndOpensOnInvoices()
+        {
+            WithList("IN", list =>
+            {
+                XtraTabControl tabs = Tabs(list);
+                Assert.Equal(4, tabs.SelectedTabPageIndex);
+                Assert.Equal(new[] { false, false, false, false, true, true, true, false }, tabs.TabPages.Select(p => p.PageVisible).ToArray());
+                Assert.Equal("INV", GlobalVeriables.curDocType);
+                Assert.Equal("SIN", list.DocPrifix);
+            });
+        }
+
+        [Fact]
+        public void Edit_OpensTheFocusedOrderInThePurchaseEntryScreen()
+        {
+            SavePurchaseOrder("POR91002");
+            string docNo = null, supplier = null, product = null;
+            WithList("PO", list =>
+            {
+                Tabs(list).SelectedTabPageIndex = 2;
+                FocusDocument(list, "POR91002");
+                Assert.True(Opens<EnterPOP>(() => list.barButtEdit_ItemClick(null, null), entry =>
+                {
+                    docNo = Company.Field<TextEdit>(entry, "txtDocumentNo").Text;
+                    supplier = Company.Field<TextEdit>(entry, "txtDeliveryAcc").Text;
+                    product = Company.Field<GridView>(entry, "grdvwPOP").GetRowCellValue(0, "Product").ToString();
+                }));
+            });
+
+            Assert.Equal("POR91002", docNo);
+            Assert.Equal("DLSUP", supplier);
+            Assert.Equal("DLWIDGET", product);
+        }
+
+        [Fact]
+        public void Enter_OnTheGoodsReceiptTab_NumbersTheReceiptFromItsLayout()
+        {
+            string docNo = null;
+            WithList("PO", list =>
+            {
+                Tabs(list).SelectedTabPageIndex = 3;
+                Assert.True(Opens<EnterPOP>(() => list.barBtnEnter_ItemClick(null, null), entry =>
+                {
+                    docNo = Company.Field<TextEdit>(entry, "txtDocumentNo").Text;
+                }));
+            });
+
+            Assert.StartsWith("PDN", docNo);
+        }
+
+        [Fact]
+        public void Supplier_OpensTheSupplierOfTheFocusedOrder()
+        {
+            SavePurchaseOrder("POR91003");
+            string account = null;
+            WithList("PO", list =>
+            {
+                Tabs(list).SelectedTabPageIndex = 2;
+                FocusDocument(list, "POR91003");
+                Assert.True(Opens<AddSLPL>(() => list.barBtnCustomer_ItemClick(null, null), record =>
+                {
+                    account = Company.Field<TextEdit>(record, "txtAcc").Text;
+                }));
+            });
+
+            Assert.Equal("DLSUP", account);
+        }
+
+        [Fact]
+        public void Product_OpensTheProductOfTheFocusedOrder()
+        {
+            SavePurchaseOrder("POR91004");
+            string product = null;
+            WithList("PO", list =>
+            {
+                Tabs(list).SelectedTabPageIndex = 2;
+                FocusDocument(list, "POR91004");
+                Assert.True(Opens<AddProduct>(() => list.barBtnProduct1_ItemClick(null, null), record =>
+                {
+                    product = Company.Field<TextEdit>(record, "txtCode").Text;
+                }));
+            });
+
+            Assert.Equal("DLWIDGET", product);
+            Assert.Equal("PO", GlobalVeriables.ModuleType);
+        }
+
+        [Fact]
+        public void DeleteDocuments_OpensUnlessTheDeleteOptionIsHidden()
+        {
+            object before = Company.Query(Company.Conn, "select fisShowDeleteOption from tblNlOptions").Rows[0][0];
+            try
+            {
+                Company.Execute("update tblNlOptions set fisShowDeleteOption = 0");
+                bool opened = false;
+                WithList("PO", list => opened = Opens<DeleteDocuments>(() => list.barBtnDeleteDocument_ItemClick(null, null), form => { }));
+                Assert.True(opened);
+
+                Company.Execute("update tblNlOptions set fisShowDeleteOption = 1");
+                List<string> shown = WithList("PO", list => opened = Opens<DeleteDocuments>(() => list.barBtnDeleteDocument_ItemClick(null, null), form => { }));
+                Assert.False(opened);
+                Assert.Single(shown);
+            }
+            finally
+            {
+                Company.Execute("update tblNlOptions set fisShowDeleteOption = @Before", new SqlParameter("@Before", before));
+            }
+        }
+    }
+}

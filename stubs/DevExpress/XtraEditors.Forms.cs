@@ -250,20 +250,51 @@ namespace DevExpress.XtraEditors
     public static class XtraMessageBox
     {
         public static bool AllowHtmlText { get; set; }
-        public static DialogResult Show(string text) { return MessageBox.Show(text); }
-        public static DialogResult Show(string text, string caption) { return MessageBox.Show(text, caption); }
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) { return MessageBox.Show(text, caption, buttons); }
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(text, caption, buttons, icon); }
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) { return MessageBox.Show(text, caption, buttons, icon, defaultButton); }
-        public static DialogResult Show(IWin32Window owner, string text) { return MessageBox.Show(owner, text); }
-        public static DialogResult Show(IWin32Window owner, string text, string caption) { return MessageBox.Show(owner, text, caption); }
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons) { return MessageBox.Show(owner, text, caption, buttons); }
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(owner, text, caption, buttons, icon); }
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) { return MessageBox.Show(owner, text, caption, buttons, icon, defaultButton); }
-        public static DialogResult Show(UserLookAndFeel lookAndFeel, string text) { return MessageBox.Show(text); }
-        public static DialogResult Show(UserLookAndFeel lookAndFeel, string text, string caption) { return MessageBox.Show(text, caption); }
-        public static DialogResult Show(UserLookAndFeel lookAndFeel, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(text, caption, buttons, icon); }
-        public static DialogResult Show(UserLookAndFeel lookAndFeel, IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(owner, text, caption, buttons, icon); }
+
+        /// <summary>Shows the box, then gives the keyboard back to the form that was active: without a
+        /// window manager the closed box left no window with the input focus, and keys typed next
+        /// (into a grid cell editor a handler opened after its message) were lost.</summary>
+        static DialogResult Shown(Func<DialogResult> show)
+        {
+            Form active = Form.ActiveForm;
+            if (active == null)
+                foreach (Form f in Application.OpenForms) if (f.Visible && f.Enabled) active = f;
+            DialogResult result = show();
+            if (active != null && !active.IsDisposed && active.Visible && active.IsHandleCreated) FocusWindow(active.Handle);
+            return result;
+        }
+
+        [System.Runtime.InteropServices.DllImport("libX11")] static extern IntPtr XOpenDisplay(IntPtr name);
+        [System.Runtime.InteropServices.DllImport("libX11")] static extern int XSetInputFocus(IntPtr display, IntPtr window, int revertTo, IntPtr time);
+        [System.Runtime.InteropServices.DllImport("libX11")] static extern int XCloseDisplay(IntPtr display);
+
+        /// <summary>Gives an X window the keyboard (Mono on X11; elsewhere the system does it).</summary>
+        static void FocusWindow(IntPtr window)
+        {
+            if (Environment.OSVersion.Platform != PlatformID.Unix) return;
+            try
+            {
+                IntPtr display = XOpenDisplay(IntPtr.Zero);
+                if (display == IntPtr.Zero) return;
+                XSetInputFocus(display, window, 2, IntPtr.Zero);
+                XCloseDisplay(display);
+            }
+            catch (Exception) { }
+        }
+        public static DialogResult Show(string text) { return Shown(() => MessageBox.Show(text)); }
+        public static DialogResult Show(string text, string caption) { return Shown(() => MessageBox.Show(text, caption)); }
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) { return Shown(() => MessageBox.Show(text, caption, buttons)); }
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return Shown(() => MessageBox.Show(text, caption, buttons, icon)); }
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) { return Shown(() => MessageBox.Show(text, caption, buttons, icon, defaultButton)); }
+        public static DialogResult Show(IWin32Window owner, string text) { return Shown(() => MessageBox.Show(owner, text)); }
+        public static DialogResult Show(IWin32Window owner, string text, string caption) { return Shown(() => MessageBox.Show(owner, text, caption)); }
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons) { return Shown(() => MessageBox.Show(owner, text, caption, buttons)); }
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return Shown(() => MessageBox.Show(owner, text, caption, buttons, icon)); }
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) { return Shown(() => MessageBox.Show(owner, text, caption, buttons, icon, defaultButton)); }
+        public static DialogResult Show(UserLookAndFeel lookAndFeel, string text) { return Shown(() => MessageBox.Show(text)); }
+        public static DialogResult Show(UserLookAndFeel lookAndFeel, string text, string caption) { return Shown(() => MessageBox.Show(text, caption)); }
+        public static DialogResult Show(UserLookAndFeel lookAndFeel, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return Shown(() => MessageBox.Show(text, caption, buttons, icon)); }
+        public static DialogResult Show(UserLookAndFeel lookAndFeel, IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return Shown(() => MessageBox.Show(owner, text, caption, buttons, icon)); }
     }
 
     /// <summary>Asks for one line of text; returns it, or null when cancelled.</summary>

@@ -437,6 +437,7 @@ namespace ZalmeNia.Presentation_Layar
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Set Of Rules ";
             this.Load += new System.EventHandler(this.ImportRules_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ImportRules_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.grdRules)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.grdvwRules)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).EndInit();

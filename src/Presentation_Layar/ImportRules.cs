@@ -692,6 +692,14 @@ namespace ZalmeNia.Presentation_Layar
             }
         }
 
+        private void ImportRules_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // Finish closes even when the rule number box, cleared for a new rule while bound to
+            // the rule list, fails its validation: under Mono the forms ShowDialog disabled are
+            // enabled again only once the form closes.
+            e.Cancel = false;
+        }
+
         //***************First button click************//
         private void btnFirst_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {

@@ -33,7 +33,7 @@ namespace ZalmeNia.Presentation_Layar
         private DevExpress.XtraBars.BarButtonItem barButReport;
         private DevExpress.XtraBars.BarLargeButtonItem barLargeButtListing;
         private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit1;
-        private DevExpress.XtraEditors.PanelControl panelControl1;
+        protected DevExpress.XtraEditors.PanelControl panelControl1;
         private DevExpress.XtraEditors.TextEdit txtName;
         private DevExpress.XtraEditors.LabelControl labelControl1;
         private DevExpress.XtraEditors.SimpleButton btnSearchCode;

@@ -24,7 +24,16 @@ namespace ZalmeNia.Presentation_Layar
         /// <summary>
         /// Also handed to the search dialog so it lists the same rows.
         /// </summary>
-        DataTable dtMovAnal = new DataTable();
+        protected DataTable dtMovAnal = new DataTable();
+        /// <summary>
+        /// The master table with its code and description columns, and the words the messages
+        /// use; the forms of other codes kept this way set their own.
+        /// </summary>
+        protected string strTable = "tblMoveAnalMst";
+        protected string strCodeField = "strMoveAnalCode";
+        protected string strDescField = "strMoveAnalDesc";
+        protected string strCodeName = "movement analysis code";
+        protected string strDeleteQuestion = "Do you want to  delete the movement analysis code discription '";
         public MovmAnalysisMaster()
         {
             InitializeComponent();
@@ -34,14 +43,7 @@ namespace ZalmeNia.Presentation_Layar
         {
             try
             {
-                // The flag is static, so it is set only around the modal dialog and cleared as
-                // soon as it returns, so other callers of SearchProduct do not see it.
-                SearchProduct.isMovAnalMaster = true;
-
-                SearchProduct frmMovAnaslMaster = new SearchProduct() { dtMovAnalMast = this.dtMovAnal };
-                frmMovAnaslMaster.ShowDialog();
-
-                SearchProduct.isMovAnalMaster = false;
+                showSearch();
 
                 // The dialog returns its choice through a global. Empty means nothing was picked.
                 // Both globals are cleared afterwards so a later search cannot reuse a stale
@@ -59,13 +61,44 @@ namespace ZalmeNia.Presentation_Layar
             }
             catch (Exception ex)
             {
-                XtraMessageBox.Show("An error occurred while selecting movement analysis code.",
+                XtraMessageBox.Show("An error occurred while selecting " + strCodeName + ".",
                       ZalmeNia.DataAccess.GlobalVeriables.CompanyName);
             }
             finally
             {
                 Cursor.Current = Cursors.Default;
             }
+        }
+
+        /// <summary>
+        /// Opens the search dialog on this form's codes.
+        /// </summary>
+        protected virtual void showSearch()
+        {
+            // The flag is static, so it is set only around the modal dialog and cleared as
+            // soon as it returns, so other callers of SearchProduct do not see it.
+            SearchProduct.isMovAnalMaster = true;
+
+            SearchProduct frmMovAnaslMaster = new SearchProduct() { dtMovAnalMast = this.dtMovAnal };
+            frmMovAnaslMaster.ShowDialog();
+
+            SearchProduct.isMovAnalMaster = false;
+        }
+
+        /// <summary>
+        /// Adds the code or, with IsEdit, changes its description; false when a new code exists
+        /// already.
+        /// </summary>
+        protected virtual bool saveCode(bool IsEdit, string strCode, string strDescription)
+        {
+            return objAll.AddEditMovAnalMaster(IsEdit, strCode, strDescription);
+        }
+
+        /// <summary>
+        /// Shows what else the row of the code found holds.
+        /// </summary>
+        protected virtual void showRow(DataRow dr)
+        {
         }
 
         private void txtCode_Leave(object sender, EventArgs e)
@@ -183,13 +216,13 @@ namespace ZalmeNia.Presentation_Layar
                     {
                         if (IsEdit)
                         {
-                            objAll.AddEditMovAnalMaster(IsEdit, txtCode.Text.Trim(), txtName.Text.Trim() );
+                            saveCode(IsEdit, txtCode.Text.Trim(), txtName.Text.Trim());
                         }
                         else
                         {
                             // In add mode a false result means the code already exists. The form
                             // stays in add mode so the user can change the code.
-                            if (objAll.AddEditMovAnalMaster(IsEdit, txtCode.Text.Trim(), txtName.Text.Trim()  ) == false)
+                            if (saveCode(IsEdit, txtCode.Text.Trim(), txtName.Text.Trim()) == false)
                             {
                                 XtraMessageBox.Show("Code already exist.", ZalmeNia.DataAccess.GlobalVeriables.CompanyName);
                                 txtCode.Focus();
@@ -218,7 +251,7 @@ namespace ZalmeNia.Presentation_Layar
 
                         // Same full reload as in Load, so the saved code appears in the
                         // navigation. The view moves to the last row.
-                        dtMovAnal = objAll.getMasterData(string.Empty, "tblMoveAnalMst", "strMoveAnalCode");
+                        dtMovAnal = objAll.getMasterData(string.Empty, strTable, strCodeField);
 
                         if (dtMovAnal.Rows.Count > 0)
                         {
@@ -314,7 +347,7 @@ namespace ZalmeNia.Presentation_Layar
                     bool Flag = false;
 
                     // A code used by any transaction is never deleted.
-                    if (objAnalProp.CheckCodeInTransaction("strMoveAnalCode", "tblMoveAnalMst", txtCode.Text))
+                    if (objAnalProp.CheckCodeInTransaction(strCodeField, strTable, txtCode.Text))
                     {
                         Flag = true;
                     }
@@ -327,11 +360,11 @@ namespace ZalmeNia.Presentation_Layar
                     }
                     else
                     {
-                        if (XtraMessageBox.Show("Do you want to  delete the movement analysis code discription '" + txtCode.Text + "'?", ZalmeNia.DataAccess.GlobalVeriables.CompanyName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                        if (XtraMessageBox.Show(strDeleteQuestion + txtCode.Text + "'?", ZalmeNia.DataAccess.GlobalVeriables.CompanyName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                         {
                             isDelete = true;
                             // Single quotes are doubled so the code stays one SQL string literal.
-                            objUtils.DeleteRecord("Delete from tblMoveAnalMst where strMoveAnalCode='" + txtCode.Text.Replace("'", "''") + "'");
+                            objUtils.DeleteRecord("Delete from " + strTable + " where " + strCodeField + "='" + txtCode.Text.Replace("'", "''") + "'");
                             isDelete = false;
                         }
                     }
@@ -348,7 +381,7 @@ namespace ZalmeNia.Presentation_Layar
           
         }
 
-        private void ClearField()
+        protected virtual void ClearField()
         {
             try
             {
@@ -365,7 +398,7 @@ namespace ZalmeNia.Presentation_Layar
         {
             try
             {
-                dtMovAnal = objAll.getMasterData(string.Empty, "tblMoveAnalMst", "strMoveAnalCode");
+                dtMovAnal = objAll.getMasterData(string.Empty, strTable, strCodeField);
 
                 // Opened from another screen, or with no codes yet, the form skips binding and
                 // goes straight to add mode.
@@ -373,7 +406,7 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     // Binding the code box to the table lets the navigation buttons drive it. The
                     // description follows through TextChanged.
-                    txtCode.DataBindings.Add("Text", dtMovAnal, "strMoveAnalCode");
+                    txtCode.DataBindings.Add("Text", dtMovAnal, strCodeField);
 
                     objCurManger = ((CurrencyManager)this.txtCode.BindingContext[dtMovAnal]);
                     objCurManger.Position = dtMovAnal.Rows.Count - 1;
@@ -412,11 +445,12 @@ namespace ZalmeNia.Presentation_Layar
             DataTable dtbl = new DataTable();
             try
             {
-                dtbl = objAll.getMasterData(strCode, "tblMoveAnalMst", "strMoveAnalCode");
+                dtbl = objAll.getMasterData(strCode, strTable, strCodeField);
 
                 if (dtbl.Rows.Count > 0)
                 {
-                    txtName.Text = dtbl.Rows[0]["strMoveAnalDesc"].ToString();
+                    txtName.Text = dtbl.Rows[0][strDescField].ToString();
+                    showRow(dtbl.Rows[0]);
                 }
                 else
                 {
@@ -496,7 +530,7 @@ namespace ZalmeNia.Presentation_Layar
 
                 // The current row is found by its code rather than by Position, so codes must be
                 // unique. If no row matches, icm[0] throws and the catch shows the error message.
-                DataRow[] icm = dtMovAnal.Select("strMoveAnalCode='" + strCode + "'");
+                DataRow[] icm = dtMovAnal.Select(strCodeField + "='" + strCode + "'");
 
                 int i = dtMovAnal.Rows.IndexOf(icm[0]);
 
@@ -531,7 +565,7 @@ namespace ZalmeNia.Presentation_Layar
         /// true gives edit mode: description editable, with navigation, code box and search locked,
         /// and btnCancel becomes Cancel. false gives browse mode with Delete.
         /// </summary>
-        private void EnableDisable(bool flg)
+        protected virtual void EnableDisable(bool flg)
         {
             try
             {
@@ -572,7 +606,7 @@ namespace ZalmeNia.Presentation_Layar
             {
                 string strCode = txtCode.Text;
 
-                DataRow[] icm = dtMovAnal.Select("strMoveAnalCode='" + strCode + "'");
+                DataRow[] icm = dtMovAnal.Select(strCodeField + "='" + strCode + "'");
 
                 int i = dtMovAnal.Rows.IndexOf(icm[0]);
 

@@ -229,6 +229,8 @@ namespace DevExpress.XtraEditors
 
         public virtual void SelectAll() { }
         public virtual void DeselectAll() { }
+        /// <summary>Takes the key that opened this editor in a grid cell (for editors without a text box).</summary>
+        internal virtual void TypeFirstChar(char c) { }
         public virtual void Reset() { EditValue = null; }
         public bool DoValidate() { return Validate(); }
         public bool Validate()
@@ -786,7 +788,10 @@ namespace DevExpress.XtraEditors
                 }
                 base.OnKeyPress(e);
             }
+            internal void Type(char c) { OnKeyPress(new KeyPressEventArgs(c)); }
         }
+
+        internal override void TypeFirstChar(char c) { ((TypingPicker)Picker).Type(c); }
 
         void TakeToday()
         {

@@ -1797,6 +1797,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 tb.Text = e.KeyChar.ToString();
                 tb.SelectionStart = tb.Text.Length;
             }
+            else editor.TypeFirstChar(e.KeyChar);
         }
 
         static TextBoxBase FindTextBox(Control c)

@@ -6634,7 +6634,7 @@ AS
 BEGIN
     UPDATE [dbo].[tblDorrevikTranDetl] SET
         [curReceiptQty] = ISNULL([curReceiptQty], 0) + ISNULL(@MoveQty, 0),
-        [curPendingQty] = ISNULL([curPendingQty], 0) - ISNULL(@MoveQty, 0)
+        [curPendingQty] = CASE WHEN ISNULL([curPendingQty], 0) < 0 THEN ISNULL([curPendingQty], 0) + ISNULL(@MoveQty, 0) ELSE ISNULL([curPendingQty], 0) - ISNULL(@MoveQty, 0) END
     WHERE [intMasterMoveSlNo] = @MasterMoveSrlNo
 END
 GO
@@ -6653,7 +6653,7 @@ BEGIN
     WHERE [curWorkOrderNo] = @WorkOrderNo AND ISNULL([strWorkOrderSub], '') = ISNULL(@subWorkOrderNo, '') AND ISNULL([strMoveType], '') = ISNULL(@moveType, '')
     UPDATE [dbo].[tblDorrevikTranDetl] SET
         [curClearedQty] = ISNULL([curClearedQty], 0) + ISNULL(@MoveQty, 0),
-        [curPendingQty] = ISNULL([curPendingQty], 0) - ISNULL(@MoveQty, 0)
+        [curPendingQty] = CASE WHEN ISNULL([curPendingQty], 0) < 0 THEN ISNULL([curPendingQty], 0) + ISNULL(@MoveQty, 0) ELSE ISNULL([curPendingQty], 0) - ISNULL(@MoveQty, 0) END
     WHERE [intMoveSrlNo] = @MoveSrlNo AND [curMoveNo] IN (SELECT [curTranHeadNo] FROM [dbo].[tblWorkOrders] WHERE [curWorkOrderNo] = @WorkOrderNo)
 END
 GO

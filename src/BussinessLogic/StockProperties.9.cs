@@ -814,7 +814,9 @@ namespace ZalmeNia.BussinessLogic
         /// <summary>
         /// The lines of the given work order movements (numbers as getmoveTranNo returns them).
         /// With isToLoadIssuedWorkList the required quantity is what is still pending on the issue
-        /// line; otherwise it is the quantity moved.
+        /// line; otherwise it is the quantity moved. An issue or return moves each line out of one
+        /// warehouse (the line naming the warehouse it goes to, which carries the pending
+        /// quantity) and into the other; only the first stands for the line.
         /// </summary>
         public DataSet getWorkOrderDetails(string moveTranNos, string moveType, bool isToLoadIssuedWorkList)
         {
@@ -837,6 +839,7 @@ namespace ZalmeNia.BussinessLogic
                     : "ABS(ISNULL(d.curMoveQty, 0)) AS RequiredQty ";
                 string strQuery = "SELECT " + workOrderDetailColumns + ", " + requiredQty + workOrderDetailFrom +
                                   "WHERE Wo.strMoveType = @MoveType AND " + (names.Count > 0 ? "Wo.curTranHeadNo IN (" + string.Join(",", names.ToArray()) + ")" : "1 = 0") +
+                                  " AND (Wo.strMoveType = 'P' OR ISNULL(d.strToWhCode, '') <> '')" +
                                   " ORDER BY d.curMoveNo, d.intMoveSrlNo";
                 parameters.Add(new SqlParameter("@MoveType", moveType ?? ""));
                 return SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, strQuery, parameters.ToArray());

@@ -156,12 +156,14 @@ namespace ZalmeNia.Presentation_Layar
             this.btnNext.Caption = "Next";
             this.btnNext.Id = 2;
             this.btnNext.Name = "btnNext";
+            this.btnNext.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnNext_ItemClick);
             // 
             // btnLast
             // 
             this.btnLast.Caption = "Last";
             this.btnLast.Id = 3;
             this.btnLast.Name = "btnLast";
+            this.btnLast.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnLast_ItemClick);
             // 
             // btnSearch
             // 
@@ -563,6 +565,7 @@ namespace ZalmeNia.Presentation_Layar
             this.grdIssueToProduction.Location = new System.Drawing.Point(12, 10);
             this.grdIssueToProduction.MainView = this.grdvwIssueToProduction;
             this.grdIssueToProduction.Name = "grdIssueToProduction";
+            this.grdIssueToProduction.ProcessGridKey += new System.Windows.Forms.KeyEventHandler(this.grdIssueToProduction_ProcessGridKey);
             this.grdIssueToProduction.Size = new System.Drawing.Size(600, 250);
             this.grdIssueToProduction.TabIndex = 35;
             this.grdIssueToProduction.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
@@ -583,6 +586,7 @@ namespace ZalmeNia.Presentation_Layar
             this.grdvwIssueToProduction.MouseMove += new System.Windows.Forms.MouseEventHandler(this.grdvwIssueToProduction_MouseMove);
             this.grdvwIssueToProduction.MouseUp += new System.Windows.Forms.MouseEventHandler(this.grdvwIssueToProduction_MouseUp);
             this.grdvwIssueToProduction.ValidatingEditor += new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventHandler(this.grdvwIssueToProduction_ValidatingEditor);
+            this.grdvwIssueToProduction.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.grdvwIssueToProduction_CellValueChanged);
             // 
             // panelControl2
             // 

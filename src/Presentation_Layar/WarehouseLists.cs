@@ -171,7 +171,7 @@ namespace ZalmeNia.Presentation_Layar
 				DataTable dtData = objAnalProp.getMasterData(strCode, "tblWhMst", "strWhCode");
 				if (dtData.Rows.Count > 0) {
 					this.txtName.Text = dtData.Rows[0]["strWhDesc"].ToString();
-					if (dtData.Rows[0]["strWhCode"].ToString() == "I") {
+					if (dtData.Rows[0]["strWhType"].ToString() == "I") {
 						this.cboType.SelectedIndex = 0;
 					} else {
 						this.cboType.SelectedIndex = 1;

@@ -205,6 +205,39 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void WorkOrder_IssuesTheBillOfMaterialsAndReceivesTheFinishedGoodsOnce()
+        {
+            Product("WOPART1", 2m);
+            Product("WOFIN1", 0m);
+            Company.Execute("insert into tblDorrevikSummary (strDorrevikCode, strWhCode, curQtyReceived, curPhysicalQty, curFreeQty) values ('WOPART1', 'WHOUSE', 20, 20, 20)");
+            Company.Execute("insert into tblDorrevikRelated (strRelationType, strDorrevikParentCode, strDorrevikChildCode, strDorrevikChildWhCode, curRate, curRelationQty, intLevel, fIsRequired) values ('B', 'WOFIN1', 'WOPART1', 'WHOUSE', 2, 2, 0, 1)");
+
+            Assert.Empty(Production("IssueToProduction", form =>
+            {
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtWorkOrderRef").Text = "901";
+                Company.Call(form, "txtWorkOrderRef_Leave", form, EventArgs.Empty);
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtProduct").Text = "WOFIN1";
+                Company.Call(form, "txtProduct_Leave", form, EventArgs.Empty);
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtQtyToProduce").Text = "3";
+                Company.Call(form, "txtQtyToProduce_Leave", form, EventArgs.Empty);
+            }));
+            DataTable issued = Company.Query(Company.Conn, "select d.curMoveQty, d.curTransValue, d.curPendingQty from tblWorkOrders w join tblDorrevikTranDetl d on d.curMoveNo = w.curTranHeadNo where w.curWorkOrderNo = 901 and w.strMoveType = 'I' and d.strToWhCode <> ''");
+            Assert.Equal(-6m, Convert.ToDecimal(issued.Rows[0]["curMoveQty"]));
+            Assert.Equal(-12m, Convert.ToDecimal(issued.Rows[0]["curTransValue"]));
+
+            Assert.Empty(Production("ReceiveFinishedGoods", form =>
+            {
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtWorkOrderRef").Text = "901";
+                Company.Call(form, "txtWorkOrderRef_Leave", form, EventArgs.Empty);
+            }));
+
+            Assert.Equal(3m, Convert.ToDecimal(Summary("WOFIN1", "WHOUSE").Rows[0]["curPhysicalQty"]));
+            Assert.Equal(14m, Convert.ToDecimal(Summary("WOPART1", "WHOUSE").Rows[0]["curPhysicalQty"]));
+            Assert.Equal(3m, Convert.ToDecimal(Company.Query(Company.Conn, "select curProducedQty from tblWorkOrders where curWorkOrderNo = 901 and strMoveType = 'I'").Rows[0][0]));
+            Assert.Equal(0m, Convert.ToDecimal(Company.Query(Company.Conn, "select d.curPendingQty from tblWorkOrders w join tblDorrevikTranDetl d on d.curMoveNo = w.curTranHeadNo where w.curWorkOrderNo = 901 and w.strMoveType = 'I' and d.strToWhCode <> ''").Rows[0][0]));
+        }
+
+        [Fact]
         public void StockOptions_SaveWithTheSeededPriceNames()
         {
             using (StockOptions form = new StockOptions())
@@ -251,6 +284,22 @@ namespace ZalmeNia.Tests
         {
             return Company.Query(Company.Conn, "select * from tblDorrevikSummary where strDorrevikCode = @Code and strWhCode = @Wh",
                 new System.Data.SqlClient.SqlParameter("@Code", code), new System.Data.SqlClient.SqlParameter("@Wh", warehouse));
+        }
+
+        /// <summary>Opens the production screen the BOM menu opens for formName, enters the header and saves.</summary>
+        private static List<string> Production(string formName, Action<IssueToProduction> enter)
+        {
+            GlobalVeriables.UserID = "SYSTEM";
+            GlobalVeriables.FormName = formName;
+            using (IssueToProduction form = new IssueToProduction())
+            {
+                form.Show();
+                return Company.AnsweringDialogs(() =>
+                {
+                    enter(form);
+                    Company.Call(form, "btnSave_Click", form, EventArgs.Empty);
+                });
+            }
         }
 
         /// <summary>Enters and saves one stock adjustment line the way Stock > Transaction > Adjustments does.</summary>

@@ -70,6 +70,55 @@ namespace ZalmeNia.Tests
             }
         }
 
+        /// <summary>Enters one line of a batch purchase invoice (nominal 5000, standard VAT) and saves it.</summary>
+        private static void PostBatchPurchaseInvoice(string supplier, string reference, decimal net)
+        {
+            GlobalVeriables.ModuleType = "PL";
+            GlobalVeriables.FormName = "BatchInvoice";
+            GlobalVeriables.curDocType = "INV";
+            using (BatchInvoice form = new BatchInvoice())
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                GridView grid = Company.Field<GridView>(form, "grdvwBatchInv");
+                Company.AnsweringDialogs(() =>
+                {
+                    grid.FocusedRowHandle = 0;
+                    grid.SetRowCellValue(0, "Account", supplier);
+                    grid.SetRowCellValue(0, "Reference", reference);
+                    grid.SetRowCellValue(0, "NL A/C", "5000");
+                    grid.SetRowCellValue(0, Company.Field<string>(form, "net"), net);
+                    grid.SetRowCellValue(0, "VAT", "S");
+                });
+                Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+            }
+        }
+
+        /// <summary>
+        /// Runs a step that opens a dialog of type T, closing each such dialog as soon as it shows
+        /// (after reading it with look, when given).
+        /// </summary>
+        private static List<string> ClosingDialogs<T>(Action step, Action<T> look = null) where T : Form
+        {
+            using (Timer closer = new Timer { Interval = 300 })
+            {
+                closer.Tick += (sender, e) =>
+                {
+                    foreach (Form form in Application.OpenForms)
+                    {
+                        T dialog = form as T;
+                        if (dialog == null || !dialog.Visible)
+                            continue;
+                        if (look != null)
+                            look(dialog);
+                        dialog.Close();
+                        break;
+                    }
+                };
+                closer.Start();
+                return Company.AnsweringDialogs(step);
+            }
+        }
+
         [Fact]
         public void DetailedSalesInvoice_PostsToTheCustomerTheNominalLedgerAndVat()
         {
@@ -115,24 +164,7 @@ namespace ZalmeNia.Tests
             AddAccount("PL", "TBP01", "Batch invoice supplier");
             decimal purchasesBefore = Value("select sum(curYTDDr) - sum(curYTDCr) from tblAccountSummary where strNlAccCode = '5000'");
             decimal vatBefore = Value("select sum(curYTDDr) - sum(curYTDCr) from tblAccountSummary where strNlAccCode = '2201'");
-            GlobalVeriables.ModuleType = "PL";
-            GlobalVeriables.FormName = "BatchInvoice";
-            GlobalVeriables.curDocType = "INV";
-            using (BatchInvoice form = new BatchInvoice())
-            {
-                Company.AnsweringDialogs(() => form.Show());
-                GridView grid = Company.Field<GridView>(form, "grdvwBatchInv");
-                Company.AnsweringDialogs(() =>
-                {
-                    grid.FocusedRowHandle = 0;
-                    grid.SetRowCellValue(0, "Account", "TBP01");
-                    grid.SetRowCellValue(0, "Reference", "TBPREF");
-                    grid.SetRowCellValue(0, "NL A/C", "5000");
-                    grid.SetRowCellValue(0, Company.Field<string>(form, "net"), 200m);
-                    grid.SetRowCellValue(0, "VAT", "S");
-                });
-                Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
-            }
+            PostBatchPurchaseInvoice("TBP01", "TBPREF", 200m);
 
             DataTable header = Company.Query(Company.Conn, "select curTotalTranAmount, strSecondDocType from tblPLTranHeader where strCustCode = 'TBP01'");
             Assert.Single(header.Rows);
@@ -141,7 +173,8 @@ namespace ZalmeNia.Tests
             Assert.Equal(200m, Value("select sum(curYTDDr) - sum(curYTDCr) from tblAccountSummary where strNlAccCode = '5000'") - purchasesBefore);
             Assert.Equal(40m, Value("select sum(curYTDDr) - sum(curYTDCr) from tblAccountSummary where strNlAccCode = '2201'") - vatBefore);
         }
-            [Fact]
+
+        [Fact]
         public void LedgerCard_ShowsTheCustomersInvoiceWithItsAmount()
         {
             AddAccount("SL", "TLC01", "Ledger card customer");
@@ -153,28 +186,13 @@ namespace ZalmeNia.Tests
             DataTable card = null;
             List<string> shown;
             using (LedgerCardFilterForm filter = new LedgerCardFilterForm())
-            using (Timer closer = new Timer { Interval = 300 })
             {
-                // The card opens as a dialog: its rows are read and it is closed as a user would.
-                closer.Tick += (sender, e) =>
-                {
-                    foreach (Form form in Application.OpenForms)
-                    {
-                        rptgrdLedgerCard ledgerCard = form as rptgrdLedgerCard;
-                        if (ledgerCard == null || !ledgerCard.Visible)
-                            continue;
-                        DataView view = Company.Field<DevExpress.XtraGrid.GridControl>(ledgerCard, "grdLedgerCard").DataSource as DataView;
-                        card = view == null ? null : view.ToTable();
-                        ledgerCard.Close();
-                        break;
-                    }
-                };
                 shown = Company.AnsweringDialogs(() => filter.Show());
                 Company.Field<TextEdit>(filter, "txtFromCust").Text = "TLC01";
                 Company.Field<TextEdit>(filter, "txtToCust").Text = "TLC01";
-                closer.Start();
-                shown.AddRange(Company.AnsweringDialogs(() => Company.Call(filter, "btnOk_Click", filter, EventArgs.Empty)));
-                closer.Stop();
+                // The card opens as a dialog: its rows are read and it is closed as a user would.
+                shown.AddRange(ClosingDialogs<rptgrdLedgerCard>(() => Company.Call(filter, "btnOk_Click", filter, EventArgs.Empty),
+                    ledgerCard => card = ((DataView)Company.Field<DevExpress.XtraGrid.GridControl>(ledgerCard, "grdLedgerCard").DataSource).ToTable()));
             }
 
             Assert.Empty(shown);
@@ -182,6 +200,33 @@ namespace ZalmeNia.Tests
             Assert.Contains(card.AsEnumerable(), row => row.ItemArray.Any(value => value.ToString().Trim() == "TLCREF"));
             decimal amount;
             Assert.Contains(card.AsEnumerable(), row => row.ItemArray.Any(value => decimal.TryParse(value.ToString(), out amount) && amount == 60m));
+        }
+
+        [Fact]
+        public void BacsTransfer_PostsThePaymentOfEachSelectedInvoice()
+        {
+            AddAccount("PL", "TBA01", "BACS supplier", payByBacs: true);
+            PostBatchPurchaseInvoice("TBA01", "TBAREF", 100m);
+            Company.Execute("update tblPLTranHeader set fIsSelected = 1, curSelectedForPayment = curUnAdjustAmount, curAmendedDisc = 0 where strCustCode = 'TBA01'");
+            decimal bankBefore = Value("select sum(curYTDCr) - sum(curYTDDr) from tblAccountSummary where strNlAccCode = '1200'");
+            GlobalVeriables.ModuleType = "PL";
+            GlobalVeriables.gstrHostCurCode = Company.Query(Company.Conn, "select strCurCode from tblPLCustomerMaster where strCustCode = 'TBA01'").Rows[0][0].ToString().Trim();
+
+            using (PaymentFilterForm filter = new PaymentFilterForm { ReportFilterType = "BACSTranfer" })
+            {
+                Company.AnsweringDialogs(() => filter.Show());
+                Company.Field<TextEdit>(filter, "txtFromSupp").Text = "TBA01";
+                Company.Field<TextEdit>(filter, "txtToSupp").Text = "TBA01";
+                ClosingDialogs<RemittanceAdviceOptionForm>(() => Company.Call(filter, "btnOk_Click", filter, EventArgs.Empty));
+            }
+
+            Assert.Equal(0m, Value("select curUnAdjustAmount from tblPLTranHeader where strCustCode = 'TBA01' and strSecondDocType <> 'PYT'"));
+            DataTable payment = Company.Query(Company.Conn, "select curTotalTranAmount from tblPLTranHeader where strCustCode = 'TBA01' and strSecondDocType = 'PYT'");
+            Assert.Single(payment.Rows);
+            Assert.Equal(-120m, Convert.ToDecimal(payment.Rows[0][0]));
+            Assert.Equal(0m, Value("select curCustBal from tblPLCustomerMaster where strCustCode = 'TBA01'"));
+            Assert.Equal(120m, Value("select sum(curYTDCr) - sum(curYTDDr) from tblAccountSummary where strNlAccCode = '1200'") - bankBefore);
+            Assert.Equal(1m, Value("select count(*) from tblPLInvPaytLink where strCustCode = 'TBA01'"));
         }
     }
 }

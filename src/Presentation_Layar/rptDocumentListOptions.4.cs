@@ -82,7 +82,8 @@ namespace ZalmeNia.Presentation_Layar
 				if (!string.IsNullOrEmpty(datToDelDueDate.Text) & datToDelDueDate.Text != "01/01/0001") {
 					strSelect = strSelect + " and " + detTable + ".datDelDueDate <='" + Convert.ToDateTime(datToDelDueDate.Text).ToString("MM/dd/yyyy") + "'";
 				}
-				if (cboDocType.SelectedIndex == 2) {
+				// A blank priority range, like the other blank ranges, takes every order.
+				if (cboDocType.SelectedIndex == 2 && cboFromOrderPriority.SelectedIndex >= 0 && cboToOrderPriority.SelectedIndex >= 0) {
 					string str = "";
 					str = str + headTable + ".intOrderPriority>=" + Convert.ToInt32(cboFromOrderPriority.SelectedItem) + " and " + headTable + ".intOrderPriority<=" + Convert.ToInt32(cboToOrderPriority.SelectedItem) + "";
 					strSelect = Convert.ToInt32(cboFromOrderPriority.SelectedItem) == 0 | Convert.ToInt32(cboFromOrderPriority.SelectedItem) == 1 ? strSelect + " AND (" + str + " OR intOrderPriority IS NULL)" : strSelect + " AND " + str + "";

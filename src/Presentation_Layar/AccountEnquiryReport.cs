@@ -126,19 +126,5 @@ namespace ZalmeNia.Presentation_Layar
             period = Convert.ToInt32(parts[0]);
             year = Convert.ToInt32(parts[1]);
         }
-
-        private void barBtnFilter_ItemClick(object sender, ItemClickEventArgs e)
-        {
-            try
-            {
-                // The enquiry that opened this report is still open beneath it.
-                this.Close();
-                this.Dispose();
-            }
-            catch (Exception)
-            {
-                XtraMessageBox.Show("An error occurred while loading filter.", GlobalVeriables.CompanyName);
-            }
-        }
     }
 }

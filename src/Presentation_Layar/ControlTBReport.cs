@@ -79,19 +79,5 @@ namespace ZalmeNia.Presentation_Layar
                 Cursor.Current = Cursors.Default;
             }
         }
-
-        private void barBtnFilter_ItemClick(object sender, ItemClickEventArgs e)
-        {
-            try
-            {
-                // The filter form that opened this report is still open beneath it.
-                this.Close();
-                this.Dispose();
-            }
-            catch (Exception)
-            {
-                XtraMessageBox.Show("An error occurred while loading filter.", GlobalVeriables.CompanyName);
-            }
-        }
     }
 }

@@ -102,6 +102,23 @@ namespace ZalmeNia.Presentation_Layar
             }
         }
 
+        /// <summary>
+        /// Filter of the reports whose options form stays open beneath them: closing the report
+        /// goes back to it.
+        /// </summary>
+        protected void barBtnFilter_BackToOptions(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                this.Close();
+                this.Dispose();
+            }
+            catch (Exception)
+            {
+                XtraMessageBox.Show("An error occurred while loading filter.", GlobalVeriables.CompanyName);
+            }
+        }
+
         private void ReportGridForm_FormClosed(object sender, FormClosedEventArgs e)
         {
             // The form that opened the report may still branch on its own form name.

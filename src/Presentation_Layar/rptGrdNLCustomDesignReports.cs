@@ -157,19 +157,5 @@ namespace ZalmeNia.Presentation_Layar
                 e.Appearance.Font = grdVwReport.Appearance.Row.Font;
             }
         }
-
-        private void barBtnFilter_ItemClick(object sender, ItemClickEventArgs e)
-        {
-            try
-            {
-                // The options that opened this report are still open beneath it.
-                this.Close();
-                this.Dispose();
-            }
-            catch (Exception)
-            {
-                XtraMessageBox.Show("An error occurred while loading filter.", GlobalVeriables.CompanyName);
-            }
-        }
     }
 }

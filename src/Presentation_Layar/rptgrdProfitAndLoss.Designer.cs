@@ -14,7 +14,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             // barBtnFilter
             // 
-            this.barBtnFilter.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barBtnFilter_ItemClick);
+            this.barBtnFilter.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barBtnFilter_BackToOptions);
             // 
             // lblReportHeader
             // 

@@ -207,19 +207,5 @@ namespace ZalmeNia.Presentation_Layar
                 strRange += "   Cost centres: " + dtAnalysisList.Rows.Count;
             return strRange;
         }
-
-        private void barBtnFilter_ItemClick(object sender, ItemClickEventArgs e)
-        {
-            try
-            {
-                // The options that opened this report are still open beneath it.
-                this.Close();
-                this.Dispose();
-            }
-            catch (Exception)
-            {
-                XtraMessageBox.Show("An error occurred while loading filter.", GlobalVeriables.CompanyName);
-            }
-        }
     }
 }

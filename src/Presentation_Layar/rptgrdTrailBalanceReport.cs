@@ -104,19 +104,5 @@ namespace ZalmeNia.Presentation_Layar
                 Cursor.Current = Cursors.Default;
             }
         }
-
-        private void barBtnFilter_ItemClick(object sender, ItemClickEventArgs e)
-        {
-            try
-            {
-                // The trial balance options that opened this report are still open beneath it.
-                this.Close();
-                this.Dispose();
-            }
-            catch (Exception)
-            {
-                XtraMessageBox.Show("An error occurred while loading filter.", GlobalVeriables.CompanyName);
-            }
-        }
     }
 }

@@ -806,6 +806,7 @@ namespace ZalmeNia.Presentation_Layar
                     grdViewDomesticInvoice.Columns["VAT"].Summary.Clear();
                     grdViewDomesticInvoice.Columns["Total Value"].Summary.Clear();
                     grdViewDomesticInvoice.Columns["Total Value Exc VAT"].Summary.Clear();
+                    grdViewDomesticInvoice.Columns["Weight"].Summary.Clear();
                     grdViewDomesticInvoice.Columns["VAT"].Summary.Add(item2);
                     grdViewDomesticInvoice.Columns["Total Value"].Summary.Add(item3);
                     grdViewDomesticInvoice.Columns["Weight"].Summary.Add(item4);

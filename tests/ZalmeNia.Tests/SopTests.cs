@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
@@ -19,11 +20,11 @@ namespace ZalmeNia.Tests
     /// </summary>
     public class SopTests
     {
-        /// <summary>A customer on standard VAT priced at sale price 1, and a product of 10.00 with 100 in stock.</summary>
-        private static void AddCustomerAndProduct(string customer, string product)
+        /// <summary>A customer on standard VAT on the price code given, and a product costing 6.00, sold at 10.00 (price 1), with 100 in stock.</summary>
+        private static void AddCustomerAndProduct(string customer, string product, string priceCode = "1")
         {
-            Company.Execute("insert into tblCustomerMaster (strCustCode, strCustName, strAddress1, strCurCode, strCountryCode, strCustSalesAccCode, strCustControlAccCode, strVATCode, strInvPriceCode, curCustDisc, curSetlDisc, strDefaWHCode, intCrDays, curCrLimit, curCustBal, curCustTurnOver) values (@Code, 'Sales test customer', '1 Test Road', 'GBP', 'GB', '4000', '1100', 'S', '1', 0, 0, 'WHOUSE', 30, 10000, 0, 0)",
-                new SqlParameter("@Code", customer));
+            Company.Execute("insert into tblCustomerMaster (strCustCode, strCustName, strAddress1, strCurCode, strCountryCode, strCustSalesAccCode, strCustControlAccCode, strVATCode, strInvPriceCode, curCustDisc, curSetlDisc, strDefaWHCode, intCrDays, curCrLimit, curCustBal, curCustTurnOver) values (@Code, 'Sales test customer', '1 Test Road', 'GBP', 'GB', '4000', '1100', 'S', @PriceCode, 0, 0, 'WHOUSE', 30, 10000, 0, 0)",
+                new SqlParameter("@Code", customer), new SqlParameter("@PriceCode", priceCode));
             Company.Execute("insert into tblStockMst (strDorrevikCode, strDorrevikDesc, strUOM, lngPartsPerUnit, strUnitSeperator, strVatCode, curUdCostPrice, curAvgCostPrice, curUdSalePrice1, curUdSalePrice2, curWeight, strNLAccCode, fIsNonStock) values (@Code, 'Sales test product', 'EA', 1, '/', 'S', 6, 6, 10, 9, 1, '4000', 0)",
                 new SqlParameter("@Code", product));
             Company.Execute("insert into tblDorrevikSummary (strDorrevikCode, strWhCode, curOpenDorrevik, curQtyIssued, curQtyReceived, curQtyAdjusted, curAllocQty, curQtyOnOrder, curPhysicalQty, curFreeQty, curPeriodDemand, curTotalDemand, curYearDemand) values (@Code, 'WHOUSE', 0, 0, 0, 0, 0, 0, 100, 100, 0, 0, 0)",
@@ -34,6 +35,46 @@ namespace ZalmeNia.Tests
         {
             DataTable table = Company.Query(Company.Conn, sql, parameters);
             return table.Rows.Count == 0 || table.Rows[0][0] == DBNull.Value ? 0m : Convert.ToDecimal(table.Rows[0][0]);
+        }
+
+        /// <summary>
+        /// Runs a step answering each message box it opens with OK or Yes, as
+        /// Company.AnsweringDialogs does, and returns the messages' own texts: under Mono a message
+        /// box draws its text itself (its msgbox_text field) rather than in a label.
+        /// </summary>
+        private static List<string> Answering(Action step)
+        {
+            List<string> texts = new List<string>();
+            using (Timer timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    List<Form> open = new List<Form>();
+                    foreach (Form form in Application.OpenForms)
+                        open.Add(form);
+                    foreach (Form form in open)
+                    {
+                        FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                        if (text == null || !form.Visible)
+                            continue;
+                        texts.Add(Convert.ToString(text.GetValue(form)));
+                        Button answer = null;
+                        foreach (Control control in form.Controls)
+                        {
+                            Button button = control as Button;
+                            if (button != null && answer == null && (button.DialogResult == DialogResult.OK || button.DialogResult == DialogResult.Yes))
+                                answer = button;
+                        }
+                        if (answer != null)
+                            answer.PerformClick();
+                        else
+                            form.Close();
+                    }
+                };
+                timer.Start();
+                step();
+            }
+            return texts;
         }
 
         /// <summary>
@@ -52,12 +93,12 @@ namespace ZalmeNia.Tests
             list.Columns.Add("Doc No");
             using (DomesticInvoiceAdding form = new DomesticInvoiceAdding { curLayoutCode = layout, dtDocumentList = list })
             {
-                shown.AddRange(Company.AnsweringDialogs(() => form.Show()));
+                shown.AddRange(Answering(() => form.Show()));
                 string docNo = Company.Field<TextEdit>(form, "txtDocumentNo").Text;
                 if (sourceDoc != null)
                 {
                     TextEdit txtSourceDoc = Company.Field<TextEdit>(form, "txtSourceDoc");
-                    shown.AddRange(Company.AnsweringDialogs(() =>
+                    shown.AddRange(Answering(() =>
                     {
                         txtSourceDoc.Text = sourceDoc;
                         Company.Call(form, "txtSourceDoc_Leave", txtSourceDoc, EventArgs.Empty);
@@ -66,20 +107,20 @@ namespace ZalmeNia.Tests
                 else
                 {
                     TextEdit txtInvoiceAcc = Company.Field<TextEdit>(form, "txtInvoiceAcc");
-                    shown.AddRange(Company.AnsweringDialogs(() =>
+                    shown.AddRange(Answering(() =>
                     {
                         txtInvoiceAcc.Text = customer;
                         Company.Call(form, "txtInvoiceAcc_Leave", txtInvoiceAcc, EventArgs.Empty);
                     }));
                     GridView grid = Company.Field<GridView>(form, "grdViewDomesticInvoice");
-                    shown.AddRange(Company.AnsweringDialogs(() => EnteringLines(product, quantity, () =>
+                    shown.AddRange(Answering(() => EnteringLines(product, quantity, () =>
                     {
                         grid.FocusedRowHandle = 0;
                         grid.FocusedColumn = grid.Columns["Product"];
                         Company.Call(form, "grdViewDomesticInvoice_ShowingEditor", grid, new CancelEventArgs());
                     })));
                 }
-                shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty)));
+                shown.AddRange(Answering(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty)));
                 return docNo;
             }
         }
@@ -172,6 +213,33 @@ namespace ZalmeNia.Tests
             Assert.Equal(95m, Value("select curPhysicalQty from tblDorrevikSummary where strDorrevikCode = 'TSP02'"));
             Assert.Equal(0m, Value("select curAllocQty from tblDorrevikSummary where strDorrevikCode = 'TSP02'"));
             Assert.Equal(95m, Value("select curFreeQty from tblDorrevikSummary where strDorrevikCode = 'TSP02'"));
+        }
+
+        [Fact]
+        public void Save_WithoutAnInvoiceAccount_IsRefusedAndStoresNothing()
+        {
+            decimal documents = Value("select count(*) from tblHeaderTran");
+            List<string> shown = new List<string>();
+
+            EnterDocument("Invoice", "INV", 5, "", null, "TSP99", "1", shown);
+
+            Assert.Contains(shown, text => text.Contains("Invoice account should be entered."));
+            Assert.Equal(documents, Value("select count(*) from tblHeaderTran"));
+        }
+        [Fact]
+        public void InvoiceLine_OnACostPriceCustomer_IsPricedAtTheProductsCost()
+        {
+            AddCustomerAndProduct("TSC03", "TSP03", "C");
+            List<string> shown = new List<string>();
+
+            string docNo = EnterDocument("Invoice", "INV", 5, "TSC03", null, "TSP03", "2", shown);
+
+            Assert.DoesNotContain(shown, text => text.Contains("error"));
+            DataTable line = Company.Query(Company.Conn, "select curUnitPrice, curInvoiceAmt, curVatAmount from tblDetailTran where strSopDocNo = @No", new SqlParameter("@No", docNo));
+            Assert.Single(line.Rows);
+            Assert.Equal(6m, Convert.ToDecimal(line.Rows[0]["curUnitPrice"]));
+            Assert.Equal(12m, Convert.ToDecimal(line.Rows[0]["curInvoiceAmt"]));
+            Assert.Equal(2.4m, Convert.ToDecimal(line.Rows[0]["curVatAmount"]));
         }
     }
 }

@@ -184,5 +184,18 @@ namespace ZalmeNia.Tests
             Assert.Equal(0m, Convert.ToDecimal(rows.Rows[0]["curCol2"]));
             Assert.Equal(actual, Convert.ToDecimal(rows.Rows[0]["curCol3"]));
         }
+
+        [Fact]
+        public void Vat100_OpensOnThePeriodsAfterTheLastReturn()
+        {
+            VatMerge.IsMergerVAT = false;
+            VatMerge.isVATM = false;
+            using (VatReconcile form = new VatReconcile())
+            {
+                Dialogs(() => form.Show());
+                Assert.Equal("1/2026", Company.Field<TextEdit>(form, "txtFromPeriod").Text);
+                Assert.Equal("3/2026", Company.Field<TextEdit>(form, "txtToPeriod").Text);
+            }
+        }
     }
 }

@@ -593,7 +593,11 @@ namespace ZalmeNia.Presentation_Layar
                               "H.strInvAccCode AS AccCode, H.strInvAccName AS AccName, H.strCustOrderRef AS OrderRef, " +
                               "CASE H.strDocStatus WHEN 'N' THEN 'Normal' WHEN 'H' THEN 'On Hold' WHEN 'C' THEN 'Cancelled' ELSE ISNULL(H.strDocStatus, '') END AS DocStatus, " +
                               "H.strCurCode AS CurCode, ISNULL(H.curInvoiceTotal, 0) AS NetAmt, ISNULL(H.curVatTotal, 0) AS VatAmt, ISNULL(H.curDocValue, 0) AS DocValue, " +
-                              "ISNULL(H.curHCInvoiceTotal, 0) AS HCNetAmt, ISNULL(H.curHCVatTotal, 0) AS HCVatAmt, ISNULL(H.curHCDocValue, 0) AS HCDocValue, " +
+                              // The entry screens keep home-currency totals only for foreign-currency documents (zero
+                              // otherwise), where the document's own totals are already in the base currency.
+                              "CASE WHEN ISNULL(H.curHCDocValue, 0) = 0 THEN ISNULL(H.curInvoiceTotal, 0) ELSE H.curHCInvoiceTotal END AS HCNetAmt, " +
+                              "CASE WHEN ISNULL(H.curHCDocValue, 0) = 0 THEN ISNULL(H.curVatTotal, 0) ELSE ISNULL(H.curHCVatTotal, 0) END AS HCVatAmt, " +
+                              "CASE WHEN ISNULL(H.curHCDocValue, 0) = 0 THEN ISNULL(H.curDocValue, 0) ELSE H.curHCDocValue END AS HCDocValue, " +
                               "(SELECT COUNT(*) FROM " + detTable + " D WHERE D.strSopDocNo = H.strSopDocNo AND D.strDocType = H.strDocType) AS LineCount " +
                               "FROM " + headTable + " H " +
                               "WHERE ISNULL(H.strSopDocNo, '') <> ''" + condition +

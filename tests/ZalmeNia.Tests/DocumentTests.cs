@@ -220,6 +220,52 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void DocumentListReport_ListsThePurchaseOrdersWithAGrandTotal()
+        {
+            SavePurchaseOrder("POR91005");
+            GlobalVeriables.ModuleType = "PO";
+            GlobalVeriables.UserID = "SYSTEM";
+            GlobalVeriables.CompanyId = 1;
+            DataTable report = null;
+            using (rptDocumentListOptions options = new rptDocumentListOptions { isRptDesign = false })
+            {
+                Company.AnsweringDialogs(() =>
+                {
+                    options.Show();
+                    Company.Field<ComboBoxEdit>(options, "cboDocType").SelectedIndex = 2;
+                    Assert.True(Opens<rptgrdCustomDocumentList>(() => Company.Call(options, "btnOK_Click", null, EventArgs.Empty), grid => report = grid.dtDocumentList));
+                });
+            }
+
+            Assert.Equal("DLSUP", report.Select("strSopDocNo = 'POR91005'").Single()["strInvAccCode"].ToString().Trim());
+            Assert.Equal("Grand Total", report.Rows[report.Rows.Count - 1]["strInvAccName"]);
+        }
+
+        [Fact]
+        public void DocumentsReport_ShowsTheOrderWithItsValueInTheBaseCurrency()
+        {
+            SavePurchaseOrder("POR91006");
+            GlobalVeriables.ModuleType = "PO";
+            GlobalVeriables.UserID = "SYSTEM";
+            GlobalVeriables.CompanyId = 1;
+            DataTable documents = null;
+            using (DocumentsReport report = new DocumentsReport())
+            {
+                Company.AnsweringDialogs(() =>
+                {
+                    report.Show();
+                    Company.Call(report, "barBtnShow_ItemClick", null, null);
+                    documents = Company.Field<DataTable>(report, "dtDocuments");
+                });
+            }
+
+            DataRow row = documents.Select("DocNo = 'POR91006'").Single();
+            Assert.Equal("DLSUP", row["AccCode"].ToString().Trim());
+            Assert.Equal(24m, Convert.ToDecimal(row["DocValue"]));
+            Assert.Equal(24m, Convert.ToDecimal(row["HCDocValue"]));
+        }
+
+        [Fact]
         public void DeleteDocuments_OpensUnlessTheDeleteOptionIsHidden()
         {
             object before = Company.Query(Company.Conn, "select fisShowDeleteOption from tblNlOptions").Rows[0][0];

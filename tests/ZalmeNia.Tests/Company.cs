@@ -104,9 +104,12 @@ namespace ZalmeNia.Tests
             return null;
         }
 
+        /// <summary>The texts a dialog shows: Mono's message box draws its message itself (its
+        /// msgbox_text field) rather than in a label.</summary>
         private static string TextOf(Control control)
         {
-            string text = control.Text;
+            FieldInfo message = control.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            string text = control.Text + (message == null ? "" : " " + message.GetValue(control));
             foreach (Control child in control.Controls)
                 text += " " + TextOf(child);
             return text;

@@ -94,10 +94,10 @@ namespace ZalmeNia.Tests
         }
 
         /// <summary>
-        /// Runs a step that opens a dialog of type T, closing each such dialog as soon as it shows
-        /// (after reading it with look, when given).
+        /// Runs a step that opens dialogs of its own (a report, an options form), closing each as
+        /// soon as it shows, after reading it with look when given; message boxes are answered.
         /// </summary>
-        private static List<string> ClosingDialogs<T>(Action step, Action<T> look = null) where T : Form
+        private static List<string> ClosingDialogs(Func<Form, bool> isDialog, Action step, Action<Form> look = null)
         {
             using (Timer closer = new Timer { Interval = 300 })
             {
@@ -105,12 +105,11 @@ namespace ZalmeNia.Tests
                 {
                     foreach (Form form in Application.OpenForms)
                     {
-                        T dialog = form as T;
-                        if (dialog == null || !dialog.Visible)
+                        if (!form.Visible || !isDialog(form))
                             continue;
                         if (look != null)
-                            look(dialog);
-                        dialog.Close();
+                            look(form);
+                        form.Close();
                         break;
                     }
                 };
@@ -191,7 +190,7 @@ namespace ZalmeNia.Tests
                 Company.Field<TextEdit>(filter, "txtFromCust").Text = "TLC01";
                 Company.Field<TextEdit>(filter, "txtToCust").Text = "TLC01";
                 // The card opens as a dialog: its rows are read and it is closed as a user would.
-                shown.AddRange(ClosingDialogs<rptgrdLedgerCard>(() => Company.Call(filter, "btnOk_Click", filter, EventArgs.Empty),
+                shown.AddRange(ClosingDialogs(form => form is rptgrdLedgerCard, () => Company.Call(filter, "btnOk_Click", filter, EventArgs.Empty),
                     ledgerCard => card = ((DataView)Company.Field<DevExpress.XtraGrid.GridControl>(ledgerCard, "grdLedgerCard").DataSource).ToTable()));
             }
 
@@ -217,7 +216,7 @@ namespace ZalmeNia.Tests
                 Company.AnsweringDialogs(() => filter.Show());
                 Company.Field<TextEdit>(filter, "txtFromSupp").Text = "TBA01";
                 Company.Field<TextEdit>(filter, "txtToSupp").Text = "TBA01";
-                ClosingDialogs<RemittanceAdviceOptionForm>(() => Company.Call(filter, "btnOk_Click", filter, EventArgs.Empty));
+                ClosingDialogs(form => form is RemittanceAdviceOptionForm, () => Company.Call(filter, "btnOk_Click", filter, EventArgs.Empty));
             }
 
             Assert.Equal(0m, Value("select curUnAdjustAmount from tblPLTranHeader where strCustCode = 'TBA01' and strSecondDocType <> 'PYT'"));
@@ -227,6 +226,36 @@ namespace ZalmeNia.Tests
             Assert.Equal(0m, Value("select curCustBal from tblPLCustomerMaster where strCustCode = 'TBA01'"));
             Assert.Equal(120m, Value("select sum(curYTDCr) - sum(curYTDDr) from tblAccountSummary where strNlAccCode = '1200'") - bankBefore);
             Assert.Equal(1m, Value("select count(*) from tblPLInvPaytLink where strCustCode = 'TBA01'"));
+        }
+
+        [Fact]
+        public void SupplierPayment_AllocatedAutomaticallyToTheInvoice_MarksItPaid()
+        {
+            AddAccount("PL", "TPY01", "Paid supplier");
+            PostBatchPurchaseInvoice("TPY01", "TPYREF", 50m);
+            GlobalVeriables.ModuleType = "PL";
+            PaymentsMadeRecevieFrom.selectedAccount = "TPY01";
+            PaymentsMadeRecevieFrom.formName = "Payments";
+            PaymentsMadeRecevieFrom.FormshowName = "Supplier Payments";
+            using (PaymentsMadeRecevieFrom form = new PaymentsMadeRecevieFrom())
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                Company.Field<TextEdit>(form, "txtFolio").Text = "CHQ1";
+                TextEdit amount = Company.Field<TextEdit>(form, "txtPaytAmt");
+                amount.Text = "60";
+                Company.AnsweringDialogs(() =>
+                {
+                    Company.Call(form, "txtPaytAmt_Leave", amount, EventArgs.Empty);
+                    Company.Call(form, "btnAutomatic_Click", form, EventArgs.Empty);
+                });
+                // Saying yes to the remittance advice shows it in a report preview, closed unread.
+                ClosingDialogs(dialog => dialog.GetType().Name == "PreviewForm", () => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+            }
+
+            Assert.Equal(0m, Value("select curUnAdjustAmount from tblPLTranHeader where strCustCode = 'TPY01' and strSecondDocType <> 'PYT'"));
+            Assert.Equal(-60m, Value("select curTotalTranAmount from tblPLTranHeader where strCustCode = 'TPY01' and strSecondDocType = 'PYT'"));
+            Assert.Equal(0m, Value("select curCustBal from tblPLCustomerMaster where strCustCode = 'TPY01'"));
+            Assert.Equal(60m, Value("select sum(curAmount) from tblPLInvPaytLink where strCustCode = 'TPY01'"));
         }
     }
 }

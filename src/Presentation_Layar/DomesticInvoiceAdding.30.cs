@@ -730,6 +730,7 @@ namespace ZalmeNia.Presentation_Layar
                 this.grdViewDomesticInvoice.Columns["VAT"].Summary.Clear();
                 this.grdViewDomesticInvoice.Columns["Total Value"].Summary.Clear();
                 this.grdViewDomesticInvoice.Columns["Total Value Exc VAT"].Summary.Clear();
+                this.grdViewDomesticInvoice.Columns["Weight"].Summary.Clear();
 
                 this.grdViewDomesticInvoice.Columns["VAT"].Summary.Add(totalVat);
                 this.grdViewDomesticInvoice.Columns["Total Value"].Summary.Add(totalValue);

@@ -615,7 +615,13 @@ namespace DevExpress.XtraEditors
         }
 
         public override void SelectAll() { if (Combo.DropDownStyle != ComboBoxStyle.DropDownList) Combo.SelectAll(); }
-        public new string SelectedText { get { return Combo.SelectedText; } set { Combo.SelectedText = value; } }
+        /// <summary>With no text editor the whole shown text is the selection: it reads as the chosen
+        /// item's text, and setting it chooses the item with that text.</summary>
+        public new string SelectedText
+        {
+            get { return Combo.DropDownStyle == ComboBoxStyle.DropDownList ? Text : Combo.SelectedText; }
+            set { if (Combo.DropDownStyle == ComboBoxStyle.DropDownList) Text = value; else Combo.SelectedText = value; }
+        }
         public new int SelectionStart { get { return Combo.SelectionStart; } set { Combo.SelectionStart = value; } }
         public new int SelectionLength { get { return Combo.SelectionLength; } set { Combo.SelectionLength = value; } }
         protected override bool AllowEnterMove { get { return !Combo.DroppedDown; } }

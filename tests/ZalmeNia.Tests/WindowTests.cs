@@ -1,0 +1,256 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using Xunit;
+using ZalmeNia.BussinessLogic;
+using ZalmeNia.Presentation_Layar;
+
+namespace ZalmeNia.Tests
+{
+    /// <summary>
+    /// The Window page (data correction, import rules, import/export) and the master settings
+    /// maintenance forms, run through the classes the Dashboard handlers call. Account, customer
+    /// and product codes start with W and the years used are 2031-2033, apart from other tests.
+    /// </summary>
+    public class WindowTests
+    {
+        /// <summary>A nominal journal under the next free journal number, as the program numbers them.</summary>
+        private static void Journal(int period, long year, DateTime tranDate, object monthEnd, params object[] lines)
+        {
+            decimal journalNo = Convert.ToDecimal(Company.Query(Company.Conn, "select isnull(max(curNlJrnlNo), 0) + 1 from (select curNlJrnlNo from tblNlTran union all select curNlJrnlNo from tblJournalDescHead) j").Rows[0][0]);
+            Company.Execute("insert into tblJournalDescHead (curNlJrnlNo, strNlJrnlDesc, datTranDate, datMEndDate, intTranPeriod, intTranYear, strTranFrom) values (@No, 'Window test', @TranDate, @MEnd, @Period, @Year, 'NL')",
+                new SqlParameter("@No", journalNo), new SqlParameter("@TranDate", tranDate), new SqlParameter("@MEnd", monthEnd ?? DBNull.Value),
+                new SqlParameter("@Period", period), new SqlParameter("@Year", year));
+            for (int i = 0; i < lines.Length; i += 4)
+                Company.Execute("insert into tblNlTran (curNlJrnlNo, lngJrnlSlNo, strNlAccCode, curDr, curCr, fIsDeleted) values (@No, @SlNo, @Acc, @Dr, @Cr, @Deleted)",
+                    new SqlParameter("@No", journalNo), new SqlParameter("@SlNo", i / 4 + 1), new SqlParameter("@Acc", lines[i]),
+                    new SqlParameter("@Dr", lines[i + 1]), new SqlParameter("@Cr", lines[i + 2]), new SqlParameter("@Deleted", lines[i + 3]));
+        }
+
+        private static void TranHeader(string table, decimal jrnlNo, string custCode, int period, long year, string docType, decimal total, decimal settleDisc, int deleted)
+        {
+            Company.Execute("insert into " + table + " (curSLJrnlNo, strCustCode, datTranDate, sngPeriod, intYearNo, strPrimaryDocType, curTotalTranAmount, curUnAdjustAmount, curSettleDiscAmount, fIsDeleted) values (@No, @Cust, @Date, @Period, @Year, @Type, @Total, @Total, @Disc, @Deleted)",
+                new SqlParameter("@No", jrnlNo), new SqlParameter("@Cust", custCode), new SqlParameter("@Date", new DateTime((int)year, period, 1)),
+                new SqlParameter("@Period", period), new SqlParameter("@Year", year), new SqlParameter("@Type", docType),
+                new SqlParameter("@Total", total), new SqlParameter("@Disc", settleDisc), new SqlParameter("@Deleted", deleted));
+        }
+
+        [Fact]
+        public void PeriodSummaryTableCorrection_RebuildsThePeriodTotalsFromTheLiveJournalLinesAndKeepsTheBudgets()
+        {
+            Journal(3, 2031, new DateTime(2031, 3, 10), new DateTime(2031, 3, 31),
+                "W1100", 120m, 0m, 0, "W4000", 0m, 100m, 0, "W2200", 0m, 20m, 0, "W4000", 0m, 999m, 1);
+            Company.Execute("insert into tblPeriodSummary (strNlAccCode, intPeriod, intYearNo, curDr, curCr, curDrBudget, curCrBudget) values ('W4000', 3, 2031, 7, 5, 50, 0)");
+
+            Company.AnsweringDialogs(() => new TranscationCorrection().PeriodSummaryTableCorrection());
+
+            DataTable sales = Company.Query(Company.Conn, "select curDr, curCr, curNetAmount, curDrBudget from tblPeriodSummary where strNlAccCode = 'W4000' and intYearNo = 2031");
+            Assert.Single(sales.Rows);
+            Assert.Equal(0m, Convert.ToDecimal(sales.Rows[0]["curDr"]));
+            Assert.Equal(100m, Convert.ToDecimal(sales.Rows[0]["curCr"]));
+            Assert.Equal(-100m, Convert.ToDecimal(sales.Rows[0]["curNetAmount"]));
+            Assert.Equal(50m, Convert.ToDecimal(sales.Rows[0]["curDrBudget"]));
+            Assert.Equal(120m, Convert.ToDecimal(Company.Query(Company.Conn, "select curDr from tblPeriodSummary where strNlAccCode = 'W1100' and intYearNo = 2031").Rows[0][0]));
+        }
+
+        [Fact]
+        public void DateSummaryCorrection_TotalsEachAccountByMonthEndTakingTheTransactionMonthWhenTheJournalHasNone()
+        {
+            Journal(4, 2031, new DateTime(2031, 4, 10), null, "W1210", 60m, 0m, 0, "W4010", 0m, 60m, 0);
+            Journal(4, 2031, new DateTime(2031, 4, 20), new DateTime(2031, 4, 30), "W1210", 15m, 0m, 0, "W4010", 0m, 15m, 0);
+            Company.Execute("insert into tblDateSummary (strNLAccCode, datMonthEndDate, intYearNo, curDr, curCr) values ('W1210', '04/30/2031', 2031, 1, 1)");
+
+            Company.AnsweringDialogs(() => new TranscationCorrection().DateSummaryCorrection());
+
+            DataTable bank = Company.Query(Company.Conn, "select datMonthEndDate, curDr, curCr from tblDateSummary where strNLAccCode = 'W1210'");
+            Assert.Single(bank.Rows);
+            Assert.Equal(new DateTime(2031, 4, 30), Convert.ToDateTime(bank.Rows[0]["datMonthEndDate"]));
+            Assert.Equal(75m, Convert.ToDecimal(bank.Rows[0]["curDr"]));
+            Assert.Equal(0m, Convert.ToDecimal(bank.Rows[0]["curCr"]));
+        }
+
+        [Fact]
+        public void CustomerBalCorrection_SetsOnlyTheNamedCustomersBalanceToItsLiveTransactions()
+        {
+            Company.Execute("insert into tblCustomerMaster (strCustCode, strCustName, curCustBal) values ('WBAL1', 'Window balance', 999)");
+            Company.Execute("insert into tblCustomerMaster (strCustCode, strCustName, curCustBal) values ('WBAL2', 'Window other', 5)");
+            TranHeader("tblTranHeader", 7320001m, "WBAL1", 5, 2031, "I", 120m, 0m, 0);
+            TranHeader("tblTranHeader", 7320002m, "WBAL1", 5, 2031, "P", -50m, 0m, 0);
+            TranHeader("tblTranHeader", 7320003m, "WBAL1", 5, 2031, "I", 300m, 0m, 1);
+            TranHeader("tblTranHeader", 7320004m, "WBAL2", 5, 2031, "I", 40m, 0m, 0);
+
+            new TranscationCorrection().CustomerBalCorrection("tblCustomerMaster", "tblTranHeader", "WBAL1");
+
+            Assert.Equal(70m, Convert.ToDecimal(Company.Query(Company.Conn, "select curCustBal from tblCustomerMaster where strCustCode = 'WBAL1'").Rows[0][0]));
+            Assert.Equal(5m, Convert.ToDecimal(Company.Query(Company.Conn, "select curCustBal from tblCustomerMaster where strCustCode = 'WBAL2'").Rows[0][0]));
+        }
+
+        [Fact]
+        public void CustomerBalCorrection_RefusesAnUnknownAccountAndATableOutsideTheLedgers()
+        {
+            TranscationCorrection correction = new TranscationCorrection();
+            Assert.Throws<ArgumentException>(() => correction.CustomerBalCorrection("tblCustomerMaster", "tblTranHeader", "WNONE"));
+            Assert.Throws<ArgumentException>(() => correction.CustomerBalCorrection("tblCustomerMaster", "tblNlTran", "ALL"));
+        }
+
+        [Fact]
+        public void ControlTblCorrection_SplitsInvoicesIntoGoodsAndVatAndPaymentsIntoPaymentAndDiscount()
+        {
+            TranHeader("tblPLTranHeader", 7330001m, "WSUP1", 6, 2031, "I", 120m, 0m, 0);
+            Company.Execute("insert into tblPLInvoiceDetail (curSLJrnlNo, curJrnlSlNo, curBasicInvAmount, curVATAmount, curTotalInvAmount) values (7330001, 1, 100, 20, 120)");
+            TranHeader("tblPLTranHeader", 7330002m, "WSUP1", 6, 2031, "P", -50m, 5m, 0);
+            TranHeader("tblPLTranHeader", 7330003m, "WSUP1", 6, 2031, "I", 400m, 0m, 1);
+            Company.Execute("insert into tblPLControlAccSummary (sngPeriod, intYearNo, curInvSummAmount) values (6, 2031, 777)");
+
+            new TranscationCorrection().ControlTblCorrection("tblPLControlAccSummary", "tblPLTranHeader", "tblPLInvoiceDetail");
+
+            DataTable control = Company.Query(Company.Conn, "select curInvSummAmount, curVatSummAmount, curPaytSummAmount, curSetlDiscSummAmount from tblPLControlAccSummary where intYearNo = 2031 and sngPeriod = 6");
+            Assert.Single(control.Rows);
+            Assert.Equal(100m, Convert.ToDecimal(control.Rows[0]["curInvSummAmount"]));
+            Assert.Equal(20m, Convert.ToDecimal(control.Rows[0]["curVatSummAmount"]));
+            Assert.Equal(-45m, Convert.ToDecimal(control.Rows[0]["curPaytSummAmount"]));
+            Assert.Equal(-5m, Convert.ToDecimal(control.Rows[0]["curSetlDiscSummAmount"]));
+        }
+
+        [Fact]
+        public void TBandControlDiffReport_ListsThePeriodWhereTheLedgerHasNoNominalPosting()
+        {
+            TranHeader("tblTranHeader", 7340001m, "WDIF1", 1, 2032, "I", 80m, 0m, 0);
+            string folder = Path.Combine(Path.GetTempPath(), "zalmenia-diff-" + Guid.NewGuid().ToString("N"));
+
+            Company.AnsweringDialogs(() => new TranscationCorrection().TBandControlDiffReport(folder));
+
+            string[] lines = File.ReadAllLines(Directory.GetFiles(folder, "TB_AND_NL_DiffReport_*.csv").Single());
+            Assert.Contains("SL,2032,1,0.00,80.00,0.00,-80.00,80.00", lines);
+        }
+
+        [Fact]
+        public void PostingAdjustmentinStock_PostsTheQuantityTheMovementsLackAsAnAdjustmentAtAverageCost()
+        {
+            Company.Execute("insert into tblStockMst (strDorrevikCode, strDorrevikDesc, curAvgCostPrice, lngPartsPerUnit, fIsNonStock) values ('WADJ1', 'Window adjust', 2.5, 1, 0)");
+            Company.Execute("insert into tblDorrevikSummary (strDorrevikCode, strWhCode, curOpenDorrevik, curPhysicalQty, curFreeQty, curAllocQty, curQtyAdjusted) values ('WADJ1', 'WHOUSE', 2, 12, 12, 0, 0)");
+
+            Company.AnsweringDialogs(() => new TranscationCorrection().PostingAdjustmentinStock());
+
+            DataTable moves = Company.Query(Company.Conn, "select h.strMoveType, d.curMoveQty, d.curTransValue from tblDorrevikTranDetl d join tblDorrevikTranHd h on h.curMoveNo = d.curMoveNo where d.strDorrevikCode = 'WADJ1'");
+            Assert.Single(moves.Rows);
+            Assert.Equal("ADJ", moves.Rows[0]["strMoveType"].ToString());
+            Assert.Equal(10m, Convert.ToDecimal(moves.Rows[0]["curMoveQty"]));
+            Assert.Equal(25m, Convert.ToDecimal(moves.Rows[0]["curTransValue"]));
+            Assert.Equal(10m, Convert.ToDecimal(Company.Query(Company.Conn, "select curQtyAdjusted from tblDorrevikSummary where strDorrevikCode = 'WADJ1'").Rows[0][0]));
+        }
+
+        [Fact]
+        public void WareHouseDetailsCorrection_RecountsTheWarehouseFromItsPhysicalMovements()
+        {
+            Company.Execute("insert into tblDorrevikSummary (strDorrevikCode, strWhCode, curOpenDorrevik, curAllocQty, curPhysicalQty, curFreeQty, curQtyReceived, curQtyIssued) values ('WWH1', 'WHOUSE', 2, 1, 99, 99, 99, 99)");
+            string[] types = { "GRN", "INV", "ADJ", "ALC", "PO" };
+            decimal[] qty = { 5m, -3m, 1m, 4m, 6m };
+            for (int i = 0; i < types.Length; i++)
+            {
+                Company.Execute("insert into tblDorrevikTranHd (curMoveNo, strDocRef, strMoveType, datMoveDate) values (@No, 'WWH', @Type, @Date)",
+                    new SqlParameter("@No", 7350001m + i), new SqlParameter("@Type", types[i]), new SqlParameter("@Date", new DateTime(2031, 7, 1 + i)));
+                Company.Execute("insert into tblDorrevikTranDetl (curMoveNo, intMoveSrlNo, strDorrevikCode, strWhCode, curMoveQty, fIsAllocation) values (@No, 1, 'WWH1', 'WHOUSE', @Qty, @Alloc)",
+                    new SqlParameter("@No", 7350001m + i), new SqlParameter("@Qty", qty[i]), new SqlParameter("@Alloc", types[i] == "ALC" ? 1 : 0));
+            }
+
+            Company.AnsweringDialogs(() => new TranscationCorrection().WareHouseDetailsCorrection());
+
+            DataRow row = Company.Query(Company.Conn, "select curQtyReceived, curQtyIssued, curQtyAdjusted, curPhysicalQty, curFreeQty from tblDorrevikSummary where strDorrevikCode = 'WWH1'").Rows[0];
+            Assert.Equal(5m, Convert.ToDecimal(row["curQtyReceived"]));
+            Assert.Equal(3m, Convert.ToDecimal(row["curQtyIssued"]));
+            Assert.Equal(1m, Convert.ToDecimal(row["curQtyAdjusted"]));
+            Assert.Equal(5m, Convert.ToDecimal(row["curPhysicalQty"]));
+            Assert.Equal(4m, Convert.ToDecimal(row["curFreeQty"]));
+        }
+
+        [Fact]
+        public void SalesOrderDocCorrection_RemovesTheAllocationAnEditedOrderPostedAgain()
+        {
+            Company.Execute("insert into tblHeaderTran (strSopDocNo, strDocType) values ('WORD1', 'ORD')");
+            for (int move = 0; move < 2; move++)
+            {
+                Company.Execute("insert into tblDorrevikTranHd (curMoveNo, strDocRef, strMoveType) values (@No, 'WORD1', 'ALC')", new SqlParameter("@No", 7360001m + move));
+                Company.Execute("insert into tblDorrevikTranDetl (curMoveNo, intMoveSrlNo, strDorrevikCode, strWhCode, IntActualSrlNo, curMoveQty, fIsAllocation) values (@No, 1, 'WSO1', 'WHOUSE', 1, 3, 1)", new SqlParameter("@No", 7360001m + move));
+            }
+
+            Company.AnsweringDialogs(() => new TranscationCorrection().SalesOrderDocCorrection());
+
+            DataTable moves = Company.Query(Company.Conn, "select curMoveNo from tblDorrevikTranHd where strDocRef = 'WORD1'");
+            Assert.Single(moves.Rows);
+            Assert.Equal(7360001m, Convert.ToDecimal(moves.Rows[0][0]));
+            Assert.Single(Company.Query(Company.Conn, "select curMoveNo from tblDorrevikTranDetl where strDorrevikCode = 'WSO1'").Rows);
+        }
+
+        private static bool Import(string csvLine)
+        {
+            string file = Path.Combine(Path.GetTempPath(), "zalmenia-import-" + Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllText(file, "Description,Date,VAT_Code,VAT_Description,Basic,VAT_Amount,Total\n" + csvLine + "\n");
+            using (SystematicsImport import = new SystematicsImport())
+            {
+                import.Show();
+                Company.Field<System.Windows.Forms.TextBox>(import, "txtBoxCSVPath").Text = file;
+                using (SqlConnection conn = new SqlConnection(Company.Conn))
+                {
+                    conn.Open();
+                    SqlTransaction tran = conn.BeginTransaction();
+                    bool imported = false;
+                    Company.AnsweringDialogs(() => imported = import.ImportBBP_BBRLedger(tran));
+                    tran.Commit();
+                    return imported;
+                }
+            }
+        }
+
+        [Fact]
+        public void ImportRule_SavedOnItsFormPostsTheImportedLinesToItsAccounts()
+        {
+            using (ImportRules rules = new ImportRules())
+            {
+                rules.Show();
+                Company.Call(rules, "btnAdd_Click", rules, EventArgs.Empty);
+                Company.Field<DevExpress.XtraEditors.TextEdit>(rules, "txtDescription").Text = "WRULE Import";
+                DevExpress.XtraGrid.Views.Grid.GridView grid = Company.Field<DevExpress.XtraGrid.Views.Grid.GridView>(rules, "grdvwRules");
+                grid.SetRowCellValue(0, "Column Name", "Debit Account");
+                grid.SetRowCellValue(0, "Value", "W1220");
+                grid.SetRowCellValue(1, "Column Name", "Credit Account");
+                grid.SetRowCellValue(1, "Value", "W4020");
+                Company.AnsweringDialogs(() => Company.Call(rules, "btnSave_Click", rules, EventArgs.Empty));
+            }
+            Assert.Equal(2, Company.Query(Company.Conn, "select d.ColumnName from tblRulesMaster m join tblRulesDetails d on d.RuleId = m.RuleId where m.Description = 'WRULE Import'").Rows.Count);
+
+            Assert.True(Import("VT,05/12/2026,Z,WRULE Import,100,0,100"));
+
+            DataTable lines = Company.Query(Company.Conn, "select strNlAccCode, curDr, curCr from tblNlTran where strNarration = 'WRULE Import' and strNlAccCode like 'W%' order by strNlAccCode");
+            Assert.Equal(2, lines.Rows.Count);
+            Assert.Equal("W1220", lines.Rows[0]["strNlAccCode"].ToString());
+            Assert.Equal(100m, Convert.ToDecimal(lines.Rows[0]["curDr"]));
+            Assert.Equal("W4020", lines.Rows[1]["strNlAccCode"].ToString());
+            Assert.Equal(100m, Convert.ToDecimal(lines.Rows[1]["curCr"]));
+        }
+
+        [Fact]
+        public void Import_StopsOnALineWhoseRuleDoesNotExist()
+        {
+            Assert.False(Import("VT,05/12/2026,Z,WRULE Missing,10,0,10"));
+            Assert.Empty(Company.Query(Company.Conn, "select curNlJrnlNo from tblNlTran where strNarration = 'WRULE Missing'").Rows);
+        }
+
+        [Fact]
+        public void CountryCodes_AddedCodeIsSavedAndListed()
+        {
+            using (CountryCodes form = new CountryCodes())
+            {
+                form.Show();
+                Company.Call(form, "btnAdd_Click", form, EventArgs.Empty);
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtCode").Text = "WL";
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtName").Text = "Window Land";
+                Company.AnsweringDialogs(() => Company.Call(form, "btnEdit_Click", form, EventArgs.Empty));
+                Assert.Contains(Company.Field<DataTable>(form, "dtList").Rows.Cast<DataRow>(), r => r["strCountryCode"].ToString() == "WL");
+            }
+            Assert.Equal("Window Land", Company.Query(Company.Conn, "select strCountryName from tblCountryMaster where strCountryCode = 'WL'").Rows[0][0].ToString());
+        }
+    }
+}

@@ -126,11 +126,11 @@ namespace ZalmeNia.BussinessLogic
             try
             {
                 SqlHelper.ExecuteNonQuery(Connection.conn, CommandType.Text, "delete from tblTempstkOpenbal");
-                string strSock = "INSERT INTO tblTempstkOpenBal(strDorrevikCode, strWhCode, curOpenDorrevik) SELECT strStkcode, strWhcode,  ISNULL(SUM(Qty),0)  AS CurOpenDorrevik " 
+                string strSock = "INSERT INTO tblTempstkOpenBal(strDorrevikCode, strWhCode, curOpenDorrevik) SELECT strDorrevikCode, strWhcode,  ISNULL(SUM(Qty),0)  AS CurOpenDorrevik " 
                                  + "FROM (SELECT strDorrevikCode, strWhcode, curOpenDorrevik as Qty from tblDorrevikSummary Union All  SELECT tblDorrevikTranDetl.strDorrevikCode, " 
                                  + "(CASE WHEN tblDorrevikTranDetl.strWhCode IS NULL THEN 'WHOUSE' ELSE tblDorrevikTranDetl.strWhCode END), tblDorrevikTranDetl.curMoveQty as qty "
-                                 + "FROM tblDorrevikTranDetl INNER JOIN tblstktranHd ON  tblstktrandetl.curmoveno = tblstktranhd.curmoveno "
-                                 + "WHERE  ((tblDorrevikTranHd.intPeriod < " + periodNo.ToString() + " AND tblDorrevikTranHd.intYearNo = " + yearNo.ToString() + ") OR tblDorrevikTranHd.intYearNo < " + yearNo.ToString() + ") AND NOT(strMoveType = 'PO' OR strMoveType = 'ALC') AND fIsAllocation = 0) AS Q1 GROUP BY strstkcode, strWhcode";
+                                 + "FROM tblDorrevikTranDetl INNER JOIN tblDorrevikTranHd ON  tblDorrevikTranDetl.curmoveno = tblDorrevikTranHd.curmoveno "
+                                 + "WHERE  ((tblDorrevikTranHd.intPeriod < " + periodNo.ToString() + " AND tblDorrevikTranHd.intYearNo = " + yearNo.ToString() + ") OR tblDorrevikTranHd.intYearNo < " + yearNo.ToString() + ") AND NOT(strMoveType = 'PO' OR strMoveType = 'ALC') AND fIsAllocation = 0) AS Q1 GROUP BY strDorrevikCode, strWhcode";
                 SqlHelper.ExecuteNonQuery(Connection.conn, CommandType.Text, strSock); 
             }
             catch (Exception) { throw; }

@@ -146,7 +146,7 @@ namespace ZalmeNia.Presentation_Layar
 
         /// <summary>
         /// Builds a print link of the grid with the stored print settings of ReportType and
-        /// ReportName; without a settings row the report prints on A4 with narrow margins.
+        /// PrintSettingName; without a settings row the report prints on A4 with narrow margins.
         /// </summary>
         protected PrintableComponentLink getPrintLink(PrintingSystem printingSystem1, bool isLandscape)
         {

@@ -107,6 +107,5 @@ namespace ZalmeNia.Presentation_Layar
                 XtraMessageBox.Show("An error occurred while opening transaction.", GlobalVeriables.CompanyName);
             }
         }
-
     }
 }

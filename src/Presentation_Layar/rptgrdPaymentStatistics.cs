@@ -56,6 +56,5 @@ namespace ZalmeNia.Presentation_Layar
                 Cursor.Current = Cursors.Default;
             }
         }
-
     }
 }

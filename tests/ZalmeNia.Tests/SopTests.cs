@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
@@ -38,46 +37,6 @@ namespace ZalmeNia.Tests
         }
 
         /// <summary>
-        /// Runs a step answering each message box it opens with OK or Yes, as
-        /// Company.AnsweringDialogs does, and returns the messages' own texts: under Mono a message
-        /// box draws its text itself (its msgbox_text field) rather than in a label.
-        /// </summary>
-        private static List<string> Answering(Action step)
-        {
-            List<string> texts = new List<string>();
-            using (Timer timer = new Timer { Interval = 200 })
-            {
-                timer.Tick += (sender, e) =>
-                {
-                    List<Form> open = new List<Form>();
-                    foreach (Form form in Application.OpenForms)
-                        open.Add(form);
-                    foreach (Form form in open)
-                    {
-                        FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                        if (text == null || !form.Visible)
-                            continue;
-                        texts.Add(Convert.ToString(text.GetValue(form)));
-                        Button answer = null;
-                        foreach (Control control in form.Controls)
-                        {
-                            Button button = control as Button;
-                            if (button != null && answer == null && (button.DialogResult == DialogResult.OK || button.DialogResult == DialogResult.Yes))
-                                answer = button;
-                        }
-                        if (answer != null)
-                            answer.PerformClick();
-                        else
-                            form.Close();
-                    }
-                };
-                timer.Start();
-                step();
-            }
-            return texts;
-        }
-
-        /// <summary>
         /// Enters a document as a user does after the document list's Enter: the invoice account
         /// (or a source document, whose lines come across), then, without a source, one line
         /// through the line details dialog the grid opens (product and quantity, OK, then Finish
@@ -93,12 +52,12 @@ namespace ZalmeNia.Tests
             list.Columns.Add("Doc No");
             using (DomesticInvoiceAdding form = new DomesticInvoiceAdding { curLayoutCode = layout, dtDocumentList = list })
             {
-                shown.AddRange(Answering(() => form.Show()));
+                shown.AddRange(Company.AnsweringDialogs(() => form.Show()));
                 string docNo = Company.Field<TextEdit>(form, "txtDocumentNo").Text;
                 if (sourceDoc != null)
                 {
                     TextEdit txtSourceDoc = Company.Field<TextEdit>(form, "txtSourceDoc");
-                    shown.AddRange(Answering(() =>
+                    shown.AddRange(Company.AnsweringDialogs(() =>
                     {
                         txtSourceDoc.Text = sourceDoc;
                         Company.Call(form, "txtSourceDoc_Leave", txtSourceDoc, EventArgs.Empty);
@@ -107,20 +66,20 @@ namespace ZalmeNia.Tests
                 else
                 {
                     TextEdit txtInvoiceAcc = Company.Field<TextEdit>(form, "txtInvoiceAcc");
-                    shown.AddRange(Answering(() =>
+                    shown.AddRange(Company.AnsweringDialogs(() =>
                     {
                         txtInvoiceAcc.Text = customer;
                         Company.Call(form, "txtInvoiceAcc_Leave", txtInvoiceAcc, EventArgs.Empty);
                     }));
                     GridView grid = Company.Field<GridView>(form, "grdViewDomesticInvoice");
-                    shown.AddRange(Answering(() => EnteringLines(product, quantity, () =>
+                    shown.AddRange(Company.AnsweringDialogs(() => EnteringLines(product, quantity, () =>
                     {
                         grid.FocusedRowHandle = 0;
                         grid.FocusedColumn = grid.Columns["Product"];
                         Company.Call(form, "grdViewDomesticInvoice_ShowingEditor", grid, new CancelEventArgs());
                     })));
                 }
-                shown.AddRange(Answering(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty)));
+                shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty)));
                 return docNo;
             }
         }

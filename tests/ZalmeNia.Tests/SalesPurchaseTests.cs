@@ -257,5 +257,33 @@ namespace ZalmeNia.Tests
             Assert.Equal(0m, Value("select curCustBal from tblPLCustomerMaster where strCustCode = 'TPY01'"));
             Assert.Equal(60m, Value("select sum(curAmount) from tblPLInvPaytLink where strCustCode = 'TPY01'"));
         }
+
+        [Fact]
+        public void PaymentStatistics_CountsAnInvoicePaidOnItsDayAsPaidWithin30Days()
+        {
+            AddAccount("PL", "TPS01", "Statistics supplier", payByBacs: true);
+            PostBatchPurchaseInvoice("TPS01", "TPSREF", 10m);
+            Company.Execute("update tblPLTranHeader set fIsSelected = 1, curSelectedForPayment = curUnAdjustAmount, curAmendedDisc = 0 where strCustCode = 'TPS01'");
+            GlobalVeriables.gstrHostCurCode = Company.Query(Company.Conn, "select strCurCode from tblPLCustomerMaster where strCustCode = 'TPS01'").Rows[0][0].ToString().Trim();
+            using (PaymentFilterForm filter = new PaymentFilterForm { ReportFilterType = "BACSTranfer" })
+            {
+                Company.AnsweringDialogs(() => filter.Show());
+                Company.Field<TextEdit>(filter, "txtFromSupp").Text = "TPS01";
+                Company.Field<TextEdit>(filter, "txtToSupp").Text = "TPS01";
+                ClosingDialogs(form => form is RemittanceAdviceOptionForm, () => Company.Call(filter, "btnOk_Click", filter, EventArgs.Empty));
+            }
+            GlobalVeriables.ModuleType = "PL";
+            string within30 = null;
+            using (rptgrdPaymentStatisticsOptionForm options = new rptgrdPaymentStatisticsOptionForm())
+            {
+                Company.AnsweringDialogs(() => options.Show());
+                Company.Field<DateEdit>(options, "datFromPeriod").DateTime = DateTime.Today.AddDays(-1);
+                Company.Field<DateEdit>(options, "datToPeriod").DateTime = DateTime.Today.AddDays(1);
+                ClosingDialogs(form => form is rptgrdPaymentStatistics, () => Company.Call(options, "btnOk_Click", options, EventArgs.Empty),
+                    report => within30 = ((rptgrdPaymentStatistics)report).lbl30Days.Text);
+            }
+
+            Assert.Equal("100 %", within30.Trim());
+        }
     }
 }

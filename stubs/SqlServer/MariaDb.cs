@@ -33,8 +33,10 @@ public sealed class MariaDb
             Directory.CreateDirectory(db);
             Run("mariadb-install-db", $"--no-defaults --datadir=\"{db}\" --user={UserName()} --auth-root-authentication-method=normal --skip-test-db");
         }
+        string tmp = Path.Combine(DataDir, "tmp");
+        Directory.CreateDirectory(tmp);
         var psi = new ProcessStartInfo("mariadbd",
-            $"--no-defaults --datadir=\"{db}\" --socket=\"{Socket}\" --skip-networking --user={UserName()} " +
+            $"--no-defaults --datadir=\"{db}\" --socket=\"{Socket}\" --skip-networking --user={UserName()} --tmpdir=\"{tmp}\" " +
             $"--pid-file=\"{Path.Combine(DataDir, "mariadbd.pid")}\" --log-error=\"{Path.Combine(DataDir, "mariadbd.err")}\" " +
             "--lower-case-table-names=1 --skip-grant-tables --character-set-server=utf8mb4 --collation-server=utf8mb4_general_ci " +
             "--sql-mode=NO_ENGINE_SUBSTITUTION --innodb-strict-mode=0 " +

@@ -159,17 +159,17 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     if ((!string.IsNullOrEmpty(txtWHFrom.Text)) && string.IsNullOrEmpty(txtWHTo.Text))
                     {
-                        strFilter = strFilter + " and tblstkTranDetl.strWhCode >='" + SqlText(txtWHFrom.Text) + "'";
+                        strFilter = strFilter + " and tblDorrevikTranDetl.strWhCode >='" + SqlText(txtWHFrom.Text) + "'";
                         ReportStatus = ReportStatus + " WareHouses From " + txtWHFrom.Text + ",";
                     }
                     else if ((!string.IsNullOrEmpty(txtWHTo.Text)) && string.IsNullOrEmpty(txtWHFrom.Text))
                     {
-                        strFilter = strFilter + " and tblstkTranDetl.strWhCode <= '" + SqlText(txtWHTo.Text) + "'";
+                        strFilter = strFilter + " and tblDorrevikTranDetl.strWhCode <= '" + SqlText(txtWHTo.Text) + "'";
                         ReportStatus = ReportStatus + " WareHouses Upto " + txtWHTo.Text + ",";
                     }
                     else if ((!string.IsNullOrEmpty(txtWHFrom.Text)) && (!string.IsNullOrEmpty(txtWHTo.Text)))
                     {
-                        strFilter = strFilter + " and tblstkTranDetl.strWhCode between '" + SqlText(txtWHFrom.Text) + "' and '" + SqlText(txtWHTo.Text) + "' ";
+                        strFilter = strFilter + " and tblDorrevikTranDetl.strWhCode between '" + SqlText(txtWHFrom.Text) + "' and '" + SqlText(txtWHTo.Text) + "' ";
                         ReportStatus = ReportStatus + " WareHouses From " + txtWHFrom.Text + " To " + txtWHTo.Text + ",";
                     }
                     else if (string.IsNullOrEmpty(txtWHFrom.Text) && string.IsNullOrEmpty(txtWHTo.Text))

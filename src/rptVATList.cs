@@ -1189,6 +1189,14 @@ namespace ZalmeNia
                     dt.Columns["VatSummAmount"].ColumnName = "VAT";
                     dt.AcceptChanges();
                 }
+                else
+                {
+                    // NL rows bring their VAT code, goods and VAT under their own names; the
+                    // closing Total row below writes these three.
+                    dt.Columns["strVATCode"].ColumnName = "VATCode";
+                    dt.Columns["CrGoodsTot"].ColumnName = "Goods";
+                    dt.Columns["CrVatTot"].ColumnName = "VAT";
+                }
                 DataTable dtExcel = dt.Clone();
                 // Zero with a scale of two, so the sums keep two decimals. For example, 0.00 + 100
                 // gives 100.00, and a sum never added to prints "0.00".
@@ -1208,7 +1216,16 @@ namespace ZalmeNia
                     // and writes a "Grand Total by VAT code" heading. div1 then becomes 2, so this
                     // happens only once. Every grand-total row adds into Goods, VAT and Total,
                     // which feed the closing Total row.
-                    if (dr["Division"].ToString().Contains("Grand Total"))
+                    // NL rows have no divisions (the grid groups them by Description): each goes
+                    // out as it stands and adds into the closing Total row.
+                    if (GlobalVeriables.ModuleType == "NL")
+                    {
+                        Goods = Goods + Convert.ToDecimal(dr["Goods"]);
+                        VAT = VAT + Convert.ToDecimal(dr["VAT"]);
+                        Total = Total + Convert.ToDecimal(dr["Total"]);
+                        dtExcel.ImportRow(dr);
+                    }
+                    else if (dr["Division"].ToString().Contains("Grand Total"))
                     {
                         if (div1 == 1)
                         {

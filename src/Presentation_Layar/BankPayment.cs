@@ -166,16 +166,18 @@ namespace ZalmeNia.Presentation_Layar
                 }
                 // Runs whether or not any journal was found.
                 btnAdd_Click(sender, e);
+                // The new entry opens on the bank its opener chose (bank list, reconciliation),
+                // which btnAdd_Click cleared.
+                if (selectedBankCode != "")
+                {
+                    txtBankAcc.Text = selectedBankCode;
+                }
 
                 if (isfromReconcile)
                 {
                     lblBankIntAmt.Visible = true;
                     txtBankIntAmt.Visible = true;
                     txtBankIntAmt.Text = PayAmtFromBank.ToString();
-                    if (selectedBankCode != "")
-                    {
-                        txtBankAcc.Text = selectedBankCode;
-                    }
                 }
 
                 if (dsNLSettings != null && dsNLSettings.Tables[0].Rows.Count > 0)

@@ -11,6 +11,7 @@ namespace ZalmeNia.Presentation_Layar
         /// <summary>
         /// The ledger lines behind one box of the VAT return for the period range on screen, the
         /// same lines the box calculation reads: box 1 sales VAT (with purchase MC/TS/EE VAT),
+        /// boxes 1 and 4 also the journal VAT on the VAT accounts where the company includes it,
         /// 2 EC acquisitions, 4 purchase VAT, 6 sales values (with purchase TS), 7 purchase
         /// values, 8 EC sales, 9 EC purchases. dtSummary holds one row per VAT code (VATCode,
         /// Box, BoxValue, BoxName, Basic, VAT, Total), dtDetails one row per invoice line (EntryNo,
@@ -51,6 +52,7 @@ namespace ZalmeNia.Presentation_Layar
                     boxName = txtBox1.Text; boxValue = txtSalesVATAmt.Text; isVATBox = true;
                     sources.Add(new string[] { "SL", "strVATType <> 'MC' and strVATType <> 'TS' and strVATType <> 'EE'" });
                     sources.Add(new string[] { "PL", "(strVATType = 'MC' or strVATType = 'TS' or strVATType = 'EE')" });
+                    sources.Add(new string[] { "NL", "curCR" });
                     break;
                 case "2":
                     boxName = txtBox2.Text; boxValue = txtECQue.Text; isVATBox = true;
@@ -59,6 +61,7 @@ namespace ZalmeNia.Presentation_Layar
                 case "4":
                     boxName = txtBox4.Text; boxValue = txtReclaimPur.Text; isVATBox = true;
                     sources.Add(new string[] { "PL", "" });
+                    sources.Add(new string[] { "NL", "curDR" });
                     break;
                 case "6":
                     boxName = txtBox6.Text; boxValue = txtSalesVal.Text;
@@ -100,8 +103,28 @@ namespace ZalmeNia.Presentation_Layar
                                       (source[1] != "" ? " AND " + source[1] : "") +
                                       gAttachPeriodRange(header + ".intYearNo", header + ".sngPeriod") +
                                       " ORDER BY " + header + ".curSLJrnlNo";
+                    SqlCommand command = new SqlCommand(strQuery, curConn);
+                    if (module == "NL")
+                    {
+                        // Journal VAT counts where the company includes it, as in the box
+                        // calculation: the credits (box 1) or debits (box 4) that journals and
+                        // cash book entries post to the receipt or payment VAT account.
+                        if (dtCompDetail.Rows.Count == 0 || dtCompDetail.Rows[0]["fIsIncludeJrnlVAT"].ToString().Trim() == "" || Convert.ToInt32(dtCompDetail.Rows[0]["fIsIncludeJrnlVAT"]) != 1)
+                        {
+                            continue;
+                        }
+                        command.CommandText = "SELECT tblNlTran.curNlJrnlNo AS curSLJrnlNo, tblNlTran.curNlJrnlNo, tblNlTran.strNlAccCode AS strCustCode, tblJournalDescHead.datTranDate, " +
+                                              "tblNlTran.strFolioNo AS strVouchRef, tblNlTran.strNarration AS strVouchDesc, tblNlTran.strVATCode, tblVatMaster.strVATType, " +
+                                              "0 AS curBasicInvAmount, ISNULL(tblNlTran." + source[1] + ", 0) AS curVATAmount " +
+                                              "FROM tblNlTran, tblJournalDescHead, tblVatMaster WHERE tblNlTran.curNlJrnlNo = tblJournalDescHead.curNlJrnlNo " +
+                                              "AND tblNlTran.strVATCode = tblVatMaster.strVATCode AND tblVatMaster.fIsExclude = 0 AND tblNlTran.strVATCode <> '' " +
+                                              "AND tblJournalDescHead.strTranFrom IN ('JE', @CashBook) AND tblNlTran.strNlAccCode = (SELECT " + (source[1] == "curCR" ? "strRcptVatAccCode" : "strPaytVatAccCode") + " FROM tblNlOptions)" +
+                                              gAttachPeriodRange("tblJournalDescHead.intTranYear", "tblJournalDescHead.intTranPeriod") +
+                                              " ORDER BY tblNlTran.curNlJrnlNo";
+                        command.Parameters.AddWithValue("@CashBook", source[1] == "curCR" ? "BBR" : "BBP");
+                    }
                     DataTable dtLines = new DataTable();
-                    using (SqlDataAdapter adapter = new SqlDataAdapter(new SqlCommand(strQuery, curConn)))
+                    using (SqlDataAdapter adapter = new SqlDataAdapter(command))
                     {
                         adapter.Fill(dtLines);
                     }

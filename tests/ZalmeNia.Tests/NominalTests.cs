@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
-using System.Reflection;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
+using ClosedXML.Excel;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
@@ -19,32 +22,6 @@ namespace ZalmeNia.Tests
     /// </summary>
     public class NominalTests
     {
-        /// <summary>
-        /// Runs a step with Company.AnsweringDialogs and returns the messages it showed, read from
-        /// the message boxes themselves (Mono's message box draws its text, so no child control
-        /// holds it).
-        /// </summary>
-        private static List<string> Dialogs(Action step)
-        {
-            List<string> texts = new List<string>();
-            using (Timer reader = new Timer { Interval = 50 })
-            {
-                reader.Tick += (sender, e) =>
-                {
-                    foreach (Form form in Application.OpenForms)
-                    {
-                        FieldInfo field = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                        string text = field == null ? null : field.GetValue(form) as string;
-                        if (text != null && !texts.Contains(text))
-                            texts.Add(text);
-                    }
-                };
-                reader.Start();
-                texts.AddRange(Company.AnsweringDialogs(step));
-            }
-            return texts;
-        }
-
         private static decimal Value(string sql, params SqlParameter[] parameters)
         {
             DataTable table = Company.Query(Company.Conn, sql, parameters);
@@ -67,10 +44,10 @@ namespace ZalmeNia.Tests
             List<string> shown = new List<string>();
             using (Journal form = new Journal())
             {
-                shown.AddRange(Dialogs(() => form.Show()));
+                shown.AddRange(Company.AnsweringDialogs(() => form.Show()));
                 Company.Field<TextEdit>(form, "txtDescription").Text = description;
                 GridView grid = Company.Field<GridView>(form, "grdvwJournal");
-                shown.AddRange(Dialogs(() =>
+                shown.AddRange(Company.AnsweringDialogs(() =>
                 {
                     for (int i = 0; i < lines.Length; i++)
                     {
@@ -84,7 +61,39 @@ namespace ZalmeNia.Tests
                         grid.SetRowCellValue(i, "Description/Payee", description);
                     }
                 }));
-                shown.AddRange(Dialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty)));
+                shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty)));
+            }
+            return shown;
+        }
+
+        /// <summary>Enters VAT journal lines (account, VAT code, debit, credit) in the VAT Journal form as a user does and saves; returns the messages shown.</summary>
+        private static List<string> PostVatJournal(string description, params object[][] lines)
+        {
+            GlobalVeriables.ModuleType = "NL";
+            GlobalVeriables.UserID = "SYSTEM";
+            GlobalVeriables.DefaultDateinLoginScreen = "S";
+            List<string> shown = new List<string>();
+            using (VATJournal form = new VATJournal())
+            {
+                shown.AddRange(Company.AnsweringDialogs(() => form.Show()));
+                Company.Field<TextEdit>(form, "txtDescription").Text = description;
+                GridView grid = Company.Field<GridView>(form, "grdvwJournal");
+                shown.AddRange(Company.AnsweringDialogs(() =>
+                {
+                    for (int i = 0; i < lines.Length; i++)
+                    {
+                        grid.FocusedRowHandle = i;
+                        grid.SetRowCellValue(i, "A/C", lines[i][0]);
+                        if ((string)lines[i][1] != "")
+                            grid.SetRowCellValue(i, "VATCode", lines[i][1]);
+                        if ((decimal)lines[i][2] != 0m)
+                            grid.SetRowCellValue(i, "Debit", lines[i][2]);
+                        else
+                            grid.SetRowCellValue(i, "Credit", lines[i][3]);
+                        grid.SetRowCellValue(i, "Description/Payee", description);
+                    }
+                }));
+                shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty)));
             }
             return shown;
         }
@@ -135,10 +144,10 @@ namespace ZalmeNia.Tests
             List<string> shown = new List<string>();
             using (BankPayment form = new BankPayment())
             {
-                shown.AddRange(Dialogs(() => form.Show()));
+                shown.AddRange(Company.AnsweringDialogs(() => form.Show()));
                 Company.Field<TextEdit>(form, "txtBankAcc").Text = "1210";
                 GridView grid = Company.Field<GridView>(form, "grdvwBankPayment");
-                shown.AddRange(Dialogs(() =>
+                shown.AddRange(Company.AnsweringDialogs(() =>
                 {
                     grid.FocusedRowHandle = 0;
                     grid.SetRowCellValue(0, "Date", DateTime.Today);
@@ -148,7 +157,7 @@ namespace ZalmeNia.Tests
                     grid.SetRowCellValue(0, "Folio", "TNB1");
                     grid.SetRowCellValue(0, "Narration", "TNB payment");
                 }));
-                shown.AddRange(Dialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty)));
+                shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty)));
             }
 
             Assert.Equal(new List<string>(), shown);
@@ -192,10 +201,165 @@ namespace ZalmeNia.Tests
             VatMerge.isVATM = false;
             using (VatReconcile form = new VatReconcile())
             {
-                Dialogs(() => form.Show());
+                Company.AnsweringDialogs(() => form.Show());
                 Assert.Equal("1/2026", Company.Field<TextEdit>(form, "txtFromPeriod").Text);
                 Assert.Equal("3/2026", Company.Field<TextEdit>(form, "txtToPeriod").Text);
             }
+        }
+
+        [Fact]
+        public void VatJournal_PostsTheNetAndItsVatToThePaymentVatAccount()
+        {
+            decimal vat = Balance("2201");
+            decimal expense = Balance("8000");
+
+            List<string> shown = PostVatJournal("TNV vat journal", new object[] { "8000", "S", 100m, 0m }, new object[] { "1210", "Z", 0m, 120m });
+
+            Assert.Equal(new List<string>(), shown);
+            Assert.Equal(100m, Balance("8000") - expense);
+            Assert.Equal(20m, Balance("2201") - vat);
+        }
+
+        [Fact]
+        public void VatReturnDetail_Box4ListsTheVatOfAVatJournal()
+        {
+            PostVatJournal("TNR vat journal", new object[] { "8000", "S", 45m, 0m }, new object[] { "1210", "Z", 0m, 54m });
+            decimal journal = Value("select max(curNlJrnlNo) from tblJournalDescHead where strNlJrnlDesc = 'TNR vat journal'");
+            VatMerge.IsMergerVAT = false;
+            VatMerge.isVATM = false;
+            using (VatReconcile form = new VatReconcile())
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                Company.Field<TextEdit>(form, "txtFromPeriod").Text = "1/2026";
+                Company.Field<TextEdit>(form, "txtToPeriod").Text = "12/2026";
+                // the company's option to take journal VAT into the return
+                Company.Field<DataTable>(form, "dtCompDetail").Rows[0]["fIsIncludeJrnlVAT"] = 1;
+                object[] args = { "4", null, null, null };
+                Company.Call(form, "getAllDetails", args);
+
+                DataRow[] lines = ((DataTable)args[2]).Select("EntryNo = '" + decimal.ToInt64(journal) + "'");
+                Assert.Single(lines);
+                Assert.Equal("4", lines[0]["BoxNo"]);
+                Assert.Equal("NL", lines[0]["Module"]);
+                Assert.Equal(9m, (decimal)lines[0]["VAT"]);
+            }
+        }
+
+        [Fact]
+        public void BankPayment_OpensOnTheBankChosenInTheBankList()
+        {
+            GlobalVeriables.ModuleType = "NL";
+            GlobalVeriables.FormName = "Bank";
+            GlobalVeriables.UserID = "SYSTEM";
+            BankPayment.ModuleName = "Cashbook Receipts";
+            BankPayment.TranForm = "BBR";
+            BankPayment.selectedBankCode = "1210";
+            try
+            {
+                using (BankPayment form = new BankPayment())
+                {
+                    Company.AnsweringDialogs(() => form.Show());
+                    Assert.Equal("1210", Company.Field<TextEdit>(form, "txtBankAcc").Text);
+                }
+            }
+            finally
+            {
+                BankPayment.selectedBankCode = "";
+            }
+        }
+
+        [Fact]
+        public void NominalVatReport_ExportsItsRowsAndTheirTotalToExcel()
+        {
+            PostVatJournal("TNX vat journal", new object[] { "8000", "S", 10m, 0m }, new object[] { "1210", "Z", 0m, 12m });
+            GlobalVeriables.ModuleType = "NL";
+            GlobalVeriables.CompanyId = 1;
+            VATList vat = new VATList { strPeriodFrom = "01/2026", strPeriodTo = "12/2026", IsVatByDate = false, strDateFrom = "", strDateTo = "" };
+            DataTable data = vat.dtNLVATData(false);
+            string file = Path.Combine(Path.GetTempPath(), "TNX" + Guid.NewGuid().ToString("N"));
+            List<string> shown;
+            using (rptVATList report = new rptVATList { dtVATData = data, strPeriodFrom = "01/2026", strPeriodTo = "12/2026", LastEntryPosted = "0" })
+            {
+                Company.AnsweringDialogs(() => report.Show());
+                SaveFileDialog dialog = Company.Field<SaveFileDialog>(report, "saveFileDialog1");
+                dialog.FileName = file;
+                shown = Company.AnsweringDialogs(() => Company.Call(report, "saveFileDialog1_FileOk", dialog, new CancelEventArgs()));
+            }
+
+            Assert.Contains(shown, text => text.Contains("exported to excel successfully"));
+            using (XLWorkbook book = new XLWorkbook(file + ".xlsx"))
+            {
+                IXLTable table = book.Worksheet(1).Tables.First();
+                Assert.Equal(data.Rows.Count + 1, table.DataRange.RowCount());
+                IXLTableRow total = table.DataRange.LastRow();
+                Assert.Equal("Total", total.Field("VATCode").GetString());
+                Assert.Equal(Convert.ToDecimal(data.Compute("sum(CrVatTot)", "")), total.Field("VAT").GetValue<decimal>());
+            }
+            File.Delete(file + ".xlsx");
+        }
+
+        [Fact]
+        public void BankTransfer_MovesTheAmountFromOneBankToTheOther()
+        {
+            decimal current = Balance("1200");
+            decimal petty = Balance("1210");
+            GlobalVeriables.UserID = "SYSTEM";
+            List<string> shown;
+            using (BankTransfer form = new BankTransfer())
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                Company.Field<TextEdit>(form, "txtFromBank").Text = "1200";
+                Company.Field<TextEdit>(form, "txtToBank").Text = "1210";
+                Company.Field<TextEdit>(form, "txtAmount").Text = "35.00";
+                Company.Field<TextEdit>(form, "txtReference").Text = "TNT1";
+                shown = Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+            }
+
+            Assert.Contains(shown, text => text.Contains("Bank transfer posted as journal"));
+            Assert.Equal(-35m, Balance("1200") - current);
+            Assert.Equal(35m, Balance("1210") - petty);
+            Assert.Equal(2m, Value("select count(*) from tblNlTran where strFolioNo = 'TNT1'"));
+        }
+
+        [Fact]
+        public void BankTransfer_RefusesATransferIntoTheSameBank()
+        {
+            decimal current = Balance("1200");
+            List<string> shown;
+            using (BankTransfer form = new BankTransfer())
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                Company.Field<TextEdit>(form, "txtFromBank").Text = "1200";
+                Company.Field<TextEdit>(form, "txtToBank").Text = "1200";
+                Company.Field<TextEdit>(form, "txtAmount").Text = "5.00";
+                shown = Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+            }
+
+            Assert.Contains(shown, text => text.Contains("The two bank accounts must be different."));
+            Assert.Equal(current, Balance("1200"));
+        }
+
+        [Fact]
+        public void JournalReversal_PostsTheOppositeJournalSoTheAccountsNetOut()
+        {
+            decimal equipment = Balance("0030");
+            decimal income = Balance("4900");
+            PostJournal("TNU reversed", new object[] { "0030", 64m, 0m }, new object[] { "4900", 0m, 64m });
+            decimal journal = Value("select max(curNlJrnlNo) from tblJournalDescHead where strNlJrnlDesc = 'TNU reversed'");
+            DataSet lines, header;
+            new AddJournalEntry().getJournalDetails(journal, out lines, out header);
+            List<string> shown;
+            using (JournalReversal form = new JournalReversal(header, lines))
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                Company.Field<TextEdit>(form, "txtReason").Text = "TNU reason";
+                shown = Company.AnsweringDialogs(() => Company.Call(form, "btnOk_Click", form, EventArgs.Empty));
+            }
+
+            Assert.Contains(shown, text => text.Contains("made successfully"));
+            Assert.Equal(equipment, Balance("0030"));
+            Assert.Equal(income, Balance("4900"));
+            Assert.Equal(1m, Value("select count(*) from tblJournalDescHead where strTranFrom = 'NL' and strTranType = 'RJ' and curNlJrnlNo > @j", new SqlParameter("@j", journal)));
         }
     }
 }

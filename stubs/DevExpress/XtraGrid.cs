@@ -203,6 +203,9 @@ namespace DevExpress.XtraGrid
                 UserInput++;
                 try { base.OnMouseDown(e); }
                 finally { UserInput--; }
+                // a dialog the press opened (the sales line details) took the button's release, so
+                // the grid let go of the mouse (it kept it, and the next click anywhere came here)
+                if (Control.MouseButtons == MouseButtons.None && Capture) Capture = false;
             }
 
             protected override void OnMouseUp(MouseEventArgs e)

@@ -26,6 +26,8 @@ namespace ZalmeNia.Tests
         {
             Company.Execute("if not exists (select 1 from tblPLCustomerMaster where strCustCode = 'DLSUP') insert into tblPLCustomerMaster (strCustCode, strCustName, strAddress1, strCurCode, strVATCode, strCountryCode, strCustControlAccCode, strDefaWHCode, intCrDays, curCustBal, fIsOnHold, curCustDisc, curSetlDisc) values ('DLSUP', 'Doclist Supplies', '1 Mill Lane', 'GBP', 'S', 'GB', '2100', 'WHOUSE', 30, 0, 0, 0, 0)");
             Company.Execute("if not exists (select 1 from tblStockMst where strDorrevikCode = 'DLWIDGET') insert into tblStockMst (strDorrevikCode, strDorrevikDesc, strUOM, lngPartsPerUnit, strSuppCode, strVatCode, curUdCostPrice, curUdSalePrice1, curAvgCostPrice, fIsNonStock, fIsBOM, fIsObsolete, fIsBatchRef, fIsUseMarkup, fIsHidden, strNLAccCode, curWeight) values ('DLWIDGET', 'Doclist widget', 'EA', 1, 'DLSUP', 'S', 4, 10, 4, 0, 0, 0, 0, 0, 0, '1001', 1)");
+            Company.Execute("if not exists (select 1 from tblDorrevikSummary where strDorrevikCode = 'DLWIDGET') insert into tblDorrevikSummary (strDorrevikCode, strWhCode, curPhysicalQty, curQtyOnOrder, curAllocQty, curFreeQty) values ('DLWIDGET', 'WHOUSE', 0, 0, 0, 0)");
+            Company.Execute("update tblDorrevikSummary set curQtyOnOrder = curQtyOnOrder + 5 where strDorrevikCode = 'DLWIDGET'");
             Company.Execute("insert into tblPOPHeaderTran (strSopDocNo, strDocType, datDocDate, strDocGenType, strRefDocNo, strDocStatus, strDelAccName, strDelAdd1, strInvAccCode, strInvAccName, strInvAdd1, intPeriod, intYearNo, strPayDays, strCountryCode, strVatCode, datDelDueDate, strWhCode, sngDiscount, curSettlDiscAmt, sngCustSetlDiscount, intOrderPriority, strPriceCode, intNoofPrints, datPayDueDate, curInvoiceTotal, curVatTotal, curDocValue, curDocCost, curHCInvoiceTotal, curHCVatTotal, curHCDocValue, curHCDocCost, curExchRate, strCurCode, strConvMethod, curSLJrnlNo, intStockPostStatus, intSalesPostStatus, datPrevFollowUp, datNextFollowUp, strUserID, datModifiedOn, intDocRevisionNo, intRecSource, fIsExcessDeliv, fIsPartDeliv, fisPrinted, fIsUsed, curPaytDiscAmt) " +
                 "values (@DocNo, 'ORD', '12/14/2026', 'M', @DocNo, 'N', 'Demo Company Ltd', '1 High Street', 'DLSUP', 'Doclist Supplies', '1 Mill Lane', 12, 2026, '30', 'GB', 'S', '12/14/2026', 'WHOUSE', 0, 0, 0, 1, 'C', 0, '12/14/2026', 20, 4, 24, 0, 0, 0, 0, 0, 1, 'GBP', 'M', 0, 1, 0, '12/14/2026', '12/14/2026', 'SYSTEM', '12/14/2026', 0, 0, 0, 1, 0, 1, 0)",
                 new SqlParameter("@DocNo", docNo));
@@ -48,7 +50,7 @@ namespace ZalmeNia.Tests
                 DocumentList list = new DocumentList();
                 GlobalVeriables.objOpenDocumentList = list;
                 list.MdiParent = main;
-                shown.AddRange(Company.AnsweringDialogs(() =>
+                shown.AddRange(Answering(() =>
                 {
                     list.Show();
                     step(list);
@@ -98,6 +100,46 @@ namespace ZalmeNia.Tests
                 step();
             }
             return done;
+        }
+
+        /// <summary>Runs step answering each message box it shows with Yes or OK, and gives the
+        /// captions shown. Mono's message box gives its buttons no dialog result, so they are found
+        /// by their captions.</summary>
+        private static List<string> Answering(Action step)
+        {
+            List<string> shown = new List<string>();
+            using (Timer timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (!form.Modal || !form.GetType().Name.Contains("MessageBox"))
+                            continue;
+                        Button answer = Buttons(form).FirstOrDefault(b => b.Text.Replace("&", "") == "Yes")
+                            ?? Buttons(form).FirstOrDefault(b => b.Text.Replace("&", "") == "OK");
+                        shown.Add(form.Text);
+                        if (answer != null)
+                            answer.PerformClick();
+                        else
+                            form.Close();
+                    }
+                };
+                timer.Start();
+                step();
+            }
+            return shown;
+        }
+
+        private static IEnumerable<Button> Buttons(Control control)
+        {
+            foreach (Control child in control.Controls)
+            {
+                if (child is Button)
+                    yield return (Button)child;
+                foreach (Button inner in Buttons(child))
+                    yield return inner;
+            }
         }
 
         [Fact]
@@ -266,15 +308,25 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
-        public void DeleteDocuments_OpensUnlessTheDeleteOptionIsHidden()
+        public void DeleteDocuments_RemovesTheOrdersOfTheRangeUnlessTheDeleteOptionIsHidden()
         {
             object before = Company.Query(Company.Conn, "select fisShowDeleteOption from tblNlOptions").Rows[0][0];
             try
             {
                 Company.Execute("update tblNlOptions set fisShowDeleteOption = 0");
+                SavePurchaseOrder("POR91007");
                 bool opened = false;
-                WithList("PO", list => opened = Opens<DeleteDocuments>(() => list.barBtnDeleteDocument_ItemClick(null, null), form => { }));
+                WithList("PO", list => opened = Opens<DeleteDocuments>(() => list.barBtnDeleteDocument_ItemClick(null, null), form =>
+                {
+                    Company.Field<ComboBoxEdit>(form, "cmbDocType").SelectedItem = "Purchase Order";
+                    Company.Field<TextEdit>(form, "txtFromDocNo").Text = "POR91007";
+                    Company.Field<TextEdit>(form, "txtToDocNo").Text = "POR91007";
+                    Company.Field<CheckEdit>(form, "chkStatusAll").Checked = true;
+                    Company.Call(form, "btnOk_Click", null, EventArgs.Empty);
+                }));
                 Assert.True(opened);
+                Assert.Equal(0, Company.Query(Company.Conn, "select strSopDocNo from tblPOPHeaderTran where strSopDocNo = 'POR91007'").Rows.Count);
+                Assert.Equal(0, Company.Query(Company.Conn, "select strSopDocNo from tblPOPDetailTran where strSopDocNo = 'POR91007'").Rows.Count);
 
                 Company.Execute("update tblNlOptions set fisShowDeleteOption = 1");
                 List<string> shown = WithList("PO", list => opened = Opens<DeleteDocuments>(() => list.barBtnDeleteDocument_ItemClick(null, null), form => { }));

@@ -361,5 +361,84 @@ namespace ZalmeNia.Tests
             Assert.Equal(income, Balance("4900"));
             Assert.Equal(1m, Value("select count(*) from tblJournalDescHead where strTranFrom = 'NL' and strTranType = 'RJ' and curNlJrnlNo > @j", new SqlParameter("@j", journal)));
         }
+
+        /// <summary>Adds a budget in the Budget form as a user does (New, fields, period amounts, Save); returns the messages shown.</summary>
+        private static List<string> AddBudget(string code, string account, decimal periodOneDebit)
+        {
+            GlobalVeriables.UserID = "SYSTEM";
+            using (Budget form = new Budget())
+            {
+                List<string> shown = Company.AnsweringDialogs(() => form.Show());
+                Company.Call(form, "btnAdd_Click", form, EventArgs.Empty);
+                Company.Field<TextEdit>(form, "txtCode").Text = code;
+                Company.Field<TextEdit>(form, "txtDescription").Text = code + " budget";
+                Company.Field<TextEdit>(form, "txtAccount").Text = account;
+                Company.Field<DataTable>(form, "dtPeriods").Rows[0]["Debit"] = periodOneDebit;
+                shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "btnEdit_Click", form, EventArgs.Empty)));
+                return shown;
+            }
+        }
+
+        [Fact]
+        public void Budget_SavesTheHeaderAndItsPeriodAmounts()
+        {
+            List<string> shown = AddBudget("TNB01", "8000", 150m);
+
+            Assert.Contains(shown, text => text.Contains("Budget saved successfully."));
+            Assert.Equal(1m, Value("select count(*) from tblBudgetHeader where strBudgetCode = 'TNB01' and strNlAccCode = '8000'"));
+            Assert.Equal(150m, Value("select curBudgetDr from tblBudgetDetail where strBudgetCode = 'TNB01' and intPeriod = 1"));
+            Assert.Equal(12m, Value("select count(*) from tblBudgetDetail where strBudgetCode = 'TNB01'"));
+        }
+
+        [Fact]
+        public void Budget_RefusesACodeThatExistsAndAnUnknownAccount()
+        {
+            AddBudget("TNB02", "8000", 10m);
+
+            Assert.Contains(AddBudget("TNB02", "8000", 99m), text => text.Contains("Budget code already exists."));
+            Assert.Contains(AddBudget("TNB03", "TN-NONE", 5m), text => text.Contains("Enter a valid nominal account."));
+            Assert.Equal(10m, Value("select curBudgetDr from tblBudgetDetail where strBudgetCode = 'TNB02' and intPeriod = 1"));
+            Assert.Equal(0m, Value("select count(*) from tblBudgetHeader where strBudgetCode = 'TNB03'"));
+        }
+
+        [Fact]
+        public void PeriodMapping_StoresTheProposedPeriodsOfTheNextYear()
+        {
+            int year = Convert.ToInt32(new NLAccountList().getNLSettings().Tables[0].Rows[0]["intCrntYear"]) + 1;
+            List<string> shown;
+            using (PeriodMapping form = new PeriodMapping())
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                Company.Field<ComboBoxEdit>(form, "cboYear").SelectedItem = year.ToString();
+                Company.Call(form, "btnDefault_Click", form, EventArgs.Empty);
+                shown = Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+            }
+
+            Assert.Contains(shown, text => text.Contains("Period mapping saved successfully."));
+            DataTable periods = Company.Query(Company.Conn, "select intPeriod, datFrom, datTo from tblMapPeriod where intYearNo = @y order by intPeriod", new SqlParameter("@y", year));
+            Assert.Equal(12, periods.Rows.Count);
+            Assert.Equal(new DateTime(year, 1, 1), Convert.ToDateTime(periods.Rows[0]["datFrom"]));
+            Assert.Equal(new DateTime(year, 12, 31), Convert.ToDateTime(periods.Rows[11]["datTo"]));
+        }
+
+        [Fact]
+        public void PeriodMapping_RefusesPeriodsThatOverlap()
+        {
+            int year = Convert.ToInt32(new NLAccountList().getNLSettings().Tables[0].Rows[0]["intCrntYear"]);
+            DataTable before = Company.Query(Company.Conn, "select intPeriod, datFrom, datTo from tblMapPeriod where intYearNo = @y order by intPeriod", new SqlParameter("@y", year));
+            List<string> shown;
+            using (PeriodMapping form = new PeriodMapping())
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                DataTable periods = Company.Field<DataTable>(form, "dtPeriods");
+                periods.Rows[1]["From"] = periods.Rows[0]["To"];
+                shown = Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+            }
+
+            Assert.Contains(shown, text => text.Contains("Period 2 overlaps the period before it."));
+            DataTable after = Company.Query(Company.Conn, "select intPeriod, datFrom, datTo from tblMapPeriod where intYearNo = @y order by intPeriod", new SqlParameter("@y", year));
+            Assert.Equal(before.Rows.Count, after.Rows.Count);
+            Assert.Equal(before.Rows[1]["datFrom"], after.Rows[1]["datFrom"]);
+        }
     }
 }

@@ -440,5 +440,45 @@ namespace ZalmeNia.Tests
             Assert.Equal(before.Rows.Count, after.Rows.Count);
             Assert.Equal(before.Rows[1]["datFrom"], after.Rows[1]["datFrom"]);
         }
+
+        /// <summary>Posts a transfer between two banks through the Bank Transfer form; returns the messages shown.</summary>
+        private static List<string> Transfer(string from, string to, string amount, string reference)
+        {
+            GlobalVeriables.UserID = "SYSTEM";
+            using (BankTransfer form = new BankTransfer())
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                Company.Field<TextEdit>(form, "txtFromBank").Text = from;
+                Company.Field<TextEdit>(form, "txtToBank").Text = to;
+                Company.Field<TextEdit>(form, "txtAmount").Text = amount;
+                Company.Field<TextEdit>(form, "txtReference").Text = reference;
+                return Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+            }
+        }
+
+        [Fact]
+        public void BankReconciliation_MarksTheTickedLinesCleared()
+        {
+            Transfer("1200", "1210", "12.00", "TNC1");
+            BankReconcilation.selectedBankCode = "1200";
+            BankReconcilation.FilterName = "";
+            BankReconcilation.FromDate = "";
+            BankReconcilation.ToDate = "";
+            List<string> shown;
+            using (BankReconcilation form = new BankReconcilation())
+            {
+                shown = Company.AnsweringDialogs(() => form.Show());
+                DataTable lines = ((DataView)Company.Field<GridView>(form, "grdvwBankReconcilation").DataSource).Table;
+                DataRow[] ours = lines.Select("FolioCheque = 'TNC1'");
+                Assert.Single(ours);
+                ours[0]["Reconcile?"] = true;
+                Company.Field<TextEdit>(form, "txtStatement").Text = "100.00";
+                shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty)));
+            }
+
+            Assert.Equal(new List<string>(), shown);
+            Assert.Equal(1m, Value("select fIsCleared from tblNlTran where strFolioNo = 'TNC1' and strNlAccCode = '1200'"));
+            Assert.Equal(0m, Value("select fIsCleared from tblNlTran where strFolioNo = 'TNC1' and strNlAccCode = '1210'"));
+        }
     }
 }

@@ -281,6 +281,7 @@ namespace ZalmeNia.Presentation_Layar
             this.btnFindAccount.Name = "btnFindAccount";
             this.btnFindAccount.Size = new System.Drawing.Size(28, 20);
             this.btnFindAccount.TabIndex = 5;
+            this.btnFindAccount.TabStop = false;
             this.btnFindAccount.Text = "...";
             this.btnFindAccount.Click += new System.EventHandler(this.btnFindAccount_Click);
             // 

@@ -480,5 +480,94 @@ namespace ZalmeNia.Tests
             Assert.Equal(1m, Value("select fIsCleared from tblNlTran where strFolioNo = 'TNC1' and strNlAccCode = '1200'"));
             Assert.Equal(0m, Value("select fIsCleared from tblNlTran where strFolioNo = 'TNC1' and strNlAccCode = '1210'"));
         }
+
+        [Fact]
+        public void JournalSaveAsTemplate_StoresTheTemplateHeaderAndItsLines()
+        {
+            GlobalVeriables.ModuleType = "NL";
+            GlobalVeriables.UserID = "SYSTEM";
+            GlobalVeriables.DefaultDateinLoginScreen = "S";
+            List<string> shown = new List<string>();
+            using (Journal form = new Journal())
+            using (Timer popup = new Timer { Interval = 100 })
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                Company.Field<TextEdit>(form, "txtDescription").Text = "TNT template";
+                GridView grid = Company.Field<GridView>(form, "grdvwJournal");
+                Company.AnsweringDialogs(() =>
+                {
+                    grid.FocusedRowHandle = 0;
+                    grid.SetRowCellValue(0, "A/C", "0030");
+                    grid.SetRowCellValue(0, "Debit", 25m);
+                    grid.FocusedRowHandle = 1;
+                    grid.SetRowCellValue(1, "A/C", "4900");
+                    grid.SetRowCellValue(1, "Credit", 25m);
+                });
+                // the user names the template in the dialog the handler opens and presses OK
+                popup.Tick += (sender, e) =>
+                {
+                    foreach (Form open in Application.OpenForms)
+                    {
+                        JournalReversalPopupForm dialog = open as JournalReversalPopupForm;
+                        if (dialog != null && dialog.Visible && Company.Field<TextEdit>(dialog, "txtName").Text == "")
+                        {
+                            Company.Field<TextEdit>(dialog, "txtName").Text = "TNT1";
+                            Company.Call(dialog, "btnOk_Click", dialog, EventArgs.Empty);
+                            return;
+                        }
+                    }
+                };
+                popup.Start();
+                shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "btnSaveAsTemp_Click", form, EventArgs.Empty)));
+            }
+
+            Assert.Contains(shown, text => text.Contains("Template TNT1 saved successfully."));
+            Assert.Equal(1m, Value("select count(*) from tblTemplHeader where strTemplCode = 'TNT1' and strTemplName = 'TNT template'"));
+            DataTable lines = Company.Query(Company.Conn, "select strNlAccCode, curDr, curCr from tblTemplDetail where strTemplCode = 'TNT1' order by strNlAccCode");
+            Assert.Equal(2, lines.Rows.Count);
+            Assert.Equal(25m, Convert.ToDecimal(lines.Rows[0]["curDr"]));
+            Assert.Equal(25m, Convert.ToDecimal(lines.Rows[1]["curCr"]));
+        }
+
+        /// <summary>Runs the Control TB report for the current period as its OK button does and returns the table the report shows.</summary>
+        private static DataTable ControlTB()
+        {
+            DataTable shown = null;
+            using (ControlTBFilter form = new ControlTBFilter())
+            using (Timer report = new Timer { Interval = 100 })
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                report.Tick += (sender, e) =>
+                {
+                    foreach (Form open in Application.OpenForms)
+                    {
+                        ControlTBReport opened = open as ControlTBReport;
+                        if (opened != null && opened.Visible)
+                        {
+                            shown = opened.dtReport.Copy();
+                            opened.Close();
+                            return;
+                        }
+                    }
+                };
+                report.Start();
+                Company.AnsweringDialogs(() => Company.Call(form, "btnOK_Click", form, EventArgs.Empty));
+            }
+            return shown;
+        }
+
+        [Fact]
+        public void ControlTB_AJournalToTheDebtorsControlAccountShowsAsADifference()
+        {
+            string control = Company.Query(Company.Conn, "select strNLControlCode from tblSLOptions").Rows[0][0].ToString().Trim();
+            DataRow before = ControlTB().Select("[Ledger Name] = 'Sales Ledger'")[0];
+
+            PostJournal("TNC control", new object[] { control, 7m, 0m }, new object[] { "4900", 0m, 7m });
+            DataRow after = ControlTB().Select("[Ledger Name] = 'Sales Ledger'")[0];
+
+            Assert.Equal(Convert.ToDecimal(before["Control Debit"]), Convert.ToDecimal(after["Control Debit"]));
+            Assert.Equal(Convert.ToDecimal(before["Control Credit"]), Convert.ToDecimal(after["Control Credit"]));
+            Assert.Equal(7m, Convert.ToDecimal(after["TB Debit"]) - Convert.ToDecimal(after["TB Credit"]) - (Convert.ToDecimal(before["TB Debit"]) - Convert.ToDecimal(before["TB Credit"])));
+        }
     }
 }

@@ -238,6 +238,29 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void MovementListByNumber_ListsTheMovementsOfTheRange()
+        {
+            Product("MLW1", 1.5m);
+            Company.Execute("insert into tblAdjustmentMaster (strAdjCode, strAdjDesc, strAdjType) values ('MLPLUS', 'Found', 'P')");
+            Assert.Empty(Adjust("MLDOC1", "MLPLUS", "MLW1", "8"));
+            string moveNo = Company.Query(Company.Conn, "select d.intMasterMoveSlNo from tblDorrevikTranDetl d join tblDorrevikTranHd h on h.curMoveNo = d.curMoveNo where h.strDocRef = 'MLDOC1'").Rows[0][0].ToString();
+
+            DataTable report = null;
+            using (MovementRptFilter form = new MovementRptFilter { Text = "Movement List By Number" })
+            {
+                form.Show();
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtMovNoFrom").Text = moveNo;
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtMovNoTo").Text = moveNo;
+                Assert.Empty(Company.AnsweringDialogs(() => report = ReportShown<rptgrdMovmntListReport>(() => Company.Call(form, "btnOk_Click", form, EventArgs.Empty), r => r.dtRpt)));
+            }
+
+            Assert.Single(report.Rows);
+            Assert.Equal("MLW1", report.Rows[0]["Product Code"].ToString());
+            Assert.Equal("ADJ", report.Rows[0]["Type"].ToString());
+            Assert.Equal("8", report.Rows[0]["Quantity"].ToString());
+        }
+
+        [Fact]
         public void StockOptions_SaveWithTheSeededPriceNames()
         {
             using (StockOptions form = new StockOptions())
@@ -284,6 +307,31 @@ namespace ZalmeNia.Tests
         {
             return Company.Query(Company.Conn, "select * from tblDorrevikSummary where strDorrevikCode = @Code and strWhCode = @Wh",
                 new System.Data.SqlClient.SqlParameter("@Code", code), new System.Data.SqlClient.SqlParameter("@Wh", warehouse));
+        }
+
+        /// <summary>Runs a step that opens the report form T modally, and returns what the form was given to show, closing it.</summary>
+        private static DataTable ReportShown<T>(Action step, Func<T, DataTable> data) where T : System.Windows.Forms.Form
+        {
+            DataTable shown = null;
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (System.Windows.Forms.Form open in System.Windows.Forms.Application.OpenForms)
+                    {
+                        T report = open as T;
+                        if (report != null && report.Visible)
+                        {
+                            shown = data(report);
+                            report.Close();
+                            return;
+                        }
+                    }
+                };
+                timer.Start();
+                step();
+            }
+            return shown;
         }
 
         /// <summary>Opens the production screen the BOM menu opens for formName, enters the header and saves.</summary>

@@ -739,6 +739,9 @@ namespace ZalmeNia
                     this.Close();
                     this.Dispose();
                     System.Windows.Forms.Application.Exit();
+                    // Under Mono the exit ends only the innermost dialog loop: the company list
+                    // would go on to show itself again (disposed) and the process stay behind.
+                    Environment.Exit(0);
                 }
             }
             catch (Exception exc)

@@ -569,5 +569,96 @@ namespace ZalmeNia.Tests
             Assert.Equal(Convert.ToDecimal(before["Control Credit"]), Convert.ToDecimal(after["Control Credit"]));
             Assert.Equal(7m, Convert.ToDecimal(after["TB Debit"]) - Convert.ToDecimal(after["TB Credit"]) - (Convert.ToDecimal(before["TB Debit"]) - Convert.ToDecimal(before["TB Credit"])));
         }
+
+        private static DevExpress.XtraTreeList.Nodes.TreeListNode NodeOf(IEnumerable<DevExpress.XtraTreeList.Nodes.TreeListNode> nodes, string code)
+        {
+            foreach (DevExpress.XtraTreeList.Nodes.TreeListNode node in nodes)
+            {
+                if (Convert.ToString(node.Tag) == code)
+                    return node;
+                DevExpress.XtraTreeList.Nodes.TreeListNode inner = NodeOf(node.Nodes, code);
+                if (inner != null)
+                    return inner;
+            }
+            return null;
+        }
+
+        /// <summary>Runs a step pressing Yes on the questions it asks (Mono's message box buttons carry no DialogResult, so Company.AnsweringDialogs closes a Yes/No box as No).</summary>
+        private static void AnsweringYes(Action step)
+        {
+            using (Timer yes = new Timer { Interval = 50 })
+            {
+                yes.Tick += (sender, e) =>
+                {
+                    foreach (Form form in Application.OpenForms)
+                    {
+                        if (!form.Modal || !form.GetType().Name.Contains("MessageBox"))
+                            continue;
+                        foreach (Control child in form.Controls)
+                        {
+                            Button button = child as Button;
+                            if (button != null && button.Text.Replace("&", "") == "Yes")
+                            {
+                                button.PerformClick();
+                                return;
+                            }
+                        }
+                    }
+                };
+                yes.Start();
+                Company.AnsweringDialogs(step);
+            }
+        }
+
+        private static void AddGroup(string code, string parent)
+        {
+            Company.Execute("insert into tblGroupMaster (strGroupCode, strGroupName, strPGroupCode, strGroupType, strGroupSubType, intGroupLevel, fIsDefaultGroup, strUserId, strVerNo, intOrderNo) values (@c, @n, @p, 'A', '', 3, 0, 'SYSTEM', '', 99)",
+                new SqlParameter("@c", code), new SqlParameter("@n", code + " group"), new SqlParameter("@p", parent));
+        }
+
+        [Fact]
+        public void Groups_DeleteAnEmptyGroupAndRefuseOneWithSubGroups()
+        {
+            AddGroup("TNG1", "CA");
+            AddGroup("TNG2", "CA");
+            AddGroup("TNG3", "TNG2");
+            List<string> parent;
+            using (NLGroup form = new NLGroup())
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                DevExpress.XtraTreeList.TreeList tree = Company.Field<DevExpress.XtraTreeList.TreeList>(form, "tlGroup");
+                Assert.NotNull(NodeOf(tree.Nodes, "TNG3"));
+                tree.FocusedNode = NodeOf(tree.Nodes, "TNG1");
+                AnsweringYes(() => Company.Call(form, "btnDelete_Click", form, EventArgs.Empty));
+                tree.FocusedNode = NodeOf(tree.Nodes, "TNG2");
+                parent = Company.AnsweringDialogs(() => Company.Call(form, "btnDelete_Click", form, EventArgs.Empty));
+                Assert.Null(NodeOf(tree.Nodes, "TNG1"));
+            }
+
+            Assert.Contains(parent, text => text.Contains("The group has sub groups or accounts and can not be deleted."));
+            Assert.Equal(0m, Value("select count(*) from tblGroupMaster where strGroupCode = 'TNG1'"));
+            Assert.Equal(2m, Value("select count(*) from tblGroupMaster where strGroupCode in ('TNG2', 'TNG3')"));
+        }
+
+        [Fact]
+        public void BankRule_SavesTheRuleOfAStatementLineForTheBank()
+        {
+            GlobalVeriables.BankTranType = "Bank Payments";
+            List<string> shown;
+            using (BankRule form = new BankRule { BankAcc = "1200", Description = "TNR RENT", NlAcc = "8000", VatCode = "S", Amount = "-50.00" })
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                shown = Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+            }
+
+            Assert.Contains(shown, text => text.Contains("Bank rule saved."));
+            DataTable rule = Company.Query(Company.Conn, "select m.strMoney, m.strTranType, d.strDescText, d.curAmount, d.strCompareCondition, d.strNLAccount, d.strVatCode from tblBankRuleMaster m join tblBankRuleDetails d on d.BankID = m.BankID where m.strBankRuleName = 'TNR RENT' and m.strBankAccount = '1200'");
+            Assert.Single(rule.Rows);
+            Assert.Equal("Credit", rule.Rows[0]["strMoney"].ToString());
+            Assert.Equal("Bank Payments", rule.Rows[0]["strTranType"].ToString());
+            Assert.Equal(50m, Convert.ToDecimal(rule.Rows[0]["curAmount"]));
+            Assert.Equal("Equals", rule.Rows[0]["strCompareCondition"].ToString());
+            Assert.Equal("8000", rule.Rows[0]["strNLAccount"].ToString());
+        }
     }
 }

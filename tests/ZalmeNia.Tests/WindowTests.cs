@@ -252,5 +252,25 @@ namespace ZalmeNia.Tests
             }
             Assert.Equal("Window Land", Company.Query(Company.Conn, "select strCountryName from tblCountryMaster where strCountryCode = 'WL'").Rows[0][0].ToString());
         }
+
+        [Fact]
+        public void VATCodes_RefusesACodeWithoutDescriptionAndSavesItOnceDescribed()
+        {
+            using (VATCodes form = new VATCodes())
+            {
+                form.Show();
+                Company.Call(form, "btnAdd_Click", form, EventArgs.Empty);
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtCode").Text = "W";
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtRate1").Text = "12.5";
+                Assert.Contains(Company.AnsweringDialogs(() => Company.Call(form, "btnEdit_Click", form, EventArgs.Empty)), text => text.Contains("Description should be enterd."));
+                Assert.Empty(Company.Query(Company.Conn, "select strVATCode from tblVatMaster where strVATCode = 'W'").Rows);
+
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtDes").Text = "Window rate";
+                Company.AnsweringDialogs(() => Company.Call(form, "btnEdit_Click", form, EventArgs.Empty));
+            }
+            DataTable vat = Company.Query(Company.Conn, "select strVATDesc, curVATRate1 from tblVatMaster where strVATCode = 'W'");
+            Assert.Equal("Window rate", vat.Rows[0]["strVATDesc"].ToString());
+            Assert.Equal(12.5m, Convert.ToDecimal(vat.Rows[0]["curVATRate1"]));
+        }
     }
 }

@@ -660,5 +660,28 @@ namespace ZalmeNia.Tests
             Assert.Equal("Equals", rule.Rows[0]["strCompareCondition"].ToString());
             Assert.Equal("8000", rule.Rows[0]["strNLAccount"].ToString());
         }
+
+        [Fact]
+        public void DesignReport_SavesALayoutWithItsLinesAndAccounts()
+        {
+            List<string> shown;
+            using (NLDesignReports form = new NLDesignReports { strLayoutID = "PL" })
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                Company.Call(form, "btnNew_Click", form, EventArgs.Empty);
+                Company.Field<TextEdit>(form, "txtCode").Text = "TNL1";
+                Company.Field<TextEdit>(form, "txtMainTitle").Text = "TNL profit";
+                Company.Call(form, "btnAddLine_Click", form, EventArgs.Empty);
+                DataTable lines = Company.Field<DataTable>(form, "dtLines");
+                lines.Rows[lines.Rows.Count - 1]["Text"] = "Income";
+                lines.Rows[lines.Rows.Count - 1]["Accounts"] = "4900, 4000";
+                shown = Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+            }
+
+            Assert.Contains(shown, text => text.Contains("Layout saved"));
+            Assert.Equal(1m, Value("select count(*) from tblNlLayout where strLayoutID = 'PL' and strLayoutCode = 'TNL1' and strMainTitle = 'TNL profit'"));
+            Assert.Equal(1m, Value("select count(*) from tblNlLayoutLines where strLayoutID = 'PL' and strLayoutCode = 'TNL1' and strText = 'Income'"));
+            Assert.Equal("4900,4000,", Company.Query(Company.Conn, "select strLineAccounts from tblNlLayoutAccounts where strLayoutID = 'PL' and strLayoutCode = 'TNL1'").Rows[0][0].ToString().Trim());
+        }
     }
 }

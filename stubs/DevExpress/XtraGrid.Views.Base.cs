@@ -905,7 +905,9 @@ namespace DevExpress.XtraGrid.Views.Base
             if (editor != null && row == editorRow && column == editorColumn)
             {
                 // the open editor shows the value set from code and does not post its old text over it
-                editor.EditValue = value == DBNull.Value ? null : value;
+                settingEditor = true;
+                try { editor.EditValue = value == DBNull.Value ? null : value; }
+                finally { settingEditor = false; }
                 editor.IsModified = false;
             }
             if (grid != null && IsMain) grid.Grid.InvalidateRow(Math.Min(row, grid.Grid.Rows.Count - 1 < 0 ? 0 : grid.Grid.Rows.Count - 1));
@@ -1094,6 +1096,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     if (value < 0) value = DataRowCount > 0 ? 0 : GridControl.InvalidRowHandle;
                 }
                 if (value == focusedRow) { SyncCurrentCell(); return; }
+                if (pressing > 0) focusSetInPress = true;
                 CloseEditor();
                 int prev = focusedRow;
                 focusedRow = value;
@@ -1108,6 +1111,7 @@ namespace DevExpress.XtraGrid.Views.Base
             set
             {
                 if (value == focusedColumn) { SyncCurrentCell(); return; }
+                if (pressing > 0) focusSetInPress = true;
                 CloseEditor();
                 GridColumn prev = focusedColumn;
                 focusedColumn = value;
@@ -1150,11 +1154,25 @@ namespace DevExpress.XtraGrid.Views.Base
             finally { syncing = false; }
         }
 
+        int pressing;
+        bool focusSetInPress;
+
+        /// <summary>A mouse press on the grid: a handler that moves the focus while it runs (the
+        /// view's GotFocus, raised as the press enters the grid) keeps that focus; the DataGridView
+        /// moves its current cell to the pressed cell after it.</summary>
+        internal void BeginPress() { if (pressing++ == 0) focusSetInPress = false; }
+        internal void EndPress() { pressing--; }
+
         void OnCurrentCellChanged(object sender, EventArgs e)
         {
             if (syncing || binding) return;
             DataGridViewCell cell = grid.Grid.CurrentCell;
             if (cell == null) return;
+            if (grid.UserInput && focusSetInPress)
+            {
+                ResyncLater();
+                return;
+            }
             if (!grid.UserInput && IsValidRowHandle(focusedRow) && focusedColumn != null && focusedColumn.Visible)
             {
                 // the DataGridView moved its current cell by itself (binding, showing): the view's focus stays
@@ -1516,6 +1534,7 @@ namespace DevExpress.XtraGrid.Views.Base
             ed.KeyPress += OnEditorKeyPress;
             ed.KeyUp += OnEditorKeyUp;
             ed.Leave += OnEditorLeave;
+            if (ed is CheckEdit) ed.EditValueChanged += OnCheckEditorChanged;
             grid.Grid.Controls.Add(ed);
             ed.BringToFront();
             ed.Focus();
@@ -1565,6 +1584,16 @@ namespace DevExpress.XtraGrid.Views.Base
                     grid.Grid.Focus();
                     break;
             }
+        }
+
+        bool settingEditor;
+
+        /// <summary>A check box cell raises CellValueChanging as it is ticked, the cell still holding
+        /// the old value (linked boxes are set at once); a value set from code raises none.</summary>
+        void OnCheckEditorChanged(object sender, EventArgs e)
+        {
+            if (sender != editor || settingEditor || !IsValidRowHandle(editorRow)) return;
+            if (CellValueChanging != null) CellValueChanging(this, new CellValueChangedEventArgs(editorRow, editorColumn, editor.EditValue));
         }
 
         void OnEditorKeyPress(object sender, KeyPressEventArgs e)
@@ -1647,7 +1676,7 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 if (IsValidRowHandle(editorRow))
                 {
-                    if (CellValueChanging != null) CellValueChanging(this, new CellValueChangedEventArgs(editorRow, editorColumn, value));
+                    if (CellValueChanging != null && !(editor is CheckEdit)) CellValueChanging(this, new CellValueChangedEventArgs(editorRow, editorColumn, value));
                     StoreValue(editorRow, editorColumn, value);
                     if (CellValueChanged != null) CellValueChanged(this, new CellValueChangedEventArgs(editorRow, editorColumn, value));
                     UpdateFooter();
@@ -1692,6 +1721,7 @@ namespace DevExpress.XtraGrid.Views.Base
             ed.KeyPress -= OnEditorKeyPress;
             ed.KeyUp -= OnEditorKeyUp;
             ed.Leave -= OnEditorLeave;
+            ed.EditValueChanged -= OnCheckEditorChanged;
             bool hadFocus = ed.ContainsFocus;
             // where the focus leaves the grid, Mono still selects the grid's next control as the
             // editor goes: that is no entering of the grid (the view raises no GotFocus)
@@ -1731,9 +1761,10 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
             GridColumn c = ColumnOf(e.ColumnIndex);
-            if (c != null && !c.OptionsColumn.AllowFocus)
+            if (c != null && !c.OptionsColumn.AllowFocus && !focusSetInPress)
             {
                 FocusedRowHandle = e.RowIndex;
+                focusSetInPress = false;
             }
         }
 

@@ -208,6 +208,15 @@ namespace DevExpress.XtraGrid
                 if (Control.MouseButtons == MouseButtons.None && Capture) Capture = false;
             }
 
+            // a left press first focuses the grid (raising the view's GotFocus), then OnMouseDown
+            protected override void WndProc(ref Message m)
+            {
+                ColumnView view = m.Msg != 0x0201 || Owner == null ? null : Owner.MainView as ColumnView;
+                if (view != null) view.BeginPress();
+                try { base.WndProc(ref m); }
+                finally { if (view != null) view.EndPress(); }
+            }
+
             protected override void OnMouseUp(MouseEventArgs e)
             {
                 if (Owner != null && Owner.RaiseMouse(MouseStep.Up, e)) pressHandled = true;

@@ -900,7 +900,8 @@ namespace DevExpress.XtraGrid.Views.Base
             if (column == null) return;
             int row = RealRow(rowHandle);
             if (!IsValidRowHandle(row)) return;
-            if (CellValueChanging != null) CellValueChanging(this, new CellValueChangedEventArgs(row, column, value));
+            // a value set from code raises no CellValueChanging: the bank reconciliation's handler
+            // sets the cell being changed from within it
             StoreValue(row, column, value);
             if (editor != null && row == editorRow && column == editorColumn)
             {

@@ -32,6 +32,28 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void AddProduct_SavesTheProductMaster()
+        {
+            GlobalVeriables.UserID = "SYSTEM";
+            AddProduct.IsOnEdit = false;
+            using (AddProduct form = new AddProduct())
+            {
+                form.Show();
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtCode").Text = "APW1";
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtDescription").Text = "Added product";
+                Company.Field<DevExpress.XtraEditors.ComboBoxEdit>(form, "cboStockType").Text = "Finished Goods";
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtUnitofMeasure").Text = "BOX";
+                Assert.Empty(Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty)));
+            }
+
+            DataTable product = Company.Query(Company.Conn, "select strDorrevikDesc, strDorrevikType, strUOM, lngPartsPerUnit from tblStockMst where strDorrevikCode = 'APW1'");
+            Assert.Equal("Added product", product.Rows[0]["strDorrevikDesc"].ToString());
+            Assert.Equal("F", product.Rows[0]["strDorrevikType"].ToString());
+            Assert.Equal("BOX", product.Rows[0]["strUOM"].ToString());
+            Assert.Equal(1, Convert.ToInt32(product.Rows[0]["lngPartsPerUnit"]));
+        }
+
+        [Fact]
         public void StockAdjustment_FoundAddsToStockAndDamagedTakesFromIt()
         {
             Product("ADJW1", 4m);

@@ -683,5 +683,46 @@ namespace ZalmeNia.Tests
             Assert.Equal(1m, Value("select count(*) from tblNlLayoutLines where strLayoutID = 'PL' and strLayoutCode = 'TNL1' and strText = 'Income'"));
             Assert.Equal("4900,4000,", Company.Query(Company.Conn, "select strLineAccounts from tblNlLayoutAccounts where strLayoutID = 'PL' and strLayoutCode = 'TNL1'").Rows[0][0].ToString().Trim());
         }
+
+        /// <summary>Focuses the list row of an account and runs the list's double-click; returns the account code the edit form it opens shows.</summary>
+        private static string OpenFromList<TList, TEdit>(TList list, string gridField, string account) where TList : Form where TEdit : Form
+        {
+            string opened = null;
+            using (Timer edit = new Timer { Interval = 100 })
+            {
+                Company.AnsweringDialogs(() => list.Show());
+                GridView grid = Company.Field<GridView>(list, gridField);
+                for (int i = 0; i < grid.RowCount; i++)
+                    if (grid.GetDataRow(i)["Account"].ToString().Trim() == account)
+                        grid.FocusedRowHandle = i;
+                edit.Tick += (sender, e) =>
+                {
+                    foreach (Form open in Application.OpenForms)
+                    {
+                        if (open is TEdit && open.Visible)
+                        {
+                            opened = Company.Field<TextEdit>(open, "txtAcc").Text.Trim();
+                            open.Close();
+                            return;
+                        }
+                    }
+                };
+                edit.Start();
+                Company.AnsweringDialogs(() => Company.Call(list, gridField + "_DoubleClick", list, EventArgs.Empty));
+            }
+            return opened;
+        }
+
+        [Fact]
+        public void BankAccountList_DoubleClickOpensTheFocusedBankForEditing()
+        {
+            GlobalVeriables.ModuleType = "NL";
+            GlobalVeriables.UserID = "SYSTEM";
+            using (BankAccountList list = new BankAccountList())
+            {
+                Assert.Equal("1210", OpenFromList<BankAccountList, AddBankAccount>(list, "grdvwBankList", "1210"));
+            }
+            Assert.True(AddBankAccount.IsOnEdit);
+        }
     }
 }

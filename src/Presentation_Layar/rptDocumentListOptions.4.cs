@@ -430,18 +430,19 @@ namespace ZalmeNia.Presentation_Layar
 					txtReportCode.DataBindings.Add("Text", dtDocListDesign, "Code");
 
 					objCurMng = (CurrencyManager)txtReportCode.BindingContext[dtDocListDesign];
-				}
-				objCurMng.Position = dtDocListDesign.Rows.Count - 1;
-				if (objCurMng.Position == dtDocListDesign.Rows.Count - 1) {
-					btnLast.Enabled = false;
-					btnNext.Enabled = false;
-					btnPrev.Enabled = true;
-					btnFirst.Enabled = true;
-				} else {
-					btnLast.Enabled = true;
-					btnNext.Enabled = true;
-					btnPrev.Enabled = true;
-					btnFirst.Enabled = true;
+					// With no saved design there is nothing to move to; the form opens for Add.
+					objCurMng.Position = dtDocListDesign.Rows.Count - 1;
+					if (objCurMng.Position == dtDocListDesign.Rows.Count - 1) {
+						btnLast.Enabled = false;
+						btnNext.Enabled = false;
+						btnPrev.Enabled = true;
+						btnFirst.Enabled = true;
+					} else {
+						btnLast.Enabled = true;
+						btnNext.Enabled = true;
+						btnPrev.Enabled = true;
+						btnFirst.Enabled = true;
+					}
 				}
 			} catch (Exception ex) {
 				throw;

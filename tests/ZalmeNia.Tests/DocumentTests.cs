@@ -284,6 +284,22 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void DocumentListReportDesign_OpensForANewDesignWhenNoneIsSaved()
+        {
+            GlobalVeriables.ModuleType = "PO";
+            GlobalVeriables.UserID = "SYSTEM";
+            GlobalVeriables.CompanyId = 1;
+            List<string> shown;
+            using (rptDocumentListOptions design = new rptDocumentListOptions { isRptDesign = true })
+            {
+                shown = Answering(() => design.Show());
+                Assert.Equal("Finish", Company.Field<SimpleButton>(design, "btnOK").Text);
+            }
+
+            Assert.Empty(shown);
+        }
+
+        [Fact]
         public void DocumentsReport_ShowsTheOrderWithItsValueInTheBaseCurrency()
         {
             SavePurchaseOrder("POR91006");

@@ -472,13 +472,20 @@ public sealed partial class Session
         }
     }
 
+    // A column in parentheses, as in "distinct(t.col)", keeps the column's name.
+    static ScalarExpression Unwrapped(ScalarExpression e)
+    {
+        while (e is ParenthesisExpression p) e = p.Expression;
+        return e;
+    }
+
     static List<string> SelectNames(SelectStatement s)
     {
         var qs = FirstSpec(s.QueryExpression);
         if (qs == null || qs.SelectElements.Any(e => e is not SelectScalarExpression)) return null;
         return qs.SelectElements.Cast<SelectScalarExpression>().Select(e =>
             e.ColumnName != null ? (e.ColumnName.Value ?? e.ColumnName.Identifier?.Value)
-            : e.Expression is ColumnReferenceExpression c && c.MultiPartIdentifier != null ? c.MultiPartIdentifier.Identifiers[^1].Value
+            : Unwrapped(e.Expression) is ColumnReferenceExpression c && c.MultiPartIdentifier != null ? c.MultiPartIdentifier.Identifiers[^1].Value
             : "").ToList();
     }
 

@@ -134,6 +134,9 @@ namespace ZalmeNia.Tests
             Assert.Equal(120m, Value("select curCustBal from tblCustomerMaster where strCustCode = 'TDI01'"));
             Assert.Equal(100m, Value("select sum(curYTDCr) - sum(curYTDDr) from tblAccountSummary where strNlAccCode = '4000'") - salesBefore);
             Assert.Equal(20m, Value("select sum(curYTDCr) - sum(curYTDDr) from tblAccountSummary where strNlAccCode = '2200'") - vatBefore);
+            // The invoice screen opens again on the list of posted invoices, bound by transaction number.
+            GlobalVeriables.ModuleType = "SL";
+            Assert.True(new SalesInvoiceEntry().getInvoiceList("I", "INV").Tables[0].Columns.Contains("curSlJrnlNo"));
         }
 
         [Fact]

@@ -462,6 +462,8 @@ namespace ZalmeNia.Presentation_Layar
 
         private void grdVwCompanyList_GotFocus(object sender, EventArgs e)
         {
+            if (grdVwCompanyList.VisibleColumns.Count == 0)
+                return;
             grdVwCompanyList.FocusedColumn = grdVwCompanyList.VisibleColumns[0];
             grdVwCompanyList.FocusedRowHandle = 0;
         }
@@ -554,7 +556,7 @@ namespace ZalmeNia.Presentation_Layar
                         }
 
                     }
-                    MainForm mf = new MainForm();
+                    MainForm mf = new MainForm() { UserRefId = UserRefId };
                     mf.ShowDialog();
                 }
             }

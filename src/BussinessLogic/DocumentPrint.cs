@@ -164,8 +164,8 @@ namespace ZalmeNia.BussinessLogic
                                 string mstrCopyPrintTo = "strCopy" + i.ToString() + "PrintTo";
                                 // Printer choice: a name that is not installed falls back to the
                                 // Windows default, and so does "<Default Printer>". With no
-                                // default the user is asked, and if that returns nothing
-                                // "Microsoft XPS Document Writer" is used.
+                                // default the user is asked, and if that returns nothing the
+                                // system's default printer is used; with none, nothing prints.
                                 Printername = dsEmailServerDetl.Tables[0].Rows[0][mstrCopyPrintTo].ToString().Trim();
                                 if (dtPrinters.Select("printerName = '" + Printername + "'").Length <= 0)
                                 {
@@ -202,7 +202,7 @@ namespace ZalmeNia.BussinessLogic
                                 }
                                 if (Printername == "" || Printername == "<Default Printer>")
                                 {
-                                    Printername = "Microsoft XPS Document Writer";
+                                    Printername = new PrinterSettings().PrinterName;
                                 }
 
                                 if (Printername != "")
@@ -340,7 +340,7 @@ namespace ZalmeNia.BussinessLogic
                             }
                             if (Printername == "" || Printername == "<Default Printer>")
                             {
-                                Printername = "Microsoft XPS Document Writer";
+                                Printername = new PrinterSettings().PrinterName;
                             }
 
                             if (Printername != "")
@@ -457,7 +457,7 @@ namespace ZalmeNia.BussinessLogic
 
                     if (Printername == "" || Printername == "<Default Printer>")
                     {
-                        Printername = "Microsoft XPS Document Writer";
+                        Printername = new PrinterSettings().PrinterName;
                     }
 
                     if (Printername != "")

@@ -986,6 +986,7 @@ namespace ZalmeNia.Presentation_Layar
                         grdViewDomesticInvoice.Columns["VAT"].Summary.Clear();
                         grdViewDomesticInvoice.Columns["Total Value"].Summary.Clear();
                         grdViewDomesticInvoice.Columns["Total Value Exc VAT"].Summary.Clear();
+                        grdViewDomesticInvoice.Columns["Weight"].Summary.Clear();
 
                         grdViewDomesticInvoice.Columns["VAT"].Summary.Add(GridSummary);
                         grdViewDomesticInvoice.Columns["Total Value"].Summary.Add(GridSummary1);

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
@@ -19,6 +21,26 @@ namespace ZalmeNia.Tests
     /// </summary>
     public class SopTests
     {
+        /// <summary>
+        /// Saving prints at once on the seeded layouts, and the program loads its document
+        /// templates from Reports beside the running program (Application.StartupPath); under the
+        /// test runner that is the runner's folder, so the templates built with the tests are put
+        /// there once.
+        /// </summary>
+        static SopTests()
+        {
+            string from = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports");
+            string to = Path.Combine(Application.StartupPath, "Reports");
+            if (Directory.Exists(to) || !Directory.Exists(from))
+                return;
+            foreach (string file in Directory.GetFiles(from, "*", SearchOption.AllDirectories))
+            {
+                string target = Path.Combine(to, file.Substring(from.Length + 1));
+                Directory.CreateDirectory(Path.GetDirectoryName(target));
+                File.Copy(file, target);
+            }
+        }
+
         /// <summary>A customer on standard VAT on the price code given, and a product costing 6.00, sold at 10.00 (price 1), with 100 in stock.</summary>
         private static void AddCustomerAndProduct(string customer, string product, string priceCode = "1")
         {
@@ -42,7 +64,7 @@ namespace ZalmeNia.Tests
         /// through the line details dialog the grid opens (product and quantity, OK, then Finish
         /// on the next line's dialog), and Save. Returns the document number and the messages shown.
         /// </summary>
-        private static string EnterDocument(string formName, string docType, int layout, string customer, string sourceDoc, string product, string quantity, List<string> shown)
+        private static string EnterDocument(string formName, string docType, int layout, string customer, string sourceDoc, string product, string quantity, List<string> shown, Action<DomesticInvoiceAdding> beforeSave = null)
         {
             GlobalVeriables.ModuleType = docType == "INV" && sourceDoc == null ? "IN" : "SO";
             GlobalVeriables.FormName = formName;
@@ -79,8 +101,69 @@ namespace ZalmeNia.Tests
                         Company.Call(form, "grdViewDomesticInvoice_ShowingEditor", grid, new CancelEventArgs());
                     })));
                 }
-                shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty)));
+                if (beforeSave != null)
+                    beforeSave(form);
+                shown.AddRange(Company.AnsweringDialogs(() => ClosingPrintDialogs(shown, () => Company.Call(form, "btnSave_Click", form, EventArgs.Empty))));
                 return docNo;
+            }
+        }
+
+        /// <summary>
+        /// Runs a step that prints (a save on a layout with immediate print): the preview window is
+        /// noted in shown as "Preview: " and its title, then closed; the printer choice, asked for
+        /// when the machine has no default printer, is noted as "Printer choice" and cancelled.
+        /// </summary>
+        private static void ClosingPrintDialogs(List<string> shown, Action step)
+        {
+            using (Timer timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form open in new List<Form>(Application.OpenForms.Cast<Form>()))
+                    {
+                        if (!open.Visible || !open.Modal)
+                            continue;
+                        if (open.GetType().Name == "PreviewForm")
+                        {
+                            shown.Add("Preview: " + open.Text);
+                            open.Close();
+                        }
+                        else if (open is SelectPrinter)
+                        {
+                            shown.Add("Printer choice");
+                            Company.Call(open, "btnCancel_Click", open, EventArgs.Empty);
+                        }
+                    }
+                };
+                timer.Start();
+                step();
+            }
+        }
+
+        /// <summary>
+        /// Opens a line dialog with the grid key a user presses on the document's first line and,
+        /// once the dialog of type T is up, runs answer on it.
+        /// </summary>
+        private static List<string> PressingLineKey<T>(DomesticInvoiceAdding form, Keys key, Action<T> answer) where T : Form
+        {
+            GridView grid = Company.Field<GridView>(form, "grdViewDomesticInvoice");
+            grid.FocusedRowHandle = 0;
+            grid.FocusedColumn = grid.Columns["Quantity"];
+            using (Timer timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form open in new List<Form>(Application.OpenForms.Cast<Form>()))
+                    {
+                        T dialog = open as T;
+                        if (dialog == null || !dialog.Visible || !dialog.Modal || dialog.Tag != null)
+                            continue;
+                        dialog.Tag = "answered";
+                        answer(dialog);
+                    }
+                };
+                timer.Start();
+                return Company.AnsweringDialogs(() => Company.Call(form, "grdDomesticInvoice_ProcessGridKey", grid, new KeyEventArgs(key)));
             }
         }
 
@@ -199,6 +282,65 @@ namespace ZalmeNia.Tests
             Assert.Equal(6m, Convert.ToDecimal(line.Rows[0]["curUnitPrice"]));
             Assert.Equal(12m, Convert.ToDecimal(line.Rows[0]["curInvoiceAmt"]));
             Assert.Equal(2.4m, Convert.ToDecimal(line.Rows[0]["curVatAmount"]));
+        }
+
+        [Fact]
+        public void InvoiceSave_OnAFreshCompanysLayout_PreviewsTheDocumentWithoutAPrintError()
+        {
+            AddCustomerAndProduct("TSC04", "TSP04");
+            List<string> shown = new List<string>();
+            DomesticInvoiceAdding entry = null;
+
+            string docNo = EnterDocument("Invoice", "INV", 5, "TSC04", null, "TSP04", "2", shown, form => entry = form);
+
+            // The seeded invoice layout prints at once on plain paper with a preview; without a
+            // default printer the printer choice comes up and, cancelled, nothing is printed.
+            Assert.Contains("Preview: Preview - rptINVLayout", shown);
+            Assert.DoesNotContain(shown, text => text.Contains("error"));
+            DataTable printed = Company.Field<DataTable>(entry, "dtDocDeatils");
+            Assert.Single(printed.Rows);
+            Assert.Equal(docNo, printed.Rows[0]["strSopDocNo"]);
+            Assert.Equal("TSP04", printed.Rows[0]["strDorrevikCode"]);
+        }
+
+        [Fact]
+        public void ExtraDescription_EnteredWithF10_IsSavedWithTheLine()
+        {
+            AddCustomerAndProduct("TSC05", "TSP05");
+            List<string> shown = new List<string>();
+
+            string docNo = EnterDocument("Invoice", "INV", 5, "TSC05", null, "TSP05", "1", shown, form =>
+                shown.AddRange(PressingLineKey<frmExtraDescription>(form, Keys.F10, dialog =>
+                {
+                    Company.Field<TextEdit>(dialog, "memExtraDesc").Text = "Gift wrapped";
+                    Company.Call(dialog, "btnOk_Click", dialog, EventArgs.Empty);
+                })));
+
+            Assert.DoesNotContain(shown, text => text.Contains("error"));
+            Assert.Equal("Gift wrapped", Company.Query(Company.Conn, "select strExtraProdDesc from tblDetailTran where strSopDocNo = @No", new SqlParameter("@No", docNo)).Rows[0][0]);
+        }
+
+        [Fact]
+        public void BatchDetails_EnteredWithF4_IssueTheLineFromTheBatch()
+        {
+            AddCustomerAndProduct("TSC06", "TSP06");
+            Company.Execute("update tblStockMst set fIsBatchRef = 1 where strDorrevikCode = 'TSP06'");
+            List<string> shown = new List<string>();
+
+            string docNo = EnterDocument("Invoice", "INV", 5, "TSC06", null, "TSP06", "3", shown, form =>
+                shown.AddRange(PressingLineKey<frmBatchDetails>(form, Keys.F4, dialog =>
+                {
+                    // Ok without a batch reference is refused and the dialog stays open.
+                    shown.AddRange(Company.AnsweringDialogs(() => Company.Call(dialog, "btnOk_Click", dialog, EventArgs.Empty)));
+                    Assert.False(((frmBatchDetails)dialog).isUpdate);
+                    Company.Field<TextEdit>(dialog, "txtBatchRef").Text = "TSB06";
+                    Company.Call(dialog, "btnOk_Click", dialog, EventArgs.Empty);
+                })));
+
+            Assert.Contains(shown, text => text.Contains("Please enter batch reference."));
+            Assert.DoesNotContain(shown, text => text.Contains("error"));
+            Assert.Equal("TSB06", Company.Query(Company.Conn, "select strBatchRef from tblDetailTran where strSopDocNo = @No", new SqlParameter("@No", docNo)).Rows[0][0]);
+            Assert.Equal(-3m, Value("select sum(curMoveQty) from tblDorrevikTranDetl where strDorrevikCode = 'TSP06' and strBatchRef = 'TSB06'"));
         }
     }
 }

@@ -483,6 +483,8 @@ namespace DevExpress.XtraGrid.Views.Base
             dgv.Sorted -= OnGridSorted;
             dgv.CellPainting -= OnCellPainting;
             dgv.GotFocus -= OnGridGotFocus;
+            dgv.RowPostPaint -= OnRowPostPaint;
+            dgv.DataBindingComplete -= OnDataBindingComplete;
             hooked = false;
         }
 
@@ -505,6 +507,8 @@ namespace DevExpress.XtraGrid.Views.Base
             dgv.Sorted += OnGridSorted;
             dgv.CellPainting += OnCellPainting;
             dgv.GotFocus += OnGridGotFocus;
+            dgv.RowPostPaint += OnRowPostPaint;
+            dgv.DataBindingComplete += OnDataBindingComplete;
             dgv.DoubleClick += (s, e) => RaiseDoubleClick(e);
             dgv.KeyUp += (s, e) => RaiseKeyUp(e);
             dgv.Enter += (s, e) => { if (!leavingGrid) RaiseGotFocus(e); };
@@ -541,6 +545,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 selected.Clear();
                 if (list != null && Columns.Count == 0 && OptionsBehavior.AutoPopulateColumns) PopulateColumns();
                 ApplyFilter();
+                if (GroupedColumns().Count > 0) ApplySort();
                 BuildGridColumns();
                 syncing = true;
                 try
@@ -553,6 +558,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (focusedColumn == null || !focusedColumn.Visible) focusedColumn = FirstFocusableColumn();
                 SyncCurrentCell();
                 UpdateFooter();
+                LayoutGroups();
                 if (prev != focusedRow) OnFocusedRowChanged(prev, focusedRow);
             }
             finally { binding = false; }
@@ -808,8 +814,17 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool IsValidRowHandle(int rowHandle) { return rowHandle >= 0 && rowHandle < DataRowCount; }
         public bool IsDataRow(int rowHandle) { return IsValidRowHandle(rowHandle); }
         public bool IsLastVisibleRow { get { return focusedRow == DataRowCount - 1; } }
-        public object GetGroupRowValue(int rowHandle) { return null; }
-        public object GetGroupRowValue(int rowHandle, GridColumn column) { return null; }
+        public object GetGroupRowValue(int rowHandle)
+        {
+            GroupRow g = GroupOf(rowHandle);
+            return g == null ? null : g.Value;
+        }
+        public object GetGroupRowValue(int rowHandle, GridColumn column)
+        {
+            GroupRow g = GroupOf(rowHandle);
+            if (g == null || column == null) return null;
+            return column == g.Column ? g.Value : CellValue(g.Start, column);
+        }
 
         int RealRow(int rowHandle)
         {
@@ -1272,7 +1287,8 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public void BeginSort() { }
         public void EndSort() { ApplySort(); }
-        public void ExpandAllGroups() { }
+        /// <summary>Groups show expanded: sorts by the group columns and lays out their group rows.</summary>
+        public void ExpandAllGroups() { ApplySort(); LayoutGroups(); }
 
         internal void GroupBy(GridColumn column)
         {
@@ -1340,18 +1356,176 @@ namespace DevExpress.XtraGrid.Views.Base
             UpdateFooter();
         }
 
+        // ---------- groups ----------
+
+        /// <summary>A group row: the data rows Start..End share the values of the group columns down
+        /// to its Level. Group rows have negative handles (-1, -2, ...), in the order they show.</summary>
+        internal class GroupRow
+        {
+            public int Handle, Level, Start, End;
+            public GridColumn Column;
+            public object Value;
+        }
+
+        readonly List<GroupRow> groups = new List<GroupRow>();
+        readonly Dictionary<int, List<GroupRow>> groupsStarting = new Dictionary<int, List<GroupRow>>();
+        readonly Dictionary<int, List<GroupRow>> groupsEnding = new Dictionary<int, List<GroupRow>>();
+
+        internal List<GridColumn> GroupedColumns()
+        {
+            List<GridColumn> g = Columns.FindAll(c => c.GroupIndex >= 0 && IsBound(c));
+            g.Sort((a, b) => a.GroupIndex.CompareTo(b.GroupIndex));
+            return g;
+        }
+
+        internal GroupRow GroupOf(int rowHandle)
+        {
+            int i = -rowHandle - 1;
+            return i >= 0 && i < groups.Count ? groups[i] : null;
+        }
+
+        /// <summary>Group rows shown above data row i (outermost first).</summary>
+        internal List<GroupRow> GroupsStartingAt(int row)
+        {
+            List<GroupRow> l;
+            return groupsStarting.TryGetValue(row, out l) ? l : null;
+        }
+
+        /// <summary>Group footers shown below data row i (innermost first); none unless the view shows group footers.</summary>
+        internal List<GroupRow> GroupFootersAt(int row)
+        {
+            if (!ShowsGroupFooters) return null;
+            List<GroupRow> l;
+            return groupsEnding.TryGetValue(row, out l) ? l : null;
+        }
+
+        bool ShowsGroupFooters
+        {
+            get
+            {
+                return OptionsView.GroupFooterShowMode != Views.Grid.GroupFooterShowMode.Hidden
+                    && GroupSummary.Exists(s => s.ShowInGroupColumnFooter != null);
+            }
+        }
+
+        /// <summary>Finds the groups of the (sorted) rows and gives each data row of the grid the room
+        /// for the group rows above it and the group footers below it.</summary>
+        internal void LayoutGroups()
+        {
+            bool had = groups.Count > 0;
+            groups.Clear();
+            groupsStarting.Clear();
+            groupsEnding.Clear();
+            List<GridColumn> keys = GroupedColumns();
+            int n = DataRowCount;
+            GroupRow[] open = new GroupRow[keys.Count];
+            for (int i = 0; i < n && keys.Count > 0; i++)
+            {
+                bool changed = false;
+                for (int l = 0; l < keys.Count; l++)
+                {
+                    object v = CellValue(i, keys[l]);
+                    if (!changed && open[l] != null && Equals(open[l].Value, v)) { open[l].End = i; continue; }
+                    changed = true;
+                    GroupRow g = new GroupRow { Handle = -(groups.Count + 1), Level = l, Column = keys[l], Value = v, Start = i, End = i };
+                    groups.Add(g);
+                    open[l] = g;
+                }
+            }
+            foreach (GroupRow g in groups)
+            {
+                List<GroupRow> l;
+                if (!groupsStarting.TryGetValue(g.Start, out l)) groupsStarting[g.Start] = l = new List<GroupRow>();
+                l.Add(g);
+                if (!groupsEnding.TryGetValue(g.End, out l)) groupsEnding[g.End] = l = new List<GroupRow>();
+                l.Insert(0, g);
+            }
+            if (grid == null || !IsMain || (!had && groups.Count == 0)) return;
+            DataGridView dgv = grid.Grid;
+            int h = dgv.RowTemplate.Height;
+            for (int i = 0; i < dgv.Rows.Count && i < n; i++)
+            {
+                List<GroupRow> top = GroupsStartingAt(i), bottom = GroupFootersAt(i);
+                int height = h * (1 + (top == null ? 0 : top.Count) + (bottom == null ? 0 : bottom.Count));
+                if (dgv.Rows[i].Height != height) dgv.Rows[i].Height = height;
+            }
+        }
+
+        /// <summary>The part of a data row's cell that shows the cell, below its group rows and above its group footers.</summary>
+        internal Rectangle DataBand(int row, Rectangle rowBounds)
+        {
+            if (groups.Count == 0 || grid == null) return rowBounds;
+            int h = grid.Grid.RowTemplate.Height;
+            List<GroupRow> top = GroupsStartingAt(row);
+            int y = rowBounds.Y + h * (top == null ? 0 : top.Count);
+            return new Rectangle(rowBounds.X, y, rowBounds.Width, Math.Min(h, rowBounds.Bottom - y));
+        }
+
+        /// <summary>The text of a group row: the column's caption and the value's display text.</summary>
+        internal string DefaultGroupText(GroupRow g)
+        {
+            string value = DisplayText(g.Start, g.Column, g.Value);
+            return g.Column.Caption == "" ? value : g.Column.Caption + ": " + value;
+        }
+
+        /// <summary>The text of a group footer cell under a column: the group summaries shown there.</summary>
+        internal string GroupFooterText(GroupRow g, GridColumn column, out object value)
+        {
+            value = null;
+            string text = null;
+            foreach (GridGroupSummaryItem s in GroupSummary)
+            {
+                if (s.ShowInGroupColumnFooter != column || s.SummaryType == SummaryItemType.None) continue;
+                object v = CalcSummary(s, g.Start, g.End);
+                if (text == null) value = v;
+                text = text == null ? s.GetDisplayText(v, false) : text + " " + s.GetDisplayText(v, false);
+            }
+            return text;
+        }
+
+        void OnDataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            if (!binding) LayoutGroups();
+        }
+
+        void OnRowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
+        {
+            if (groups.Count == 0 || binding) return;
+            try { PaintGroupRows(e); }
+            catch (Exception)
+            {
+                // a failing draw handler leaves the group rows unpainted
+            }
+        }
+
+        /// <summary>Paints the group rows and group footers of a data row, raising their custom-draw events.</summary>
+        internal virtual void PaintGroupRows(DataGridViewRowPostPaintEventArgs e) { }
+
+        /// <summary>The group row's text as the program's custom-draw handler sets it (print and export).</summary>
+        internal virtual string GroupRowText(GroupRow g) { return DefaultGroupText(g); }
+
+        /// <summary>The group footer cell's text as the program's custom-draw handler sets it (print and export).</summary>
+        internal virtual string GroupFooterCellText(GroupRow g, GridColumn column)
+        {
+            object value;
+            return GroupFooterText(g, column, out value);
+        }
+
         // ---------- summaries ----------
 
-        internal object CalcSummary(GridSummaryItem item)
+        internal object CalcSummary(GridSummaryItem item) { return CalcSummary(item, 0, DataRowCount - 1); }
+
+        /// <summary>The summary over the rows first..last (a group's rows, or all).</summary>
+        internal object CalcSummary(GridSummaryItem item, int first, int last)
         {
             if (item.SummaryType == SummaryItemType.None) return null;
             if (item.SummaryType == SummaryItemType.Custom) return item.customValue;
             GridColumn c = Columns[item.FieldName] ?? item.Column;
-            int n = DataRowCount;
+            int n = last - first + 1;
             if (item.SummaryType == SummaryItemType.Count) return n;
             decimal sum = 0; int count = 0;
             object min = null, max = null;
-            for (int i = 0; i < n; i++)
+            for (int i = first; i <= last; i++)
             {
                 object v = c != null ? CellValue(i, c) : GetRowCellValue(i, item.FieldName);
                 if (v == null || v == DBNull.Value) continue;
@@ -1887,11 +2061,30 @@ namespace DevExpress.XtraGrid.Views.Base
             XtraPrinting.TableData t = new XtraPrinting.TableData();
             GridColumnReadOnlyCollection vis = VisibleColumns;
             foreach (GridColumn c in vis) t.Headers.Add(c.Caption == "" ? c.FieldName : c.Caption);
+            if (GroupedColumns().Count > 0 && groups.Count == 0) LayoutGroups();
             for (int i = 0; i < DataRowCount; i++)
             {
+                List<GroupRow> top = GroupsStartingAt(i), bottom = GroupFootersAt(i);
+                if (top != null)
+                    foreach (GroupRow g in top)
+                    {
+                        // a group row prints its text across the row
+                        string[] caption = new string[vis.Count];
+                        if (caption.Length > 0) caption[0] = new string(' ', g.Level * 4) + GroupRowText(g);
+                        t.GroupRows.Add(t.Rows.Count);
+                        t.Rows.Add(caption);
+                    }
                 string[] row = new string[vis.Count];
                 for (int j = 0; j < vis.Count; j++) row[j] = GetRowCellDisplayText(i, vis[j]);
                 t.Rows.Add(row);
+                if (bottom != null)
+                    foreach (GroupRow g in bottom)
+                    {
+                        string[] foot = new string[vis.Count];
+                        for (int j = 0; j < vis.Count; j++) foot[j] = GroupFooterCellText(g, vis[j]);
+                        t.FooterRows.Add(t.Rows.Count);
+                        t.Rows.Add(foot);
+                    }
             }
             if (OptionsView.ShowFooter)
             {

@@ -2,8 +2,11 @@
 // information), written from how the program calls it. Data, focus and editing live in ColumnView;
 // this adds the grid's own events. The cell editor event (CustomRowCellEdit) chooses the editor of
 // a cell, the style events colour cells; the custom-draw events of column headers, row indicators
-// and cells are raised as the grid paints them.
+// and cells are raised as the grid paints them. Group rows and group footers are painted in the room
+// the view gives the first and last data rows of each group, raising CustomDrawGroupRow and
+// CustomDrawRowFooterCell.
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -273,6 +276,14 @@ namespace DevExpress.XtraGrid.Views.Grid
         void PaintRowCell(DataGridViewCellPaintingEventArgs e)
         {
             GridColumn column = ColumnOf(e.ColumnIndex);
+            // a row with group rows above it or group footers below it shows its cells in its data band
+            Rectangle band = DataBand(e.RowIndex, e.CellBounds);
+            if (band != e.CellBounds)
+            {
+                if (!(CustomDrawCell != null && column != null && PaintCustomCell(e, column, band)))
+                    PaintBandCell(e, band);
+                return;
+            }
             if (CustomDrawCell == null || column == null) return;
             bool selected = (e.State & DataGridViewElementStates.Selected) != 0;
             AppearanceObject appearance = AppearanceOf(e.CellStyle, selected);
@@ -288,6 +299,146 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (appearance.BackColor != back) { if (selected) e.CellStyle.SelectionBackColor = appearance.BackColor; else e.CellStyle.BackColor = appearance.BackColor; }
             if (appearance.ForeColor != fore) { if (selected) e.CellStyle.SelectionForeColor = appearance.ForeColor; else e.CellStyle.ForeColor = appearance.ForeColor; }
             if (appearance.Font != font) e.CellStyle.Font = appearance.Font;
+        }
+
+        /// <summary>Raises CustomDrawCell for a cell shown in a data band; true if the handler drew it.</summary>
+        bool PaintCustomCell(DataGridViewCellPaintingEventArgs e, GridColumn column, Rectangle band)
+        {
+            bool selected = (e.State & DataGridViewElementStates.Selected) != 0;
+            AppearanceObject appearance = AppearanceOf(e.CellStyle, selected);
+            Color back = appearance.BackColor, fore = appearance.ForeColor;
+            Font font = appearance.Font;
+            e.PaintBackground(e.ClipBounds, selected);
+            Rectangle b = new Rectangle(band.X, band.Y, band.Width - 1, band.Height - 1);
+            RowCellCustomDrawEventArgs a = new RowCellCustomDrawEventArgs(new GraphicsCache(e.Graphics), b, appearance, e.RowIndex, column,
+                GetRowCellValue(e.RowIndex, column), Convert.ToString(e.FormattedValue));
+            CustomDrawCell(this, a);
+            if (a.Handled) { e.Handled = true; return true; }
+            if (appearance.BackColor != back) { if (selected) e.CellStyle.SelectionBackColor = appearance.BackColor; else e.CellStyle.BackColor = appearance.BackColor; }
+            if (appearance.ForeColor != fore) { if (selected) e.CellStyle.SelectionForeColor = appearance.ForeColor; else e.CellStyle.ForeColor = appearance.ForeColor; }
+            if (appearance.Font != font) e.CellStyle.Font = appearance.Font;
+            return false;
+        }
+
+        /// <summary>Paints a cell's background over the whole row (the group rows are painted over it
+        /// after) and its text in the data band.</summary>
+        static void PaintBandCell(DataGridViewCellPaintingEventArgs e, Rectangle band)
+        {
+            bool selected = (e.State & DataGridViewElementStates.Selected) != 0;
+            e.PaintBackground(e.ClipBounds, selected);
+            TextFormatFlags flags = TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix | TextFormatFlags.SingleLine;
+            switch (e.CellStyle.Alignment)
+            {
+                case DataGridViewContentAlignment.MiddleRight: case DataGridViewContentAlignment.TopRight: case DataGridViewContentAlignment.BottomRight:
+                    flags |= TextFormatFlags.Right; break;
+                case DataGridViewContentAlignment.MiddleCenter: case DataGridViewContentAlignment.TopCenter: case DataGridViewContentAlignment.BottomCenter:
+                    flags |= TextFormatFlags.HorizontalCenter; break;
+            }
+            Rectangle r = new Rectangle(band.X + 2, band.Y, Math.Max(0, band.Width - 4), band.Height);
+            string text = e.FormattedValue is bool ? ((bool)e.FormattedValue ? "\u2713" : "") : Convert.ToString(e.FormattedValue);
+            TextRenderer.DrawText(e.Graphics, text, e.CellStyle.Font, r, selected ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor, flags);
+            e.Handled = true;
+        }
+
+        static Color Or(Color c, Color otherwise) { return c.IsEmpty || c.A == 0 ? otherwise : c; }
+
+        internal override void PaintGroupRows(DataGridViewRowPostPaintEventArgs e)
+        {
+            List<GroupRow> top = GroupsStartingAt(e.RowIndex), bottom = GroupFootersAt(e.RowIndex);
+            if (top == null && bottom == null) return;
+            DataGridView dgv = grid.Grid;
+            int h = dgv.RowTemplate.Height;
+            int left = e.RowBounds.X + (dgv.RowHeadersVisible ? dgv.RowHeadersWidth : 0);
+            int right = Math.Min(e.RowBounds.Right, left - dgv.HorizontalScrollingOffset + dgv.Columns.GetColumnsWidth(DataGridViewElementStates.Visible));
+            Font font = dgv.DefaultCellStyle.Font ?? dgv.Font;
+            GraphicsCache cache = new GraphicsCache(e.Graphics);
+            int y = e.RowBounds.Y;
+            if (top != null)
+                foreach (GroupRow g in top)
+                {
+                    Rectangle b = new Rectangle(left, y, Math.Max(0, right - left), h);
+                    RowObjectCustomDrawEventArgs a = new RowObjectCustomDrawEventArgs();
+                    a.Cache = cache;
+                    a.Bounds = b;
+                    a.RowHandle = g.Handle;
+                    a.Appearance.BackColor = Or(Appearance.GroupRow.BackColor, Color.FromArgb(224, 224, 224));
+                    a.Appearance.ForeColor = Or(Appearance.GroupRow.ForeColor, Color.Black);
+                    a.Appearance.Font = Appearance.GroupRow.Options.UseFont ? Appearance.GroupRow.Font : new Font(font, FontStyle.Bold);
+                    ViewInfo.GridGroupRowInfo info = new ViewInfo.GridGroupRowInfo { Column = g.Column, GroupText = DefaultGroupText(g), RowHandle = g.Handle, EditValue = g.Value, Bounds = b };
+                    a.Info = info;
+                    if (CustomDrawGroupRow != null) CustomDrawGroupRow(this, a);
+                    if (!a.Handled)
+                    {
+                        using (Brush back = new SolidBrush(a.Appearance.BackColor)) e.Graphics.FillRectangle(back, b);
+                        Rectangle r = new Rectangle(b.X + 4 + g.Level * 16, b.Y, Math.Max(0, b.Width - 8 - g.Level * 16), b.Height);
+                        TextRenderer.DrawText(e.Graphics, info.GroupText ?? "", a.Appearance.Font, r, a.Appearance.ForeColor,
+                            TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix | TextFormatFlags.SingleLine);
+                    }
+                    y += h;
+                }
+            if (bottom == null) return;
+            y += h;
+            foreach (GroupRow g in bottom)
+            {
+                Rectangle b = new Rectangle(left, y, Math.Max(0, right - left), h);
+                using (Brush back = new SolidBrush(Or(Appearance.GroupFooter.BackColor, Color.FromArgb(240, 240, 240)))) e.Graphics.FillRectangle(back, b);
+                e.Graphics.DrawLine(Pens.Gray, b.Left, b.Top, b.Right, b.Top);
+                foreach (DataGridViewColumn dc in dgv.Columns)
+                {
+                    GridColumn c = dc.Tag as GridColumn;
+                    if (c == null || !dc.Visible) continue;
+                    object value;
+                    string text = GroupFooterText(g, c, out value);
+                    if (text == null) continue;
+                    Rectangle col = dgv.GetColumnDisplayRectangle(dc.Index, false);
+                    if (col.Width <= 0) continue;
+                    Rectangle cb = new Rectangle(col.X, y, col.Width - 1, h - 1);
+                    FooterCellCustomDrawEventArgs a = new FooterCellCustomDrawEventArgs();
+                    a.Cache = cache;
+                    a.Bounds = cb;
+                    a.Column = c;
+                    a.RowHandle = g.Handle;
+                    a.Appearance.Font = new Font(font, FontStyle.Bold);
+                    a.Appearance.ForeColor = Or(Appearance.GroupFooter.ForeColor, Color.Black);
+                    a.Info.Column = c;
+                    a.Info.Value = value;
+                    a.Info.DisplayText = text;
+                    a.Info.Bounds = cb;
+                    if (CustomDrawRowFooterCell != null) CustomDrawRowFooterCell(this, a);
+                    if (a.Handled) continue;
+                    TextFormatFlags flags = TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix | TextFormatFlags.SingleLine
+                        | (value is decimal && (a.Info.DisplayText ?? "") != "" && char.IsDigit((a.Info.DisplayText ?? "")[a.Info.DisplayText.Length - 1]) ? TextFormatFlags.Right : TextFormatFlags.Left);
+                    TextRenderer.DrawText(e.Graphics, a.Info.DisplayText ?? "", a.Appearance.Font, new Rectangle(cb.X + 2, cb.Y, Math.Max(0, cb.Width - 4), cb.Height),
+                        a.Appearance.ForeColor, flags);
+                }
+                y += h;
+            }
+        }
+
+        internal override string GroupRowText(GroupRow g)
+        {
+            ViewInfo.GridGroupRowInfo info = new ViewInfo.GridGroupRowInfo { Column = g.Column, GroupText = DefaultGroupText(g), RowHandle = g.Handle, EditValue = g.Value };
+            if (CustomDrawGroupRow == null) return info.GroupText;
+            RowObjectCustomDrawEventArgs a = new RowObjectCustomDrawEventArgs();
+            a.RowHandle = g.Handle;
+            a.Info = info;
+            CustomDrawGroupRow(this, a);
+            return info.GroupText;
+        }
+
+        internal override string GroupFooterCellText(GroupRow g, GridColumn column)
+        {
+            object value;
+            string text = GroupFooterText(g, column, out value);
+            if (text == null || CustomDrawRowFooterCell == null) return text;
+            FooterCellCustomDrawEventArgs a = new FooterCellCustomDrawEventArgs();
+            a.Column = column;
+            a.RowHandle = g.Handle;
+            a.Info.Column = column;
+            a.Info.Value = value;
+            a.Info.DisplayText = text;
+            CustomDrawRowFooterCell(this, a);
+            return a.Info.DisplayText;
         }
 
         internal void RaiseRowClick(RowClickEventArgs e) { if (RowClick != null) RowClick(this, e); }
@@ -346,7 +497,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         public ViewInfo.GridViewInfo GetViewInfo() { return new ViewInfo.GridViewInfo(this); }
 
         public void ShowCustomization() { }
-        public string GetGroupRowDisplayText(int rowHandle) { return ""; }
+        public string GetGroupRowDisplayText(int rowHandle)
+        {
+            GroupRow g = GroupOf(rowHandle);
+            return g == null ? "" : DefaultGroupText(g);
+        }
     }
 }
 

@@ -231,11 +231,11 @@ namespace ZalmeNia.Presentation_Layar
             // 
             // lblWorkRefDesc
             // 
-            this.lblWorkRefDesc.Location = new System.Drawing.Point(12, 13);
+            this.lblWorkRefDesc.Location = new System.Drawing.Point(12, 158);
             this.lblWorkRefDesc.Name = "lblWorkRefDesc";
             this.lblWorkRefDesc.Size = new System.Drawing.Size(94, 13);
             this.lblWorkRefDesc.TabIndex = 0;
-            this.lblWorkRefDesc.Text = "Work Order Ref.";
+            this.lblWorkRefDesc.Text = "Description";
             // 
             // txtWorkOrderRef
             // 
@@ -272,6 +272,7 @@ namespace ZalmeNia.Presentation_Layar
             this.btnFindWorkOrder.Name = "btnFindWorkOrder";
             this.btnFindWorkOrder.Size = new System.Drawing.Size(28, 20);
             this.btnFindWorkOrder.TabIndex = 4;
+            this.btnFindWorkOrder.TabStop = false;
             this.btnFindWorkOrder.Text = "...";
             this.btnFindWorkOrder.Click += new System.EventHandler(this.btnFindWorkOrder_Click);
             // 
@@ -322,7 +323,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             // labelControl4
             // 
-            this.labelControl4.Location = new System.Drawing.Point(12, 97);
+            this.labelControl4.Location = new System.Drawing.Point(12, 130);
             this.labelControl4.Name = "labelControl4";
             this.labelControl4.Size = new System.Drawing.Size(46, 13);
             this.labelControl4.TabIndex = 10;
@@ -330,7 +331,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             // txtProduct
             // 
-            this.txtProduct.Location = new System.Drawing.Point(126, 94);
+            this.txtProduct.Location = new System.Drawing.Point(126, 127);
             this.txtProduct.Name = "txtProduct";
             this.txtProduct.Size = new System.Drawing.Size(200, 20);
             this.txtProduct.TabIndex = 11;
@@ -339,7 +340,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             // btnProductSearch
             // 
-            this.btnProductSearch.Location = new System.Drawing.Point(332, 94);
+            this.btnProductSearch.Location = new System.Drawing.Point(332, 127);
             this.btnProductSearch.Name = "btnProductSearch";
             this.btnProductSearch.Size = new System.Drawing.Size(28, 20);
             this.btnProductSearch.TabIndex = 12;
@@ -348,7 +349,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             // lblProdDesc
             // 
-            this.lblProdDesc.Location = new System.Drawing.Point(366, 94);
+            this.lblProdDesc.Location = new System.Drawing.Point(366, 127);
             this.lblProdDesc.Name = "lblProdDesc";
             this.lblProdDesc.Size = new System.Drawing.Size(20, 13);
             this.lblProdDesc.TabIndex = 13;
@@ -356,22 +357,22 @@ namespace ZalmeNia.Presentation_Layar
             // 
             // labelControl6
             // 
-            this.labelControl6.Location = new System.Drawing.Point(12, 125);
+            this.labelControl6.Location = new System.Drawing.Point(12, 13);
             this.labelControl6.Name = "labelControl6";
             this.labelControl6.Size = new System.Drawing.Size(70, 13);
             this.labelControl6.TabIndex = 14;
-            this.labelControl6.Text = "Description";
+            this.labelControl6.Text = "Work Order Ref.";
             // 
             // txtDescription
             // 
-            this.txtDescription.Location = new System.Drawing.Point(126, 122);
+            this.txtDescription.Location = new System.Drawing.Point(126, 155);
             this.txtDescription.Name = "txtDescription";
             this.txtDescription.Size = new System.Drawing.Size(300, 20);
             this.txtDescription.TabIndex = 15;
             // 
             // labelControl7
             // 
-            this.labelControl7.Location = new System.Drawing.Point(12, 153);
+            this.labelControl7.Location = new System.Drawing.Point(12, 186);
             this.labelControl7.Name = "labelControl7";
             this.labelControl7.Size = new System.Drawing.Size(88, 13);
             this.labelControl7.TabIndex = 16;
@@ -379,7 +380,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             // txtQtyToProduce
             // 
-            this.txtQtyToProduce.Location = new System.Drawing.Point(126, 150);
+            this.txtQtyToProduce.Location = new System.Drawing.Point(126, 183);
             this.txtQtyToProduce.Name = "txtQtyToProduce";
             this.txtQtyToProduce.Size = new System.Drawing.Size(200, 20);
             this.txtQtyToProduce.TabIndex = 17;
@@ -404,7 +405,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             // lblIssuedWarehouse
             // 
-            this.lblIssuedWarehouse.Location = new System.Drawing.Point(828, 41);
+            this.lblIssuedWarehouse.Location = new System.Drawing.Point(288, 102);
             this.lblIssuedWarehouse.Name = "lblIssuedWarehouse";
             this.lblIssuedWarehouse.Size = new System.Drawing.Size(106, 13);
             this.lblIssuedWarehouse.TabIndex = 20;
@@ -412,16 +413,16 @@ namespace ZalmeNia.Presentation_Layar
             // 
             // txtIssuematlTo
             // 
-            this.txtIssuematlTo.Location = new System.Drawing.Point(942, 38);
+            this.txtIssuematlTo.Location = new System.Drawing.Point(386, 99);
             this.txtIssuematlTo.Name = "txtIssuematlTo";
-            this.txtIssuematlTo.Size = new System.Drawing.Size(200, 20);
+            this.txtIssuematlTo.Size = new System.Drawing.Size(112, 20);
             this.txtIssuematlTo.TabIndex = 21;
             this.txtIssuematlTo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtIssuematlTo_KeyDown);
             this.txtIssuematlTo.Leave += new System.EventHandler(this.txtIssuematlTo_Leave);
             // 
             // btnIssueToWh
             // 
-            this.btnIssueToWh.Location = new System.Drawing.Point(1148, 38);
+            this.btnIssueToWh.Location = new System.Drawing.Point(504, 99);
             this.btnIssueToWh.Name = "btnIssueToWh";
             this.btnIssueToWh.Size = new System.Drawing.Size(28, 20);
             this.btnIssueToWh.TabIndex = 22;
@@ -530,7 +531,7 @@ namespace ZalmeNia.Presentation_Layar
             this.panelControl1.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelControl1.Location = new System.Drawing.Point(0, 0);
             this.panelControl1.Name = "panelControl1";
-            this.panelControl1.Size = new System.Drawing.Size(1194, 182);
+            this.panelControl1.Size = new System.Drawing.Size(1194, 212);
             this.panelControl1.TabIndex = 31;
             // 
             // lblEntryDetl
@@ -554,7 +555,7 @@ namespace ZalmeNia.Presentation_Layar
             this.panelControl4.Controls.Add(this.lblEntryDetl);
             this.panelControl4.Controls.Add(this.lblSearch);
             this.panelControl4.Dock = System.Windows.Forms.DockStyle.Top;
-            this.panelControl4.Location = new System.Drawing.Point(0, 182);
+            this.panelControl4.Location = new System.Drawing.Point(0, 212);
             this.panelControl4.Name = "panelControl4";
             this.panelControl4.Size = new System.Drawing.Size(76, 42);
             this.panelControl4.TabIndex = 34;
@@ -592,7 +593,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             this.panelControl2.Controls.Add(this.grdIssueToProduction);
             this.panelControl2.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panelControl2.Location = new System.Drawing.Point(0, 224);
+            this.panelControl2.Location = new System.Drawing.Point(0, 254);
             this.panelControl2.Name = "panelControl2";
             this.panelControl2.Size = new System.Drawing.Size(624, 270);
             this.panelControl2.TabIndex = 36;

@@ -138,6 +138,42 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void OpenCompany_PointsTheProgramAtTheCompanyAndShowsTheDashboard()
+        {
+            GlobalVeriables.UserID = "SYSTEM";
+            GlobalVeriables.CompanyId = 0;
+            GlobalVeriables.DBName = "";
+            List<Dashboard> dashboards = null;
+            StartUp.WithUpdateAddress(StartUp.AddressNoneAnswers(), () => StartUp.InProgramFolder(() =>
+            {
+                using (MainForm list = new MainForm())
+                {
+                    list.Show();
+                    DevExpress.XtraGrid.Views.Grid.GridView rows = Company.Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "grdVwCompanyList");
+                    for (int i = 0; i < rows.RowCount; i++)
+                        if (Convert.ToInt32(rows.GetDataRow(i)["CompanyID"]) == 1)
+                            rows.FocusedRowHandle = i;
+                    int threads = Process.GetCurrentProcess().Threads.Count;
+                    dashboards = StartUp.Closing<Dashboard>(() => StartUp.Answering("Yes", () => Company.Call(list, "btnOpen_Click", list, EventArgs.Empty)), form => form.Close());
+                    // Opening the company installs its modules on a thread; the step ends when
+                    // that is done.
+                    Stopwatch waited = Stopwatch.StartNew();
+                    while (Process.GetCurrentProcess().Threads.Count > threads && waited.Elapsed < TimeSpan.FromSeconds(30))
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(50);
+                    }
+                    Assert.True(list.Visible);
+                }
+            }));
+            Assert.Single(dashboards);
+            Assert.Equal(1, GlobalVeriables.CompanyId);
+            Assert.Equal("001N0101", GlobalVeriables.DBName);
+            Assert.Equal("Demo Company Ltd", GlobalVeriables.CompanyName);
+            Assert.Equal("001N0101", new SqlConnectionStringBuilder(Company.Conn).InitialCatalog);
+        }
+
+        [Fact]
         public void DeleteCompany_RemovesTheCompanyFromTheListForSystemOnly()
         {
             Company.Query(Company.XT, "insert into tblCompHeader (intCompId, strCompName) values (952, 'SY Company To Delete'); " +

@@ -724,5 +724,51 @@ namespace ZalmeNia.Tests
             }
             Assert.True(AddBankAccount.IsOnEdit);
         }
+
+        [Fact]
+        public void BankPaymentFromTheBankFeed_PostsThePaymentAndItsBankIntegrationLine()
+        {
+            decimal bank = Balance("1200");
+            GlobalVeriables.ModuleType = "NL";
+            GlobalVeriables.FormName = "Bank";
+            GlobalVeriables.UserID = "SYSTEM";
+            BankPayment.ModuleName = "Cashbook Payment";
+            BankPayment.TranForm = "BBP";
+            BankPayment.selectedBankCode = "1200";
+            BankPayment.isfromReconcile = true;
+            List<string> shown = new List<string>();
+            try
+            {
+                using (BankPayment form = new BankPayment { PayAmtFromBank = 30m, BankReconcileDescription = "TNI FEED" })
+                {
+                    shown.AddRange(Company.AnsweringDialogs(() => form.Show()));
+                    GridView grid = Company.Field<GridView>(form, "grdvwBankPayment");
+                    shown.AddRange(Company.AnsweringDialogs(() =>
+                    {
+                        grid.FocusedRowHandle = 0;
+                        grid.SetRowCellValue(0, "Date", DateTime.Today);
+                        grid.SetRowCellValue(0, "A/C", "8000");
+                        grid.SetRowCellValue(0, Company.Field<string>(form, "net"), 25m);
+                        grid.SetRowCellValue(0, "VAT", "S");
+                        grid.SetRowCellValue(0, "Folio", "TNI1");
+                        grid.SetRowCellValue(0, "Narration", "TNI FEED");
+                    }));
+                    shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty)));
+                }
+            }
+            finally
+            {
+                BankPayment.isfromReconcile = false;
+                BankPayment.selectedBankCode = "";
+            }
+
+            Assert.Equal(new List<string>(), shown);
+            Assert.Equal(-30m, Balance("1200") - bank);
+            DataTable feed = Company.Query(Company.Conn, "select strNlAccCode, curCr, strSecondDocType from tblBankIntegration where strNarration = 'TNI FEED'");
+            Assert.Single(feed.Rows);
+            Assert.Equal("1200", feed.Rows[0]["strNlAccCode"].ToString().Trim());
+            Assert.Equal(30m, Convert.ToDecimal(feed.Rows[0]["curCr"]));
+            Assert.Equal("BBP", feed.Rows[0]["strSecondDocType"].ToString().Trim());
+        }
     }
 }

@@ -186,6 +186,18 @@ namespace ZalmeNia.BussinessLogic
                 {
                     Array.Find(parameters, p => p.ParameterName == "@AllocQty").Value = PhysicalQty - FreeQty;
                 }
+                // A receipt or invoice raised from a purchase order line takes off order what it
+                // receives within the line's pending quantity (SourceDocQty is what it receives
+                // beyond it), and the order's summary records it as received.
+                if (isSourceAvailable == 1 && isSourceProgress && !isUpdateDoc && SourceRecSrNo > 0 && QtyOnOrder == 0 && QtyReceived > 0
+                    && Convert.ToString(SqlHelper.ExecuteScalar(trans, CommandType.Text, "select strDocType from tblPOPHeaderTran where strSopDocNo=@SourceDocNo", textParam("@SourceDocNo", SourceDocNo))) == "ORD")
+                {
+                    decimal ordered = QtyReceived - SourceDocQty;
+                    Array.Find(parameters, p => p.ParameterName == "@QtyOnOrder").Value = -ordered;
+                    SqlHelper.ExecuteNonQuery(trans, CommandType.Text, "update tblPOSummary set curReceiptQty=isnull(curReceiptQty,0)+@Qty, curPendingQty=isnull(curPendingQty,0)-@Qty"
+                        + " where curPoNo=@SourceDocNo and strDorrevikCode=@DorrevikCode and strWhCode=@WhCode",
+                        new SqlParameter("@Qty", ordered), textParam("@SourceDocNo", SourceDocNo), textParam("@DorrevikCode", DORREVIKCode), textParam("@WhCode", WhCode));
+                }
                 int rows = SqlHelper.ExecuteNonQuery(trans, CommandType.Text, strUpdate, parameters);
 
                 if (rows == 0)

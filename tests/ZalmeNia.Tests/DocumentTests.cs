@@ -324,6 +324,41 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void GoodsReceiptFromAnOrderLine_TakesWhatItReceivesWithinTheOrderOffOrder()
+        {
+            SavePurchaseOrder("POR91009");
+            Company.Execute("insert into tblPOSummary (curPoNo, strstkCode, strWhCode, curPOQty, curReceiptQty, curReturnQty, curAdjustQty, curPendingQty, strSuppCode) values ('POR91009', 'DLWIDGET', 'WHOUSE', 5, 0, 0, 0, 5, 'DLSUP')");
+            decimal onOrderBefore = Convert.ToDecimal(Company.Query(Company.Conn, "select curQtyOnOrder from tblDorrevikSummary where strDorrevikCode = 'DLWIDGET'").Rows[0][0]);
+
+            // As the goods receipt screen posts a line: 7 received against 5 pending on order line 1
+            // (2 beyond it), then a line of the receipt not taken from the order.
+            using (SqlConnection conn = new SqlConnection(Company.Conn))
+            {
+                conn.Open();
+                SqlTransaction tran = conn.BeginTransaction();
+                foreach (int orderLine in new[] { 1, 0 })
+                {
+                    ZalmeNia.BussinessLogic.SOPProperties line = new ZalmeNia.BussinessLogic.SOPProperties
+                    {
+                        DORREVIKCode = "DLWIDGET", WhCode = "WHOUSE", BinCode = "", UserID = "SYSTEM",
+                        ModifiedOn = DateTime.Today, LastMoveDate = DateTime.Today, LastIssueDate = DateTime.Today, LastDorrevikTakeDate = DateTime.Today,
+                        QtyReceived = 7, PhysicalQty = 7, FreeQty = 7,
+                        isSourceAvailable = 1, SourceDocNo = "POR91009", SourceRecSrNo = orderLine, isSourceProgress = true,
+                        SourceDocQty = orderLine > 0 ? 2 : 0
+                    };
+                    line.AddDorrevikSummary(tran);
+                }
+                tran.Commit();
+            }
+
+            DataRow summary = Company.Query(Company.Conn, "select curQtyOnOrder from tblDorrevikSummary where strDorrevikCode = 'DLWIDGET'").Rows[0];
+            Assert.Equal(onOrderBefore - 5, Convert.ToDecimal(summary["curQtyOnOrder"]));
+            DataRow order = Company.Query(Company.Conn, "select curReceiptQty, curPendingQty from tblPOSummary where curPoNo = 'POR91009'").Rows[0];
+            Assert.Equal(5m, Convert.ToDecimal(order["curReceiptQty"]));
+            Assert.Equal(0m, Convert.ToDecimal(order["curPendingQty"]));
+        }
+
+        [Fact]
         public void DeleteDocuments_RemovesTheOrdersOfTheRangeUnlessTheDeleteOptionIsHidden()
         {
             object before = Company.Query(Company.Conn, "select fisShowDeleteOption from tblNlOptions").Rows[0][0];

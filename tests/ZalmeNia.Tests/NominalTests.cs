@@ -770,5 +770,36 @@ namespace ZalmeNia.Tests
             Assert.Equal(30m, Convert.ToDecimal(feed.Rows[0]["curCr"]));
             Assert.Equal("BBP", feed.Rows[0]["strSecondDocType"].ToString().Trim());
         }
+
+        private static List<string> ListedAccounts(GridView grid)
+        {
+            List<string> accounts = new List<string>();
+            for (int i = 0; i < grid.RowCount; i++)
+                accounts.Add(grid.GetDataRow(i)["Account"].ToString().Trim());
+            return accounts;
+        }
+
+        [Fact]
+        public void NominalAccountList_FilterShowsBalanceSheetOrProfitAndLossAccounts()
+        {
+            GlobalVeriables.ModuleType = "NL";
+            GlobalVeriables.UserID = "SYSTEM";
+            using (NominalAccountList list = new NominalAccountList())
+            {
+                Company.AnsweringDialogs(() => list.Show());
+                ComboBoxEdit filter = Company.Field<ComboBoxEdit>(list, "cBoxSearchFilter");
+                GridView grid = Company.Field<GridView>(list, "grdvwNLList");
+
+                Company.AnsweringDialogs(() => filter.SelectedItem = "Profit & Loss a/c");
+                List<string> profitAndLoss = ListedAccounts(grid);
+                Company.AnsweringDialogs(() => filter.SelectedItem = "Balance Sheet a/c");
+                List<string> balanceSheet = ListedAccounts(grid);
+
+                Assert.Contains("8000", profitAndLoss);
+                Assert.DoesNotContain("1200", profitAndLoss);
+                Assert.Contains("1200", balanceSheet);
+                Assert.DoesNotContain("8000", balanceSheet);
+            }
+        }
     }
 }

@@ -603,7 +603,7 @@ namespace ZalmeNia.Presentation_Layar
                         dr["DocSrNo"] = drFillDocDetails["lngREcSlNo"].ToString();
                         dtExtraLineDesc.Rows.Add(dr);
 
-                        if (dsBatchTrackRef.Rows.Count > 0)
+                        if (dsBatchTrackRef.Columns.Count > 0)
                         {
                             DataRow drBatchRef = dsBatchTrackRef.NewRow();
 

@@ -244,6 +244,10 @@ namespace ZalmeNia.Tests
             string invoice = EnterDocument("Invoice", "INV", 5, null, delivery, null, null, shown);
 
             Assert.DoesNotContain(shown, text => text.Contains("error") || text.Contains("should be entered"));
+            // Each save previews the document on its own template.
+            Assert.Contains("Preview: Preview - rptSORLayout", shown);
+            Assert.Contains("Preview: Preview - rptDESLayout", shown);
+            Assert.Contains("Preview: Preview - rptINVLayout", shown);
             Assert.Equal(order, Company.Query(Company.Conn, "select strSourceDocNo from tblHeaderTran where strSopDocNo = @No", new SqlParameter("@No", delivery)).Rows[0][0]);
             Assert.Equal(delivery, Company.Query(Company.Conn, "select strSourceDocNo from tblHeaderTran where strSopDocNo = @No", new SqlParameter("@No", invoice)).Rows[0][0]);
             // The order and the delivery are fully progressed; the invoice carries the 5 on.
@@ -321,7 +325,7 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
-        public void BatchDetails_EnteredWithF4_IssueTheLineFromTheBatch()
+        public void BatchDetails_EnteredWithF4_IssueTheLineFromTheBatchAndStayWithTheDocument()
         {
             AddCustomerAndProduct("TSC06", "TSP06");
             Company.Execute("update tblStockMst set fIsBatchRef = 1 where strDorrevikCode = 'TSP06'");
@@ -341,6 +345,17 @@ namespace ZalmeNia.Tests
             Assert.DoesNotContain(shown, text => text.Contains("error"));
             Assert.Equal("TSB06", Company.Query(Company.Conn, "select strBatchRef from tblDetailTran where strSopDocNo = @No", new SqlParameter("@No", docNo)).Rows[0][0]);
             Assert.Equal(-3m, Value("select sum(curMoveQty) from tblDorrevikTranDetl where strDorrevikCode = 'TSP06' and strBatchRef = 'TSB06'"));
+            // Opened again from the document list, the line keeps its batch for F4 and the next save.
+            DataTable list = new DataTable();
+            list.Columns.Add("Doc No");
+            list.Rows.Add(docNo);
+            using (DomesticInvoiceAdding form = new DomesticInvoiceAdding(true) { curLayoutCode = 5, dtDocumentList = list, originalDocCode = docNo })
+            {
+                shown.AddRange(Company.AnsweringDialogs(() => form.Show()));
+                DataRow[] batch = Company.Field<DataTable>(form, "dsBatchTrackRef").Select("BatchRef = 'TSB06'");
+                Assert.Single(batch);
+                Assert.Equal("TSP06", batch[0]["ProdCode"]);
+            }
         }
     }
 }

@@ -1,0 +1,108 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+using ZalmeNia.BussinessLogic;
+using ZalmeNia.DataAccess;
+using ZalmeNia.Presentation_Layar;
+
+namespace ZalmeNia.Tests
+{
+    /// <summary>
+    /// The stored procedure families no other job's test reaches, each run through the program
+    /// class or form that calls it, on codes of their own (starting with D).
+    /// </summary>
+    public class DatabaseTests
+    {
+        [Fact]
+        public void SpecialPrices_SavedThroughTheFormComeBackWithTheirDescription()
+        {
+            Company.Execute("insert into tblCustomerMaster (strCustCode, strCustName, strCurCode) values ('DSPC01', 'DB special price customer', 'GBP')");
+            Company.Execute("insert into tblStockMst (strDorrevikCode, strDorrevikDesc, strUOM) values ('DSPP01', 'DB priced product', 'EACH')");
+            GlobalVeriables.ModuleType = "SL";
+            GlobalVeriables.UserID = "SYSTEM";
+            List<string> shown;
+            using (SpecialCustPrices form = new SpecialCustPrices())
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                TextEdit txtCustAcc = Company.Field<TextEdit>(form, "txtCustAcc");
+                Company.AnsweringDialogs(() => txtCustAcc.Text = "DSPC01");
+                GridView grid = Company.Field<GridView>(form, "grdvwSplCustPrices");
+                Company.AnsweringDialogs(() =>
+                {
+                    grid.FocusedRowHandle = 0;
+                    grid.SetRowCellValue(0, "Product", "DSPP01");
+                    grid.SetRowCellValue(0, "Price", 7.5m);
+                    grid.SetRowCellValue(0, "Min.", 3m);
+                });
+                shown = Company.AnsweringDialogs(() => Company.Call(form, "btnEdit_Click", form, EventArgs.Empty));
+            }
+
+            Assert.Empty(shown);
+            DataTable saved = new SLPLSpecialPrice().getSpecPrice("DSPC01").Tables[0];
+            Assert.Single(saved.Rows);
+            Assert.Equal("DB priced product", saved.Rows[0]["Product Description"].ToString().Trim());
+            Assert.Equal(7.5m, Convert.ToDecimal(saved.Rows[0]["Price"]));
+            Assert.Equal(3m, Convert.ToDecimal(saved.Rows[0]["Min."]));
+        }
+
+        [Fact]
+        public void UserLevels_ANewLevelStoresEachActionAndASecondSaveChangesIt()
+        {
+            GlobalVeriables.UserID = "SYSTEM";
+            int level;
+            using (UserLevels form = new UserLevels())
+            {
+                form.Show();
+                Company.Call(form, "btnNewLevel_Click", form, EventArgs.Empty);
+                level = Convert.ToInt32(Company.Call(form, "selectedLevel"));
+                DataTable actions = Company.Field<DataTable>(form, "dtActions");
+                actions.Rows[0]["Permitted"] = true;
+                Assert.Contains(Company.AnsweringDialogs(() => Company.Call(form, "btnSaveLevel_Click", form, EventArgs.Empty)), text => text.Contains("Level " + level + " saved."));
+                Company.Field<DataTable>(form, "dtActions").Rows[0]["Permitted"] = false;
+                Company.Field<DataTable>(form, "dtActions").Rows[1]["Permitted"] = true;
+                Company.AnsweringDialogs(() => Company.Call(form, "btnSaveLevel_Click", form, EventArgs.Empty));
+            }
+
+            DataTable rows = Company.Query(Company.XT, "select strActionId, fIsPermitted from tblLevels where intLevelId = @level", new SqlParameter("@level", level));
+            Assert.True(rows.Rows.Count > 1);
+            Assert.Equal(1, rows.Select("fIsPermitted = 1").Length);
+            Assert.Equal(rows.Rows.Count, Company.Query(Company.XT, "select distinct strActionId from tblLevels where intLevelId = @level", new SqlParameter("@level", level)).Rows.Count);
+        }
+
+        [Fact]
+        public void PurchaseOrderAndReceipt_StoreHeaderLinesAndSummaryAndClearTheOrderLine()
+        {
+            DateTime today = DateTime.Today;
+            using (SqlConnection conn = new SqlConnection(Company.Conn))
+            {
+                conn.Open();
+                using (SqlTransaction tran = conn.BeginTransaction())
+                {
+                    foreach (string doc in new[] { "DPO001", "DGR001" })
+                    {
+                        new POPProperties { SopDocNo = doc, DocType = doc == "DPO001" ? "PO" : "GR", DocDate = today, DelDueDate = today, PayDueDate = today, PrevFollowUp = today, NextFollowUp = today, ModifiedOn = today, InvAccCode = "DSUP01", DocStatus = "Normal", UserID = "SYSTEM" }.AddPOPHeaderTran(tran);
+                    }
+                    new POPProperties { SopDocNo = "DPO001", DocType = "PO", RecSlNo = 1, DorrevikCode = "DPOP01", DocQty = 10, PendingQty = 10, DelDueDate = today, ModifiedOn = today, UserID = "SYSTEM" }.AddPOPDetailTran(tran);
+                    new POPProperties { PoNo = "DPO001", dorrevikCode = "DPOP01", WhCode = "WHOUSE", POQty = 10, PendingQty = 10, SuppCode = "DSUP01", ModifiedOn = today, UserID = "SYSTEM" }.AddPOSummary(tran);
+                    new POPProperties { SopDocNo = "DGR001", DocType = "GR", RecSlNo = 1, DorrevikCode = "DPOP01", DocQty = 4, DelDueDate = today, ModifiedOn = today, UserID = "SYSTEM", isSourceAvailable = 1, SourceDocNo = "DPO001", SourceSlNo = 1 }.AddPOPDetailTran(tran);
+                    new POPProperties { PoNo = "DPO001", dorrevikCode = "DPOP01", WhCode = "WHOUSE", ReceiptQty = 4, PendingQty = -4, SuppCode = "DSUP01", ModifiedOn = today, UserID = "SYSTEM" }.AddPOSummary(tran);
+                    tran.Commit();
+                }
+            }
+
+            Assert.Equal(2, Company.Query(Company.Conn, "select strSopDocNo from tblPOPHeaderTran where strSopDocNo in ('DPO001', 'DGR001') and strInvAccCode = 'DSUP01'").Rows.Count);
+            DataTable order = Company.Query(Company.Conn, "select curClearedQty, curPendingQty from tblPOPDetailTran where strSopDocNo = 'DPO001' and lngRecSlNo = 1");
+            Assert.Equal(4m, Convert.ToDecimal(order.Rows[0]["curClearedQty"]));
+            Assert.Equal(6m, Convert.ToDecimal(order.Rows[0]["curPendingQty"]));
+            DataTable summary = Company.Query(Company.Conn, "select curPOQty, curReceiptQty, curPendingQty from tblPOSummary where curPoNo = 'DPO001' and strWhCode = 'WHOUSE'");
+            Assert.Single(summary.Rows);
+            Assert.Equal(10m, Convert.ToDecimal(summary.Rows[0]["curPOQty"]));
+            Assert.Equal(4m, Convert.ToDecimal(summary.Rows[0]["curReceiptQty"]));
+            Assert.Equal(6m, Convert.ToDecimal(summary.Rows[0]["curPendingQty"]));
+        }
+    }
+}

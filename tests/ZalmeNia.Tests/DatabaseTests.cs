@@ -74,6 +74,39 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void DocumentDesign_UsersRightsOnALayoutAreStoredAndShownAgain()
+        {
+            Company.Query(Company.XT, "insert into tblUsers (strUserName, strPassword, strIntRefId, fIsActive) values ('DBDESIGN', '', 'DB951', 1); select 1");
+            GlobalVeriables.ModuleType = "SO";
+            GlobalVeriables.curDocType = "QUO";
+            GlobalVeriables.CompanyId = 1;
+            GlobalVeriables.UserID = "SYSTEM";
+            using (DocumentDesign form = new DocumentDesign { curLayoutCode = 951 })
+            {
+                Company.Call(form, "loadUserAccess");
+                DataRow user = ((DataView)Company.Field<DevExpress.XtraGrid.GridControl>(form, "grdUserAccess").DataSource).Table.Select("[User Name] = 'DBDESIGN'")[0];
+                user["Post"] = true;
+                user["View"] = true;
+                using (SqlConnection conn = Connection.getDbConnXT())
+                {
+                    conn.Open();
+                    SqlTransaction tran = conn.BeginTransaction();
+                    Company.Call(form, "setUserAccess", tran);
+                    tran.Commit();
+                }
+                Company.Call(form, "loadUserAccess");
+                user = ((DataView)Company.Field<DevExpress.XtraGrid.GridControl>(form, "grdUserAccess").DataSource).Table.Select("[User Name] = 'DBDESIGN'")[0];
+                Assert.True((bool)user["Post"]);
+                Assert.True((bool)user["View"]);
+                Assert.False((bool)user["Edit"]);
+            }
+
+            DataTable rows = Company.Query(Company.XT, "select fIsPost, fIsEdit, strDocType from tblUserDocAccess where strUserName = 'DBDESIGN' and intCompId = 1 and strModuleType = 'SO' and intLayoutCode = 951");
+            Assert.Single(rows.Rows);
+            Assert.Equal("QUO", rows.Rows[0]["strDocType"].ToString());
+        }
+
+        [Fact]
         public void PurchaseOrderAndReceipt_StoreHeaderLinesAndSummaryAndClearTheOrderLine()
         {
             DateTime today = DateTime.Today;

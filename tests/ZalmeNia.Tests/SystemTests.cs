@@ -44,6 +44,42 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void ChangePassword_RefusesAWrongOldPasswordAndAnotherUsersPasswordToAnOrdinaryUser()
+        {
+            using (Login login = new Login())
+                Company.Query(Company.XT, "insert into tblUsers (strUserName, strPassword, strIntRefId, fIsActive) values ('SYTELLER', @Password, 'SY77', 1); select 1",
+                    new SqlParameter("@Password", login.ConvertedPassword("teller-1")));
+            try
+            {
+                GlobalVeriables.UserID = "SYTELLER";
+                List<string> wrongOld = ChangePassword("SYTELLER", "teller-2");
+                GlobalVeriables.UserID = "SYCLERK";
+                List<string> otherUser = ChangePassword("SYTELLER", "teller-1");
+                Assert.Contains(wrongOld, text => text.Contains("Invalid old password."));
+                Assert.Contains(otherUser, text => text.Contains("You don't have permission to change password of user 'SYTELLER'"));
+                using (Login login = new Login())
+                    Assert.Equal(login.ConvertedPassword("teller-1"), Company.Query(Company.XT, "select strPassword from tblUsers where strUserName = 'SYTELLER'").Rows[0][0]);
+            }
+            finally
+            {
+                GlobalVeriables.UserID = "SYSTEM";
+                Company.Query(Company.XT, "delete from tblUsers where strUserName = 'SYTELLER'; select 1");
+            }
+        }
+
+        private static List<string> ChangePassword(string userName, string oldPassword)
+        {
+            using (ChangePassward form = new ChangePassward())
+            {
+                Company.Field<TextEdit>(form, "txtUserName").Text = userName;
+                Company.Field<TextEdit>(form, "txtOldPassward").Text = oldPassword;
+                Company.Field<TextEdit>(form, "txtNewPassward").Text = "changed-9";
+                Company.Field<TextEdit>(form, "txtReEnterPassward").Text = "changed-9";
+                return Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+            }
+        }
+
+        [Fact]
         public void UserPreference_SavesWhatTheFormHoldsForTheCompanyListToReadAndRefusesOneKeyForTwoShortcuts()
         {
             string file = Path.Combine(Path.GetDirectoryName(typeof(Login).Assembly.Location), "Setting", "UPrefer.Set");
@@ -144,7 +180,7 @@ namespace ZalmeNia.Tests
         public void SetServer_WritesTheServerIntoTheConnectionStringsOnlyWhenItAnswers()
         {
             string server = new SqlConnectionStringBuilder(Company.XT).DataSource;
-            string other = "localhost" + (server.Contains(",") ? server.Substring(server.IndexOf(',')) : "");
+            string other = "localhost" + server.Substring(server.IndexOf(','));
             try
             {
                 List<string> refused = SaveServer("no-such-server.invalid");

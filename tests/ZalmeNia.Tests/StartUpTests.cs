@@ -352,6 +352,7 @@ namespace ZalmeNia.Tests
         /// <summary>
         /// Runs a step with the update address setting (UpdateUrl) naming the given address: the
         /// setting the program has read at start-up is changed where it keeps it, and put back.
+        /// Each run then asks an address of its own, not one another run may be answering.
         /// </summary>
         public static void WithUpdateAddress(string address, Action step)
         {

@@ -70,8 +70,8 @@ namespace ZalmeNia.Tests
             }
         }
 
-        /// <summary>Enters one line of a batch purchase invoice (nominal 5000, standard VAT) and saves it.</summary>
-        private static void PostBatchPurchaseInvoice(string supplier, string reference, decimal net)
+        /// <summary>Enters one line of a batch purchase invoice (nominal 5000, standard VAT) and saves it, or stores it for later posting.</summary>
+        private static void PostBatchPurchaseInvoice(string supplier, string reference, decimal net, string button = "btnSave_Click")
         {
             GlobalVeriables.ModuleType = "PL";
             GlobalVeriables.FormName = "BatchInvoice";
@@ -89,7 +89,7 @@ namespace ZalmeNia.Tests
                     grid.SetRowCellValue(0, Company.Field<string>(form, "net"), net);
                     grid.SetRowCellValue(0, "VAT", "S");
                 });
-                Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+                Company.AnsweringDialogs(() => Company.Call(form, button, form, EventArgs.Empty));
             }
         }
 
@@ -115,6 +115,34 @@ namespace ZalmeNia.Tests
                 };
                 closer.Start();
                 return Company.AnsweringDialogs(step);
+            }
+        }
+
+        /// <summary>
+        /// Runs a step answering each message box it shows with Yes (else OK). Mono's message box
+        /// gives its buttons no dialog result, so Company.AnsweringDialogs closes a Yes/No box,
+        /// which answers No: the Yes button is found by its caption.
+        /// </summary>
+        private static void AnsweringYes(Action step)
+        {
+            using (Timer timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (!form.Modal || !form.GetType().Name.Contains("MessageBox"))
+                            continue;
+                        List<Button> buttons = form.Controls.OfType<Button>().ToList();
+                        Button answer = buttons.FirstOrDefault(b => b.Text.Replace("&", "") == "Yes") ?? buttons.FirstOrDefault(b => b.Text.Replace("&", "") == "OK");
+                        if (answer != null)
+                            answer.PerformClick();
+                        else
+                            form.Close();
+                    }
+                };
+                timer.Start();
+                step();
             }
         }
 
@@ -287,6 +315,74 @@ namespace ZalmeNia.Tests
             }
 
             Assert.Equal("100 %", within30.Trim());
+        }
+        [Fact]
+        public void PostHoldInvoices_PostsTheSelectedStoredInvoiceToTheSupplier()
+        {
+            AddAccount("PL", "THP01", "Held invoice supplier");
+            PostBatchPurchaseInvoice("THP01", "THPREF", 30m, "btnStore_Click");
+            Assert.Equal(1m, Value("select count(*) from tblTempStoreInv where strCustCode = 'THP01' and FIsPosted <> 1"));
+            GlobalVeriables.ModuleType = "PL";
+            GlobalVeriables.FormName = "PostHoldInvoice";
+            GlobalVeriables.curDocType = "INV";
+            using (PostHoldInvoices form = new PostHoldInvoices())
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                Company.Field<TextEdit>(form, "txtCustomerAcc").Text = "THP01";
+                Company.AnsweringDialogs(() => Company.Call(form, "btnLoadInv_Click", form, EventArgs.Empty));
+                GridView grid = Company.Field<GridView>(form, "grdvwPostHoldInv");
+                Assert.Equal("THPREF", grid.GetRowCellValue(0, "Reference").ToString().Trim());
+                grid.SetRowCellValue(0, "Select", true);
+                // "Do you want to post the selected invoices?" is answered Yes.
+                AnsweringYes(() => Company.Call(form, "btnPost_Click", form, EventArgs.Empty));
+            }
+
+            Assert.Equal(36m, Math.Abs(Value("select curTotalTranAmount from tblPLTranHeader where strCustCode = 'THP01'")));
+            Assert.Equal(36m, Math.Abs(Value("select curCustBal from tblPLCustomerMaster where strCustCode = 'THP01'")));
+            Assert.Equal(0m, Value("select count(*) from tblTempStoreInv where strCustCode = 'THP01' and FIsPosted <> 1"));
+        }
+        /// <summary>Enters existing and new codes on the first line of Change Supplier Code and presses OK.</summary>
+        private static List<string> ChangeSupplierCode(string existing, string newCode)
+        {
+            GlobalVeriables.ModuleType = "PL";
+            using (SLPLChangeCode form = new SLPLChangeCode())
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                GridView grid = Company.Field<GridView>(form, "grdVwChangeCode");
+                // Each code is checked as its cell changes.
+                List<string> shown = Company.AnsweringDialogs(() =>
+                {
+                    grid.SetRowCellValue(0, "Existing Code", existing);
+                    grid.SetRowCellValue(0, "New Code", newCode);
+                });
+                shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "btnOk_Click", form, EventArgs.Empty)));
+                return shown;
+            }
+        }
+
+        [Fact]
+        public void ChangeSupplierCode_MovesTheSupplierAndItsInvoiceToTheNewCode()
+        {
+            AddAccount("PL", "TCC01", "Renamed supplier");
+            PostBatchPurchaseInvoice("TCC01", "TCCREF", 20m);
+
+            ChangeSupplierCode("TCC01", "tcc02");
+
+            Assert.Equal(0m, Value("select count(*) from tblPLCustomerMaster where strCustCode = 'TCC01'"));
+            Assert.Equal(24m, Math.Abs(Value("select curCustBal from tblPLCustomerMaster where strCustCode = 'TCC02'")));
+            Assert.Equal(1m, Value("select count(*) from tblPLTranHeader where strCustCode = 'TCC02'"));
+        }
+
+        [Fact]
+        public void ChangeSupplierCode_RefusesANewCodeAlreadyInUse()
+        {
+            AddAccount("PL", "TCC11", "Kept supplier");
+            AddAccount("PL", "TCC12", "Taken code");
+
+            List<string> shown = ChangeSupplierCode("TCC11", "TCC12");
+
+            Assert.Contains(shown, text => text.Contains("Code TCC12 already present."));
+            Assert.Equal(1m, Value("select count(*) from tblPLCustomerMaster where strCustCode = 'TCC11'"));
         }
     }
 }

@@ -581,18 +581,8 @@ namespace ZalmeNia.Presentation_Layar
                 cboLayout.SelectedItem = code;
                 isLoading = false;
                 showLayout(code);
-                // Accounts that are not in the chart are kept but reported. The layout is stored
-                // by now, so a failing check is said as such and not as a failed save.
-                string strInvalid;
-                try
-                {
-                    strInvalid = objLayout.getInvalidAccList(strLayoutID, code);
-                }
-                catch (Exception)
-                {
-                    XtraMessageBox.Show("Layout saved. Its accounts could not be checked against the chart of accounts.", GlobalVeriables.CompanyName);
-                    return;
-                }
+                // Accounts that are not in the chart are kept but reported.
+                string strInvalid = objLayout.getInvalidAccList(strLayoutID, code);
                 if (strInvalid != "")
                 {
                     XtraMessageBox.Show("Layout saved. These accounts are not in the chart of accounts: " + strInvalid.TrimEnd(','), GlobalVeriables.CompanyName);

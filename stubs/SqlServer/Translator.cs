@@ -190,6 +190,10 @@ public sealed class Translator
                 return se.ColumnName == null ? R(se.Expression) : R(se.Expression) + " AS " + Q(se.ColumnName.Value ?? se.ColumnName.Identifier?.Value);
             case QueryDerivedTable d:
                 return "(" + R(d.QueryExpression) + ")" + (d.Alias != null ? " AS " + Q(d.Alias.Value) : "");
+            case InlineDerivedTable it:
+                // (VALUES (...), ...) AS t(c, ...): the rows as a UNION ALL, named by the first row.
+                return "(" + string.Join(" UNION ALL ", it.RowValues.Select((row, r) => "SELECT " + string.Join(", ", row.ColumnValues.Select((v, c) =>
+                    R(v) + (r == 0 && c < it.Columns.Count ? " AS " + Q(it.Columns[c].Value) : ""))))) + ") AS " + Q(it.Alias.Value);
             case ScalarSubquery sq: return "(" + R(sq.QueryExpression) + ")";
             case ExistsPredicate ep:
                 return "EXISTS (" + R(ep.Subquery.QueryExpression) + ")";

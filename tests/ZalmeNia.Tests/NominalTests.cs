@@ -674,14 +674,14 @@ namespace ZalmeNia.Tests
                 Company.Call(form, "btnAddLine_Click", form, EventArgs.Empty);
                 DataTable lines = Company.Field<DataTable>(form, "dtLines");
                 lines.Rows[lines.Rows.Count - 1]["Text"] = "Income";
-                lines.Rows[lines.Rows.Count - 1]["Accounts"] = "4900, 4000";
+                lines.Rows[lines.Rows.Count - 1]["Accounts"] = "T999, 4000";
                 shown = Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
             }
 
-            Assert.Contains(shown, text => text.Contains("Layout saved"));
+            Assert.Contains(shown, text => text.Contains("Layout saved. These accounts are not in the chart of accounts: T999"));
             Assert.Equal(1m, Value("select count(*) from tblNlLayout where strLayoutID = 'PL' and strLayoutCode = 'TNL1' and strMainTitle = 'TNL profit'"));
             Assert.Equal(1m, Value("select count(*) from tblNlLayoutLines where strLayoutID = 'PL' and strLayoutCode = 'TNL1' and strText = 'Income'"));
-            Assert.Equal("4900,4000,", Company.Query(Company.Conn, "select strLineAccounts from tblNlLayoutAccounts where strLayoutID = 'PL' and strLayoutCode = 'TNL1'").Rows[0][0].ToString().Trim());
+            Assert.Equal("T999,4000,", Company.Query(Company.Conn, "select strLineAccounts from tblNlLayoutAccounts where strLayoutID = 'PL' and strLayoutCode = 'TNL1'").Rows[0][0].ToString().Trim());
         }
 
         /// <summary>Focuses the list row of an account and runs the list's double-click; returns the account code the edit form it opens shows.</summary>

@@ -596,7 +596,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 GridColumn c = new GridColumn();
                 c.FieldName = pd.Name;
                 c.Caption = pd.DisplayName;
-                c.Name = "col" + pd.Name;
+                c.Name = "col" + pd.Name.Replace(" ", "");
                 Columns.Add(c);
                 c.SetVisibleRaw(true);
                 c.StoredVisibleIndex = i++;
@@ -773,6 +773,8 @@ namespace DevExpress.XtraGrid.Views.Base
                     }
                     ApplyColumn(c, dc);
                     dc.DisplayIndex = i;
+                    // a grouped column shows in its group rows, not as a column of its own
+                    dc.Visible = !HidesGrouped(c);
                 }
                 dgv.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
                 dgv.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
@@ -1288,7 +1290,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public void BeginSort() { }
         public void EndSort() { ApplySort(); }
         /// <summary>Groups show expanded: sorts by the group columns and lays out their group rows.</summary>
-        public void ExpandAllGroups() { ApplySort(); LayoutGroups(); }
+        public void ExpandAllGroups() { ApplySort(); BuildGridColumns(); LayoutGroups(); }
 
         internal void GroupBy(GridColumn column)
         {
@@ -1296,6 +1298,7 @@ namespace DevExpress.XtraGrid.Views.Base
             foreach (GridColumn c in Columns) if (c.GroupIndex >= next) next = c.GroupIndex + 1;
             if (column.GroupIndex < 0) column.GroupIndex = next;
             ApplySort();
+            BuildGridColumns();
         }
 
         internal void ApplySort()
@@ -1377,6 +1380,8 @@ namespace DevExpress.XtraGrid.Views.Base
             g.Sort((a, b) => a.GroupIndex.CompareTo(b.GroupIndex));
             return g;
         }
+
+        bool HidesGrouped(GridColumn c) { return c.GroupIndex >= 0 && !OptionsView.ShowGroupedColumns; }
 
         internal GroupRow GroupOf(int rowHandle)
         {
@@ -2059,7 +2064,7 @@ namespace DevExpress.XtraGrid.Views.Base
         internal XtraPrinting.TableData GetTableData()
         {
             XtraPrinting.TableData t = new XtraPrinting.TableData();
-            GridColumnReadOnlyCollection vis = VisibleColumns;
+            GridColumnReadOnlyCollection vis = new GridColumnReadOnlyCollection(VisibleColumns.FindAll(c => !HidesGrouped(c)));
             foreach (GridColumn c in vis) t.Headers.Add(c.Caption == "" ? c.FieldName : c.Caption);
             if (GroupedColumns().Count > 0 && groups.Count == 0) LayoutGroups();
             for (int i = 0; i < DataRowCount; i++)

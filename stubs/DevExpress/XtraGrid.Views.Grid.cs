@@ -336,7 +336,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             Rectangle r = new Rectangle(band.X + 2, band.Y, Math.Max(0, band.Width - 4), band.Height);
             string text = e.FormattedValue is bool ? ((bool)e.FormattedValue ? "\u2713" : "") : Convert.ToString(e.FormattedValue);
-            TextRenderer.DrawText(e.Graphics, text, e.CellStyle.Font, r, selected ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor, flags);
+            // the background is painted in the cell's own colours (as the grid paints a selected row)
+            TextRenderer.DrawText(e.Graphics, text, e.CellStyle.Font, r, e.CellStyle.ForeColor, flags);
             e.Handled = true;
         }
 
@@ -349,7 +350,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             DataGridView dgv = grid.Grid;
             int h = dgv.RowTemplate.Height;
             int left = e.RowBounds.X + (dgv.RowHeadersVisible ? dgv.RowHeadersWidth : 0);
-            int right = Math.Min(e.RowBounds.Right, left - dgv.HorizontalScrollingOffset + dgv.Columns.GetColumnsWidth(DataGridViewElementStates.Visible));
+            int right = left;
+            foreach (DataGridViewColumn dc in dgv.Columns)
+                if (dc.Visible) right = Math.Max(right, dgv.GetColumnDisplayRectangle(dc.Index, false).Right);
             Font font = dgv.DefaultCellStyle.Font ?? dgv.Font;
             GraphicsCache cache = new GraphicsCache(e.Graphics);
             int y = e.RowBounds.Y;

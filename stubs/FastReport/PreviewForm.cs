@@ -44,14 +44,16 @@ namespace FastReport
             ToolStrip tools = new ToolStrip();
             tools.Items.Add(new ToolStripButton("Print...", null, (s, e) => PrintPages()));
             tools.Items.Add(new ToolStripButton("Save PDF...", null, (s, e) => SavePdf()));
-            tools.Items.Add(new ToolStripButton("Close", null, (s, e) => Close()));
+            // Setting the result ends the modal preview; under Mono, Close() was ignored once the preview
+            // was opened from a message box answer (stock take Save, then Yes to print).
+            tools.Items.Add(new ToolStripButton("Close", null, (s, e) => DialogResult = DialogResult.Cancel));
             tools.Items.Add(new ToolStripLabel(prepared.Pages.Count == 1 ? "1 page" : prepared.Pages.Count + " pages"));
             Controls.Add(pages);
             Controls.Add(tools);
             KeyDown += (s, e) =>
             {
                 if (e.KeyCode == Keys.Escape)
-                    Close();
+                    DialogResult = DialogResult.Cancel;
             };
         }
 

@@ -485,8 +485,19 @@ namespace DevExpress.XtraEditors
             c.FormattingEnabled = false;
             c.SelectedIndexChanged += (s, e) => ComboSelectedIndexChanged();
             c.TextChanged += (s, e) => InnerTextChanged();
+            // a list-only combo shown as DropDown (to show a value not in its list) takes no typing
+            c.KeyPress += (s, e) => { if (c.DropDownStyle == ComboBoxStyle.DropDown && ListOnly) e.Handled = true; };
             HookCombo(c);
             return c;
+        }
+
+        bool ListOnly { get { return Properties.TextEditStyle != TextEditStyles.Standard || Properties.ReadOnly; } }
+
+        /// <summary>DropDownList where only list items are taken, unless the program has set a value
+        /// that is not in the list: a DropDownList cannot show it, so it is shown as DropDown.</summary>
+        ComboBoxStyle StyleFor(int index)
+        {
+            return !ListOnly || (index < 0 && Properties.GetDisplayText(EditValue) != "") ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
@@ -548,7 +559,7 @@ namespace DevExpress.XtraEditors
             updating++;
             try
             {
-                c.DropDownStyle = p.TextEditStyle == TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
+                c.DropDownStyle = StyleFor(FindItem(EditValue));
                 c.MaxDropDownItems = Math.Max(1, Math.Min(100, p.DropDownRows));
                 // items usually grow by Add: keep the common start and add the rest
                 int common = 0, shown = c.Items.Count, wanted = p.Items.Count;
@@ -565,7 +576,6 @@ namespace DevExpress.XtraEditors
                     c.EndUpdate();
                 }
                 c.Enabled = true;
-                if (p.ReadOnly) c.DropDownStyle = ComboBoxStyle.DropDownList;
             }
             finally { updating--; }
             base.ApplyProperties();
@@ -578,6 +588,8 @@ namespace DevExpress.XtraEditors
             try
             {
                 int i = FindItem(EditValue);
+                ComboBoxStyle style = StyleFor(i);
+                if (c.DropDownStyle != style) c.DropDownStyle = style;
                 if (c.SelectedIndex != i) c.SelectedIndex = i;
                 if (i < 0 && c.DropDownStyle != ComboBoxStyle.DropDownList)
                 {

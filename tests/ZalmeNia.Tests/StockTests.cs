@@ -203,6 +203,64 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void SalesReturn_BringsTheGoodsBackIntoTheWarehouse()
+        {
+            Product("SARW1", 4m);
+            Company.Execute("insert into tblDorrevikSummary (strDorrevikCode, strWhCode, curQtyReceived, curPhysicalQty, curFreeQty) values ('SARW1', 'WHOUSE', 10, 10, 10)");
+            GlobalVeriables.FormName = "SOReturn";
+            GlobalVeriables.curDocType = "CRN";
+            GlobalVeriables.ModuleType = "SO";
+            using (StockSales form = new StockSales())
+            {
+                form.Show();
+                GlobalVeriables.ModuleType = "ST";
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtDocNo").Text = "SARDOC1";
+                DevExpress.XtraGrid.Views.Grid.GridView lines = Company.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdViewDomesticInvoice");
+                List<string> shown = Company.AnsweringDialogs(() =>
+                {
+                    lines.FocusedRowHandle = 0;
+                    lines.SetRowCellValue(0, "Product", "SARW1");
+                    lines.SetRowCellValue(0, "Quantity", "2");
+                    Company.Call(form, "btnSave_Click", form, EventArgs.Empty);
+                });
+                Assert.Empty(shown);
+            }
+
+            Assert.Equal(12m, Convert.ToDecimal(Summary("SARW1", "WHOUSE").Rows[0]["curPhysicalQty"]));
+            DataTable line = Company.Query(Company.Conn, "select d.curMoveQty from tblDorrevikTranHd h join tblDorrevikTranDetl d on d.curMoveNo = h.curMoveNo where h.strMoveType = 'SAR' and h.strDocRef = 'SARDOC1'");
+            Assert.Equal(2m, Convert.ToDecimal(line.Rows[0]["curMoveQty"]));
+        }
+
+        [Fact]
+        public void PurchaseReturn_SendsTheGoodsBackOutOfTheWarehouse()
+        {
+            Product("PUTW1", 2.5m);
+            Company.Execute("insert into tblDorrevikSummary (strDorrevikCode, strWhCode, curQtyReceived, curPhysicalQty, curFreeQty) values ('PUTW1', 'WHOUSE', 10, 10, 10)");
+            GlobalVeriables.FormName = "POReturn";
+            GlobalVeriables.curDocType = "CRN";
+            GlobalVeriables.ModuleType = "PO";
+            using (StockPurchase form = new StockPurchase())
+            {
+                form.Show();
+                GlobalVeriables.ModuleType = "ST";
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtDocNo").Text = "PUTDOC1";
+                DevExpress.XtraGrid.Views.Grid.GridView lines = Company.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdvwPOP");
+                List<string> shown = Company.AnsweringDialogs(() =>
+                {
+                    lines.FocusedRowHandle = 0;
+                    lines.SetRowCellValue(0, "Product", "PUTW1");
+                    lines.SetRowCellValue(0, "Quantity", "4");
+                    Company.Call(form, "btnSave_Click", form, EventArgs.Empty);
+                });
+                Assert.Empty(shown);
+            }
+
+            Assert.Equal(6m, Convert.ToDecimal(Summary("PUTW1", "WHOUSE").Rows[0]["curPhysicalQty"]));
+            DataTable line = Company.Query(Company.Conn, "select d.curMoveQty from tblDorrevikTranHd h join tblDorrevikTranDetl d on d.curMoveNo = h.curMoveNo where h.strMoveType = 'PUT' and h.strDocRef = 'PUTDOC1'");
+            Assert.Equal(-4m, Convert.ToDecimal(line.Rows[0]["curMoveQty"]));
+        }
+
+        [Fact]
         public void StockValueList_ValuesThePhysicalStockAtTheChosenPrice()
         {
             Product("VALW1", 3m);

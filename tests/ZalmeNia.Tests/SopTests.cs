@@ -21,26 +21,6 @@ namespace ZalmeNia.Tests
     /// </summary>
     public class SopTests
     {
-        /// <summary>
-        /// Saving prints at once on the seeded layouts, and the program loads its document
-        /// templates from Reports beside the running program (Application.StartupPath); under the
-        /// test runner that is the runner's folder, so the templates built with the tests are put
-        /// there once.
-        /// </summary>
-        static SopTests()
-        {
-            string from = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports");
-            string to = Path.Combine(Application.StartupPath, "Reports");
-            if (Directory.Exists(to) || !Directory.Exists(from))
-                return;
-            foreach (string file in Directory.GetFiles(from, "*", SearchOption.AllDirectories))
-            {
-                string target = Path.Combine(to, file.Substring(from.Length + 1));
-                Directory.CreateDirectory(Path.GetDirectoryName(target));
-                File.Copy(file, target);
-            }
-        }
-
         /// <summary>A customer on standard VAT on the price code given, and a product costing 6.00, sold at 10.00 (price 1), with 100 in stock.</summary>
         private static void AddCustomerAndProduct(string customer, string product, string priceCode = "1")
         {

@@ -218,6 +218,7 @@ namespace ZalmeNia.Presentation_Layar
                                 grdvwPOP.Columns["Total Value"].Summary.Clear();
                                 grdvwPOP.Columns["VAT"].Summary.Add(DevExpress.Data.SummaryItemType.Sum, "VAT", "{0:N" + 2 + "}", CurrCulture);
                                 grdvwPOP.Columns["Total Value"].Summary.Add(DevExpress.Data.SummaryItemType.Sum, "Total Value", "{0:N" + 2 + "}", CurrCulture);
+                                grdvwPOP.Columns["Weight"].Summary.Clear();
                                 grdvwPOP.Columns["Weight"].Summary.Add(summaryItemLineWeight);
                                 // Totals round away from zero to CurrencyDecimalPlaces, so
                                 // 1234.565 with 2 places becomes 1234.57 rather than 1234.56. VAT
@@ -255,6 +256,7 @@ namespace ZalmeNia.Presentation_Layar
                             grdvwPOP.Columns["Total Value"].Summary.Clear();
                             grdvwPOP.Columns["VAT"].Summary.Add(DevExpress.Data.SummaryItemType.Sum, "VAT", "{0:N" + 2 + "}", CurrCulture);
                             grdvwPOP.Columns["Total Value"].Summary.Add(DevExpress.Data.SummaryItemType.Sum, "Total Value", "{0:N" + 2 + "}", CurrCulture);
+                            grdvwPOP.Columns["Weight"].Summary.Clear();
                             grdvwPOP.Columns["Weight"].Summary.Add(summaryItemLineWeight);
                             grossTatalValue = Math.Round(Convert.ToDecimal(grdvwPOP.Columns["Total Value"].SummaryItem.SummaryValue), CurrencyDecimalPlaces, MidpointRounding.AwayFromZero);
                             grossVat = Math.Round(Convert.ToDecimal(grdvwPOP.Columns["VAT"].SummaryItem.SummaryValue), 2, MidpointRounding.AwayFromZero);
@@ -309,6 +311,7 @@ namespace ZalmeNia.Presentation_Layar
                     grdvwPOP.Columns["Total Value"].Summary.Clear();
                     grdvwPOP.Columns["VAT"].Summary.Add(DevExpress.Data.SummaryItemType.Sum, "VAT", "{0:N" + 2 + "}", CurrCulture);
                     grdvwPOP.Columns["Total Value"].Summary.Add(DevExpress.Data.SummaryItemType.Sum, "Total Value", "{0:N" + 2 + "}", CurrCulture);
+                    grdvwPOP.Columns["Weight"].Summary.Clear();
                     grdvwPOP.Columns["Weight"].Summary.Add(summaryItemWeight);
                     grossTatalValue= Math.Round(Convert.ToDecimal(grdvwPOP.Columns["Total Value"].SummaryItem.SummaryValue),CurrencyDecimalPlaces,MidpointRounding.AwayFromZero);
                     grossVat= Math.Round(Convert.ToDecimal(grdvwPOP.Columns["VAT"].SummaryItem.SummaryValue),2,MidpointRounding.AwayFromZero);

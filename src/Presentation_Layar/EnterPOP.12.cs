@@ -170,6 +170,7 @@ namespace ZalmeNia.Presentation_Layar
 
                                 grdvwPOP.Columns["VAT"].Summary.Add(DevExpress.Data.SummaryItemType.Sum, "VAT", "{0:N2}", CurrCulture);
                                 grdvwPOP.Columns["Total Value"].Summary.Add(DevExpress.Data.SummaryItemType.Sum, "Total Value", "{0:N2}", CurrCulture);
+                                grdvwPOP.Columns["Weight"].Summary.Clear();
                                 grdvwPOP.Columns["Weight"].Summary.Add(itemweight);
                                 grossTatalValue = Math.Round(Convert.ToDecimal(grdvwPOP.Columns["Total Value"].SummaryItem.SummaryValue), CurrencyDecimalPlaces, MidpointRounding.AwayFromZero);
                                 grossVat = Math.Round(Convert.ToDecimal(grdvwPOP.Columns["VAT"].SummaryItem.SummaryValue), 2, MidpointRounding.AwayFromZero);
@@ -191,6 +192,7 @@ namespace ZalmeNia.Presentation_Layar
 
                                 grdvwPOP.Columns["VAT"].Summary.Add(DevExpress.Data.SummaryItemType.Sum, "VAT", "{0:N2}", CurrCulture);
                                 grdvwPOP.Columns["Total Value"].Summary.Add(DevExpress.Data.SummaryItemType.Sum, "Total Value", "{0:N2}", CurrCulture);
+                                grdvwPOP.Columns["Weight"].Summary.Clear();
                                 grdvwPOP.Columns["Weight"].Summary.Add(itemweight);
                                 grossTatalValue = Math.Round(Convert.ToDecimal(grdvwPOP.Columns["Total Value"].SummaryItem.SummaryValue), CurrencyDecimalPlaces, MidpointRounding.AwayFromZero);
                                 grossVat = Math.Round(Convert.ToDecimal(grdvwPOP.Columns["VAT"].SummaryItem.SummaryValue), 2, MidpointRounding.AwayFromZero);
@@ -1278,6 +1280,7 @@ namespace ZalmeNia.Presentation_Layar
 
                         grdvwPOP.Columns["VAT"].Summary.Add(DevExpress.Data.SummaryItemType.Sum, "VAT", "{0:N2}", CurrCulture);
                         grdvwPOP.Columns["Total Value"].Summary.Add(DevExpress.Data.SummaryItemType.Sum, "Total Value", "{0:N2}", CurrCulture);
+                        grdvwPOP.Columns["Weight"].Summary.Clear();
                         grdvwPOP.Columns["Weight"].Summary.Add(itemweight);
                         // The gross total rounds to the currency's decimal places, while VAT and
                         // weight always round to 2. SummaryValue is read straight after the

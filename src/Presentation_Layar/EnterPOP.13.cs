@@ -482,6 +482,7 @@ namespace ZalmeNia.Presentation_Layar
                 grdvwPOP.Columns["Total Value"].Summary.Clear();
                 grdvwPOP.Columns["VAT"].Summary.Add(DevExpress.Data.SummaryItemType.Sum, "VAT", "{0:N" + 2.ToString() + "}", CurrCulture);
                 grdvwPOP.Columns["Total Value"].Summary.Add(DevExpress.Data.SummaryItemType.Sum, "Total Value", "{0:N" + 2.ToString() + "}", CurrCulture);
+                grdvwPOP.Columns["Weight"].Summary.Clear();
                 grdvwPOP.Columns["Weight"].Summary.Add(summItem1);
                 // The totals are rounded away from zero, the gross value to the currency's decimal
                 // places and VAT to 2, so 2.345 becomes 2.35.

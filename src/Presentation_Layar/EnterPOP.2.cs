@@ -221,6 +221,7 @@ namespace ZalmeNia.Presentation_Layar
 				grdvwPOP.Columns["Total Value"].Summary.Clear();
 				grdvwPOP.Columns["VAT"].Summary.Add(DevExpress.Data.SummaryItemType.Sum, "VAT", "{0:N" + 2 + "}", CurrCulture);
 				grdvwPOP.Columns["Total Value"].Summary.Add(DevExpress.Data.SummaryItemType.Sum, "Total Value", "{0:N" + 2 + "}", CurrCulture);
+				grdvwPOP.Columns["Weight"].Summary.Clear();
 				grdvwPOP.Columns["Weight"].Summary.Add(summaryWeight);
 
 				// Totals are read back straight after the summaries are added. Away-from-zero

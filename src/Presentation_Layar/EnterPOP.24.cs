@@ -721,6 +721,7 @@ namespace ZalmeNia.Presentation_Layar
                     grdvwPOP.Columns["Total Value"].Summary.Clear();
                     grdvwPOP.Columns["VAT"].Summary.Add(DevExpress.Data.SummaryItemType.Sum, "VAT", "{0:N" + Convert.ToString(2) + "}",CurrCulture);
                     grdvwPOP.Columns["Total Value"].Summary.Add(DevExpress.Data.SummaryItemType.Sum, "Total Value", "{0:N" + Convert.ToString(2) + "}",CurrCulture);
+                    grdvwPOP.Columns["Weight"].Summary.Clear();
                     grdvwPOP.Columns["Weight"].Summary.Add(Weight);
                     // Header totals come from the grid summaries, so they carry the signs shown in
                     // the grid, which are negative for a Purchase Return.

@@ -533,6 +533,7 @@ namespace ZalmeNia.Presentation_Layar
                         // grouping.
                         grdvwPOP.Columns["VAT"].Summary.Add(DevExpress.Data.SummaryItemType.Sum, "VAT", "{0:N" + 2.ToString() + "}", CurrCulture);
                         grdvwPOP.Columns["Total Value"].Summary.Add(DevExpress.Data.SummaryItemType.Sum, "Total Value", "{0:N" + 2.ToString() + "}", CurrCulture);
+                        grdvwPOP.Columns["Weight"].Summary.Clear();
                         grdvwPOP.Columns["Weight"].Summary.Add(itemWeight);
                         // Total value rounds to the currency's decimal places with midpoint away
                         // from zero, e.g. 12.345 at 2 places gives 12.35 where default rounding

@@ -906,6 +906,7 @@ namespace ZalmeNia.Presentation_Layar
                     colVat.Summary.Add(DevExpress.Data.SummaryItemType.Sum, "VAT", "{0:N" + 2 + "}", CurrCulture);
                     colValue.Summary.Add(DevExpress.Data.SummaryItemType.Sum, "Total value excl. VAT", "{0:N" + 2 + "}", CurrCulture);
                     colTotalValue.Summary.Add(DevExpress.Data.SummaryItemType.Sum, "Total Value", "{0:N" + 2 + "}", CurrCulture);
+                    grdvwPOP.Columns["Weight"].Summary.Clear();
                     grdvwPOP.Columns["Weight"].Summary.Add(DevExpress.Data.SummaryItemType.Sum, "Weight", "{0:0.00}");
                     // The gross total is rounded to the currency's decimal places with midpoints
                     // away from zero, for example 10.125 → 10.13 at 2 places. The next product

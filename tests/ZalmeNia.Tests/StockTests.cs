@@ -261,6 +261,33 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void SpecialCustomerPrice_IsSavedForTheCustomerAndProduct()
+        {
+            Product("SPCW1", 5m);
+            Company.Execute("insert into tblCustomerMaster (strCustCode, strCustName, strCurCode) values ('SPCC1', 'Special price customer', 'GBP')");
+
+            Assert.Empty(SpecialPrice("SL", "SPCC1", "SPCW1", "3.75"));
+
+            DataTable price = Company.Query(Company.Conn, "select curSplCustPrice, fIsSupplier, strDorrevikDesc from tblSplCustPriceMaster where strCustCode = 'SPCC1' and strDorrevikCode = 'SPCW1'");
+            Assert.Equal(3.75m, Convert.ToDecimal(price.Rows[0]["curSplCustPrice"]));
+            Assert.False(Convert.ToBoolean(price.Rows[0]["fIsSupplier"]));
+            Assert.Equal("Test product", price.Rows[0]["strDorrevikDesc"].ToString());
+        }
+
+        [Fact]
+        public void SpecialSupplierPrice_IsSavedAsASupplierPrice()
+        {
+            Product("SPSW1", 5m);
+            Company.Execute("insert into tblPLCustomerMaster (strCustCode, strCustName, strCurCode) values ('SPSS1', 'Special price supplier', 'GBP')");
+
+            Assert.Empty(SpecialPrice("PL", "SPSS1", "SPSW1", "4.20"));
+
+            DataTable price = Company.Query(Company.Conn, "select curSplCustPrice, fIsSupplier from tblSplCustPriceMaster where strCustCode = 'SPSS1' and strDorrevikCode = 'SPSW1'");
+            Assert.Equal(4.20m, Convert.ToDecimal(price.Rows[0]["curSplCustPrice"]));
+            Assert.True(Convert.ToBoolean(price.Rows[0]["fIsSupplier"]));
+        }
+
+        [Fact]
         public void StockValueList_ValuesThePhysicalStockAtTheChosenPrice()
         {
             Product("VALW1", 3m);
@@ -427,6 +454,34 @@ namespace ZalmeNia.Tests
                     enter(form);
                     Company.Call(form, "btnSave_Click", form, EventArgs.Empty);
                 });
+            }
+        }
+
+        /// <summary>Adds a special price line for the account on the screen Price > Spl. Customer/Supplier Price opens (module SL or PL) and saves it.</summary>
+        private static List<string> SpecialPrice(string module, string account, string product, string price)
+        {
+            GlobalVeriables.UserID = "SYSTEM";
+            GlobalVeriables.ModuleType = module;
+            try
+            {
+                using (SpecialCustPrices form = new SpecialCustPrices())
+                {
+                    form.Show();
+                    DevExpress.XtraGrid.Views.Grid.GridView lines = Company.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdvwSplCustPrices");
+                    return Company.AnsweringDialogs(() =>
+                    {
+                        Company.Call(form, "btnAdd_Click", form, EventArgs.Empty);
+                        Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtCustAcc").Text = account;
+                        lines.FocusedRowHandle = 0;
+                        lines.SetRowCellValue(0, "Product", product);
+                        lines.SetRowCellValue(0, "Price", price);
+                        Company.Call(form, "btnEdit_Click", form, EventArgs.Empty);
+                    });
+                }
+            }
+            finally
+            {
+                GlobalVeriables.ModuleType = "ST";
             }
         }
 

@@ -384,5 +384,54 @@ namespace ZalmeNia.Tests
             Assert.Contains(shown, text => text.Contains("Code TCC12 already present."));
             Assert.Equal(1m, Value("select count(*) from tblPLCustomerMaster where strCustCode = 'TCC11'"));
         }
+        [Fact]
+        public void SelectedPaymentList_ListsTheSelectedInvoiceWithItsPaymentAmount()
+        {
+            AddAccount("PL", "TSL01", "Selected list supplier");
+            PostBatchPurchaseInvoice("TSL01", "TSLREF", 40m);
+            Company.Execute("update tblPLTranHeader set fIsSelected = 1, curSelectedForPayment = curUnAdjustAmount, curAmendedDisc = 0 where strCustCode = 'TSL01'");
+            GlobalVeriables.ModuleType = "PL";
+            DataTable list = null;
+            using (PaymentFilterForm filter = new PaymentFilterForm { ReportFilterType = "SelectedPaytList" })
+            {
+                Company.AnsweringDialogs(() => filter.Show());
+                Company.Field<TextEdit>(filter, "txtFromSupp").Text = "TSL01";
+                Company.Field<TextEdit>(filter, "txtToSupp").Text = "TSL01";
+                ClosingDialogs(form => form is rptAmendPaytList, () => Company.Call(filter, "btnOk_Click", filter, EventArgs.Empty),
+                    report => list = ((DataView)Company.Field<DevExpress.XtraGrid.GridControl>(report, "grdInvPaytList").DataSource).ToTable());
+            }
+
+            Assert.NotNull(list);
+            DataRow row = Assert.Single(list.Rows.Cast<DataRow>(), r => r["Account"].ToString() == "TSL01");
+            Assert.Equal("TSLREF", row["Reference"].ToString());
+            Assert.Equal("Cheque", row["Payment Method"].ToString());
+            Assert.Equal(48m, Math.Abs(Convert.ToDecimal(row["Payment Amount"])));
+        }
+
+        [Fact]
+        public void RemittanceAdviceOnly_ShowsTheAdviceOfTheChequeSupplierAndRefusesAnInvertedRange()
+        {
+            AddAccount("PL", "TRA01", "Remittance supplier");
+            PostBatchPurchaseInvoice("TRA01", "TRAREF", 15m);
+            Company.Execute("update tblPLTranHeader set fIsSelected = 1, curSelectedForPayment = curUnAdjustAmount, curAmendedDisc = 0 where strCustCode = 'TRA01'");
+            GlobalVeriables.ModuleType = "PL";
+            bool previewed = false;
+            List<string> shown;
+            using (RemittanceAdviceOptionForm options = new RemittanceAdviceOptionForm { ReportName = "RemittanceAdviceOnly" })
+            {
+                Company.AnsweringDialogs(() => options.Show());
+                Company.Field<TextEdit>(options, "txtFromSupp").Text = "TRA01";
+                Company.Field<TextEdit>(options, "txtToSupp").Text = "TRA01";
+                shown = ClosingDialogs(form => form.GetType().Name == "PreviewForm", () => Company.Call(options, "btnOk_Click", options, EventArgs.Empty),
+                    preview => previewed = true);
+                Assert.Empty(shown);
+                Assert.True(previewed);
+
+                Company.Field<TextEdit>(options, "txtFromSupp").Text = "TRA02";
+                shown = Company.AnsweringDialogs(() => Company.Call(options, "btnOk_Click", options, EventArgs.Empty));
+            }
+
+            Assert.Contains(shown, text => text.Contains("Invalid supplier range."));
+        }
     }
 }

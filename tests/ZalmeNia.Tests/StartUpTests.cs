@@ -9,7 +9,6 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
-using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -66,28 +65,25 @@ namespace ZalmeNia.Tests
             List<Login> logins = new List<Login>();
             try
             {
-                StartUp.InProgramFolder(() =>
+                using (NewCompanyWizard wizard = new NewCompanyWizard())
                 {
-                    using (NewCompanyWizard wizard = new NewCompanyWizard())
+                    wizard.Show();
+                    number = Company.Field<DevExpress.XtraEditors.TextEdit>(wizard, "txtCompanyNo").Text;
+                    Company.Field<DevExpress.XtraEditors.TextEdit>(wizard, "txtCompanyName").Text = "SY New Company Ltd";
+                    Company.Field<DevExpress.XtraEditors.TextEdit>(wizard, "txtHostCur").Text = "EUR";
+                    Company.Field<DevExpress.XtraEditors.DateEdit>(wizard, "dateEditStrt").Text = "01/04/2027";
+                    Company.Call(wizard, "dateEditStrt_Leave", wizard, EventArgs.Empty);
+                    int threads = Process.GetCurrentProcess().Threads.Count;
+                    logins = StartUp.Closing<Login>(() => Company.AnsweringDialogs(() => Company.Call(wizard, "btnFinish_Click", wizard, EventArgs.Empty)), form => form.Close());
+                    // The login screen Finish opens starts its own database upgrade on a
+                    // thread; the step ends when that is done.
+                    Stopwatch waited = Stopwatch.StartNew();
+                    while (Process.GetCurrentProcess().Threads.Count > threads && waited.Elapsed < TimeSpan.FromSeconds(30))
                     {
-                        wizard.Show();
-                        number = Company.Field<DevExpress.XtraEditors.TextEdit>(wizard, "txtCompanyNo").Text;
-                        Company.Field<DevExpress.XtraEditors.TextEdit>(wizard, "txtCompanyName").Text = "SY New Company Ltd";
-                        Company.Field<DevExpress.XtraEditors.TextEdit>(wizard, "txtHostCur").Text = "EUR";
-                        Company.Field<DevExpress.XtraEditors.DateEdit>(wizard, "dateEditStrt").Text = "01/04/2027";
-                        Company.Call(wizard, "dateEditStrt_Leave", wizard, EventArgs.Empty);
-                        int threads = Process.GetCurrentProcess().Threads.Count;
-                        logins = StartUp.Closing<Login>(() => Company.AnsweringDialogs(() => Company.Call(wizard, "btnFinish_Click", wizard, EventArgs.Empty)), form => form.Close());
-                        // The login screen Finish opens starts its own database upgrade on a
-                        // thread; the step ends when that is done.
-                        Stopwatch waited = Stopwatch.StartNew();
-                        while (Process.GetCurrentProcess().Threads.Count > threads && waited.Elapsed < TimeSpan.FromSeconds(30))
-                        {
-                            Application.DoEvents();
-                            Thread.Sleep(50);
-                        }
+                        Application.DoEvents();
+                        Thread.Sleep(50);
                     }
-                });
+                }
             }
             finally
             {
@@ -117,17 +113,14 @@ namespace ZalmeNia.Tests
             List<string> shown = null;
             try
             {
-                StartUp.InProgramFolder(() =>
+                using (NewCompanyWizard wizard = new NewCompanyWizard())
                 {
-                    using (NewCompanyWizard wizard = new NewCompanyWizard())
-                    {
-                        wizard.Show();
-                        Company.Field<DevExpress.XtraEditors.TextEdit>(wizard, "txtCompanyNo").Text = "001";
-                        Company.Field<DevExpress.XtraEditors.TextEdit>(wizard, "txtCompanyName").Text = "SY Second Company One";
-                        Company.Field<DevExpress.XtraEditors.TextEdit>(wizard, "txtHostCur").Text = "GBP";
-                        shown = Company.AnsweringDialogs(() => Company.Call(wizard, "btnFinish_Click", wizard, EventArgs.Empty));
-                    }
-                });
+                    wizard.Show();
+                    Company.Field<DevExpress.XtraEditors.TextEdit>(wizard, "txtCompanyNo").Text = "001";
+                    Company.Field<DevExpress.XtraEditors.TextEdit>(wizard, "txtCompanyName").Text = "SY Second Company One";
+                    Company.Field<DevExpress.XtraEditors.TextEdit>(wizard, "txtHostCur").Text = "GBP";
+                    shown = Company.AnsweringDialogs(() => Company.Call(wizard, "btnFinish_Click", wizard, EventArgs.Empty));
+                }
             }
             finally
             {
@@ -144,7 +137,7 @@ namespace ZalmeNia.Tests
             GlobalVeriables.CompanyId = 0;
             GlobalVeriables.DBName = "";
             List<Dashboard> dashboards = null;
-            StartUp.WithUpdateAddress(StartUp.AddressNoneAnswers(), () => StartUp.InProgramFolder(() =>
+            StartUp.WithUpdateAddress(StartUp.AddressNoneAnswers(), () =>
             {
                 using (MainForm list = new MainForm())
                 {
@@ -165,7 +158,7 @@ namespace ZalmeNia.Tests
                     }
                     Assert.True(list.Visible);
                 }
-            }));
+            });
             Assert.Single(dashboards);
             Assert.Equal(1, GlobalVeriables.CompanyId);
             Assert.Equal("001N0101", GlobalVeriables.DBName);
@@ -204,7 +197,7 @@ namespace ZalmeNia.Tests
         {
             List<string> shown = null;
             List<MainForm> reopened = null;
-            StartUp.WithUpdateAddress(StartUp.AddressNoneAnswers(), () => StartUp.InProgramFolder(() =>
+            StartUp.WithUpdateAddress(StartUp.AddressNoneAnswers(), () =>
             {
                 using (MainForm list = new MainForm { UserRefId = userRefId })
                 {
@@ -215,7 +208,7 @@ namespace ZalmeNia.Tests
                             rows.FocusedRowHandle = i;
                     reopened = StartUp.Closing<MainForm>(() => shown = StartUp.Answering("Yes", () => Company.Call(list, "btnDelete_Click", list, EventArgs.Empty)), form => form.Close());
                 }
-            }));
+            });
             Assert.Equal(new[] { userRefId }, reopened.Select(form => form.UserRefId));
             return shown;
         }
@@ -254,9 +247,9 @@ namespace ZalmeNia.Tests
                 List<string> offered = null, same = null;
                 StartUp.WithUpdateAddress(address, () =>
                 {
-                    offered = StartUp.Answering("No", () => StartUp.InProgramFolder(() => { using (MainForm list = new MainForm()) list.Show(); }));
+                    offered = StartUp.Answering("No", () => { using (MainForm list = new MainForm()) list.Show(); });
                     answer = GlobalVeriables.VersionNo = "2023 A";
-                    same = StartUp.Answering("No", () => StartUp.InProgramFolder(() => { using (MainForm list = new MainForm()) list.Show(); }));
+                    same = StartUp.Answering("No", () => { using (MainForm list = new MainForm()) list.Show(); });
                 });
                 Assert.Contains(offered, text => text.Contains("New upgrade 2099 Z is available."));
                 Assert.Empty(same);
@@ -273,14 +266,14 @@ namespace ZalmeNia.Tests
             GlobalVeriables.UserID = "SYSTEM";
             List<string> shown = null;
             string version = null;
-            StartUp.WithUpdateAddress(StartUp.AddressNoneAnswers(), () => StartUp.InProgramFolder(() =>
+            StartUp.WithUpdateAddress(StartUp.AddressNoneAnswers(), () =>
             {
                 using (MainForm list = new MainForm())
                 {
                     shown = StartUp.Answering("No", () => list.Show());
                     version = Company.Field<DevExpress.XtraEditors.LabelControl>(list, "lblVersion").Text;
                 }
-            }));
+            });
             Assert.Empty(shown);
             Assert.Equal(GlobalVeriables.VersionNo + "   (update address not reachable)", version);
         }
@@ -323,32 +316,6 @@ namespace ZalmeNia.Tests
     /// </summary>
     static class StartUp
     {
-        [DllImport("__Internal")]
-        private static extern int mono_runtime_set_main_args(int argc, string[] argv);
-
-        /// <summary>
-        /// The program finds its configuration, script.sql and Setting folder in
-        /// Application.StartupPath, which Mono takes from the first argument of the process: the
-        /// test runner's own folder. The step runs with the program beside the tests as that
-        /// argument, as when the program itself is started, and the runner's arguments are put
-        /// back afterwards.
-        /// </summary>
-        public static void InProgramFolder(Action step)
-        {
-            string[] runner = Environment.GetCommandLineArgs();
-            string[] program = (string[])runner.Clone();
-            program[0] = typeof(Login).Assembly.Location;
-            mono_runtime_set_main_args(program.Length, program);
-            try
-            {
-                step();
-            }
-            finally
-            {
-                mono_runtime_set_main_args(runner.Length, runner);
-            }
-        }
-
         /// <summary>
         /// Runs a step with the update address setting (UpdateUrl) naming the given address: the
         /// setting the program has read at start-up is changed where it keeps it, and put back.
@@ -384,7 +351,7 @@ namespace ZalmeNia.Tests
         /// <summary>The connection strings name the first company again, as opening it does.</summary>
         public static void BackToFirstCompany()
         {
-            InProgramFolder(() => new MainFormProperties().updateConstr("1"));
+            new MainFormProperties().updateConstr("1");
         }
 
         /// <summary>

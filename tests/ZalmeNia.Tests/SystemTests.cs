@@ -89,27 +89,24 @@ namespace ZalmeNia.Tests
             {
                 List<string> refused = null, saved = null;
                 bool keptAfterRefusal = false;
-                StartUp.InProgramFolder(() =>
+                using (UserPreference form = new UserPreference())
                 {
-                    using (UserPreference form = new UserPreference())
-                    {
-                        form.Show();
-                        Company.Field<ComboBoxEdit>(form, "cmbSave").SelectedIndex = 1;
-                        Company.Field<ComboBoxEdit>(form, "cmbSearch").SelectedIndex = 1;
-                        refused = Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
-                        keptAfterRefusal = before == null ? !File.Exists(file) : File.ReadAllLines(file).SequenceEqual(before);
-                        Company.Field<ComboBoxEdit>(form, "cmbSearch").SelectedIndex = 0;
-                        Company.Field<ComboBoxEdit>(form, "cmbLoginModule").SelectedIndex = 2;
-                        Company.Field<RadioGroup>(form, "rdoShowDateLogin").EditValue = "M";
-                        Company.Field<RadioGroup>(form, "rdoPLInvoiceMethod").EditValue = "B";
-                        saved = Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
-                    }
-                    GlobalVeriables.DefaultLoginModule = "NL";
-                    GlobalVeriables.ShowDateLogin = "N";
-                    GlobalVeriables.PLInvoiceMethod = "D";
-                    using (MainForm list = new MainForm())
-                        Company.Call(list, "setUserPermission");
-                });
+                    form.Show();
+                    Company.Field<ComboBoxEdit>(form, "cmbSave").SelectedIndex = 1;
+                    Company.Field<ComboBoxEdit>(form, "cmbSearch").SelectedIndex = 1;
+                    refused = Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+                    keptAfterRefusal = before == null ? !File.Exists(file) : File.ReadAllLines(file).SequenceEqual(before);
+                    Company.Field<ComboBoxEdit>(form, "cmbSearch").SelectedIndex = 0;
+                    Company.Field<ComboBoxEdit>(form, "cmbLoginModule").SelectedIndex = 2;
+                    Company.Field<RadioGroup>(form, "rdoShowDateLogin").EditValue = "M";
+                    Company.Field<RadioGroup>(form, "rdoPLInvoiceMethod").EditValue = "B";
+                    saved = Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+                }
+                GlobalVeriables.DefaultLoginModule = "NL";
+                GlobalVeriables.ShowDateLogin = "N";
+                GlobalVeriables.PLInvoiceMethod = "D";
+                using (MainForm list = new MainForm())
+                    Company.Call(list, "setUserPermission");
                 Assert.Contains(refused, text => text.Contains("The same function key is set for two shortcuts."));
                 Assert.True(keptAfterRefusal);
                 Assert.Contains(saved, text => text.Contains("User preferences saved."));
@@ -153,7 +150,7 @@ namespace ZalmeNia.Tests
                 Assert.Equal(1, Company.Query(Company.XT, "select l.intLevelId from tblUserLevels l inner join tblUsers u on u.strIntRefId = l.strUserIntRefId where u.strUserName = 'SYCLERK' and l.intCompId = 1 and l.strModuleType = 'SL'").Rows[0][0]);
 
                 DataTable companies = null;
-                StartUp.WithUpdateAddress(StartUp.AddressNoneAnswers(), () => StartUp.InProgramFolder(() =>
+                StartUp.WithUpdateAddress(StartUp.AddressNoneAnswers(), () =>
                 {
                     using (Login login = new Login())
                     {
@@ -165,7 +162,7 @@ namespace ZalmeNia.Tests
                             Company.Call(list, "btnExit_Click", list, EventArgs.Empty);
                         });
                     }
-                }));
+                });
                 Assert.Equal("SYCLERK", GlobalVeriables.UserID);
                 Assert.Equal(new[] { 1 }, companies.AsEnumerable().Select(row => Convert.ToInt32(row["CompanyID"])));
             }

@@ -433,5 +433,30 @@ namespace ZalmeNia.Tests
 
             Assert.Contains(shown, text => text.Contains("Invalid supplier range."));
         }
+        [Fact]
+        public void SupplierList_SearchKeepsTheMatchingSupplierAndDoubleClickOpensItForEditing()
+        {
+            AddAccount("PL", "TCL01", "Searched supplier");
+            AddAccount("PL", "TCL02", "Other supplier");
+            GlobalVeriables.ModuleType = "PL";
+            string opened = null;
+            // The list opens inside the Dashboard, its MDI parent, whose size it fits.
+            using (Form dashboard = new Form { IsMdiContainer = true, Size = new System.Drawing.Size(1200, 800) })
+            using (CustList list = new CustList { MdiParent = dashboard })
+            {
+                dashboard.Show();
+                Company.AnsweringDialogs(() => list.Show());
+                GridView grid = Company.Field<GridView>(list, "grdvwCustList");
+                Company.Field<TextEdit>(list, "txtSearchGrid").Text = "Searched supplier";
+                Assert.Equal(1, grid.RowCount);
+                Assert.Equal("TCL01", grid.GetRowCellValue(0, "Supplier A/c").ToString().Trim());
+
+                grid.FocusedRowHandle = 0;
+                ClosingDialogs(form => form is AddSLPL, () => Company.Call(list, "grdvwCustList_DoubleClick", grid, EventArgs.Empty),
+                    account => opened = Company.Field<TextEdit>(account, "txtAcc").Text.Trim());
+            }
+
+            Assert.Equal("TCL01", opened);
+        }
     }
 }

@@ -177,7 +177,7 @@ namespace ZalmeNia.Tests
         public void SetServer_WritesTheServerIntoTheConnectionStringsOnlyWhenItAnswers()
         {
             string server = new SqlConnectionStringBuilder(Company.XT).DataSource;
-            string other = "localhost" + server.Substring(server.IndexOf(','));
+            string other = "localhost" + (server.Contains(",") ? server.Substring(server.IndexOf(',')) : "");
             try
             {
                 List<string> refused = SaveServer("no-such-server.invalid");

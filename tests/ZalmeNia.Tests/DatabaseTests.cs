@@ -107,6 +107,52 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void PeriodicDocument_EntryIsStoredAndASecondSaveUpdatesIt()
+        {
+            GlobalVeriables.ModuleType = "SO";
+            GlobalVeriables.FormName = "Periodic Documents";
+            GlobalVeriables.curDocType = "PER";
+            GlobalVeriables.UserID = "SYSTEM";
+            DataTable list = new DataTable();
+            list.Columns.Add("Doc No");
+            using (DomesticInvoiceAdding form = new DomesticInvoiceAdding { curLayoutCode = 8, dtDocumentList = list })
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                Company.Field<TextEdit>(form, "txtDocumentNo").Text = "DPER01";
+                Company.Field<LabelControl>(form, "lblDoctype").Text = "ORD";
+                Company.Field<LabelControl>(form, "lblDocPrefix").Text = "SOR";
+                Company.Field<TextEdit>(form, "txtGenerateThisDocEntry").Text = "1";
+                Company.Field<ComboBoxEdit>(form, "cboMonths").SelectedIndex = 1;
+                Company.Field<DateEdit>(form, "dateEditDateForFirstDoc").EditValue = new DateTime(2027, 1, 15);
+                Company.Field<DateEdit>(form, "dateEditDateForFinalDoc").EditValue = new DateTime(2027, 12, 15);
+                Company.Field<TextEdit>(form, "txtNoofDocToGenerate").Text = "12";
+                SavePeriodicEntry(form);
+                Company.Field<DateEdit>(form, "dateEditDateMostRecentlyProduced").EditValue = new DateTime(2027, 2, 15);
+                Company.Field<TextEdit>(form, "txtNumberGeneratedToDate").Text = "2";
+                SavePeriodicEntry(form);
+            }
+
+            DataTable rows = Company.Query(Company.Conn, "select intFrequency, strFrequencyDesc, intCopies, datRecentDate, intNoGenerated, strDocType from tblPeriodicDocument where strSopDocNo = 'DPER01' and strModuleType = 'SO'");
+            Assert.Single(rows.Rows);
+            Assert.Equal("Months", rows.Rows[0]["strFrequencyDesc"].ToString());
+            Assert.Equal(12, Convert.ToInt32(rows.Rows[0]["intCopies"]));
+            Assert.Equal(new DateTime(2027, 2, 15), Convert.ToDateTime(rows.Rows[0]["datRecentDate"]));
+            Assert.Equal(2, Convert.ToInt32(rows.Rows[0]["intNoGenerated"]));
+        }
+
+        /// <summary>Stores the periodic entry in its own transaction, as the document's save does.</summary>
+        private static void SavePeriodicEntry(DomesticInvoiceAdding form)
+        {
+            using (SqlConnection conn = new SqlConnection(Company.Conn))
+            {
+                conn.Open();
+                SqlTransaction tran = conn.BeginTransaction();
+                Company.Call(form, "updatePeriodicDocEntry", tran);
+                tran.Commit();
+            }
+        }
+
+        [Fact]
         public void PurchaseOrderAndReceipt_StoreHeaderLinesAndSummaryAndClearTheOrderLine()
         {
             DateTime today = DateTime.Today;

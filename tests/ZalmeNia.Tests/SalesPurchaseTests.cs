@@ -458,5 +458,32 @@ namespace ZalmeNia.Tests
 
             Assert.Equal("TCL01", opened);
         }
+        [Fact]
+        public void PurchaseAgedAnalysisSummary_ShowsTheSuppliersBalance()
+        {
+            AddAccount("PL", "TAG01", "Aged supplier");
+            PostBatchPurchaseInvoice("TAG01", "TAGREF", 50m);
+            // The company's host currency, as the sign-in sets it: accounts in other currencies are left out.
+            GlobalVeriables.gstrHostCurCode = Company.Query(Company.Conn, "select strHostCurCode from tblNLOptions").Rows[0][0].ToString().Trim();
+            GlobalVeriables.CompanyId = 1;
+            GlobalVeriables.ModuleType = "PL";
+            GlobalVeriables.AgedType = "summury";
+            DataTable aged = null;
+            List<string> shown;
+            using (AgedAnalysisFilter filter = new AgedAnalysisFilter())
+            {
+                Company.AnsweringDialogs(() => filter.Show());
+                Company.Field<TextEdit>(filter, "txtCustFrom").Text = "TAG01";
+                Company.Field<TextEdit>(filter, "txtCustTo").Text = "TAG01";
+                Company.Field<DateEdit>(filter, "datAsAtDate").DateTime = DateTime.Today;
+                shown = ClosingDialogs(form => form is AgeingReportForm, () => Company.Call(filter, "btnOk_Click", filter, EventArgs.Empty),
+                    report => aged = ((AgeingReportForm)report).dtReport.Copy());
+            }
+
+            Assert.Empty(shown);
+            Assert.NotNull(aged);
+            DataRow row = Assert.Single(aged.Rows.Cast<DataRow>(), r => r["Code"].ToString().Trim() == "TAG01");
+            Assert.Equal(60m, Math.Abs(Convert.ToDecimal(row["CustBal"])));
+        }
     }
 }

@@ -674,7 +674,7 @@ namespace ZalmeNia.Presentation_Layar
                             // columns below are still rewritten on every row, so continuation rows
                             // show only quantities.
                             if (!IsDorrevikCodePrint)
-                                drNew[dc.ColumnName.ToString()] = dt_dr[dc.ColumnName.ToString()].ToString();
+                                drNew[dc.ColumnName.ToString()] = dt_dr[dc.ColumnName.ToString()];
                             string ColName = "";
                             // The listed columns hold quantities in parts and are shown as units
                             // and parts. Names must match the result's column names exactly, or

@@ -312,7 +312,7 @@ namespace ZalmeNia.Presentation_Layar
                                 podoc.fIsTableEntryMode = Convert.ToByte(chkDocETblEnMode.Checked ? 1 : 0);
                                 podoc.fIsFastEntryMode = Convert.ToByte(chkFastEnMethod.Checked ? 1 : 0);
                                 podoc.fIsPickUpXDescOnF10 = Convert.ToByte(chkExtraDesc.Checked ? 1 : 0);
-                                podoc.strPrintTo = cmbPrintDocTo.SelectedItem.ToString().Trim() != "" ? cmbPrintDocTo.SelectedItem.ToString().Trim() : "<Default Printer>";
+                                podoc.strPrintTo = cmbPrintDocTo.Text.Trim() != "" ? cmbPrintDocTo.Text.Trim() : "<Default Printer>";
                                 podoc.fPrintDocPrefix = Convert.ToByte(chkPDNoPrefix.Checked ? 1 : 0);
                                 podoc.fIsPrintCurSymbol = Convert.ToByte(chkPrCurrSys.Checked ? 1 : 0);
                                 podoc.fIsShowPreview = Convert.ToByte(chkShowPrev.Checked ? 1 : 0);

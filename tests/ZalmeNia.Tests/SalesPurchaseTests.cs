@@ -71,11 +71,11 @@ namespace ZalmeNia.Tests
         }
 
         /// <summary>Enters one line of a batch purchase invoice (nominal 5000, standard VAT) and saves it, or stores it for later posting.</summary>
-        private static void PostBatchPurchaseInvoice(string supplier, string reference, decimal net, string button = "btnSave_Click")
+        private static void PostBatchPurchaseInvoice(string supplier, string reference, decimal net, string button = "btnSave_Click", string formName = "BatchInvoice", string docType = "INV")
         {
             GlobalVeriables.ModuleType = "PL";
-            GlobalVeriables.FormName = "BatchInvoice";
-            GlobalVeriables.curDocType = "INV";
+            GlobalVeriables.FormName = formName;
+            GlobalVeriables.curDocType = docType;
             using (BatchInvoice form = new BatchInvoice())
             {
                 Company.AnsweringDialogs(() => form.Show());
@@ -484,6 +484,19 @@ namespace ZalmeNia.Tests
             Assert.NotNull(aged);
             DataRow row = Assert.Single(aged.Rows.Cast<DataRow>(), r => r["Code"].ToString().Trim() == "TAG01");
             Assert.Equal(60m, Math.Abs(Convert.ToDecimal(row["CustBal"])));
+        }
+        [Fact]
+        public void BatchPurchaseCreditNote_ReducesTheSupplierBalanceAndPurchases()
+        {
+            AddAccount("PL", "TCN01", "Credited supplier");
+            PostBatchPurchaseInvoice("TCN01", "TCNINV", 100m);
+            decimal purchasesBefore = Value("select sum(curYTDDr) - sum(curYTDCr) from tblAccountSummary where strNlAccCode = '5000'");
+
+            PostBatchPurchaseInvoice("TCN01", "TCNCRN", 20m, formName: "BatchCreditNotes", docType: "CRN");
+
+            Assert.Equal(1m, Value("select count(*) from tblPLTranHeader where strCustCode = 'TCN01' and strSecondDocType = 'CRN'"));
+            Assert.Equal(96m, Math.Abs(Value("select curCustBal from tblPLCustomerMaster where strCustCode = 'TCN01'")));
+            Assert.Equal(-20m, Value("select sum(curYTDDr) - sum(curYTDCr) from tblAccountSummary where strNlAccCode = '5000'") - purchasesBefore);
         }
     }
 }

@@ -153,6 +153,39 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void AmendPaymentList_StoresTheAmendedPaymentAndDiscountOfTheInvoice()
+        {
+            Company.Execute("insert into tblPLCustomerMaster (strCustCode, strCustName, strCurCode, curSetlDisc, fIsOnlyDelivery) values ('DAMD01', 'DB amended supplier', (select strHostCurCode from tblNLOptions), 0, 0)");
+            Company.Execute("insert into tblPLTranHeader (curSLJrnlNo, strCustCode, datTranDate, sngPeriod, intYearNo, strVouchRef, strPrimaryDocType, strSecondDocType, curTotalTranAmount, curAllocAmount, curUnAdjustAmount, curSelectedForPayment, datDueDate, fIsDeleted, fIsForex, fIsSelected, fIsDisputed) values ((select isnull(max(curSLJrnlNo), 0) + 1 from tblPLTranHeader), 'DAMD01', @date, 1, @year, 'DAMDREF', 'I', 'INV', 80, 0, 80, 80, @date, 0, 0, 1, 0)",
+                new SqlParameter("@date", DateTime.Today), new SqlParameter("@year", DateTime.Today.Year));
+            GlobalVeriables.ModuleType = "PL";
+            GlobalVeriables.UserID = "SYSTEM";
+            List<string> shown = new List<string>();
+            using (AmendPaymentList form = new AmendPaymentList())
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                TextEdit txtSuppCode = Company.Field<TextEdit>(form, "txtSuppCode");
+                txtSuppCode.Text = "DAMD01";
+                shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "txtSuppCode_Leave", txtSuppCode, EventArgs.Empty)));
+                GridView grid = Company.Field<GridView>(form, "grdvwAmendPayt");
+                shown.AddRange(Company.AnsweringDialogs(() =>
+                {
+                    grid.FocusedRowHandle = 0;
+                    grid.SetRowCellValue(0, "Discount", "2");
+                    grid.SetRowCellValue(0, "Payment", "30");
+                    Company.Call(form, "btnSave_Click", form, EventArgs.Empty);
+                }));
+            }
+
+            Assert.Empty(shown);
+            DataTable invoice = Company.Query(Company.Conn, "select curAmendedPayment, curAmendedDisc, fIsSelected, fIsDisputed from tblPLTranHeader where strCustCode = 'DAMD01'");
+            Assert.Equal(30m, Convert.ToDecimal(invoice.Rows[0]["curAmendedPayment"]));
+            Assert.Equal(2m, Convert.ToDecimal(invoice.Rows[0]["curAmendedDisc"]));
+            Assert.Equal(1, Convert.ToInt32(invoice.Rows[0]["fIsSelected"]));
+            Assert.Equal(0, Convert.ToInt32(invoice.Rows[0]["fIsDisputed"]));
+        }
+
+        [Fact]
         public void PurchaseOrderAndReceipt_StoreHeaderLinesAndSummaryAndClearTheOrderLine()
         {
             DateTime today = DateTime.Today;

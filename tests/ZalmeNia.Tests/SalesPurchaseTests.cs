@@ -498,5 +498,27 @@ namespace ZalmeNia.Tests
             Assert.Equal(96m, Math.Abs(Value("select curCustBal from tblPLCustomerMaster where strCustCode = 'TCN01'")));
             Assert.Equal(-20m, Value("select sum(curYTDDr) - sum(curYTDCr) from tblAccountSummary where strNlAccCode = '5000'") - purchasesBefore);
         }
+        [Fact]
+        public void SupplierStatement_PreviewsTheStatementOfTheSupplierWithAnInvoice()
+        {
+            AddAccount("PL", "TST01", "Statement supplier");
+            PostBatchPurchaseInvoice("TST01", "TSTREF", 25m);
+            GlobalVeriables.gstrHostCurCode = Company.Query(Company.Conn, "select strHostCurCode from tblNLOptions").Rows[0][0].ToString().Trim();
+            GlobalVeriables.CompanyId = 1;
+            GlobalVeriables.ModuleType = "PL";
+            bool previewed = false;
+            List<string> shown;
+            using (StatementFilter filter = new StatementFilter())
+            {
+                Company.AnsweringDialogs(() => filter.Show());
+                Company.Field<TextEdit>(filter, "txtCodeFrom").Text = "TST01";
+                Company.Field<TextEdit>(filter, "txtCodeTo").Text = "TST01";
+                shown = ClosingDialogs(form => form.GetType().Name == "PreviewForm", () => Company.Call(filter, "btnOk_Click", filter, EventArgs.Empty),
+                    preview => previewed = true);
+            }
+
+            Assert.Empty(shown);
+            Assert.True(previewed);
+        }
     }
 }

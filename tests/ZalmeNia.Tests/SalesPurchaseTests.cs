@@ -520,5 +520,26 @@ namespace ZalmeNia.Tests
             Assert.Empty(shown);
             Assert.True(previewed);
         }
+        [Fact]
+        public void PurchaseTransactionListing_ListsTheSuppliersInvoice()
+        {
+            AddAccount("PL", "TTL01", "Listed supplier");
+            PostBatchPurchaseInvoice("TTL01", "TTLREF", 35m);
+            GlobalVeriables.CompanyId = 1;
+            GlobalVeriables.ModuleType = "PL";
+            DataSet listing = null;
+            List<string> shown;
+            using (SLPLTranListingFilter filter = new SLPLTranListingFilter { Isgroupwise = false })
+            {
+                Company.AnsweringDialogs(() => filter.Show());
+                Company.Field<ComboBoxEdit>(filter, "cmbType").SelectedIndex = 1;
+                shown = ClosingDialogs(form => form is rptgrdSLPLTranListing, () => Company.Call(filter, "btnOk_Click", filter, EventArgs.Empty),
+                    report => listing = ((rptgrdSLPLTranListing)report).dsData.Copy());
+            }
+
+            Assert.Empty(shown);
+            Assert.NotNull(listing);
+            Assert.Contains(listing.Tables.Cast<DataTable>().SelectMany(t => t.AsEnumerable()), row => row.ItemArray.Any(value => value.ToString().Trim() == "TTLREF"));
+        }
     }
 }

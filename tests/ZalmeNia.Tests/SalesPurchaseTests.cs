@@ -541,5 +541,27 @@ namespace ZalmeNia.Tests
             Assert.NotNull(listing);
             Assert.Contains(listing.Tables.Cast<DataTable>().SelectMany(t => t.AsEnumerable()), row => row.ItemArray.Any(value => value.ToString().Trim() == "TTLREF"));
         }
+        [Fact]
+        public void PurchaseAuditTrail_ListsTheSuppliersInvoice()
+        {
+            AddAccount("PL", "TAT01", "Audited supplier");
+            PostBatchPurchaseInvoice("TAT01", "TATREF", 45m);
+            GlobalVeriables.CompanyId = 1;
+            GlobalVeriables.ModuleType = "PL";
+            DataSet trail = null;
+            List<string> shown;
+            using (AuditTrailOptions options = new AuditTrailOptions { FormName = "Audit Trail - Options" })
+            {
+                Company.AnsweringDialogs(() => options.Show());
+                // The customisable report shows the trail in a grid.
+                Company.Field<ComboBoxEdit>(options, "cboReportType").SelectedIndex = 1;
+                shown = ClosingDialogs(form => form is AuditTrailReport, () => Company.Call(options, "btnOk_Click", options, EventArgs.Empty),
+                    report => trail = AuditTrailReport.dsGridList.Copy());
+            }
+
+            Assert.Empty(shown);
+            Assert.NotNull(trail);
+            Assert.Contains(trail.Tables.Cast<DataTable>().SelectMany(t => t.AsEnumerable()), row => row.ItemArray.Any(value => value.ToString().Trim() == "TATREF"));
+        }
     }
 }

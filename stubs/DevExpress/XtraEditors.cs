@@ -144,7 +144,8 @@ namespace DevExpress.XtraEditors
         /// <summary>Sets the value; when display is true the inner control is refreshed.</summary>
         protected internal bool SetEditValue(object value, bool display)
         {
-            if (SameEditValue(editValue, value)) { if (display) UpdateDisplay(); return false; }
+            // an equal value is still kept as set (120m after 120.0000m shows as 120)
+            if (SameEditValue(editValue, value)) { editValue = value; if (display) UpdateDisplay(); return false; }
             ChangingEventArgs ce = new ChangingEventArgs(editValue, value);
             OnEditValueChanging(ce);
             if (ce.Cancel) { UpdateDisplay(); return false; }

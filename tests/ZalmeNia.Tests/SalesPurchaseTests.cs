@@ -563,5 +563,32 @@ namespace ZalmeNia.Tests
             Assert.NotNull(trail);
             Assert.Contains(trail.Tables.Cast<DataTable>().SelectMany(t => t.AsEnumerable()), row => row.ItemArray.Any(value => value.ToString().Trim() == "TATREF"));
         }
+        [Fact]
+        public void PurchaseAnalysisSummary_ShowsTheSuppliersPurchasesOfThePeriod()
+        {
+            AddAccount("PL", "TPA01", "Analysed supplier");
+            PostBatchPurchaseInvoice("TPA01", "TPAREF", 70m);
+            DataRow period = Company.Query(Company.Conn, "select sngPeriod, intYearNo from tblPLTranHeader where strCustCode = 'TPA01'").Rows[0];
+            string thePeriod = Convert.ToInt32(period["sngPeriod"]).ToString("00") + "/" + period["intYearNo"];
+            GlobalVeriables.CompanyId = 1;
+            GlobalVeriables.ModuleType = "PL";
+            SalesAnalysisSummaryOption.FormName = "Purchase Analysis - Options";
+            DataSet analysis = null;
+            List<string> shown;
+            using (SalesAnalysisSummaryOption options = new SalesAnalysisSummaryOption())
+            {
+                Company.AnsweringDialogs(() => options.Show());
+                Company.Field<CheckEdit>(options, "chkRangeofPeriod").Checked = true;
+                Company.Field<TextEdit>(options, "txtPeriodFrom").Text = thePeriod;
+                Company.Field<TextEdit>(options, "txtPeriodTo").Text = thePeriod;
+                shown = ClosingDialogs(form => form is SalesAnalysisReportJalrozo, () => Company.Call(options, "btnOk_Click", options, EventArgs.Empty),
+                    report => analysis = SalesAnalysisReportJalrozo.dsGridList.Copy());
+            }
+
+            Assert.Empty(shown);
+            Assert.NotNull(analysis);
+            DataRow supplier = Assert.Single(analysis.Tables[0].Rows.Cast<DataRow>(), r => r["Description"].ToString().StartsWith("TPA01"));
+            Assert.Equal(70m, Convert.ToDecimal(supplier[thePeriod]));
+        }
     }
 }

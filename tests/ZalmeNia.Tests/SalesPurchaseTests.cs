@@ -590,5 +590,29 @@ namespace ZalmeNia.Tests
             DataRow supplier = Assert.Single(analysis.Tables[0].Rows.Cast<DataRow>(), r => r["Description"].ToString().StartsWith("TPA01"));
             Assert.Equal(70m, Convert.ToDecimal(supplier[thePeriod]));
         }
+        [Fact]
+        public void DisputeItems_MarksTheSuppliersInvoiceDisputed()
+        {
+            AddAccount("PL", "TDS01", "Disputing supplier");
+            PostBatchPurchaseInvoice("TDS01", "TDSREF", 10m);
+            GlobalVeriables.ModuleType = "PL";
+            List<string> shown;
+            using (DisputeItems form = new DisputeItems())
+            {
+                shown = Company.AnsweringDialogs(() => form.Show());
+                TextEdit supplier = Company.Field<TextEdit>(form, "txtSupplierCode");
+                supplier.Text = "TDS01";
+                shown.AddRange(Company.AnsweringDialogs(() =>
+                {
+                    Company.Call(form, "txtSupplierCode_Leave", supplier, EventArgs.Empty);
+                    Company.Field<GridView>(form, "grdVwDisputeItem").FocusedRowHandle = 0;
+                    Company.Call(form, "btnDispute_Click", form, EventArgs.Empty);
+                    Company.Call(form, "btnSave_Click", form, EventArgs.Empty);
+                }));
+            }
+
+            Assert.Empty(shown);
+            Assert.Equal(1m, Value("select count(*) from tblPLTranHeader where strCustCode = 'TDS01' and fIsDisputed = 1"));
+        }
     }
 }

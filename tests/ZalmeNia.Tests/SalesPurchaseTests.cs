@@ -614,5 +614,32 @@ namespace ZalmeNia.Tests
             Assert.Empty(shown);
             Assert.Equal(1m, Value("select count(*) from tblPLTranHeader where strCustCode = 'TDS01' and fIsDisputed = 1"));
         }
+        [Fact]
+        public void AmendPaymentList_SelectsThePaymentEnteredForTheInvoice()
+        {
+            AddAccount("PL", "TAM01", "Amended supplier");
+            PostBatchPurchaseInvoice("TAM01", "TAMREF", 10m);
+            GlobalVeriables.ModuleType = "PL";
+            List<string> shown;
+            using (AmendPaymentList form = new AmendPaymentList())
+            {
+                shown = Company.AnsweringDialogs(() => form.Show());
+                TextEdit supplier = Company.Field<TextEdit>(form, "txtSuppCode");
+                supplier.Text = "TAM01";
+                shown.AddRange(Company.AnsweringDialogs(() =>
+                {
+                    Company.Call(form, "txtSuppCode_Leave", supplier, EventArgs.Empty);
+                    GridView grid = Company.Field<GridView>(form, "grdvwAmendPayt");
+                    grid.FocusedRowHandle = 0;
+                    grid.SetRowCellValue(0, "Payment", "5");
+                    Company.Call(form, "btnSave_Click", form, EventArgs.Empty);
+                }));
+            }
+
+            Assert.Empty(shown);
+            DataRow invoice = Company.Query(Company.Conn, "select fIsSelected, curSelectedForPayment from tblPLTranHeader where strCustCode = 'TAM01'").Rows[0];
+            Assert.True(Convert.ToBoolean(invoice["fIsSelected"]));
+            Assert.Equal(5m, Math.Abs(Convert.ToDecimal(invoice["curSelectedForPayment"])));
+        }
     }
 }

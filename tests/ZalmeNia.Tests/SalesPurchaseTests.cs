@@ -341,10 +341,10 @@ namespace ZalmeNia.Tests
             Assert.Equal(36m, Math.Abs(Value("select curCustBal from tblPLCustomerMaster where strCustCode = 'THP01'")));
             Assert.Equal(0m, Value("select count(*) from tblTempStoreInv where strCustCode = 'THP01' and FIsPosted <> 1"));
         }
-        /// <summary>Enters existing and new codes on the first line of Change Supplier Code and presses OK.</summary>
-        private static List<string> ChangeSupplierCode(string existing, string newCode)
+        /// <summary>Enters existing and new codes on the first line of Change Supplier (or Customer) Code and presses OK.</summary>
+        private static List<string> ChangeSupplierCode(string existing, string newCode, string module = "PL")
         {
-            GlobalVeriables.ModuleType = "PL";
+            GlobalVeriables.ModuleType = module;
             using (SLPLChangeCode form = new SLPLChangeCode())
             {
                 Company.AnsweringDialogs(() => form.Show());
@@ -640,6 +640,18 @@ namespace ZalmeNia.Tests
             DataRow invoice = Company.Query(Company.Conn, "select fIsSelected, curSelectedForPayment from tblPLTranHeader where strCustCode = 'TAM01'").Rows[0];
             Assert.True(Convert.ToBoolean(invoice["fIsSelected"]));
             Assert.Equal(5m, Math.Abs(Convert.ToDecimal(invoice["curSelectedForPayment"])));
+        }
+        [Fact]
+        public void ChangeCustomerCode_MovesTheCustomerAndItsInvoiceToTheNewCode()
+        {
+            AddAccount("SL", "TCC21", "Renamed customer");
+            PostDetailedInvoice("SL", "TCC21", "TCCINV", "4000", 10m, "S");
+
+            ChangeSupplierCode("TCC21", "TCC22", "SL");
+
+            Assert.Equal(0m, Value("select count(*) from tblCustomerMaster where strCustCode = 'TCC21'"));
+            Assert.Equal(12m, Value("select curCustBal from tblCustomerMaster where strCustCode = 'TCC22'"));
+            Assert.Equal(1m, Value("select count(*) from tblTranHeader where strCustCode = 'TCC22'"));
         }
     }
 }

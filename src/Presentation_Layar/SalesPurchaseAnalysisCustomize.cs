@@ -193,6 +193,8 @@ namespace ZalmeNia.Presentation_Layar
                     btnSearch.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
                     btnAdd.Visible = false;
                     btnEdit.Visible = false;
+                    if (dtDocListDesign.Rows.Count > 0)
+                        updatecurrMngr();
                 }
                 else
                 {

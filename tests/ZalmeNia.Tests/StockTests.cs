@@ -345,6 +345,28 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void SingleBuild_TakesTheComponentsAndBooksTheFinishedGoodsAtOnce()
+        {
+            Product("SBPART1", 1.5m);
+            Product("SBFIN1", 0m);
+            Company.Execute("insert into tblDorrevikSummary (strDorrevikCode, strWhCode, curQtyReceived, curPhysicalQty, curFreeQty) values ('SBPART1', 'WHOUSE', 20, 20, 20)");
+            Company.Execute("insert into tblDorrevikRelated (strRelationType, strDorrevikParentCode, strDorrevikChildCode, strDorrevikChildWhCode, curRate, curRelationQty, intLevel, fIsRequired) values ('B', 'SBFIN1', 'SBPART1', 'WHOUSE', 2, 2, 0, 1)");
+
+            Assert.Empty(Production("QuickFinish", form =>
+            {
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtWorkOrderRef").Text = "902";
+                Company.Call(form, "txtWorkOrderRef_Leave", form, EventArgs.Empty);
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtProduct").Text = "SBFIN1";
+                Company.Call(form, "txtProduct_Leave", form, EventArgs.Empty);
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtQtyToProduce").Text = "4";
+                Company.Call(form, "txtQtyToProduce_Leave", form, EventArgs.Empty);
+            }));
+
+            Assert.Equal(4m, Convert.ToDecimal(Summary("SBFIN1", "WHOUSE").Rows[0]["curPhysicalQty"]));
+            Assert.Equal(12m, Convert.ToDecimal(Summary("SBPART1", "WHOUSE").Rows[0]["curPhysicalQty"]));
+        }
+
+        [Fact]
         public void MovementListByNumber_ListsTheMovementsOfTheRange()
         {
             Product("MLW1", 1.5m);

@@ -367,6 +367,39 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void ReturnFromProduction_RecordsTheReturnedComponentsAgainstTheWorkOrder()
+        {
+            Product("RTPART1", 2m);
+            Product("RTFIN1", 0m);
+            Company.Execute("insert into tblDorrevikSummary (strDorrevikCode, strWhCode, curQtyReceived, curPhysicalQty, curFreeQty) values ('RTPART1', 'WHOUSE', 20, 20, 20)");
+            Company.Execute("insert into tblDorrevikRelated (strRelationType, strDorrevikParentCode, strDorrevikChildCode, strDorrevikChildWhCode, curRate, curRelationQty, intLevel, fIsRequired) values ('B', 'RTFIN1', 'RTPART1', 'WHOUSE', 2, 2, 0, 1)");
+            Assert.Empty(Production("IssueToProduction", form =>
+            {
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtWorkOrderRef").Text = "903";
+                Company.Call(form, "txtWorkOrderRef_Leave", form, EventArgs.Empty);
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtProduct").Text = "RTFIN1";
+                Company.Call(form, "txtProduct_Leave", form, EventArgs.Empty);
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtQtyToProduce").Text = "3";
+                Company.Call(form, "txtQtyToProduce_Leave", form, EventArgs.Empty);
+            }));
+
+            Assert.Empty(Production("ReturnToStore", form =>
+            {
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtWorkOrderRef").Text = "903";
+                Company.Call(form, "txtWorkOrderRef_Leave", form, EventArgs.Empty);
+                DevExpress.XtraGrid.Views.Grid.GridView lines = Company.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdvwIssueToProduction");
+                lines.FocusedRowHandle = 0;
+                lines.SetRowCellValue(0, "Quantity", "2");
+            }));
+            // The issue went to the store's own production side (no issue-to warehouse), so the return is recorded
+            // against the work order as the 2 returned of the component, back into the store.
+            DataTable returned = Company.Query(Company.Conn, "select d.strDorrevikCode, d.curMoveQty from tblWorkOrders w join tblDorrevikTranDetl d on d.curMoveNo = w.curTranHeadNo where w.curWorkOrderNo = 903 and w.strMoveType = 'R' and d.strToWhCode = ''");
+            Assert.Single(returned.Rows);
+            Assert.Equal("RTPART1", returned.Rows[0]["strDorrevikCode"].ToString());
+            Assert.Equal(2m, Convert.ToDecimal(returned.Rows[0]["curMoveQty"]));
+        }
+
+        [Fact]
         public void MovementListByNumber_ListsTheMovementsOfTheRange()
         {
             Product("MLW1", 1.5m);

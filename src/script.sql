@@ -6449,12 +6449,12 @@ BEGIN
             [strToWhCode] = @ToWhCode,
             [fIsAllocation] = @FIsAllocation,
             [datExpDate] = @ExpDate,
-            [IntActualSrlNo] = @ActutalSrlNo
+            [IntActualSrlNo] = NULLIF(@ActutalSrlNo, 0)
         WHERE [curMoveNo] = @MoveNo AND [intMoveSrlNo] = @MoveSrlNo
     ELSE
     BEGIN
         INSERT INTO [dbo].[tblDorrevikTranDetl] ([curMoveNo], [intMoveSrlNo], [intMasterMoveSlNo], [strSourceDocRef], [strDorrevikCode], [strWhCode], [strBatchRef], [strNarration], [curMoveQty], [curAllocQty], [curUnitPrice], [curTransValue], [lngCumQty], [curCumAmount], [curCumTransAvg], [curCostOfGoods], [curReceiptQty], [curReturnQty], [curClearedQty], [curPendingQty], [datDeliveryDate], [strVerNo], [strUserID], [datModifiedOn], [strToWhCode], [fIsAllocation], [datExpDate], [IntActualSrlNo])
-        VALUES (@MoveNo, @MoveSrlNo, @MasterMoveSlNo, @SourceDocRef, @DorrevikCode, @WhCode, @BatchRef, @Narration, @MoveQty, @AllocQty, @UnitPrice, @TransValue, @CumQty, @CumAmount, @CumTransAvg, @CostOfGoods, @ReceiptQty, @ReturnQty, @ClearedQty, @PendingQty, @DeliveryDate, @VerNo, @UserID, @ModifiedOn, @ToWhCode, @FIsAllocation, @ExpDate, @ActutalSrlNo)
+        VALUES (@MoveNo, @MoveSrlNo, @MasterMoveSlNo, @SourceDocRef, @DorrevikCode, @WhCode, @BatchRef, @Narration, @MoveQty, @AllocQty, @UnitPrice, @TransValue, @CumQty, @CumAmount, @CumTransAvg, @CostOfGoods, @ReceiptQty, @ReturnQty, @ClearedQty, @PendingQty, @DeliveryDate, @VerNo, @UserID, @ModifiedOn, @ToWhCode, @FIsAllocation, @ExpDate, NULLIF(@ActutalSrlNo, 0))
         IF ISNULL(@isSourceAvailable, 0) = 1 AND @SourceActutalSrlNo IS NOT NULL
             UPDATE [dbo].[tblDorrevikTranDetl] SET
                 [curClearedQty] = ISNULL([curClearedQty], 0) + ISNULL(@MoveQty, 0),

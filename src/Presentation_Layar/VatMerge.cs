@@ -282,6 +282,8 @@ namespace ZalmeNia.Presentation_Layar
                     // This holds the To Period of the last selected row processed, in
                     // GetSelectedRows order, and is not compared against earlier rows.
                     ToPeriodMax = toPer.ToString();
+                    // Its From Period likewise is the one the merged return shows.
+                    fromPeriod = fromPer;
                     string strCompCod = compSelect.PadLeft(3, '0') + "N0101";
                     string strDataBase = "IF EXISTS(select * from master.dbo.sysdatabases where name='" + strCompCod + "') SELECT (select name from master.dbo.sysdatabases where name='" + strCompCod + "') ELSE SELECT '' ";
                     string res = SqlHelper.ExecuteScalar(ZalmeNia.DataAccess.Connection.conn, CommandType.Text, strDataBase).ToString();

@@ -801,5 +801,76 @@ namespace ZalmeNia.Tests
                 Assert.DoesNotContain("8000", balanceSheet);
             }
         }
+
+        /// <summary>Opens VAT 100 and calculates the return of periods 10/2026 to 12/2026 (journal VAT included), as Calculate does.</summary>
+        private static VatReconcile CalculatedVat100()
+        {
+            VatMerge.IsMergerVAT = false;
+            VatMerge.isVATM = false;
+            VatReconcile form = new VatReconcile();
+            Company.AnsweringDialogs(() => form.Show());
+            Company.Field<TextEdit>(form, "txtFromPeriod").Text = "10/2026";
+            Company.Field<TextEdit>(form, "txtToPeriod").Text = "12/2026";
+            Company.Field<DataTable>(form, "dtCompDetail").Rows[0]["fIsIncludeJrnlVAT"] = 1;
+            Company.AnsweringDialogs(() => Company.Call(form, "btnCalculate_Click", form, EventArgs.Empty));
+            return form;
+        }
+
+        [Fact]
+        public void Vat100Calculate_ShowsTheVatInPenceAndTheValuesInWholePounds()
+        {
+            PostVatJournal("TNC vat journal", new object[] { "8000", "S", 10.5m, 0m }, new object[] { "1210", "Z", 0m, 12.6m });
+
+            using (VatReconcile form = CalculatedVat100())
+            {
+                Assert.Matches(@"^-?\d+\.\d\d$", Company.Field<TextEdit>(form, "txtReclaimPur").Text);
+                Assert.Matches(@"^-?\d+\.\d\d$", Company.Field<TextEdit>(form, "txtNetVat").Text);
+                Assert.Matches(@"^-?\d+$", Company.Field<TextEdit>(form, "txtSalesVal").Text);
+                Assert.Matches(@"^-?\d+$", Company.Field<TextEdit>(form, "txtPurchaseVal").Text);
+            }
+        }
+
+        [Fact]
+        public void VatMerge_AddsUpTheSavedVat100OfTheSelectedCompany()
+        {
+            PostVatJournal("TNM vat journal", new object[] { "8000", "S", 50m, 0m }, new object[] { "1210", "Z", 0m, 60m });
+            using (VatReconcile form = CalculatedVat100())
+                Company.AnsweringDialogs(() => Company.Call(form, "BtnCalculateVAT_Click", form, EventArgs.Empty));
+            DataTable saved = Company.Query(Company.Conn, "select ReclaimPur, NetVat, SalesVal, PurchaseVal from tblVATCalculate where StartPeriod = '10/2026' and EndPeriod = '12/2026' and DateOfReconsile is null");
+            Assert.Equal(1, saved.Rows.Count);
+
+            GlobalVeriables.UserID = "SYSTEM";
+            string merged = null, mergedFrom = null;
+            using (VatMerge merge = new VatMerge())
+            using (Timer closer = new Timer { Interval = 300 })
+            {
+                Company.AnsweringDialogs(() => merge.Show());
+                GridView companies = Company.Field<GridView>(merge, "grdVwCompanyLst");
+                Assert.Equal("10/2026", companies.GetRowCellValue(0, "From Period"));
+                companies.SelectRow(0);
+                // the merged return opens as a dialog: read its box 4, then close it
+                closer.Tick += (sender, e) =>
+                {
+                    foreach (Form open in Application.OpenForms)
+                        if (open is VatReconcile && open.Visible)
+                        {
+                            merged = Company.Field<TextEdit>(open, "txtReclaimPur").Text;
+                            mergedFrom = Company.Field<TextEdit>(open, "txtFromPeriod").Text;
+                            open.Close();
+                            break;
+                        }
+                };
+                closer.Start();
+                Company.AnsweringDialogs(() => Company.Call(merge, "btnMergeAll_Click", merge, EventArgs.Empty));
+            }
+
+            Assert.Equal((decimal)saved.Rows[0]["ReclaimPur"], VatMerge.setTxtReclaimPur);
+            Assert.Equal((decimal)saved.Rows[0]["NetVat"], VatMerge.setTxtNetVat);
+            Assert.Equal((int)saved.Rows[0]["SalesVal"], VatMerge.setTxtSalesVal);
+            Assert.Equal((int)saved.Rows[0]["PurchaseVal"], VatMerge.setTxtPurchaseVal);
+            Assert.Equal((decimal)saved.Rows[0]["ReclaimPur"], Convert.ToDecimal(merged));
+            Assert.Equal("10/2026", mergedFrom);
+            VatMerge.IsMergerVAT = false;
+        }
     }
 }

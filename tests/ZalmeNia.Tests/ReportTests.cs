@@ -38,6 +38,20 @@ namespace ZalmeNia.Tests
             return done;
         }
 
+        /// <summary>A purchase invoice of supplier RTSUP for qty of product at 4 each (value 20),
+        /// in period 12/2026, stored as the purchase entry screen stores one.</summary>
+        private static void SavePurchaseInvoice(string docNo, string product, decimal qty)
+        {
+            Company.Execute("if not exists (select 1 from tblPLCustomerMaster where strCustCode = 'RTSUP') insert into tblPLCustomerMaster (strCustCode, strCustName, strAddress1, strCurCode, strVATCode, strCountryCode, strCustControlAccCode, strDefaWHCode, intCrDays, curCustBal, fIsOnHold, curCustDisc, curSetlDisc) values ('RTSUP', 'Report Supplies', '1 Mill Lane', 'GBP', 'S', 'GB', '2100', 'WHOUSE', 30, 0, 0, 0, 0)");
+            Company.Execute("if not exists (select 1 from tblStockMst where strDorrevikCode = @Product) insert into tblStockMst (strDorrevikCode, strDorrevikDesc, strUOM, lngPartsPerUnit, strSuppCode, strVatCode, curUdCostPrice, curUdSalePrice1, curAvgCostPrice, fIsNonStock, fIsBOM, fIsObsolete, fIsBatchRef, fIsUseMarkup, fIsHidden, strNLAccCode, curWeight) values (@Product, @Product, 'EA', 1, 'RTSUP', 'S', 4, 10, 4, 0, 0, 0, 0, 0, 0, '1001', 1)", new SqlParameter("@Product", product));
+            Company.Execute("insert into tblPOPHeaderTran (strSopDocNo, strDocType, datDocDate, strDocGenType, strRefDocNo, strDocStatus, strDelAccName, strDelAdd1, strInvAccCode, strInvAccName, strInvAdd1, intPeriod, intYearNo, strPayDays, strCountryCode, strVatCode, datDelDueDate, strWhCode, sngDiscount, curSettlDiscAmt, sngCustSetlDiscount, intOrderPriority, strPriceCode, intNoofPrints, datPayDueDate, curInvoiceTotal, curVatTotal, curDocValue, curDocCost, curHCInvoiceTotal, curHCVatTotal, curHCDocValue, curHCDocCost, curExchRate, strCurCode, strConvMethod, curSLJrnlNo, intStockPostStatus, intSalesPostStatus, datPrevFollowUp, datNextFollowUp, strUserID, datModifiedOn, intDocRevisionNo, intRecSource, fIsExcessDeliv, fIsPartDeliv, fisPrinted, fIsUsed, curPaytDiscAmt) " +
+                "values (@DocNo, 'INV', '12/14/2026', 'M', @DocNo, 'N', 'Demo Company Ltd', '1 High Street', 'RTSUP', 'Report Supplies', '1 Mill Lane', 12, 2026, '30', 'GB', 'S', '12/14/2026', 'WHOUSE', 0, 0, 0, 1, 'C', 0, '12/14/2026', 20, 4, 24, 0, 0, 0, 0, 0, 1, 'GBP', 'M', 0, 1, 0, '12/14/2026', '12/14/2026', 'SYSTEM', '12/14/2026', 0, 0, 0, 1, 0, 1, 0)",
+                new SqlParameter("@DocNo", docNo));
+            Company.Execute("insert into tblPOPDetailTran (strSopDocNo, strDocType, lngRecSlNo, strDorrevikCode, strDorrevikUnit, strDorrevikDesc, lngPartsPerUnit, curDocQty, strWhCode, curUnitPrice, sngDiscPercent, curDiscPrice, curPriceForStock, curValueForStock, curInvoiceAmt, curVatAmount, curTotalTranAmt, curCOGS, curHCUnitPrice, curHCDiscPrice, curHCInvoiceAmt, curHCVatAmount, curHCTotalTranAmt, curHCCOGS, strProdVatCode, curServicedQty, curReturnedQty, curClearedQty, curPendingQty, strPriceCode, strNLAccountCode, datDelDueDate, sngVatPer, curSourceDocQty, curSourceDocPendingQty, strUserID, datModifiedOn, fAllocateStock, lngSourceRecSlNo, fIsEditable, markupValue) " +
+                "values (@DocNo, 'INV', 1, @Product, 'EA', @Product, 1, @Qty, 'WHOUSE', 4, 0, 4, 4, 20, 20, 4, 24, 20, 0, 0, 0, 0, 0, 0, 'S', 0, 0, 0, 0, 'C', '1001', '12/14/2026', 20, 0, 0, 'SYSTEM', '12/14/2026', 1, 0, 1, 0)",
+                new SqlParameter("@DocNo", docNo), new SqlParameter("@Product", product), new SqlParameter("@Qty", qty));
+        }
+
         [Fact]
         public void DocumentDesign_APurchaseLayoutSavedWithNoPrinterChosenIsStoredForTheDefaultPrinter()
         {
@@ -68,17 +82,8 @@ namespace ZalmeNia.Tests
         [Fact]
         public void PurchaseAnalysisByQty_TotalsTheInvoicedQuantitiesPerProduct()
         {
-            Company.Execute("if not exists (select 1 from tblPLCustomerMaster where strCustCode = 'RTSUP') insert into tblPLCustomerMaster (strCustCode, strCustName, strAddress1, strCurCode, strVATCode, strCountryCode, strCustControlAccCode, strDefaWHCode, intCrDays, curCustBal, fIsOnHold, curCustDisc, curSetlDisc) values ('RTSUP', 'Report Supplies', '1 Mill Lane', 'GBP', 'S', 'GB', '2100', 'WHOUSE', 30, 0, 0, 0, 0)");
-            Company.Execute("if not exists (select 1 from tblStockMst where strDorrevikCode = 'RTBOLT') insert into tblStockMst (strDorrevikCode, strDorrevikDesc, strUOM, lngPartsPerUnit, strSuppCode, strVatCode, curUdCostPrice, curUdSalePrice1, curAvgCostPrice, fIsNonStock, fIsBOM, fIsObsolete, fIsBatchRef, fIsUseMarkup, fIsHidden, strNLAccCode, curWeight) values ('RTBOLT', 'Report bolt', 'EA', 1, 'RTSUP', 'S', 4, 10, 4, 0, 0, 0, 0, 0, 0, '1001', 1)");
-            foreach (string[] invoice in new[] { new[] { "RTPIN001", "5" }, new[] { "RTPIN002", "3" } })
-            {
-                Company.Execute("insert into tblPOPHeaderTran (strSopDocNo, strDocType, datDocDate, strDocGenType, strRefDocNo, strDocStatus, strDelAccName, strDelAdd1, strInvAccCode, strInvAccName, strInvAdd1, intPeriod, intYearNo, strPayDays, strCountryCode, strVatCode, datDelDueDate, strWhCode, sngDiscount, curSettlDiscAmt, sngCustSetlDiscount, intOrderPriority, strPriceCode, intNoofPrints, datPayDueDate, curInvoiceTotal, curVatTotal, curDocValue, curDocCost, curHCInvoiceTotal, curHCVatTotal, curHCDocValue, curHCDocCost, curExchRate, strCurCode, strConvMethod, curSLJrnlNo, intStockPostStatus, intSalesPostStatus, datPrevFollowUp, datNextFollowUp, strUserID, datModifiedOn, intDocRevisionNo, intRecSource, fIsExcessDeliv, fIsPartDeliv, fisPrinted, fIsUsed, curPaytDiscAmt) " +
-                    "values (@DocNo, 'INV', '12/14/2026', 'M', @DocNo, 'N', 'Demo Company Ltd', '1 High Street', 'RTSUP', 'Report Supplies', '1 Mill Lane', 12, 2026, '30', 'GB', 'S', '12/14/2026', 'WHOUSE', 0, 0, 0, 1, 'C', 0, '12/14/2026', 20, 4, 24, 0, 0, 0, 0, 0, 1, 'GBP', 'M', 0, 1, 0, '12/14/2026', '12/14/2026', 'SYSTEM', '12/14/2026', 0, 0, 0, 1, 0, 1, 0)",
-                    new SqlParameter("@DocNo", invoice[0]));
-                Company.Execute("insert into tblPOPDetailTran (strSopDocNo, strDocType, lngRecSlNo, strDorrevikCode, strDorrevikUnit, strDorrevikDesc, lngPartsPerUnit, curDocQty, strWhCode, curUnitPrice, sngDiscPercent, curDiscPrice, curPriceForStock, curValueForStock, curInvoiceAmt, curVatAmount, curTotalTranAmt, curCOGS, curHCUnitPrice, curHCDiscPrice, curHCInvoiceAmt, curHCVatAmount, curHCTotalTranAmt, curHCCOGS, strProdVatCode, curServicedQty, curReturnedQty, curClearedQty, curPendingQty, strPriceCode, strNLAccountCode, datDelDueDate, sngVatPer, curSourceDocQty, curSourceDocPendingQty, strUserID, datModifiedOn, fAllocateStock, lngSourceRecSlNo, fIsEditable, markupValue) " +
-                    "values (@DocNo, 'INV', 1, 'RTBOLT', 'EA', 'Report bolt', 1, @Qty, 'WHOUSE', 4, 0, 4, 4, 20, 20, 4, 24, 20, 0, 0, 0, 0, 0, 0, 'S', 0, 0, 0, 0, 'C', '1001', '12/14/2026', 20, 0, 0, 'SYSTEM', '12/14/2026', 1, 0, 1, 0)",
-                    new SqlParameter("@DocNo", invoice[0]), new SqlParameter("@Qty", Convert.ToDecimal(invoice[1])));
-            }
+            SavePurchaseInvoice("RTPIN001", "RTBOLT", 5);
+            SavePurchaseInvoice("RTPIN002", "RTBOLT", 3);
             GlobalVeriables.ModuleType = "PO";
             GlobalVeriables.UserID = "SYSTEM";
             GlobalVeriables.CompanyId = 1;
@@ -99,6 +104,41 @@ namespace ZalmeNia.Tests
             DataRow bolt = report.Select("[Stock Code] = 'RTBOLT'").Single();
             Assert.Equal(8m, bolt["12/2026"]);
             Assert.Equal(8m, bolt["Total"]);
+        }
+
+        [Fact]
+        public void PurchaseAnalysis_OpensOnTheDesignSavedInReportDesignAndReportsTheInvoicedValue()
+        {
+            SavePurchaseInvoice("RTPIN003", "RTNUT", 5);
+            GlobalVeriables.ModuleType = "PO";
+            GlobalVeriables.UserID = "SYSTEM";
+            GlobalVeriables.CompanyId = 1;
+            using (SalesPurchaseAnalysisCustomize design = new SalesPurchaseAnalysisCustomize { isRptDesign = true })
+            {
+                Company.AnsweringDialogs(() =>
+                {
+                    design.Show();
+                    Company.Call(design, "btnAdd_Click", null, EventArgs.Empty);
+                    Company.Field<TextEdit>(design, "txtReportCode").Text = "ZZRT1";
+                    Company.Field<TextEdit>(design, "txtReportName").Text = "Purchases by product";
+                    Company.Field<ComboBoxEdit>(design, "cboSortOn1").SelectedItem = "Product Code";
+                    Company.Call(design, "btnEdit_Click", null, EventArgs.Empty);
+                });
+            }
+
+            DataTable report = null;
+            using (SalesPurchaseAnalysisCustomize options = new SalesPurchaseAnalysisCustomize { isRptDesign = false })
+            {
+                Company.AnsweringDialogs(() =>
+                {
+                    options.Show();
+                    Assert.Equal("ZZRT1", Company.Field<TextEdit>(options, "txtReportCode").Text);
+                    Assert.True(Opens<SalesPurchaseAnalysisCustReport>(() => Company.Call(options, "btnOk_Click", null, EventArgs.Empty), grid => report = grid.dtReport));
+                });
+            }
+
+            DataRow nut = report.Rows.Cast<DataRow>().Single(row => row["Product Code"].ToString().Contains("RTNUT"));
+            Assert.Equal(20m, Convert.ToDecimal(nut["Value1"]));
         }
     }
 }

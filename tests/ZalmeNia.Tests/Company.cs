@@ -57,6 +57,21 @@ namespace ZalmeNia.Tests
         /// </summary>
         public static List<string> AnsweringDialogs(Action step)
         {
+            return Answering(step, DefaultButton);
+        }
+
+        /// <summary>
+        /// Runs a step pressing the button captioned answer (OK where there is none) on each
+        /// message box it opens, and keeps the texts shown: Mono's message boxes give their
+        /// buttons no dialog result, so Yes and No are found by their captions.
+        /// </summary>
+        public static List<string> Answering(string answer, Action step)
+        {
+            return Answering(step, form => Captioned(form, answer) ?? Captioned(form, "OK"));
+        }
+
+        private static List<string> Answering(Action step, Func<Form, Button> choose)
+        {
             List<string> shown = new List<string>();
             HashSet<Form> before = new HashSet<Form>();
             foreach (Form form in Application.OpenForms)
@@ -70,7 +85,7 @@ namespace ZalmeNia.Tests
                         if (before.Contains(form) || !form.Modal || !form.GetType().Name.Contains("MessageBox"))
                             continue;
                         shown.Add(TextOf(form));
-                        Button answer = DefaultButton(form);
+                        Button answer = choose(form);
                         if (answer != null)
                             answer.PerformClick();
                         else
@@ -106,7 +121,21 @@ namespace ZalmeNia.Tests
 
         /// <summary>The texts a dialog shows: Mono's message box draws its message itself (its
         /// msgbox_text field) rather than in a label.</summary>
-        private static string TextOf(Control control)
+        private static Button Captioned(Control control, string caption)
+        {
+            foreach (Control child in control.Controls)
+            {
+                Button button = child as Button;
+                if (button != null && button.Text.Replace("&", "") == caption)
+                    return button;
+                Button inner = Captioned(child, caption);
+                if (inner != null)
+                    return inner;
+            }
+            return null;
+        }
+
+                private static string TextOf(Control control)
         {
             FieldInfo message = control.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
             string text = control.Text + (message == null ? "" : " " + message.GetValue(control));

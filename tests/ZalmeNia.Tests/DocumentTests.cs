@@ -50,7 +50,7 @@ namespace ZalmeNia.Tests
                 DocumentList list = new DocumentList();
                 GlobalVeriables.objOpenDocumentList = list;
                 list.MdiParent = main;
-                shown.AddRange(Answering(() =>
+                shown.AddRange(Company.Answering("Yes", () =>
                 {
                     list.Show();
                     step(list);
@@ -100,46 +100,6 @@ namespace ZalmeNia.Tests
                 step();
             }
             return done;
-        }
-
-        /// <summary>Runs step answering each message box it shows with Yes or OK, and gives the
-        /// captions shown. Mono's message box gives its buttons no dialog result, so they are found
-        /// by their captions.</summary>
-        private static List<string> Answering(Action step)
-        {
-            List<string> shown = new List<string>();
-            using (Timer timer = new Timer { Interval = 200 })
-            {
-                timer.Tick += (sender, e) =>
-                {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (!form.Modal || !form.GetType().Name.Contains("MessageBox"))
-                            continue;
-                        Button answer = Buttons(form).FirstOrDefault(b => b.Text.Replace("&", "") == "Yes")
-                            ?? Buttons(form).FirstOrDefault(b => b.Text.Replace("&", "") == "OK");
-                        shown.Add(form.Text);
-                        if (answer != null)
-                            answer.PerformClick();
-                        else
-                            form.Close();
-                    }
-                };
-                timer.Start();
-                step();
-            }
-            return shown;
-        }
-
-        private static IEnumerable<Button> Buttons(Control control)
-        {
-            foreach (Control child in control.Controls)
-            {
-                if (child is Button)
-                    yield return (Button)child;
-                foreach (Button inner in Buttons(child))
-                    yield return inner;
-            }
         }
 
         [Fact]
@@ -292,7 +252,7 @@ namespace ZalmeNia.Tests
             List<string> shown;
             using (rptDocumentListOptions design = new rptDocumentListOptions { isRptDesign = true })
             {
-                shown = Answering(() => design.Show());
+                shown = Company.Answering("Yes", () => design.Show());
                 Assert.Equal("Finish", Company.Field<SimpleButton>(design, "btnOK").Text);
             }
 

@@ -118,34 +118,6 @@ namespace ZalmeNia.Tests
             }
         }
 
-        /// <summary>
-        /// Runs a step answering each message box it shows with Yes (else OK). Mono's message box
-        /// gives its buttons no dialog result, so Company.AnsweringDialogs closes a Yes/No box,
-        /// which answers No: the Yes button is found by its caption.
-        /// </summary>
-        private static void AnsweringYes(Action step)
-        {
-            using (Timer timer = new Timer { Interval = 200 })
-            {
-                timer.Tick += (sender, e) =>
-                {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (!form.Modal || !form.GetType().Name.Contains("MessageBox"))
-                            continue;
-                        List<Button> buttons = form.Controls.OfType<Button>().ToList();
-                        Button answer = buttons.FirstOrDefault(b => b.Text.Replace("&", "") == "Yes") ?? buttons.FirstOrDefault(b => b.Text.Replace("&", "") == "OK");
-                        if (answer != null)
-                            answer.PerformClick();
-                        else
-                            form.Close();
-                    }
-                };
-                timer.Start();
-                step();
-            }
-        }
-
         [Fact]
         public void DetailedSalesInvoice_PostsToTheCustomerTheNominalLedgerAndVat()
         {
@@ -334,7 +306,7 @@ namespace ZalmeNia.Tests
                 Assert.Equal("THPREF", grid.GetRowCellValue(0, "Reference").ToString().Trim());
                 grid.SetRowCellValue(0, "Select", true);
                 // "Do you want to post the selected invoices?" is answered Yes.
-                AnsweringYes(() => Company.Call(form, "btnPost_Click", form, EventArgs.Empty));
+                Company.Answering("Yes", () => Company.Call(form, "btnPost_Click", form, EventArgs.Empty));
             }
 
             Assert.Equal(36m, Math.Abs(Value("select curTotalTranAmount from tblPLTranHeader where strCustCode = 'THP01'")));

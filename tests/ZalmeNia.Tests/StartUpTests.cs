@@ -147,7 +147,7 @@ namespace ZalmeNia.Tests
                         if (Convert.ToInt32(rows.GetDataRow(i)["CompanyID"]) == 1)
                             rows.FocusedRowHandle = i;
                     int threads = Process.GetCurrentProcess().Threads.Count;
-                    dashboards = StartUp.Closing<Dashboard>(() => StartUp.Answering("Yes", () => Company.Call(list, "btnOpen_Click", list, EventArgs.Empty)), form => form.Close());
+                    dashboards = StartUp.Closing<Dashboard>(() => Company.Answering("Yes", () => Company.Call(list, "btnOpen_Click", list, EventArgs.Empty)), form => form.Close());
                     // Opening the company installs its modules on a thread; the step ends when
                     // that is done.
                     Stopwatch waited = Stopwatch.StartNew();
@@ -206,7 +206,7 @@ namespace ZalmeNia.Tests
                     for (int i = 0; i < rows.RowCount; i++)
                         if (Convert.ToInt32(rows.GetDataRow(i)["CompanyID"]) == companyId)
                             rows.FocusedRowHandle = i;
-                    reopened = StartUp.Closing<MainForm>(() => shown = StartUp.Answering("Yes", () => Company.Call(list, "btnDelete_Click", list, EventArgs.Empty)), form => form.Close());
+                    reopened = StartUp.Closing<MainForm>(() => shown = Company.Answering("Yes", () => Company.Call(list, "btnDelete_Click", list, EventArgs.Empty)), form => form.Close());
                 }
             });
             Assert.Equal(new[] { userRefId }, reopened.Select(form => form.UserRefId));
@@ -247,9 +247,9 @@ namespace ZalmeNia.Tests
                 List<string> offered = null, same = null;
                 StartUp.WithUpdateAddress(address, () =>
                 {
-                    offered = StartUp.Answering("No", () => { using (MainForm list = new MainForm()) list.Show(); });
+                    offered = Company.Answering("No", () => { using (MainForm list = new MainForm()) list.Show(); });
                     answer = GlobalVeriables.VersionNo = "2023 A";
-                    same = StartUp.Answering("No", () => { using (MainForm list = new MainForm()) list.Show(); });
+                    same = Company.Answering("No", () => { using (MainForm list = new MainForm()) list.Show(); });
                 });
                 Assert.Contains(offered, text => text.Contains("New upgrade 2099 Z is available."));
                 Assert.Empty(same);
@@ -270,7 +270,7 @@ namespace ZalmeNia.Tests
             {
                 using (MainForm list = new MainForm())
                 {
-                    shown = StartUp.Answering("No", () => list.Show());
+                    shown = Company.Answering("No", () => list.Show());
                     version = Company.Field<DevExpress.XtraEditors.LabelControl>(list, "lblVersion").Text;
                 }
             });
@@ -382,36 +382,5 @@ namespace ZalmeNia.Tests
             return shown;
         }
 
-        /// <summary>
-        /// Runs a step pressing the button captioned answer (OK where there is none) on each
-        /// message box it shows, and keeps the texts shown. Mono's message boxes set their result
-        /// from their buttons' click handlers, not from the buttons' DialogResult.
-        /// </summary>
-        public static List<string> Answering(string answer, Action step)
-        {
-            List<string> shown = new List<string>();
-            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 })
-            {
-                timer.Tick += (sender, e) =>
-                {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (!form.Modal || !form.GetType().Name.Contains("MessageBox"))
-                            continue;
-                        FieldInfo message = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                        shown.Add(form.Text + " " + (message == null ? "" : message.GetValue(form)));
-                        List<Button> buttons = form.Controls.OfType<Button>().ToList();
-                        Button pressed = buttons.FirstOrDefault(b => b.Text.Replace("&", "") == answer) ?? buttons.FirstOrDefault(b => b.Text.Replace("&", "") == "OK");
-                        if (pressed != null)
-                            pressed.PerformClick();
-                        else
-                            form.Close();
-                    }
-                };
-                timer.Start();
-                step();
-            }
-            return shown;
-        }
     }
 }

@@ -568,11 +568,11 @@ namespace ZalmeNia.Presentation_Layar
             "",
             "Warehouse",
             "Product Code",
-            "Product Category",
             "Account",
             "Classification",
-            "Salesman",
             "Product Group",
+            "Salesman",
+            "Product Category",
             "Movement Code",
             "Batch Reference"});
             this.cboSortOn3.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
@@ -591,11 +591,11 @@ namespace ZalmeNia.Presentation_Layar
             "",
             "Warehouse",
             "Product Code",
-            "Product Category",
             "Account",
             "Classification",
-            "Salesman",
             "Product Group",
+            "Salesman",
+            "Product Category",
             "Movement Code",
             "Batch Reference"});
             this.cboSortOn2.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
@@ -615,11 +615,11 @@ namespace ZalmeNia.Presentation_Layar
             "",
             "Warehouse",
             "Product Code",
-            "Product Category",
             "Account",
             "Classification",
-            "Salesman",
             "Product Group",
+            "Salesman",
+            "Product Category",
             "Movement Code",
             "Batch Reference"});
             this.cboSortOn1.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;

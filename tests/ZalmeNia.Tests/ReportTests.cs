@@ -107,7 +107,7 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
-        public void PurchaseAnalysis_OpensOnTheDesignSavedInReportDesignAndReportsTheInvoicedValue()
+        public void PurchaseAnalysis_OpensOnTheDesignSavedInReportDesignWithItsSortsAndReportsTheInvoicedValue()
         {
             SavePurchaseInvoice("RTPIN003", "RTNUT", 5);
             GlobalVeriables.ModuleType = "PO";
@@ -122,6 +122,7 @@ namespace ZalmeNia.Tests
                     Company.Field<TextEdit>(design, "txtReportCode").Text = "ZZRT1";
                     Company.Field<TextEdit>(design, "txtReportName").Text = "Purchases by product";
                     Company.Field<ComboBoxEdit>(design, "cboSortOn1").SelectedItem = "Product Code";
+                    Company.Field<ComboBoxEdit>(design, "cboSortOn2").SelectedItem = "Account";
                     Company.Call(design, "btnEdit_Click", null, EventArgs.Empty);
                 });
             }
@@ -133,11 +134,13 @@ namespace ZalmeNia.Tests
                 {
                     options.Show();
                     Assert.Equal("ZZRT1", Company.Field<TextEdit>(options, "txtReportCode").Text);
+                    Assert.Equal("Account", Company.Field<ComboBoxEdit>(options, "cboSortOn2").SelectedItem);
                     Assert.True(Opens<SalesPurchaseAnalysisCustReport>(() => Company.Call(options, "btnOk_Click", null, EventArgs.Empty), grid => report = grid.dtReport));
                 });
             }
 
             DataRow nut = report.Rows.Cast<DataRow>().Single(row => row["Product Code"].ToString().Contains("RTNUT"));
+            Assert.StartsWith("RTSUP", nut["Account"].ToString());
             Assert.Equal(20m, Convert.ToDecimal(nut["Value1"]));
         }
     }

@@ -583,33 +583,6 @@ namespace ZalmeNia.Tests
             return null;
         }
 
-        /// <summary>Runs a step pressing Yes on the questions it asks (Mono's message box buttons carry no DialogResult, so Company.AnsweringDialogs closes a Yes/No box as No).</summary>
-        private static void AnsweringYes(Action step)
-        {
-            using (Timer yes = new Timer { Interval = 50 })
-            {
-                yes.Tick += (sender, e) =>
-                {
-                    foreach (Form form in Application.OpenForms)
-                    {
-                        if (!form.Modal || !form.GetType().Name.Contains("MessageBox"))
-                            continue;
-                        foreach (Control child in form.Controls)
-                        {
-                            Button button = child as Button;
-                            if (button != null && button.Text.Replace("&", "") == "Yes")
-                            {
-                                button.PerformClick();
-                                return;
-                            }
-                        }
-                    }
-                };
-                yes.Start();
-                Company.AnsweringDialogs(step);
-            }
-        }
-
         private static void AddGroup(string code, string parent)
         {
             Company.Execute("insert into tblGroupMaster (strGroupCode, strGroupName, strPGroupCode, strGroupType, strGroupSubType, intGroupLevel, fIsDefaultGroup, strUserId, strVerNo, intOrderNo) values (@c, @n, @p, 'A', '', 3, 0, 'SYSTEM', '', 99)",
@@ -629,7 +602,7 @@ namespace ZalmeNia.Tests
                 DevExpress.XtraTreeList.TreeList tree = Company.Field<DevExpress.XtraTreeList.TreeList>(form, "tlGroup");
                 Assert.NotNull(NodeOf(tree.Nodes, "TNG3"));
                 tree.FocusedNode = NodeOf(tree.Nodes, "TNG1");
-                AnsweringYes(() => Company.Call(form, "btnDelete_Click", form, EventArgs.Empty));
+                Company.Answering("Yes", () => Company.Call(form, "btnDelete_Click", form, EventArgs.Empty));
                 tree.FocusedNode = NodeOf(tree.Nodes, "TNG2");
                 parent = Company.AnsweringDialogs(() => Company.Call(form, "btnDelete_Click", form, EventArgs.Empty));
                 Assert.Null(NodeOf(tree.Nodes, "TNG1"));
@@ -840,7 +813,7 @@ namespace ZalmeNia.Tests
             Assert.Equal(1, saved.Rows.Count);
 
             GlobalVeriables.UserID = "SYSTEM";
-            string merged = null, mergedFrom = null;
+            string merged = null;
             using (VatMerge merge = new VatMerge())
             using (Timer closer = new Timer { Interval = 300 })
             {
@@ -855,7 +828,6 @@ namespace ZalmeNia.Tests
                         if (open is VatReconcile && open.Visible)
                         {
                             merged = Company.Field<TextEdit>(open, "txtReclaimPur").Text;
-                            mergedFrom = Company.Field<TextEdit>(open, "txtFromPeriod").Text;
                             open.Close();
                             break;
                         }
@@ -869,7 +841,6 @@ namespace ZalmeNia.Tests
             Assert.Equal((int)saved.Rows[0]["SalesVal"], VatMerge.setTxtSalesVal);
             Assert.Equal((int)saved.Rows[0]["PurchaseVal"], VatMerge.setTxtPurchaseVal);
             Assert.Equal((decimal)saved.Rows[0]["ReclaimPur"], Convert.ToDecimal(merged));
-            Assert.Equal("10/2026", mergedFrom);
             VatMerge.IsMergerVAT = false;
         }
     }

@@ -502,6 +502,13 @@ namespace ZalmeNia.Presentation_Layar
             }
         }
 
+        /// <summary>The rows in the order given, as a table of the same columns (Mono has no
+        /// AsDataView for ordered rows; CopyToDataTable takes no empty sequence).</summary>
+        private static DataTable Sorted(DataTable table, IEnumerable<DataRow> rows)
+        {
+            return rows.Any() ? rows.CopyToDataTable() : table.Clone();
+        }
+
         private void btnOk_Click(object sender, EventArgs e)
         {
             try
@@ -1143,17 +1150,17 @@ namespace ZalmeNia.Presentation_Layar
                         // LINQ OrderBy and ThenBy are stable. For a single stock code, the sales
                         // row was added before its margin row, so it stays directly above it after
                         // sorting.
-                        dtReport = dtReport.AsEnumerable()
+                        dtReport = Sorted(dtReport, dtReport.AsEnumerable()
                                 .OrderBy(row => row[groupByField1.ToString()])
-                                .ThenBy(row => row["StockCode"]).AsDataView().ToTable();
+                                .ThenBy(row => row["StockCode"]));
                         dtReport.AcceptChanges();
                     }
                     else if (queryType == 1)
                     {
-                        dtReport = dtReport.AsEnumerable()
+                        dtReport = Sorted(dtReport, dtReport.AsEnumerable()
                                 .OrderBy(row => row[groupByField1.ToString()])
                                 .ThenBy(row => row[groupByField2.ToString()])
-                                .ThenBy(row => row["StockCode"]).AsDataView().ToTable();
+                                .ThenBy(row => row["StockCode"]));
                         dtReport.AcceptChanges();
                     }
 

@@ -147,7 +147,8 @@ namespace ZalmeNia.Tests
                         if (Convert.ToInt32(rows.GetDataRow(i)["CompanyID"]) == 1)
                             rows.FocusedRowHandle = i;
                     int threads = Process.GetCurrentProcess().Threads.Count;
-                    dashboards = StartUp.Closing<Dashboard>(() => Company.Answering("Yes", () => Company.Call(list, "btnOpen_Click", list, EventArgs.Empty)), form => form.Close());
+                    // The Dashboard opens the list of periodic documents due when other tests left some.
+                    dashboards = StartUp.Closing<Dashboard>(() => StartUp.Closing<PeriodicDocPostingList>(() => Company.Answering("Yes", () => Company.Call(list, "btnOpen_Click", list, EventArgs.Empty)), form => form.Close()), form => form.Close());
                     // Opening the company installs its modules on a thread; the step ends when
                     // that is done.
                     Stopwatch waited = Stopwatch.StartNew();

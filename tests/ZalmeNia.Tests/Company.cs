@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -96,6 +97,28 @@ namespace ZalmeNia.Tests
                 step();
             }
             return shown;
+        }
+
+        /// <summary>Runs step; when it opens a form of type T, read is called on it once it has
+        /// loaded and the form is closed. False when no such form opened.</summary>
+        public static bool Opens<T>(Action step, Action<T> read) where T : Form
+        {
+            bool done = false;
+            using (Timer timer = new Timer { Interval = 300 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                    if (form == null || done)
+                        return;
+                    done = true;
+                    read(form);
+                    form.Close();
+                };
+                timer.Start();
+                step();
+            }
+            return done;
         }
 
         private static IEnumerable<Form> OpenForms()

@@ -192,7 +192,7 @@ namespace ZalmeNia.Tests
                 Company.Execute("insert into tblStockMst (strDorrevikCode, strDorrevikDesc, strUOM, strDorrevikType, strVatCode, lngPartsPerUnit, curUdCostPrice, curAvgCostPrice, curUdSalePrice1, fIsNonStock, fIsObsolete, fIsBatchRef, fIsBOM, fIsHidden) values (@Code, 'DB production', 'EA', 'R', 'S', 1, 2, 2, 2, 0, 0, 0, 0, 0)", new SqlParameter("@Code", code));
             Company.Execute("insert into tblDorrevikSummary (strDorrevikCode, strWhCode, curQtyReceived, curPhysicalQty, curFreeQty) values ('DWOPART', 'WHOUSE', 20, 20, 20)");
             Company.Execute("insert into tblDorrevikRelated (strRelationType, strDorrevikParentCode, strDorrevikChildCode, strDorrevikChildWhCode, curRate, curRelationQty, intLevel, fIsRequired) values ('B', 'DWOFIN', 'DWOPART', 'WHOUSE', 2, 2, 0, 1)");
-            Assert.Empty(Production("IssueToProduction", form =>
+            Assert.Empty(StockTests.Production("IssueToProduction", form =>
             {
                 Company.Field<TextEdit>(form, "txtWorkOrderRef").Text = "951";
                 Company.Call(form, "txtWorkOrderRef_Leave", form, EventArgs.Empty);
@@ -202,7 +202,7 @@ namespace ZalmeNia.Tests
                 Company.Call(form, "txtQtyToProduce_Leave", form, EventArgs.Empty);
             }));
 
-            Assert.Empty(Production("ReturnToStore", form =>
+            Assert.Empty(StockTests.Production("ReturnToStore", form =>
             {
                 Company.Field<TextEdit>(form, "txtWorkOrderRef").Text = "951";
                 Company.Call(form, "txtWorkOrderRef_Leave", form, EventArgs.Empty);
@@ -212,22 +212,6 @@ namespace ZalmeNia.Tests
 
             DataTable issued = Company.Query(Company.Conn, "select d.curClearedQty from tblWorkOrders w join tblDorrevikTranDetl d on d.curMoveNo = w.curTranHeadNo where w.curWorkOrderNo = 951 and w.strMoveType = 'I' and d.strToWhCode <> ''");
             Assert.Equal(2m, Convert.ToDecimal(issued.Rows[0]["curClearedQty"]));
-        }
-
-        /// <summary>Opens the production screen the BOM menu opens for formName, enters the header and saves.</summary>
-        private static List<string> Production(string formName, Action<IssueToProduction> enter)
-        {
-            GlobalVeriables.UserID = "SYSTEM";
-            GlobalVeriables.FormName = formName;
-            using (IssueToProduction form = new IssueToProduction())
-            {
-                form.Show();
-                return Company.AnsweringDialogs(() =>
-                {
-                    enter(form);
-                    Company.Call(form, "btnSave_Click", form, EventArgs.Empty);
-                });
-            }
         }
 
         [Fact]

@@ -80,28 +80,6 @@ namespace ZalmeNia.Tests
             throw new Exception(docNo + " is not listed");
         }
 
-        /// <summary>Runs step; when it opens a form of type T, read is called on it once it has
-        /// loaded and the form is closed. False when no such form opened.</summary>
-        private static bool Opens<T>(Action step, Action<T> read) where T : Form
-        {
-            bool done = false;
-            using (Timer timer = new Timer { Interval = 300 })
-            {
-                timer.Tick += (sender, e) =>
-                {
-                    T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                    if (form == null || done)
-                        return;
-                    done = true;
-                    read(form);
-                    form.Close();
-                };
-                timer.Start();
-                step();
-            }
-            return done;
-        }
-
         [Fact]
         public void PurchaseOrderTab_ListsTheSavedOrderAndOffersTheOrderLayouts()
         {
@@ -155,7 +133,7 @@ namespace ZalmeNia.Tests
             {
                 Tabs(list).SelectedTabPageIndex = 2;
                 FocusDocument(list, "POR91002");
-                Assert.True(Opens<EnterPOP>(() => list.barButtEdit_ItemClick(null, null), entry =>
+                Assert.True(Company.Opens<EnterPOP>(() => list.barButtEdit_ItemClick(null, null), entry =>
                 {
                     docNo = Company.Field<TextEdit>(entry, "txtDocumentNo").Text;
                     supplier = Company.Field<TextEdit>(entry, "txtDeliveryAcc").Text;
@@ -175,7 +153,7 @@ namespace ZalmeNia.Tests
             WithList("PO", list =>
             {
                 Tabs(list).SelectedTabPageIndex = 3;
-                Assert.True(Opens<EnterPOP>(() => list.barBtnEnter_ItemClick(null, null), entry =>
+                Assert.True(Company.Opens<EnterPOP>(() => list.barBtnEnter_ItemClick(null, null), entry =>
                 {
                     docNo = Company.Field<TextEdit>(entry, "txtDocumentNo").Text;
                 }));
@@ -193,7 +171,7 @@ namespace ZalmeNia.Tests
             {
                 Tabs(list).SelectedTabPageIndex = 2;
                 FocusDocument(list, "POR91003");
-                Assert.True(Opens<AddSLPL>(() => list.barBtnCustomer_ItemClick(null, null), record =>
+                Assert.True(Company.Opens<AddSLPL>(() => list.barBtnCustomer_ItemClick(null, null), record =>
                 {
                     account = Company.Field<TextEdit>(record, "txtAcc").Text;
                 }));
@@ -211,7 +189,7 @@ namespace ZalmeNia.Tests
             {
                 Tabs(list).SelectedTabPageIndex = 2;
                 FocusDocument(list, "POR91004");
-                Assert.True(Opens<AddProduct>(() => list.barBtnProduct1_ItemClick(null, null), record =>
+                Assert.True(Company.Opens<AddProduct>(() => list.barBtnProduct1_ItemClick(null, null), record =>
                 {
                     product = Company.Field<TextEdit>(record, "txtCode").Text;
                 }));
@@ -235,7 +213,7 @@ namespace ZalmeNia.Tests
                 {
                     options.Show();
                     Company.Field<ComboBoxEdit>(options, "cboDocType").SelectedIndex = 2;
-                    Assert.True(Opens<rptgrdCustomDocumentList>(() => Company.Call(options, "btnOK_Click", null, EventArgs.Empty), grid => report = grid.dtDocumentList));
+                    Assert.True(Company.Opens<rptgrdCustomDocumentList>(() => Company.Call(options, "btnOK_Click", null, EventArgs.Empty), grid => report = grid.dtDocumentList));
                 });
             }
 
@@ -327,7 +305,7 @@ namespace ZalmeNia.Tests
                 Company.Execute("update tblNlOptions set fisShowDeleteOption = 0");
                 SavePurchaseOrder("POR91007");
                 bool opened = false;
-                WithList("PO", list => opened = Opens<DeleteDocuments>(() => list.barBtnDeleteDocument_ItemClick(null, null), form =>
+                WithList("PO", list => opened = Company.Opens<DeleteDocuments>(() => list.barBtnDeleteDocument_ItemClick(null, null), form =>
                 {
                     Company.Field<ComboBoxEdit>(form, "cmbDocType").SelectedItem = "Purchase Order";
                     Company.Field<TextEdit>(form, "txtFromDocNo").Text = "POR91007";
@@ -340,7 +318,7 @@ namespace ZalmeNia.Tests
                 Assert.Equal(0, Company.Query(Company.Conn, "select strSopDocNo from tblPOPDetailTran where strSopDocNo = 'POR91007'").Rows.Count);
 
                 Company.Execute("update tblNlOptions set fisShowDeleteOption = 1");
-                List<string> shown = WithList("PO", list => opened = Opens<DeleteDocuments>(() => list.barBtnDeleteDocument_ItemClick(null, null), form => { }));
+                List<string> shown = WithList("PO", list => opened = Company.Opens<DeleteDocuments>(() => list.barBtnDeleteDocument_ItemClick(null, null), form => { }));
                 Assert.False(opened);
                 Assert.Single(shown);
             }

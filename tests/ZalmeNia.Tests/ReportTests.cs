@@ -16,28 +16,6 @@ namespace ZalmeNia.Tests
     /// </summary>
     public class ReportTests
     {
-        /// <summary>Runs step; when it opens a form of type T, read is called on it once it has
-        /// loaded and the form is closed. False when no such form opened.</summary>
-        private static bool Opens<T>(Action step, Action<T> read) where T : Form
-        {
-            bool done = false;
-            using (Timer timer = new Timer { Interval = 300 })
-            {
-                timer.Tick += (sender, e) =>
-                {
-                    T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                    if (form == null || done)
-                        return;
-                    done = true;
-                    read(form);
-                    form.Close();
-                };
-                timer.Start();
-                step();
-            }
-            return done;
-        }
-
         /// <summary>A purchase invoice of supplier RTSUP for qty of product at 4 each (value 20),
         /// in period 12/2026, stored as the purchase entry screen stores one.</summary>
         private static void SavePurchaseInvoice(string docNo, string product, decimal qty)
@@ -97,7 +75,7 @@ namespace ZalmeNia.Tests
                     Company.Field<TextEdit>(options, "txtToPeriod").Text = "12/2026";
                     Company.Field<TextEdit>(options, "txtFromProduct").Text = "RTBOLT";
                     Company.Field<TextEdit>(options, "txtToProduct").Text = "RTBOLT";
-                    Assert.True(Opens<SLPLAnalysisByQtyReport>(() => Company.Call(options, "btnOk_Click", null, EventArgs.Empty), grid => report = grid.dtReport));
+                    Assert.True(Company.Opens<SLPLAnalysisByQtyReport>(() => Company.Call(options, "btnOk_Click", null, EventArgs.Empty), grid => report = grid.dtReport));
                 });
             }
 
@@ -135,7 +113,7 @@ namespace ZalmeNia.Tests
                     options.Show();
                     Assert.Equal("ZZRT1", Company.Field<TextEdit>(options, "txtReportCode").Text);
                     Assert.Equal("Account", Company.Field<ComboBoxEdit>(options, "cboSortOn2").SelectedItem);
-                    Assert.True(Opens<SalesPurchaseAnalysisCustReport>(() => Company.Call(options, "btnOk_Click", null, EventArgs.Empty), grid => report = grid.dtReport));
+                    Assert.True(Company.Opens<SalesPurchaseAnalysisCustReport>(() => Company.Call(options, "btnOk_Click", null, EventArgs.Empty), grid => report = grid.dtReport));
                 });
             }
 

@@ -497,7 +497,7 @@ namespace ZalmeNia.Tests
         }
 
         /// <summary>Opens the production screen the BOM menu opens for formName, enters the header and saves.</summary>
-        private static List<string> Production(string formName, Action<IssueToProduction> enter)
+        internal static List<string> Production(string formName, Action<IssueToProduction> enter)
         {
             GlobalVeriables.UserID = "SYSTEM";
             GlobalVeriables.FormName = formName;

@@ -527,6 +527,9 @@ namespace ZalmeNia.Tests
                 Company.AnsweringDialogs(() => options.Show());
                 // The customisable report shows the trail in a grid.
                 Company.Field<ComboBoxEdit>(options, "cboReportType").SelectedIndex = 1;
+                // The trail of this test's own supplier: other tests leave rows of their own.
+                Company.Field<TextEdit>(options, "txtCustAcc").Text = "TAT01";
+                Company.Field<TextEdit>(options, "txtCustAccTo").Text = "TAT01";
                 shown = ClosingDialogs(form => form is AuditTrailReport, () => Company.Call(options, "btnOk_Click", options, EventArgs.Empty),
                     report => trail = AuditTrailReport.dsGridList.Copy());
             }

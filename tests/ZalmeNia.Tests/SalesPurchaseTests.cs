@@ -20,7 +20,7 @@ namespace ZalmeNia.Tests
     public class SalesPurchaseTests
     {
         /// <summary>Adds a customer (SL) or supplier (PL) through the account form, as New does.</summary>
-        private static void AddAccount(string module, string code, string name, bool payByBacs = false)
+        private static void AddAccount(string module, string code, string name, bool payByBacs = false, string currency = null)
         {
             GlobalVeriables.ModuleType = module;
             GlobalVeriables.UserID = "SYSTEM";
@@ -32,6 +32,8 @@ namespace ZalmeNia.Tests
                 Company.Field<TextEdit>(form, "txtName").Text = name;
                 if (payByBacs)
                     Company.Field<CheckEdit>(form, "chkPayByBacs").Checked = true;
+                if (currency != null)
+                    Company.Field<TextEdit>(form, "txtCurrency").Text = currency;
                 Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
             }
         }
@@ -627,6 +629,237 @@ namespace ZalmeNia.Tests
             Assert.Equal(0m, Value("select count(*) from tblCustomerMaster where strCustCode = 'TCC21'"));
             Assert.Equal(12m, Value("select curCustBal from tblCustomerMaster where strCustCode = 'TCC22'"));
             Assert.Equal(1m, Value("select count(*) from tblTranHeader where strCustCode = 'TCC22'"));
+        }
+
+        /// <summary>
+        /// Presses OK on a report's options form as a user does and closes the preview it opens;
+        /// gives the table the previewed report was given (null when no preview showed) and the
+        /// messages shown.
+        /// </summary>
+        private static DataTable PreviewedData(Form options, out List<string> shown)
+        {
+            bool previewed = false;
+            shown = ClosingDialogs(form => form.GetType().Name == "PreviewForm", () => Company.Call(options, "btnOk_Click", options, EventArgs.Empty),
+                preview => previewed = true);
+            if (!previewed)
+                return null;
+            object source = Company.Call(Company.Field<object>(options, "report"), "GetDataSource", "dtData");
+            return Company.Field<DataTable>(source, "Table");
+        }
+
+        private static DataRow RowWith(DataTable table, string column, string value)
+        {
+            return table.AsEnumerable().FirstOrDefault(row => row[column].ToString().Trim() == value);
+        }
+
+        [Fact]
+        public void SalesAuditTrail_PreviewsTheCustomersInvoiceWithItsNetVatAndTotal()
+        {
+            AddAccount("SL", "TSA01", "Audited customer");
+            PostDetailedInvoice("SL", "TSA01", "TSAREF", "4000", 100m, "S");
+            GlobalVeriables.CompanyId = 1;
+            GlobalVeriables.ModuleType = "SL";
+            DataTable trail;
+            List<string> shown;
+            using (AuditTrailOptions options = new AuditTrailOptions { FormName = "Audit Trail - Options" })
+            {
+                Company.AnsweringDialogs(() => options.Show());
+                Company.Field<TextEdit>(options, "txtCustAcc").Text = "TSA01";
+                Company.Field<TextEdit>(options, "txtCustAccTo").Text = "TSA01";
+                trail = PreviewedData(options, out shown);
+            }
+
+            Assert.Empty(shown);
+            DataRow invoice = RowWith(trail, "Reference", "TSAREF");
+            Assert.Equal(100m, Convert.ToDecimal(invoice["Net"]));
+            Assert.Equal(20m, Convert.ToDecimal(invoice["Vat"]));
+            Assert.Equal(120m, Convert.ToDecimal(invoice["Total"]));
+        }
+
+        [Fact]
+        public void SalesTransactionListing_PreviewsTheCustomersInvoiceWithItsTotal()
+        {
+            AddAccount("SL", "TSL01", "Listed customer");
+            PostDetailedInvoice("SL", "TSL01", "TSLREF", "4000", 50m, "S");
+            GlobalVeriables.CompanyId = 1;
+            GlobalVeriables.ModuleType = "SL";
+            DataTable listing;
+            List<string> shown;
+            using (SLPLTranListingFilter filter = new SLPLTranListingFilter { Isgroupwise = false })
+            {
+                Company.AnsweringDialogs(() => filter.Show());
+                Company.Field<TextEdit>(filter, "txtAccFrom").Text = "TSL01";
+                Company.Field<TextEdit>(filter, "txtAccTo").Text = "TSL01";
+                listing = PreviewedData(filter, out shown);
+            }
+
+            Assert.Empty(shown);
+            DataRow invoice = Assert.Single(listing.AsEnumerable());
+            Assert.Equal("TSLREF", invoice["Ref"].ToString().Trim());
+            Assert.Equal(60m, Convert.ToDecimal(invoice["Total"]));
+            Assert.Equal(60m, Convert.ToDecimal(invoice["Outstanding"]));
+        }
+
+        [Fact]
+        public void SalesTransactionListingGroupWise_PreviewsTheCustomersInvoice()
+        {
+            AddAccount("SL", "TSG01", "Grouped customer");
+            PostDetailedInvoice("SL", "TSG01", "TSGREF", "4000", 30m, "S");
+            GlobalVeriables.CompanyId = 1;
+            GlobalVeriables.ModuleType = "SL";
+            DataTable listing;
+            List<string> shown;
+            using (SLPLTranListingFilter filter = new SLPLTranListingFilter { Isgroupwise = true })
+            {
+                Company.AnsweringDialogs(() => filter.Show());
+                listing = PreviewedData(filter, out shown);
+            }
+
+            Assert.Empty(shown);
+            DataRow invoice = RowWith(listing, "Ref", "TSGREF");
+            Assert.Equal("TSG01", invoice["Account"].ToString().Trim());
+            Assert.Equal(36m, Convert.ToDecimal(invoice["Total"]));
+        }
+
+        [Fact]
+        public void SalesTransactionListingDetailed_PreviewsTheInvoiceLineWithItsNominalAccount()
+        {
+            AddAccount("SL", "TSD01", "Detailed listing customer");
+            PostDetailedInvoice("SL", "TSD01", "TSDREF", "4000", 40m, "S");
+            GlobalVeriables.CompanyId = 1;
+            GlobalVeriables.ModuleType = "SL";
+            DataTable listing;
+            List<string> shown;
+            using (SLPLTranListingFilter filter = new SLPLTranListingFilter { isDetailed = true })
+            {
+                Company.AnsweringDialogs(() => filter.Show());
+                listing = PreviewedData(filter, out shown);
+            }
+
+            Assert.Empty(shown);
+            DataRow line = RowWith(listing, "Ref", "TSDREF");
+            Assert.Equal("4000", line["strNLAccCode"].ToString().Trim());
+            Assert.Equal(48m, Convert.ToDecimal(line["curTotalInvAmount"]));
+        }
+
+        [Fact]
+        public void PurchaseTransactionListingGroupWise_PreviewsTheSuppliersInvoice()
+        {
+            AddAccount("PL", "TPG01", "Grouped supplier");
+            PostBatchPurchaseInvoice("TPG01", "TPGREF", 25m);
+            GlobalVeriables.CompanyId = 1;
+            GlobalVeriables.ModuleType = "PL";
+            DataTable listing;
+            List<string> shown;
+            using (SLPLTranListingFilter filter = new SLPLTranListingFilter { Isgroupwise = true })
+            {
+                Company.AnsweringDialogs(() => filter.Show());
+                listing = PreviewedData(filter, out shown);
+            }
+
+            Assert.Empty(shown);
+            DataRow invoice = RowWith(listing, "Ref", "TPGREF");
+            Assert.Equal("TPG01", invoice["Account"].ToString().Trim());
+            Assert.Equal(30m, Math.Abs(Convert.ToDecimal(invoice["Total"])));
+        }
+
+        [Fact]
+        public void PurchaseTransactionListingDetailed_PreviewsTheInvoiceLineWithItsNominalAccount()
+        {
+            AddAccount("PL", "TPD01", "Detailed listing supplier");
+            PostBatchPurchaseInvoice("TPD01", "TPDREF", 15m);
+            GlobalVeriables.CompanyId = 1;
+            GlobalVeriables.ModuleType = "PL";
+            DataTable listing;
+            List<string> shown;
+            using (SLPLTranListingFilter filter = new SLPLTranListingFilter { isDetailed = true })
+            {
+                Company.AnsweringDialogs(() => filter.Show());
+                listing = PreviewedData(filter, out shown);
+            }
+
+            Assert.Empty(shown);
+            DataRow line = RowWith(listing, "Ref", "TPDREF");
+            Assert.Equal("5000", line["strNLAccCode"].ToString().Trim());
+            Assert.Equal(18m, Math.Abs(Convert.ToDecimal(line["curTotalInvAmount"])));
+        }
+
+        [Fact]
+        public void ForeignCurrencySalesAuditTrail_ListsTheEuroCustomersInvoice()
+        {
+            AddAccount("SL", "TFA01", "Euro customer", currency: "EUR");
+            PostDetailedInvoice("SL", "TFA01", "TFAREF", "4000", 100m, "S");
+            GlobalVeriables.CompanyId = 1;
+            GlobalVeriables.ModuleType = "SL";
+            DataSet trail = null;
+            List<string> shown;
+            using (AuditTrailOptions options = new AuditTrailOptions { FormName = "FC Audit Trail - Options", isFCReport = true })
+            {
+                Company.AnsweringDialogs(() => options.Show());
+                Company.Field<TextEdit>(options, "txtCustAcc").Text = "TFA01";
+                Company.Field<TextEdit>(options, "txtCustAccTo").Text = "TFA01";
+                shown = ClosingDialogs(form => form is AuditTrailReport, () => Company.Call(options, "btnOk_Click", options, EventArgs.Empty),
+                    report => trail = AuditTrailReport.dsGridList.Copy());
+            }
+
+            Assert.Empty(shown);
+            Assert.NotNull(trail);
+            // The foreign-currency trail gives the invoice's amounts in its own currency.
+            DataRow invoice = RowWith(trail.Tables[0], "Reference", "TFAREF");
+            Assert.Equal("EUR", invoice["Currency"].ToString().Trim());
+            Assert.Equal(120m, Convert.ToDecimal(invoice["Total"]));
+        }
+
+        [Fact]
+        public void ForeignCurrencySalesTransactionListing_ListsTheEuroCustomersInvoiceUnderItsCurrency()
+        {
+            AddAccount("SL", "TFL01", "Euro listed customer", currency: "EUR");
+            PostDetailedInvoice("SL", "TFL01", "TFLREF", "4000", 10m, "S");
+            GlobalVeriables.CompanyId = 1;
+            GlobalVeriables.ModuleType = "SL";
+            DataSet listing = null;
+            List<string> shown;
+            using (SLPLTranListingFilter filter = new SLPLTranListingFilter { Isgroupwise = false, isFromFCTransaction = true })
+            {
+                Company.AnsweringDialogs(() => filter.Show());
+                Company.Field<TextEdit>(filter, "txtAccFrom").Text = "TFL01";
+                Company.Field<TextEdit>(filter, "txtAccTo").Text = "TFL01";
+                shown = ClosingDialogs(form => form is rptgrdSLPLTranListing, () => Company.Call(filter, "btnOk_Click", filter, EventArgs.Empty),
+                    report => listing = ((rptgrdSLPLTranListing)report).dsData.Copy());
+            }
+
+            Assert.Empty(shown);
+            Assert.NotNull(listing);
+            List<string> entries = listing.Tables[0].AsEnumerable().Select(row => row["Entry"].ToString().Trim()).ToList();
+            Assert.Equal("Euro - EUR", entries[0]);
+            Assert.Equal("Currency Total", entries[2]);
+            Assert.Equal("TFLREF", listing.Tables[0].Rows[1]["Ref"].ToString().Trim());
+            Assert.Equal(12m, Convert.ToDecimal(listing.Tables[0].Rows[2]["TotalFC"]));
+        }
+
+        [Fact]
+        public void SupplierActivity_PreviewsTheSuppliersInvoice()
+        {
+            AddAccount("PL", "TSV01", "Active supplier");
+            PostBatchPurchaseInvoice("TSV01", "TSVREF", 20m);
+            GlobalVeriables.CompanyId = 1;
+            GlobalVeriables.ModuleType = "PL";
+            // The Purchase page sets the year the activity reads the suppliers' turnover of.
+            GlobalVeriables.curYear = Convert.ToInt32(Value("select sngNLYearNo from tblPLOptions"));
+            DataTable activity;
+            List<string> shown;
+            using (rptCustSuppActivityFilter filter = new rptCustSuppActivityFilter())
+            {
+                Company.AnsweringDialogs(() => filter.Show());
+                Company.Field<TextEdit>(filter, "txtCustFrom").Text = "TSV01";
+                Company.Field<TextEdit>(filter, "txtCustTo").Text = "TSV01";
+                activity = PreviewedData(filter, out shown);
+            }
+
+            Assert.Empty(shown);
+            DataRow invoice = RowWith(activity, "Refn", "TSVREF");
+            Assert.Equal("TSV01", invoice["strCustCode"].ToString().Trim());
+            Assert.Equal(24m, Math.Abs(Convert.ToDecimal(invoice["curTotalTranAmount"])));
         }
     }
 }

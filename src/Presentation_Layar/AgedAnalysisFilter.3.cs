@@ -300,7 +300,7 @@ namespace ZalmeNia.Presentation_Layar
                     // number means.
                     for (int i = 1; i <= 6; i++)
                     {
-                        sAgeingSQL = objAgeingProperties.buildRetroSQLQuery((cboReportBy.SelectedIndex == 0), IsMonthlyAge, strAgeMethodType, (cboReportBy.SelectedIndex == 0 ? datReportDate.Text : txtReportPeriod.Text), (cboReportBy.SelectedIndex == 0 ? datPaymentDate.Text : txtPaymentPeriod.Text), false, i, chkShowDetail.Checked, (cboSortBy.SelectedIndex > 0), strDate, strDate1, strDate2, strDate3, strDate4, strDate5, chkZeroBal.Checked);
+                        sAgeingSQL = objAgeingProperties.buildRetroSQLQuery((cboReportBy.SelectedIndex == 0), IsMonthlyAge, strAgeMethodType, (cboReportBy.SelectedIndex == 0 ? datReportDate.Text : txtReportPeriod.Text), (cboReportBy.SelectedIndex == 0 ? datPaymentDate.Text : txtPaymentPeriod.Text), true, i, chkShowDetail.Checked, (cboSortBy.SelectedIndex > 0), strDate, strDate1, strDate2, strDate3, strDate4, strDate5, chkZeroBal.Checked);
 
                         if (chkShowDetail.Checked == false && cboSortBy.SelectedIndex == 0)
                         {

@@ -58,6 +58,9 @@ namespace ZalmeNia.Presentation_Layar
                 grdVwReport.PopulateColumns();
                 foreach (DevExpress.XtraGrid.Columns.GridColumn col in grdVwReport.Columns)
                 {
+                    // The value columns Value1..Value4 carry the chosen figure as their caption.
+                    if (dtReport.Columns.Contains(col.FieldName))
+                        col.Caption = dtReport.Columns[col.FieldName].Caption;
                     if (dtReport.Columns.Contains(col.FieldName) && (dtReport.Columns[col.FieldName].DataType == typeof(decimal) || dtReport.Columns[col.FieldName].DataType == typeof(double)))
                     {
                         col.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -65,12 +68,14 @@ namespace ZalmeNia.Presentation_Layar
                     }
                 }
                 // Amounts in several currencies do not add up, so totals are left out then.
+                // The chosen figures are held in Value1..Value4, a Variance in its own column.
                 string[] values = new string[] { showValue1, showValue2, showValue3, showValue4 };
                 if (!isMultiCurr)
                 {
-                    foreach (string strValue in values)
+                    for (int i = 0; i < values.Length; i++)
                     {
-                        if (strValue != null && strValue.Trim() != "" && grdVwReport.Columns[strValue] != null && dtReport.Columns.Contains(strValue) && isNumeric(dtReport.Columns[strValue].DataType))
+                        string strValue = values[i] == "Variance" ? "Variance" : "Value" + (i + 1);
+                        if (values[i] != null && values[i].Trim() != "" && grdVwReport.Columns[strValue] != null && dtReport.Columns.Contains(strValue) && isNumeric(dtReport.Columns[strValue].DataType))
                         {
                             grdVwReport.Columns[strValue].Summary.Clear();
                             grdVwReport.Columns[strValue].Summary.Add(new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, strValue, "{0:n2}"));

@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 using ZalmeNia.DataAccess;
 using ZalmeNia.Presentation_Layar;
@@ -28,6 +30,181 @@ namespace ZalmeNia.Tests
             Company.Execute("insert into tblPOPDetailTran (strSopDocNo, strDocType, lngRecSlNo, strDorrevikCode, strDorrevikUnit, strDorrevikDesc, lngPartsPerUnit, curDocQty, strWhCode, curUnitPrice, sngDiscPercent, curDiscPrice, curPriceForStock, curValueForStock, curInvoiceAmt, curVatAmount, curTotalTranAmt, curCOGS, curHCUnitPrice, curHCDiscPrice, curHCInvoiceAmt, curHCVatAmount, curHCTotalTranAmt, curHCCOGS, strProdVatCode, curServicedQty, curReturnedQty, curClearedQty, curPendingQty, strPriceCode, strNLAccountCode, datDelDueDate, sngVatPer, curSourceDocQty, curSourceDocPendingQty, strUserID, datModifiedOn, fAllocateStock, lngSourceRecSlNo, fIsEditable, markupValue) " +
                 "values (@DocNo, 'INV', 1, @Product, 'EA', @Product, 1, @Qty, 'WHOUSE', 4, 0, 4, 4, 20, 20, 4, 24, 20, 0, 0, 0, 0, 0, 0, 'S', 0, 0, 0, 0, 'C', '1001', '12/14/2026', 20, 0, 0, 'SYSTEM', '12/14/2026', 1, 0, 1, 0)",
                 new SqlParameter("@DocNo", docNo), new SqlParameter("@Product", product), new SqlParameter("@Qty", qty));
+        }
+
+
+        /// <summary>Adds a customer (SL) or supplier (PL) through the account form, as New does.</summary>
+        private static void AddAccount(string module, string code, string name, string currency = null)
+        {
+            GlobalVeriables.ModuleType = module;
+            GlobalVeriables.UserID = "SYSTEM";
+            AddSLPL.IsOnEdit = false;
+            using (AddSLPL form = new AddSLPL { IsAdding = true, Text = module == "SL" ? "Customer" : "Supplier" })
+            {
+                form.Show();
+                Company.Field<TextEdit>(form, "txtAcc").Text = code;
+                Company.Field<TextEdit>(form, "txtName").Text = name;
+                if (currency != null)
+                    Company.Field<TextEdit>(form, "txtCurrency").Text = currency;
+                Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+            }
+        }
+
+        /// <summary>Enters one batch invoice line dated date (sales to 4000, purchases to 5000,
+        /// standard VAT) and saves it, answering its dialogs.</summary>
+        private static void PostBatchInvoice(string module, string account, string reference, DateTime date, decimal net)
+        {
+            GlobalVeriables.ModuleType = module;
+            GlobalVeriables.FormName = "BatchInvoice";
+            GlobalVeriables.curDocType = "INV";
+            using (BatchInvoice form = new BatchInvoice())
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                GridView grid = Company.Field<GridView>(form, "grdvwBatchInv");
+                Company.AnsweringDialogs(() =>
+                {
+                    grid.FocusedRowHandle = 0;
+                    grid.SetRowCellValue(0, "Account", account);
+                    grid.SetRowCellValue(0, "Date", date);
+                    grid.SetRowCellValue(0, "Reference", reference);
+                    grid.SetRowCellValue(0, "NL A/C", module == "SL" ? "4000" : "5000");
+                    grid.SetRowCellValue(0, Company.Field<string>(form, "net"), net);
+                    grid.SetRowCellValue(0, "VAT", "S");
+                });
+                Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+            }
+        }
+
+
+        /// <summary>Enters one line of a detailed invoice of a foreign-currency account dated
+        /// date at exchange rate rate (sales to 4000, purchases to 5000, standard VAT) and saves
+        /// it, answering its dialogs.</summary>
+        private static void PostForeignInvoice(string module, string account, string reference, DateTime date, decimal rate, decimal net)
+        {
+            GlobalVeriables.ModuleType = module;
+            GlobalVeriables.FormName = "DetailInvoice";
+            GlobalVeriables.curDocType = "INV";
+            using (DetailedInvoice form = new DetailedInvoice { IsSales = module == "SL" })
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                TextEdit txtAccount = Company.Field<TextEdit>(form, "txtAccount");
+                txtAccount.Text = account;
+                Company.AnsweringDialogs(() => Company.Call(form, "txtAccount_Leave", txtAccount, EventArgs.Empty));
+                DateEdit dateEditDate = Company.Field<DateEdit>(form, "dateEditDate");
+                Company.AnsweringDialogs(() =>
+                {
+                    dateEditDate.DateTime = date;
+                    Company.Call(form, "dateEditDate_Leave", dateEditDate, EventArgs.Empty);
+                });
+                Company.Field<TextEdit>(form, "txtExchangeRate").Text = rate.ToString();
+                Company.Field<TextEdit>(form, "txtReference").Text = reference;
+                GridView grid = Company.Field<GridView>(form, "grdvwSalesInvoice");
+                Company.AnsweringDialogs(() =>
+                {
+                    grid.FocusedRowHandle = 0;
+                    grid.SetRowCellValue(0, "NL A/C", module == "SL" ? "4000" : "5000");
+                    grid.SetRowCellValue(0, Company.Field<string>(form, "net"), net);
+                    grid.SetRowCellValue(0, "VAT", "S");
+                });
+                Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+            }
+        }
+
+        /// <summary>Runs a step, reading and closing each form isReport picks once it shows;
+        /// message boxes are answered and their texts returned.</summary>
+        private static List<string> Reading(Func<Form, bool> isReport, Action step, Action<Form> read)
+        {
+            using (Timer closer = new Timer { Interval = 300 })
+            {
+                closer.Tick += (sender, e) =>
+                {
+                    foreach (Form form in Application.OpenForms)
+                    {
+                        if (!form.Visible || !isReport(form))
+                            continue;
+                        read(form);
+                        form.Close();
+                        break;
+                    }
+                };
+                closer.Start();
+                return Company.AnsweringDialogs(step);
+            }
+        }
+
+        /// <summary>The aged analysis of the account range as the ribbon button opens it: type is
+        /// the AgedType the button sets, fc its isFCReport; set fills the options before OK.</summary>
+        private static DataTable AgedAnalysis(string module, string type, bool fc, int kind, string account, DateTime asAt, Action<AgedAnalysisFilter> set = null)
+        {
+            GlobalVeriables.gstrHostCurCode = Company.Query(Company.Conn, "select strHostCurCode from tblNLOptions").Rows[0][0].ToString().Trim();
+            GlobalVeriables.CompanyId = 1;
+            GlobalVeriables.ModuleType = module;
+            GlobalVeriables.AgedType = type;
+            DataTable aged = null;
+            List<string> shown;
+            using (AgedAnalysisFilter filter = new AgedAnalysisFilter { isFCReport = fc })
+            {
+                Company.AnsweringDialogs(() => filter.Show());
+                Company.Field<ComboBoxEdit>(filter, "cmbAgedAnalysis").SelectedIndex = kind;
+                Company.Field<TextEdit>(filter, "txtCustFrom").Text = account;
+                Company.Field<TextEdit>(filter, "txtCustTo").Text = account;
+                Company.Field<DateEdit>(filter, "datAsAtDate").DateTime = asAt;
+                if (set != null)
+                    set(filter);
+                shown = Reading(form => form is AgeingReportForm, () => Company.Call(filter, "btnOk_Click", filter, EventArgs.Empty),
+                    report => aged = ((AgeingReportForm)report).dtReport.Copy());
+            }
+            Assert.Empty(shown);
+            Assert.NotNull(aged);
+            return aged;
+        }
+
+
+        /// <summary>The retrospective aged analysis of one account as at asAt (payments to the
+        /// same day), as the Retrospective choice of the aged analysis runs it: the rows the
+        /// report is given.</summary>
+        private static DataTable Retrospective(string module, string account, DateTime asAt, bool byDate)
+        {
+            GlobalVeriables.gstrHostCurCode = Company.Query(Company.Conn, "select strHostCurCode from tblNLOptions").Rows[0][0].ToString().Trim();
+            GlobalVeriables.CompanyId = 1;
+            GlobalVeriables.ModuleType = module;
+            GlobalVeriables.AgedType = "Retrospective";
+            DataTable data = null;
+            List<string> shown;
+            using (AgedAnalysisFilter filter = new AgedAnalysisFilter())
+            {
+                Company.AnsweringDialogs(() => filter.Show());
+                Company.Field<ComboBoxEdit>(filter, "cmbAgedAnalysis").SelectedIndex = 2;
+                Company.Field<TextEdit>(filter, "txtCustFrom").Text = account;
+                Company.Field<TextEdit>(filter, "txtCustTo").Text = account;
+                if (byDate)
+                {
+                    Company.Field<ComboBoxEdit>(filter, "cboReportBy").SelectedIndex = 0;
+                    Company.Field<DateEdit>(filter, "datReportDate").DateTime = asAt;
+                    Company.Field<DateEdit>(filter, "datPaymentDate").DateTime = asAt;
+                }
+                else
+                {
+                    Company.Field<TextEdit>(filter, "txtReportPeriod").Text = asAt.ToString("MM/yyyy");
+                    Company.Field<TextEdit>(filter, "txtPaymentPeriod").Text = asAt.ToString("MM/yyyy");
+                }
+                shown = Reading(form => form.GetType().Name == "PreviewForm", () => Company.Call(filter, "btnOk_Click", filter, EventArgs.Empty),
+                    preview => data = Company.Field<DataTable>(Company.Call(Company.Field<object>(filter, "report"), "GetDataSource", "dtReportData"), "Table").Copy());
+            }
+            Assert.Empty(shown);
+            Assert.NotNull(data);
+            return data;
+        }
+
+        /// <summary>The report row whose column column holds text.</summary>
+        private static DataRow Row(DataTable report, string column, string text)
+        {
+            return report.Rows.Cast<DataRow>().Single(row => row[column].ToString().Trim() == text);
+        }
+
+        private static decimal Amount(DataRow row, string column)
+        {
+            return Math.Abs(Convert.ToDecimal(row[column]));
         }
 
         [Fact]
@@ -106,6 +283,8 @@ namespace ZalmeNia.Tests
             }
 
             DataTable report = null;
+            string figure = null, caption = null;
+            object total = null;
             using (SalesPurchaseAnalysisCustomize options = new SalesPurchaseAnalysisCustomize { isRptDesign = false })
             {
                 Company.AnsweringDialogs(() =>
@@ -113,13 +292,257 @@ namespace ZalmeNia.Tests
                     options.Show();
                     Assert.Equal("ZZRT1", Company.Field<TextEdit>(options, "txtReportCode").Text);
                     Assert.Equal("Account", Company.Field<ComboBoxEdit>(options, "cboSortOn2").SelectedItem);
-                    Assert.True(Company.Opens<SalesPurchaseAnalysisCustReport>(() => Company.Call(options, "btnOk_Click", null, EventArgs.Empty), grid => report = grid.dtReport));
+                    figure = Company.Field<ComboBoxEdit>(options, "cboShowValue1").SelectedItem.ToString();
+                    Assert.True(Company.Opens<SalesPurchaseAnalysisCustReport>(() => Company.Call(options, "btnOk_Click", null, EventArgs.Empty), grid =>
+                    {
+                        report = grid.dtReport;
+                        GridView view = Company.Field<GridView>(grid, "grdVwReport");
+                        caption = view.Columns["Value1"].Caption;
+                        total = view.Columns["Value1"].Summary.Count == 0 ? null : view.Columns["Value1"].Summary[0].SummaryValue;
+                    }));
                 });
             }
 
             DataRow nut = report.Rows.Cast<DataRow>().Single(row => row["Product Code"].ToString().Contains("RTNUT"));
             Assert.StartsWith("RTSUP", nut["Account"].ToString());
             Assert.Equal(20m, Convert.ToDecimal(nut["Value1"]));
+            // The first value column shows the chosen figure and its total over the report.
+            Assert.Equal(figure, caption);
+            Assert.Equal(report.Rows.Cast<DataRow>().Sum(row => Convert.ToDecimal(row["Value1"])), Convert.ToDecimal(total));
+        }
+
+
+        [Fact]
+        public void SalesAgedSummary_PutsEachInvoiceInTheColumnOfItsAgeAndTotalsThem()
+        {
+            AddAccount("SL", "RA01", "Aged customer");
+            PostBatchInvoice("SL", "RA01", "RA01A", new DateTime(2026, 12, 14), 100m);
+            PostBatchInvoice("SL", "RA01", "RA01B", new DateTime(2026, 11, 1), 200m);
+            PostBatchInvoice("SL", "RA01", "RA01C", new DateTime(2026, 8, 1), 300m);
+
+            DataTable aged = AgedAnalysis("SL", "summury", false, 0, "RA01", new DateTime(2026, 12, 14));
+
+            // Columns: 1 future, 2 current, 3 over 30 days ... 7 over 150 days.
+            DataRow customer = Row(aged, "Code", "RA01");
+            Assert.Equal(120m, Amount(customer, "AgeingBalance2"));
+            Assert.Equal(240m, Amount(customer, "AgeingBalance3"));
+            Assert.Equal(360m, Amount(customer, "AgeingBalance6"));
+            Assert.Equal(720m, Amount(customer, "CustBal"));
+            Assert.Equal(720m, Amount(Row(aged, "Code", "Totals"), "CustBal"));
+            Assert.Equal(50m, Amount(Row(aged, "Code", "Percentage"), "AgeingBalance6"));
+        }
+
+        [Fact]
+        public void SalesAgedDetailed_ListsEachInvoiceUnderItsAgeAnInvoiceOfExactlyThirtyDaysBeingOverThirty()
+        {
+            AddAccount("SL", "RA02", "Detailed aged customer");
+            PostBatchInvoice("SL", "RA02", "RA02A", new DateTime(2026, 12, 14), 100m);
+            PostBatchInvoice("SL", "RA02", "RA02B", new DateTime(2026, 11, 14), 200m);
+            PostBatchInvoice("SL", "RA02", "RA02C", new DateTime(2026, 8, 1), 300m);
+
+            DataTable aged = AgedAnalysis("SL", "detail", false, 1, "RA02", new DateTime(2026, 12, 14));
+
+            Assert.Equal(120m, Amount(Row(aged, "Ref", "RA02A"), "Current"));
+            Assert.Equal(240m, Amount(Row(aged, "Ref", "RA02B"), "Over 30 Days"));
+            Assert.Equal(360m, Amount(Row(aged, "Ref", "RA02C"), "Over 120 Days"));
+            DataRow total = Row(aged, "Ref", "Total");
+            Assert.Equal(720m, Amount(total, "Balance"));
+            Assert.Equal(240m, Amount(total, "Over 30 Days"));
+        }
+
+        [Fact]
+        public void SalesAgedRetrospective_ByPeriod_AgesThePeriodsBeforeTheReportPeriodAndShowsALaterOneAsFuture()
+        {
+            AddAccount("SL", "RA03", "Retrospective customer");
+            PostBatchInvoice("SL", "RA03", "RA03A", new DateTime(2026, 12, 10), 100m);
+            PostBatchInvoice("SL", "RA03", "RA03B", new DateTime(2026, 10, 20), 200m);
+            PostBatchInvoice("SL", "RA03", "RA03C", new DateTime(2026, 7, 1), 300m);
+
+            DataTable aged = Retrospective("SL", "RA03", new DateTime(2026, 11, 30), false);
+
+            DataRow later = Row(aged, "RefNo", "RA03A");
+            Assert.Equal("Future", later["AgeingDesc1"]);
+            Assert.Equal(120m, Amount(later, "AgeingBal1"));
+            DataRow older = Row(aged, "RefNo", "RA03B");
+            Assert.Equal("Over 1 prd.", older["AgeingDesc3"]);
+            Assert.Equal(240m, Amount(older, "AgeingBal3"));
+            Assert.Equal(360m, Amount(Row(aged, "RefNo", "RA03C"), "AgeingBal6"));
+        }
+
+        [Fact]
+        public void PurchaseAgedDetailed_ListsEachInvoiceUnderItsAge()
+        {
+            AddAccount("PL", "RA04", "Detailed aged supplier");
+            PostBatchInvoice("PL", "RA04", "RA04A", new DateTime(2026, 12, 14), 100m);
+            PostBatchInvoice("PL", "RA04", "RA04B", new DateTime(2026, 9, 1), 200m);
+
+            DataTable aged = AgedAnalysis("PL", "detail", false, 1, "RA04", new DateTime(2026, 12, 14));
+
+            Assert.Equal(120m, Amount(Row(aged, "Ref", "RA04A"), "Current"));
+            Assert.Equal(240m, Amount(Row(aged, "Ref", "RA04B"), "Over 90 Days"));
+            Assert.Equal(360m, Amount(Row(aged, "Ref", "Total"), "Balance"));
+        }
+
+        [Fact]
+        public void PurchaseAgedRetrospective_ByDate_PutsEachInvoiceUnderTheHeadingOfItsAge()
+        {
+            AddAccount("PL", "RA08", "Retrospective supplier");
+            PostBatchInvoice("PL", "RA08", "RA08A", new DateTime(2026, 12, 10), 100m);
+            PostBatchInvoice("PL", "RA08", "RA08B", new DateTime(2026, 10, 20), 200m);
+            PostBatchInvoice("PL", "RA08", "RA08C", new DateTime(2026, 7, 1), 300m);
+
+            DataTable aged = Retrospective("PL", "RA08", new DateTime(2026, 11, 30), true);
+
+            // 41 days old as at the report date: under "Over 30 days", not "Current".
+            DataRow older = Row(aged, "RefNo", "RA08B");
+            Assert.Equal("Over 30 days", older["AgeingDesc3"]);
+            Assert.Equal(240m, Amount(older, "AgeingBal3"));
+            Assert.Equal(0m, Amount(older, "AgeingBal2"));
+            Assert.Equal(120m, Amount(Row(aged, "RefNo", "RA08A"), "AgeingBal1"));
+            Assert.Equal(360m, Amount(Row(aged, "RefNo", "RA08C"), "AgeingBal6"));
+        }
+
+        [Fact]
+        public void FCSalesAgedSummary_AgesTheForeignCustomerInItsOwnCurrency()
+        {
+            AddAccount("SL", "RAF1", "Euro customer", "EUR");
+            PostForeignInvoice("SL", "RAF1", "RAF1A", new DateTime(2026, 12, 14), 2m, 100m);
+            PostForeignInvoice("SL", "RAF1", "RAF1B", new DateTime(2026, 10, 1), 2m, 200m);
+            PostForeignInvoice("SL", "RAF1", "RAF1C", new DateTime(2026, 5, 1), 2m, 300m);
+
+            DataTable aged = AgedAnalysis("SL", "summury", true, 0, "RAF1", new DateTime(2026, 12, 14));
+
+            DataRow customer = Row(aged, "Code", "RAF1");
+            Assert.Equal(120m, Amount(customer, "AgeingBalance2"));
+            Assert.Equal(240m, Amount(customer, "AgeingBalance4"));
+            Assert.Equal(360m, Amount(customer, "AgeingBalance7"));
+            Assert.Equal(720m, Amount(Row(aged, "Code", "Totals in Euro"), "CustBal"));
+        }
+
+        [Fact]
+        public void FCSalesAgedDetailed_ListsTheForeignInvoicesInTheirCurrency()
+        {
+            AddAccount("SL", "RAF3", "Euro detailed customer", "EUR");
+            PostForeignInvoice("SL", "RAF3", "RAF3A", new DateTime(2026, 12, 14), 2m, 100m);
+            PostForeignInvoice("SL", "RAF3", "RAF3B", new DateTime(2026, 10, 1), 2m, 200m);
+
+            DataTable aged = AgedAnalysis("SL", "detail", true, 1, "RAF3", new DateTime(2026, 12, 14));
+
+            Assert.Equal(120m, Amount(Row(aged, "Ref", "RAF3A"), "Current"));
+            Assert.Equal(240m, Amount(Row(aged, "Ref", "RAF3B"), "Over 60 Days"));
+            Assert.Equal(360m, Amount(Row(aged, "Ref", "Total"), "Balance"));
+        }
+
+        [Fact]
+        public void FCPurchaseAgedSummary_AgesTheForeignSupplierInItsOwnCurrency()
+        {
+            AddAccount("PL", "RAF2", "Euro supplier", "EUR");
+            PostForeignInvoice("PL", "RAF2", "RAF2A", new DateTime(2026, 12, 14), 2m, 100m);
+            PostForeignInvoice("PL", "RAF2", "RAF2B", new DateTime(2026, 10, 1), 2m, 200m);
+
+            DataTable aged = AgedAnalysis("PL", "summury", true, 0, "RAF2", new DateTime(2026, 12, 14));
+
+            DataRow supplier = Row(aged, "Code", "RAF2");
+            Assert.Equal(120m, Amount(supplier, "AgeingBalance2"));
+            Assert.Equal(240m, Amount(supplier, "AgeingBalance4"));
+            Assert.Equal(360m, Amount(Row(aged, "Code", "Totals in Euro"), "CustBal"));
+        }
+
+        [Fact]
+        public void FCPurchaseAgedDetailed_ListsTheForeignInvoicesInTheirCurrency()
+        {
+            AddAccount("PL", "RAF4", "Euro detailed supplier", "EUR");
+            PostForeignInvoice("PL", "RAF4", "RAF4A", new DateTime(2026, 12, 14), 2m, 100m);
+            PostForeignInvoice("PL", "RAF4", "RAF4B", new DateTime(2026, 10, 1), 2m, 200m);
+
+            DataTable aged = AgedAnalysis("PL", "detail", true, 1, "RAF4", new DateTime(2026, 12, 14));
+
+            Assert.Equal(120m, Amount(Row(aged, "Ref", "RAF4A"), "Current"));
+            Assert.Equal(240m, Amount(Row(aged, "Ref", "RAF4B"), "Over 60 Days"));
+            Assert.Equal(360m, Amount(Row(aged, "Ref", "Total"), "Balance"));
+        }
+
+        [Fact]
+        public void SalesAnalysisSummary_ByCustomer_TotalsTheSalesOfEachPeriod()
+        {
+            AddAccount("SL", "RA05", "Analysed customer");
+            PostBatchInvoice("SL", "RA05", "RA05A", new DateTime(2026, 11, 10), 100m);
+            PostBatchInvoice("SL", "RA05", "RA05B", new DateTime(2026, 12, 10), 50m);
+            GlobalVeriables.ModuleType = "SL";
+            GlobalVeriables.CompanyId = 1;
+            DataTable report = null;
+            List<string> shown;
+            using (SalesAnalysisSummaryOption options = new SalesAnalysisSummaryOption())
+            {
+                Company.AnsweringDialogs(() => options.Show());
+                Company.Field<CheckEdit>(options, "chkRangeofPeriod").Checked = true;
+                Company.Field<TextEdit>(options, "txtPeriodFrom").Text = "11/2026";
+                Company.Field<TextEdit>(options, "txtPeriodTo").Text = "12/2026";
+                Company.Field<ComboBoxEdit>(options, "cmbCustAccount").SelectedIndex = 1;
+                Company.Field<TextEdit>(options, "txtCustomerAcc").Text = "RA05";
+                Company.Field<TextEdit>(options, "txtCustomerAccTo").Text = "RA05";
+                shown = Reading(form => form is SalesAnalysisReportJalrozo, () => Company.Call(options, "btnOk_Click", options, EventArgs.Empty),
+                    form => report = SalesAnalysisReportJalrozo.dsGridList.Tables[0].Copy());
+            }
+
+            Assert.Empty(shown);
+            DataRow customer = Row(report, "Description", "RA05 - Analysed customer");
+            Assert.Equal(100m, Amount(customer, "11/2026"));
+            Assert.Equal(50m, Amount(customer, "12/2026"));
+        }
+
+        /// <summary>The detailed sales (SL) or purchase (PL) analysis of one account over
+        /// periods 11 to 12/2026, as its options form runs it: the rows the report shows.</summary>
+        private static DataTable DetailedAnalysis(string module, string account)
+        {
+            GlobalVeriables.ModuleType = module;
+            GlobalVeriables.CompanyId = 1;
+            DataTable report = null;
+            List<string> shown;
+            using (SalesAnalysisOptions options = new SalesAnalysisOptions())
+            {
+                Company.AnsweringDialogs(() => options.Show());
+                Company.Field<CheckEdit>(options, "chkRangeofPeriod").Checked = true;
+                Company.Field<TextEdit>(options, "txtPeriodFrom").Text = "11/2026";
+                Company.Field<TextEdit>(options, "txtPeriodTo").Text = "12/2026";
+                Company.Field<ComboBoxEdit>(options, "cmbCustAccount").SelectedIndex = 1;
+                Company.Field<TextEdit>(options, "txtCustomerAcc").Text = account;
+                Company.Field<TextEdit>(options, "txtCustomerAccTo").Text = account;
+                shown = Reading(form => form is SalesAnalysisReportJalrozo, () => Company.Call(options, "btnOk_Click", options, EventArgs.Empty),
+                    form => report = SalesAnalysisReportJalrozo.dsGridList.Tables[0].Copy());
+            }
+            Assert.Empty(shown);
+            Assert.NotNull(report);
+            return report;
+        }
+
+        [Fact]
+        public void SalesAnalysisDetailed_ListsTheCustomersInvoicesWithAGrandTotal()
+        {
+            AddAccount("SL", "RA06", "Detail analysed customer");
+            PostBatchInvoice("SL", "RA06", "RA06A", new DateTime(2026, 11, 10), 100m);
+            PostBatchInvoice("SL", "RA06", "RA06B", new DateTime(2026, 12, 10), 50m);
+
+            DataTable report = DetailedAnalysis("SL", "RA06");
+
+            Assert.Equal(120m, Amount(Row(report, "Reference", "RA06A"), "GrossAmount"));
+            DataRow total = report.Rows.Cast<DataRow>().Single(row => row.Table.Columns.Cast<DataColumn>().Any(c => row[c].ToString().Trim() == "Grand Total"));
+            Assert.Equal(150m, Amount(total, "INVAmount"));
+            Assert.Equal(180m, Amount(total, "GrossAmount"));
+        }
+
+        [Fact]
+        public void PurchaseAnalysisDetailed_ListsTheSuppliersInvoicesWithAGrandTotal()
+        {
+            AddAccount("PL", "RA09", "Detail analysed supplier");
+            PostBatchInvoice("PL", "RA09", "RA09A", new DateTime(2026, 11, 10), 100m);
+            PostBatchInvoice("PL", "RA09", "RA09B", new DateTime(2026, 12, 10), 50m);
+
+            DataTable report = DetailedAnalysis("PL", "RA09");
+
+            Assert.Equal(60m, Amount(Row(report, "Reference", "RA09B"), "GrossAmount"));
+            DataRow total = report.Rows.Cast<DataRow>().Single(row => row.Table.Columns.Cast<DataColumn>().Any(c => row[c].ToString().Trim() == "Grand Total"));
+            Assert.Equal(180m, Amount(total, "GrossAmount"));
         }
     }
 }

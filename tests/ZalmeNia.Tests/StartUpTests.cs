@@ -370,9 +370,12 @@ namespace ZalmeNia.Tests
                     foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                     {
                         T next = form as T;
-                        if (next != null && next.Visible && !before.Contains(next) && !shown.Contains(next))
+                        // A form closed while it still loads stays open under Mono: it is
+                        // closed again on the next tick while it is visible.
+                        if (next != null && next.Visible && !before.Contains(next))
                         {
-                            shown.Add(next);
+                            if (!shown.Contains(next))
+                                shown.Add(next);
                             close(next);
                         }
                     }

@@ -24,6 +24,8 @@ public sealed class Translator
     readonly Dictionary<string, string> _aliases = new(StringComparer.OrdinalIgnoreCase);
     readonly List<string> _tables = new();
     readonly HashSet<TSqlFragment> _rawStrings = new();
+    /// <summary>Text variables compared with a date: SQL Server converts them to the date (month/day/year first).</summary>
+    readonly HashSet<TSqlFragment> _dateTexts = new();
     readonly Dictionary<string, QueryExpression> _derived = new(StringComparer.OrdinalIgnoreCase);
     readonly HashSet<QueryExpression> _resolving = new();
     public readonly HashSet<string> Variables = new(StringComparer.OrdinalIgnoreCase);
@@ -60,7 +62,7 @@ public sealed class Translator
     {
         _tokens = root.ScriptTokenStream;
         _starts = new Dictionary<int, List<TSqlFragment>>();
-        _aliases.Clear(); _tables.Clear(); Variables.Clear(); _rawStrings.Clear(); _derived.Clear();
+        _aliases.Clear(); _tables.Clear(); Variables.Clear(); _rawStrings.Clear(); _dateTexts.Clear(); _derived.Clear();
         root.Accept(new Collector(this));
         foreach (var l in _starts.Values) l.Sort((a, b) => (b.LastTokenIndex - b.FirstTokenIndex).CompareTo(a.LastTokenIndex - a.FirstTokenIndex));
     }
@@ -156,10 +158,15 @@ public sealed class Translator
             case SelectStarExpression s:
                 if (s.Qualifier == null) return "*";
                 return Q(s.Qualifier.Identifiers[^1].Value) + ".*";
-            case VariableReference v: Variables.Add(v.Name); return v.Name;
+            case VariableReference v: Variables.Add(v.Name); return _dateTexts.Contains(v) ? $"COALESCE(STR_TO_DATE({v.Name}, '%m/%d/%Y %H:%i:%s'), STR_TO_DATE({v.Name}, '%m/%d/%Y'), {v.Name})" : v.Name;
             case VariableTableReference vt: return Q(vt.Variable.Name) + (vt.Alias != null ? " AS " + Q(vt.Alias.Value) : "");
             case GlobalVariableExpression g: return GlobalVar(g.Name);
             case StringLiteral s: return _rawStrings.Contains(s) ? Lit(s.Value) : StringLit(s.Value);
+            case BooleanComparisonExpression bc when (bc.FirstExpression is VariableReference || bc.SecondExpression is VariableReference)
+                && (bc.FirstExpression is VariableReference ? TypeOf(bc.FirstExpression)?.IsString == true && TypeOf(bc.SecondExpression)?.IsDate == true
+                    : TypeOf(bc.SecondExpression)?.IsString == true && TypeOf(bc.FirstExpression)?.IsDate == true):
+                _dateTexts.Add(bc.FirstExpression is VariableReference ? bc.FirstExpression : bc.SecondExpression);
+                return null;
             case BooleanComparisonExpression bc when bc.FirstExpression is StringLiteral || bc.SecondExpression is StringLiteral:
                 {
                     var other = bc.FirstExpression is StringLiteral ? bc.SecondExpression : bc.FirstExpression;

@@ -1352,10 +1352,12 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (any.Count > 0) parts.Add("(" + string.Join(" OR ", any.ToArray()) + ")");
             }
             string filter = string.Join(" AND ", parts.ToArray());
-            try { if (dv.RowFilter != filter) dv.RowFilter = filter; }
+            // ColumnFilterChanged tells of a changed filter only, not of a new data source.
+            bool changed = false;
+            try { if (dv.RowFilter != filter) { dv.RowFilter = filter; changed = true; } }
             catch (Exception) { }
             if (focusedRow >= DataRowCount) focusedRow = DataRowCount - 1;
-            if (ColumnFilterChanged != null) ColumnFilterChanged(this, EventArgs.Empty);
+            if (changed && ColumnFilterChanged != null) ColumnFilterChanged(this, EventArgs.Empty);
             UpdateFooter();
         }
 

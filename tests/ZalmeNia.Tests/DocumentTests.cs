@@ -20,13 +20,19 @@ namespace ZalmeNia.Tests
     /// </summary>
     public class DocumentTests
     {
-        /// <summary>A purchase order of supplier DLSUP for 5 of product DLWIDGET, saved as the
-        /// purchase entry screen saves one.</summary>
-        private static void SavePurchaseOrder(string docNo)
+        /// <summary>Supplier DLSUP and product DLWIDGET (cost 4.00, sale price 10.00) in warehouse WHOUSE.</summary>
+        private static void AddSupplierAndProduct()
         {
             Company.Execute("if not exists (select 1 from tblPLCustomerMaster where strCustCode = 'DLSUP') insert into tblPLCustomerMaster (strCustCode, strCustName, strAddress1, strCurCode, strVATCode, strCountryCode, strCustControlAccCode, strDefaWHCode, intCrDays, curCustBal, fIsOnHold, curCustDisc, curSetlDisc) values ('DLSUP', 'Doclist Supplies', '1 Mill Lane', 'GBP', 'S', 'GB', '2100', 'WHOUSE', 30, 0, 0, 0, 0)");
             Company.Execute("if not exists (select 1 from tblStockMst where strDorrevikCode = 'DLWIDGET') insert into tblStockMst (strDorrevikCode, strDorrevikDesc, strUOM, lngPartsPerUnit, strSuppCode, strVatCode, curUdCostPrice, curUdSalePrice1, curAvgCostPrice, fIsNonStock, fIsBOM, fIsObsolete, fIsBatchRef, fIsUseMarkup, fIsHidden, strNLAccCode, curWeight) values ('DLWIDGET', 'Doclist widget', 'EA', 1, 'DLSUP', 'S', 4, 10, 4, 0, 0, 0, 0, 0, 0, '1001', 1)");
             Company.Execute("if not exists (select 1 from tblDorrevikSummary where strDorrevikCode = 'DLWIDGET') insert into tblDorrevikSummary (strDorrevikCode, strWhCode, curPhysicalQty, curQtyOnOrder, curAllocQty, curFreeQty) values ('DLWIDGET', 'WHOUSE', 0, 0, 0, 0)");
+        }
+
+        /// <summary>A purchase order of supplier DLSUP for 5 of product DLWIDGET, saved as the
+        /// purchase entry screen saves one.</summary>
+        private static void SavePurchaseOrder(string docNo)
+        {
+            AddSupplierAndProduct();
             Company.Execute("update tblDorrevikSummary set curQtyOnOrder = curQtyOnOrder + 5 where strDorrevikCode = 'DLWIDGET'");
             Company.Execute("insert into tblPOPHeaderTran (strSopDocNo, strDocType, datDocDate, strDocGenType, strRefDocNo, strDocStatus, strDelAccName, strDelAdd1, strInvAccCode, strInvAccName, strInvAdd1, intPeriod, intYearNo, strPayDays, strCountryCode, strVatCode, datDelDueDate, strWhCode, sngDiscount, curSettlDiscAmt, sngCustSetlDiscount, intOrderPriority, strPriceCode, intNoofPrints, datPayDueDate, curInvoiceTotal, curVatTotal, curDocValue, curDocCost, curHCInvoiceTotal, curHCVatTotal, curHCDocValue, curHCDocCost, curExchRate, strCurCode, strConvMethod, curSLJrnlNo, intStockPostStatus, intSalesPostStatus, datPrevFollowUp, datNextFollowUp, strUserID, datModifiedOn, intDocRevisionNo, intRecSource, fIsExcessDeliv, fIsPartDeliv, fisPrinted, fIsUsed, curPaytDiscAmt) " +
                 "values (@DocNo, 'ORD', '12/14/2026', 'M', @DocNo, 'N', 'Demo Company Ltd', '1 High Street', 'DLSUP', 'Doclist Supplies', '1 Mill Lane', 12, 2026, '30', 'GB', 'S', '12/14/2026', 'WHOUSE', 0, 0, 0, 1, 'C', 0, '12/14/2026', 20, 4, 24, 0, 0, 0, 0, 0, 1, 'GBP', 'M', 0, 1, 0, '12/14/2026', '12/14/2026', 'SYSTEM', '12/14/2026', 0, 0, 0, 1, 0, 1, 0)",
@@ -326,6 +332,74 @@ namespace ZalmeNia.Tests
             {
                 Company.Execute("update tblNlOptions set fisShowDeleteOption = @Before", new SqlParameter("@Before", before));
             }
+        }
+            [Fact]
+        public void PeriodicPurchaseOrder_DueIsPostedFromTheDueListAsANewOrder()
+        {
+            SavePurchaseOrder("PPE91001");
+            Company.Execute("update tblPOPHeaderTran set strDocType = 'PER' where strSopDocNo = 'PPE91001'; update tblPOPDetailTran set strDocType = 'PER' where strSopDocNo = 'PPE91001'");
+            Company.Execute("insert into tblPeriodicDocument (strSopDocNo, strSopDocName, strModuleType, strDocType, strDocPrefix, intFrequency, strFrequencyDesc, datFirstDate, datFinalDate, intCopies, intNoGenerated) values ('PPE91001', 'Purchase Order', 'PO', 'ORD', 'POR', 1, 'Months', @First, @Final, 12, 0)",
+                new SqlParameter("@First", DateTime.Today.AddDays(-10)), new SqlParameter("@Final", DateTime.Today.AddYears(1)));
+            string orders = "select h.strSopDocNo, d.curDocQty from tblPOPHeaderTran h join tblPOPDetailTran d on d.strSopDocNo = h.strSopDocNo where h.strDocType = 'ORD' and h.strInvAccCode = 'DLSUP'";
+            List<string> before = Company.Query(Company.Conn, orders).Rows.Cast<DataRow>().Select(r => r["strSopDocNo"].ToString()).ToList();
+            List<string> shown;
+            DataTable periodic;
+            bool listed = false;
+            try
+            {
+                shown = WithList("PO", list => listed = Company.Opens<PeriodicDocPostingList>(() => list.loadGridsforPost(), form =>
+                {
+                    form.dtDocPostingList.Select("[Doc.No.] = 'PPE91001'").Single()["Select"] = true;
+                    Company.Call(form, "btnPost_Click", form, EventArgs.Empty);
+                }));
+            }
+            finally
+            {
+                // Not left due: the Dashboard lists the due documents when a company opens.
+                periodic = Company.Query(Company.Conn, "select intNoGenerated, datRecentDate from tblPeriodicDocument where strSopDocNo = 'PPE91001'");
+                Company.Execute("delete from tblPeriodicDocument where strSopDocNo = 'PPE91001'");
+            }
+            Assert.True(listed);
+            Assert.Equal(1, Convert.ToInt32(periodic.Rows[0]["intNoGenerated"]));
+            Assert.Equal(DateTime.Today, Convert.ToDateTime(periodic.Rows[0]["datRecentDate"]));
+            Assert.Contains(shown, text => text.Contains("1 periodic document(s) posted."));
+            DataRow posted = Company.Query(Company.Conn, orders).Rows.Cast<DataRow>().Single(r => !before.Contains(r["strSopDocNo"].ToString()));
+            Assert.Equal(5m, Convert.ToDecimal(posted["curDocQty"]));
+        }
+            [Fact]
+        public void PeriodicSalesOrder_DueIsPostedFromTheDueListAsANewOrder()
+        {
+            AddSupplierAndProduct();
+            Company.Execute("if not exists (select 1 from tblCustomerMaster where strCustCode = 'DLCUS') insert into tblCustomerMaster (strCustCode, strCustName, strAddress1, strCurCode, strCountryCode, strCustSalesAccCode, strCustControlAccCode, strVATCode, strInvPriceCode, curCustDisc, curSetlDisc, strDefaWHCode, intCrDays, curCrLimit, curCustBal, curCustTurnOver) values ('DLCUS', 'Doclist Customer', '2 Mill Lane', 'GBP', 'GB', '4000', '1100', 'S', '1', 0, 0, 'WHOUSE', 30, 10000, 0, 0)");
+            Company.Execute("insert into tblHeaderTran (strSopDocNo, strDocType, datDocDate, strDocGenType, strRefDocNo, strDocStatus, strDelAccName, strDelAdd1, strInvAccCode, strInvAccName, strInvAdd1, intPeriod, intYearNo, strPayDays, strCountryCode, strVatCode, datDelDueDate, strWhCode, sngDiscount, curSettlDiscAmt, sngCustSetlDiscount, intOrderPriority, strPriceCode, intNoofPrints, datPayDueDate, curInvoiceTotal, curVatTotal, curDocValue, curDocCost, curHCInvoiceTotal, curHCVatTotal, curHCDocValue, curHCDocCost, curExchRate, strCurCode, strConvMethod, curSLJrnlNo, intStockPostStatus, intSalesPostStatus, datPrevFollowUp, datNextFollowUp, strUserID, datModifiedOn, intDocRevisionNo, intRecSource, fIsExcessDeliv, fIsPartDeliv, fisPrinted, fIsUsed, curPaytDiscAmt) " +
+                "values (@DocNo, 'PER', '12/14/2026', 'M', @DocNo, 'N', 'Demo Company Ltd', '1 High Street', 'DLCUS', 'Doclist Customer', '2 Mill Lane', 12, 2026, '30', 'GB', 'S', '12/14/2026', 'WHOUSE', 0, 0, 0, 1, '1', 0, '12/14/2026', 50, 10, 60, 0, 0, 0, 0, 0, 1, 'GBP', 'M', 0, 1, 0, '12/14/2026', '12/14/2026', 'SYSTEM', '12/14/2026', 0, 0, 0, 1, 0, 1, 0)",
+                new SqlParameter("@DocNo", "SPE91001"));
+            Company.Execute("insert into tblDetailTran (strSopDocNo, strDocType, lngRecSlNo, strDorrevikCode, strDorrevikUnit, strDorrevikDesc, lngPartsPerUnit, curDocQty, strWhCode, curUnitPrice, sngDiscPercent, curDiscPrice, curPriceForStock, curValueForStock, curInvoiceAmt, curVatAmount, curTotalTranAmt, curCOGS, curHCUnitPrice, curHCDiscPrice, curHCInvoiceAmt, curHCVatAmount, curHCTotalTranAmt, curHCCOGS, strProdVatCode, curServicedQty, curReturnedQty, curClearedQty, curPendingQty, strPriceCode, strNLAccountCode, datDelDueDate, sngVatPer, curSourceDocQty, curSourceDocPendingQty, strUserID, datModifiedOn, fAllocateStock, lngSourceRecSlNo, fIsEditable, markupValue) " +
+                "values (@DocNo, 'PER', 1, 'DLWIDGET', 'EA', 'Doclist widget', 1, 5, 'WHOUSE', 10, 0, 10, 10, 50, 50, 10, 60, 20, 0, 0, 0, 0, 0, 0, 'S', 0, 0, 0, 5, '1', '4000', '12/14/2026', 20, 0, 0, 'SYSTEM', '12/14/2026', 1, 0, 1, 0)",
+                new SqlParameter("@DocNo", "SPE91001"));
+            Company.Execute("insert into tblPeriodicDocument (strSopDocNo, strSopDocName, strModuleType, strDocType, strDocPrefix, intFrequency, strFrequencyDesc, datFirstDate, datFinalDate, intCopies, intNoGenerated) values ('SPE91001', 'Order', 'SO', 'ORD', 'SOR', 1, 'Months', @First, @Final, 12, 0)",
+                new SqlParameter("@First", DateTime.Today.AddDays(-10)), new SqlParameter("@Final", DateTime.Today.AddYears(1)));
+            string orders = "select h.strSopDocNo, d.curDocQty from tblHeaderTran h join tblDetailTran d on d.strSopDocNo = h.strSopDocNo where h.strDocType = 'ORD' and h.strInvAccCode = 'DLCUS'";
+            List<string> before = Company.Query(Company.Conn, orders).Rows.Cast<DataRow>().Select(r => r["strSopDocNo"].ToString()).ToList();
+            List<string> shown;
+            DataTable periodic;
+            try
+            {
+                shown = WithList("SO", list => Company.Opens<PeriodicDocPostingList>(() => list.loadGridsforPost(), form =>
+                {
+                    form.dtDocPostingList.Select("[Doc.No.] = 'SPE91001'").Single()["Select"] = true;
+                    Company.Call(form, "btnPost_Click", form, EventArgs.Empty);
+                }));
+            }
+            finally
+            {
+                periodic = Company.Query(Company.Conn, "select intNoGenerated from tblPeriodicDocument where strSopDocNo = 'SPE91001'");
+                Company.Execute("delete from tblPeriodicDocument where strSopDocNo = 'SPE91001'");
+            }
+            Assert.Equal(1, Convert.ToInt32(periodic.Rows[0]["intNoGenerated"]));
+            Assert.Contains(shown, text => text.Contains("1 periodic document(s) posted."));
+            DataRow posted = Company.Query(Company.Conn, orders).Rows.Cast<DataRow>().Single(r => !before.Contains(r["strSopDocNo"].ToString()));
+            Assert.Equal(5m, Convert.ToDecimal(posted["curDocQty"]));
         }
     }
 }

@@ -1130,9 +1130,12 @@ namespace ZalmeNia.BussinessLogic
                 List<SqlParameter> parameters = new List<SqlParameter>();
                 string filter = salesAnalysisFilter(parameters, fromPeriod, toPeriod, productFrom, productTo, catFrom, catTo, custFrom, custTo, classFrom, classTo);
                 string sign = "(CASE WHEN h.strDocType = 'CRN' THEN -1 ELSE 1 END)";
+                // Home-currency documents carry their amounts in the document columns only.
+                string value = "(CASE WHEN ISNULL(d.curHCInvoiceAmt, 0) <> 0 THEN d.curHCInvoiceAmt ELSE ISNULL(d.curInvoiceAmt, 0) END)";
+                string cost = "(CASE WHEN ISNULL(d.curHCCOGS, 0) <> 0 THEN d.curHCCOGS ELSE ISNULL(d.curCOGS, 0) END)";
                 string strQuery = "SELECT d.strDorrevikCode, CAST(h.intPeriod AS VARCHAR(10)) + '/' + CAST(h.intYearNo AS VARCHAR(10)) AS Periods, " +
-                                  "SUM(" + sign + " * ISNULL(d.curHCInvoiceAmt, 0)) AS TotalSales, " +
-                                  "SUM(" + sign + " * (ISNULL(d.curHCInvoiceAmt, 0) - ISNULL(d.curHCCOGS, 0))) AS TotalMargin " +
+                                  "SUM(" + sign + " * " + value + ") AS TotalSales, " +
+                                  "SUM(" + sign + " * (" + value + " - " + cost + ")) AS TotalMargin " +
                                   "FROM " + src.Header + " h INNER JOIN " + src.Detail + " d ON d.strSopDocNo = h.strSopDocNo AND d.strDocType = h.strDocType " +
                                   "INNER JOIN tblStockMst s ON s.strDorrevikCode = d.strDorrevikCode " +
                                   "LEFT JOIN " + src.Account + " c ON c.strCustCode = h.strInvAccCode " +

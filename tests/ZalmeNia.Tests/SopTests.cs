@@ -337,5 +337,27 @@ namespace ZalmeNia.Tests
                 Assert.Equal("TSP06", batch[0]["ProdCode"]);
             }
         }
+
+        [Fact]
+        public void SalesAnalysisByValue_ReportsTheInvoicedValueOfTheProduct()
+        {
+            AddCustomerAndProduct("TSC07", "TSP07");
+            EnterDocument("Invoice", "INV", 5, "TSC07", null, "TSP07", "4", new List<string>());
+            GlobalVeriables.ModuleType = "SO";
+            DataTable report = null;
+            using (SalesAnalysisByValue options = new SalesAnalysisByValue())
+            {
+                Company.AnsweringDialogs(() =>
+                {
+                    options.Show();
+                    Company.Field<TextEdit>(options, "txtProductFrom").Text = "TSP07";
+                    Company.Field<TextEdit>(options, "txtProductTo").Text = "TSP07";
+                    Assert.True(Company.Opens<SLPLAnalysisByQtyReport>(() => Company.Call(options, "btnOk_Click", null, EventArgs.Empty), grid => report = grid.dtReport));
+                });
+            }
+
+            DataRow sales = report.AsEnumerable().Single(row => row["Products"].ToString().StartsWith("TSP07") && Convert.ToInt32(row["IsMargin"]) == 0);
+            Assert.Equal(40m, Convert.ToDecimal(sales["Total"]));
+        }
     }
 }

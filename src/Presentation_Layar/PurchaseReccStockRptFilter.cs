@@ -442,11 +442,11 @@ namespace ZalmeNia.Presentation_Layar
                                         }
                                         else
                                         {
-                                            // Lead time is kept numeric; a blank or null value
-                                            // throws here.
+                                            // Lead time is kept numeric; a product without one
+                                            // keeps it empty.
                                             if (col.ColumnName.ToString() == "Lead Time")
                                             {
-                                                drnew[col.ColumnName.ToString()] = Convert.ToInt32(drRecord[col.ColumnName.ToString()]);
+                                                drnew[col.ColumnName.ToString()] = drRecord[col.ColumnName.ToString()];
                                             }
                                             else
                                             {

@@ -1,6 +1,14 @@
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
 using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
+using ZalmeNia.DataAccess;
 using ZalmeNia.Presentation_Layar;
 
 namespace ZalmeNia.Tests
@@ -18,10 +26,10 @@ namespace ZalmeNia.Tests
             using (rptFilterStock form = new rptFilterStock { Text = "Quantity Detail List-Options" })
             {
                 form.Show();
-                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtProductFrom").Text = "SRQ1";
-                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtProductTo").Text = "SRQ1";
-                Company.Field<DevExpress.XtraEditors.CheckEdit>(form, "chkSubTotal").Checked = true;
-                Assert.Empty(Company.AnsweringDialogs(() => report = ReportShown(() => Company.Call(form, "btnOk_Click", form, EventArgs.Empty))));
+                Company.Field<TextEdit>(form, "txtProductFrom").Text = "SRQ1";
+                Company.Field<TextEdit>(form, "txtProductTo").Text = "SRQ1";
+                Company.Field<CheckEdit>(form, "chkSubTotal").Checked = true;
+                Assert.Empty(Company.AnsweringDialogs(() => report = ReportShown<rptgrdStokReport>(() => Company.Call(form, "btnOk_Click", form, EventArgs.Empty), r => r.dtRpt)));
             }
 
             DataRow product = report.Select("[Product Code] = 'SRQ1'")[0];
@@ -31,20 +39,321 @@ namespace ZalmeNia.Tests
             Assert.Equal("1", subTotal["Quantity Allocated"].ToString());
         }
 
-        /// <summary>Runs a step that opens the stock report grid modally, and returns the table it was given, closing it.</summary>
-        private static DataTable ReportShown(Action step)
+        [Fact]
+        public void AdditionalIssues_PostsTheLineAddedBelowTheWorkOrdersIssue()
         {
-            DataTable shown = null;
-            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
+            Product("SRAPART", 2m);
+            Product("SRAFIN", 0m);
+            Company.Execute("insert into tblDorrevikSummary (strDorrevikCode, strWhCode, curQtyReceived, curPhysicalQty, curFreeQty) values ('SRAPART', 'WHOUSE', 30, 30, 30)");
+            Company.Execute("insert into tblDorrevikRelated (strRelationType, strDorrevikParentCode, strDorrevikChildCode, strDorrevikChildWhCode, curRate, curRelationQty, intLevel, fIsRequired) values ('B', 'SRAFIN', 'SRAPART', 'WHOUSE', 2, 2, 0, 1)");
+            Assert.Empty(StockTests.Production("IssueToProduction", form =>
+            {
+                Company.Field<TextEdit>(form, "txtWorkOrderRef").Text = "951";
+                Company.Call(form, "txtWorkOrderRef_Leave", form, EventArgs.Empty);
+                Company.Field<TextEdit>(form, "txtProduct").Text = "SRAFIN";
+                Company.Call(form, "txtProduct_Leave", form, EventArgs.Empty);
+                Company.Field<TextEdit>(form, "txtQtyToProduce").Text = "3";
+                Company.Call(form, "txtQtyToProduce_Leave", form, EventArgs.Empty);
+            }));
+
+            Assert.Empty(StockTests.Production("AdditionalIssues", form =>
+            {
+                Company.Field<TextEdit>(form, "txtWorkOrderRef").Text = "951";
+                Company.Call(form, "txtWorkOrderRef_Leave", form, EventArgs.Empty);
+                GridView lines = Company.Field<GridView>(form, "grdvwIssueToProduction");
+                // The work order's issued line comes first; the additional line goes below it.
+                lines.FocusedRowHandle = 1;
+                lines.SetRowCellValue(1, "Product", "SRAPART");
+                lines.SetRowCellValue(1, "From WH", "WHOUSE");
+                lines.SetRowCellValue(1, "To WH", "WHOUSE");
+                lines.SetRowCellValue(1, "Quantity", "2");
+            }));
+
+            DataTable issued = Company.Query(Company.Conn, "select d.curMoveQty, d.curTransValue from tblWorkOrders w join tblDorrevikTranDetl d on d.curMoveNo = w.curTranHeadNo where w.curWorkOrderNo = 951 and w.strWorkOrderSub = '001' and d.strToWhCode <> ''");
+            Assert.Single(issued.Rows);
+            Assert.Equal(-2m, Convert.ToDecimal(issued.Rows[0]["curMoveQty"]));
+            Assert.Equal(-4m, Convert.ToDecimal(issued.Rows[0]["curTransValue"]));
+        }
+
+        [Fact]
+        public void BomListing_ListsEachComponentOfTheBillWithItsQuantityAndCost()
+        {
+            Product("SRBPART", 1.5m);
+            Product("SRBFIN", 0m);
+            Company.Execute("insert into tblDorrevikRelated (strRelationType, strDorrevikParentCode, strDorrevikChildCode, strDorrevikChildWhCode, curRate, curRelationQty, intLevel, fIsRequired) values ('B', 'SRBFIN', 'SRBPART', 'WHOUSE', 1.5, 4, 1, 1)");
+            GlobalVeriables.FormName = "BOMListing";
+            DataTable listed = null;
+            List<string> shown;
+            using (BOMReportsOptionsForm form = new BOMReportsOptionsForm())
+            {
+                form.Show();
+                Company.Field<TextEdit>(form, "txtFromProduct").Text = "SRBFIN";
+                Company.Field<TextEdit>(form, "txtToProduct").Text = "SRBFIN";
+                shown = Reading(open => open.GetType().Name == "PreviewForm", () => Company.Call(form, "btnOK_Click", form, EventArgs.Empty),
+                    preview => listed = Company.Field<DataTable>(Company.Call(Company.Field<object>(form, "report"), "GetDataSource", "dtBOMListing"), "Table").Copy());
+            }
+
+            Assert.Empty(shown);
+            DataRow line = listed.Rows.Cast<DataRow>().Single();
+            Assert.Equal("SRBFIN", line["Product"]);
+            Assert.Equal("SRBPART", line["ChildCode"]);
+            Assert.Equal("RM", line["Type"]);
+            Assert.Equal("4", line["Quantity"].ToString());
+            Assert.Equal(1.5m, Convert.ToDecimal(line["UnitCost"]));
+            Assert.Equal(6m, Convert.ToDecimal(line["costParts"]));
+        }
+
+        [Fact]
+        public void BatchReferences_StoresTheBatchReferenceOnTheMovementLine()
+        {
+            Product("SRBAT1", 3m);
+            Company.Execute("update tblStockMst set fIsBatchRef = 1 where strDorrevikCode = 'SRBAT1'");
+            Company.Execute("insert into tblAdjustmentMaster (strAdjCode, strAdjDesc, strAdjType) values ('SRPLUS', 'Found', 'P')");
+            Assert.Empty(Adjust("SRDOC1", "SRPLUS", "SRBAT1", "5"));
+            string moveNo = Convert.ToInt64(Company.Query(Company.Conn, "select curMoveNo from tblDorrevikTranHd where strDocRef = 'SRDOC1'").Rows[0][0]).ToString();
+
+            using (StockBatchReference form = new StockBatchReference())
+            {
+                Assert.Empty(Company.AnsweringDialogs(() =>
+                {
+                    form.Show();
+                    Company.Field<TextEdit>(form, "txtMoveNo").Text = moveNo;
+                    Company.Call(form, "btnSave_Click", form, EventArgs.Empty);
+                    GridView lines = Company.Field<GridView>(form, "grdvwDorrevikBatchRef");
+                    Assert.Equal("SRBAT1", lines.GetRowCellValue(0, "Product"));
+                    lines.SetRowCellValue(0, "Batch Ref", "SRLOT7");
+                    Company.Call(form, "btnSave_Click", form, EventArgs.Empty);
+                }));
+                Assert.Equal("Edit", Company.Field<SimpleButton>(form, "btnSave").Text);
+            }
+            Assert.Equal("SRLOT7", Company.Query(Company.Conn, "select d.strBatchRef from tblDorrevikTranDetl d join tblDorrevikTranHd h on h.curMoveNo = d.curMoveNo where h.strDocRef = 'SRDOC1'").Rows[0][0]);
+        }
+
+        [Fact]
+        public void PurchaseRecommendationByMinMax_TopsAProductWithoutLeadTimeBelowItsMinimumUpToItsMaximum()
+        {
+            Product("SRMM1", 2m);
+            Product("SRMM2", 2m);
+            // Free stock 4 - 1 + 2 on order = 5 against minimum 10 and maximum 50; the second is above its maximum.
+            Company.Execute("insert into tblDorrevikSummary (strDorrevikCode, strWhCode, curPhysicalQty, curQtyOnOrder, curAllocQty, curMinDorrevikQty, curMaxDorrevikQty) values ('SRMM1', 'WHOUSE', 4, 2, 1, 10, 50), ('SRMM2', 'WHOUSE', 60, 0, 0, 10, 50)");
+
+            DataTable report = null;
+            using (PurchaseReccStockRptFilter form = new PurchaseReccStockRptFilter { Text = "Purchase Recommendation by Min/Max Qty-Options" })
+            {
+                form.Show();
+                Company.Field<TextEdit>(form, "txtProductFrom").Text = "SRMM1";
+                Company.Field<TextEdit>(form, "txtProductTo").Text = "SRMM2";
+                Assert.Empty(Company.AnsweringDialogs(() => report = ReportShown<rptgrdPendingOrder>(() => Company.Call(form, "btnOk_Click", form, EventArgs.Empty), r => r.dtRpt)));
+            }
+
+            // A title row for the one product to buy, its line, and the closing row.
+            Assert.Equal(new[] { "SRMM1", "", "End Of Report" }, report.Rows.Cast<DataRow>().Select(row => row["Product Code"].ToString()).ToArray());
+            Assert.Equal("5", report.Rows[1]["FreeStock"].ToString());
+            Assert.Equal("45", report.Rows[1]["Suggested Order"].ToString());
+            Assert.Equal(DBNull.Value, report.Rows[1]["Lead Time"]);
+        }
+
+        [Fact]
+        public void PendingSalesOrders_ListsASavedOrderUntilItIsDelivered()
+        {
+            Company.Execute("insert into tblCustomerMaster (strCustCode, strCustName, strAddress1, strCurCode, strCountryCode, strCustSalesAccCode, strCustControlAccCode, strVATCode, strInvPriceCode, curCustDisc, curSetlDisc, strDefaWHCode, intCrDays, curCrLimit, curCustBal, curCustTurnOver) values ('SRCUS1', 'Pending order customer', '1 Test Road', 'GBP', 'GB', '4000', '1100', 'S', '1', 0, 0, 'WHOUSE', 30, 10000, 0, 0)");
+            Product("SRSO1", 6m);
+            Company.Execute("update tblStockMst set curUdSalePrice1 = 10, curWeight = 1, strNLAccCode = '4000', strUnitSeperator = '/' where strDorrevikCode = 'SRSO1'");
+            Company.Execute("insert into tblDorrevikSummary (strDorrevikCode, strWhCode, curPhysicalQty, curFreeQty, curAllocQty, curQtyOnOrder) values ('SRSO1', 'WHOUSE', 100, 100, 0, 0)");
+            List<string> shown = new List<string>();
+            string order = SaveSalesOrder("SRCUS1", "SRSO1", "5", shown);
+            Assert.DoesNotContain(shown, text => text.Contains("error"));
+
+            DataTable report = PendingOrders("Pending Sales Order List-Options", "SRSO1");
+            Assert.Equal(order, report.Rows[0]["SO Ref."].ToString());
+            DataRow line = report.Rows.Cast<DataRow>().Single(row => row["Product Code"].ToString() == "SRSO1");
+            Assert.Equal("5", line["PendingQty"].ToString());
+            Assert.Equal(60m, Convert.ToDecimal(line["Pending Qty. Value"]));
+
+            // Delivered in full, the order is pending no longer.
+            Company.Execute("update tblDetailTran set curPendingQty = 0 where strSopDocNo = @No", new SqlParameter("@No", order));
+            Assert.Equal(0, PendingOrders("Pending Sales Order List-Options", "SRSO1").Rows.Count);
+        }
+
+        [Fact]
+        public void PendingPurchaseOrders_ListsTheOpenQuantityOfAPurchaseOrder()
+        {
+            Company.Execute("insert into tblPLCustomerMaster (strCustCode, strCustName, strAddress1, strCurCode, strVATCode, strCountryCode, strCustControlAccCode, strDefaWHCode, intCrDays, curCustBal, fIsOnHold, curCustDisc, curSetlDisc) values ('SRSUP1', 'Pending order supplier', '1 Mill Lane', 'GBP', 'S', 'GB', '2100', 'WHOUSE', 30, 0, 0, 0, 0)");
+            Product("SRPO1", 2m);
+            Company.Execute("insert into tblPOPHeaderTran (strSopDocNo, strDocType, datDocDate, strDocStatus, strDelAccCode, strInvAccCode, strInvAccName, intPeriod, intYearNo, datDelDueDate, strWhCode, curInvoiceTotal, curVatTotal, curDocValue, curExchRate, strCurCode, strUserID) values ('SRPOR1', 'ORD', '12/14/2026', 'N', 'SRSUP1', 'SRSUP1', 'Pending order supplier', 12, 2026, '12/20/2026', 'WHOUSE', 16, 3.2, 19.2, 1, 'GBP', 'SYSTEM')");
+            Company.Execute("insert into tblPOPDetailTran (strSopDocNo, strDocType, lngRecSlNo, strDorrevikCode, strDorrevikDesc, lngPartsPerUnit, curDocQty, strWhCode, curUnitPrice, curInvoiceAmt, curVatAmount, curTotalTranAmt, curServicedQty, curReturnedQty, curClearedQty, curPendingQty, strUserID) values ('SRPOR1', 'ORD', 1, 'SRPO1', 'Test product', 1, 8, 'WHOUSE', 2, 16, 3.2, 19.2, 0, 0, 0, 8, 'SYSTEM')");
+            // The summary row the purchase order save keeps through spAddPOSummary: 8 ordered, 3 received.
+            Company.Execute("exec spAddPOSummary @PoNo = 'SRPOR1', @dorrevikCode = 'SRPO1', @WhCode = 'WHOUSE', @POQty = 8, @ReceiptQty = 3, @ReturnQty = 0, @AdjustQty = 0, @PendingQty = 5, @SuppCode = 'SRSUP1', @UserID = 'SYSTEM', @ModifiedOn = '12/14/2026', @DocStatus = 'N', @isUpdate = 0");
+
+            DataRow line = PendingOrders("Pending Purchase Order List-Options", "SRPO1").Rows.Cast<DataRow>().Single(row => row["Product Code"].ToString() == "SRPO1");
+            Assert.Equal("SRSUP1", line["Supplier"].ToString());
+            Assert.Equal("8", line["PO Qty."].ToString());
+            Assert.Equal("3", line["Receipt Qty."].ToString());
+            Assert.Equal("5", line["PendingQty"].ToString());
+        }
+
+        [Fact]
+        public void ProductListPrint_ListsTheRangeLeavingOutObsoleteProducts()
+        {
+            Product("SRPL1", 1m);
+            Product("SRPL2", 1m);
+            Company.Execute("update tblStockMst set fIsObsolete = 1 where strDorrevikCode = 'SRPL2'");
+            Company.Execute("insert into tblDorrevikSummary (strDorrevikCode, strWhCode, curPhysicalQty, curQtyReceived) values ('SRPL1', 'WHOUSE', 7, 7)");
+
+            DataTable report = null;
+            using (StockReportFilter form = new StockReportFilter { Text = "Product List-Options", isFromProductList = true })
+            {
+                form.Show();
+                Company.Field<TextEdit>(form, "txtProductFrom").Text = "SRPL1";
+                Company.Field<TextEdit>(form, "txtProductTo").Text = "SRPL2";
+                Assert.Empty(Company.AnsweringDialogs(() => report = ReportShown<rptgrdStokReport>(() => Company.Call(form, "btnOk_Click", form, EventArgs.Empty), r => r.dtRpt)));
+            }
+
+            DataRow product = report.Rows.Cast<DataRow>().Single();
+            Assert.Equal("SRPL1", product["Product Code"]);
+            Assert.Equal(7m, Convert.ToDecimal(product["CurrentStock"]));
+        }
+
+        private static void Product(string code, decimal cost)
+        {
+            Company.Execute("insert into tblStockMst (strDorrevikCode, strDorrevikDesc, strUOM, strDorrevikType, strVatCode, lngPartsPerUnit, curUdCostPrice, curAvgCostPrice, curUdSalePrice1, fIsNonStock, fIsObsolete, fIsBatchRef, fIsBOM, fIsHidden) values (@Code, 'Test product', 'EA', 'R', 'S', 1, @Cost, @Cost, @Cost, 0, 0, 0, 0, 0)",
+                new SqlParameter("@Code", code), new SqlParameter("@Cost", cost));
+        }
+
+        /// <summary>The pending order list of title for product, run as the Stock > Report menu opens it (no rows when it has nothing to show).</summary>
+        private static DataTable PendingOrders(string title, string product)
+        {
+            DataTable report = null;
+            List<string> shown;
+            using (PendingSalesPurOrderRptFilter form = new PendingSalesPurOrderRptFilter { Text = title })
+            {
+                form.Show();
+                Company.Field<TextEdit>(form, "txtProductFrom").Text = product;
+                Company.Field<TextEdit>(form, "txtProductTo").Text = product;
+                shown = Company.AnsweringDialogs(() => report = ReportShown<rptgrdPendingOrder>(() => Company.Call(form, "btnOk_Click", form, EventArgs.Empty), r => r.dtRpt));
+            }
+            if (report == null)
+            {
+                Assert.Contains(shown, text => text.Contains("No information available."));
+                return new DataTable();
+            }
+            Assert.Empty(shown);
+            return report;
+        }
+
+        /// <summary>
+        /// Saves a sales order as SOP > Enter does: the invoice account, one line through the line
+        /// details dialog (product and quantity, OK, then Finish), Save; the preview and printer
+        /// choice the save opens are closed. Returns the order number.
+        /// </summary>
+        private static string SaveSalesOrder(string customer, string product, string quantity, List<string> shown)
+        {
+            GlobalVeriables.ModuleType = "SO";
+            GlobalVeriables.FormName = "Sales Order";
+            GlobalVeriables.curDocType = "ORD";
+            GlobalVeriables.UserID = "SYSTEM";
+            DataTable list = new DataTable();
+            list.Columns.Add("Doc No");
+            using (DomesticInvoiceAdding form = new DomesticInvoiceAdding { curLayoutCode = 3, dtDocumentList = list })
+            {
+                shown.AddRange(Company.AnsweringDialogs(() => form.Show()));
+                string docNo = Company.Field<TextEdit>(form, "txtDocumentNo").Text;
+                TextEdit account = Company.Field<TextEdit>(form, "txtInvoiceAcc");
+                shown.AddRange(Company.AnsweringDialogs(() =>
+                {
+                    account.Text = customer;
+                    Company.Call(form, "txtInvoiceAcc_Leave", account, EventArgs.Empty);
+                }));
+                GridView grid = Company.Field<GridView>(form, "grdViewDomesticInvoice");
+                int dialogs = 0;
+                shown.AddRange(Reading(open => open is frmStockLineDetails && open.Modal, () =>
+                {
+                    grid.FocusedRowHandle = 0;
+                    grid.FocusedColumn = grid.Columns["Product"];
+                    Company.Call(form, "grdViewDomesticInvoice_ShowingEditor", grid, new CancelEventArgs());
+                }, line =>
+                {
+                    if (dialogs++ > 0)
+                    {
+                        Company.Call(line, "btnFinish_Click", line, EventArgs.Empty);
+                        return;
+                    }
+                    Company.Field<TextEdit>(line, "txtProduct").Text = product;
+                    TextEdit txtQty = Company.Field<TextEdit>(line, "txtQty");
+                    txtQty.Text = quantity;
+                    Company.Call(line, "txtQty_Leave", txtQty, EventArgs.Empty);
+                    Company.Call(line, "btnOk_Click", line, EventArgs.Empty);
+                }, false));
+                shown.AddRange(Reading(open => open.GetType().Name == "PreviewForm" || open is SelectPrinter, () => Company.Call(form, "btnSave_Click", form, EventArgs.Empty), open =>
+                {
+                    if (open is SelectPrinter)
+                        Company.Call(open, "btnCancel_Click", open, EventArgs.Empty);
+                }));
+                return docNo;
+            }
+        }
+
+        /// <summary>Enters and saves one stock adjustment line the way Stock > Transaction > Adjustments does.</summary>
+        private static List<string> Adjust(string docNo, string adjustmentCode, string product, string quantity)
+        {
+            GlobalVeriables.UserID = "SYSTEM";
+            using (stockAdjustments form = new stockAdjustments())
+            {
+                form.Show();
+                Company.Field<TextEdit>(form, "txtDocNo").Text = docNo;
+                Company.Field<TextEdit>(form, "txtAdjustmentCode").Text = adjustmentCode;
+                GridView lines = Company.Field<GridView>(form, "grdvwDorrevikAdjustments");
+                return Company.AnsweringDialogs(() =>
+                {
+                    lines.FocusedRowHandle = 0;
+                    lines.SetRowCellValue(0, "Product", product);
+                    lines.SetRowCellValue(0, "Warehouse", "WHOUSE");
+                    lines.SetRowCellValue(0, "Quantity", quantity);
+                    Company.Call(form, "btnSave_Click", form, EventArgs.Empty);
+                });
+            }
+        }
+
+        /// <summary>
+        /// Runs a step, with message boxes answered, while a timer hands each visible form that
+        /// isReport picks to read; with close, the form is closed after it is read.
+        /// </summary>
+        private static List<string> Reading(Func<Form, bool> isReport, Action step, Action<Form> read, bool close = true)
+        {
+            using (Timer timer = new Timer { Interval = 200 })
             {
                 timer.Tick += (sender, e) =>
                 {
-                    foreach (System.Windows.Forms.Form open in System.Windows.Forms.Application.OpenForms)
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                     {
-                        rptgrdStokReport report = open as rptgrdStokReport;
+                        if (!form.Visible || !isReport(form) || form.Tag != null)
+                            continue;
+                        form.Tag = "read";
+                        read(form);
+                        if (close && !form.IsDisposed)
+                            form.Close();
+                        break;
+                    }
+                };
+                timer.Start();
+                return Company.AnsweringDialogs(step);
+            }
+        }
+
+        /// <summary>Runs a step that opens the report form T modally, and returns the table it was given, closing it.</summary>
+        private static DataTable ReportShown<T>(Action step, Func<T, DataTable> data) where T : Form
+        {
+            DataTable shown = null;
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form open in Application.OpenForms)
+                    {
+                        T report = open as T;
                         if (report != null && report.Visible)
                         {
-                            shown = report.dtRpt;
+                            shown = data(report);
                             report.Close();
                             return;
                         }

@@ -1,15 +1,155 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using ClosedXML.Excel;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 using ZalmeNia.BussinessLogic;
+using ZalmeNia.DataAccess;
+using ZalmeNia.Presentation_Layar;
 
 namespace ZalmeNia.Tests
 {
     public class LedgerTests
     {
+        /// <summary>Adds a customer (SL) or supplier (PL) through the account form, as New does, in the currency given.</summary>
+        private static void AddAccount(string module, string code, string name, string currency = null)
+        {
+            GlobalVeriables.ModuleType = module;
+            GlobalVeriables.UserID = "SYSTEM";
+            AddSLPL.IsOnEdit = false;
+            using (AddSLPL form = new AddSLPL { IsAdding = true, Text = module == "SL" ? "Customer" : "Supplier" })
+            {
+                form.Show();
+                Company.Field<TextEdit>(form, "txtAcc").Text = code;
+                Company.Field<TextEdit>(form, "txtName").Text = name;
+                if (currency != null)
+                    Company.Field<TextEdit>(form, "txtCurrency").Text = currency;
+                Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+            }
+        }
+
+        /// <summary>Enters one line of a batch purchase invoice or credit note (nominal 5000, standard VAT) and saves it.</summary>
+        private static void PostBatchPurchaseInvoice(string supplier, string reference, decimal net, string formName = "BatchInvoice", string docType = "INV")
+        {
+            GlobalVeriables.ModuleType = "PL";
+            GlobalVeriables.FormName = formName;
+            GlobalVeriables.curDocType = docType;
+            using (BatchInvoice form = new BatchInvoice())
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                GridView grid = Company.Field<GridView>(form, "grdvwBatchInv");
+                Company.AnsweringDialogs(() =>
+                {
+                    grid.FocusedRowHandle = 0;
+                    grid.SetRowCellValue(0, "Account", supplier);
+                    grid.SetRowCellValue(0, "Reference", reference);
+                    grid.SetRowCellValue(0, "NL A/C", "5000");
+                    grid.SetRowCellValue(0, Company.Field<string>(form, "net"), net);
+                    grid.SetRowCellValue(0, "VAT", "S");
+                });
+                Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+            }
+        }
+
+        private static decimal Value(string sql, params SqlParameter[] parameters)
+        {
+            DataTable table = Company.Query(Company.Conn, sql, parameters);
+            return table.Rows.Count == 0 || table.Rows[0][0] == DBNull.Value ? 0m : Convert.ToDecimal(table.Rows[0][0]);
+        }
+
+        /// <summary>
+        /// Runs a step that opens dialogs of its own, reading each with look as soon as it shows
+        /// and closing it; message boxes are answered Yes/OK.
+        /// </summary>
+        private static List<string> ClosingDialogs(Func<Form, bool> isDialog, Action step, Action<Form> look = null)
+        {
+            HashSet<Form> met = new HashSet<Form>();
+            using (Timer closer = new Timer { Interval = 300 })
+            {
+                closer.Tick += (sender, e) =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (!form.Visible || !isDialog(form) || !met.Add(form))
+                            continue;
+                        if (look != null)
+                            look(form);
+                        form.Close();
+                        break;
+                    }
+                };
+                closer.Start();
+                return Company.Answering("Yes", step);
+            }
+        }
+
+        /// <summary>
+        /// Opens the supplier list inside an MDI host as the Dashboard does, focuses the supplier
+        /// and runs a step of the list on it.
+        /// </summary>
+        private static void OnSupplierList(string supplier, Action<CustList> step)
+        {
+            GlobalVeriables.ModuleType = "PL";
+            using (Form dashboard = new Form { IsMdiContainer = true, Size = new System.Drawing.Size(1200, 800) })
+            using (CustList list = new CustList { MdiParent = dashboard })
+            {
+                dashboard.Show();
+                Company.AnsweringDialogs(() => list.Show());
+                GridView grid = Company.Field<GridView>(list, "grdvwCustList");
+                for (int i = 0; i < grid.RowCount; i++)
+                    if (grid.GetRowCellValue(i, "AccCode").ToString().Trim() == supplier)
+                        grid.FocusedRowHandle = i;
+                Assert.Equal(supplier, grid.GetRowCellValue(grid.FocusedRowHandle, "AccCode").ToString().Trim());
+                step(list);
+            }
+        }
+
+        /// <summary>Runs a step on the analysis code form opened for the list named, as the Setup buttons open it.</summary>
+        private static List<string> OnAnalysisCodes(string formName, Action<SLPLAnalysisCodes> step)
+        {
+            SLPLAnalysisCodes form = new SLPLAnalysisCodes();
+            SLPLAnalysisCodes.SLPLFormName = formName;
+            using (form)
+            {
+                List<string> shown = Company.AnsweringDialogs(() => form.Show());
+                shown.AddRange(Company.Answering("Yes", () => step(form)));
+                return shown;
+            }
+        }
+
+        private static void AddAnalysisCode(SLPLAnalysisCodes form, string code, string description, string nominal = null)
+        {
+            Company.Call(form, "btnAdd_Click", form, EventArgs.Empty);
+            Company.Field<TextEdit>(form, "txtCode").Text = code;
+            Company.Field<TextEdit>(form, "txtDes").Text = description;
+            if (nominal != null)
+                Company.Field<TextEdit>(form, "txtNLAccCode").Text = nominal;
+            Company.Call(form, "btnEdit_Click", form, EventArgs.Empty);
+        }
+
+        /// <summary>Closes the period of the ledgers ticked, answering Yes, and gives back the ledgers' options as they were.</summary>
+        private static List<string> ClosePeriod(Action<ClosePeriod> tick)
+        {
+            using (ClosePeriod form = new ClosePeriod())
+            {
+                List<string> shown = Company.AnsweringDialogs(() => form.Show());
+                tick(form);
+                shown.AddRange(Company.Answering("Yes", () => Company.Call(form, "btnClosePeriod_Click", form, EventArgs.Empty)));
+                return shown;
+            }
+        }
+
+        private static void RestoreOptions(string table, DataRow was)
+        {
+            Company.Execute("update " + table + " set sngCrntPeriod = @Period, sngNLYearNo = @Year, datEndDate = @End",
+                new SqlParameter("@Period", was["sngCrntPeriod"]), new SqlParameter("@Year", was["sngNLYearNo"]), new SqlParameter("@End", was["datEndDate"]));
+        }
         [Fact]
         public void AccountSummaryCorrection_RebuildsYearTotalsFromThePeriodSummary()
         {
@@ -73,6 +213,350 @@ namespace ZalmeNia.Tests
                 Assert.Equal("1200", sheet.Cell(4, 1).GetString());
                 Assert.Equal("-80", sheet.Cell(5, 2).GetString());
             }
+        }
+
+        [Fact]
+        public void ClosePeriod_SalesLedgerMovesToTheNextPeriodAndItsMonthEnd()
+        {
+            DataRow sales = Company.Query(Company.Conn, "select sngCrntPeriod, sngNLYearNo, datEndDate from tblSLOptions").Rows[0];
+            DataRow purchase = Company.Query(Company.Conn, "select sngCrntPeriod, sngNLYearNo, datEndDate from tblPLOptions").Rows[0];
+            GlobalVeriables.ModuleType = "SL";
+            List<string> shown;
+            try
+            {
+                Company.Execute("update tblSLOptions set sngCrntPeriod = 2, sngNLYearNo = 2026, datEndDate = @End", new SqlParameter("@End", new DateTime(2026, 2, 28)));
+                shown = ClosePeriod(form => Company.Field<CheckEdit>(form, "chkSL").Checked = true);
+                DataRow now = Company.Query(Company.Conn, "select sngCrntPeriod, sngNLYearNo, datEndDate from tblSLOptions").Rows[0];
+                Assert.Equal(3, Convert.ToInt32(now["sngCrntPeriod"]));
+                Assert.Equal(2026, Convert.ToInt32(now["sngNLYearNo"]));
+                Assert.Equal(new DateTime(2026, 3, 31), Convert.ToDateTime(now["datEndDate"]));
+                DataRow purchaseNow = Company.Query(Company.Conn, "select sngCrntPeriod, datEndDate from tblPLOptions").Rows[0];
+                Assert.Equal(Convert.ToInt32(purchase["sngCrntPeriod"]), Convert.ToInt32(purchaseNow["sngCrntPeriod"]));
+                Assert.Equal(Convert.ToDateTime(purchase["datEndDate"]), Convert.ToDateTime(purchaseNow["datEndDate"]));
+            }
+            finally
+            {
+                RestoreOptions("tblSLOptions", sales);
+            }
+            Assert.Contains(shown, text => text.Contains("Period close successfully."));
+        }
+
+        [Fact]
+        public void ClosePeriod_PurchaseLedgerAtTheLastPeriodMovesToPeriodOneOfTheNextYear()
+        {
+            DataRow purchase = Company.Query(Company.Conn, "select sngCrntPeriod, sngNLYearNo, datEndDate from tblPLOptions").Rows[0];
+            GlobalVeriables.ModuleType = "PL";
+            try
+            {
+                Company.Execute("update tblPLOptions set sngCrntPeriod = 12, sngNLYearNo = 2026, datEndDate = @End", new SqlParameter("@End", new DateTime(2026, 12, 31)));
+                List<string> shown = ClosePeriod(form => Company.Field<CheckEdit>(form, "chkPL").Checked = true);
+                Assert.Contains(shown, text => text.Contains("Period close successfully."));
+                DataRow now = Company.Query(Company.Conn, "select sngCrntPeriod, sngNLYearNo, datEndDate from tblPLOptions").Rows[0];
+                Assert.Equal(1, Convert.ToInt32(now["sngCrntPeriod"]));
+                Assert.Equal(2027, Convert.ToInt32(now["sngNLYearNo"]));
+                Assert.Equal(new DateTime(2027, 1, 31), Convert.ToDateTime(now["datEndDate"]));
+            }
+            finally
+            {
+                RestoreOptions("tblPLOptions", purchase);
+            }
+        }
+
+        [Fact]
+        public void ClosePeriod_RefusesWithNoLedgerTickedAndAPeriodBeyondTheCompanysPeriods()
+        {
+            DataRow sales = Company.Query(Company.Conn, "select sngCrntPeriod, sngNLYearNo, datEndDate from tblSLOptions").Rows[0];
+            GlobalVeriables.ModuleType = "SL";
+            List<string> shown = ClosePeriod(form => { });
+            Assert.Contains(shown, text => text.Contains("No ledger is selected to close."));
+
+            using (ClosePeriod form = new ClosePeriod())
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                TextEdit period = Company.Field<TextEdit>(form, "dtNewPeriodSL");
+                period.Text = "13/2026";
+                System.ComponentModel.CancelEventArgs validating = new System.ComponentModel.CancelEventArgs();
+                shown = Company.AnsweringDialogs(() => Company.Call(form, "dtNewPeriodNL_Validating", period, validating));
+                Assert.True(validating.Cancel);
+            }
+            Assert.Contains(shown, text => text.Contains("Period is greater than maximum no. of period allowed"));
+            DataRow now = Company.Query(Company.Conn, "select sngCrntPeriod, sngNLYearNo from tblSLOptions").Rows[0];
+            Assert.Equal(Convert.ToInt32(sales["sngCrntPeriod"]), Convert.ToInt32(now["sngCrntPeriod"]));
+            Assert.Equal(Convert.ToInt32(sales["sngNLYearNo"]), Convert.ToInt32(now["sngNLYearNo"]));
+        }
+
+        [Fact]
+        public void SalesSecondaryAnalysisCodes_EditChangesTheDescriptionAndADuplicateCodeIsRefused()
+        {
+            List<string> shown = OnAnalysisCodes("SLSecAnalysis", form =>
+            {
+                AddAnalysisCode(form, "TLA01", "Export sales", "4000");
+                // Edit the code just saved: its description changes, the code stays.
+                Company.Call(form, "btnEdit_Click", form, EventArgs.Empty);
+                Company.Field<TextEdit>(form, "txtDes").Text = "Export sales (EU)";
+                Company.Call(form, "btnEdit_Click", form, EventArgs.Empty);
+                AddAnalysisCode(form, "TLA01", "Second", "4000");
+            });
+
+            Assert.Contains(shown, text => text.Contains("Analysis code already exist."));
+            DataTable code = Company.Query(Company.Conn, "select strAnalDesc, strNLAccCode from tblSLAnalMaster where strAnalCode = 'TLA01' and strAnalType = 'LA'");
+            Assert.Single(code.Rows);
+            Assert.Equal("Export sales (EU)", code.Rows[0]["strAnalDesc"].ToString().Trim());
+            Assert.Equal("4000", code.Rows[0]["strNLAccCode"].ToString().Trim());
+        }
+
+        [Fact]
+        public void CustomerClassification_IsStoredWithoutANominalAccount()
+        {
+            bool nominalShown = true;
+            List<string> shown = OnAnalysisCodes("SLCustClass", form =>
+            {
+                nominalShown = Company.Field<TextEdit>(form, "txtNLAccCode").Visible;
+                AddAnalysisCode(form, "TCC01", "Trade customers");
+            });
+
+            Assert.Empty(shown);
+            Assert.False(nominalShown);
+            DataTable code = Company.Query(Company.Conn, "select strAnalDesc, strNLAccCode from tblSLAnalMaster where strAnalCode = 'TCC01' and strAnalType = 'CC'");
+            Assert.Single(code.Rows);
+            Assert.Equal("Trade customers", code.Rows[0]["strAnalDesc"].ToString().Trim());
+            Assert.Equal("", code.Rows[0]["strNLAccCode"].ToString().Trim());
+        }
+
+        [Fact]
+        public void PurchaseProductGroups_AnUnusedGroupIsDeleted()
+        {
+            OnAnalysisCodes("PLProductGroups", form => AddAnalysisCode(form, "TPG01", "Raw materials", "5000"));
+            Assert.Equal(1m, Value("select count(*) from tblPLAnalMaster where strAnalCode = 'TPG01' and strAnalType = 'PG'"));
+
+            List<string> shown = OnAnalysisCodes("PLProductGroups", form =>
+            {
+                GridView grid = Company.Field<GridView>(form, "grdVwCodes");
+                for (int i = 0; i < grid.RowCount; i++)
+                    if (grid.GetRowCellValue(i, "Code").ToString().Trim() == "TPG01")
+                        grid.FocusedRowHandle = i;
+                Company.Call(form, "btnCancel_Click", form, EventArgs.Empty);
+            });
+
+            Assert.Contains(shown, text => text.Contains("Do you want to delete the analysis code 'TPG01'?"));
+            Assert.Equal(0m, Value("select count(*) from tblPLAnalMaster where strAnalCode = 'TPG01'"));
+        }
+
+        [Fact]
+        public void SupplierClassification_InUseBySupplierIsNotDeleted()
+        {
+            OnAnalysisCodes("PLSuppClass", form => AddAnalysisCode(form, "TSC01", "Hauliers"));
+            AddAccount("PL", "TSC01S", "Classified supplier");
+            Company.Execute("update tblPLCustomerMaster set strCustClassCode = 'TSC01' where strCustCode = 'TSC01S'");
+
+            List<string> shown = OnAnalysisCodes("PLSuppClass", form =>
+            {
+                GridView grid = Company.Field<GridView>(form, "grdVwCodes");
+                for (int i = 0; i < grid.RowCount; i++)
+                    if (grid.GetRowCellValue(i, "Code").ToString().Trim() == "TSC01")
+                        grid.FocusedRowHandle = i;
+                Company.Call(form, "btnCancel_Click", form, EventArgs.Empty);
+            });
+
+            Assert.Contains(shown, text => text.Contains("Cannot delete. The analysis code is in use."));
+            Assert.Equal(1m, Value("select count(*) from tblPLAnalMaster where strAnalCode = 'TSC01' and strAnalType = 'CC'"));
+        }
+
+        [Fact]
+        public void PurchaseEmailTemplate_SavedAsDefaultIsWhatThePurchaseLedgerSendsWith()
+        {
+            GlobalVeriables.ModuleType = "PL";
+            GlobalVeriables.subReportName = "EmailTemplate";
+            GlobalVeriables.ReportType = GlobalVeriables.ModuleType;
+            List<string> shown;
+            using (EmailTemplate form = new EmailTemplate())
+            {
+                shown = Company.AnsweringDialogs(() => form.Show());
+                Company.Call(form, "btnNew_Click", form, EventArgs.Empty);
+                Company.Field<TextEdit>(form, "txtName").Text = "TEM Remittance";
+                Company.Field<TextEdit>(form, "txtSubject").Text = "Remittance advice from Demo";
+                Company.Field<MemoEdit>(form, "memBody").Text = "Dear supplier," + Environment.NewLine + "please find our remittance attached.";
+                Company.Field<CheckEdit>(form, "chkDefault").Checked = true;
+                shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty)));
+            }
+
+            Assert.Contains(shown, text => text.Contains("Template saved."));
+            DataRow options = Company.Query(Company.Conn, "select strSubjectLine, strCoverNote from tblPLOptions").Rows[0];
+            Assert.Equal("Remittance advice from Demo", options["strSubjectLine"].ToString());
+            Assert.Contains("please find our remittance attached.", options["strCoverNote"].ToString());
+        }
+
+        [Fact]
+        public void SupplierLedgerCard_ShowsTheSuppliersInvoiceWithItsAmount()
+        {
+            AddAccount("PL", "TLS01", "Ledger card supplier");
+            PostBatchPurchaseInvoice("TLS01", "TLSREF", 50m);
+            GlobalVeriables.CompanyId = 1;
+            GlobalVeriables.ModuleType = "PL";
+            GlobalVeriables.ReportType = "PL";
+            GlobalVeriables.subReportName = "LedgerCard";
+            DataTable card = null;
+            List<string> shown;
+            using (LedgerCardFilterForm filter = new LedgerCardFilterForm())
+            {
+                shown = Company.AnsweringDialogs(() => filter.Show());
+                Company.Field<TextEdit>(filter, "txtFromCust").Text = "TLS01";
+                Company.Field<TextEdit>(filter, "txtToCust").Text = "TLS01";
+                shown.AddRange(ClosingDialogs(form => form is rptgrdLedgerCard, () => Company.Call(filter, "btnOk_Click", filter, EventArgs.Empty),
+                    ledgerCard => card = ((DataView)Company.Field<DevExpress.XtraGrid.GridControl>(ledgerCard, "grdLedgerCard").DataSource).ToTable()));
+            }
+
+            Assert.Empty(shown);
+            Assert.NotNull(card);
+            Assert.Contains(card.AsEnumerable(), row => row.ItemArray.Any(value => value.ToString().Trim() == "TLSREF"));
+            decimal amount;
+            Assert.Contains(card.AsEnumerable(), row => row.ItemArray.Any(value => decimal.TryParse(value.ToString(), out amount) && Math.Abs(amount) == 60m));
+        }
+
+        [Fact]
+        public void SupplierListPrint_ListsTheSuppliersOfTheRange()
+        {
+            AddAccount("PL", "TPR01", "Printed supplier");
+            AddAccount("PL", "TPR02", "Other printed supplier");
+            GlobalVeriables.CompanyId = 1;
+            DataTable listing = null;
+            List<string> shown = null;
+            OnSupplierList("TPR01", list =>
+                shown = ClosingDialogs(form => form is SLPLCustOptions, () => Company.Call(list, "btnPrint_Click", list, EventArgs.Empty), options =>
+                {
+                    Company.Field<TextEdit>(options, "txtFromCust").Text = "TPR01";
+                    Company.Field<TextEdit>(options, "txtToCust").Text = "TPR01";
+                    ClosingDialogs(form => form is SLPLCustListing, () => Company.Call(options, "btnOk_Click", options, EventArgs.Empty),
+                        form => listing = ((DataView)Company.Field<DevExpress.XtraGrid.GridControl>(form, "grdCustList").DataSource).ToTable());
+                }));
+
+            Assert.Empty(shown);
+            Assert.NotNull(listing);
+            Assert.Contains(listing.AsEnumerable(), row => row.ItemArray.Any(value => value.ToString().Contains("Printed supplier")));
+            Assert.DoesNotContain(listing.AsEnumerable(), row => row.ItemArray.Any(value => value.ToString().Contains("Other printed supplier")));
+        }
+
+        [Fact]
+        public void SupplierListExport_WritesTheSuppliersToTheWorkbookChosen()
+        {
+            AddAccount("PL", "TEX01", "Exported supplier");
+            PostBatchPurchaseInvoice("TEX01", "TEXREF", 10m);
+            GlobalVeriables.gstrHostCurCode = "GBP";
+            string file = Path.Combine(Path.GetTempPath(), "zalmenia-list-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            List<string> shown = null;
+            OnSupplierList("TEX01", list =>
+                shown = ClosingDialogs(form => form.GetType().Name == "DialogForm", () => Company.Call(list, "btnExportList_Click", list, EventArgs.Empty), form =>
+                {
+                    ComboBox name = Controls(form).OfType<ComboBox>().First(combo => combo.GetType() == typeof(ComboBox) && combo.DropDownStyle == ComboBoxStyle.DropDown);
+                    name.Text = file;
+                    Controls(form).OfType<Button>().First(button => button.Text.Replace("&", "") == "Save").PerformClick();
+                }));
+
+            Assert.True(File.Exists(file), string.Join(" | ", shown));
+            using (XLWorkbook book = new XLWorkbook(file))
+            {
+                IXLWorksheet sheet = book.Worksheets.First();
+                IXLRow row = sheet.RowsUsed().First(r => r.CellsUsed().Any(c => c.GetString().Trim() == "TEX01"));
+                Assert.Contains(row.CellsUsed(), c => c.GetString().Trim() == "Exported supplier");
+                Assert.Contains(row.CellsUsed(), c => c.GetString().Trim() == "12" || c.GetString().Trim() == "-12");
+            }
+        }
+
+        private static IEnumerable<Control> Controls(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control inner in Controls(child))
+                    yield return inner;
+            }
+        }
+
+        [Fact]
+        public void SupplierListSetup_OpensThePurchaseLedgerOptions()
+        {
+            AddAccount("PL", "TOP01", "Options supplier");
+            string forex = null;
+            OnSupplierList("TOP01", list =>
+                ClosingDialogs(form => form is SLPLOptions, () => Company.Call(list, "barLargeButtonItem2_ItemClick", list, null),
+                    options => forex = Company.Field<TextEdit>(options, "txtForexFlucAcc").Text.Trim()));
+
+            Assert.Equal(Company.Query(Company.Conn, "select strNLForexFluctCode from tblPLOptions").Rows[0][0].ToString().Trim(), forex);
+        }
+
+        [Fact]
+        public void SupplierRefund_PostsTheRefundOfTheCreditNoteIntoTheBank()
+        {
+            AddAccount("PL", "TRF01", "Refunding supplier");
+            PostBatchPurchaseInvoice("TRF01", "TRFCRN", 20m, "BatchCreditNotes", "CRN");
+            decimal bankBefore = Value("select sum(curYTDDr) - sum(curYTDCr) from tblAccountSummary where strNlAccCode = '1200'");
+            List<string> shown = null;
+            OnSupplierList("TRF01", list =>
+                shown = ClosingDialogs(form => form is PaymentsMadeRecevieFrom, () => Company.Call(list, "barBtnAdjstRefunds_ItemClick", list, null), form =>
+                {
+                    Company.Field<TextEdit>(form, "txtFolio").Text = "RF1";
+                    TextEdit amount = Company.Field<TextEdit>(form, "txtPaytAmt");
+                    amount.Text = "-24";
+                    Company.Call(form, "txtPaytAmt_Leave", amount, EventArgs.Empty);
+                    // The refund is left on account (the automatic allocation spreads payments
+                    // only); saying yes to the remittance advice shows it in a preview, closed unread.
+                    ClosingDialogs(dialog => dialog.GetType().Name == "PreviewForm", () => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+                }));
+
+            DataTable refund = Company.Query(Company.Conn, "select curTotalTranAmount, strSecondDocType from tblPLTranHeader where strCustCode = 'TRF01' and strPrimaryDocType = 'P'");
+            Assert.True(refund.Rows.Count == 1, string.Join(" | ", shown));
+            Assert.Equal("PAN", refund.Rows[0]["strSecondDocType"].ToString().Trim());
+            Assert.Equal(24m, Convert.ToDecimal(refund.Rows[0]["curTotalTranAmount"]));
+            Assert.Equal(0m, Value("select curCustBal from tblPLCustomerMaster where strCustCode = 'TRF01'"));
+            Assert.Equal(24m, Value("select sum(curYTDDr) - sum(curYTDCr) from tblAccountSummary where strNlAccCode = '1200'") - bankBefore);
+        }
+
+        [Fact]
+        public void AllocationAdjustment_MatchesTheCreditNoteWithTheInvoice()
+        {
+            AddAccount("PL", "TAA01", "Allocated supplier");
+            PostBatchPurchaseInvoice("TAA01", "TAAINV", 100m);
+            PostBatchPurchaseInvoice("TAA01", "TAACRN", 20m, "BatchCreditNotes", "CRN");
+            List<string> shown = null;
+            OnSupplierList("TAA01", list =>
+                shown = ClosingDialogs(form => form is PaymentAllocationAdjustment || form is PaymentReallocateForm, () => Company.Call(list, "batBtnReallocPayment_ItemClick", list, null), form =>
+                {
+                    Assert.IsType<PaymentAllocationAdjustment>(form);
+                    Company.Call(form, "btnAuto_Click", form, EventArgs.Empty);
+                    Company.Call(form, "btnSave_Click", form, EventArgs.Empty);
+                }));
+
+            Assert.Contains(shown, text => text.Contains("Allocation saved."));
+            Assert.Equal(96m, Math.Abs(Value("select curUnAdjustAmount from tblPLTranHeader where strCustCode = 'TAA01' and strSecondDocType = 'INV'")));
+            Assert.Equal(0m, Value("select curUnAdjustAmount from tblPLTranHeader where strCustCode = 'TAA01' and strSecondDocType = 'CRN'"));
+            Assert.Equal(24m, Math.Abs(Value("select sum(curAmount) from tblPLInvPaytLink where strCustCode = 'TAA01'")));
+        }
+
+        [Fact]
+        public void RevalueFCAccounts_PostsTheDifferenceOfTheSuppliersForeignBalanceAtTheNewRate()
+        {
+            Company.Execute("insert into tblCurrencyMaster (strCurCode, StrCurDesc, strCurSymbl, curLastUprate, curRateForAgeing, curCustomFCRate, strConvMethod) values ('TRV', 'Revalued', 'T', 2, 2, 2, 'M')");
+            AddAccount("PL", "TRV01", "Foreign supplier", "TRV");
+            PostBatchPurchaseInvoice("TRV01", "TRVINV", 100m);
+            decimal foreign = Value("select sum(curFCTotalTranAmount) from tblPLTranHeader where strCustCode = 'TRV01'");
+            decimal host = Value("select sum(curTotalTranAmount) from tblPLTranHeader where strCustCode = 'TRV01'");
+            Assert.Equal(120m, Math.Abs(foreign));
+
+            GlobalVeriables.ModuleType = "PL";
+            List<string> shown;
+            using (RevalueFCAccounts form = new RevalueFCAccounts())
+            {
+                shown = Company.AnsweringDialogs(() => form.Show());
+                GridView grid = Company.Field<GridView>(form, "grdvwCurrency");
+                int row = Enumerable.Range(0, grid.DataRowCount).Single(i => grid.GetRowCellValue(i, "Currency").ToString() == "TRV");
+                grid.SetRowCellValue(row, "ExchangeRate", 2.5m);
+                shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "btnOK_Click", form, EventArgs.Empty)));
+            }
+
+            Assert.Contains(shown, text => text.Contains("FC transactions successfully regularised."));
+            Assert.Equal(2.5m, Value("select curLastUprate from tblCurrencyMaster where strCurCode = 'TRV'"));
+            Assert.Equal(Math.Round(foreign * 2.5m, 2), Value("select sum(curTotalTranAmount) from tblPLTranHeader where strCustCode = 'TRV01'"));
+            Assert.Equal(Math.Round(foreign * 2.5m, 2) - host, Value("select sum(curTotalTranAmount) from tblPLTranHeader where strCustCode = 'TRV01' and strSecondDocType in ('IAP', 'PAP')"));
         }
     }
 }

@@ -677,6 +677,33 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void SalesAuditTrailSummary_PreviewsOneRowForTheInvoiceWithItsNetVatAndTotal()
+        {
+            AddAccount("SL", "TSS01", "Summarised customer");
+            PostDetailedInvoice("SL", "TSS01", "TSSREF", "4000", 80m, "S");
+            GlobalVeriables.CompanyId = 1;
+            GlobalVeriables.ModuleType = "SL";
+            DataTable trail;
+            List<string> shown;
+            using (AuditTrailOptions options = new AuditTrailOptions { FormName = "Audit Trail - Options" })
+            {
+                Company.AnsweringDialogs(() => options.Show());
+                Company.Field<ComboBoxEdit>(options, "cboReportGroupType").SelectedIndex = 1;
+                Company.Field<TextEdit>(options, "txtCustAcc").Text = "TSS01";
+                Company.Field<TextEdit>(options, "txtCustAccTo").Text = "TSS01";
+                trail = PreviewedData(options, out shown);
+            }
+
+            Assert.Empty(shown);
+            DataRow invoice = Assert.Single(trail.AsEnumerable());
+            Assert.Equal("TSSREF", invoice["Reference"].ToString().Trim());
+            Assert.Equal("TSS01 - Summarised customer", invoice["Customer"].ToString().Trim());
+            Assert.Equal(80m, Convert.ToDecimal(invoice["NET"]));
+            Assert.Equal(16m, Convert.ToDecimal(invoice["VAT"]));
+            Assert.Equal(96m, Convert.ToDecimal(invoice["Total"]));
+        }
+
+        [Fact]
         public void SalesTransactionListing_PreviewsTheCustomersInvoiceWithItsTotal()
         {
             AddAccount("SL", "TSL01", "Listed customer");
@@ -835,6 +862,56 @@ namespace ZalmeNia.Tests
             Assert.Equal("Currency Total", entries[2]);
             Assert.Equal("TFLREF", listing.Tables[0].Rows[1]["Ref"].ToString().Trim());
             Assert.Equal(12m, Convert.ToDecimal(listing.Tables[0].Rows[2]["TotalFC"]));
+        }
+
+        [Fact]
+        public void ForeignCurrencyPurchaseAuditTrail_ListsTheEuroSuppliersInvoice()
+        {
+            AddAccount("PL", "TFP01", "Euro supplier", currency: "EUR");
+            PostBatchPurchaseInvoice("TFP01", "TFPREF", 50m);
+            GlobalVeriables.CompanyId = 1;
+            GlobalVeriables.ModuleType = "PL";
+            DataSet trail = null;
+            List<string> shown;
+            using (AuditTrailOptions options = new AuditTrailOptions { FormName = "FC Audit Trail - Options", isFCReport = true })
+            {
+                Company.AnsweringDialogs(() => options.Show());
+                Company.Field<TextEdit>(options, "txtCustAcc").Text = "TFP01";
+                Company.Field<TextEdit>(options, "txtCustAccTo").Text = "TFP01";
+                shown = ClosingDialogs(form => form is AuditTrailReport, () => Company.Call(options, "btnOk_Click", options, EventArgs.Empty),
+                    report => trail = AuditTrailReport.dsGridList.Copy());
+            }
+
+            Assert.Empty(shown);
+            Assert.NotNull(trail);
+            DataRow invoice = RowWith(trail.Tables[0], "Reference", "TFPREF");
+            Assert.Equal("EUR", invoice["Currency"].ToString().Trim());
+            Assert.Equal(60m, Math.Abs(Convert.ToDecimal(invoice["Total"])));
+        }
+
+        [Fact]
+        public void ForeignCurrencyPurchaseTransactionListing_ListsTheEuroSuppliersInvoiceUnderItsCurrency()
+        {
+            AddAccount("PL", "TFQ01", "Euro listed supplier", currency: "EUR");
+            PostBatchPurchaseInvoice("TFQ01", "TFQREF", 5m);
+            GlobalVeriables.CompanyId = 1;
+            GlobalVeriables.ModuleType = "PL";
+            DataSet listing = null;
+            List<string> shown;
+            using (SLPLTranListingFilter filter = new SLPLTranListingFilter { Isgroupwise = false, isFromFCTransaction = true })
+            {
+                Company.AnsweringDialogs(() => filter.Show());
+                Company.Field<TextEdit>(filter, "txtAccFrom").Text = "TFQ01";
+                Company.Field<TextEdit>(filter, "txtAccTo").Text = "TFQ01";
+                shown = ClosingDialogs(form => form is rptgrdSLPLTranListing, () => Company.Call(filter, "btnOk_Click", filter, EventArgs.Empty),
+                    report => listing = ((rptgrdSLPLTranListing)report).dsData.Copy());
+            }
+
+            Assert.Empty(shown);
+            Assert.NotNull(listing);
+            Assert.Equal("Euro - EUR", listing.Tables[0].Rows[0]["Entry"].ToString().Trim());
+            Assert.Equal("TFQREF", listing.Tables[0].Rows[1]["Ref"].ToString().Trim());
+            Assert.Equal(6m, Math.Abs(Convert.ToDecimal(listing.Tables[0].Rows[2]["TotalFC"])));
         }
 
         [Fact]

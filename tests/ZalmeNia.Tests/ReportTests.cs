@@ -491,6 +491,36 @@ namespace ZalmeNia.Tests
             Assert.Equal(50m, Amount(customer, "12/2026"));
         }
 
+        [Fact]
+        public void SalesAnalysisSummary_PeriodSummary_ShowsThePeriodAndTheYearToDate()
+        {
+            AddAccount("SL", "RA10", "Period analysed customer");
+            PostBatchInvoice("SL", "RA10", "RA10A", new DateTime(2026, 11, 10), 100m);
+            PostBatchInvoice("SL", "RA10", "RA10B", new DateTime(2026, 12, 10), 50m);
+            GlobalVeriables.ModuleType = "SL";
+            GlobalVeriables.CompanyId = 1;
+            DataTable report = null;
+            List<string> shown;
+            using (SalesAnalysisSummaryOption options = new SalesAnalysisSummaryOption())
+            {
+                Company.AnsweringDialogs(() => options.Show());
+                Assert.True(Company.Field<CheckEdit>(options, "chkPeriodSummary").Checked);
+                Company.Field<TextEdit>(options, "txtSummaryPeriodFrom").Text = "12/2026";
+                Company.Field<TextEdit>(options, "txtSummaryPeriodTo").Text = "12/2026";
+                Company.Field<ComboBoxEdit>(options, "cmbSecondColumn").SelectedItem = "This Year YTD";
+                Company.Field<ComboBoxEdit>(options, "cmbCustAccount").SelectedIndex = 1;
+                Company.Field<TextEdit>(options, "txtCustomerAcc").Text = "RA10";
+                Company.Field<TextEdit>(options, "txtCustomerAccTo").Text = "RA10";
+                shown = Reading(form => form is SalesAnalysisReportJalrozo, () => Company.Call(options, "btnOk_Click", options, EventArgs.Empty),
+                    form => report = SalesAnalysisReportJalrozo.dsGridList.Tables[0].Copy());
+            }
+
+            Assert.Empty(shown);
+            DataRow customer = Row(report, "Description", "RA10 - Period analysed customer");
+            Assert.Equal(50m, Amount(customer, "This Period"));
+            Assert.Equal(150m, Amount(customer, "This Year YTD"));
+        }
+
         /// <summary>The detailed sales (SL) or purchase (PL) analysis of one account over
         /// periods 11 to 12/2026, as its options form runs it: the rows the report shows.</summary>
         private static DataTable DetailedAnalysis(string module, string account)

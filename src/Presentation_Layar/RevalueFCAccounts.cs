@@ -2039,7 +2039,7 @@ namespace ZalmeNia.Presentation_Layar
                         // as 1.2346.
                         blnRetValue = Convert.ToBoolean(SqlHelper.ExecuteScalar(tran, CommandType.Text, strSQL, new SqlParameter("@Rate", Math.Round(Convert.ToDecimal(decExchRate), 4, MidpointRounding.AwayFromZero)), new SqlParameter("@CurCode", strCurrString)));
                     }
-                    else
+                    else if (strCurrString.ToString().Trim() == "")
                     {
                         break;
                     }

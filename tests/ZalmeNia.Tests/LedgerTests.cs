@@ -558,5 +558,34 @@ namespace ZalmeNia.Tests
             Assert.Equal(Math.Round(foreign * 2.5m, 2), Value("select sum(curTotalTranAmount) from tblPLTranHeader where strCustCode = 'TRV01'"));
             Assert.Equal(Math.Round(foreign * 2.5m, 2) - host, Value("select sum(curTotalTranAmount) from tblPLTranHeader where strCustCode = 'TRV01' and strSecondDocType in ('IAP', 'PAP')"));
         }
+
+        [Fact]
+        public void RevalueFCAccounts_StoresTheNewRateOfATickedCurrencyListedAfterAnUntickedOne()
+        {
+            foreach (string currency in new[] { "TRA", "TRB" })
+            {
+                Company.Execute("insert into tblCurrencyMaster (strCurCode, StrCurDesc, strCurSymbl, curLastUprate, curRateForAgeing, curCustomFCRate, strConvMethod) values (@Code, 'Revalued', 'T', 2, 2, 2, 'M')", new SqlParameter("@Code", currency));
+                AddAccount("PL", currency + "01", "Foreign supplier " + currency, currency);
+                PostBatchPurchaseInvoice(currency + "01", currency + "INV", 100m);
+            }
+
+            GlobalVeriables.ModuleType = "PL";
+            string revalued;
+            using (RevalueFCAccounts form = new RevalueFCAccounts())
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                GridView grid = Company.Field<GridView>(form, "grdvwCurrency");
+                // Only the later of the two currencies is revalued; every row above it is unticked.
+                int last = Enumerable.Range(0, grid.DataRowCount).Last(i => grid.GetRowCellValue(i, "Currency").ToString().StartsWith("TR"));
+                revalued = grid.GetRowCellValue(last, "Currency").ToString();
+                for (int i = 0; i < grid.DataRowCount; i++)
+                    grid.SetRowCellValue(i, "Revalue?", i == last);
+                grid.SetRowCellValue(last, "ExchangeRate", 2.5m);
+                Company.AnsweringDialogs(() => Company.Call(form, "btnOK_Click", form, EventArgs.Empty));
+            }
+
+            Assert.Equal(300m, Value("select sum(curTotalTranAmount) from tblPLTranHeader where strCustCode = @Code", new SqlParameter("@Code", revalued + "01")));
+            Assert.Equal(2.5m, Value("select curLastUprate from tblCurrencyMaster where strCurCode = @Code", new SqlParameter("@Code", revalued)));
+        }
     }
 }

@@ -956,7 +956,27 @@ public sealed class Translator
         string l = R(bq.FirstQueryExpression), r = R(bq.SecondQueryExpression);
         if (bq.FirstQueryExpression is QuerySpecification lq && (lq.OrderByClause != null || lq.TopRowFilter != null)) l = "(" + l + ")";
         if (bq.SecondQueryExpression is QuerySpecification rq && (rq.OrderByClause != null || rq.TopRowFilter != null)) r = "(" + r + ")";
-        return l + " " + op + " " + r + OrderLimit(bq.OrderByClause, bq.OffsetClause, null);
+        string order = bq.OrderByClause == null ? "" : " ORDER BY " + string.Join(", ", bq.OrderByClause.OrderByElements.Select(o => UnionOrderItem(bq, o)));
+        return l + " " + op + " " + r + order + OrderLimit(null, bq.OffsetClause, null);
+    }
+
+    /// <summary>An ORDER BY item of a UNION: a column named with its table, as the first query selects
+    /// it, is bound to that select item by position, as SQL Server binds it (MariaDB refuses table
+    /// names there).</summary>
+    string UnionOrderItem(BinaryQueryExpression bq, ExpressionWithSortOrder o)
+    {
+        QueryExpression first = bq;
+        while (first is BinaryQueryExpression b) first = b.FirstQueryExpression;
+        while (first is QueryParenthesisExpression p) first = p.QueryExpression;
+        static string Name(ScalarExpression e) => e is ColumnReferenceExpression c && c.MultiPartIdentifier != null && c.MultiPartIdentifier.Count > 1
+            ? string.Join(".", c.MultiPartIdentifier.Identifiers.Select(i => i.Value)) : null;
+        string name = Name(o.Expression);
+        if (name != null && first is QuerySpecification qs)
+        {
+            int at = qs.SelectElements.ToList().FindIndex(e => e is SelectScalarExpression se && string.Equals(Name(se.Expression), name, StringComparison.OrdinalIgnoreCase));
+            if (at >= 0) return (at + 1) + (o.SortOrder == SortOrder.Descending ? " DESC" : "");
+        }
+        return R(o);
     }
 
     public string Ctes(WithCtesAndXmlNamespaces w)

@@ -190,6 +190,8 @@ namespace ZalmeNia.Tests
             Assert.Equal("8", line["PO Qty."].ToString());
             Assert.Equal("3", line["Receipt Qty."].ToString());
             Assert.Equal("5", line["PendingQty"].ToString());
+            // Taking in the orders posted from stock as well (a union ordered by the order number) still lists it.
+            Assert.Single(PendingOrders("Pending Purchase Order List-Options", "SRPO1", form => Company.Field<CheckEdit>(form, "chkPoPosted").Checked = true).Rows.Cast<DataRow>().Where(row => row["Product Code"].ToString() == "SRPO1"));
         }
 
         [Fact]
@@ -221,7 +223,7 @@ namespace ZalmeNia.Tests
         }
 
         /// <summary>The pending order list of title for product, run as the Stock > Report menu opens it (no rows when it has nothing to show).</summary>
-        private static DataTable PendingOrders(string title, string product)
+        private static DataTable PendingOrders(string title, string product, Action<PendingSalesPurOrderRptFilter> set = null)
         {
             DataTable report = null;
             List<string> shown;
@@ -230,6 +232,8 @@ namespace ZalmeNia.Tests
                 form.Show();
                 Company.Field<TextEdit>(form, "txtProductFrom").Text = product;
                 Company.Field<TextEdit>(form, "txtProductTo").Text = product;
+                if (set != null)
+                    set(form);
                 shown = Company.AnsweringDialogs(() => report = ReportShown<rptgrdPendingOrder>(() => Company.Call(form, "btnOk_Click", form, EventArgs.Empty), r => r.dtRpt));
             }
             if (report == null)

@@ -1756,7 +1756,7 @@ namespace ZalmeNia.Presentation_Layar
                                 string acc = string.Empty;
                                 long PayJrnNo = 0;
                                 long InvJrnNo = 0;
-                                decimal NetBankCalcValue = 100.00M;
+                                decimal NetBankCalcValue = 1.00M;
                                 decimal HostCurAmt = 0.00M;
                                 decimal ForCurAmt = 0.00M;
 
@@ -1775,9 +1775,8 @@ namespace ZalmeNia.Presentation_Layar
                                 // unsigned grid values, e.g. 120.00 against 120.00 is skipped.
                                 if (NewAllocationAmt != PreviousAllocationAmt)
                                 {
-                                    // From here on NewAllocationAmt holds the amount times
-                                    // NetBankCalcValue, e.g. 12.34 becomes 1234.00, and this
-                                    // scaled value is what update_INVPaytLink receives.
+                                    // NetBankCalcValue is 1, so the link gets the new allocation
+                                    // and the headers the difference, both unscaled.
                                     NewAllocationAmt = NewAllocationAmt * NetBankCalcValue;
 
                                     string strunHandleQuery = string.Empty;

@@ -587,5 +587,57 @@ namespace ZalmeNia.Tests
             Assert.Equal(300m, Value("select sum(curTotalTranAmount) from tblPLTranHeader where strCustCode = @Code", new SqlParameter("@Code", revalued + "01")));
             Assert.Equal(2.5m, Value("select curLastUprate from tblCurrencyMaster where strCurCode = @Code", new SqlParameter("@Code", revalued)));
         }
+
+        [Fact]
+        public void ReallocatePayments_WithPaymentTrackingMovesPartOfTheAllocationBackToTheInvoice()
+        {
+            AddAccount("PL", "TRP01", "Reallocated supplier");
+            PostBatchPurchaseInvoice("TRP01", "TRPINV", 10m);
+            GlobalVeriables.ModuleType = "PL";
+            PaymentsMadeRecevieFrom.selectedAccount = "TRP01";
+            PaymentsMadeRecevieFrom.formName = "Payments";
+            PaymentsMadeRecevieFrom.FormshowName = "Supplier Payments";
+            using (PaymentsMadeRecevieFrom form = new PaymentsMadeRecevieFrom())
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                Company.Field<TextEdit>(form, "txtFolio").Text = "CHQ7";
+                TextEdit amount = Company.Field<TextEdit>(form, "txtPaytAmt");
+                amount.Text = "12";
+                Company.AnsweringDialogs(() =>
+                {
+                    Company.Call(form, "txtPaytAmt_Leave", amount, EventArgs.Empty);
+                    Company.Call(form, "btnAutomatic_Click", form, EventArgs.Empty);
+                });
+                ClosingDialogs(dialog => dialog.GetType().Name == "PreviewForm", () => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+            }
+            Assert.Equal(12m, Math.Abs(Value("select sum(curAmount) from tblPLInvPaytLink where strCustCode = 'TRP01'")));
+
+            object tracking = Company.Query(Company.Conn, "select fIsUsePaymentTrack from tblPLOptions").Rows[0][0];
+            List<string> shown = null;
+            try
+            {
+                Company.Execute("update tblPLOptions set fIsUsePaymentTrack = 1");
+                OnSupplierList("TRP01", list =>
+                    shown = ClosingDialogs(form => form is PaymentReallocateForm || form is PaymentAllocationAdjustment, () => Company.Call(list, "batBtnReallocPayment_ItemClick", list, null), form =>
+                    {
+                        Assert.IsType<PaymentReallocateForm>(form);
+                        GridView grid = Company.Field<GridView>(form, "grdvwReallocate");
+                        string column = grid.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Single(c => c.FieldName.StartsWith("New Allocation")).FieldName;
+                        grid.FocusedRowHandle = 0;
+                        grid.SetRowCellValue(0, column, 5m);
+                        Company.Call(form, "btnSave_Click", form, EventArgs.Empty);
+                    }));
+            }
+            finally
+            {
+                Company.Execute("update tblPLOptions set fIsUsePaymentTrack = @Tracking", new SqlParameter("@Tracking", tracking));
+            }
+
+            Assert.Empty(shown);
+            Assert.Equal(5m, Math.Abs(Value("select sum(curAmount) from tblPLInvPaytLink where strCustCode = 'TRP01'")));
+            Assert.Equal(7m, Math.Abs(Value("select curUnAdjustAmount from tblPLTranHeader where strCustCode = 'TRP01' and strSecondDocType = 'INV'")));
+            Assert.Equal(7m, Math.Abs(Value("select curUnAdjustAmount from tblPLTranHeader where strCustCode = 'TRP01' and strSecondDocType = 'PYT'")));
+            Assert.Equal(0m, Value("select curCustBal from tblPLCustomerMaster where strCustCode = 'TRP01'"));
+        }
     }
 }

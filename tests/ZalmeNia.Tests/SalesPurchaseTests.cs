@@ -703,6 +703,83 @@ namespace ZalmeNia.Tests
             Assert.Equal(96m, Convert.ToDecimal(invoice["Total"]));
         }
 
+        /// <summary>Enters a customer receipt as the Receipts screen does and allocates it automatically.</summary>
+        private static void PostCustomerReceipt(string customer, string reference, string amountText)
+        {
+            GlobalVeriables.ModuleType = "SL";
+            PaymentsMadeRecevieFrom.selectedAccount = customer;
+            PaymentsMadeRecevieFrom.formName = "Payments";
+            PaymentsMadeRecevieFrom.FormshowName = "Customer Receipts";
+            using (PaymentsMadeRecevieFrom form = new PaymentsMadeRecevieFrom())
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                Company.Field<TextEdit>(form, "txtFolio").Text = reference;
+                TextEdit amount = Company.Field<TextEdit>(form, "txtPaytAmt");
+                amount.Text = amountText;
+                Company.AnsweringDialogs(() =>
+                {
+                    Company.Call(form, "txtPaytAmt_Leave", amount, EventArgs.Empty);
+                    Company.Call(form, "btnAutomatic_Click", form, EventArgs.Empty);
+                });
+                ClosingDialogs(dialog => dialog.GetType().Name == "PreviewForm", () => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+            }
+        }
+
+        [Fact]
+        public void SalesAuditTrailPaymentsReceivedByDate_PreviewsTheCustomersReceipt()
+        {
+            AddAccount("SL", "TSR01", "Receipt customer");
+            PostDetailedInvoice("SL", "TSR01", "TSRINV", "4000", 10m, "S");
+            PostCustomerReceipt("TSR01", "TSRREC", "12");
+            GlobalVeriables.CompanyId = 1;
+            GlobalVeriables.ModuleType = "SL";
+            DataTable trail;
+            List<string> shown;
+            using (AuditTrailOptions options = new AuditTrailOptions { FormName = "Audit Trail - Options" })
+            {
+                Company.AnsweringDialogs(() => options.Show());
+                Company.Field<ComboBoxEdit>(options, "cmbTransactionType").SelectedIndex = 2;
+                Company.Field<CheckEdit>(options, "chkDate").Checked = true;
+                Company.Field<TextEdit>(options, "txtCustAcc").Text = "TSR01";
+                Company.Field<TextEdit>(options, "txtCustAccTo").Text = "TSR01";
+                trail = PreviewedData(options, out shown);
+            }
+
+            Assert.Empty(shown);
+            DataRow receipt = Assert.Single(trail.AsEnumerable());
+            Assert.Equal("TSRREC", receipt["Reference"].ToString().Trim());
+            Assert.Equal("PYT", receipt["DocType"].ToString().Trim());
+            Assert.Equal(12m, Convert.ToDecimal(receipt["PaymentAmount"]));
+        }
+
+        [Fact]
+        public void SalesTransactionListingByPeriod_ListsTheInvoiceLeftOutstandingAndTheReceiptAsACredit()
+        {
+            AddAccount("SL", "TSP01", "Period customer");
+            PostDetailedInvoice("SL", "TSP01", "TSPREF", "4000", 10m, "S");
+            PostCustomerReceipt("TSP01", "TSPREC", "5");
+            GlobalVeriables.CompanyId = 1;
+            GlobalVeriables.ModuleType = "SL";
+            DataTable listing;
+            List<string> shown;
+            using (SLPLTranListingFilter filter = new SLPLTranListingFilter { Isgroupwise = false })
+            {
+                Company.AnsweringDialogs(() => filter.Show());
+                Company.Field<ComboBoxEdit>(filter, "cmbReportType").SelectedIndex = 1;
+                Company.Field<TextEdit>(filter, "txtAccFrom").Text = "TSP01";
+                Company.Field<TextEdit>(filter, "txtAccTo").Text = "TSP01";
+                listing = PreviewedData(filter, out shown);
+            }
+
+            Assert.Empty(shown);
+            DataRow invoice = RowWith(listing, "Ref", "TSPREF");
+            Assert.Equal(12m, Convert.ToDecimal(invoice["Total"]));
+            Assert.Equal(7m, Convert.ToDecimal(invoice["Outstanding"]));
+            DataRow receipt = RowWith(listing, "Ref", "TSPREC");
+            Assert.Equal(-5m, Convert.ToDecimal(receipt["Total"]));
+            Assert.Equal(0m, Convert.ToDecimal(receipt["Outstanding"]));
+        }
+
         [Fact]
         public void SalesTransactionListing_PreviewsTheCustomersInvoiceWithItsTotal()
         {

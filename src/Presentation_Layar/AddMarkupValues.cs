@@ -85,7 +85,7 @@ namespace ZalmeNia.Presentation_Layar
             DataRow edited = findEditedRow();
             foreach (DataRow dr in dtMarkup.Rows)
             {
-                if (dr.RowState == DataRowState.Deleted || dr == edited)
+                if (dr.RowState == DataRowState.Deleted || dr == edited || dr["fromQty"] == DBNull.Value)
                     continue;
                 // Ranges may not overlap, so one quantity has one markup value.
                 int rowFrom = Convert.ToInt32(dr["fromQty"]);
@@ -109,6 +109,10 @@ namespace ZalmeNia.Presentation_Layar
                 if (!isValidate(out fromQty, out toQty, out markupValue))
                     return;
                 DataRow dr = findEditedRow();
+                // A new product's grid holds blank rows and its save stops at the first blank
+                // one, so a new range takes the first blank row.
+                if (dr == null)
+                    dr = Array.Find(dtMarkup.Select(), row => row["fromQty"] == DBNull.Value);
                 if (dr == null)
                 {
                     dr = dtMarkup.NewRow();

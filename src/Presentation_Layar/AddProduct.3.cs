@@ -692,17 +692,17 @@ namespace ZalmeNia.Presentation_Layar
                 objDorrevikProp.DiscCateg = txtDiscCateg.Text;
                 objDorrevikProp.UOM = txtUnitofMeasure.Text;
                 objDorrevikProp.DiscPer = Convert.ToDecimal(calcEditDesc.EditValue);
-                objDorrevikProp.UdCostPrice = Convert.ToDecimal(calcEditCostPrice.Text);
-                objDorrevikProp.AvgCostPrice = Convert.ToDecimal(calcEditAveragePrice.Text);
-                objDorrevikProp.UdSalePrice1 = Convert.ToDecimal(calcEditPrice1.Text);
-                objDorrevikProp.UdSalePrice2 = Convert.ToDecimal(calcEditPrice2.Text);
-                objDorrevikProp.UdSalePrice3 = Convert.ToDecimal(calcEditPrice3.Text);
-                objDorrevikProp.UdSalePrice4 = Convert.ToDecimal(calcEditPrice4.Text);
-                objDorrevikProp.UdSalePrice5 = Convert.ToDecimal(calcEditPrice5.Text);
-                objDorrevikProp.UdSalePrice6 = Convert.ToDecimal(calcEditPrice6.Text);
-                objDorrevikProp.UdSalePrice7 = Convert.ToDecimal(calcEditPrice7.Text);
-                objDorrevikProp.LastPrice = Convert.ToDecimal(calcEditPreviousPrice.Text);
-                objDorrevikProp.Weight = Convert.ToDecimal(txtWeightUnit.Text);
+                objDorrevikProp.UdCostPrice = calcEditCostPrice.Value;
+                objDorrevikProp.AvgCostPrice = calcEditAveragePrice.Value;
+                objDorrevikProp.UdSalePrice1 = calcEditPrice1.Value;
+                objDorrevikProp.UdSalePrice2 = calcEditPrice2.Value;
+                objDorrevikProp.UdSalePrice3 = calcEditPrice3.Value;
+                objDorrevikProp.UdSalePrice4 = calcEditPrice4.Value;
+                objDorrevikProp.UdSalePrice5 = calcEditPrice5.Value;
+                objDorrevikProp.UdSalePrice6 = calcEditPrice6.Value;
+                objDorrevikProp.UdSalePrice7 = calcEditPrice7.Value;
+                objDorrevikProp.LastPrice = calcEditPreviousPrice.Value;
+                objDorrevikProp.Weight = Convert.ToDecimal(txtWeightUnit.EditValue);
                 objDorrevikProp.LastMoveDate = DateTime.Now;
                 string strGetDateQuery = @"select datAsOfDate from tblStockOptions";
                 string strMovementDate = SqlHelper.ExecuteScalar(tran, CommandType.Text, strGetDateQuery).ToString().Trim();
@@ -746,13 +746,13 @@ namespace ZalmeNia.Presentation_Layar
                     objDorrevikProp.IsUseMarkup = 0;
                 }
 
-                if (cboMarkupPriceBasedOn.Text == "")
+                if (cboMarkupPriceBasedOn.Text == "Average Price")
                 {
-                    objDorrevikProp.IsBasedOn = 0; // Cost Price
+                    objDorrevikProp.IsBasedOn = 0; // Avg Cost Price
                 }
                 else
                 {
-                    objDorrevikProp.IsBasedOn = 1; // Avg Cost Price    
+                    objDorrevikProp.IsBasedOn = 1; // Cost Price    
                 }
 
                 if (!IsUpdating)

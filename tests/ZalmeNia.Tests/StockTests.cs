@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using Xunit;
 using ZalmeNia.DataAccess;
 using ZalmeNia.Presentation_Layar;
@@ -538,6 +539,75 @@ namespace ZalmeNia.Tests
             {
                 GlobalVeriables.ModuleType = "ST";
             }
+        }
+
+        [Fact]
+        public void EditProduct_FromTheListSavesAProductWhosePricesAndWeightAreNull()
+        {
+            Product("EDNUL1", 5m);
+            GlobalVeriables.UserID = "SYSTEM";
+            GlobalVeriables.ModuleType = "ST";
+            List<string> shown = null;
+            using (System.Windows.Forms.Form main = new System.Windows.Forms.Form { IsMdiContainer = true, Width = 1200, Height = 800 })
+            using (ProductList list = new ProductList { MdiParent = main })
+            {
+                main.Show();
+                Assert.Empty(Company.AnsweringDialogs(() => list.Show()));
+                DevExpress.XtraGrid.Views.Grid.GridView rows = Company.Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "grdvwProductList");
+                for (int i = 0; i < rows.RowCount; i++)
+                    if (rows.GetDataRow(i)["ProductCode"].ToString().Trim() == "EDNUL1")
+                        rows.FocusedRowHandle = i;
+                Assert.True(Company.Opens<AddProduct>(() => Company.Call(list, "grdvwProductList_DoubleClick", rows, EventArgs.Empty), form =>
+                {
+                    Company.Call(form, "btnSave_Click", form, EventArgs.Empty);
+                    Company.Field<DevExpress.XtraEditors.CalcEdit>(form, "calcEditPrice1").Text = "6.5";
+                    shown = Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+                }));
+            }
+
+            Assert.Empty(shown);
+            DataTable product = Company.Query(Company.Conn, "select curUdSalePrice1, curUdSalePrice2, curLastPrice, curWeight from tblStockMst where strDorrevikCode = 'EDNUL1'");
+            Assert.Equal(6.5m, Convert.ToDecimal(product.Rows[0]["curUdSalePrice1"]));
+            Assert.Equal(0m, Convert.ToDecimal(product.Rows[0]["curUdSalePrice2"]));
+            Assert.Equal(0m, Convert.ToDecimal(product.Rows[0]["curWeight"]));
+        }
+
+        [Fact]
+        public void MarkupValues_AddedOnANewProductAreStoredWithThePriceTheyAreBasedOn()
+        {
+            GlobalVeriables.UserID = "SYSTEM";
+            AddProduct.IsOnEdit = false;
+            List<string> shown;
+            using (AddProduct form = new AddProduct())
+            {
+                form.Show();
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtCode").Text = "MKUP1";
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtDescription").Text = "Markup product";
+                Company.Field<DevExpress.XtraEditors.ComboBoxEdit>(form, "cboStockType").Text = "Finished Goods";
+                Company.Field<DevExpress.XtraEditors.CheckEdit>(form, "chkIsMarkup").Checked = true;
+                Company.Field<DevExpress.XtraEditors.ComboBoxEdit>(form, "cboMarkupPriceBasedOn").Text = "Average Price";
+                DevExpress.XtraGrid.Views.Grid.GridView ranges = Company.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdvwMarkPrice");
+                // Each range on the next blank row of the markup grid.
+                foreach (string[] range in new[] { new[] { "1", "9", "150" }, new[] { "10", "99", "125" } })
+                {
+                    ranges.FocusedRowHandle = range[0] == "1" ? 0 : 1;
+                    Assert.Empty(Company.AnsweringDialogs(() => Assert.True(Company.Opens<AddMarkupValues>(() => Company.Call(form, "grdvwMarkPrice_DoubleClick", ranges, EventArgs.Empty), markup =>
+                    {
+                        Company.Field<DevExpress.XtraEditors.TextEdit>(markup, "txtFromQty").Text = range[0];
+                        Company.Field<DevExpress.XtraEditors.TextEdit>(markup, "txtToQty").Text = range[1];
+                        Company.Field<DevExpress.XtraEditors.TextEdit>(markup, "txtMarkupValue").Text = range[2];
+                        Company.Call(markup, "btnOk_Click", markup, EventArgs.Empty);
+                    }))));
+                }
+                shown = Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+            }
+
+            Assert.Empty(shown);
+            DataTable product = Company.Query(Company.Conn, "select fIsUseMarkup, fIsBasedOn from tblStockMst where strDorrevikCode = 'MKUP1'");
+            Assert.Equal(1, Convert.ToInt32(product.Rows[0]["fIsUseMarkup"]));
+            Assert.Equal(0, Convert.ToInt32(product.Rows[0]["fIsBasedOn"]));
+            DataTable markups = Company.Query(Company.Conn, "select fromQty, toQty, markupValue from tblDorrevikMarkupValues where strDorrevikCode = 'MKUP1' order by fromQty");
+            Assert.Equal(new[] { "1-9-150", "10-99-125" }, markups.Rows.Cast<DataRow>().Select(r => r["fromQty"] + "-" + r["toQty"] + "-" + Convert.ToDecimal(r["markupValue"]).ToString("0")).ToArray());
         }
 
         /// <summary>Enters and saves one stock adjustment line the way Stock > Transaction > Adjustments does.</summary>

@@ -48,7 +48,7 @@ namespace ZalmeNia.Tests
             Company.Execute("insert into tblDorrevikRelated (strRelationType, strDorrevikParentCode, strDorrevikChildCode, strDorrevikChildWhCode, curRate, curRelationQty, intLevel, fIsRequired) values ('B', 'SRAFIN', 'SRAPART', 'WHOUSE', 2, 2, 0, 1)");
             Assert.Empty(StockTests.Production("IssueToProduction", form =>
             {
-                Company.Field<TextEdit>(form, "txtWorkOrderRef").Text = "951";
+                Company.Field<TextEdit>(form, "txtWorkOrderRef").Text = "961";
                 Company.Call(form, "txtWorkOrderRef_Leave", form, EventArgs.Empty);
                 Company.Field<TextEdit>(form, "txtProduct").Text = "SRAFIN";
                 Company.Call(form, "txtProduct_Leave", form, EventArgs.Empty);
@@ -58,7 +58,7 @@ namespace ZalmeNia.Tests
 
             Assert.Empty(StockTests.Production("AdditionalIssues", form =>
             {
-                Company.Field<TextEdit>(form, "txtWorkOrderRef").Text = "951";
+                Company.Field<TextEdit>(form, "txtWorkOrderRef").Text = "961";
                 Company.Call(form, "txtWorkOrderRef_Leave", form, EventArgs.Empty);
                 GridView lines = Company.Field<GridView>(form, "grdvwIssueToProduction");
                 // The work order's issued line comes first; the additional line goes below it.
@@ -69,7 +69,7 @@ namespace ZalmeNia.Tests
                 lines.SetRowCellValue(1, "Quantity", "2");
             }));
 
-            DataTable issued = Company.Query(Company.Conn, "select d.curMoveQty, d.curTransValue from tblWorkOrders w join tblDorrevikTranDetl d on d.curMoveNo = w.curTranHeadNo where w.curWorkOrderNo = 951 and w.strWorkOrderSub = '001' and d.strToWhCode <> ''");
+            DataTable issued = Company.Query(Company.Conn, "select d.curMoveQty, d.curTransValue from tblWorkOrders w join tblDorrevikTranDetl d on d.curMoveNo = w.curTranHeadNo where w.curWorkOrderNo = 961 and w.strWorkOrderSub = '001' and d.strToWhCode <> ''");
             Assert.Single(issued.Rows);
             Assert.Equal(-2m, Convert.ToDecimal(issued.Rows[0]["curMoveQty"]));
             Assert.Equal(-4m, Convert.ToDecimal(issued.Rows[0]["curTransValue"]));

@@ -57,6 +57,31 @@ namespace ZalmeNia.Tests
             }
         }
 
+        /// <summary>Enters one line of a detailed sales invoice (account, nominal, net and VAT code) and saves it.</summary>
+        private static void PostDetailedSalesInvoice(string account, string reference, decimal net)
+        {
+            GlobalVeriables.ModuleType = "SL";
+            GlobalVeriables.FormName = "DetailInvoice";
+            GlobalVeriables.curDocType = "INV";
+            using (DetailedInvoice form = new DetailedInvoice { IsSales = true })
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                TextEdit txtAccount = Company.Field<TextEdit>(form, "txtAccount");
+                txtAccount.Text = account;
+                Company.AnsweringDialogs(() => Company.Call(form, "txtAccount_Leave", txtAccount, EventArgs.Empty));
+                Company.Field<TextEdit>(form, "txtReference").Text = reference;
+                GridView grid = Company.Field<GridView>(form, "grdvwSalesInvoice");
+                Company.AnsweringDialogs(() =>
+                {
+                    grid.FocusedRowHandle = 0;
+                    grid.SetRowCellValue(0, "NL A/C", "4000");
+                    grid.SetRowCellValue(0, Company.Field<string>(form, "net"), net);
+                    grid.SetRowCellValue(0, "VAT", "S");
+                });
+                Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+            }
+        }
+
         private static decimal Value(string sql, params SqlParameter[] parameters)
         {
             DataTable table = Company.Query(Company.Conn, sql, parameters);
@@ -638,6 +663,31 @@ namespace ZalmeNia.Tests
             Assert.Equal(7m, Math.Abs(Value("select curUnAdjustAmount from tblPLTranHeader where strCustCode = 'TRP01' and strSecondDocType = 'INV'")));
             Assert.Equal(7m, Math.Abs(Value("select curUnAdjustAmount from tblPLTranHeader where strCustCode = 'TRP01' and strSecondDocType = 'PYT'")));
             Assert.Equal(0m, Value("select curCustBal from tblPLCustomerMaster where strCustCode = 'TRP01'"));
+        }
+
+        [Fact]
+        public void RevalueFCAccounts_FromTheSalesLedgerPostsTheLossOnTheCustomersForeignBalance()
+        {
+            Company.Execute("insert into tblCurrencyMaster (strCurCode, StrCurDesc, strCurSymbl, curLastUprate, curRateForAgeing, curCustomFCRate, strConvMethod) values ('TRS', 'Revalued', 'T', 2, 2, 2, 'M')");
+            AddAccount("SL", "TRS01", "Foreign customer", "TRS");
+            PostDetailedSalesInvoice("TRS01", "TRSINV", 100m);
+            Assert.Equal(240m, Value("select sum(curTotalTranAmount) from tblTranHeader where strCustCode = 'TRS01'"));
+            decimal debtorsBefore = Value("select sum(curYTDDr) - sum(curYTDCr) from tblAccountSummary where strNlAccCode = '1100'");
+
+            GlobalVeriables.ModuleType = "SL";
+            List<string> shown;
+            using (RevalueFCAccounts form = new RevalueFCAccounts())
+            {
+                shown = Company.AnsweringDialogs(() => form.Show());
+                GridView grid = Company.Field<GridView>(form, "grdvwCurrency");
+                int row = Enumerable.Range(0, grid.DataRowCount).Single(i => grid.GetRowCellValue(i, "Currency").ToString() == "TRS");
+                grid.SetRowCellValue(row, "ExchangeRate", 1.5m);
+                shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "btnOK_Click", form, EventArgs.Empty)));
+            }
+
+            Assert.Contains(shown, text => text.Contains("FC transactions successfully regularised."));
+            Assert.Equal(180m, Value("select sum(curTotalTranAmount) from tblTranHeader where strCustCode = 'TRS01'"));
+            Assert.Equal(-60m, Value("select sum(curYTDDr) - sum(curYTDCr) from tblAccountSummary where strNlAccCode = '1100'") - debtorsBefore);
         }
     }
 }

@@ -301,9 +301,8 @@ namespace ZalmeNia.Presentation_Layar
                     }
                 }
 
-                // A from classification with no to classification passes empty strings for both
-                // bounds.
-                if (txtFrmClassCode.Text != "" && txtToClassCode.Text == "")
+                // With no classification given, empty strings go for both bounds (no filter).
+                if (txtFrmClassCode.Text == "" && txtToClassCode.Text == "")
                 {
                     frmCustListing.fromClassCode = "";
                     frmCustListing.toClassCode = "";
@@ -325,6 +324,7 @@ namespace ZalmeNia.Presentation_Layar
                     {
                         frmCustListing.toClassCode = dsToCode.Tables[0].Rows[0]["strAnalCode"].ToString();
                     }
+                    frmCustListing.fromClassCode = txtFrmClassCode.Text;
                 }
                 else
                 {

@@ -462,6 +462,35 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void SupplierListPrint_AFromClassificationAloneListsTheSuppliersFromThatClassificationOn()
+        {
+            OnAnalysisCodes("PLSuppClass", form =>
+            {
+                AddAnalysisCode(form, "TPCA", "Class A");
+                AddAnalysisCode(form, "TPCB", "Class B");
+            });
+            AddAccount("PL", "TPC01", "Class A supplier");
+            AddAccount("PL", "TPC02", "Class B supplier");
+            Company.Execute("update tblPLCustomerMaster set strCustClassCode = 'TPCA' where strCustCode = 'TPC01'");
+            Company.Execute("update tblPLCustomerMaster set strCustClassCode = 'TPCB' where strCustCode = 'TPC02'");
+            GlobalVeriables.CompanyId = 1;
+            DataTable listing = null;
+            OnSupplierList("TPC01", list =>
+                ClosingDialogs(form => form is SLPLCustOptions, () => Company.Call(list, "btnPrint_Click", list, EventArgs.Empty), options =>
+                {
+                    Company.Field<TextEdit>(options, "txtFromCust").Text = "TPC01";
+                    Company.Field<TextEdit>(options, "txtToCust").Text = "TPC02";
+                    Company.Field<TextEdit>(options, "txtFrmClassCode").Text = "TPCB";
+                    ClosingDialogs(form => form is SLPLCustListing, () => Company.Call(options, "btnOk_Click", options, EventArgs.Empty),
+                        form => listing = ((DataView)Company.Field<DevExpress.XtraGrid.GridControl>(form, "grdCustList").DataSource).ToTable());
+                }));
+
+            Assert.NotNull(listing);
+            Assert.Contains(listing.AsEnumerable(), row => row["Supplier"].ToString().Trim() == "TPC02");
+            Assert.DoesNotContain(listing.AsEnumerable(), row => row["Supplier"].ToString().Trim() == "TPC01");
+        }
+
+        [Fact]
         public void SupplierListExport_WritesTheSuppliersToTheWorkbookChosen()
         {
             AddAccount("PL", "TEX01", "Exported supplier");

@@ -843,5 +843,217 @@ namespace ZalmeNia.Tests
             Assert.Equal((decimal)saved.Rows[0]["ReclaimPur"], Convert.ToDecimal(merged));
             VatMerge.IsMergerVAT = false;
         }
+
+        /// <summary>Adds a nominal account of this file's own in the group given.</summary>
+        private static void AddAccount(string code, string group)
+        {
+            Company.Execute("if not exists (select 1 from tblAccountMaster where strNlAccCode = @c) insert into tblAccountMaster (strNlAccCode, strNlAccName, strGroupCode, strCurCode, fIsMirrorAcc, strMAccCode) values (@c, @n, @g, 'GBP', 0, '')",
+                new SqlParameter("@c", code), new SqlParameter("@n", code + " account"), new SqlParameter("@g", group));
+        }
+
+        /// <summary>Runs the profit and loss options (fixed, standard layout) for formName as the ribbon opens it, by
+        /// date from..to (the balance sheet shows the to-date alone), and returns the rows the grid report shows.</summary>
+        private static DataTable StandardReport(string formName, DateTime? from, DateTime to)
+        {
+            GlobalVeriables.CompanyId = 1;
+            GlobalVeriables.ModuleType = "NL";
+            GlobalVeriables.FormName = formName;
+            DataTable shown = null;
+            using (rptProfitAndLossOptionForm form = new rptProfitAndLossOptionForm())
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                Company.Field<ComboBoxEdit>(form, "cboReportType").SelectedIndex = 0;
+                Company.Field<ComboBoxEdit>(form, "cboReportName").SelectedIndex = 0;
+                Company.Field<ComboBoxEdit>(form, "cboSelectBy").SelectedIndex = 0;
+                if (from != null)
+                    Company.Field<DateEdit>(form, "datFromDate").DateTime = from.Value;
+                Company.Field<DateEdit>(form, "datToDate").DateTime = to;
+                Assert.True(Company.Opens<rptgrdProfitAndLoss>(() => Company.AnsweringDialogs(() => Company.Call(form, "btnOk_Click", form, EventArgs.Empty)),
+                    report => shown = ((DataTable)Company.Field<DevExpress.XtraGrid.GridControl>(report, "grdReport").DataSource).Copy()));
+            }
+            return shown;
+        }
+
+        private static DataRow ReportRow(DataTable rows, string account)
+        {
+            return rows.Select("strAccCode = '" + account + "'").Single();
+        }
+
+        [Fact]
+        public void ProfitAndLoss_ShowsTheIncomeAndExpenditureOfTheDatesChosenAndTheYearToDate()
+        {
+            AddAccount("N3I1", "INC");
+            AddAccount("N3E1", "OVH");
+            PostJournal("N3P profit", new object[] { "N3E1", 30m, 0m }, new object[] { "N3I1", 0m, 100m }, new object[] { "1210", 70m, 0m });
+            DateTime posted = Convert.ToDateTime(Company.Query(Company.Conn, "select max(datTranDate) from tblJournalDescHead where strNlJrnlDesc = 'N3P profit'").Rows[0][0]);
+
+            DataTable onTheDay = StandardReport("rptProfitAndLoss", posted, posted);
+            DataTable dayBefore = StandardReport("rptProfitAndLoss", posted.AddDays(-1), posted.AddDays(-1));
+
+            Assert.Equal(100m, (decimal)ReportRow(onTheDay, "N3I1")["Period"]);
+            Assert.Equal(100m, (decimal)ReportRow(onTheDay, "N3I1")["YTD"]);
+            Assert.Equal(30m, (decimal)ReportRow(onTheDay, "N3E1")["Period"]);
+            Assert.Equal(0m, (decimal)ReportRow(dayBefore, "N3I1")["Period"]);
+            DataRow income = onTheDay.Select("Description = 'Total Income'").Single();
+            DataRow expenditure = onTheDay.Select("Description = 'Total Expenditure'").Single();
+            DataRow net = onTheDay.Select("Description = 'Net Profit / (Loss)'").Single();
+            Assert.Equal((decimal)income["Period"] - (decimal)expenditure["Period"], (decimal)net["Period"]);
+        }
+
+        [Fact]
+        public void BalanceSheet_ShowsTheBalanceOfAnAccountAsAtTheDateChosen()
+        {
+            AddAccount("N3A1", "CA");
+            PostJournal("N3B balance", new object[] { "N3A1", 45m, 0m }, new object[] { "4900", 0m, 45m });
+            DateTime posted = Convert.ToDateTime(Company.Query(Company.Conn, "select max(datTranDate) from tblJournalDescHead where strNlJrnlDesc = 'N3B balance'").Rows[0][0]);
+
+            Assert.Equal(45m, (decimal)ReportRow(StandardReport("rptBalanceSheet", null, posted), "N3A1")["Period"]);
+            Assert.Equal(0m, (decimal)ReportRow(StandardReport("rptBalanceSheet", null, posted.AddDays(-1)), "N3A1")["Period"]);
+        }
+
+        [Fact]
+        public void BankReconciliationReport_PrintsTheScreensFiguresAndWhichLinesAreTicked()
+        {
+            Transfer("1200", "1210", "21.00", "N3R1");
+            Transfer("1210", "1200", "8.00", "N3R2");
+            GlobalVeriables.CompanyId = 1;
+            BankReconcilation.selectedBankCode = "1200";
+            BankReconcilation.FilterName = "";
+            BankReconcilation.FromDate = "";
+            BankReconcilation.ToDate = "";
+            using (BankReconcilation form = new BankReconcilation())
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                DataTable lines = ((DataView)Company.Field<GridView>(form, "grdvwBankReconcilation").DataSource).Table;
+                lines.Select("FolioCheque = 'N3R1'").Single()["Reconcile?"] = true;
+                Company.Field<TextEdit>(form, "txtStatement").Text = "100.00";
+                string[] screen = { "txtBankBalance", "lblBankBalanceCrDr", "txtUncleared", "lblUnclearedCrDr", "txtDiff", "lblDiffCrDr" };
+                string[] figures = screen.Select(name => Company.Field<Control>(form, name).Text.Trim()).ToArray();
+                DataTable printed = null;
+                string[] labels = null;
+                Assert.True(Company.Opens<BankReconcilationReport>(() => Company.AnsweringDialogs(() => Company.Call(form, "btnBankReconcileReport_Click", form, EventArgs.Empty)), report =>
+                {
+                    printed = ((DataTable)Company.Field<DevExpress.XtraGrid.GridControl>(report, "grdReport").DataSource).Copy();
+                    labels = new[] { "lblBankBalance", "lblUncleared", "lblDiff" }.Select(name => Company.Field<Control>(report, name).Text).ToArray();
+                }));
+
+                Assert.Equal((figures[0] + " " + figures[1]).Trim(), labels[0]);
+                Assert.Equal((figures[2] + " " + figures[3]).Trim(), labels[1]);
+                Assert.Equal((figures[4] + " " + figures[5]).Trim(), labels[2]);
+                Assert.True((bool)printed.Select("FolioCheque = 'N3R1'").Single()["Reconcile?"]);
+                Assert.False((bool)printed.Select("FolioCheque = 'N3R2'").Single()["Reconcile?"]);
+                Assert.Equal(lines.Rows.Count, printed.Rows.Count);
+            }
+        }
+
+        /// <summary>Runs the control account report of the ledger in module for the periods shown, as its OK does; returns the rows it shows and the messages.</summary>
+        private static DataTable ControlAccount(string module, string from, string to, List<string> shown)
+        {
+            GlobalVeriables.CompanyId = 1;
+            GlobalVeriables.ModuleType = module;
+            DataTable rows = null;
+            using (ControlAccountOptionForm form = new ControlAccountOptionForm())
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                if (from != null)
+                {
+                    Company.Field<TextEdit>(form, "txtPeriodFrom").Text = from;
+                    Company.Field<TextEdit>(form, "txtPeriodTo").Text = to;
+                }
+                Company.Opens<ControlTBReport>(() => shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "btnOK_Click", form, EventArgs.Empty))),
+                    report => rows = report.dtReport.Copy());
+            }
+            return rows;
+        }
+
+        /// <summary>Enters one batch invoice line (sales to 4000, purchases to 5000, standard VAT) for the account and saves it.</summary>
+        private static void PostBatchInvoice(string module, string account, string reference, decimal net)
+        {
+            GlobalVeriables.ModuleType = module;
+            GlobalVeriables.FormName = "BatchInvoice";
+            GlobalVeriables.curDocType = "INV";
+            GlobalVeriables.UserID = "SYSTEM";
+            using (BatchInvoice form = new BatchInvoice())
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                GridView grid = Company.Field<GridView>(form, "grdvwBatchInv");
+                Company.AnsweringDialogs(() =>
+                {
+                    grid.FocusedRowHandle = 0;
+                    grid.SetRowCellValue(0, "Account", account);
+                    grid.SetRowCellValue(0, "Reference", reference);
+                    grid.SetRowCellValue(0, "NL A/C", module == "SL" ? "4000" : "5000");
+                    grid.SetRowCellValue(0, Company.Field<string>(form, "net"), net);
+                    grid.SetRowCellValue(0, "VAT", "S");
+                });
+                Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+            }
+        }
+
+        [Fact]
+        public void SalesControlAccount_AddsAnInvoiceToItsPeriodAndCarriesEachClosingBalanceForward()
+        {
+            Company.Execute("if not exists (select 1 from tblCustomerMaster where strCustCode = 'N3C01') insert into tblCustomerMaster (strCustCode, strCustName, strAddress1, strCurCode, strCountryCode, strCustSalesAccCode, strCustControlAccCode, strVATCode, strInvPriceCode, curCustDisc, curSetlDisc, strDefaWHCode, intCrDays, curCrLimit, curCustBal, curCustTurnOver) values ('N3C01', 'Control account customer', '1 Test Road', 'GBP', 'GB', '4000', '1100', 'S', '1', 0, 0, 'WHOUSE', 30, 10000, 0, 0)");
+            List<string> shown = new List<string>();
+            DataTable before = ControlAccount("SL", null, null, shown);
+
+            PostBatchInvoice("SL", "N3C01", "N3INV1", 250m);
+            DataTable after = ControlAccount("SL", null, null, shown);
+
+            Assert.Equal(new List<string>(), shown);
+            DataRow last = after.Rows[after.Rows.Count - 1];
+            Assert.Equal(250m, (decimal)last["Goods"] - (decimal)before.Rows[before.Rows.Count - 1]["Goods"]);
+            Assert.Equal(50m, (decimal)last["VAT"] - (decimal)before.Rows[before.Rows.Count - 1]["VAT"]);
+            for (int i = 0; i < after.Rows.Count; i++)
+            {
+                DataRow row = after.Rows[i];
+                Assert.Equal((decimal)row["Opening Balance"] + (decimal)row["Goods"] + (decimal)row["VAT"] + (decimal)row["Payments"] + (decimal)row["Settlement Discount"], (decimal)row["Closing Balance"]);
+                if (i > 0)
+                    Assert.Equal((decimal)after.Rows[i - 1]["Closing Balance"], (decimal)row["Opening Balance"]);
+            }
+        }
+
+        [Fact]
+        public void ControlAccount_RefusesAFromPeriodAfterTheToPeriodAndAPeriodTheLedgerHasNot()
+        {
+            List<string> later = new List<string>(), outside = new List<string>();
+
+            Assert.Null(ControlAccount("PL", "05/2026", "04/2026", later));
+            Assert.Null(ControlAccount("PL", "13/2026", "13/2026", outside));
+            Assert.Contains(later, text => text.Contains("From period is greater than to period."));
+            Assert.Contains(outside, text => text.Contains("Period must be between 1 and 12."));
+        }
+
+        /// <summary>Runs the VAT report of module from its options as OK does, by period (current period) or by date (this month); returns the report opened.</summary>
+        private static rptVATList VatReport(string module, bool byDate)
+        {
+            GlobalVeriables.CompanyId = 1;
+            GlobalVeriables.ModuleType = module;
+            rptVATList opened = null;
+            using (VATReportFilter form = new VATReportFilter())
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                Company.Field<RadioGroup>(form, "rdoRange").SelectedIndex = byDate ? 1 : 0;
+                Company.Opens<rptVATList>(() => Company.AnsweringDialogs(() => Company.Call(form, "btnOk_Click", form, EventArgs.Empty)), report => opened = report);
+            }
+            return opened;
+        }
+
+        [Fact]
+        public void PurchaseVatReport_Box4And7TakeThePurchaseInvoiceByPeriodAndByDate()
+        {
+            Company.Execute("if not exists (select 1 from tblPLCustomerMaster where strCustCode = 'N3S01') insert into tblPLCustomerMaster (strCustCode, strCustName, strAddress1, strCurCode, strVATCode, strCountryCode, strCustControlAccCode, strDefaWHCode, intCrDays, curCustBal, fIsOnHold, curCustDisc, curSetlDisc) values ('N3S01', 'VAT report supplies', '1 Mill Lane', 'GBP', 'S', 'GB', '2100', 'WHOUSE', 30, 0, 0, 0, 0)");
+            rptVATList periodBefore = VatReport("PL", false);
+            rptVATList dateBefore = VatReport("PL", true);
+
+            PostBatchInvoice("PL", "N3S01", "N3PIN1", 80m);
+            rptVATList period = VatReport("PL", false);
+            rptVATList date = VatReport("PL", true);
+
+            Assert.Equal(16m, period.valBox4 - (periodBefore == null ? 0m : periodBefore.valBox4));
+            Assert.Equal(80m, period.valBox7 - (periodBefore == null ? 0m : periodBefore.valBox7));
+            Assert.Equal(16m, date.valBox4 - (dateBefore == null ? 0m : dateBefore.valBox4));
+            Assert.Equal(80m, date.valBox7 - (dateBefore == null ? 0m : dateBefore.valBox7));
+        }
     }
 }

@@ -257,6 +257,9 @@ namespace ZalmeNia.Presentation_Layar
                                 dateTimeList.Add(Convert.ToDateTime(fDate.ToString("dd/MM/yyyy")));
                                 fDate = fDate.AddDays(1);
                             }
+                            // The date that ends the last period, which the search below reads as
+                            // the next date of the last one.
+                            dateTimeList.Add(Convert.ToDateTime(fDate.ToString("dd/MM/yyyy")));
 
                             //checking for constraints only and dates
                             foreach (var date in dateTimeList)
@@ -317,6 +320,7 @@ namespace ZalmeNia.Presentation_Layar
                                 dateTimeList.Add(Convert.ToDateTime(fDate.ToString("dd/MM/yyyy")));
                                 fDate = fDate.AddMonths(1);
                             }
+                            dateTimeList.Add(Convert.ToDateTime(fDate.ToString("dd/MM/yyyy")));
                             foreach (var date in dateTimeList)
                             {
                                 int index = dateTimeList.IndexOf(date);
@@ -368,6 +372,7 @@ namespace ZalmeNia.Presentation_Layar
                                 dateTimeList.Add(Convert.ToDateTime(fDate.ToString("dd/MM/yyyy")));
                                 fDate = fDate.AddYears(1);
                             }
+                            dateTimeList.Add(Convert.ToDateTime(fDate.ToString("dd/MM/yyyy")));
                             //checking for constraints only and dates
                             foreach (var date in dateTimeList)
                             {

@@ -1,14 +1,16 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using ZalmeNia.BussinessLogic;
 using ZalmeNia.DataAccess;
 
 namespace ZalmeNia.Presentation_Layar
 {
     /// <summary>
     /// Shows the periodic documents due for posting that DocumentList.loadGridsforPost found; the
-    /// ticked ones are posted through that document list's loadSOPOPeriodicDoc.
+    /// copies due of the ticked ones are posted through that document list's loadSOPOPeriodicDoc.
     /// </summary>
     public partial class PeriodicDocPostingList : DevExpress.XtraEditors.XtraForm
     {
@@ -48,16 +50,22 @@ namespace ZalmeNia.Presentation_Layar
                     if (dr["Select"] == DBNull.Value || !Convert.ToBoolean(dr["Select"]))
                         continue;
                     docList.strDocNo = dr["Doc.No."].ToString();
+                    int toPost = Convert.ToInt32(dr["No of Doc.to Post"]);
+                    // The list counts the copies of the current period only (a new period starts
+                    // again at none); each posting counts on from the entry's number generated.
+                    SqlHelper.ExecuteNonQuery(Connection.conn, CommandType.Text, "update tblPeriodicDocument set intNoGenerated = intFrequency - @ToPost where strSopDocNo = @DocNo and strModuleType = @ModuleType",
+                        new SqlParameter("@ToPost", toPost), new SqlParameter("@DocNo", docList.strDocNo), new SqlParameter("@ModuleType", GlobalVeriables.ModuleType));
                     DocumentList.isPostPeriodicDoc = true;
                     try
                     {
-                        docList.loadSOPOPeriodicDoc();
+                        for (int copy = 0; copy < toPost; copy++)
+                            docList.loadSOPOPeriodicDoc();
                     }
                     finally
                     {
                         DocumentList.isPostPeriodicDoc = false;
                     }
-                    posted++;
+                    posted += toPost;
                 }
                 if (posted == 0)
                 {

@@ -333,40 +333,89 @@ namespace ZalmeNia.Tests
                 Company.Execute("update tblNlOptions set fisShowDeleteOption = @Before", new SqlParameter("@Before", before));
             }
         }
-            [Fact]
-        public void PeriodicPurchaseOrder_DueIsPostedFromTheDueListAsANewOrder()
+            /// <summary>A purchase order of DLSUP kept as periodic document docNo, with its periodic
+        /// entry: frequency copies a month from first to final, generated of them, last on recent.</summary>
+        private static void SavePeriodicPurchaseOrder(string docNo, int frequency, int generated, DateTime first, DateTime final, DateTime? recent)
         {
-            SavePurchaseOrder("PPE91001");
-            Company.Execute("update tblPOPHeaderTran set strDocType = 'PER' where strSopDocNo = 'PPE91001'; update tblPOPDetailTran set strDocType = 'PER' where strSopDocNo = 'PPE91001'");
-            Company.Execute("insert into tblPeriodicDocument (strSopDocNo, strSopDocName, strModuleType, strDocType, strDocPrefix, intFrequency, strFrequencyDesc, datFirstDate, datFinalDate, intCopies, intNoGenerated) values ('PPE91001', 'Purchase Order', 'PO', 'ORD', 'POR', 1, 'Months', @First, @Final, 12, 0)",
-                new SqlParameter("@First", DateTime.Today.AddDays(-10)), new SqlParameter("@Final", DateTime.Today.AddYears(1)));
-            string orders = "select h.strSopDocNo, d.curDocQty from tblPOPHeaderTran h join tblPOPDetailTran d on d.strSopDocNo = h.strSopDocNo where h.strDocType = 'ORD' and h.strInvAccCode = 'DLSUP'";
-            List<string> before = Company.Query(Company.Conn, orders).Rows.Cast<DataRow>().Select(r => r["strSopDocNo"].ToString()).ToList();
-            List<string> shown;
-            DataTable periodic;
+            SavePurchaseOrder(docNo);
+            Company.Execute("update tblPOPHeaderTran set strDocType = 'PER' where strSopDocNo = @DocNo; update tblPOPDetailTran set strDocType = 'PER' where strSopDocNo = @DocNo", new SqlParameter("@DocNo", docNo));
+            Company.Execute("insert into tblPeriodicDocument (strSopDocNo, strSopDocName, strModuleType, strDocType, strDocPrefix, intFrequency, strFrequencyDesc, datFirstDate, datFinalDate, intCopies, datRecentDate, intNoGenerated) values (@DocNo, 'Purchase Order', 'PO', 'ORD', 'POR', @Frequency, 'Months', @First, @Final, 12, @Recent, @Generated)",
+                new SqlParameter("@DocNo", docNo), new SqlParameter("@Frequency", frequency), new SqlParameter("@First", first), new SqlParameter("@Final", final),
+                new SqlParameter("@Recent", (object)recent ?? DBNull.Value), new SqlParameter("@Generated", generated));
+        }
+
+        /// <summary>Opens the purchase list's periodic documents due, ticks docNo and posts it (when
+        /// post); the periodic entry is then deleted, as the Dashboard lists those due when a
+        /// company opens. Returns the messages shown, or null when docNo was not listed.</summary>
+        private static List<string> PostingDue(string docNo, bool post, out DataRow entry)
+        {
             bool listed = false;
+            List<string> shown;
             try
             {
-                shown = WithList("PO", list => listed = Company.Opens<PeriodicDocPostingList>(() => list.loadGridsforPost(), form =>
+                shown = WithList("PO", list => Company.Opens<PeriodicDocPostingList>(() => list.loadGridsforPost(), form =>
                 {
-                    form.dtDocPostingList.Select("[Doc.No.] = 'PPE91001'").Single()["Select"] = true;
-                    Company.Call(form, "btnPost_Click", form, EventArgs.Empty);
+                    DataRow due = form.dtDocPostingList.Select("[Doc.No.] = '" + docNo + "'").SingleOrDefault();
+                    listed = due != null;
+                    if (listed && post)
+                    {
+                        due["Select"] = true;
+                        Company.Call(form, "btnPost_Click", form, EventArgs.Empty);
+                    }
                 }));
             }
             finally
             {
-                // Not left due: the Dashboard lists the due documents when a company opens.
-                periodic = Company.Query(Company.Conn, "select intNoGenerated, datRecentDate from tblPeriodicDocument where strSopDocNo = 'PPE91001'");
-                Company.Execute("delete from tblPeriodicDocument where strSopDocNo = 'PPE91001'");
+                entry = Company.Query(Company.Conn, "select intNoGenerated, datRecentDate from tblPeriodicDocument where strSopDocNo = @DocNo", new SqlParameter("@DocNo", docNo)).Rows[0];
+                Company.Execute("delete from tblPeriodicDocument where strSopDocNo = @DocNo", new SqlParameter("@DocNo", docNo));
             }
-            Assert.True(listed);
-            Assert.Equal(1, Convert.ToInt32(periodic.Rows[0]["intNoGenerated"]));
-            Assert.Equal(DateTime.Today, Convert.ToDateTime(periodic.Rows[0]["datRecentDate"]));
-            Assert.Contains(shown, text => text.Contains("1 periodic document(s) posted."));
-            DataRow posted = Company.Query(Company.Conn, orders).Rows.Cast<DataRow>().Single(r => !before.Contains(r["strSopDocNo"].ToString()));
-            Assert.Equal(5m, Convert.ToDecimal(posted["curDocQty"]));
+            return listed ? shown : null;
         }
-            [Fact]
+
+        private static List<string> OrdersOfDLSUP()
+        {
+            return Company.Query(Company.Conn, "select strSopDocNo from tblPOPHeaderTran where strDocType = 'ORD' and strInvAccCode = 'DLSUP'").Rows.Cast<DataRow>().Select(r => r["strSopDocNo"].ToString()).ToList();
+        }
+
+        [Fact]
+        public void PeriodicPurchaseOrder_DueIsPostedFromTheDueListAsANewOrder()
+        {
+            SavePeriodicPurchaseOrder("PPE91001", 1, 0, DateTime.Today.AddDays(-10), DateTime.Today.AddYears(1), null);
+            List<string> before = OrdersOfDLSUP();
+            DataRow entry;
+            List<string> shown = PostingDue("PPE91001", true, out entry);
+
+            Assert.Contains("1 periodic document(s) posted.", Assert.Single(shown));
+            Assert.Equal(1, Convert.ToInt32(entry["intNoGenerated"]));
+            Assert.Equal(DateTime.Today, Convert.ToDateTime(entry["datRecentDate"]));
+            string posted = OrdersOfDLSUP().Except(before).Single();
+            Assert.Equal(5m, Convert.ToDecimal(Company.Query(Company.Conn, "select curDocQty from tblPOPDetailTran where strSopDocNo = @DocNo", new SqlParameter("@DocNo", posted)).Rows[0][0]));
+        }
+
+        [Fact]
+        public void PeriodicPurchaseOrder_InANewPeriodPostsThatPeriodsCopiesAgain()
+        {
+            // Two copies a month, both made last month.
+            SavePeriodicPurchaseOrder("PPE91002", 2, 2, DateTime.Today.AddDays(-50), DateTime.Today.AddYears(1), DateTime.Today.AddDays(-30));
+            List<string> before = OrdersOfDLSUP();
+            DataRow entry;
+            List<string> shown = PostingDue("PPE91002", true, out entry);
+
+            Assert.Contains("2 periodic document(s) posted.", Assert.Single(shown));
+            Assert.Equal(2, OrdersOfDLSUP().Except(before).Count());
+            Assert.Equal(2, Convert.ToInt32(entry["intNoGenerated"]));
+        }
+
+        [Fact]
+        public void PeriodicPurchaseOrder_IsDueInTheLastPeriodOfItsSchedule()
+        {
+            // The schedule's last date was five days ago; it ends in five days.
+            DataRow entry;
+            SavePeriodicPurchaseOrder("PPE91003", 1, 0, DateTime.Today.AddMonths(-1).AddDays(-5), DateTime.Today.AddDays(5), null);
+            Assert.Empty(PostingDue("PPE91003", false, out entry));
+        }
+
+        [Fact]
         public void PeriodicSalesOrder_DueIsPostedFromTheDueListAsANewOrder()
         {
             AddSupplierAndProduct();

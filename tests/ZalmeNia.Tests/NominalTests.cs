@@ -851,9 +851,10 @@ namespace ZalmeNia.Tests
                 new SqlParameter("@c", code), new SqlParameter("@n", code + " account"), new SqlParameter("@g", group));
         }
 
-        /// <summary>Runs the profit and loss options (fixed, standard layout) for formName as the ribbon opens it, by
-        /// date from..to (the balance sheet shows the to-date alone), and returns the rows the grid report shows.</summary>
-        private static DataTable StandardReport(string formName, DateTime? from, DateTime to)
+        /// <summary>Runs the profit and loss options (fixed report type) for formName as the ribbon opens it and returns
+        /// the rows the grid report shows: the standard layout by date from..to (the balance sheet shows the to-date
+        /// alone), or with to null the report name given on the periods the form proposes.</summary>
+        private static DataTable StandardReport(string formName, DateTime? from, DateTime? to, int reportName = 0)
         {
             GlobalVeriables.CompanyId = 1;
             GlobalVeriables.ModuleType = "NL";
@@ -862,12 +863,15 @@ namespace ZalmeNia.Tests
             using (rptProfitAndLossOptionForm form = new rptProfitAndLossOptionForm())
             {
                 Company.AnsweringDialogs(() => form.Show());
+                Company.Field<ComboBoxEdit>(form, "cboReportName").SelectedIndex = reportName;
                 Company.Field<ComboBoxEdit>(form, "cboReportType").SelectedIndex = 0;
-                Company.Field<ComboBoxEdit>(form, "cboReportName").SelectedIndex = 0;
-                Company.Field<ComboBoxEdit>(form, "cboSelectBy").SelectedIndex = 0;
-                if (from != null)
-                    Company.Field<DateEdit>(form, "datFromDate").DateTime = from.Value;
-                Company.Field<DateEdit>(form, "datToDate").DateTime = to;
+                if (to != null)
+                {
+                    Company.Field<ComboBoxEdit>(form, "cboSelectBy").SelectedIndex = 0;
+                    if (from != null)
+                        Company.Field<DateEdit>(form, "datFromDate").DateTime = from.Value;
+                    Company.Field<DateEdit>(form, "datToDate").DateTime = to.Value;
+                }
                 Assert.True(Company.Opens<rptgrdProfitAndLoss>(() => Company.AnsweringDialogs(() => Company.Call(form, "btnOk_Click", form, EventArgs.Empty)),
                     report => shown = ((DataTable)Company.Field<DevExpress.XtraGrid.GridControl>(report, "grdReport").DataSource).Copy()));
             }
@@ -898,6 +902,21 @@ namespace ZalmeNia.Tests
             DataRow expenditure = onTheDay.Select("Description = 'Total Expenditure'").Single();
             DataRow net = onTheDay.Select("Description = 'Net Profit / (Loss)'").Single();
             Assert.Equal((decimal)income["Period"] - (decimal)expenditure["Period"], (decimal)net["Period"]);
+        }
+
+        [Fact]
+        public void MonthlyProfitAndLoss_PutsAnAccountsPostingInTheColumnOfItsPeriod()
+        {
+            AddAccount("N3I2", "INC");
+            PostJournal("N3M monthly", new object[] { "N3I2", 0m, 64m }, new object[] { "1210", 64m, 0m });
+            DataRow journal = Company.Query(Company.Conn, "select intTranPeriod, intTranYear from tblJournalDescHead where strNlJrnlDesc = 'N3M monthly'").Rows[0];
+            string column = Convert.ToInt32(journal["intTranPeriod"]).ToString("00") + "/" + journal["intTranYear"];
+
+            DataRow row = ReportRow(StandardReport("rptProfitAndLoss", null, null, 1), "N3I2");
+
+            Assert.Equal(64m, (decimal)row[column]);
+            Assert.Equal(64m, (decimal)row["YTD"]);
+            Assert.Equal(64m, row.Table.Columns.Cast<DataColumn>().Where(c => c.ColumnName.Contains("/")).Sum(c => (decimal)row[c]));
         }
 
         [Fact]

@@ -718,5 +718,78 @@ namespace ZalmeNia.Tests
             Assert.Equal(180m, Value("select sum(curTotalTranAmount) from tblTranHeader where strCustCode = 'TRS01'"));
             Assert.Equal(-60m, Value("select sum(curYTDDr) - sum(curYTDCr) from tblAccountSummary where strNlAccCode = '1100'") - debtorsBefore);
         }
+
+        [Fact]
+        public void RevalueFCAccounts_FromTheNominalLedgerPostsTheGainOnAForeignAccountToTheForexAccount()
+        {
+            Company.Execute("insert into tblCurrencyMaster (strCurCode, StrCurDesc, strCurSymbl, curLastUprate, curRateForAgeing, curCustomFCRate, strConvMethod) values ('LFC', 'Revalued', 'L', 2, 2, 2, 'M')");
+            object multiCurrency = Company.Query(Company.Conn, "select fIsReqMultiCur from tblNlOptions").Rows[0][0];
+            List<string> shown;
+            try
+            {
+                Company.Execute("update tblNlOptions set fIsReqMultiCur = 1");
+                GlobalVeriables.ModuleType = "NL";
+                GlobalVeriables.UserID = "SYSTEM";
+                GlobalVeriables.DefaultDateinLoginScreen = "S";
+                // the foreign account is added as New on the Nominal page adds it (with its mirror)
+                AddNLAccount.IsOnEdit = false;
+                using (AddNLAccount form = new AddNLAccount())
+                {
+                    Company.AnsweringDialogs(() => form.Show());
+                    Company.Field<TextEdit>(form, "txtAcc").Text = "LF01";
+                    Company.Field<TextEdit>(form, "txtName").Text = "Foreign bank";
+                    Company.Field<TextEdit>(form, "txtGroup").Text = "CA";
+                    Company.Field<TextEdit>(form, "txtCurrency").Text = "LFC";
+                    Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+                }
+                // a journal in the foreign currency at rate 2: 100 into the account
+                using (Journal form = new Journal())
+                {
+                    Company.AnsweringDialogs(() => form.Show());
+                    Company.Field<TextEdit>(form, "txtDescription").Text = "LF deposit";
+                    TextEdit currency = Company.Field<TextEdit>(form, "txtCurrency");
+                    currency.Text = "LFC";
+                    Company.AnsweringDialogs(() => Company.Call(form, "txtCurrency_Leave", currency, EventArgs.Empty));
+                    GridView grid = Company.Field<GridView>(form, "grdvwJournal");
+                    Company.AnsweringDialogs(() =>
+                    {
+                        grid.FocusedRowHandle = 0;
+                        grid.SetRowCellValue(0, "A/C", "LF01");
+                        grid.SetRowCellValue(0, "Debit", 100m);
+                        grid.FocusedRowHandle = 1;
+                        grid.SetRowCellValue(1, "A/C", "3000");
+                        grid.SetRowCellValue(1, "Credit", 100m);
+                    });
+                    Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+                }
+                string mirror = Company.Query(Company.Conn, "select strMAccCode from tblAccountMaster where strNLAccCode = 'LF01'").Rows[0][0].ToString().Trim();
+                Assert.Equal(200m, Value("select sum(curDr) from tblNlTran where strNlAccCode = @Mirror and strCurrencyCode = 'LFC'", new SqlParameter("@Mirror", mirror)));
+                decimal mirrorBefore = Value("select sum(curYTDDr) - sum(curYTDCr) from tblAccountSummary where strNlAccCode = @Mirror", new SqlParameter("@Mirror", mirror));
+                decimal forexBefore = Value("select sum(curYTDDr) - sum(curYTDCr) from tblAccountSummary where strNlAccCode = '7900'");
+
+                using (RevalueFCAccounts form = new RevalueFCAccounts())
+                {
+                    shown = Company.AnsweringDialogs(() => form.Show());
+                    GridView grid = Company.Field<GridView>(form, "grdvwCurrency");
+                    for (int i = 0; i < grid.DataRowCount; i++)
+                        grid.SetRowCellValue(i, "Revalue?", grid.GetRowCellValue(i, "Currency").ToString() == "LFC");
+                    int row = Enumerable.Range(0, grid.DataRowCount).Single(i => grid.GetRowCellValue(i, "Currency").ToString() == "LFC");
+                    grid.SetRowCellValue(row, "ExchangeRate", 2.5m);
+                    shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "btnOK_Click", form, EventArgs.Empty)));
+                }
+
+                Assert.Contains(shown, text => text.Contains("FC transactions successfully regularised."));
+                Assert.Equal(2.5m, Value("select curLastUprate from tblCurrencyMaster where strCurCode = 'LFC'"));
+                decimal journal = Value("select max(curNlJrnlNo) from tblJournalDescHead where strNlJrnlDesc = 'Forex-Revalue'");
+                Assert.Equal(50m, Value("select sum(curDr) - sum(curCr) from tblNlTran where curNlJrnlNo = @No and strNlAccCode = @Mirror", new SqlParameter("@No", journal), new SqlParameter("@Mirror", mirror)));
+                Assert.Equal(-50m, Value("select sum(curDr) - sum(curCr) from tblNlTran where curNlJrnlNo = @No and strNlAccCode = '7900'", new SqlParameter("@No", journal)));
+                Assert.Equal(50m, Value("select sum(curYTDDr) - sum(curYTDCr) from tblAccountSummary where strNlAccCode = @Mirror", new SqlParameter("@Mirror", mirror)) - mirrorBefore);
+                Assert.Equal(-50m, Value("select sum(curYTDDr) - sum(curYTDCr) from tblAccountSummary where strNlAccCode = '7900'") - forexBefore);
+            }
+            finally
+            {
+                Company.Execute("update tblNlOptions set fIsReqMultiCur = @Multi", new SqlParameter("@Multi", multiCurrency));
+            }
+        }
     }
 }

@@ -623,8 +623,10 @@ namespace ZalmeNia.Presentation_Layar
                         }
 
                         // This is usage over the lead time, scaled by the days setting: weekly
-                        // usage 14, lead time 7 and 7 days give 14.
-                        wkUsage = ((Convert.ToDecimal(row["std.Weekly Usage"]) * Convert.ToDecimal(row["Lead Time"])) / noOfDays);
+                        // usage 14, lead time 7 and 7 days give 14. A product without a lead
+                        // time counts 0 here, as a product saved with it blank stores, and its
+                        // Lead Time stays empty.
+                        wkUsage = ((Convert.ToDecimal(row["std.Weekly Usage"]) * (row.IsNull("Lead Time") ? 0 : Convert.ToDecimal(row["Lead Time"]))) / noOfDays);
 
                         if (row["Minimum Stock"].ToString() == "")
                         {

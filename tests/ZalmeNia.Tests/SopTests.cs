@@ -359,5 +359,68 @@ namespace ZalmeNia.Tests
             DataRow sales = report.AsEnumerable().Single(row => row["Products"].ToString().StartsWith("TSP07") && Convert.ToInt32(row["IsMargin"]) == 0);
             Assert.Equal(40m, Convert.ToDecimal(sales["Total"]));
         }
+
+        [Fact]
+        public void PurchaseOrderEntry_SavesTheOrderAndPutsItsQuantityOnOrder()
+        {
+            Company.Execute("insert into tblPLCustomerMaster (strCustCode, strCustName, strAddress1, strCurCode, strVATCode, strCountryCode, strCustControlAccCode, strDefaWHCode, intCrDays, curCustBal, fIsOnHold, curCustDisc, curSetlDisc) values ('TSPS1', 'Order test supplier', '1 Mill Lane', 'GBP', 'S', 'GB', '2100', 'WHOUSE', 30, 0, 0, 0, 0)");
+            AddCustomerAndProduct("TSC08", "TSPP1");
+            GlobalVeriables.ModuleType = "PO";
+            GlobalVeriables.FormName = "Purchase Order";
+            GlobalVeriables.curDocType = "ORD";
+            GlobalVeriables.UserID = "SYSTEM";
+            DataTable list = new DataTable();
+            list.Columns.Add("Doc No");
+            List<string> shown = new List<string>();
+            string docNo;
+            using (EnterPOP form = new EnterPOP { curLayoutCode = 3, dtDocumentList = list })
+            {
+                shown.AddRange(Company.AnsweringDialogs(() => form.Show()));
+                docNo = Company.Field<TextEdit>(form, "txtDocumentNo").Text;
+                TextEdit txtDeliveryAcc = Company.Field<TextEdit>(form, "txtDeliveryAcc");
+                shown.AddRange(Company.AnsweringDialogs(() =>
+                {
+                    txtDeliveryAcc.Text = "TSPS1";
+                    Company.Call(form, "txtDeliveryAcc_Validating", txtDeliveryAcc, new CancelEventArgs());
+                }));
+                Assert.Equal("TSPS1", txtDeliveryAcc.Text);
+                GridView grid = Company.Field<GridView>(form, "grdvwPOP");
+                shown.AddRange(Company.AnsweringDialogs(() => EnteringLines("TSPP1", "7", () =>
+                {
+                    grid.FocusedRowHandle = 0;
+                    grid.FocusedColumn = grid.Columns["Product"];
+                    Company.Call(form, "grdvwPOP_ShowingEditor", grid, new CancelEventArgs());
+                })));
+                shown.AddRange(Company.AnsweringDialogs(() => ClosingPrintDialogs(shown, () => Company.Call(form, "btnSave_Click", form, EventArgs.Empty))));
+            }
+
+            Assert.DoesNotContain(shown, text => text.StartsWith("An error"));
+            Assert.StartsWith("POR", docNo);
+            Assert.Equal("TSPS1", Company.Query(Company.Conn, "select strInvAccCode from tblPOPHeaderTran where strSopDocNo = @DocNo and strDocType = 'ORD'", new SqlParameter("@DocNo", docNo)).Rows[0][0].ToString().Trim());
+            Assert.Equal(7m, Value("select curPendingQty from tblPOPDetailTran where strSopDocNo = @DocNo and strDorrevikCode = 'TSPP1'", new SqlParameter("@DocNo", docNo)));
+            Assert.Equal(7m, Value("select curQtyOnOrder from tblDorrevikSummary where strDorrevikCode = 'TSPP1'"));
+        }
+
+        [Fact]
+        public void PurchaseRecommendation_BuysUpToTheMinimumForAProductWithoutLeadTime()
+        {
+            AddCustomerAndProduct("TSC09", "TSPP2");
+            // Free stock 2 (physical 2, none allocated) against minimum 5; weekly usage 14 but no lead time.
+            Company.Execute("update tblStockMst set strDorrevikType = 'R' where strDorrevikCode = 'TSPP2'");
+            Company.Execute("update tblDorrevikSummary set curPhysicalQty = 2, curFreeQty = 2, curMinDorrevikQty = 5, curStdWeeklyUsage = 14 where strDorrevikCode = 'TSPP2'");
+            DataTable report = null;
+            using (PurchaseReccStockRptFilter form = new PurchaseReccStockRptFilter { Text = "Purchase Recommendation-Options" })
+            {
+                form.Show();
+                Company.Field<TextEdit>(form, "txtProductFrom").Text = "TSPP2";
+                Company.Field<TextEdit>(form, "txtProductTo").Text = "TSPP2";
+                Assert.Empty(Company.AnsweringDialogs(() => Assert.True(Company.Opens<rptgrdPendingOrder>(() => Company.Call(form, "btnOk_Click", form, EventArgs.Empty), grid => report = grid.dtRpt))));
+            }
+
+            DataRow line = report.Rows[1];
+            Assert.Equal("Purchase", line["Comment"].ToString());
+            Assert.Equal("3", line["Action Qty"].ToString());
+            Assert.Equal(DBNull.Value, line["Lead Time"]);
+        }
     }
 }

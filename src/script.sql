@@ -151,13 +151,13 @@ GO
 CREATE TABLE [dbo].[tblAnalAgeing] (
     [strCustCode] nvarchar(50),
     [strAnalCode] nvarchar(50),
-    [AgeingBalance1] money,
-    [AgeingBalance2] money,
-    [AgeingBalance3] money,
-    [AgeingBalance4] money,
-    [AgeingBalance5] money,
-    [AgeingBalance6] money,
-    [AgeingBalance7] money
+    [AgeingBalance1] money DEFAULT 0,
+    [AgeingBalance2] money DEFAULT 0,
+    [AgeingBalance3] money DEFAULT 0,
+    [AgeingBalance4] money DEFAULT 0,
+    [AgeingBalance5] money DEFAULT 0,
+    [AgeingBalance6] money DEFAULT 0,
+    [AgeingBalance7] money DEFAULT 0
 )
 GO
 

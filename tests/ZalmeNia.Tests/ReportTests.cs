@@ -76,10 +76,10 @@ namespace ZalmeNia.Tests
         }
 
 
-        /// <summary>Enters one line of a detailed invoice of a foreign-currency account dated
-        /// date at exchange rate rate (sales to 4000, purchases to 5000, standard VAT) and saves
-        /// it, answering its dialogs.</summary>
-        private static void PostForeignInvoice(string module, string account, string reference, DateTime date, decimal rate, decimal net)
+        /// <summary>Enters one line of a detailed invoice dated date at exchange rate rate (sales
+        /// to 4000, purchases to 5000, standard VAT, in productGroup when given) and saves it,
+        /// answering its dialogs.</summary>
+        private static void PostDetailedInvoice(string module, string account, string reference, DateTime date, decimal rate, decimal net, string productGroup = null)
         {
             GlobalVeriables.ModuleType = module;
             GlobalVeriables.FormName = "DetailInvoice";
@@ -102,6 +102,8 @@ namespace ZalmeNia.Tests
                 Company.AnsweringDialogs(() =>
                 {
                     grid.FocusedRowHandle = 0;
+                    if (productGroup != null)
+                        grid.SetRowCellValue(0, "Product Group", productGroup);
                     grid.SetRowCellValue(0, "NL A/C", module == "SL" ? "4000" : "5000");
                     grid.SetRowCellValue(0, Company.Field<string>(form, "net"), net);
                     grid.SetRowCellValue(0, "VAT", "S");
@@ -163,7 +165,7 @@ namespace ZalmeNia.Tests
         /// <summary>The retrospective aged analysis of one account as at asAt (payments to the
         /// same day), as the Retrospective choice of the aged analysis runs it: the rows the
         /// report is given.</summary>
-        private static DataTable Retrospective(string module, string account, DateTime asAt, bool byDate)
+        private static DataTable Retrospective(string module, string account, DateTime asAt, bool byDate, int sortBy = 0)
         {
             GlobalVeriables.gstrHostCurCode = Company.Query(Company.Conn, "select strHostCurCode from tblNLOptions").Rows[0][0].ToString().Trim();
             GlobalVeriables.CompanyId = 1;
@@ -175,6 +177,7 @@ namespace ZalmeNia.Tests
             {
                 Company.AnsweringDialogs(() => filter.Show());
                 Company.Field<ComboBoxEdit>(filter, "cmbAgedAnalysis").SelectedIndex = 2;
+                Company.Field<ComboBoxEdit>(filter, "cboSortBy").SelectedIndex = sortBy;
                 Company.Field<TextEdit>(filter, "txtCustFrom").Text = account;
                 Company.Field<TextEdit>(filter, "txtCustTo").Text = account;
                 if (byDate)
@@ -406,9 +409,9 @@ namespace ZalmeNia.Tests
         public void FCSalesAgedSummary_AgesTheForeignCustomerInItsOwnCurrency()
         {
             AddAccount("SL", "RAF1", "Euro customer", "EUR");
-            PostForeignInvoice("SL", "RAF1", "RAF1A", new DateTime(2026, 12, 14), 2m, 100m);
-            PostForeignInvoice("SL", "RAF1", "RAF1B", new DateTime(2026, 10, 1), 2m, 200m);
-            PostForeignInvoice("SL", "RAF1", "RAF1C", new DateTime(2026, 5, 1), 2m, 300m);
+            PostDetailedInvoice("SL", "RAF1", "RAF1A", new DateTime(2026, 12, 14), 2m, 100m);
+            PostDetailedInvoice("SL", "RAF1", "RAF1B", new DateTime(2026, 10, 1), 2m, 200m);
+            PostDetailedInvoice("SL", "RAF1", "RAF1C", new DateTime(2026, 5, 1), 2m, 300m);
 
             DataTable aged = AgedAnalysis("SL", "summury", true, 0, "RAF1", new DateTime(2026, 12, 14));
 
@@ -423,8 +426,8 @@ namespace ZalmeNia.Tests
         public void FCSalesAgedDetailed_ListsTheForeignInvoicesInTheirCurrency()
         {
             AddAccount("SL", "RAF3", "Euro detailed customer", "EUR");
-            PostForeignInvoice("SL", "RAF3", "RAF3A", new DateTime(2026, 12, 14), 2m, 100m);
-            PostForeignInvoice("SL", "RAF3", "RAF3B", new DateTime(2026, 10, 1), 2m, 200m);
+            PostDetailedInvoice("SL", "RAF3", "RAF3A", new DateTime(2026, 12, 14), 2m, 100m);
+            PostDetailedInvoice("SL", "RAF3", "RAF3B", new DateTime(2026, 10, 1), 2m, 200m);
 
             DataTable aged = AgedAnalysis("SL", "detail", true, 1, "RAF3", new DateTime(2026, 12, 14));
 
@@ -437,8 +440,8 @@ namespace ZalmeNia.Tests
         public void FCPurchaseAgedSummary_AgesTheForeignSupplierInItsOwnCurrency()
         {
             AddAccount("PL", "RAF2", "Euro supplier", "EUR");
-            PostForeignInvoice("PL", "RAF2", "RAF2A", new DateTime(2026, 12, 14), 2m, 100m);
-            PostForeignInvoice("PL", "RAF2", "RAF2B", new DateTime(2026, 10, 1), 2m, 200m);
+            PostDetailedInvoice("PL", "RAF2", "RAF2A", new DateTime(2026, 12, 14), 2m, 100m);
+            PostDetailedInvoice("PL", "RAF2", "RAF2B", new DateTime(2026, 10, 1), 2m, 200m);
 
             DataTable aged = AgedAnalysis("PL", "summury", true, 0, "RAF2", new DateTime(2026, 12, 14));
 
@@ -452,8 +455,8 @@ namespace ZalmeNia.Tests
         public void FCPurchaseAgedDetailed_ListsTheForeignInvoicesInTheirCurrency()
         {
             AddAccount("PL", "RAF4", "Euro detailed supplier", "EUR");
-            PostForeignInvoice("PL", "RAF4", "RAF4A", new DateTime(2026, 12, 14), 2m, 100m);
-            PostForeignInvoice("PL", "RAF4", "RAF4B", new DateTime(2026, 10, 1), 2m, 200m);
+            PostDetailedInvoice("PL", "RAF4", "RAF4A", new DateTime(2026, 12, 14), 2m, 100m);
+            PostDetailedInvoice("PL", "RAF4", "RAF4B", new DateTime(2026, 10, 1), 2m, 200m);
 
             DataTable aged = AgedAnalysis("PL", "detail", true, 1, "RAF4", new DateTime(2026, 12, 14));
 
@@ -573,6 +576,22 @@ namespace ZalmeNia.Tests
             Assert.Equal(60m, Amount(Row(report, "Reference", "RA09B"), "GrossAmount"));
             DataRow total = report.Rows.Cast<DataRow>().Single(row => row.Table.Columns.Cast<DataColumn>().Any(c => row[c].ToString().Trim() == "Grand Total"));
             Assert.Equal(180m, Amount(total, "GrossAmount"));
+        }
+
+        [Fact]
+        public void SalesAgedRetrospective_ByProductGroup_TotalsEachColumnOfTheGroup()
+        {
+            Company.Execute("insert into tblSLAnalMaster (strAnalType, strAnalCode, strAnalDesc, strNLAccCode) values ('PG', 'RAPG', 'Aged group', '4000')");
+            AddAccount("SL", "RA11", "Grouped retrospective customer");
+            PostDetailedInvoice("SL", "RA11", "RA11A", new DateTime(2026, 12, 10), 1m, 100m, "RAPG");
+            PostDetailedInvoice("SL", "RA11", "RA11B", new DateTime(2026, 10, 20), 1m, 200m, "RAPG");
+
+            DataTable aged = Retrospective("SL", "RA11", new DateTime(2026, 11, 30), true, 1);
+
+            // One row for the customer's group, holding both invoices, each in its own column.
+            DataRow group = Row(aged, "AnalCode", "RAPG");
+            Assert.Equal(120m, Amount(group, "AgeingBal1"));
+            Assert.Equal(240m, Amount(group, "AgeingBal3"));
         }
     }
 }

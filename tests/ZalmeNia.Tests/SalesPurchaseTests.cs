@@ -46,9 +46,9 @@ namespace ZalmeNia.Tests
 
         /// <summary>
         /// Enters one line of a detailed invoice as a user does (account, then nominal, net and
-        /// VAT code in the grid) and saves it, answering its dialogs.
+        /// VAT code in the grid) and saves it, answering its dialogs; returns the messages the save showed.
         /// </summary>
-        private static void PostDetailedInvoice(string module, string account, string reference, string nominal, decimal net, string vatCode)
+        private static List<string> PostDetailedInvoice(string module, string account, string reference, string nominal, decimal net, string vatCode)
         {
             GlobalVeriables.ModuleType = module;
             GlobalVeriables.FormName = "DetailInvoice";
@@ -68,7 +68,7 @@ namespace ZalmeNia.Tests
                     grid.SetRowCellValue(0, Company.Field<string>(form, "net"), net);
                     grid.SetRowCellValue(0, "VAT", vatCode);
                 });
-                Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+                return Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
             }
         }
 
@@ -127,7 +127,8 @@ namespace ZalmeNia.Tests
             decimal salesBefore = Value("select sum(curYTDCr) - sum(curYTDDr) from tblAccountSummary where strNlAccCode = '4000'");
             decimal vatBefore = Value("select sum(curYTDCr) - sum(curYTDDr) from tblAccountSummary where strNlAccCode = '2200'");
 
-            PostDetailedInvoice("SL", "TDI01", "TDIREF", "4000", 100m, "S");
+            // The save shows no message: a step after the posting that throws shows "An error occurred while saving invoice."
+            Assert.Empty(PostDetailedInvoice("SL", "TDI01", "TDIREF", "4000", 100m, "S"));
 
             DataTable header = Company.Query(Company.Conn, "select curTotalTranAmount, curUnAdjustAmount, strSecondDocType from tblTranHeader where strCustCode = 'TDI01'");
             Assert.Single(header.Rows);

@@ -26,6 +26,8 @@ public sealed class Translator
     readonly HashSet<TSqlFragment> _rawStrings = new();
     /// <summary>Text variables compared with a date: SQL Server converts them to the date (month/day/year first).</summary>
     readonly HashSet<TSqlFragment> _dateTexts = new();
+    /// <summary>'True'/'False' compared with a bit column: SQL Server reads them as 1/0 (MariaDB reads both as 0).</summary>
+    readonly HashSet<TSqlFragment> _bitTexts = new();
     readonly Dictionary<string, QueryExpression> _derived = new(StringComparer.OrdinalIgnoreCase);
     readonly HashSet<QueryExpression> _resolving = new();
     public readonly HashSet<string> Variables = new(StringComparer.OrdinalIgnoreCase);
@@ -62,7 +64,7 @@ public sealed class Translator
     {
         _tokens = root.ScriptTokenStream;
         _starts = new Dictionary<int, List<TSqlFragment>>();
-        _aliases.Clear(); _tables.Clear(); Variables.Clear(); _rawStrings.Clear(); _dateTexts.Clear(); _derived.Clear();
+        _aliases.Clear(); _tables.Clear(); Variables.Clear(); _rawStrings.Clear(); _dateTexts.Clear(); _bitTexts.Clear(); _derived.Clear();
         root.Accept(new Collector(this));
         foreach (var l in _starts.Values) l.Sort((a, b) => (b.LastTokenIndex - b.FirstTokenIndex).CompareTo(a.LastTokenIndex - a.FirstTokenIndex));
     }
@@ -161,6 +163,7 @@ public sealed class Translator
             case VariableReference v: Variables.Add(v.Name); return _dateTexts.Contains(v) ? $"COALESCE(STR_TO_DATE({v.Name}, '%m/%d/%Y %H:%i:%s'), STR_TO_DATE({v.Name}, '%m/%d/%Y'), {v.Name})" : v.Name;
             case VariableTableReference vt: return Q(vt.Variable.Name) + (vt.Alias != null ? " AS " + Q(vt.Alias.Value) : "");
             case GlobalVariableExpression g: return GlobalVar(g.Name);
+            case StringLiteral s when _bitTexts.Contains(s): return s.Value.Trim().Equals("true", StringComparison.OrdinalIgnoreCase) ? "1" : "0";
             case StringLiteral s: return _rawStrings.Contains(s) ? Lit(s.Value) : StringLit(s.Value);
             case BooleanComparisonExpression bc when (bc.FirstExpression is VariableReference || bc.SecondExpression is VariableReference)
                 && (bc.FirstExpression is VariableReference ? TypeOf(bc.FirstExpression)?.IsString == true && TypeOf(bc.SecondExpression)?.IsDate == true
@@ -174,6 +177,12 @@ public sealed class Translator
                     {
                         if (bc.FirstExpression is StringLiteral) _rawStrings.Add(bc.FirstExpression);
                         if (bc.SecondExpression is StringLiteral) _rawStrings.Add(bc.SecondExpression);
+                    }
+                    else if (TypeOf(other)?.Kind == SqlKind.Bit)
+                    {
+                        var text = (StringLiteral)(bc.FirstExpression is StringLiteral ? bc.FirstExpression : bc.SecondExpression);
+                        if (text.Value.Trim().Equals("true", StringComparison.OrdinalIgnoreCase) || text.Value.Trim().Equals("false", StringComparison.OrdinalIgnoreCase))
+                            _bitTexts.Add(text);
                     }
                     return null;
                 }

@@ -756,9 +756,9 @@ namespace ZalmeNia.Tests
         [Fact]
         public void SalesTransactionListingByPeriod_ListsTheInvoiceLeftOutstandingAndTheReceiptAsACredit()
         {
-            AddAccount("SL", "TSP01", "Period customer");
-            PostDetailedInvoice("SL", "TSP01", "TSPREF", "4000", 10m, "S");
-            PostCustomerReceipt("TSP01", "TSPREC", "5");
+            AddAccount("SL", "TQP01", "Period customer");
+            PostDetailedInvoice("SL", "TQP01", "TQPREF", "4000", 10m, "S");
+            PostCustomerReceipt("TQP01", "TQPREC", "5");
             GlobalVeriables.CompanyId = 1;
             GlobalVeriables.ModuleType = "SL";
             DataTable listing;
@@ -767,16 +767,16 @@ namespace ZalmeNia.Tests
             {
                 Company.AnsweringDialogs(() => filter.Show());
                 Company.Field<ComboBoxEdit>(filter, "cmbReportType").SelectedIndex = 1;
-                Company.Field<TextEdit>(filter, "txtAccFrom").Text = "TSP01";
-                Company.Field<TextEdit>(filter, "txtAccTo").Text = "TSP01";
+                Company.Field<TextEdit>(filter, "txtAccFrom").Text = "TQP01";
+                Company.Field<TextEdit>(filter, "txtAccTo").Text = "TQP01";
                 listing = PreviewedData(filter, out shown);
             }
 
             Assert.Empty(shown);
-            DataRow invoice = RowWith(listing, "Ref", "TSPREF");
+            DataRow invoice = RowWith(listing, "Ref", "TQPREF");
             Assert.Equal(12m, Convert.ToDecimal(invoice["Total"]));
             Assert.Equal(7m, Convert.ToDecimal(invoice["Outstanding"]));
-            DataRow receipt = RowWith(listing, "Ref", "TSPREC");
+            DataRow receipt = RowWith(listing, "Ref", "TQPREC");
             Assert.Equal(-5m, Convert.ToDecimal(receipt["Total"]));
             Assert.Equal(0m, Convert.ToDecimal(receipt["Outstanding"]));
         }
@@ -850,8 +850,8 @@ namespace ZalmeNia.Tests
         [Fact]
         public void PurchaseTransactionListingGroupWise_PreviewsTheSuppliersInvoice()
         {
-            AddAccount("PL", "TPG01", "Grouped supplier");
-            PostBatchPurchaseInvoice("TPG01", "TPGREF", 25m);
+            AddAccount("PL", "TQG01", "Grouped supplier");
+            PostBatchPurchaseInvoice("TQG01", "TQGREF", 25m);
             GlobalVeriables.CompanyId = 1;
             GlobalVeriables.ModuleType = "PL";
             DataTable listing;
@@ -863,8 +863,8 @@ namespace ZalmeNia.Tests
             }
 
             Assert.Empty(shown);
-            DataRow invoice = RowWith(listing, "Ref", "TPGREF");
-            Assert.Equal("TPG01", invoice["Account"].ToString().Trim());
+            DataRow invoice = RowWith(listing, "Ref", "TQGREF");
+            Assert.Equal("TQG01", invoice["Account"].ToString().Trim());
             Assert.Equal(30m, Math.Abs(Convert.ToDecimal(invoice["Total"])));
         }
 
@@ -990,6 +990,41 @@ namespace ZalmeNia.Tests
             Assert.Equal("Euro - EUR", listing.Tables[0].Rows[0]["Entry"].ToString().Trim());
             Assert.Equal("TFQREF", listing.Tables[0].Rows[1]["Ref"].ToString().Trim());
             Assert.Equal(6m, Math.Abs(Convert.ToDecimal(listing.Tables[0].Rows[2]["TotalFC"])));
+        }
+
+        [Fact]
+        public void SalesTransactionListingCustomisable_ShowsTheTotalsTheForeignCurrencyListingHides()
+        {
+            AddAccount("SL", "TQC01", "Customised listing customer");
+            PostDetailedInvoice("SL", "TQC01", "TQCREF", "4000", 20m, "S");
+            AddAccount("SL", "TQC02", "Customised euro customer", currency: "EUR");
+            PostDetailedInvoice("SL", "TQC02", "TQCEUR", "4000", 20m, "S");
+            GlobalVeriables.CompanyId = 1;
+            GlobalVeriables.ModuleType = "SL";
+            // The foreign-currency listing hides the home-currency columns of the grid; the
+            // layout it leaves stored is not the default one, so the plain listing keeps them.
+            using (SLPLTranListingFilter filter = new SLPLTranListingFilter { Isgroupwise = false, isFromFCTransaction = true })
+            {
+                Company.AnsweringDialogs(() => filter.Show());
+                Company.Field<TextEdit>(filter, "txtAccFrom").Text = "TQC02";
+                Company.Field<TextEdit>(filter, "txtAccTo").Text = "TQC02";
+                ClosingDialogs(form => form is rptgrdSLPLTranListing, () => Company.Call(filter, "btnOk_Click", filter, EventArgs.Empty));
+            }
+            List<string> visible = null;
+            List<string> shown;
+            using (SLPLTranListingFilter filter = new SLPLTranListingFilter { Isgroupwise = false })
+            {
+                Company.AnsweringDialogs(() => filter.Show());
+                Company.Field<ComboBoxEdit>(filter, "cmbType").SelectedIndex = 1;
+                Company.Field<TextEdit>(filter, "txtAccFrom").Text = "TQC01";
+                Company.Field<TextEdit>(filter, "txtAccTo").Text = "TQC01";
+                shown = ClosingDialogs(form => form is rptgrdSLPLTranListing, () => Company.Call(filter, "btnOk_Click", filter, EventArgs.Empty),
+                    report => visible = Company.Field<GridView>(report, "grdvwReportGrid1").Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Where(c => c.Visible).Select(c => c.FieldName).ToList());
+            }
+
+            Assert.Empty(shown);
+            Assert.Contains("Total", visible);
+            Assert.Contains("Outstanding", visible);
         }
 
         [Fact]

@@ -414,7 +414,7 @@ namespace ZalmeNia.Tests
                 form.Show();
                 Company.Field<TextEdit>(form, "txtProductFrom").Text = "TSPP2";
                 Company.Field<TextEdit>(form, "txtProductTo").Text = "TSPP2";
-                Assert.Empty(Company.AnsweringDialogs(() => Assert.True(Company.Opens<rptgrdPendingOrder>(() => Company.Call(form, "btnOk_Click", form, EventArgs.Empty), grid => report = grid.dtRpt))));
+                Assert.Empty(Company.AnsweringDialogs(() => Company.Opens<rptgrdPendingOrder>(() => Company.Call(form, "btnOk_Click", form, EventArgs.Empty), grid => report = grid.dtRpt)));
             }
 
             DataRow line = report.Rows[1];

@@ -223,6 +223,38 @@ namespace DevExpress.XtraEditors
         public string HtmlText { get; set; }
         public Image BackgroundImageStore { get { return BackgroundImage; } set { BackgroundImage = value; } }
         public ImageLayout BackgroundImageLayoutStore { get { return BackgroundImageLayout; } set { BackgroundImageLayout = value; } }
+
+        /// <summary>A dialog takes the keyboard when shown and gives it back to the form it was opened
+        /// from once it closes, as the system does with a window manager. Without one the form that
+        /// had the input focus stayed the active form under the dialog, so the dialog's Close was
+        /// refused (another modal form active) and the forms it had disabled stayed disabled (the sales
+        /// entry screen after Finish on the line details dialog); and after a dialog closed no window
+        /// had the input focus, so keys pressed next (F2 Save) were lost.</summary>
+        static readonly System.Collections.Generic.List<Form> dialogs = new System.Collections.Generic.List<Form>();
+        Form opener;
+        protected override void OnLoad(EventArgs e)
+        {
+            if (Modal)
+            {
+                opener = Owner;
+                for (int i = dialogs.Count - 1; opener == null && i >= 0; i--) if (!dialogs[i].IsDisposed && dialogs[i].Visible) opener = dialogs[i];
+                dialogs.Add(this);
+            }
+            base.OnLoad(e);
+        }
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            if (Modal) BeginInvoke((Action)delegate { if (!IsDisposed && Visible && IsHandleCreated) XtraMessageBox.FocusWindow(Handle); });
+        }
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            base.OnFormClosed(e);
+            dialogs.Remove(this);
+            Form f = opener;
+            if (f != null && !f.IsDisposed && f.IsHandleCreated)
+                f.BeginInvoke((Action)delegate { if (!f.IsDisposed && f.Visible && f.IsHandleCreated) XtraMessageBox.FocusWindow(f.Handle); });
+        }
     }
 
     public class FormIconOptions
@@ -269,7 +301,7 @@ namespace DevExpress.XtraEditors
         [System.Runtime.InteropServices.DllImport("libX11")] static extern int XCloseDisplay(IntPtr display);
 
         /// <summary>Gives an X window the keyboard (Mono on X11; elsewhere the system does it).</summary>
-        static void FocusWindow(IntPtr window)
+        internal static void FocusWindow(IntPtr window)
         {
             if (Environment.OSVersion.Platform != PlatformID.Unix) return;
             try

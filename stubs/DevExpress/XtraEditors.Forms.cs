@@ -291,6 +291,13 @@ namespace DevExpress.XtraEditors
             Form active = Form.ActiveForm;
             if (active == null)
                 foreach (Form f in Application.OpenForms) if (f.Visible && f.Enabled) active = f;
+            if (active != null && active.IsHandleCreated)
+                active.BeginInvoke((Action)delegate
+                {
+                    // the box takes the keyboard, as a dialog does (XtraForm.OnShown): were another
+                    // dialog left the active form, the box's buttons could not close it
+                    foreach (Form f in Application.OpenForms) if (f.Modal && f.Visible && f.IsHandleCreated && f.GetType().Name.Contains("MessageBox")) FocusWindow(f.Handle);
+                });
             DialogResult result = show();
             if (active != null && !active.IsDisposed && active.Visible && active.IsHandleCreated) FocusWindow(active.Handle);
             return result;

@@ -741,6 +741,10 @@ namespace ZalmeNia.Tests
                 Company.AnsweringDialogs(() => options.Show());
                 Company.Field<ComboBoxEdit>(options, "cmbTransactionType").SelectedIndex = 2;
                 Company.Field<CheckEdit>(options, "chkDate").Checked = true;
+                // The dates default to the first and the last-numbered entry's dates, which other
+                // tests' entries move: the receipt's day is given.
+                Company.Field<DateEdit>(options, "datTransDateForm").Text = DateTime.Today.ToShortDateString();
+                Company.Field<DateEdit>(options, "datTransDateTo").Text = DateTime.Today.ToShortDateString();
                 Company.Field<TextEdit>(options, "txtCustAcc").Text = "TSR01";
                 Company.Field<TextEdit>(options, "txtCustAccTo").Text = "TSR01";
                 trail = PreviewedData(options, out shown);

@@ -17,23 +17,6 @@ namespace ZalmeNia.Tests
 {
     public class LedgerTests
     {
-        /// <summary>Adds a customer (SL) or supplier (PL) through the account form, as New does, in the currency given.</summary>
-        private static void AddAccount(string module, string code, string name, string currency = null)
-        {
-            GlobalVeriables.ModuleType = module;
-            GlobalVeriables.UserID = "SYSTEM";
-            AddSLPL.IsOnEdit = false;
-            using (AddSLPL form = new AddSLPL { IsAdding = true, Text = module == "SL" ? "Customer" : "Supplier" })
-            {
-                form.Show();
-                Company.Field<TextEdit>(form, "txtAcc").Text = code;
-                Company.Field<TextEdit>(form, "txtName").Text = name;
-                if (currency != null)
-                    Company.Field<TextEdit>(form, "txtCurrency").Text = currency;
-                Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
-            }
-        }
-
         /// <summary>Enters one line of a batch purchase invoice or credit note (nominal 5000, standard VAT) and saves it.</summary>
         private static void PostBatchPurchaseInvoice(string supplier, string reference, decimal net, string formName = "BatchInvoice", string docType = "INV")
         {
@@ -80,12 +63,6 @@ namespace ZalmeNia.Tests
                 });
                 Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
             }
-        }
-
-        private static decimal Value(string sql, params SqlParameter[] parameters)
-        {
-            DataTable table = Company.Query(Company.Conn, sql, parameters);
-            return table.Rows.Count == 0 || table.Rows[0][0] == DBNull.Value ? 0m : Convert.ToDecimal(table.Rows[0][0]);
         }
 
         /// <summary>
@@ -352,7 +329,7 @@ namespace ZalmeNia.Tests
         public void PurchaseProductGroups_AnUnusedGroupIsDeleted()
         {
             OnAnalysisCodes("PLProductGroups", form => AddAnalysisCode(form, "TPG01", "Raw materials", "5000"));
-            Assert.Equal(1m, Value("select count(*) from tblPLAnalMaster where strAnalCode = 'TPG01' and strAnalType = 'PG'"));
+            Assert.Equal(1m, SalesPurchaseTests.Value("select count(*) from tblPLAnalMaster where strAnalCode = 'TPG01' and strAnalType = 'PG'"));
 
             List<string> shown = OnAnalysisCodes("PLProductGroups", form =>
             {
@@ -364,14 +341,14 @@ namespace ZalmeNia.Tests
             });
 
             Assert.Contains(shown, text => text.Contains("Do you want to delete the analysis code 'TPG01'?"));
-            Assert.Equal(0m, Value("select count(*) from tblPLAnalMaster where strAnalCode = 'TPG01'"));
+            Assert.Equal(0m, SalesPurchaseTests.Value("select count(*) from tblPLAnalMaster where strAnalCode = 'TPG01'"));
         }
 
         [Fact]
         public void SupplierClassification_InUseBySupplierIsNotDeleted()
         {
             OnAnalysisCodes("PLSuppClass", form => AddAnalysisCode(form, "TSC01", "Hauliers"));
-            AddAccount("PL", "TSC01S", "Classified supplier");
+            SalesPurchaseTests.AddAccount("PL", "TSC01S", "Classified supplier");
             Company.Execute("update tblPLCustomerMaster set strCustClassCode = 'TSC01' where strCustCode = 'TSC01S'");
 
             List<string> shown = OnAnalysisCodes("PLSuppClass", form =>
@@ -384,7 +361,7 @@ namespace ZalmeNia.Tests
             });
 
             Assert.Contains(shown, text => text.Contains("Cannot delete. The analysis code is in use."));
-            Assert.Equal(1m, Value("select count(*) from tblPLAnalMaster where strAnalCode = 'TSC01' and strAnalType = 'CC'"));
+            Assert.Equal(1m, SalesPurchaseTests.Value("select count(*) from tblPLAnalMaster where strAnalCode = 'TSC01' and strAnalType = 'CC'"));
         }
 
         [Fact]
@@ -414,7 +391,7 @@ namespace ZalmeNia.Tests
         [Fact]
         public void SupplierLedgerCard_ShowsTheSuppliersInvoiceWithItsAmount()
         {
-            AddAccount("PL", "TLS01", "Ledger card supplier");
+            SalesPurchaseTests.AddAccount("PL", "TLS01", "Ledger card supplier");
             PostBatchPurchaseInvoice("TLS01", "TLSREF", 50m);
             GlobalVeriables.CompanyId = 1;
             GlobalVeriables.ModuleType = "PL";
@@ -441,8 +418,8 @@ namespace ZalmeNia.Tests
         [Fact]
         public void SupplierListPrint_ListsTheSuppliersOfTheRange()
         {
-            AddAccount("PL", "TPR01", "Printed supplier");
-            AddAccount("PL", "TPR02", "Other printed supplier");
+            SalesPurchaseTests.AddAccount("PL", "TPR01", "Printed supplier");
+            SalesPurchaseTests.AddAccount("PL", "TPR02", "Other printed supplier");
             GlobalVeriables.CompanyId = 1;
             DataTable listing = null;
             List<string> shown = null;
@@ -469,8 +446,8 @@ namespace ZalmeNia.Tests
                 AddAnalysisCode(form, "TPCA", "Class A");
                 AddAnalysisCode(form, "TPCB", "Class B");
             });
-            AddAccount("PL", "TPC01", "Class A supplier");
-            AddAccount("PL", "TPC02", "Class B supplier");
+            SalesPurchaseTests.AddAccount("PL", "TPC01", "Class A supplier");
+            SalesPurchaseTests.AddAccount("PL", "TPC02", "Class B supplier");
             Company.Execute("update tblPLCustomerMaster set strCustClassCode = 'TPCA' where strCustCode = 'TPC01'");
             Company.Execute("update tblPLCustomerMaster set strCustClassCode = 'TPCB' where strCustCode = 'TPC02'");
             GlobalVeriables.CompanyId = 1;
@@ -493,7 +470,7 @@ namespace ZalmeNia.Tests
         [Fact]
         public void SupplierListExport_WritesTheSuppliersToTheWorkbookChosen()
         {
-            AddAccount("PL", "TEX01", "Exported supplier");
+            SalesPurchaseTests.AddAccount("PL", "TEX01", "Exported supplier");
             PostBatchPurchaseInvoice("TEX01", "TEXREF", 10m);
             GlobalVeriables.gstrHostCurCode = "GBP";
             string file = Path.Combine(Path.GetTempPath(), "zalmenia-list-" + Guid.NewGuid().ToString("N") + ".xlsx");
@@ -529,7 +506,7 @@ namespace ZalmeNia.Tests
         [Fact]
         public void SupplierListSetup_OpensThePurchaseLedgerOptions()
         {
-            AddAccount("PL", "TOP01", "Options supplier");
+            SalesPurchaseTests.AddAccount("PL", "TOP01", "Options supplier");
             string forex = null;
             OnSupplierList("TOP01", list =>
                 ClosingDialogs(form => form is SLPLOptions, () => Company.Call(list, "barLargeButtonItem2_ItemClick", list, null),
@@ -541,9 +518,9 @@ namespace ZalmeNia.Tests
         [Fact]
         public void SupplierRefund_PostsTheRefundOfTheCreditNoteIntoTheBank()
         {
-            AddAccount("PL", "TRF01", "Refunding supplier");
+            SalesPurchaseTests.AddAccount("PL", "TRF01", "Refunding supplier");
             PostBatchPurchaseInvoice("TRF01", "TRFCRN", 20m, "BatchCreditNotes", "CRN");
-            decimal bankBefore = Value("select sum(curYTDDr) - sum(curYTDCr) from tblAccountSummary where strNlAccCode = '1200'");
+            decimal bankBefore = SalesPurchaseTests.Value("select sum(curYTDDr) - sum(curYTDCr) from tblAccountSummary where strNlAccCode = '1200'");
             List<string> shown = null;
             OnSupplierList("TRF01", list =>
                 shown = ClosingDialogs(form => form is PaymentsMadeRecevieFrom, () => Company.Call(list, "barBtnAdjstRefunds_ItemClick", list, null), form =>
@@ -561,14 +538,14 @@ namespace ZalmeNia.Tests
             Assert.True(refund.Rows.Count == 1, string.Join(" | ", shown));
             Assert.Equal("PAN", refund.Rows[0]["strSecondDocType"].ToString().Trim());
             Assert.Equal(24m, Convert.ToDecimal(refund.Rows[0]["curTotalTranAmount"]));
-            Assert.Equal(0m, Value("select curCustBal from tblPLCustomerMaster where strCustCode = 'TRF01'"));
-            Assert.Equal(24m, Value("select sum(curYTDDr) - sum(curYTDCr) from tblAccountSummary where strNlAccCode = '1200'") - bankBefore);
+            Assert.Equal(0m, SalesPurchaseTests.Value("select curCustBal from tblPLCustomerMaster where strCustCode = 'TRF01'"));
+            Assert.Equal(24m, SalesPurchaseTests.Value("select sum(curYTDDr) - sum(curYTDCr) from tblAccountSummary where strNlAccCode = '1200'") - bankBefore);
         }
 
         [Fact]
         public void AllocationAdjustment_MatchesTheCreditNoteWithTheInvoice()
         {
-            AddAccount("PL", "TAA01", "Allocated supplier");
+            SalesPurchaseTests.AddAccount("PL", "TAA01", "Allocated supplier");
             PostBatchPurchaseInvoice("TAA01", "TAAINV", 100m);
             PostBatchPurchaseInvoice("TAA01", "TAACRN", 20m, "BatchCreditNotes", "CRN");
             List<string> shown = null;
@@ -581,19 +558,19 @@ namespace ZalmeNia.Tests
                 }));
 
             Assert.Contains(shown, text => text.Contains("Allocation saved."));
-            Assert.Equal(96m, Math.Abs(Value("select curUnAdjustAmount from tblPLTranHeader where strCustCode = 'TAA01' and strSecondDocType = 'INV'")));
-            Assert.Equal(0m, Value("select curUnAdjustAmount from tblPLTranHeader where strCustCode = 'TAA01' and strSecondDocType = 'CRN'"));
-            Assert.Equal(24m, Math.Abs(Value("select sum(curAmount) from tblPLInvPaytLink where strCustCode = 'TAA01'")));
+            Assert.Equal(96m, Math.Abs(SalesPurchaseTests.Value("select curUnAdjustAmount from tblPLTranHeader where strCustCode = 'TAA01' and strSecondDocType = 'INV'")));
+            Assert.Equal(0m, SalesPurchaseTests.Value("select curUnAdjustAmount from tblPLTranHeader where strCustCode = 'TAA01' and strSecondDocType = 'CRN'"));
+            Assert.Equal(24m, Math.Abs(SalesPurchaseTests.Value("select sum(curAmount) from tblPLInvPaytLink where strCustCode = 'TAA01'")));
         }
 
         [Fact]
         public void RevalueFCAccounts_PostsTheDifferenceOfTheSuppliersForeignBalanceAtTheNewRate()
         {
             Company.Execute("insert into tblCurrencyMaster (strCurCode, StrCurDesc, strCurSymbl, curLastUprate, curRateForAgeing, curCustomFCRate, strConvMethod) values ('TRV', 'Revalued', 'T', 2, 2, 2, 'M')");
-            AddAccount("PL", "TRV01", "Foreign supplier", "TRV");
+            SalesPurchaseTests.AddAccount("PL", "TRV01", "Foreign supplier", currency: "TRV");
             PostBatchPurchaseInvoice("TRV01", "TRVINV", 100m);
-            decimal foreign = Value("select sum(curFCTotalTranAmount) from tblPLTranHeader where strCustCode = 'TRV01'");
-            decimal host = Value("select sum(curTotalTranAmount) from tblPLTranHeader where strCustCode = 'TRV01'");
+            decimal foreign = SalesPurchaseTests.Value("select sum(curFCTotalTranAmount) from tblPLTranHeader where strCustCode = 'TRV01'");
+            decimal host = SalesPurchaseTests.Value("select sum(curTotalTranAmount) from tblPLTranHeader where strCustCode = 'TRV01'");
             Assert.Equal(120m, Math.Abs(foreign));
 
             GlobalVeriables.ModuleType = "PL";
@@ -608,9 +585,9 @@ namespace ZalmeNia.Tests
             }
 
             Assert.Contains(shown, text => text.Contains("FC transactions successfully regularised."));
-            Assert.Equal(2.5m, Value("select curLastUprate from tblCurrencyMaster where strCurCode = 'TRV'"));
-            Assert.Equal(Math.Round(foreign * 2.5m, 2), Value("select sum(curTotalTranAmount) from tblPLTranHeader where strCustCode = 'TRV01'"));
-            Assert.Equal(Math.Round(foreign * 2.5m, 2) - host, Value("select sum(curTotalTranAmount) from tblPLTranHeader where strCustCode = 'TRV01' and strSecondDocType in ('IAP', 'PAP')"));
+            Assert.Equal(2.5m, SalesPurchaseTests.Value("select curLastUprate from tblCurrencyMaster where strCurCode = 'TRV'"));
+            Assert.Equal(Math.Round(foreign * 2.5m, 2), SalesPurchaseTests.Value("select sum(curTotalTranAmount) from tblPLTranHeader where strCustCode = 'TRV01'"));
+            Assert.Equal(Math.Round(foreign * 2.5m, 2) - host, SalesPurchaseTests.Value("select sum(curTotalTranAmount) from tblPLTranHeader where strCustCode = 'TRV01' and strSecondDocType in ('IAP', 'PAP')"));
         }
 
         [Fact]
@@ -619,7 +596,7 @@ namespace ZalmeNia.Tests
             foreach (string currency in new[] { "TRA", "TRB" })
             {
                 Company.Execute("insert into tblCurrencyMaster (strCurCode, StrCurDesc, strCurSymbl, curLastUprate, curRateForAgeing, curCustomFCRate, strConvMethod) values (@Code, 'Revalued', 'T', 2, 2, 2, 'M')", new SqlParameter("@Code", currency));
-                AddAccount("PL", currency + "01", "Foreign supplier " + currency, currency);
+                SalesPurchaseTests.AddAccount("PL", currency + "01", "Foreign supplier " + currency, currency: currency);
                 PostBatchPurchaseInvoice(currency + "01", currency + "INV", 100m);
             }
 
@@ -638,14 +615,14 @@ namespace ZalmeNia.Tests
                 Company.AnsweringDialogs(() => Company.Call(form, "btnOK_Click", form, EventArgs.Empty));
             }
 
-            Assert.Equal(300m, Value("select sum(curTotalTranAmount) from tblPLTranHeader where strCustCode = @Code", new SqlParameter("@Code", revalued + "01")));
-            Assert.Equal(2.5m, Value("select curLastUprate from tblCurrencyMaster where strCurCode = @Code", new SqlParameter("@Code", revalued)));
+            Assert.Equal(300m, SalesPurchaseTests.Value("select sum(curTotalTranAmount) from tblPLTranHeader where strCustCode = @Code", new SqlParameter("@Code", revalued + "01")));
+            Assert.Equal(2.5m, SalesPurchaseTests.Value("select curLastUprate from tblCurrencyMaster where strCurCode = @Code", new SqlParameter("@Code", revalued)));
         }
 
         [Fact]
         public void ReallocatePayments_WithPaymentTrackingMovesPartOfTheAllocationBackToTheInvoice()
         {
-            AddAccount("PL", "TRP01", "Reallocated supplier");
+            SalesPurchaseTests.AddAccount("PL", "TRP01", "Reallocated supplier");
             PostBatchPurchaseInvoice("TRP01", "TRPINV", 10m);
             GlobalVeriables.ModuleType = "PL";
             PaymentsMadeRecevieFrom.selectedAccount = "TRP01";
@@ -664,7 +641,7 @@ namespace ZalmeNia.Tests
                 });
                 ClosingDialogs(dialog => dialog.GetType().Name == "PreviewForm", () => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
             }
-            Assert.Equal(12m, Math.Abs(Value("select sum(curAmount) from tblPLInvPaytLink where strCustCode = 'TRP01'")));
+            Assert.Equal(12m, Math.Abs(SalesPurchaseTests.Value("select sum(curAmount) from tblPLInvPaytLink where strCustCode = 'TRP01'")));
 
             object tracking = Company.Query(Company.Conn, "select fIsUsePaymentTrack from tblPLOptions").Rows[0][0];
             List<string> shown = null;
@@ -688,20 +665,20 @@ namespace ZalmeNia.Tests
             }
 
             Assert.Empty(shown);
-            Assert.Equal(5m, Math.Abs(Value("select sum(curAmount) from tblPLInvPaytLink where strCustCode = 'TRP01'")));
-            Assert.Equal(7m, Math.Abs(Value("select curUnAdjustAmount from tblPLTranHeader where strCustCode = 'TRP01' and strSecondDocType = 'INV'")));
-            Assert.Equal(7m, Math.Abs(Value("select curUnAdjustAmount from tblPLTranHeader where strCustCode = 'TRP01' and strSecondDocType = 'PYT'")));
-            Assert.Equal(0m, Value("select curCustBal from tblPLCustomerMaster where strCustCode = 'TRP01'"));
+            Assert.Equal(5m, Math.Abs(SalesPurchaseTests.Value("select sum(curAmount) from tblPLInvPaytLink where strCustCode = 'TRP01'")));
+            Assert.Equal(7m, Math.Abs(SalesPurchaseTests.Value("select curUnAdjustAmount from tblPLTranHeader where strCustCode = 'TRP01' and strSecondDocType = 'INV'")));
+            Assert.Equal(7m, Math.Abs(SalesPurchaseTests.Value("select curUnAdjustAmount from tblPLTranHeader where strCustCode = 'TRP01' and strSecondDocType = 'PYT'")));
+            Assert.Equal(0m, SalesPurchaseTests.Value("select curCustBal from tblPLCustomerMaster where strCustCode = 'TRP01'"));
         }
 
         [Fact]
         public void RevalueFCAccounts_FromTheSalesLedgerPostsTheLossOnTheCustomersForeignBalance()
         {
             Company.Execute("insert into tblCurrencyMaster (strCurCode, StrCurDesc, strCurSymbl, curLastUprate, curRateForAgeing, curCustomFCRate, strConvMethod) values ('TRS', 'Revalued', 'T', 2, 2, 2, 'M')");
-            AddAccount("SL", "TRS01", "Foreign customer", "TRS");
+            SalesPurchaseTests.AddAccount("SL", "TRS01", "Foreign customer", currency: "TRS");
             PostDetailedSalesInvoice("TRS01", "TRSINV", 100m);
-            Assert.Equal(240m, Value("select sum(curTotalTranAmount) from tblTranHeader where strCustCode = 'TRS01'"));
-            decimal debtorsBefore = Value("select sum(curYTDDr) - sum(curYTDCr) from tblAccountSummary where strNlAccCode = '1100'");
+            Assert.Equal(240m, SalesPurchaseTests.Value("select sum(curTotalTranAmount) from tblTranHeader where strCustCode = 'TRS01'"));
+            decimal debtorsBefore = SalesPurchaseTests.Value("select sum(curYTDDr) - sum(curYTDCr) from tblAccountSummary where strNlAccCode = '1100'");
 
             GlobalVeriables.ModuleType = "SL";
             List<string> shown;
@@ -715,8 +692,8 @@ namespace ZalmeNia.Tests
             }
 
             Assert.Contains(shown, text => text.Contains("FC transactions successfully regularised."));
-            Assert.Equal(180m, Value("select sum(curTotalTranAmount) from tblTranHeader where strCustCode = 'TRS01'"));
-            Assert.Equal(-60m, Value("select sum(curYTDDr) - sum(curYTDCr) from tblAccountSummary where strNlAccCode = '1100'") - debtorsBefore);
+            Assert.Equal(180m, SalesPurchaseTests.Value("select sum(curTotalTranAmount) from tblTranHeader where strCustCode = 'TRS01'"));
+            Assert.Equal(-60m, SalesPurchaseTests.Value("select sum(curYTDDr) - sum(curYTDCr) from tblAccountSummary where strNlAccCode = '1100'") - debtorsBefore);
         }
 
         [Fact]
@@ -763,9 +740,9 @@ namespace ZalmeNia.Tests
                     Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
                 }
                 string mirror = Company.Query(Company.Conn, "select strMAccCode from tblAccountMaster where strNLAccCode = 'LF01'").Rows[0][0].ToString().Trim();
-                Assert.Equal(200m, Value("select sum(curDr) from tblNlTran where strNlAccCode = @Mirror and strCurrencyCode = 'LFC'", new SqlParameter("@Mirror", mirror)));
-                decimal mirrorBefore = Value("select sum(curYTDDr) - sum(curYTDCr) from tblAccountSummary where strNlAccCode = @Mirror", new SqlParameter("@Mirror", mirror));
-                decimal forexBefore = Value("select sum(curYTDDr) - sum(curYTDCr) from tblAccountSummary where strNlAccCode = '7900'");
+                Assert.Equal(200m, SalesPurchaseTests.Value("select sum(curDr) from tblNlTran where strNlAccCode = @Mirror and strCurrencyCode = 'LFC'", new SqlParameter("@Mirror", mirror)));
+                decimal mirrorBefore = SalesPurchaseTests.Value("select sum(curYTDDr) - sum(curYTDCr) from tblAccountSummary where strNlAccCode = @Mirror", new SqlParameter("@Mirror", mirror));
+                decimal forexBefore = SalesPurchaseTests.Value("select sum(curYTDDr) - sum(curYTDCr) from tblAccountSummary where strNlAccCode = '7900'");
 
                 using (RevalueFCAccounts form = new RevalueFCAccounts())
                 {
@@ -779,12 +756,12 @@ namespace ZalmeNia.Tests
                 }
 
                 Assert.Contains(shown, text => text.Contains("FC transactions successfully regularised."));
-                Assert.Equal(2.5m, Value("select curLastUprate from tblCurrencyMaster where strCurCode = 'LFC'"));
-                decimal journal = Value("select max(curNlJrnlNo) from tblJournalDescHead where strNlJrnlDesc = 'Forex-Revalue'");
-                Assert.Equal(50m, Value("select sum(curDr) - sum(curCr) from tblNlTran where curNlJrnlNo = @No and strNlAccCode = @Mirror", new SqlParameter("@No", journal), new SqlParameter("@Mirror", mirror)));
-                Assert.Equal(-50m, Value("select sum(curDr) - sum(curCr) from tblNlTran where curNlJrnlNo = @No and strNlAccCode = '7900'", new SqlParameter("@No", journal)));
-                Assert.Equal(50m, Value("select sum(curYTDDr) - sum(curYTDCr) from tblAccountSummary where strNlAccCode = @Mirror", new SqlParameter("@Mirror", mirror)) - mirrorBefore);
-                Assert.Equal(-50m, Value("select sum(curYTDDr) - sum(curYTDCr) from tblAccountSummary where strNlAccCode = '7900'") - forexBefore);
+                Assert.Equal(2.5m, SalesPurchaseTests.Value("select curLastUprate from tblCurrencyMaster where strCurCode = 'LFC'"));
+                decimal journal = SalesPurchaseTests.Value("select max(curNlJrnlNo) from tblJournalDescHead where strNlJrnlDesc = 'Forex-Revalue'");
+                Assert.Equal(50m, SalesPurchaseTests.Value("select sum(curDr) - sum(curCr) from tblNlTran where curNlJrnlNo = @No and strNlAccCode = @Mirror", new SqlParameter("@No", journal), new SqlParameter("@Mirror", mirror)));
+                Assert.Equal(-50m, SalesPurchaseTests.Value("select sum(curDr) - sum(curCr) from tblNlTran where curNlJrnlNo = @No and strNlAccCode = '7900'", new SqlParameter("@No", journal)));
+                Assert.Equal(50m, SalesPurchaseTests.Value("select sum(curYTDDr) - sum(curYTDCr) from tblAccountSummary where strNlAccCode = @Mirror", new SqlParameter("@Mirror", mirror)) - mirrorBefore);
+                Assert.Equal(-50m, SalesPurchaseTests.Value("select sum(curYTDDr) - sum(curYTDCr) from tblAccountSummary where strNlAccCode = '7900'") - forexBefore);
             }
             finally
             {

@@ -22,16 +22,10 @@ namespace ZalmeNia.Tests
     /// </summary>
     public class NominalTests
     {
-        private static decimal Value(string sql, params SqlParameter[] parameters)
-        {
-            DataTable table = Company.Query(Company.Conn, sql, parameters);
-            return table.Rows.Count == 0 || table.Rows[0][0] == DBNull.Value ? 0m : Convert.ToDecimal(table.Rows[0][0]);
-        }
-
         /// <summary>Debit less credit of an account over all years, from the year summary.</summary>
         private static decimal Balance(string account)
         {
-            return Value("select sum(curYTDDr) - sum(curYTDCr) from tblAccountSummary where strNlAccCode = @a", new SqlParameter("@a", account));
+            return SalesPurchaseTests.Value("select sum(curYTDDr) - sum(curYTDCr) from tblAccountSummary where strNlAccCode = @a", new SqlParameter("@a", account));
         }
 
         /// <summary>Enters journal lines (account, debit, credit) in the Journal form as a user does and saves; returns the messages shown.</summary>
@@ -103,14 +97,14 @@ namespace ZalmeNia.Tests
         {
             decimal equipment = Balance("0030");
             decimal income = Balance("4900");
-            decimal periodIncome = Value("select sum(curCr) - sum(curDr) from tblPeriodSummary where strNlAccCode = '4900'");
+            decimal periodIncome = SalesPurchaseTests.Value("select sum(curCr) - sum(curDr) from tblPeriodSummary where strNlAccCode = '4900'");
 
             List<string> shown = PostJournal("TNJ balanced", new object[] { "0030", 75m, 0m }, new object[] { "4900", 0m, 75m });
 
             Assert.Equal(new List<string>(), shown);
             Assert.Equal(75m, Balance("0030") - equipment);
             Assert.Equal(-75m, Balance("4900") - income);
-            Assert.Equal(75m, Value("select sum(curCr) - sum(curDr) from tblPeriodSummary where strNlAccCode = '4900'") - periodIncome);
+            Assert.Equal(75m, SalesPurchaseTests.Value("select sum(curCr) - sum(curDr) from tblPeriodSummary where strNlAccCode = '4900'") - periodIncome);
             DataTable lines = Company.Query(Company.Conn, "select t.strNlAccCode, t.curDr, t.curCr from tblNlTran t join tblJournalDescHead h on h.curNlJrnlNo = t.curNlJrnlNo where h.strNlJrnlDesc = 'TNJ balanced' order by t.strNlAccCode");
             Assert.Equal(2, lines.Rows.Count);
             Assert.Equal(75m, Convert.ToDecimal(lines.Rows[0]["curDr"]));
@@ -126,7 +120,7 @@ namespace ZalmeNia.Tests
 
             Assert.Contains(shown, text => text.Contains("Debit/credit total is not equal"));
             Assert.Equal(equipment, Balance("0030"));
-            Assert.Equal(0m, Value("select count(*) from tblJournalDescHead where strNlJrnlDesc = 'TNJ unbalanced'"));
+            Assert.Equal(0m, SalesPurchaseTests.Value("select count(*) from tblJournalDescHead where strNlJrnlDesc = 'TNJ unbalanced'"));
         }
 
         [Fact]
@@ -224,7 +218,7 @@ namespace ZalmeNia.Tests
         public void VatReturnDetail_Box4ListsTheVatOfAVatJournal()
         {
             PostVatJournal("TNR vat journal", new object[] { "8000", "S", 45m, 0m }, new object[] { "1210", "Z", 0m, 54m });
-            decimal journal = Value("select max(curNlJrnlNo) from tblJournalDescHead where strNlJrnlDesc = 'TNR vat journal'");
+            decimal journal = SalesPurchaseTests.Value("select max(curNlJrnlNo) from tblJournalDescHead where strNlJrnlDesc = 'TNR vat journal'");
             VatMerge.IsMergerVAT = false;
             VatMerge.isVATM = false;
             using (VatReconcile form = new VatReconcile())
@@ -318,7 +312,7 @@ namespace ZalmeNia.Tests
             Assert.Contains(shown, text => text.Contains("Bank transfer posted as journal"));
             Assert.Equal(-35m, Balance("1200") - current);
             Assert.Equal(35m, Balance("1210") - petty);
-            Assert.Equal(2m, Value("select count(*) from tblNlTran where strFolioNo = 'TNT1'"));
+            Assert.Equal(2m, SalesPurchaseTests.Value("select count(*) from tblNlTran where strFolioNo = 'TNT1'"));
         }
 
         [Fact]
@@ -345,7 +339,7 @@ namespace ZalmeNia.Tests
             decimal equipment = Balance("0030");
             decimal income = Balance("4900");
             PostJournal("TNU reversed", new object[] { "0030", 64m, 0m }, new object[] { "4900", 0m, 64m });
-            decimal journal = Value("select max(curNlJrnlNo) from tblJournalDescHead where strNlJrnlDesc = 'TNU reversed'");
+            decimal journal = SalesPurchaseTests.Value("select max(curNlJrnlNo) from tblJournalDescHead where strNlJrnlDesc = 'TNU reversed'");
             DataSet lines, header;
             new AddJournalEntry().getJournalDetails(journal, out lines, out header);
             List<string> shown;
@@ -359,7 +353,7 @@ namespace ZalmeNia.Tests
             Assert.Contains(shown, text => text.Contains("made successfully"));
             Assert.Equal(equipment, Balance("0030"));
             Assert.Equal(income, Balance("4900"));
-            Assert.Equal(1m, Value("select count(*) from tblJournalDescHead where strTranFrom = 'NL' and strTranType = 'RJ' and curNlJrnlNo > @j", new SqlParameter("@j", journal)));
+            Assert.Equal(1m, SalesPurchaseTests.Value("select count(*) from tblJournalDescHead where strTranFrom = 'NL' and strTranType = 'RJ' and curNlJrnlNo > @j", new SqlParameter("@j", journal)));
         }
 
         /// <summary>Adds a budget in the Budget form as a user does (New, fields, period amounts, Save); returns the messages shown.</summary>
@@ -385,9 +379,9 @@ namespace ZalmeNia.Tests
             List<string> shown = AddBudget("TNB01", "8000", 150m);
 
             Assert.Contains(shown, text => text.Contains("Budget saved successfully."));
-            Assert.Equal(1m, Value("select count(*) from tblBudgetHeader where strBudgetCode = 'TNB01' and strNlAccCode = '8000'"));
-            Assert.Equal(150m, Value("select curBudgetDr from tblBudgetDetail where strBudgetCode = 'TNB01' and intPeriod = 1"));
-            Assert.Equal(12m, Value("select count(*) from tblBudgetDetail where strBudgetCode = 'TNB01'"));
+            Assert.Equal(1m, SalesPurchaseTests.Value("select count(*) from tblBudgetHeader where strBudgetCode = 'TNB01' and strNlAccCode = '8000'"));
+            Assert.Equal(150m, SalesPurchaseTests.Value("select curBudgetDr from tblBudgetDetail where strBudgetCode = 'TNB01' and intPeriod = 1"));
+            Assert.Equal(12m, SalesPurchaseTests.Value("select count(*) from tblBudgetDetail where strBudgetCode = 'TNB01'"));
         }
 
         [Fact]
@@ -397,8 +391,8 @@ namespace ZalmeNia.Tests
 
             Assert.Contains(AddBudget("TNB02", "8000", 99m), text => text.Contains("Budget code already exists."));
             Assert.Contains(AddBudget("TNB03", "TN-NONE", 5m), text => text.Contains("Enter a valid nominal account."));
-            Assert.Equal(10m, Value("select curBudgetDr from tblBudgetDetail where strBudgetCode = 'TNB02' and intPeriod = 1"));
-            Assert.Equal(0m, Value("select count(*) from tblBudgetHeader where strBudgetCode = 'TNB03'"));
+            Assert.Equal(10m, SalesPurchaseTests.Value("select curBudgetDr from tblBudgetDetail where strBudgetCode = 'TNB02' and intPeriod = 1"));
+            Assert.Equal(0m, SalesPurchaseTests.Value("select count(*) from tblBudgetHeader where strBudgetCode = 'TNB03'"));
         }
 
         [Fact]
@@ -477,8 +471,8 @@ namespace ZalmeNia.Tests
             }
 
             Assert.Equal(new List<string>(), shown);
-            Assert.Equal(1m, Value("select fIsCleared from tblNlTran where strFolioNo = 'TNC1' and strNlAccCode = '1200'"));
-            Assert.Equal(0m, Value("select fIsCleared from tblNlTran where strFolioNo = 'TNC1' and strNlAccCode = '1210'"));
+            Assert.Equal(1m, SalesPurchaseTests.Value("select fIsCleared from tblNlTran where strFolioNo = 'TNC1' and strNlAccCode = '1200'"));
+            Assert.Equal(0m, SalesPurchaseTests.Value("select fIsCleared from tblNlTran where strFolioNo = 'TNC1' and strNlAccCode = '1210'"));
         }
 
         [Fact]
@@ -522,7 +516,7 @@ namespace ZalmeNia.Tests
             }
 
             Assert.Contains(shown, text => text.Contains("Template TNT1 saved successfully."));
-            Assert.Equal(1m, Value("select count(*) from tblTemplHeader where strTemplCode = 'TNT1' and strTemplName = 'TNT template'"));
+            Assert.Equal(1m, SalesPurchaseTests.Value("select count(*) from tblTemplHeader where strTemplCode = 'TNT1' and strTemplName = 'TNT template'"));
             DataTable lines = Company.Query(Company.Conn, "select strNlAccCode, curDr, curCr from tblTemplDetail where strTemplCode = 'TNT1' order by strNlAccCode");
             Assert.Equal(2, lines.Rows.Count);
             Assert.Equal(25m, Convert.ToDecimal(lines.Rows[0]["curDr"]));
@@ -609,8 +603,8 @@ namespace ZalmeNia.Tests
             }
 
             Assert.Contains(parent, text => text.Contains("The group has sub groups or accounts and can not be deleted."));
-            Assert.Equal(0m, Value("select count(*) from tblGroupMaster where strGroupCode = 'TNG1'"));
-            Assert.Equal(2m, Value("select count(*) from tblGroupMaster where strGroupCode in ('TNG2', 'TNG3')"));
+            Assert.Equal(0m, SalesPurchaseTests.Value("select count(*) from tblGroupMaster where strGroupCode = 'TNG1'"));
+            Assert.Equal(2m, SalesPurchaseTests.Value("select count(*) from tblGroupMaster where strGroupCode in ('TNG2', 'TNG3')"));
         }
 
         [Fact]
@@ -652,8 +646,8 @@ namespace ZalmeNia.Tests
             }
 
             Assert.Contains(shown, text => text.Contains("Layout saved. These accounts are not in the chart of accounts: T999"));
-            Assert.Equal(1m, Value("select count(*) from tblNlLayout where strLayoutID = 'PL' and strLayoutCode = 'TNL1' and strMainTitle = 'TNL profit'"));
-            Assert.Equal(1m, Value("select count(*) from tblNlLayoutLines where strLayoutID = 'PL' and strLayoutCode = 'TNL1' and strText = 'Income'"));
+            Assert.Equal(1m, SalesPurchaseTests.Value("select count(*) from tblNlLayout where strLayoutID = 'PL' and strLayoutCode = 'TNL1' and strMainTitle = 'TNL profit'"));
+            Assert.Equal(1m, SalesPurchaseTests.Value("select count(*) from tblNlLayoutLines where strLayoutID = 'PL' and strLayoutCode = 'TNL1' and strText = 'Income'"));
             Assert.Equal("T999,4000,", Company.Query(Company.Conn, "select strLineAccounts from tblNlLayoutAccounts where strLayoutID = 'PL' and strLayoutCode = 'TNL1'").Rows[0][0].ToString().Trim());
         }
 

@@ -33,23 +33,6 @@ namespace ZalmeNia.Tests
         }
 
 
-        /// <summary>Adds a customer (SL) or supplier (PL) through the account form, as New does.</summary>
-        private static void AddAccount(string module, string code, string name, string currency = null)
-        {
-            GlobalVeriables.ModuleType = module;
-            GlobalVeriables.UserID = "SYSTEM";
-            AddSLPL.IsOnEdit = false;
-            using (AddSLPL form = new AddSLPL { IsAdding = true, Text = module == "SL" ? "Customer" : "Supplier" })
-            {
-                form.Show();
-                Company.Field<TextEdit>(form, "txtAcc").Text = code;
-                Company.Field<TextEdit>(form, "txtName").Text = name;
-                if (currency != null)
-                    Company.Field<TextEdit>(form, "txtCurrency").Text = currency;
-                Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
-            }
-        }
-
         /// <summary>Enters one batch invoice line dated date (sales to 4000, purchases to 5000,
         /// standard VAT) and saves it, answering its dialogs.</summary>
         private static void PostBatchInvoice(string module, string account, string reference, DateTime date, decimal net)
@@ -318,7 +301,7 @@ namespace ZalmeNia.Tests
         [Fact]
         public void SalesAgedSummary_PutsEachInvoiceInTheColumnOfItsAgeAndTotalsThem()
         {
-            AddAccount("SL", "RA01", "Aged customer");
+            SalesPurchaseTests.AddAccount("SL", "RA01", "Aged customer");
             PostBatchInvoice("SL", "RA01", "RA01A", new DateTime(2026, 12, 14), 100m);
             PostBatchInvoice("SL", "RA01", "RA01B", new DateTime(2026, 11, 1), 200m);
             PostBatchInvoice("SL", "RA01", "RA01C", new DateTime(2026, 8, 1), 300m);
@@ -338,7 +321,7 @@ namespace ZalmeNia.Tests
         [Fact]
         public void SalesAgedDetailed_ListsEachInvoiceUnderItsAgeAnInvoiceOfExactlyThirtyDaysBeingOverThirty()
         {
-            AddAccount("SL", "RA02", "Detailed aged customer");
+            SalesPurchaseTests.AddAccount("SL", "RA02", "Detailed aged customer");
             PostBatchInvoice("SL", "RA02", "RA02A", new DateTime(2026, 12, 14), 100m);
             PostBatchInvoice("SL", "RA02", "RA02B", new DateTime(2026, 11, 14), 200m);
             PostBatchInvoice("SL", "RA02", "RA02C", new DateTime(2026, 8, 1), 300m);
@@ -356,7 +339,7 @@ namespace ZalmeNia.Tests
         [Fact]
         public void SalesAgedRetrospective_ByPeriod_AgesThePeriodsBeforeTheReportPeriodAndShowsALaterOneAsFuture()
         {
-            AddAccount("SL", "RA03", "Retrospective customer");
+            SalesPurchaseTests.AddAccount("SL", "RA03", "Retrospective customer");
             PostBatchInvoice("SL", "RA03", "RA03A", new DateTime(2026, 12, 10), 100m);
             PostBatchInvoice("SL", "RA03", "RA03B", new DateTime(2026, 10, 20), 200m);
             PostBatchInvoice("SL", "RA03", "RA03C", new DateTime(2026, 7, 1), 300m);
@@ -375,7 +358,7 @@ namespace ZalmeNia.Tests
         [Fact]
         public void PurchaseAgedDetailed_ListsEachInvoiceUnderItsAge()
         {
-            AddAccount("PL", "RA04", "Detailed aged supplier");
+            SalesPurchaseTests.AddAccount("PL", "RA04", "Detailed aged supplier");
             PostBatchInvoice("PL", "RA04", "RA04A", new DateTime(2026, 12, 14), 100m);
             PostBatchInvoice("PL", "RA04", "RA04B", new DateTime(2026, 9, 1), 200m);
 
@@ -389,7 +372,7 @@ namespace ZalmeNia.Tests
         [Fact]
         public void PurchaseAgedRetrospective_ByDate_PutsEachInvoiceUnderTheHeadingOfItsAge()
         {
-            AddAccount("PL", "RA08", "Retrospective supplier");
+            SalesPurchaseTests.AddAccount("PL", "RA08", "Retrospective supplier");
             PostBatchInvoice("PL", "RA08", "RA08A", new DateTime(2026, 12, 10), 100m);
             PostBatchInvoice("PL", "RA08", "RA08B", new DateTime(2026, 10, 20), 200m);
             PostBatchInvoice("PL", "RA08", "RA08C", new DateTime(2026, 7, 1), 300m);
@@ -408,7 +391,7 @@ namespace ZalmeNia.Tests
         [Fact]
         public void FCSalesAgedSummary_AgesTheForeignCustomerInItsOwnCurrency()
         {
-            AddAccount("SL", "RAF1", "Euro customer", "EUR");
+            SalesPurchaseTests.AddAccount("SL", "RAF1", "Euro customer", currency: "EUR");
             PostDetailedInvoice("SL", "RAF1", "RAF1A", new DateTime(2026, 12, 14), 2m, 100m);
             PostDetailedInvoice("SL", "RAF1", "RAF1B", new DateTime(2026, 10, 1), 2m, 200m);
             PostDetailedInvoice("SL", "RAF1", "RAF1C", new DateTime(2026, 5, 1), 2m, 300m);
@@ -425,7 +408,7 @@ namespace ZalmeNia.Tests
         [Fact]
         public void FCSalesAgedDetailed_ListsTheForeignInvoicesInTheirCurrency()
         {
-            AddAccount("SL", "RAF3", "Euro detailed customer", "EUR");
+            SalesPurchaseTests.AddAccount("SL", "RAF3", "Euro detailed customer", currency: "EUR");
             PostDetailedInvoice("SL", "RAF3", "RAF3A", new DateTime(2026, 12, 14), 2m, 100m);
             PostDetailedInvoice("SL", "RAF3", "RAF3B", new DateTime(2026, 10, 1), 2m, 200m);
 
@@ -439,7 +422,7 @@ namespace ZalmeNia.Tests
         [Fact]
         public void FCPurchaseAgedSummary_AgesTheForeignSupplierInItsOwnCurrency()
         {
-            AddAccount("PL", "RAF2", "Euro supplier", "EUR");
+            SalesPurchaseTests.AddAccount("PL", "RAF2", "Euro supplier", currency: "EUR");
             PostDetailedInvoice("PL", "RAF2", "RAF2A", new DateTime(2026, 12, 14), 2m, 100m);
             PostDetailedInvoice("PL", "RAF2", "RAF2B", new DateTime(2026, 10, 1), 2m, 200m);
 
@@ -454,7 +437,7 @@ namespace ZalmeNia.Tests
         [Fact]
         public void FCPurchaseAgedDetailed_ListsTheForeignInvoicesInTheirCurrency()
         {
-            AddAccount("PL", "RAF4", "Euro detailed supplier", "EUR");
+            SalesPurchaseTests.AddAccount("PL", "RAF4", "Euro detailed supplier", currency: "EUR");
             PostDetailedInvoice("PL", "RAF4", "RAF4A", new DateTime(2026, 12, 14), 2m, 100m);
             PostDetailedInvoice("PL", "RAF4", "RAF4B", new DateTime(2026, 10, 1), 2m, 200m);
 
@@ -468,7 +451,7 @@ namespace ZalmeNia.Tests
         [Fact]
         public void SalesAnalysisSummary_ByCustomer_TotalsTheSalesOfEachPeriod()
         {
-            AddAccount("SL", "RA05", "Analysed customer");
+            SalesPurchaseTests.AddAccount("SL", "RA05", "Analysed customer");
             PostBatchInvoice("SL", "RA05", "RA05A", new DateTime(2026, 11, 10), 100m);
             PostBatchInvoice("SL", "RA05", "RA05B", new DateTime(2026, 12, 10), 50m);
             GlobalVeriables.ModuleType = "SL";
@@ -497,7 +480,7 @@ namespace ZalmeNia.Tests
         [Fact]
         public void SalesAnalysisSummary_PeriodSummary_ShowsThePeriodAndTheYearToDate()
         {
-            AddAccount("SL", "RA10", "Period analysed customer");
+            SalesPurchaseTests.AddAccount("SL", "RA10", "Period analysed customer");
             PostBatchInvoice("SL", "RA10", "RA10A", new DateTime(2026, 11, 10), 100m);
             PostBatchInvoice("SL", "RA10", "RA10B", new DateTime(2026, 12, 10), 50m);
             GlobalVeriables.ModuleType = "SL";
@@ -552,7 +535,7 @@ namespace ZalmeNia.Tests
         [Fact]
         public void SalesAnalysisDetailed_ListsTheCustomersInvoicesWithAGrandTotal()
         {
-            AddAccount("SL", "RA06", "Detail analysed customer");
+            SalesPurchaseTests.AddAccount("SL", "RA06", "Detail analysed customer");
             PostBatchInvoice("SL", "RA06", "RA06A", new DateTime(2026, 11, 10), 100m);
             PostBatchInvoice("SL", "RA06", "RA06B", new DateTime(2026, 12, 10), 50m);
 
@@ -567,7 +550,7 @@ namespace ZalmeNia.Tests
         [Fact]
         public void PurchaseAnalysisDetailed_ListsTheSuppliersInvoicesWithAGrandTotal()
         {
-            AddAccount("PL", "RA09", "Detail analysed supplier");
+            SalesPurchaseTests.AddAccount("PL", "RA09", "Detail analysed supplier");
             PostBatchInvoice("PL", "RA09", "RA09A", new DateTime(2026, 11, 10), 100m);
             PostBatchInvoice("PL", "RA09", "RA09B", new DateTime(2026, 12, 10), 50m);
 
@@ -582,7 +565,7 @@ namespace ZalmeNia.Tests
         public void SalesAgedRetrospective_ByProductGroup_TotalsEachColumnOfTheGroup()
         {
             Company.Execute("insert into tblSLAnalMaster (strAnalType, strAnalCode, strAnalDesc, strNLAccCode) values ('PG', 'RAPG', 'Aged group', '4000')");
-            AddAccount("SL", "RA11", "Grouped retrospective customer");
+            SalesPurchaseTests.AddAccount("SL", "RA11", "Grouped retrospective customer");
             PostDetailedInvoice("SL", "RA11", "RA11A", new DateTime(2026, 12, 10), 1m, 100m, "RAPG");
             PostDetailedInvoice("SL", "RA11", "RA11B", new DateTime(2026, 10, 20), 1m, 200m, "RAPG");
 

@@ -20,7 +20,7 @@ namespace ZalmeNia.Tests
     public class SalesPurchaseTests
     {
         /// <summary>Adds a customer (SL) or supplier (PL) through the account form, as New does.</summary>
-        private static void AddAccount(string module, string code, string name, bool payByBacs = false, string currency = null)
+        internal static void AddAccount(string module, string code, string name, bool payByBacs = false, string currency = null)
         {
             GlobalVeriables.ModuleType = module;
             GlobalVeriables.UserID = "SYSTEM";
@@ -38,7 +38,7 @@ namespace ZalmeNia.Tests
             }
         }
 
-        private static decimal Value(string sql, params SqlParameter[] parameters)
+        internal static decimal Value(string sql, params SqlParameter[] parameters)
         {
             DataTable table = Company.Query(Company.Conn, sql, parameters);
             return table.Rows.Count == 0 || table.Rows[0][0] == DBNull.Value ? 0m : Convert.ToDecimal(table.Rows[0][0]);

@@ -32,12 +32,6 @@ namespace ZalmeNia.Tests
                 new SqlParameter("@Code", product));
         }
 
-        private static decimal Value(string sql, params SqlParameter[] parameters)
-        {
-            DataTable table = Company.Query(Company.Conn, sql, parameters);
-            return table.Rows.Count == 0 || table.Rows[0][0] == DBNull.Value ? 0m : Convert.ToDecimal(table.Rows[0][0]);
-        }
-
         /// <summary>
         /// Enters a document as a user does after the document list's Enter: the invoice account
         /// (or a source document, whose lines come across), then, without a source, one line
@@ -188,7 +182,7 @@ namespace ZalmeNia.Tests
         public void InvoiceEntry_SavesTheDocumentAndPostsItToTheLedgersAndStock()
         {
             AddCustomerAndProduct("TSC01", "TSP01");
-            decimal salesBefore = Value("select coalesce(sum(curCr), 0) - coalesce(sum(curDr), 0) from tblNlTran where strNlAccCode = '4000'");
+            decimal salesBefore = SalesPurchaseTests.Value("select coalesce(sum(curCr), 0) - coalesce(sum(curDr), 0) from tblNlTran where strNlAccCode = '4000'");
             List<string> shown = new List<string>();
 
             string docNo = EnterDocument("Invoice", "INV", 5, "TSC01", null, "TSP01", "4", shown);
@@ -206,10 +200,10 @@ namespace ZalmeNia.Tests
             Assert.Equal(4m, Convert.ToDecimal(line.Rows[0]["curDocQty"]));
             Assert.Equal(10m, Convert.ToDecimal(line.Rows[0]["curUnitPrice"]));
             // Posting: the sales ledger item and balance, the sales account, and the stock issued.
-            Assert.Equal(48m, Value("select curTotalTranAmount from tblTranHeader where strVouchRef = @No", new SqlParameter("@No", docNo)));
-            Assert.Equal(48m, Value("select curCustBal from tblCustomerMaster where strCustCode = 'TSC01'"));
-            Assert.Equal(40m, Value("select coalesce(sum(curCr), 0) - coalesce(sum(curDr), 0) from tblNlTran where strNlAccCode = '4000'") - salesBefore);
-            Assert.Equal(96m, Value("select curPhysicalQty from tblDorrevikSummary where strDorrevikCode = 'TSP01'"));
+            Assert.Equal(48m, SalesPurchaseTests.Value("select curTotalTranAmount from tblTranHeader where strVouchRef = @No", new SqlParameter("@No", docNo)));
+            Assert.Equal(48m, SalesPurchaseTests.Value("select curCustBal from tblCustomerMaster where strCustCode = 'TSC01'"));
+            Assert.Equal(40m, SalesPurchaseTests.Value("select coalesce(sum(curCr), 0) - coalesce(sum(curDr), 0) from tblNlTran where strNlAccCode = '4000'") - salesBefore);
+            Assert.Equal(96m, SalesPurchaseTests.Value("select curPhysicalQty from tblDorrevikSummary where strDorrevikCode = 'TSP01'"));
         }
 
         [Fact]
@@ -219,7 +213,7 @@ namespace ZalmeNia.Tests
             List<string> shown = new List<string>();
 
             string order = EnterDocument("Sales Order", "ORD", 3, "TSC02", null, "TSP02", "5", shown);
-            Assert.Equal(5m, Value("select curAllocQty from tblDorrevikSummary where strDorrevikCode = 'TSP02'"));
+            Assert.Equal(5m, SalesPurchaseTests.Value("select curAllocQty from tblDorrevikSummary where strDorrevikCode = 'TSP02'"));
             string delivery = EnterDocument("Despatch Note", "DES", 4, null, order, null, null, shown);
             string invoice = EnterDocument("Invoice", "INV", 5, null, delivery, null, null, shown);
 
@@ -231,26 +225,26 @@ namespace ZalmeNia.Tests
             Assert.Equal(order, Company.Query(Company.Conn, "select strSourceDocNo from tblHeaderTran where strSopDocNo = @No", new SqlParameter("@No", delivery)).Rows[0][0]);
             Assert.Equal(delivery, Company.Query(Company.Conn, "select strSourceDocNo from tblHeaderTran where strSopDocNo = @No", new SqlParameter("@No", invoice)).Rows[0][0]);
             // The order and the delivery are fully progressed; the invoice carries the 5 on.
-            Assert.Equal(0m, Value("select curPendingQty from tblDetailTran where strSopDocNo = @No", new SqlParameter("@No", order)));
-            Assert.Equal(0m, Value("select curPendingQty from tblDetailTran where strSopDocNo = @No", new SqlParameter("@No", delivery)));
-            Assert.Equal(5m, Value("select curDocQty from tblDetailTran where strSopDocNo = @No", new SqlParameter("@No", invoice)));
-            Assert.Equal(60m, Value("select curTotalTranAmount from tblTranHeader where strVouchRef = @No", new SqlParameter("@No", invoice)));
+            Assert.Equal(0m, SalesPurchaseTests.Value("select curPendingQty from tblDetailTran where strSopDocNo = @No", new SqlParameter("@No", order)));
+            Assert.Equal(0m, SalesPurchaseTests.Value("select curPendingQty from tblDetailTran where strSopDocNo = @No", new SqlParameter("@No", delivery)));
+            Assert.Equal(5m, SalesPurchaseTests.Value("select curDocQty from tblDetailTran where strSopDocNo = @No", new SqlParameter("@No", invoice)));
+            Assert.Equal(60m, SalesPurchaseTests.Value("select curTotalTranAmount from tblTranHeader where strVouchRef = @No", new SqlParameter("@No", invoice)));
             // The delivery issued the 5 the order allocated; the invoice raised from it issues nothing more.
-            Assert.Equal(95m, Value("select curPhysicalQty from tblDorrevikSummary where strDorrevikCode = 'TSP02'"));
-            Assert.Equal(0m, Value("select curAllocQty from tblDorrevikSummary where strDorrevikCode = 'TSP02'"));
-            Assert.Equal(95m, Value("select curFreeQty from tblDorrevikSummary where strDorrevikCode = 'TSP02'"));
+            Assert.Equal(95m, SalesPurchaseTests.Value("select curPhysicalQty from tblDorrevikSummary where strDorrevikCode = 'TSP02'"));
+            Assert.Equal(0m, SalesPurchaseTests.Value("select curAllocQty from tblDorrevikSummary where strDorrevikCode = 'TSP02'"));
+            Assert.Equal(95m, SalesPurchaseTests.Value("select curFreeQty from tblDorrevikSummary where strDorrevikCode = 'TSP02'"));
         }
 
         [Fact]
         public void Save_WithoutAnInvoiceAccount_IsRefusedAndStoresNothing()
         {
-            decimal documents = Value("select count(*) from tblHeaderTran");
+            decimal documents = SalesPurchaseTests.Value("select count(*) from tblHeaderTran");
             List<string> shown = new List<string>();
 
             EnterDocument("Invoice", "INV", 5, "", null, "TSP99", "1", shown);
 
             Assert.Contains(shown, text => text.Contains("Invoice account should be entered."));
-            Assert.Equal(documents, Value("select count(*) from tblHeaderTran"));
+            Assert.Equal(documents, SalesPurchaseTests.Value("select count(*) from tblHeaderTran"));
         }
         [Fact]
         public void InvoiceLine_OnACostPriceCustomer_IsPricedAtTheProductsCost()
@@ -324,7 +318,7 @@ namespace ZalmeNia.Tests
             Assert.Contains(shown, text => text.Contains("Please enter batch reference."));
             Assert.DoesNotContain(shown, text => text.Contains("error"));
             Assert.Equal("TSB06", Company.Query(Company.Conn, "select strBatchRef from tblDetailTran where strSopDocNo = @No", new SqlParameter("@No", docNo)).Rows[0][0]);
-            Assert.Equal(-3m, Value("select sum(curMoveQty) from tblDorrevikTranDetl where strDorrevikCode = 'TSP06' and strBatchRef = 'TSB06'"));
+            Assert.Equal(-3m, SalesPurchaseTests.Value("select sum(curMoveQty) from tblDorrevikTranDetl where strDorrevikCode = 'TSP06' and strBatchRef = 'TSB06'"));
             // Opened again from the document list, the line keeps its batch for F4 and the next save.
             DataTable list = new DataTable();
             list.Columns.Add("Doc No");
@@ -397,8 +391,8 @@ namespace ZalmeNia.Tests
             Assert.DoesNotContain(shown, text => text.StartsWith("An error"));
             Assert.StartsWith("POR", docNo);
             Assert.Equal("TSPS1", Company.Query(Company.Conn, "select strInvAccCode from tblPOPHeaderTran where strSopDocNo = @DocNo and strDocType = 'ORD'", new SqlParameter("@DocNo", docNo)).Rows[0][0].ToString().Trim());
-            Assert.Equal(7m, Value("select curPendingQty from tblPOPDetailTran where strSopDocNo = @DocNo and strDorrevikCode = 'TSPP1'", new SqlParameter("@DocNo", docNo)));
-            Assert.Equal(7m, Value("select curQtyOnOrder from tblDorrevikSummary where strDorrevikCode = 'TSPP1'"));
+            Assert.Equal(7m, SalesPurchaseTests.Value("select curPendingQty from tblPOPDetailTran where strSopDocNo = @DocNo and strDorrevikCode = 'TSPP1'", new SqlParameter("@DocNo", docNo)));
+            Assert.Equal(7m, SalesPurchaseTests.Value("select curQtyOnOrder from tblDorrevikSummary where strDorrevikCode = 'TSPP1'"));
         }
 
         [Fact]

@@ -29,7 +29,7 @@ namespace ZalmeNia.Tests
                 Company.Field<TextEdit>(form, "txtProductFrom").Text = "SRQ1";
                 Company.Field<TextEdit>(form, "txtProductTo").Text = "SRQ1";
                 Company.Field<CheckEdit>(form, "chkSubTotal").Checked = true;
-                Assert.Empty(Company.AnsweringDialogs(() => report = ReportShown<rptgrdStokReport>(() => Company.Call(form, "btnOk_Click", form, EventArgs.Empty), r => r.dtRpt)));
+                Assert.Empty(Company.AnsweringDialogs(() => report = StockTests.ReportShown<rptgrdStokReport>(() => Company.Call(form, "btnOk_Click", form, EventArgs.Empty), r => r.dtRpt)));
             }
 
             DataRow product = report.Select("[Product Code] = 'SRQ1'")[0];
@@ -42,8 +42,8 @@ namespace ZalmeNia.Tests
         [Fact]
         public void AdditionalIssues_PostsTheLineAddedBelowTheWorkOrdersIssue()
         {
-            Product("SRAPART", 2m);
-            Product("SRAFIN", 0m);
+            StockTests.Product("SRAPART", 2m);
+            StockTests.Product("SRAFIN", 0m);
             Company.Execute("insert into tblDorrevikSummary (strDorrevikCode, strWhCode, curQtyReceived, curPhysicalQty, curFreeQty) values ('SRAPART', 'WHOUSE', 30, 30, 30)");
             Company.Execute("insert into tblDorrevikRelated (strRelationType, strDorrevikParentCode, strDorrevikChildCode, strDorrevikChildWhCode, curRate, curRelationQty, intLevel, fIsRequired) values ('B', 'SRAFIN', 'SRAPART', 'WHOUSE', 2, 2, 0, 1)");
             Assert.Empty(StockTests.Production("IssueToProduction", form =>
@@ -78,8 +78,8 @@ namespace ZalmeNia.Tests
         [Fact]
         public void BomListing_ListsEachComponentOfTheBillWithItsQuantityAndCost()
         {
-            Product("SRBPART", 1.5m);
-            Product("SRBFIN", 0m);
+            StockTests.Product("SRBPART", 1.5m);
+            StockTests.Product("SRBFIN", 0m);
             Company.Execute("insert into tblDorrevikRelated (strRelationType, strDorrevikParentCode, strDorrevikChildCode, strDorrevikChildWhCode, curRate, curRelationQty, intLevel, fIsRequired) values ('B', 'SRBFIN', 'SRBPART', 'WHOUSE', 1.5, 4, 1, 1)");
             GlobalVeriables.FormName = "BOMListing";
             DataTable listed = null;
@@ -106,10 +106,10 @@ namespace ZalmeNia.Tests
         [Fact]
         public void BatchReferences_StoresTheBatchReferenceOnTheMovementLine()
         {
-            Product("SRBAT1", 3m);
+            StockTests.Product("SRBAT1", 3m);
             Company.Execute("update tblStockMst set fIsBatchRef = 1 where strDorrevikCode = 'SRBAT1'");
             Company.Execute("insert into tblAdjustmentMaster (strAdjCode, strAdjDesc, strAdjType) values ('SRPLUS', 'Found', 'P')");
-            Assert.Empty(Adjust("SRDOC1", "SRPLUS", "SRBAT1", "5"));
+            Assert.Empty(StockTests.Adjust("SRDOC1", "SRPLUS", "SRBAT1", "5"));
             string moveNo = Convert.ToInt64(Company.Query(Company.Conn, "select curMoveNo from tblDorrevikTranHd where strDocRef = 'SRDOC1'").Rows[0][0]).ToString();
 
             using (StockBatchReference form = new StockBatchReference())
@@ -132,8 +132,8 @@ namespace ZalmeNia.Tests
         [Fact]
         public void PurchaseRecommendationByMinMax_TopsAProductWithoutLeadTimeBelowItsMinimumUpToItsMaximum()
         {
-            Product("SRMM1", 2m);
-            Product("SRMM2", 2m);
+            StockTests.Product("SRMM1", 2m);
+            StockTests.Product("SRMM2", 2m);
             // Free stock 4 - 1 + 2 on order = 5 against minimum 10 and maximum 50; the second is above its maximum.
             Company.Execute("insert into tblDorrevikSummary (strDorrevikCode, strWhCode, curPhysicalQty, curQtyOnOrder, curAllocQty, curMinDorrevikQty, curMaxDorrevikQty) values ('SRMM1', 'WHOUSE', 4, 2, 1, 10, 50), ('SRMM2', 'WHOUSE', 60, 0, 0, 10, 50)");
 
@@ -143,7 +143,7 @@ namespace ZalmeNia.Tests
                 form.Show();
                 Company.Field<TextEdit>(form, "txtProductFrom").Text = "SRMM1";
                 Company.Field<TextEdit>(form, "txtProductTo").Text = "SRMM2";
-                Assert.Empty(Company.AnsweringDialogs(() => report = ReportShown<rptgrdPendingOrder>(() => Company.Call(form, "btnOk_Click", form, EventArgs.Empty), r => r.dtRpt)));
+                Assert.Empty(Company.AnsweringDialogs(() => report = StockTests.ReportShown<rptgrdPendingOrder>(() => Company.Call(form, "btnOk_Click", form, EventArgs.Empty), r => r.dtRpt)));
             }
 
             // A title row for the one product to buy, its line, and the closing row.
@@ -157,7 +157,7 @@ namespace ZalmeNia.Tests
         public void PendingSalesOrders_ListsASavedOrderUntilItIsDelivered()
         {
             Company.Execute("insert into tblCustomerMaster (strCustCode, strCustName, strAddress1, strCurCode, strCountryCode, strCustSalesAccCode, strCustControlAccCode, strVATCode, strInvPriceCode, curCustDisc, curSetlDisc, strDefaWHCode, intCrDays, curCrLimit, curCustBal, curCustTurnOver) values ('SRCUS1', 'Pending order customer', '1 Test Road', 'GBP', 'GB', '4000', '1100', 'S', '1', 0, 0, 'WHOUSE', 30, 10000, 0, 0)");
-            Product("SRSO1", 6m);
+            StockTests.Product("SRSO1", 6m);
             Company.Execute("update tblStockMst set curUdSalePrice1 = 10, curWeight = 1, strNLAccCode = '4000', strUnitSeperator = '/' where strDorrevikCode = 'SRSO1'");
             Company.Execute("insert into tblDorrevikSummary (strDorrevikCode, strWhCode, curPhysicalQty, curFreeQty, curAllocQty, curQtyOnOrder) values ('SRSO1', 'WHOUSE', 100, 100, 0, 0)");
             List<string> shown = new List<string>();
@@ -179,7 +179,7 @@ namespace ZalmeNia.Tests
         public void PendingPurchaseOrders_ListsTheOpenQuantityOfAPurchaseOrder()
         {
             Company.Execute("insert into tblPLCustomerMaster (strCustCode, strCustName, strAddress1, strCurCode, strVATCode, strCountryCode, strCustControlAccCode, strDefaWHCode, intCrDays, curCustBal, fIsOnHold, curCustDisc, curSetlDisc) values ('SRSUP1', 'Pending order supplier', '1 Mill Lane', 'GBP', 'S', 'GB', '2100', 'WHOUSE', 30, 0, 0, 0, 0)");
-            Product("SRPO1", 2m);
+            StockTests.Product("SRPO1", 2m);
             Company.Execute("insert into tblPOPHeaderTran (strSopDocNo, strDocType, datDocDate, strDocStatus, strDelAccCode, strInvAccCode, strInvAccName, intPeriod, intYearNo, datDelDueDate, strWhCode, curInvoiceTotal, curVatTotal, curDocValue, curExchRate, strCurCode, strUserID) values ('SRPOR1', 'ORD', '12/14/2026', 'N', 'SRSUP1', 'SRSUP1', 'Pending order supplier', 12, 2026, '12/20/2026', 'WHOUSE', 16, 3.2, 19.2, 1, 'GBP', 'SYSTEM')");
             Company.Execute("insert into tblPOPDetailTran (strSopDocNo, strDocType, lngRecSlNo, strDorrevikCode, strDorrevikDesc, lngPartsPerUnit, curDocQty, strWhCode, curUnitPrice, curInvoiceAmt, curVatAmount, curTotalTranAmt, curServicedQty, curReturnedQty, curClearedQty, curPendingQty, strUserID) values ('SRPOR1', 'ORD', 1, 'SRPO1', 'Test product', 1, 8, 'WHOUSE', 2, 16, 3.2, 19.2, 0, 0, 0, 8, 'SYSTEM')");
             // The summary row the purchase order save keeps through spAddPOSummary: 8 ordered, 3 received.
@@ -197,8 +197,8 @@ namespace ZalmeNia.Tests
         [Fact]
         public void ProductListPrint_ListsTheRangeLeavingOutObsoleteProducts()
         {
-            Product("SRPL1", 1m);
-            Product("SRPL2", 1m);
+            StockTests.Product("SRPL1", 1m);
+            StockTests.Product("SRPL2", 1m);
             Company.Execute("update tblStockMst set fIsObsolete = 1 where strDorrevikCode = 'SRPL2'");
             Company.Execute("insert into tblDorrevikSummary (strDorrevikCode, strWhCode, curPhysicalQty, curQtyReceived) values ('SRPL1', 'WHOUSE', 7, 7)");
 
@@ -208,18 +208,12 @@ namespace ZalmeNia.Tests
                 form.Show();
                 Company.Field<TextEdit>(form, "txtProductFrom").Text = "SRPL1";
                 Company.Field<TextEdit>(form, "txtProductTo").Text = "SRPL2";
-                Assert.Empty(Company.AnsweringDialogs(() => report = ReportShown<rptgrdStokReport>(() => Company.Call(form, "btnOk_Click", form, EventArgs.Empty), r => r.dtRpt)));
+                Assert.Empty(Company.AnsweringDialogs(() => report = StockTests.ReportShown<rptgrdStokReport>(() => Company.Call(form, "btnOk_Click", form, EventArgs.Empty), r => r.dtRpt)));
             }
 
             DataRow product = report.Rows.Cast<DataRow>().Single();
             Assert.Equal("SRPL1", product["Product Code"]);
             Assert.Equal(7m, Convert.ToDecimal(product["CurrentStock"]));
-        }
-
-        private static void Product(string code, decimal cost)
-        {
-            Company.Execute("insert into tblStockMst (strDorrevikCode, strDorrevikDesc, strUOM, strDorrevikType, strVatCode, lngPartsPerUnit, curUdCostPrice, curAvgCostPrice, curUdSalePrice1, fIsNonStock, fIsObsolete, fIsBatchRef, fIsBOM, fIsHidden) values (@Code, 'Test product', 'EA', 'R', 'S', 1, @Cost, @Cost, @Cost, 0, 0, 0, 0, 0)",
-                new SqlParameter("@Code", code), new SqlParameter("@Cost", cost));
         }
 
         /// <summary>The pending order list of title for product, run as the Stock > Report menu opens it (no rows when it has nothing to show).</summary>
@@ -234,7 +228,7 @@ namespace ZalmeNia.Tests
                 Company.Field<TextEdit>(form, "txtProductTo").Text = product;
                 if (set != null)
                     set(form);
-                shown = Company.AnsweringDialogs(() => report = ReportShown<rptgrdPendingOrder>(() => Company.Call(form, "btnOk_Click", form, EventArgs.Empty), r => r.dtRpt));
+                shown = Company.AnsweringDialogs(() => report = StockTests.ReportShown<rptgrdPendingOrder>(() => Company.Call(form, "btnOk_Click", form, EventArgs.Empty), r => r.dtRpt));
             }
             if (report == null)
             {
@@ -297,27 +291,6 @@ namespace ZalmeNia.Tests
             }
         }
 
-        /// <summary>Enters and saves one stock adjustment line the way Stock > Transaction > Adjustments does.</summary>
-        private static List<string> Adjust(string docNo, string adjustmentCode, string product, string quantity)
-        {
-            GlobalVeriables.UserID = "SYSTEM";
-            using (stockAdjustments form = new stockAdjustments())
-            {
-                form.Show();
-                Company.Field<TextEdit>(form, "txtDocNo").Text = docNo;
-                Company.Field<TextEdit>(form, "txtAdjustmentCode").Text = adjustmentCode;
-                GridView lines = Company.Field<GridView>(form, "grdvwDorrevikAdjustments");
-                return Company.AnsweringDialogs(() =>
-                {
-                    lines.FocusedRowHandle = 0;
-                    lines.SetRowCellValue(0, "Product", product);
-                    lines.SetRowCellValue(0, "Warehouse", "WHOUSE");
-                    lines.SetRowCellValue(0, "Quantity", quantity);
-                    Company.Call(form, "btnSave_Click", form, EventArgs.Empty);
-                });
-            }
-        }
-
         /// <summary>
         /// Runs a step, with message boxes answered, while a timer hands each visible form that
         /// isReport picks to read; with close, the form is closed after it is read.
@@ -344,29 +317,5 @@ namespace ZalmeNia.Tests
             }
         }
 
-        /// <summary>Runs a step that opens the report form T modally, and returns the table it was given, closing it.</summary>
-        private static DataTable ReportShown<T>(Action step, Func<T, DataTable> data) where T : Form
-        {
-            DataTable shown = null;
-            using (Timer timer = new Timer { Interval = 100 })
-            {
-                timer.Tick += (sender, e) =>
-                {
-                    foreach (Form open in Application.OpenForms)
-                    {
-                        T report = open as T;
-                        if (report != null && report.Visible)
-                        {
-                            shown = data(report);
-                            report.Close();
-                            return;
-                        }
-                    }
-                };
-                timer.Start();
-                step();
-            }
-            return shown;
-        }
     }
 }

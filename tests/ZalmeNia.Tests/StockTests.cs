@@ -460,7 +460,7 @@ namespace ZalmeNia.Tests
             Assert.Equal("Sale Price 3", Company.Query(Company.Conn, "select strUdSalePrice3Desc from tblStockOptions").Rows[0][0].ToString());
         }
 
-        private static void Product(string code, decimal cost)
+        internal static void Product(string code, decimal cost)
         {
             Company.Execute("insert into tblStockMst (strDorrevikCode, strDorrevikDesc, strUOM, strDorrevikType, strVatCode, lngPartsPerUnit, curUdCostPrice, curAvgCostPrice, curUdSalePrice1, fIsNonStock, fIsObsolete, fIsBatchRef, fIsBOM, fIsHidden) values (@Code, 'Test product', 'EA', 'R', 'S', 1, @Cost, @Cost, @Cost, 0, 0, 0, 0, 0)",
                 new System.Data.SqlClient.SqlParameter("@Code", code), new System.Data.SqlClient.SqlParameter("@Cost", cost));
@@ -473,7 +473,7 @@ namespace ZalmeNia.Tests
         }
 
         /// <summary>Runs a step that opens the report form T modally, and returns what the form was given to show, closing it.</summary>
-        private static DataTable ReportShown<T>(Action step, Func<T, DataTable> data) where T : System.Windows.Forms.Form
+        internal static DataTable ReportShown<T>(Action step, Func<T, DataTable> data) where T : System.Windows.Forms.Form
         {
             DataTable shown = null;
             using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
@@ -611,7 +611,7 @@ namespace ZalmeNia.Tests
         }
 
         /// <summary>Enters and saves one stock adjustment line the way Stock > Transaction > Adjustments does.</summary>
-        private static List<string> Adjust(string docNo, string adjustmentCode, string product, string quantity)
+        internal static List<string> Adjust(string docNo, string adjustmentCode, string product, string quantity)
         {
             GlobalVeriables.UserID = "SYSTEM";
             using (stockAdjustments form = new stockAdjustments())

@@ -17,29 +17,6 @@ namespace ZalmeNia.Tests
 {
     public class LedgerTests
     {
-        /// <summary>Enters one line of a batch purchase invoice or credit note (nominal 5000, standard VAT) and saves it.</summary>
-        private static void PostBatchPurchaseInvoice(string supplier, string reference, decimal net, string formName = "BatchInvoice", string docType = "INV")
-        {
-            GlobalVeriables.ModuleType = "PL";
-            GlobalVeriables.FormName = formName;
-            GlobalVeriables.curDocType = docType;
-            using (BatchInvoice form = new BatchInvoice())
-            {
-                Company.AnsweringDialogs(() => form.Show());
-                GridView grid = Company.Field<GridView>(form, "grdvwBatchInv");
-                Company.AnsweringDialogs(() =>
-                {
-                    grid.FocusedRowHandle = 0;
-                    grid.SetRowCellValue(0, "Account", supplier);
-                    grid.SetRowCellValue(0, "Reference", reference);
-                    grid.SetRowCellValue(0, "NL A/C", "5000");
-                    grid.SetRowCellValue(0, Company.Field<string>(form, "net"), net);
-                    grid.SetRowCellValue(0, "VAT", "S");
-                });
-                Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
-            }
-        }
-
         /// <summary>Enters one line of a detailed sales invoice (account, nominal, net and VAT code) and saves it.</summary>
         private static void PostDetailedSalesInvoice(string account, string reference, decimal net)
         {
@@ -392,7 +369,7 @@ namespace ZalmeNia.Tests
         public void SupplierLedgerCard_ShowsTheSuppliersInvoiceWithItsAmount()
         {
             SalesPurchaseTests.AddAccount("PL", "TLS01", "Ledger card supplier");
-            PostBatchPurchaseInvoice("TLS01", "TLSREF", 50m);
+            SalesPurchaseTests.PostBatchPurchaseInvoice("TLS01", "TLSREF", 50m);
             GlobalVeriables.CompanyId = 1;
             GlobalVeriables.ModuleType = "PL";
             GlobalVeriables.ReportType = "PL";
@@ -471,7 +448,7 @@ namespace ZalmeNia.Tests
         public void SupplierListExport_WritesTheSuppliersToTheWorkbookChosen()
         {
             SalesPurchaseTests.AddAccount("PL", "TEX01", "Exported supplier");
-            PostBatchPurchaseInvoice("TEX01", "TEXREF", 10m);
+            SalesPurchaseTests.PostBatchPurchaseInvoice("TEX01", "TEXREF", 10m);
             GlobalVeriables.gstrHostCurCode = "GBP";
             string file = Path.Combine(Path.GetTempPath(), "zalmenia-list-" + Guid.NewGuid().ToString("N") + ".xlsx");
             List<string> shown = null;
@@ -519,7 +496,7 @@ namespace ZalmeNia.Tests
         public void SupplierRefund_PostsTheRefundOfTheCreditNoteIntoTheBank()
         {
             SalesPurchaseTests.AddAccount("PL", "TRF01", "Refunding supplier");
-            PostBatchPurchaseInvoice("TRF01", "TRFCRN", 20m, "BatchCreditNotes", "CRN");
+            SalesPurchaseTests.PostBatchPurchaseInvoice("TRF01", "TRFCRN", 20m, formName: "BatchCreditNotes", docType: "CRN");
             decimal bankBefore = SalesPurchaseTests.Value("select sum(curYTDDr) - sum(curYTDCr) from tblAccountSummary where strNlAccCode = '1200'");
             List<string> shown = null;
             OnSupplierList("TRF01", list =>
@@ -546,8 +523,8 @@ namespace ZalmeNia.Tests
         public void AllocationAdjustment_MatchesTheCreditNoteWithTheInvoice()
         {
             SalesPurchaseTests.AddAccount("PL", "TAA01", "Allocated supplier");
-            PostBatchPurchaseInvoice("TAA01", "TAAINV", 100m);
-            PostBatchPurchaseInvoice("TAA01", "TAACRN", 20m, "BatchCreditNotes", "CRN");
+            SalesPurchaseTests.PostBatchPurchaseInvoice("TAA01", "TAAINV", 100m);
+            SalesPurchaseTests.PostBatchPurchaseInvoice("TAA01", "TAACRN", 20m, formName: "BatchCreditNotes", docType: "CRN");
             List<string> shown = null;
             OnSupplierList("TAA01", list =>
                 shown = ClosingDialogs(form => form is PaymentAllocationAdjustment || form is PaymentReallocateForm, () => Company.Call(list, "batBtnReallocPayment_ItemClick", list, null), form =>
@@ -568,7 +545,7 @@ namespace ZalmeNia.Tests
         {
             Company.Execute("insert into tblCurrencyMaster (strCurCode, StrCurDesc, strCurSymbl, curLastUprate, curRateForAgeing, curCustomFCRate, strConvMethod) values ('TRV', 'Revalued', 'T', 2, 2, 2, 'M')");
             SalesPurchaseTests.AddAccount("PL", "TRV01", "Foreign supplier", currency: "TRV");
-            PostBatchPurchaseInvoice("TRV01", "TRVINV", 100m);
+            SalesPurchaseTests.PostBatchPurchaseInvoice("TRV01", "TRVINV", 100m);
             decimal foreign = SalesPurchaseTests.Value("select sum(curFCTotalTranAmount) from tblPLTranHeader where strCustCode = 'TRV01'");
             decimal host = SalesPurchaseTests.Value("select sum(curTotalTranAmount) from tblPLTranHeader where strCustCode = 'TRV01'");
             Assert.Equal(120m, Math.Abs(foreign));
@@ -597,7 +574,7 @@ namespace ZalmeNia.Tests
             {
                 Company.Execute("insert into tblCurrencyMaster (strCurCode, StrCurDesc, strCurSymbl, curLastUprate, curRateForAgeing, curCustomFCRate, strConvMethod) values (@Code, 'Revalued', 'T', 2, 2, 2, 'M')", new SqlParameter("@Code", currency));
                 SalesPurchaseTests.AddAccount("PL", currency + "01", "Foreign supplier " + currency, currency: currency);
-                PostBatchPurchaseInvoice(currency + "01", currency + "INV", 100m);
+                SalesPurchaseTests.PostBatchPurchaseInvoice(currency + "01", currency + "INV", 100m);
             }
 
             GlobalVeriables.ModuleType = "PL";
@@ -623,7 +600,7 @@ namespace ZalmeNia.Tests
         public void ReallocatePayments_WithPaymentTrackingMovesPartOfTheAllocationBackToTheInvoice()
         {
             SalesPurchaseTests.AddAccount("PL", "TRP01", "Reallocated supplier");
-            PostBatchPurchaseInvoice("TRP01", "TRPINV", 10m);
+            SalesPurchaseTests.PostBatchPurchaseInvoice("TRP01", "TRPINV", 10m);
             GlobalVeriables.ModuleType = "PL";
             PaymentsMadeRecevieFrom.selectedAccount = "TRP01";
             PaymentsMadeRecevieFrom.formName = "Payments";

@@ -95,28 +95,6 @@ namespace ZalmeNia.Tests
             }
         }
 
-        /// <summary>Runs a step, reading and closing each form isReport picks once it shows;
-        /// message boxes are answered and their texts returned.</summary>
-        private static List<string> Reading(Func<Form, bool> isReport, Action step, Action<Form> read)
-        {
-            using (Timer closer = new Timer { Interval = 300 })
-            {
-                closer.Tick += (sender, e) =>
-                {
-                    foreach (Form form in Application.OpenForms)
-                    {
-                        if (!form.Visible || !isReport(form))
-                            continue;
-                        read(form);
-                        form.Close();
-                        break;
-                    }
-                };
-                closer.Start();
-                return Company.AnsweringDialogs(step);
-            }
-        }
-
         /// <summary>The aged analysis of the account range as the ribbon button opens it: type is
         /// the AgedType the button sets, fc its isFCReport; set fills the options before OK.</summary>
         private static DataTable AgedAnalysis(string module, string type, bool fc, int kind, string account, DateTime asAt, Action<AgedAnalysisFilter> set = null)
@@ -136,7 +114,7 @@ namespace ZalmeNia.Tests
                 Company.Field<DateEdit>(filter, "datAsAtDate").DateTime = asAt;
                 if (set != null)
                     set(filter);
-                shown = Reading(form => form is AgeingReportForm, () => Company.Call(filter, "btnOk_Click", filter, EventArgs.Empty),
+                shown = SalesPurchaseTests.ClosingDialogs(form => form is AgeingReportForm, () => Company.Call(filter, "btnOk_Click", filter, EventArgs.Empty),
                     report => aged = ((AgeingReportForm)report).dtReport.Copy());
             }
             Assert.Empty(shown);
@@ -174,7 +152,7 @@ namespace ZalmeNia.Tests
                     Company.Field<TextEdit>(filter, "txtReportPeriod").Text = asAt.ToString("MM/yyyy");
                     Company.Field<TextEdit>(filter, "txtPaymentPeriod").Text = asAt.ToString("MM/yyyy");
                 }
-                shown = Reading(form => form.GetType().Name == "PreviewForm", () => Company.Call(filter, "btnOk_Click", filter, EventArgs.Empty),
+                shown = SalesPurchaseTests.ClosingDialogs(form => form.GetType().Name == "PreviewForm", () => Company.Call(filter, "btnOk_Click", filter, EventArgs.Empty),
                     preview => data = Company.Field<DataTable>(Company.Call(Company.Field<object>(filter, "report"), "GetDataSource", "dtReportData"), "Table").Copy());
             }
             Assert.Empty(shown);
@@ -467,7 +445,7 @@ namespace ZalmeNia.Tests
                 Company.Field<ComboBoxEdit>(options, "cmbCustAccount").SelectedIndex = 1;
                 Company.Field<TextEdit>(options, "txtCustomerAcc").Text = "RA05";
                 Company.Field<TextEdit>(options, "txtCustomerAccTo").Text = "RA05";
-                shown = Reading(form => form is SalesAnalysisReportJalrozo, () => Company.Call(options, "btnOk_Click", options, EventArgs.Empty),
+                shown = SalesPurchaseTests.ClosingDialogs(form => form is SalesAnalysisReportJalrozo, () => Company.Call(options, "btnOk_Click", options, EventArgs.Empty),
                     form => report = SalesAnalysisReportJalrozo.dsGridList.Tables[0].Copy());
             }
 
@@ -497,7 +475,7 @@ namespace ZalmeNia.Tests
                 Company.Field<ComboBoxEdit>(options, "cmbCustAccount").SelectedIndex = 1;
                 Company.Field<TextEdit>(options, "txtCustomerAcc").Text = "RA10";
                 Company.Field<TextEdit>(options, "txtCustomerAccTo").Text = "RA10";
-                shown = Reading(form => form is SalesAnalysisReportJalrozo, () => Company.Call(options, "btnOk_Click", options, EventArgs.Empty),
+                shown = SalesPurchaseTests.ClosingDialogs(form => form is SalesAnalysisReportJalrozo, () => Company.Call(options, "btnOk_Click", options, EventArgs.Empty),
                     form => report = SalesAnalysisReportJalrozo.dsGridList.Tables[0].Copy());
             }
 
@@ -524,7 +502,7 @@ namespace ZalmeNia.Tests
                 Company.Field<ComboBoxEdit>(options, "cmbCustAccount").SelectedIndex = 1;
                 Company.Field<TextEdit>(options, "txtCustomerAcc").Text = account;
                 Company.Field<TextEdit>(options, "txtCustomerAccTo").Text = account;
-                shown = Reading(form => form is SalesAnalysisReportJalrozo, () => Company.Call(options, "btnOk_Click", options, EventArgs.Empty),
+                shown = SalesPurchaseTests.ClosingDialogs(form => form is SalesAnalysisReportJalrozo, () => Company.Call(options, "btnOk_Click", options, EventArgs.Empty),
                     form => report = SalesAnalysisReportJalrozo.dsGridList.Tables[0].Copy());
             }
             Assert.Empty(shown);

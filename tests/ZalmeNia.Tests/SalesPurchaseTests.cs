@@ -73,7 +73,7 @@ namespace ZalmeNia.Tests
         }
 
         /// <summary>Enters one line of a batch purchase invoice (nominal 5000, standard VAT) and saves it, or stores it for later posting.</summary>
-        private static void PostBatchPurchaseInvoice(string supplier, string reference, decimal net, string button = "btnSave_Click", string formName = "BatchInvoice", string docType = "INV")
+        internal static void PostBatchPurchaseInvoice(string supplier, string reference, decimal net, string button = "btnSave_Click", string formName = "BatchInvoice", string docType = "INV")
         {
             GlobalVeriables.ModuleType = "PL";
             GlobalVeriables.FormName = formName;
@@ -99,7 +99,7 @@ namespace ZalmeNia.Tests
         /// Runs a step that opens dialogs of its own (a report, an options form), closing each as
         /// soon as it shows, after reading it with look when given; message boxes are answered.
         /// </summary>
-        private static List<string> ClosingDialogs(Func<Form, bool> isDialog, Action step, Action<Form> look = null)
+        internal static List<string> ClosingDialogs(Func<Form, bool> isDialog, Action step, Action<Form> look = null)
         {
             using (Timer closer = new Timer { Interval = 300 })
             {

@@ -247,6 +247,42 @@ namespace DevExpress.XtraEditors
             base.OnShown(e);
             if (Modal) BeginInvoke((Action)delegate { if (!IsDisposed && Visible && IsHandleCreated) XtraMessageBox.FocusWindow(Handle); });
         }
+        /// <summary>Without a window manager the form that had the input focus stays the active
+        /// form while a dialog disables it, where the system would hand the activation to the
+        /// dialog in front: Mono closes no form while another modal form is active, so a dialog
+        /// that had shown no keyboard hand-over of its own (a plain Form) could not close, and
+        /// its Dispose ended it without the closed events, which alone enable again the forms it
+        /// had disabled (the Dashboard stayed greyed). A disabled form that is or becomes the
+        /// active one hands the keyboard to the dialog in front, the open modal form that is shown
+        /// and enabled. And a dialog that has hidden itself (the ledger card filter, while its
+        /// card is open) takes no keyboard: its Close ends it as on Windows when the active form
+        /// is a disabled one, which is beneath it.</summary>
+        protected override void WndProc(ref Message m)
+        {
+            const int WM_ACTIVATE = 0x0006, WM_CLOSE = 0x0010;
+            Form active = m.Msg == WM_CLOSE && Modal && Enabled ? ActiveForm : null;
+            if (active != null && active != this && active.Modal && !active.Enabled)
+            {
+                DialogResult = DialogResult == DialogResult.None ? DialogResult.Cancel : DialogResult;
+                return;
+            }
+            if (m.Msg == WM_ACTIVATE && m.WParam != IntPtr.Zero && !Enabled) HandOver();
+            base.WndProc(ref m);
+        }
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            base.OnEnabledChanged(e);
+            if (!Enabled && IsHandleCreated && ActiveForm == this) HandOver();
+        }
+        void HandOver()
+        {
+            BeginInvoke((Action)delegate
+            {
+                Form front = null;
+                foreach (Form f in Application.OpenForms) if (f != this && f.Modal && f.Visible && f.Enabled && f.IsHandleCreated) front = f;
+                if (front != null && !Enabled) XtraMessageBox.FocusWindow(front.Handle);
+            });
+        }
         protected override void OnFormClosed(FormClosedEventArgs e)
         {
             base.OnFormClosed(e);

@@ -106,11 +106,13 @@ namespace DevExpress.XtraEditors
 
     public enum ButtonStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
 
-    /// <summary>Button on a Button.</summary>
-    public class SimpleButton : Button
+    /// <summary>Button on a ButtonBase with the IButtonControl a form's accept/cancel button needs; no
+    /// Button, as the program's "is Button" tests (meant for plain buttons) must not take it.</summary>
+    public class SimpleButton : ButtonBase, IButtonControl
     {
         public SimpleButton()
         {
+            SetStyle(ControlStyles.StandardDoubleClick, false);
             Appearance = new AppearanceObject();
             ImageOptions = new SimpleButtonImageOptions();
             ImageOptions.Changed += delegate { base.Image = ImageOptions.Image; if (ImageOptions.Image != null) base.TextImageRelation = TextImageRelation.ImageBeforeText; };
@@ -136,7 +138,26 @@ namespace DevExpress.XtraEditors
         public new int ImageIndex { get; set; } = -1;
         public DefaultBoolean AllowGlyphSkinning { get; set; }
         public DevExpress.XtraEditors.Controls.BorderStyles PaintStyle { get; set; }
-        public new DialogResult DialogResult { get { return base.DialogResult; } set { base.DialogResult = value; } }
+        public DialogResult DialogResult { get; set; }
+        public void NotifyDefault(bool value) { IsDefault = value; }
+        public void PerformClick() { if (CanSelect) OnClick(EventArgs.Empty); }
+        protected override void OnClick(EventArgs e)
+        {
+            Form form = DialogResult == DialogResult.None ? null : FindForm();
+            if (form != null) form.DialogResult = DialogResult;
+            base.OnClick(e);
+        }
+        protected override bool ProcessMnemonic(char charCode)
+        {
+            if (UseMnemonic && IsMnemonic(charCode, Text)) { PerformClick(); return true; }
+            return base.ProcessMnemonic(charCode);
+        }
+        // Enter presses the focused button (the form presses only a Button itself)
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            if (keyData == Keys.Enter && Focused) { PerformClick(); return true; }
+            return base.ProcessDialogKey(keyData);
+        }
 
         readonly AppearanceApplier applier = new AppearanceApplier();
         protected override void OnHandleCreated(EventArgs e) { applier.Apply(this, Appearance, false); base.OnHandleCreated(e); }

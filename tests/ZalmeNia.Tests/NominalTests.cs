@@ -651,8 +651,8 @@ namespace ZalmeNia.Tests
             Assert.Equal("T999,4000,", Company.Query(Company.Conn, "select strLineAccounts from tblNlLayoutAccounts where strLayoutID = 'PL' and strLayoutCode = 'TNL1'").Rows[0][0].ToString().Trim());
         }
 
-        /// <summary>Focuses the list row of an account and runs the list's double-click; returns the account code the edit form it opens shows.</summary>
-        private static string OpenFromList<TList, TEdit>(TList list, string gridField, string account) where TList : Form where TEdit : Form
+        /// <summary>Focuses the list row of an account and runs the list's double-click; returns the account code the edit form it opens shows, after running use on that form.</summary>
+        private static string OpenFromList<TList, TEdit>(TList list, string gridField, string account, Action<TEdit> use = null) where TList : Form where TEdit : Form
         {
             string opened = null;
             using (Timer edit = new Timer { Interval = 100 })
@@ -668,7 +668,9 @@ namespace ZalmeNia.Tests
                     {
                         if (open is TEdit && open.Visible)
                         {
+                            edit.Stop();
                             opened = Company.Field<TextEdit>(open, "txtAcc").Text.Trim();
+                            use?.Invoke((TEdit)open);
                             open.Close();
                             return;
                         }
@@ -685,11 +687,21 @@ namespace ZalmeNia.Tests
         {
             GlobalVeriables.ModuleType = "NL";
             GlobalVeriables.UserID = "SYSTEM";
+            List<string> shown = new List<string>();
             using (BankAccountList list = new BankAccountList())
             {
-                Assert.Equal("1210", OpenFromList<BankAccountList, AddBankAccount>(list, "grdvwBankList", "1210"));
+                Assert.Equal("1210", OpenFromList<BankAccountList, AddBankAccount>(list, "grdvwBankList", "1210", form =>
+                {
+                    SimpleButton save = Company.Field<SimpleButton>(form, "btnSave");
+                    shown.AddRange(Company.AnsweringDialogs(() => save.PerformClick()));
+                    Company.Field<TextEdit>(form, "txtName").Text = "Petty Cash Box";
+                    shown.AddRange(Company.AnsweringDialogs(() => save.PerformClick()));
+                    shown.Add(save.Text);
+                }));
             }
             Assert.True(AddBankAccount.IsOnEdit);
+            Assert.Equal(new List<string> { "Edit" }, shown);
+            Assert.Equal("Petty Cash Box", Company.Query(Company.Conn, "select strNLAccName from tblAccountMaster where strNLAccCode = '1210'").Rows[0][0].ToString().Trim());
         }
 
         [Fact]

@@ -39,9 +39,13 @@ namespace DevExpress.XtraEditors.Controls
     public class EditorButtonCollection : CollectionBase
     {
         public event EventHandler Changed;
+        EditorButton initial;
         public EditorButton this[int index] { get { return (EditorButton)List[index]; } }
-        public int Add(EditorButton button) { return List.Add(button); }
-        public void AddRange(EditorButton[] buttons) { foreach (EditorButton b in buttons) List.Add(b); }
+        public int Add(EditorButton button) { DropInitial(); return List.Add(button); }
+        public void AddRange(EditorButton[] buttons) { DropInitial(); foreach (EditorButton b in buttons) List.Add(b); }
+        /// <summary>The button a new button editor starts with; the buttons its designer adds take its place.</summary>
+        internal void AddInitial(EditorButton button) { List.Add(button); initial = button; }
+        void DropInitial() { if (initial != null) List.Remove(initial); initial = null; }
         public int IndexOf(EditorButton button) { return List.IndexOf(button); }
         public void Remove(EditorButton button) { List.Remove(button); }
         protected override void OnInsertComplete(int index, object value) { Renumber(); }

@@ -236,6 +236,8 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemButtonEdit()
         {
             Buttons = new EditorButtonCollection();
+            // one button to start with (the editors built on this one have buttons of their own kinds)
+            if (GetType() == typeof(RepositoryItemButtonEdit)) Buttons.AddInitial(new EditorButton());
             Buttons.Changed += delegate { OnPropertiesChanged(); };
         }
         public EditorButtonCollection Buttons { get; private set; }

@@ -542,12 +542,51 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
-        public void EditProduct_FromTheListSavesAProductWhosePricesAndWeightAreNull()
+        public void EditProduct_FromTheListSavesThatProductAloneWhosePricesAndWeightAreNull()
         {
             Product("EDNUL1", 5m);
+            Product("EDNUL2", 7m);
+            List<string> shown = null;
+            EditFromList("EDNUL1", form =>
+            {
+                Company.Call(form, "btnSave_Click", form, EventArgs.Empty);
+                Company.Field<DevExpress.XtraEditors.CalcEdit>(form, "calcEditPrice1").Text = "6.5";
+                shown = Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+            });
+
+            Assert.Empty(shown);
+            DataTable product = Company.Query(Company.Conn, "select curUdSalePrice1, curUdSalePrice2, curLastPrice, curWeight from tblStockMst where strDorrevikCode = 'EDNUL1'");
+            Assert.Equal(6.5m, Convert.ToDecimal(product.Rows[0]["curUdSalePrice1"]));
+            Assert.Equal(0m, Convert.ToDecimal(product.Rows[0]["curUdSalePrice2"]));
+            Assert.Equal(0m, Convert.ToDecimal(product.Rows[0]["curWeight"]));
+            // The other product keeps its own values.
+            Assert.Equal(7m, Convert.ToDecimal(Company.Query(Company.Conn, "select curUdSalePrice1 from tblStockMst where strDorrevikCode = 'EDNUL2'").Rows[0][0]));
+        }
+
+        [Fact]
+        public void EditProduct_RemovingAWarehouseDeletesThatProductsSummaryAlone()
+        {
+            Product("WHDEL1", 5m);
+            Product("WHDEL2", 5m);
+            Company.Execute("insert into tblDorrevikSummary (strDorrevikCode, strWhCode, curPhysicalQty) values ('WHDEL1', 'WHOUSE', 0), ('WHDEL2', 'WHOUSE', 0)");
+            List<string> shown = null;
+            EditFromList("WHDEL1", form =>
+            {
+                Company.Call(form, "btnSave_Click", form, EventArgs.Empty);
+                Company.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdvwWareHouse").FocusedRowHandle = 0;
+                shown = Company.AnsweringDialogs(() => Company.Call(form, "delWh_Click", form, EventArgs.Empty));
+            });
+
+            Assert.Empty(shown);
+            Assert.Empty(Summary("WHDEL1", "WHOUSE").Rows);
+            Assert.Single(Summary("WHDEL2", "WHOUSE").Rows);
+        }
+
+        /// <summary>Opens the product from the product list by a double-click, as Stock > Products does, and runs edit on the product screen it opens.</summary>
+        internal static void EditFromList(string code, Action<AddProduct> edit)
+        {
             GlobalVeriables.UserID = "SYSTEM";
             GlobalVeriables.ModuleType = "ST";
-            List<string> shown = null;
             using (System.Windows.Forms.Form main = new System.Windows.Forms.Form { IsMdiContainer = true, Width = 1200, Height = 800 })
             using (ProductList list = new ProductList { MdiParent = main })
             {
@@ -555,21 +594,10 @@ namespace ZalmeNia.Tests
                 Assert.Empty(Company.AnsweringDialogs(() => list.Show()));
                 DevExpress.XtraGrid.Views.Grid.GridView rows = Company.Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "grdvwProductList");
                 for (int i = 0; i < rows.RowCount; i++)
-                    if (rows.GetDataRow(i)["ProductCode"].ToString().Trim() == "EDNUL1")
+                    if (rows.GetDataRow(i)["ProductCode"].ToString().Trim() == code)
                         rows.FocusedRowHandle = i;
-                Assert.True(Company.Opens<AddProduct>(() => Company.Call(list, "grdvwProductList_DoubleClick", rows, EventArgs.Empty), form =>
-                {
-                    Company.Call(form, "btnSave_Click", form, EventArgs.Empty);
-                    Company.Field<DevExpress.XtraEditors.CalcEdit>(form, "calcEditPrice1").Text = "6.5";
-                    shown = Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
-                }));
+                Assert.True(Company.Opens<AddProduct>(() => Company.Call(list, "grdvwProductList_DoubleClick", rows, EventArgs.Empty), edit));
             }
-
-            Assert.Empty(shown);
-            DataTable product = Company.Query(Company.Conn, "select curUdSalePrice1, curUdSalePrice2, curLastPrice, curWeight from tblStockMst where strDorrevikCode = 'EDNUL1'");
-            Assert.Equal(6.5m, Convert.ToDecimal(product.Rows[0]["curUdSalePrice1"]));
-            Assert.Equal(0m, Convert.ToDecimal(product.Rows[0]["curUdSalePrice2"]));
-            Assert.Equal(0m, Convert.ToDecimal(product.Rows[0]["curWeight"]));
         }
 
         [Fact]

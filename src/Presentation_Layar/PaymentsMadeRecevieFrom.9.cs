@@ -80,10 +80,10 @@ namespace ZalmeNia.Presentation_Layar
                 AddJournalEntry JEntry = new AddJournalEntry();
                 JEntry.NlJrnlNo = NLJrnlNo;
                 // Used when the rate box is blank.
-                decimal exRate = 100.00M;
+                decimal exRate = 1.00M;
                 if (txtExchRate.Text.Trim() != "") exRate = Math.Round(Convert.ToDecimal(txtExchRate.Text), 9, MidpointRounding.AwayFromZero);
                 // A zero rate is replaced so the divisions below never divide by zero.
-                if (exRate == 0) exRate = 10000.0000M;
+                if (exRate == 0) exRate = 1.0000M;
                 JEntry.SLjrnlNo = SLJrnlNo;
                 // With a module type other than PL or SL, no description is set and none of the
                 // amount branches below run.

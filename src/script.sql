@@ -4596,8 +4596,67 @@ CREATE PROCEDURE [dbo].[sp_TranDetails]
     @ExtraRef nvarchar(4000) = NULL
 AS
 BEGIN
-    INSERT INTO [dbo].[tblTranHeader] ([curSLJrnlNo], [curNlJrnlNo], [strCustCode], [datTranDate], [sngPeriod], [intYearNo], [strVouchRef], [strVouchDesc], [strInvDocRef], [strExpEntryNo], [strDestCountry], [intPaytDays], [datDueDate], [curSettleDiscAmount], [curBasicPaytAmount], [curTotalTranAmount], [curAllocAmount], [curUnAdjustAmount], [sngPeriodCleared], [intYearNoCleared], [datDateCleared], [curOutStandAtStartOfPrd], [strPrimaryDocType], [strSecondDocType], [strTranType], [strNLBankAccCode], [strFolioRef], [strFolioDesc], [curFCSettleDiscAmount], [curFCBasicPaytAmount], [curFCTotalTranAmount], [curFCAllocAmount], [curFCUnAdjustAmount], [curFCOutStandAtStartOfPrd], [strCurrencyCode], [curExchangeRate], [strConvMethod], [curSpareField], [strSpareText], [intRecSource], [strUserID], [datModifiedOn], [strVerNo], [fIsBankReconciled], [fIsDeleted], [fIsDisputed], [fIsExported], [fIsForex], [fIsHidden], [fIsPostedToNL], [fIsPrintAd], [fIsReversed], [fIsSpareField], [strNotes], [strOptionalRef])
-    VALUES (@SLJrnlNo, @NlJrnlNo, @CustCode, @TranDate, @Period, @YearNo, @VouchRef, @VouchDesc, @InvDocRef, @ExpEntryNo, @DestCountry, @PaytDays, @DueDate, @SettleDiscAmount, @BasicPaytAmount, @TotalTranAmount, @AllocAmount, @UnAdjustAmount, @PeriodCleared, @YearNoCleared, @DateCleared, @OutStandAtStartOfPrd, @PrimaryDocType, @SecondDocType, @TranType, @NLBankAccCode, @FolioRef, @FolioDesc, @FCSettleDiscAmount, @FCBasicPaytAmount, @FCTotalTranAmount, @FCAllocAmount, @FCUnAdjustAmount, @FCOutStandAtStartOfPrd, @CurrencyCode, @ExchangeRate, @ConvMethod, @SpareField, @SpareText, @RecSource, @UserID, @ModifiedOn, @VerNo, @FlsBankReconciled, @FlsDeleted, @FlsDisputed, @FlsExported, @FlsForex, @FlsHidden, @FlsPostedToNL, @FlsPrintAd, @FlsReversed, @FlsSpareField, @Notes, @ExtraRef)
+    -- Saving an edited document sends its own numbers again: its entry is replaced.
+    IF EXISTS (SELECT 1 FROM [dbo].[tblTranHeader] WHERE [curSLJrnlNo] = @SLJrnlNo)
+        UPDATE [dbo].[tblTranHeader] SET
+            [curNlJrnlNo] = @NlJrnlNo,
+            [strCustCode] = @CustCode,
+            [datTranDate] = @TranDate,
+            [sngPeriod] = @Period,
+            [intYearNo] = @YearNo,
+            [strVouchRef] = @VouchRef,
+            [strVouchDesc] = @VouchDesc,
+            [strInvDocRef] = @InvDocRef,
+            [strExpEntryNo] = @ExpEntryNo,
+            [strDestCountry] = @DestCountry,
+            [intPaytDays] = @PaytDays,
+            [datDueDate] = @DueDate,
+            [curSettleDiscAmount] = @SettleDiscAmount,
+            [curBasicPaytAmount] = @BasicPaytAmount,
+            [curTotalTranAmount] = @TotalTranAmount,
+            [curAllocAmount] = @AllocAmount,
+            [curUnAdjustAmount] = @UnAdjustAmount,
+            [sngPeriodCleared] = @PeriodCleared,
+            [intYearNoCleared] = @YearNoCleared,
+            [datDateCleared] = @DateCleared,
+            [curOutStandAtStartOfPrd] = @OutStandAtStartOfPrd,
+            [strPrimaryDocType] = @PrimaryDocType,
+            [strSecondDocType] = @SecondDocType,
+            [strTranType] = @TranType,
+            [strNLBankAccCode] = @NLBankAccCode,
+            [strFolioRef] = @FolioRef,
+            [strFolioDesc] = @FolioDesc,
+            [curFCSettleDiscAmount] = @FCSettleDiscAmount,
+            [curFCBasicPaytAmount] = @FCBasicPaytAmount,
+            [curFCTotalTranAmount] = @FCTotalTranAmount,
+            [curFCAllocAmount] = @FCAllocAmount,
+            [curFCUnAdjustAmount] = @FCUnAdjustAmount,
+            [curFCOutStandAtStartOfPrd] = @FCOutStandAtStartOfPrd,
+            [strCurrencyCode] = @CurrencyCode,
+            [curExchangeRate] = @ExchangeRate,
+            [strConvMethod] = @ConvMethod,
+            [curSpareField] = @SpareField,
+            [strSpareText] = @SpareText,
+            [intRecSource] = @RecSource,
+            [strUserID] = @UserID,
+            [datModifiedOn] = @ModifiedOn,
+            [strVerNo] = @VerNo,
+            [fIsBankReconciled] = @FlsBankReconciled,
+            [fIsDeleted] = @FlsDeleted,
+            [fIsDisputed] = @FlsDisputed,
+            [fIsExported] = @FlsExported,
+            [fIsForex] = @FlsForex,
+            [fIsHidden] = @FlsHidden,
+            [fIsPostedToNL] = @FlsPostedToNL,
+            [fIsPrintAd] = @FlsPrintAd,
+            [fIsReversed] = @FlsReversed,
+            [fIsSpareField] = @FlsSpareField,
+            [strNotes] = @Notes,
+            [strOptionalRef] = @ExtraRef
+        WHERE [curSLJrnlNo] = @SLJrnlNo
+    ELSE
+        INSERT INTO [dbo].[tblTranHeader] ([curSLJrnlNo], [curNlJrnlNo], [strCustCode], [datTranDate], [sngPeriod], [intYearNo], [strVouchRef], [strVouchDesc], [strInvDocRef], [strExpEntryNo], [strDestCountry], [intPaytDays], [datDueDate], [curSettleDiscAmount], [curBasicPaytAmount], [curTotalTranAmount], [curAllocAmount], [curUnAdjustAmount], [sngPeriodCleared], [intYearNoCleared], [datDateCleared], [curOutStandAtStartOfPrd], [strPrimaryDocType], [strSecondDocType], [strTranType], [strNLBankAccCode], [strFolioRef], [strFolioDesc], [curFCSettleDiscAmount], [curFCBasicPaytAmount], [curFCTotalTranAmount], [curFCAllocAmount], [curFCUnAdjustAmount], [curFCOutStandAtStartOfPrd], [strCurrencyCode], [curExchangeRate], [strConvMethod], [curSpareField], [strSpareText], [intRecSource], [strUserID], [datModifiedOn], [strVerNo], [fIsBankReconciled], [fIsDeleted], [fIsDisputed], [fIsExported], [fIsForex], [fIsHidden], [fIsPostedToNL], [fIsPrintAd], [fIsReversed], [fIsSpareField], [strNotes], [strOptionalRef])
+        VALUES (@SLJrnlNo, @NlJrnlNo, @CustCode, @TranDate, @Period, @YearNo, @VouchRef, @VouchDesc, @InvDocRef, @ExpEntryNo, @DestCountry, @PaytDays, @DueDate, @SettleDiscAmount, @BasicPaytAmount, @TotalTranAmount, @AllocAmount, @UnAdjustAmount, @PeriodCleared, @YearNoCleared, @DateCleared, @OutStandAtStartOfPrd, @PrimaryDocType, @SecondDocType, @TranType, @NLBankAccCode, @FolioRef, @FolioDesc, @FCSettleDiscAmount, @FCBasicPaytAmount, @FCTotalTranAmount, @FCAllocAmount, @FCUnAdjustAmount, @FCOutStandAtStartOfPrd, @CurrencyCode, @ExchangeRate, @ConvMethod, @SpareField, @SpareText, @RecSource, @UserID, @ModifiedOn, @VerNo, @FlsBankReconciled, @FlsDeleted, @FlsDisputed, @FlsExported, @FlsForex, @FlsHidden, @FlsPostedToNL, @FlsPrintAd, @FlsReversed, @FlsSpareField, @Notes, @ExtraRef)
 END
 GO
 
@@ -5697,8 +5756,36 @@ CREATE PROCEDURE [dbo].[spAddInvoiceDetail]
     @FlsVatReconciled int = NULL
 AS
 BEGIN
-    INSERT INTO [dbo].[tblInvoiceDetail] ([curSLJrnlNo], [curJrnlSlNo], [curBasicInvAmount], [strVATCode], [curVATAmount], [curTotalInvAmount], [strProdGroupCode], [strLocalAnalCode], [strNLAccCode], [strNLAnalCode], [strNLAnalCode1], [strNLAnalCode2], [strNLAnalCode3], [strDorrevikDesc], [curFCBasicInvAmount], [curFCVATAmount], [curFCTotalInvAmount], [strUserID], [datModifiedOn], [strVerNo], [fIsDeleted], [fIsExported], [fIsHidden], [fIsReversed], [fIsVatReconciled])
-    VALUES (@SLJrnlNo, @SubSLJrnlNo, @BasicInvAmount, @VATCode, @VATAmount, @TotalInvAmount, @ProdGroupCode, @LocalAnalCode, @NLAccCode, @NLAnalCode, @NLAnalCode1, @NLAnalCode2, @NLAnalCode3, @DorrevikDesc, @FCBasicInvAmount, @FCVATAmount, @FCTotalInvAmount, @UserID, @ModifiedOn, @VerNo, @FlsDeleted, @FlsExported, @FlsHidden, @FlsReversed, @FlsVatReconciled)
+    -- Saving an edited document sends its own numbers again: its entry is replaced.
+    IF EXISTS (SELECT 1 FROM [dbo].[tblInvoiceDetail] WHERE [curSLJrnlNo] = @SLJrnlNo AND [curJrnlSlNo] = @SubSLJrnlNo)
+        UPDATE [dbo].[tblInvoiceDetail] SET
+            [curBasicInvAmount] = @BasicInvAmount,
+            [strVATCode] = @VATCode,
+            [curVATAmount] = @VATAmount,
+            [curTotalInvAmount] = @TotalInvAmount,
+            [strProdGroupCode] = @ProdGroupCode,
+            [strLocalAnalCode] = @LocalAnalCode,
+            [strNLAccCode] = @NLAccCode,
+            [strNLAnalCode] = @NLAnalCode,
+            [strNLAnalCode1] = @NLAnalCode1,
+            [strNLAnalCode2] = @NLAnalCode2,
+            [strNLAnalCode3] = @NLAnalCode3,
+            [strDorrevikDesc] = @DorrevikDesc,
+            [curFCBasicInvAmount] = @FCBasicInvAmount,
+            [curFCVATAmount] = @FCVATAmount,
+            [curFCTotalInvAmount] = @FCTotalInvAmount,
+            [strUserID] = @UserID,
+            [datModifiedOn] = @ModifiedOn,
+            [strVerNo] = @VerNo,
+            [fIsDeleted] = @FlsDeleted,
+            [fIsExported] = @FlsExported,
+            [fIsHidden] = @FlsHidden,
+            [fIsReversed] = @FlsReversed,
+            [fIsVatReconciled] = @FlsVatReconciled
+        WHERE [curSLJrnlNo] = @SLJrnlNo AND [curJrnlSlNo] = @SubSLJrnlNo
+    ELSE
+        INSERT INTO [dbo].[tblInvoiceDetail] ([curSLJrnlNo], [curJrnlSlNo], [curBasicInvAmount], [strVATCode], [curVATAmount], [curTotalInvAmount], [strProdGroupCode], [strLocalAnalCode], [strNLAccCode], [strNLAnalCode], [strNLAnalCode1], [strNLAnalCode2], [strNLAnalCode3], [strDorrevikDesc], [curFCBasicInvAmount], [curFCVATAmount], [curFCTotalInvAmount], [strUserID], [datModifiedOn], [strVerNo], [fIsDeleted], [fIsExported], [fIsHidden], [fIsReversed], [fIsVatReconciled])
+        VALUES (@SLJrnlNo, @SubSLJrnlNo, @BasicInvAmount, @VATCode, @VATAmount, @TotalInvAmount, @ProdGroupCode, @LocalAnalCode, @NLAccCode, @NLAnalCode, @NLAnalCode1, @NLAnalCode2, @NLAnalCode3, @DorrevikDesc, @FCBasicInvAmount, @FCVATAmount, @FCTotalInvAmount, @UserID, @ModifiedOn, @VerNo, @FlsDeleted, @FlsExported, @FlsHidden, @FlsReversed, @FlsVatReconciled)
 END
 GO
 

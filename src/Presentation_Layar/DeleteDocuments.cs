@@ -2034,7 +2034,8 @@ namespace ZalmeNia.Presentation_Layar
                     }
                     if (dtheader.Rows[0]["strDocStatus"].ToString() != "")
                     {
-                        strDocStatus = dtheader.Rows[0]["strDocStatus"].ToString();
+                        // The header stores N, H or C; the checks below compare the status texts.
+                        strDocStatus = dtheader.Rows[0]["strDocStatus"].ToString() == "N" ? "Normal" : dtheader.Rows[0]["strDocStatus"].ToString() == "H" ? "On Hold" : dtheader.Rows[0]["strDocStatus"].ToString() == "C" ? "Cancelled" : dtheader.Rows[0]["strDocStatus"].ToString();
                     }
                     if (dtheader.Rows[0]["strSourceDocNo"].ToString() != "")
                     {

@@ -473,6 +473,8 @@ namespace ZalmeNia.Presentation_Layar
                 decimal decTotSalesFC = 0.00m;
                 decimal decTotRecpt = 0.0m;
                 decimal decTotRecptFC = 0.0m;
+                // A payment that paid several invoices is listed under each; the totals count it once.
+                HashSet<string> hsCountedPayments = new HashSet<string>();
 
                 #endregion Declaration
 
@@ -764,6 +766,7 @@ namespace ZalmeNia.Presentation_Layar
                             {
                                 //Creating a Date row
                                 DataRow drowLinkRec = dtReport.NewRow();
+                                bool blnNewPayment = hsCountedPayments.Add(drl["curSlJrnlNo"].ToString());
 
                                 //Entry Number
                                 if (drl["curSlJrnlNo"].ToString() != "")
@@ -854,13 +857,13 @@ namespace ZalmeNia.Presentation_Layar
                                     }
                                     // decTotRecpt sums the Amount column of payment rows only, and
                                     // decTotRecptFC the Amount(BC) column.
-                                    decTotRecpt = decTotRecpt + Convert.ToDecimal(drowLinkRec["Amount"]);
+                                    if (blnNewPayment) decTotRecpt = decTotRecpt + Convert.ToDecimal(drowLinkRec["Amount"]);
 
                                     if (drowLinkRec["Amount(BC)"].ToString() == "")
                                     {
                                         drowLinkRec["Amount(BC)"] = "0.00";
                                     }
-                                    decTotRecptFC = decTotRecptFC + Convert.ToDecimal(drowLinkRec["Amount(BC)"]);
+                                    if (blnNewPayment) decTotRecptFC = decTotRecptFC + Convert.ToDecimal(drowLinkRec["Amount(BC)"]);
 
                                     #endregion
                                 }
@@ -889,7 +892,7 @@ namespace ZalmeNia.Presentation_Layar
                                     {
                                         drowLinkRec["Amount"] = "0.00";
                                     }
-                                    decTotRecpt = decTotRecpt + Convert.ToDecimal(drowLinkRec["Amount"]);
+                                    if (blnNewPayment) decTotRecpt = decTotRecpt + Convert.ToDecimal(drowLinkRec["Amount"]);
 
                                     #endregion
                                 }

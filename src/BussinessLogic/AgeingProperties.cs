@@ -3710,7 +3710,14 @@ namespace ZalmeNia.BussinessLogic
                 {
                     strSql += "(";
                 }
-                strSql = strSql + strTranAmtCol + " * " + strExRate + ")"
+                // Each item counts what is left of it after the allocations made up to the payment
+                // date or period (an invoice cleared by then counts 0, a payment allocated by then
+                // counts 0), whichever side of the allocation it is on.
+                string strAllocCut = isdateWise ? "datPaymentDate <= '" + Convert.ToDateTime(paytdate).ToString("MM/dd/yyyy") + "'" :
+                    "((intPayPeriodNo <= " + NumericSql(paytdate.Substring(0, 2)) + " AND intPayYearNo = " + NumericSql(paytdate.Substring(paytdate.IndexOf("/") + 1)) + ") OR intPayYearNo < " + NumericSql(paytdate.Substring(paytdate.IndexOf("/") + 1)) + ")";
+                string strAllocated = "(SELECT COALESCE(SUM(ABS(CASE WHEN " + tblLedger + ".strCurCode <> '" + GlobalVeriables.gstrHostCurCode + "' THEN curFCAmount ELSE curAmount END)), 0) FROM " +
+                    (GlobalVeriables.ModuleType == "PL" ? "tblPLInvPaytLink" : "tblInvPaytLink") + " WHERE (curInvJrnlNo = " + tblTran + ".curSLJrnlNo OR curPaytJrnlNo = " + tblTran + ".curSLJrnlNo) AND " + strAllocCut + ")";
+                strSql = strSql + "(" + strTranAmtCol + " - SIGN(" + strTranAmtCol + ") * " + strAllocated + ") * " + strExRate + ")"
                                 + " AS Balance FROM ((" + tblTran + " INNER JOIN " + tblLedger + " ON " + tblTran + ".strCustCode = " + tblLedger + ".strCustCode) INNER JOIN " +
                                              " tblCurrencyMaster ON " + tblLedger + ".strCurCode = tblCurrencyMaster.strCurCode) where " + strTranAmtCol + " <>0";
 
@@ -4250,8 +4257,8 @@ namespace ZalmeNia.BussinessLogic
 
         /// <summary>
         /// Inserts one tblAgeingTranDetail row per transaction from a detailed band query. Payments
-        /// ("P") use the folio reference; other types use the voucher reference. Negative amounts
-        /// are stored as 0 unless isShowNegAgeing is set, so -40 becomes 0.
+        /// ("P") use the folio reference; other types use the voucher reference. Unless isShowNegAgeing
+        /// is set, the last band's call nets the credits into the items (mNetRetroCredits).
         /// </summary>
         public void updateAgeingTranDetailTbl(int ageingColNo, string strQuery, bool isShowNegAgeing)
         {
@@ -4267,16 +4274,49 @@ namespace ZalmeNia.BussinessLogic
 
                         string strTranSql = "Insert Into tblAgeingTranDetail ( strCustcode , strVouchRef ,strPrimaryDocType, strSecondDocType,curSLJrnlNo,AgeingBalance" + ageingColNo.ToString()
                             + ") values ('" + EscapeSql(r["Account"].ToString()) + "','" +
-                                (r["PrimaryDocType"].ToString() == "P" ? r["strFolioRef"].ToString().Replace("'", "''") : r["strVouchRef"].ToString().Replace("'", "''")) + "','" + EscapeSql(r["PrimaryDocType"].ToString()) + "','" + EscapeSql(r["strSecondDocType"].ToString()) + "'," + r["EntryNo"].ToString() + "," + (isShowNegAgeing ?
-                                Convert.ToDecimal(r["Balance"]) : (Convert.ToDecimal(r["Balance"]) < 0 ? 0 : Convert.ToDecimal(r["Balance"]))) + ")";
+                                (r["PrimaryDocType"].ToString() == "P" ? r["strFolioRef"].ToString().Replace("'", "''") : r["strVouchRef"].ToString().Replace("'", "''")) + "','" + EscapeSql(r["PrimaryDocType"].ToString()) + "','" + EscapeSql(r["strSecondDocType"].ToString()) + "'," + r["EntryNo"].ToString() + "," + Convert.ToDecimal(r["Balance"]) + ")";
 
                         int retInt = Convert.ToInt32(SqlHelper.ExecuteNonQuery(Connection.conn, CommandType.Text, strTranSql));
                     }
+                }
+                // Negatives hidden: once the last band is in, each account's credits are netted.
+                if (ageingColNo == 6 && !isShowNegAgeing)
+                {
+                    mNetRetroCredits();
                 }
             }
             catch (Exception Ex)
             {
                 throw;
+            }
+        }
+
+        /// <summary>
+        /// With negative items hidden, an account's credits and payments left unallocated are
+        /// taken off its oldest items first (as gAllocateAmount leaves the balance in the newest
+        /// bands), and the credits show 0.
+        /// </summary>
+        private void mNetRetroCredits()
+        {
+            DataTable dt = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, "SELECT * FROM tblAgeingTranDetail ORDER BY strCustcode, curSLJrnlNo").Tables[0];
+            foreach (string account in dt.AsEnumerable().Select(r => r["strCustcode"].ToString()).Distinct().ToList())
+            {
+                // Each item sits in one band: its column is the only one filled.
+                var items = dt.AsEnumerable().Where(r => r["strCustcode"].ToString() == account)
+                    .Select(r => new { Row = r, Band = Enumerable.Range(1, 6).First(b => r["AgeingBalance" + b] != DBNull.Value) })
+                    .OrderByDescending(i => i.Band).ToList();
+                decimal credit = -items.Sum(i => Math.Min(0, Convert.ToDecimal(i.Row["AgeingBalance" + i.Band])));
+                foreach (var item in items)
+                {
+                    decimal amount = Convert.ToDecimal(item.Row["AgeingBalance" + item.Band]);
+                    decimal taken = amount < 0 ? amount : Math.Min(amount, credit);
+                    if (amount > 0) credit -= taken;
+                    if (taken != 0)
+                    {
+                        SqlHelper.ExecuteNonQuery(Connection.conn, CommandType.Text, "UPDATE tblAgeingTranDetail SET AgeingBalance" + item.Band + " = @Amount WHERE strCustcode = @Account AND curSLJrnlNo = @JrnlNo",
+                            new SqlParameter("@Amount", amount - taken), new SqlParameter("@Account", account), new SqlParameter("@JrnlNo", item.Row["curSLJrnlNo"]));
+                    }
+                }
             }
         }
 

@@ -153,53 +153,8 @@ namespace ZalmeNia.Presentation_Layar
                         dsAccount = PopProp.getCustDetails(Convert.ToString(drReportData["strCustCode"]));
                     }
 
-                    if (dsReportData.Tables[0].Columns.Contains("strPrimaryDocType"))
-                    {
-                        string invoiceQuery_ = "";
-                        // "I" finds links by invoice journal and "P" by payment journal. Both use
-                        // this row's curSLJrnlNo.
-                        if (Convert.ToString(drReportData["strPrimaryDocType"]) == "I")
-                        {
-                            invoiceQuery_ = "select * from " + query_ + " where curInvJrnlNo=" + Convert.ToString(drReportData["curSLJrnlNo"]);
-                        }
-                        else if (Convert.ToString(drReportData["strPrimaryDocType"]) == "P")
-                        {
-                            invoiceQuery_ = "select * from " + query_ + " where curPaytJrnlNo=" + Convert.ToString(drReportData["curSLJrnlNo"]);
-                        }
-                        dsJournal = SqlHelper.ExecuteDataset(DataAccess.Connection.conn, CommandType.Text, invoiceQuery_);
-                        if (dsJournal.Tables[0].Rows.Count > 0)
-                        {
-                            if (cboReportBy.SelectedIndex == 0)
-                            {
-                                // Only in report-by-date mode, and only the first link row is
-                                // checked. When the linked invoice date is before the report date
-                                // and the payment date is before the payment date field, the item
-                                // counts as settled and all seven source bands are set to 0.00.
-                                // This changes the caller's DataSet, not only the returned table.
-                                if (Convert.ToString(drReportData["strPrimaryDocType"]) == "I" && ((Convert.ToDateTime(dsJournal.Tables[0].Rows[0]["datInvoicedate"]) < Convert.ToDateTime(datReportDate.Text)) && (Convert.ToDateTime(dsJournal.Tables[0].Rows[0]["datPaymentdate"]) < Convert.ToDateTime(datPaymentDate.Text))))
-                                {
-                                    drReportData["AgeingBalance1"] = "0.00";
-                                    drReportData["AgeingBalance2"] = "0.00";
-                                    drReportData["AgeingBalance3"] = "0.00";
-                                    drReportData["AgeingBalance4"] = "0.00";
-                                    drReportData["AgeingBalance5"] = "0.00";
-                                    drReportData["AgeingBalance6"] = "0.00";
-                                    drReportData["AgeingBalance7"] = "0.00";
-                                }
-
-                                else if (Convert.ToString(drReportData["strPrimaryDocType"]) == "P" && ((Convert.ToDateTime(dsJournal.Tables[0].Rows[0]["datInvoicedate"]) < Convert.ToDateTime(datReportDate.Text) && (Convert.ToDateTime(dsJournal.Tables[0].Rows[0]["datPaymentdate"]) < Convert.ToDateTime(datPaymentDate.Text)))))
-                                {
-                                    drReportData["AgeingBalance1"] = "0.00";
-                                    drReportData["AgeingBalance2"] = "0.00";
-                                    drReportData["AgeingBalance3"] = "0.00";
-                                    drReportData["AgeingBalance4"] = "0.00";
-                                    drReportData["AgeingBalance5"] = "0.00";
-                                    drReportData["AgeingBalance6"] = "0.00";
-                                    drReportData["AgeingBalance7"] = "0.00";
-                                }
-                            }
-                        }
-                    }
+                    // What an item still owes as at the dates comes from the ageing query, which
+                    // takes off the allocations made up to the payment date.
                     DataRow drRowReport = dtReport.NewRow();
                     drRowReport["CustCode"] = Convert.ToString(drReportData["strCustCode"]);
                     // Expects the account lookup to return at least one row. It also expects

@@ -508,6 +508,10 @@ namespace DevExpress.XtraEditors
         public event EventHandler SelectedValueChanged { add { Properties.SelectedValueChanged += value; } remove { Properties.SelectedValueChanged -= value; } }
 
         int lastIndex = -1;
+        /// <summary>Set while the items change: the index that follows is kept unannounced, as only a
+        /// new value raises SelectedIndexChanged (the program clears and refills a combo's items
+        /// with its value unchanged, its handler reading the items it expects).</summary>
+        bool itemsChanging;
 
         void ComboSelectedIndexChanged()
         {
@@ -527,7 +531,7 @@ namespace DevExpress.XtraEditors
             int i = SelectedIndex;
             if (i == lastIndex) return;
             lastIndex = i;
-            Properties.RaiseSelectedIndexChanged(this);
+            if (!itemsChanging) Properties.RaiseSelectedIndexChanged(this);
         }
 
         protected override void InnerTextChanged()
@@ -579,7 +583,9 @@ namespace DevExpress.XtraEditors
                 c.Enabled = true;
             }
             finally { updating--; }
-            base.ApplyProperties();
+            itemsChanging = true;
+            try { base.ApplyProperties(); }
+            finally { itemsChanging = false; }
         }
 
         protected override void UpdateDisplay()

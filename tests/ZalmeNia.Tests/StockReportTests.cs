@@ -317,5 +317,15 @@ namespace ZalmeNia.Tests
             }
         }
 
+        [Fact]
+        public void PurchaseAnalysis_OpensWithTheSecondLevelListingTheOtherGroupings()
+        {
+            using (ProfitPurSalesAnalysisFilter form = new ProfitPurSalesAnalysisFilter { Text = "Purchase Analysis-Options" })
+            {
+                Assert.Empty(Company.AnsweringDialogs(() => form.Show()));
+                ComboBoxEdit second = Company.Field<ComboBoxEdit>(form, "cboSecLevGr");
+                Assert.Equal(new object[] { "Supplier Code", "Warehouse", "Product Category", "Movement Code", "Supplier Classification" }, second.Properties.Items.Cast<object>().ToArray());
+            }
+        }
     }
 }

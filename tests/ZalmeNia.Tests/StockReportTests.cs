@@ -318,6 +318,26 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void UpdateNominalLedger_ValuesAtTheSeededCostMethodAndPostsTheChangeInStockValue()
+        {
+            StockTests.Product("SRNL1", 4m);
+            Company.Execute("insert into tblDorrevikSummary (strDorrevikCode, strWhCode, curPhysicalQty) values ('SRNL1', 'WHOUSE', 5)");
+
+            using (UpdateNL form = new UpdateNL())
+            {
+                Assert.Empty(Company.AnsweringDialogs(() => form.Show()));
+                Assert.Equal("Cost Price", Company.Field<TextEdit>(form, "txtValueBasedOn").Text);
+                Assert.NotEqual(0m, Convert.ToDecimal(Company.Field<TextEdit>(form, "txtChangeVal").Text));
+                Company.AnsweringDialogs(() => Company.Call(form, "btnUpdate_Click", form, EventArgs.Empty));
+            }
+            using (UpdateNL form = new UpdateNL())
+            {
+                Assert.Empty(Company.AnsweringDialogs(() => form.Show()));
+                Assert.Equal(0m, Convert.ToDecimal(Company.Field<TextEdit>(form, "txtChangeVal").Text));
+            }
+        }
+
+        [Fact]
         public void PurchaseAnalysis_OpensWithTheSecondLevelListingTheOtherGroupings()
         {
             using (ProfitPurSalesAnalysisFilter form = new ProfitPurSalesAnalysisFilter { Text = "Purchase Analysis-Options" })

@@ -51,6 +51,17 @@ namespace ZalmeNia.Presentation_Layar
 
                 DataTable dt = dtData ?? new DataTable();
                 bindGrid(dt, IsShowGridLines, new string[0], new string[] { "Exch Rate", "Debit(FC)", "Credit(FC)" });
+                if (isFromFCTransactionListing)
+                {
+                    // Each currency's "Currency Total" row repeats its lines' amounts, so the
+                    // footer adds up the lines alone.
+                    grdVwReport.CustomSummaryCalculate += grdVwReport_CustomSummaryCalculate;
+                    foreach (string column in new string[] { "Debit", "Credit" })
+                    {
+                        if (grdVwReport.Columns[column] != null)
+                            grdVwReport.Columns[column].SummaryItem.SetSummary(DevExpress.Data.SummaryItemType.Custom, "{0:n2}");
+                    }
+                }
                 if (dt.Rows.Count == 0)
                 {
                     XtraMessageBox.Show("No information available.", GlobalVeriables.CompanyName);
@@ -64,6 +75,15 @@ namespace ZalmeNia.Presentation_Layar
             {
                 Cursor.Current = Cursors.Default;
             }
+        }
+
+        private void grdVwReport_CustomSummaryCalculate(object sender, DevExpress.Data.CustomSummaryEventArgs e)
+        {
+            if (e.SummaryProcess == DevExpress.Data.CustomSummaryProcess.Start)
+                e.TotalValue = 0m;
+            else if (e.SummaryProcess == DevExpress.Data.CustomSummaryProcess.Calculate && e.FieldValue is decimal
+                && !Convert.ToString(e.GetValue("Jrnl")).StartsWith("Currency Total"))
+                e.TotalValue = (decimal)e.TotalValue + (decimal)e.FieldValue;
         }
     }
 }

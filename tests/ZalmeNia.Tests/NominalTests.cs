@@ -1068,5 +1068,33 @@ namespace ZalmeNia.Tests
             Assert.Equal(16m, date.valBox4 - (dateBefore == null ? 0m : dateBefore.valBox4));
             Assert.Equal(80m, date.valBox7 - (dateBefore == null ? 0m : dateBefore.valBox7));
         }
+
+        [Fact]
+        public void FCTransactionListing_FooterTotalsTheLinesOnceBesideTheirCurrencyTotal()
+        {
+            Company.Execute("insert into tblCurrencyMaster (strCurCode, StrCurDesc, strCurSymbl, curLastUprate, curRateForAgeing, curCustomFCRate, strConvMethod) values ('NFC', 'Listed', 'N', 2, 2, 2, 'M')");
+            PostJournal("TNJ FC one", new object[] { "0030", 400m, 0m }, new object[] { "4900", 0m, 400m });
+            PostJournal("TNJ FC two", new object[] { "0030", 100m, 0m }, new object[] { "4900", 0m, 100m });
+            Company.Execute("update tblNlTran set strCurrencyCode = 'NFC', curFCDr = curDr * 2, curFCCr = curCr * 2 where curNlJrnlNo in (select curNlJrnlNo from tblJournalDescHead where strNlJrnlDesc like 'TNJ FC %')");
+            decimal first = SalesPurchaseTests.Value("select min(curNlJrnlNo) from tblJournalDescHead where strNlJrnlDesc like 'TNJ FC %'");
+
+            object debit = null;
+            DataTable listed = null;
+            GlobalVeriables.CompanyId = 1;
+            using (NLTranReportFilter form = new NLTranReportFilter { isFromFCTransactionListing = true })
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                Company.Field<TextEdit>(form, "txtJournalFrom").Text = first.ToString("0");
+                Company.Field<TextEdit>(form, "txtJournalTo").Text = (first + 1).ToString("0");
+                Assert.True(Company.Opens<rptgrdNLTranListing>(() => Company.AnsweringDialogs(() => Company.Call(form, "btnOk_Click", form, EventArgs.Empty)), report =>
+                {
+                    listed = report.dtData;
+                    debit = Company.Field<GridView>(report, "grdVwReport").Columns["Debit"].Summary[0].SummaryValue;
+                }));
+            }
+
+            Assert.Equal(500m, Convert.ToDecimal(listed.Select("Jrnl like 'Currency Total%'")[0]["Debit"]));
+            Assert.Equal(500m, Convert.ToDecimal(debit));
+        }
     }
 }

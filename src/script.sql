@@ -6063,7 +6063,7 @@ CREATE PROCEDURE [dbo].[spAddVatAndControlAccSummary]
     @SetlDiscSummAmount decimal(19,4) = NULL
 AS
 BEGIN
-    IF @PaytSummAmount IS NULL AND @SetlDiscSummAmount IS NULL
+    IF @VATCode IS NOT NULL
     BEGIN
         IF EXISTS (SELECT 1 FROM [dbo].[tblVatSumm] WHERE [strVATCode] = @VATCode AND [sngVATRate] = ISNULL(@VATRate, 0) AND [sngPeriod] = @Period AND [intYearNo] = @YearNo AND ISNULL([strCustCode], '') = ISNULL(@CustCode, ''))
             UPDATE [dbo].[tblVatSumm] SET
@@ -6075,7 +6075,7 @@ BEGIN
             INSERT INTO [dbo].[tblVatSumm] ([strVATCode], [sngVATRate], [sngPeriod], [intYearNo], [strCustCode], [curInvSummAmount], [curVATSummAmount], [strUserID], [datModifiedOn], [strVerNo])
             VALUES (@VATCode, ISNULL(@VATRate, 0), @Period, @YearNo, @CustCode, ISNULL(@InvSummAmount, 0), ISNULL(@VATSummAmount, 0), @UserID, @ModifiedOn, @VerNo)
     END
-    ELSE
+    IF @PaytSummAmount IS NOT NULL OR @SetlDiscSummAmount IS NOT NULL
     BEGIN
         IF EXISTS (SELECT 1 FROM [dbo].[tblControlAccSummary] WHERE [sngPeriod] = @Period AND [intYearNo] = @YearNo AND ISNULL([strSLModuleCode], '') = ISNULL(@SLModuleCode, ''))
             UPDATE [dbo].[tblControlAccSummary] SET

@@ -980,7 +980,7 @@ namespace ZalmeNia.Tests
         }
 
         /// <summary>Enters one batch invoice line (sales to 4000, purchases to 5000, standard VAT) for the account and saves it.</summary>
-        private static void PostBatchInvoice(string module, string account, string reference, decimal net)
+        internal static void PostBatchInvoice(string module, string account, string reference, decimal net)
         {
             GlobalVeriables.ModuleType = module;
             GlobalVeriables.FormName = "BatchInvoice";

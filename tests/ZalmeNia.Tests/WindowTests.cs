@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.IO;
@@ -271,6 +272,30 @@ namespace ZalmeNia.Tests
             DataTable vat = Company.Query(Company.Conn, "select strVATDesc, curVATRate1 from tblVatMaster where strVATCode = 'W'");
             Assert.Equal("Window rate", vat.Rows[0]["strVATDesc"].ToString());
             Assert.Equal(12.5m, Convert.ToDecimal(vat.Rows[0]["curVATRate1"]));
+        }
+
+        [Fact]
+        public void MissingPaymentToNL_PostsBatchSalesInvoicesAgainWithTheirVatSummary()
+        {
+            SalesPurchaseTests.AddAccount("SL", "WMP01", "Missing payment customer");
+            NominalTests.PostBatchInvoice("SL", "WMP01", "WMP01A", 100m);
+            NominalTests.PostBatchInvoice("SL", "WMP01", "WMP01B", 50m);
+            // the batch posting puts the invoices' net and VAT into the VAT summary
+            Assert.Equal(30m, SalesPurchaseTests.Value("select sum(curVATSummAmount) from tblVatSumm where strCustCode = 'WMP01'"));
+            DataTable range = Company.Query(Company.Conn, "select min(curSLJrnlNo), max(curSLJrnlNo) from tblTranHeader where strCustCode = 'WMP01'");
+
+            List<string> shown;
+            using (MissingPayments form = new MissingPayments())
+            {
+                form.Show();
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtSLJrnlNoFrom").Text = Convert.ToDecimal(range.Rows[0][0]).ToString("0");
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtSLJrnlNoTo").Text = Convert.ToDecimal(range.Rows[0][1]).ToString("0");
+                shown = Company.AnsweringDialogs(() => Company.Call(form, "btnAdd_Click", form, EventArgs.Empty));
+            }
+
+            Assert.Contains(shown, text => text.Contains("Data Posted Successfully"));
+            Assert.Equal(60m, SalesPurchaseTests.Value("select sum(curVATSummAmount) from tblVatSumm where strCustCode = 'WMP01'"));
+            Assert.Equal(2m, SalesPurchaseTests.Value("select count(*) from tblTranHeader t join tblJournalDescHead h on h.curNlJrnlNo = t.curNlJrnlNo where t.strCustCode = 'WMP01'"));
         }
     }
 }

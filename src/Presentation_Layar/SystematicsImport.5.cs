@@ -17,8 +17,8 @@ namespace ZalmeNia.Presentation_Layar
 	public partial class SystematicsImport : Form
 	{
 		/// <summary>
-		/// Posts each 'VT' row of the loaded CSV as one sub-entry of a single journal, all inside
-		/// the caller's transaction. Returns true when the file is empty or has no 'VT' rows.
+		/// Posts each 'VT' row of the loaded CSV as a journal of its own, all inside the caller's
+		/// transaction. Returns true when the file is empty or has no 'VT' rows.
 		/// Returns false on a missing description, rule, basic amount or VAT, or on any exception.
 		/// Rows already written by then remain in the transaction, so the caller decides whether
 		/// they persist.
@@ -70,17 +70,16 @@ namespace ZalmeNia.Presentation_Layar
 						objAddJournalEntry.UserId = GlobalVeriables.UserID;
 						objAddJournalEntry.ModifiedOn = DateTime.Now;
 						objAddJournalEntry.VerNo = GlobalVeriables.VersionNo;
-						objAddJournalEntry.NlSubJrnlNo = Decimal.Zero;
 
 						string sql = "select * from tblNlOptions";
 						DataSet dsNlOption = SqlHelper.ExecuteDataset(tran, CommandType.Text, sql);
-						// One journal number covers the whole file. Rows are told apart by
-						// NlSubJrnlNo, which starts at zero and is raised before each row, so the
-						// first row gets 1, the second 2, and so on.
-						objAddJournalEntry.NlJrnlNo = objAddJournalEntry.NlJrnlNoAutoIncreament(tran);
 
 						foreach (DataRow dr in drs)
 						{
+							// Each row is a journal of its own, under its own header (its date and
+							// period), its lines numbered from 1.
+							objAddJournalEntry.NlJrnlNo = objAddJournalEntry.NlJrnlNoAutoIncreament(tran);
+							objAddJournalEntry.NlSubJrnlNo = Decimal.Zero;
 							string debitAccount = string.Empty;
 							string creditAccount = string.Empty;
 							string vatCode = string.Empty;

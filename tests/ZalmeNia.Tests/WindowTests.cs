@@ -275,6 +275,21 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void Import_GivesEachImportedLineAJournalOfItsOwn()
+        {
+            Company.Execute("insert into tblRulesMaster (RuleId, Description) values (7310, 'WRULE Two')");
+            Company.Execute("insert into tblRulesDetails (RuleId, SrNo, ColumnName, Value) values (7310, 1, 'Debit Account', 'W1230'), (7310, 2, 'Credit Account', 'W4030')");
+
+            Assert.True(Import("VT,05/12/2026,Z,WRULE Two,60,0,60\nVT,06/12/2026,Z,WRULE Two,100,0,100"));
+
+            // the credit account's lines with their journal's header, as the account and bank lists read them
+            DataTable lines = Company.Query(Company.Conn, "select h.datTranDate, t.curCr from tblNlTran t join tblJournalDescHead h on h.curNlJrnlNo = t.curNlJrnlNo where t.strNlAccCode = 'W4030' order by h.datTranDate");
+            Assert.Equal(2, lines.Rows.Count);
+            Assert.Equal(160m, lines.Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["curCr"])));
+            Assert.Equal(new DateTime(2026, 12, 6), Convert.ToDateTime(lines.Rows[1]["datTranDate"]));
+        }
+
+        [Fact]
         public void MissingPaymentToNL_PostsBatchSalesInvoicesAgainWithTheirVatSummary()
         {
             SalesPurchaseTests.AddAccount("SL", "WMP01", "Missing payment customer");

@@ -300,7 +300,7 @@ namespace ZalmeNia.Presentation_Layar
 
                                 decimal curinvamtvalue = Convert.ToDecimal(dtmisspays.Rows[0]["curInvSummAmount"]);
                                 decimal curinvvatamtvalue = Convert.ToDecimal(dtmisspays.Rows[0]["curVATSummAmount"]);
-                                curinvamtvalue = curinvamtvalue + crninvmamt;
+                                curinvamtvalue = curinvamtvalue + crninvamt;
                                 curinvvatamtvalue = curinvvatamtvalue + crnvatamt;
 
                                 string qinvsumm = "update tblVatSumm set curInvSummAmount=" + curinvamtvalue + " , curVATSummAmount=" + curinvvatamtvalue + " where strCustCode='" + custcode + "' and intYearNo=" + year + " and sngPeriod=" + period + " ";

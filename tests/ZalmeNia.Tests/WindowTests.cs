@@ -310,6 +310,7 @@ namespace ZalmeNia.Tests
 
             Assert.Contains(shown, text => text.Contains("Data Posted Successfully"));
             Assert.Equal(60m, SalesPurchaseTests.Value("select sum(curVATSummAmount) from tblVatSumm where strCustCode = 'WMP01'"));
+            Assert.Equal(300m, SalesPurchaseTests.Value("select sum(curInvSummAmount) from tblVatSumm where strCustCode = 'WMP01'"));
             Assert.Equal(2m, SalesPurchaseTests.Value("select count(*) from tblTranHeader t join tblJournalDescHead h on h.curNlJrnlNo = t.curNlJrnlNo where t.strCustCode = 'WMP01'"));
         }
     }

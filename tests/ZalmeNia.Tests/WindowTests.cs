@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.IO;
@@ -271,6 +272,46 @@ namespace ZalmeNia.Tests
             DataTable vat = Company.Query(Company.Conn, "select strVATDesc, curVATRate1 from tblVatMaster where strVATCode = 'W'");
             Assert.Equal("Window rate", vat.Rows[0]["strVATDesc"].ToString());
             Assert.Equal(12.5m, Convert.ToDecimal(vat.Rows[0]["curVATRate1"]));
+        }
+
+        [Fact]
+        public void Import_GivesEachImportedLineAJournalOfItsOwn()
+        {
+            Company.Execute("insert into tblRulesMaster (RuleId, Description) values (7310, 'WRULE Two')");
+            Company.Execute("insert into tblRulesDetails (RuleId, SrNo, ColumnName, Value) values (7310, 1, 'Debit Account', 'W1230'), (7310, 2, 'Credit Account', 'W4030')");
+
+            Assert.True(Import("VT,05/12/2026,Z,WRULE Two,60,0,60\nVT,06/12/2026,Z,WRULE Two,100,0,100"));
+
+            // the credit account's lines with their journal's header, as the account and bank lists read them
+            DataTable lines = Company.Query(Company.Conn, "select h.datTranDate, t.curCr from tblNlTran t join tblJournalDescHead h on h.curNlJrnlNo = t.curNlJrnlNo where t.strNlAccCode = 'W4030' order by h.datTranDate");
+            Assert.Equal(2, lines.Rows.Count);
+            Assert.Equal(160m, lines.Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["curCr"])));
+            Assert.Equal(new DateTime(2026, 12, 6), Convert.ToDateTime(lines.Rows[1]["datTranDate"]));
+        }
+
+        [Fact]
+        public void MissingPaymentToNL_PostsBatchSalesInvoicesAgainWithTheirVatSummary()
+        {
+            SalesPurchaseTests.AddAccount("SL", "WMP01", "Missing payment customer");
+            NominalTests.PostBatchInvoice("SL", "WMP01", "WMP01A", 100m);
+            NominalTests.PostBatchInvoice("SL", "WMP01", "WMP01B", 50m);
+            // the batch posting puts the invoices' net and VAT into the VAT summary
+            Assert.Equal(30m, SalesPurchaseTests.Value("select sum(curVATSummAmount) from tblVatSumm where strCustCode = 'WMP01'"));
+            DataTable range = Company.Query(Company.Conn, "select min(curSLJrnlNo), max(curSLJrnlNo) from tblTranHeader where strCustCode = 'WMP01'");
+
+            List<string> shown;
+            using (MissingPayments form = new MissingPayments())
+            {
+                form.Show();
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtSLJrnlNoFrom").Text = Convert.ToDecimal(range.Rows[0][0]).ToString("0");
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtSLJrnlNoTo").Text = Convert.ToDecimal(range.Rows[0][1]).ToString("0");
+                shown = Company.AnsweringDialogs(() => Company.Call(form, "btnAdd_Click", form, EventArgs.Empty));
+            }
+
+            Assert.Contains(shown, text => text.Contains("Data Posted Successfully"));
+            Assert.Equal(60m, SalesPurchaseTests.Value("select sum(curVATSummAmount) from tblVatSumm where strCustCode = 'WMP01'"));
+            Assert.Equal(300m, SalesPurchaseTests.Value("select sum(curInvSummAmount) from tblVatSumm where strCustCode = 'WMP01'"));
+            Assert.Equal(2m, SalesPurchaseTests.Value("select count(*) from tblTranHeader t join tblJournalDescHead h on h.curNlJrnlNo = t.curNlJrnlNo where t.strCustCode = 'WMP01'"));
         }
     }
 }

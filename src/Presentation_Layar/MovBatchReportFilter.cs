@@ -338,6 +338,11 @@ namespace ZalmeNia.Presentation_Layar
                         dt.Columns.Remove("Adj.Type");
                         dt.Columns.Remove("Batch Reference");
                         dt.AcceptChanges();
+                        rptgrdMovmntListReport rptGrdMovListRpt = new rptgrdMovmntListReport();
+                        rptGrdMovListRpt.Text = rptGrdMovListRpt.lblReportHeader.Text = this.Text;
+                        rptGrdMovListRpt.lblStatus.Text = ReportStatus;
+                        rptGrdMovListRpt.dtRpt = dt;
+                        rptGrdMovListRpt.ShowDialog();
                     }
                 }
                 else

@@ -745,7 +745,7 @@ namespace ZalmeNia.Presentation_Layar
                     switch (count)
                     {
                         case 1:
-                            strConditions += " AND tblDorrevikTranHd.strmovetype not in ('PO','ORD') and (tblDorrevikTranHd.strmovetype in ('SAR','SAI','ICM','PRC','PRI','PUR','PRR','ADJ') and  fIsallocation = 0) ";
+                            strConditions += " AND tblDorrevikTranHd.strmovetype not in ('PO','ORD') and (tblDorrevikTranHd.strmovetype in ('SAR','SAI','ICM','PRC','PRI','PUR','PRR','ADJ','INM') and  fIsallocation = 0) ";
                             int iFromPeriod = Convert.ToInt32((txtFromDate.Text.Substring(0, txtFromDate.Text.IndexOf('/'))));
                             int iCrnYear = Convert.ToInt32((txtFromDate.Text.Substring(txtFromDate.Text.IndexOf('/') + 1)));
                             // Opening stock is every qualifying movement before the From period:
@@ -762,10 +762,10 @@ namespace ZalmeNia.Presentation_Layar
                             // The issued, received and adjusted branches each add
                             // strFilterCondition, so they follow the period or date, product,
                             // movement-number and warehouse filters.
-                            strConditions = strConditions + " AND (tblDorrevikTranHd.strmovetype in ('SAI','ICM','PRC','PUT') and  fIsallocation = 0) " + strFilterCondition;
+                            strConditions = strConditions + " AND ((tblDorrevikTranHd.strmovetype in ('SAI','ICM','PRC','PUT') and  fIsallocation = 0) OR (tblDorrevikTranHd.strmovetype = 'INM' And curMoveQty < 0)) " + strFilterCondition;
                             break;
                         case 3:
-                            strConditions = strConditions + " AND (tblDorrevikTranHd.strmovetype in ('PUR','PRR') OR (tblDorrevikTranHd.strmovetype='SAR' And fIsallocation = 0)) " + strFilterCondition;
+                            strConditions = strConditions + " AND (tblDorrevikTranHd.strmovetype in ('PUR','PRR') OR (tblDorrevikTranHd.strmovetype='SAR' And fIsallocation = 0) OR (tblDorrevikTranHd.strmovetype = 'INM' And curMoveQty > 0)) " + strFilterCondition;
                             break;
                         case 4:
                             strConditions = strConditions + " AND tblDorrevikTranHd.strMoveType ='ADJ' " + strFilterCondition;

@@ -537,7 +537,7 @@ namespace ZalmeNia.Presentation_Layar
                                 newRowItem["Adjustment Description"] = dr["Adjustment Description"].ToString();
                                 // Totals Cost Value over every query row with this code and rounds
                                 // to 4 decimals, midpoint to even, so 1.23445 becomes 1.2344.
-                                newRowItem["Cost Value"] =Math.Round(Convert.ToDecimal(dt.Compute("Sum([Cost Value])", "strAdjCode=" + dr["strAdjCode"].ToString())), 4); 
+                                newRowItem["Cost Value"] =Math.Round(Convert.ToDecimal(dt.Compute("Sum([Cost Value])", "strAdjCode='" + dr["strAdjCode"].ToString() + "'")), 4); 
                                 dtSummaryTable.Rows.Add(newRowItem);
 
                             }

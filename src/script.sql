@@ -6648,9 +6648,6 @@ CREATE PROCEDURE [dbo].[spUpdateSourceIssuedStock]
     @FormName nvarchar(4000) = NULL
 AS
 BEGIN
-    UPDATE [dbo].[tblWorkOrders] SET
-        [curProducedQty] = ISNULL([curProducedQty], 0) + ISNULL(@MoveQty, 0)
-    WHERE [curWorkOrderNo] = @WorkOrderNo AND ISNULL([strWorkOrderSub], '') = ISNULL(@subWorkOrderNo, '') AND ISNULL([strMoveType], '') = ISNULL(@moveType, '')
     UPDATE [dbo].[tblDorrevikTranDetl] SET
         [curClearedQty] = ISNULL([curClearedQty], 0) + ISNULL(@MoveQty, 0),
         [curPendingQty] = CASE WHEN ISNULL([curPendingQty], 0) < 0 THEN ISNULL([curPendingQty], 0) + ISNULL(@MoveQty, 0) ELSE ISNULL([curPendingQty], 0) - ISNULL(@MoveQty, 0) END

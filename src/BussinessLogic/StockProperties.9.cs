@@ -802,7 +802,7 @@ namespace ZalmeNia.BussinessLogic
             "Wo.curWorkOrderNo AS WorkOrderNo, Wo.strWorkOrderSub AS WorkOrderSub, Wo.strMoveType, Wo.datWODate AS WODate, Wo.intPeriod, Wo.intYearNo, " +
             "Wo.strSORef AS SalesOrderRef, Wo.strWODescription AS WODescription, Wo.strDorrevikCode AS WOProduct, StockMaster.strDorrevikDesc AS WOProdDesc, " +
             "ISNULL(StockMaster.lngPartsPerUnit, 1) AS WOProdParts, ISNULL(StockMaster.strUnitSeperator, '') AS WOProdUnitSep, ISNULL(Wo.curWOQty, 0) AS WOQty, " +
-            "ISNULL(Wo.curWOQty, 0) - ISNULL(Wo.curProducedQty, 0) AS WoPendingQty, d.curMoveNo, d.intMoveSrlNo AS MoveSrlNo, d.IntActualSrlNo, d.intMasterMoveSlNo AS TransRowID, " +
+            "ABS(ISNULL(d.curMoveQty, 0)) AS WoPendingQty, d.curMoveNo, d.intMoveSrlNo AS MoveSrlNo, d.IntActualSrlNo, d.intMasterMoveSlNo AS TransRowID, " +
             "d.strDorrevikCode AS ProductCode, s.strDorrevikDesc AS Description, ISNULL(s.lngPartsPerUnit, 1) AS PartsPerUnit, ISNULL(s.strUnitSeperator, '') AS UnitSeperator, " +
             "d.strWhCode AS WHFrom, d.strToWhCode AS WHTo, ISNULL(d.curUnitPrice, 0) AS DetailPrice, ISNULL(d.curTransValue, 0) AS TranValue, d.strBatchRef, d.strNarration ";
 
@@ -851,9 +851,10 @@ namespace ZalmeNia.BussinessLogic
         }
 
         /// <summary>
-        /// Production detail reports (issues, returns, finished goods, by the report's FormName):
-        /// every movement line of the work orders the conditions pick ("and ..." clauses on Wo
-        /// and StockMaster built by the report screen).
+        /// Production detail reports (issues, returns, finished goods and their break-ups, by the
+        /// report's FormName): each movement line of the work orders the conditions pick ("and ..."
+        /// clauses on Wo and StockMaster built by the report screen), an issue or return line once
+        /// (the line out of its warehouse), with the quantity it moved as WoPendingQty.
         /// </summary>
         public DataSet getBOMDetailsReportData(string periodCondition, string productCondition, string workOrderCondition)
         {
@@ -861,6 +862,7 @@ namespace ZalmeNia.BussinessLogic
             {
                 string strQuery = "SELECT " + workOrderDetailColumns + ", ABS(ISNULL(d.curMoveQty, 0)) AS RequiredQty " + workOrderDetailFrom +
                                   "WHERE Wo.strMoveType = @MoveType " + (periodCondition ?? "") + " " + (productCondition ?? "") + " " + (workOrderCondition ?? "") +
+                                  " AND (Wo.strMoveType = 'P' OR ISNULL(d.strToWhCode, '') <> '')" +
                                   " ORDER BY Wo.curWorkOrderNo, Wo.strWorkOrderSub, d.curMoveNo, d.intMoveSrlNo";
                 return SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, strQuery,
                     new SqlParameter("@MoveType", workOrderMoveType(GlobalVeriables.FormName)));

@@ -1036,15 +1036,15 @@ namespace ZalmeNia.Presentation_Layar
                     dtNewRow["DorrevikDesc"] = row["Description"].ToString() + "\n" + row["strBatchRef"].ToString() + "\n" + row["strNarration"].ToString();
                     dtNewRow["FromWH"] = row["WHFrom"].ToString();
                     dtNewRow["ToWH"] = row["WHTo"].ToString();
-                    // Move type P shows the required quantity; other types show the pending
-                    // quantity. Math.Abs prints both without a sign.
+                    // Move type P shows the required quantity; other types show WoPendingQty,
+                    // the quantity the line moved. Math.Abs prints both without a sign.
                     if (row["strMoveType"].ToString().Trim() == "P")
                         dtNewRow["Qty"] = (convertQty(Math.Abs(Convert.ToInt32(row["RequiredQty"])), Convert.ToInt32(row["PartsPerUnit"]), row["UnitSeperator"].ToString()));
                     else
                         dtNewRow["Qty"] = convertQty(Math.Abs(Convert.ToInt32(row["WoPendingQty"])), Convert.ToInt32(row["PartsPerUnit"]), row["UnitSeperator"].ToString());
 
                     dtNewRow["UnitPrice"] = Math.Round(Convert.ToDecimal(row["DetailPrice"]),CurrencyDecimalPlaces,MidpointRounding.AwayFromZero);
-                    // The value is the absolute price times the pending count over parts per unit,
+                    // The value is the absolute price times the moved count over parts per unit,
                     // rounded: 4.00 × -30 / 12 gives 10.00. A parts-per-unit of 0 throws.
                     dtNewRow["TranValue"] = Math.Round(Math.Abs(Convert.ToDecimal(row["DetailPrice"]) * Convert.ToDecimal(row["WoPendingQty"] )/ Convert.ToDecimal(row["PartsPerUnit"])),CurrencyDecimalPlaces,MidpointRounding.AwayFromZero);
                     dtNewRow["MoveSrlNo"] = Convert.ToInt32(row["TransRowID"]);

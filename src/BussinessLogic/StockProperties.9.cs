@@ -666,6 +666,7 @@ namespace ZalmeNia.BussinessLogic
                 case "ReceiveFinishedGoods":
                 case "FinishedProductSumm":
                 case "FinishedProductDetl":
+                case "GoodsBreakUp":
                     return "P";
                 default:
                     return "I";

@@ -115,8 +115,7 @@ namespace ZalmeNia.Presentation_Layar
                         break;
                     case "GoodsBreakUp":
                         this.Text = "Work Order - Options";
-                        // The work order range is hidden for this report, and loadReport builds no
-                        // report for GoodsBreakUp.
+                        // The work order range is hidden for this report.
                         lblFromWorkOrder.Visible = false;
                         lblToWorkOrder.Visible = false;
                         txtFromWorkOrder.Visible = false;
@@ -193,10 +192,12 @@ namespace ZalmeNia.Presentation_Layar
                         }
                         break;
 
-                    // The three detailed reports share one query and one layout.
+                    // The detailed reports and the finished goods break-ups share one query and
+                    // one layout.
                     case "ProductIssueDetl":
                     case "ProductReturned":
                     case "FinishedProductDetl":
+                    case "GoodsBreakUp":
 
                         DataSet dsIssuedDetailReport;
 
@@ -211,9 +212,6 @@ namespace ZalmeNia.Presentation_Layar
                             XtraMessageBox.Show("No information available.", GlobalVeriables.CompanyName);
                         }
                         break;
-                    case "GoodsBreakUp":
-                        break;
-
                 }                
             }
             catch (Exception)

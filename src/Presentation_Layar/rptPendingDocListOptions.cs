@@ -1092,7 +1092,7 @@ namespace ZalmeNia.Presentation_Layar
                 else if (GlobalVeriables.ModuleType == "SO" || GlobalVeriables.ModuleType == "IN")
                 {
                     mainTable = "tblHeaderTran";
-                    dtlTable = "tblPOPDetailTran";
+                    dtlTable = "tblDetailTran";
                 }
 
                 string strFilters = string.Empty;

@@ -416,5 +416,45 @@ namespace ZalmeNia.Tests
             Assert.Equal("3", line["Action Qty"].ToString());
             Assert.Equal(DBNull.Value, line["Lead Time"]);
         }
+
+        [Fact]
+        public void PendingDocumentList_OfInvoices_ListsTheInvoiceOfTheProductRange()
+        {
+            AddCustomerAndProduct("TSC20", "TSP20");
+            List<string> shown = new List<string>();
+            string invoice = EnterDocument("Invoice", "INV", 5, "TSC20", null, "TSP20", "3", shown);
+
+            DataRow line = PendingDocuments("IN", "Invoices", "TSP20").Rows.Cast<DataRow>().Single();
+            Assert.Equal(invoice, line["strSopDocNo"]);
+            Assert.Equal(3m, Convert.ToDecimal(line["Quantity Outstanding"]));
+        }
+
+        [Fact]
+        public void PendingDocumentList_OfSalesOrders_ListsTheOrderOfTheProductRange()
+        {
+            AddCustomerAndProduct("TSC21", "TSP21");
+            List<string> shown = new List<string>();
+            string order = EnterDocument("Sales Order", "ORD", 3, "TSC21", null, "TSP21", "5", shown);
+
+            DataRow line = PendingDocuments("SO", "Orders", "TSP21").Rows.Cast<DataRow>().Single();
+            Assert.Equal(order, line["strSopDocNo"]);
+            Assert.Equal(5m, Convert.ToDecimal(line["Quantity Outstanding"]));
+        }
+
+        /// <summary>The pending document list of the module's documents of docType for product, as its Report menu opens it.</summary>
+        private static DataTable PendingDocuments(string module, string docType, string product)
+        {
+            GlobalVeriables.ModuleType = module;
+            DataTable report = null;
+            using (rptPendingDocListOptions form = new rptPendingDocListOptions())
+            {
+                form.Show();
+                Company.Field<ComboBoxEdit>(form, "cboDocType").SelectedItem = docType;
+                Company.Field<TextEdit>(form, "txtProductFrom").Text = product;
+                Company.Field<TextEdit>(form, "txtProductTo").Text = product;
+                Assert.Empty(Company.AnsweringDialogs(() => report = StockTests.ReportShown<rptgrdCustomDocumentList>(() => Company.Call(form, "btnOk_Click", form, EventArgs.Empty), r => r.dtDocumentList)));
+            }
+            return report;
+        }
     }
 }

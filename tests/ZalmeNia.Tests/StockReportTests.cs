@@ -216,6 +216,153 @@ namespace ZalmeNia.Tests
             Assert.Equal(7m, Convert.ToDecimal(product["CurrentStock"]));
         }
 
+        [Fact]
+        public void MovementListByBatch_ShowsTheMovementsOfTheBatch()
+        {
+            StockTests.Product("SRMB1", 3m);
+            Company.Execute("update tblStockMst set fIsBatchRef = 1 where strDorrevikCode = 'SRMB1'");
+            Company.Execute("insert into tblAdjustmentMaster (strAdjCode, strAdjDesc, strAdjType) values ('SRMBPLUS', 'Found', 'P')");
+            Assert.Empty(StockTests.Adjust("SRMBDOC", "SRMBPLUS", "SRMB1", "4"));
+            Company.Execute("update tblDorrevikTranDetl set strBatchRef = 'SRMBLOT' where strDorrevikCode = 'SRMB1'");
+
+            DataTable report = null;
+            using (MovBatchReportFilter form = new MovBatchReportFilter())
+            {
+                form.Show();
+                Company.Field<TextEdit>(form, "txtBatchRefFrom").Text = "SRMBLOT";
+                Company.Field<TextEdit>(form, "txtBatchRefTo").Text = "SRMBLOT";
+                Assert.Empty(Company.AnsweringDialogs(() => report = StockTests.ReportShown<rptgrdMovmntListReport>(() => Company.Call(form, "btnOk_Click", form, EventArgs.Empty), r => r.dtRpt)));
+            }
+
+            // The batch's heading row, the product's, then its movement.
+            Assert.Equal(new[] { "SRMBLOT", "SRMB1", "" }, report.Rows.Cast<DataRow>().Take(3).Select(row => row["Product Code"].ToString()).ToArray());
+            Assert.Equal("SRMBDOC", report.Rows[2]["Document Reference"]);
+            Assert.Equal("4", report.Rows[2]["Quantity"].ToString());
+        }
+
+        [Fact]
+        public void MovementAnalysis_ClosingStockFollowsATransferBetweenWarehouses()
+        {
+            StockTests.Product("SRMA1", 2m);
+            Company.Execute("insert into tblWhMst (strWhCode, strWhDesc) values ('SRMAWH', 'Analysis store')");
+            Company.Execute("insert into tblAdjustmentMaster (strAdjCode, strAdjDesc, strAdjType) values ('SRMAPLUS', 'Found', 'P')");
+            Assert.Empty(StockTests.Adjust("SRMADOC", "SRMAPLUS", "SRMA1", "10"));
+            Assert.Empty(StockTests.Transfer("SRMATRF", "SRMA1", "WHOUSE", "SRMAWH", "3"));
+
+            DataTable report = Analysis("Movement Analysis-Options", "SRMA1");
+            DataRow store = report.Rows.Cast<DataRow>().Single(row => row["Product/Warehouse"].ToString().Contains("WHOUSE"));
+            Assert.Equal("3", store["TotalIssued"].ToString());
+            Assert.Equal("7", store["CloseStock"].ToString());
+            DataRow other = report.Rows.Cast<DataRow>().Single(row => row["Product/Warehouse"].ToString().Contains("SRMAWH"));
+            Assert.Equal("3", other["TotalReceived"].ToString());
+            Assert.Equal("3", other["CloseStock"].ToString());
+        }
+
+        [Fact]
+        public void AdjustmentAnalysis_TotalsTheCostOfEachAdjustmentCode()
+        {
+            StockTests.Product("SRAA1", 2.5m);
+            Company.Execute("insert into tblAdjustmentMaster (strAdjCode, strAdjDesc, strAdjType) values ('SRAAPLUS', 'Found', 'P')");
+            Assert.Empty(StockTests.Adjust("SRAADOC", "SRAAPLUS", "SRAA1", "4"));
+
+            DataTable report = Analysis("Adjustment Analysis-Options", "SRAA1");
+            DataRow total = report.Rows.Cast<DataRow>().Single(row => row["Quantity Adjusted"].ToString() == "SRAAPLUS");
+            Assert.Equal(10m, Convert.ToDecimal(total["Cost Value"]));
+        }
+
+        [Fact]
+        public void ProductionDetailReports_ShowTheQuantityEachLineIssuedReturnedOrProduced()
+        {
+            IssuedReturnedAndReceived("962", "SRWPART", "SRWFIN");
+            // The 3 received are the work order's produced quantity; the 2 returned are not.
+            Assert.Equal(3m, Convert.ToDecimal(Company.Query(Company.Conn, "select curProducedQty from tblWorkOrders where curWorkOrderNo = 962 and strMoveType = 'I'").Rows[0][0]));
+
+            foreach (string[] report in new[] { new[] { "ProductIssueDetl", "6", "12.00" }, new[] { "ProductReturned", "2", "4.00" }, new[] { "FinishedProductDetl", "4", "8.00" } })
+            {
+                DataRow line = ProductionReport(report[0], "SRWFIN").Rows.Cast<DataRow>().Single();
+                Assert.Equal("SRWPART", line["dorrevikCode"]);
+                Assert.Equal(report[1], line["Qty"].ToString());
+                Assert.Equal(report[2], Convert.ToDecimal(line["TranValue"]).ToString("0.00"));
+            }
+        }
+
+        [Fact]
+        public void FinishedGoodBreakUps_ShowTheComponentsEachFinishedGoodWasMadeFrom()
+        {
+            IssuedReturnedAndReceived("963", "SRGPART", "SRGFIN");
+
+            DataRow line = ProductionReport("GoodsBreakUp", "SRGFIN").Rows.Cast<DataRow>().Single();
+            Assert.Equal("SRGFIN", line["Product"]);
+            Assert.Equal("3", line["Quantity"].ToString());
+            Assert.Equal("SRGPART", line["dorrevikCode"]);
+            Assert.Equal("4", line["Qty"].ToString());
+            Assert.Equal(8m, Convert.ToDecimal(line["TranValue"]));
+        }
+
+        /// <summary>
+        /// Work order number for 3 of fin (2 of part at 2.00 each): the 6 issued to production, 2
+        /// of them returned to store and the finished goods received.
+        /// </summary>
+        private static void IssuedReturnedAndReceived(string number, string part, string fin)
+        {
+            StockTests.Product(part, 2m);
+            StockTests.Product(fin, 0m);
+            Company.Execute("insert into tblDorrevikSummary (strDorrevikCode, strWhCode, curQtyReceived, curPhysicalQty, curFreeQty) values (@Code, 'WHOUSE', 30, 30, 30)", new SqlParameter("@Code", part));
+            Company.Execute("insert into tblDorrevikRelated (strRelationType, strDorrevikParentCode, strDorrevikChildCode, strDorrevikChildWhCode, curRate, curRelationQty, intLevel, fIsRequired) values ('B', @Fin, @Part, 'WHOUSE', 2, 2, 0, 1)", new SqlParameter("@Fin", fin), new SqlParameter("@Part", part));
+            Assert.Empty(StockTests.Production("IssueToProduction", form =>
+            {
+                Company.Field<TextEdit>(form, "txtWorkOrderRef").Text = number;
+                Company.Call(form, "txtWorkOrderRef_Leave", form, EventArgs.Empty);
+                Company.Field<TextEdit>(form, "txtProduct").Text = fin;
+                Company.Call(form, "txtProduct_Leave", form, EventArgs.Empty);
+                Company.Field<TextEdit>(form, "txtQtyToProduce").Text = "3";
+                Company.Call(form, "txtQtyToProduce_Leave", form, EventArgs.Empty);
+            }));
+            Assert.Empty(StockTests.Production("ReturnToStore", form =>
+            {
+                Company.Field<TextEdit>(form, "txtWorkOrderRef").Text = number;
+                Company.Call(form, "txtWorkOrderRef_Leave", form, EventArgs.Empty);
+                GridView lines = Company.Field<GridView>(form, "grdvwIssueToProduction");
+                lines.FocusedRowHandle = 0;
+                lines.SetRowCellValue(0, "Quantity", "2");
+            }));
+            Assert.Empty(StockTests.Production("ReceiveFinishedGoods", form =>
+            {
+                Company.Field<TextEdit>(form, "txtWorkOrderRef").Text = number;
+                Company.Call(form, "txtWorkOrderRef_Leave", form, EventArgs.Empty);
+            }));
+        }
+
+        /// <summary>The movement or adjustment analysis (by its options title) of product, as Stock > Report opens it.</summary>
+        private static DataTable Analysis(string title, string product)
+        {
+            DataTable report = null;
+            using (MovmentAnalysisFilter form = new MovmentAnalysisFilter { Text = title })
+            {
+                form.Show();
+                Company.Field<TextEdit>(form, "txtProductFrom").Text = product;
+                Company.Field<TextEdit>(form, "txtProductTo").Text = product;
+                Assert.Empty(Company.AnsweringDialogs(() => report = StockTests.ReportShown<rptgrdMovAnalysis>(() => Company.Call(form, "btnOk_Click", form, EventArgs.Empty), r => r.dtRpt)));
+            }
+            return report;
+        }
+
+        /// <summary>The production report of the BOM report menu for formName on product, as its preview was given it.</summary>
+        private static DataTable ProductionReport(string formName, string product)
+        {
+            GlobalVeriables.FormName = formName;
+            DataTable listed = null;
+            using (BOMReportsOptionsForm form = new BOMReportsOptionsForm())
+            {
+                form.Show();
+                Company.Field<TextEdit>(form, "txtFromProduct").Text = product;
+                Company.Field<TextEdit>(form, "txtToProduct").Text = product;
+                Assert.Empty(Reading(open => open.GetType().Name == "PreviewForm", () => Company.Call(form, "btnOK_Click", form, EventArgs.Empty),
+                    preview => listed = Company.Field<DataTable>(Company.Call(Company.Field<object>(form, "report"), "GetDataSource", "dtIssuedWorkOrderList"), "Table").Copy()));
+            }
+            return listed;
+        }
+
         /// <summary>The pending order list of title for product, run as the Stock > Report menu opens it (no rows when it has nothing to show).</summary>
         private static DataTable PendingOrders(string title, string product, Action<PendingSalesPurOrderRptFilter> set = null)
         {

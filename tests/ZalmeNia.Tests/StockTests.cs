@@ -94,22 +94,7 @@ namespace ZalmeNia.Tests
             Company.Execute("insert into tblWhMst (strWhCode, strWhDesc) values ('TRWH2', 'Transfer store')");
             Company.Execute("insert into tblDorrevikSummary (strDorrevikCode, strWhCode, curQtyReceived, curPhysicalQty, curFreeQty) values ('TRW1', 'WHOUSE', 20, 20, 20)");
 
-            using (InternalStockTransfer form = new InternalStockTransfer())
-            {
-                form.Show();
-                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtDocNo").Text = "TRDOC1";
-                DevExpress.XtraGrid.Views.Grid.GridView lines = Company.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdvwDorrevikTransfer");
-                List<string> shown = Company.AnsweringDialogs(() =>
-                {
-                    lines.FocusedRowHandle = 0;
-                    lines.SetRowCellValue(0, "Product", "TRW1");
-                    lines.SetRowCellValue(0, "From WH", "WHOUSE");
-                    lines.SetRowCellValue(0, "To WH", "TRWH2");
-                    lines.SetRowCellValue(0, "Quantity", "8");
-                    Company.Call(form, "btnSave_Click", form, EventArgs.Empty);
-                });
-                Assert.Empty(shown);
-            }
+            Assert.Empty(Transfer("TRDOC1", "TRW1", "WHOUSE", "TRWH2", "8"));
 
             Assert.Equal(12m, Convert.ToDecimal(Summary("TRW1", "WHOUSE").Rows[0]["curPhysicalQty"]));
             Assert.Equal(8m, Convert.ToDecimal(Summary("TRW1", "TRWH2").Rows[0]["curPhysicalQty"]));
@@ -611,6 +596,26 @@ namespace ZalmeNia.Tests
         }
 
         /// <summary>Enters and saves one stock adjustment line the way Stock > Transaction > Adjustments does.</summary>
+        /// <summary>Transfers the quantity of product between warehouses on Stock > Transfer and saves it.</summary>
+        internal static List<string> Transfer(string docNo, string product, string from, string to, string quantity)
+        {
+            using (InternalStockTransfer form = new InternalStockTransfer())
+            {
+                form.Show();
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtDocNo").Text = docNo;
+                DevExpress.XtraGrid.Views.Grid.GridView lines = Company.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdvwDorrevikTransfer");
+                return Company.AnsweringDialogs(() =>
+                {
+                    lines.FocusedRowHandle = 0;
+                    lines.SetRowCellValue(0, "Product", product);
+                    lines.SetRowCellValue(0, "From WH", from);
+                    lines.SetRowCellValue(0, "To WH", to);
+                    lines.SetRowCellValue(0, "Quantity", quantity);
+                    Company.Call(form, "btnSave_Click", form, EventArgs.Empty);
+                });
+            }
+        }
+
         internal static List<string> Adjust(string docNo, string adjustmentCode, string product, string quantity)
         {
             GlobalVeriables.UserID = "SYSTEM";

@@ -429,8 +429,8 @@ namespace ZalmeNia.Presentation_Layar
             {
                 // Navigation follows the index of the page now selected, so the tab pages must
                 // keep this order in xtraTabControl2: Welcome 0, Company 1, Chart of Accounts 2,
-                // Currency 3, Financial Year 4, Integration 5, Control Settings 6, VAT 7, Analysis
-                // 8.
+                // Transaction List 3, Currency 4, Financial Year 5, Integration 6, Control
+                // Settings 7, VAT 8, Analysis 9.
                 switch (xtraTabControl2.SelectedTabPageIndex)
                 {
                     case 0:
@@ -470,6 +470,13 @@ namespace ZalmeNia.Presentation_Layar
                         break;
 
                     case 4:
+                        if (validateCurrency() == false)
+                            btnCurrency_Click(sender, e);
+                        else
+                            btnFinancialYr_Click(sender, e);
+                        break;
+
+                    case 5:
                         // When the financial year fails validation, the wizard stays on that page
                         // instead of moving on to Integration.
                         if (validateFinancialYr() == false)
@@ -480,15 +487,15 @@ namespace ZalmeNia.Presentation_Layar
 
                     // Integration, Control Settings and VAT are not validated here; Next always
                     // moves on from them.
-                    case 5:
+                    case 6:
                         btnControlSetting_Click(sender, e);
                         break;
 
-                    case 6:
+                    case 7:
                         btnVAT_Click(sender, e);
                         break;
 
-                    case 7:
+                    case 8:
                         btnAnalysis_Click(sender, e);
                         break;
                 }
@@ -503,7 +510,7 @@ namespace ZalmeNia.Presentation_Layar
         {
             try
             {
-                // Index 0 has no case because Back is disabled on the Welcome page. Index 8
+                // Index 0 has no case because Back is disabled on the Welcome page. Index 9
                 // (Analysis) goes back to VAT.
                 switch (xtraTabControl2.SelectedTabPageIndex)
                 {
@@ -520,22 +527,31 @@ namespace ZalmeNia.Presentation_Layar
                         break;
 
                     case 4:
-                        btnCurrency_Click(sender, e);
+                        // Currency goes back to the Transaction List when the chart is copied,
+                        // as Next came from there.
+                        if (validateAccount())
+                            simpleButton1_Click(sender, e);
+                        else
+                            btnChartOfAcc_Click(sender, e);
                         break;
 
                     case 5:
-                        btnFinancialYr_Click(sender, e);
+                        btnCurrency_Click(sender, e);
                         break;
 
                     case 6:
-                        btnIntegration_Click(sender, e);
+                        btnFinancialYr_Click(sender, e);
                         break;
 
                     case 7:
-                        btnControlSetting_Click(sender, e);
+                        btnIntegration_Click(sender, e);
                         break;
 
                     case 8:
+                        btnControlSetting_Click(sender, e);
+                        break;
+
+                    case 9:
                         btnVAT_Click(sender, e);
                         break;
                 }

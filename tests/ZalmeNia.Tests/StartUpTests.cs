@@ -107,6 +107,42 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void NewCompany_NextWalksThePagesInOrderAndRefusesABadDateOnTheFinancialYear()
+        {
+            GlobalVeriables.UserID = "SYSTEM";
+            List<string> pages = new List<string>();
+            List<string> shown = new List<string>();
+            try
+            {
+                using (NewCompanyWizard wizard = new NewCompanyWizard())
+                {
+                    wizard.Show();
+                    DevExpress.XtraTab.XtraTabControl tabs = Company.Field<DevExpress.XtraTab.XtraTabControl>(wizard, "xtraTabControl2");
+                    Company.Field<DevExpress.XtraEditors.TextEdit>(wizard, "txtCompanyName").Text = "SY Next Company Ltd";
+                    Action next = () =>
+                    {
+                        shown.AddRange(Company.AnsweringDialogs(() => Company.Call(wizard, "btnNext_Click", wizard, EventArgs.Empty)));
+                        pages.Add(tabs.SelectedTabPage.Text);
+                    };
+                    for (int i = 0; i < 4; i++) next();
+                    // Leaving the chart blanked the year's start date: the Financial Year page keeps it.
+                    next();
+                    Assert.Contains("Invalid date!", Assert.Single(shown));
+                    Company.Field<DevExpress.XtraEditors.DateEdit>(wizard, "dateEditStrt").Text = "01/04/2027";
+                    Company.Call(wizard, "dateEditStrt_Leave", wizard, EventArgs.Empty);
+                    for (int i = 0; i < 4; i++) next();
+                    Assert.True(Company.Field<DevExpress.XtraEditors.SimpleButton>(wizard, "btnFinish").Enabled);
+                }
+            }
+            finally
+            {
+                StartUp.BackToFirstCompany();
+            }
+            Assert.Equal(new[] { "Company", "Chart of Accounts", "Currency", "Financial Year", "Financial Year", "Integration", "Control Setting", "VAT", "Analysis" }, pages);
+            Assert.Single(shown);
+        }
+
+        [Fact]
         public void NewCompany_FinishRefusesACompanyNumberInUse()
         {
             GlobalVeriables.UserID = "SYSTEM";

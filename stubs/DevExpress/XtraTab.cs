@@ -219,6 +219,13 @@ namespace DevExpress.XtraTab
                     }
                 });
                 ResumeLayout();
+                // Mono keeps the selected index when the selected tab is removed, so the page that
+                // slides into its place is selected but never shown: select it again.
+                if (IsHandleCreated && base.SelectedTab != null && !base.SelectedTab.Visible)
+                {
+                    int at = base.SelectedIndex;
+                    Quietly(() => { base.SelectedIndex = -1; base.SelectedIndex = at; });
+                }
                 if (selected != null && selected.PageVisible && base.SelectedTab != selected) SelectQuietly(selected);
             }
             finally { changing--; }

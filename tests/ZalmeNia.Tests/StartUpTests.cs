@@ -143,6 +143,30 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void NewCompany_NextFromTheTransactionListShowsTheCurrencyPage()
+        {
+            GlobalVeriables.UserID = "SYSTEM";
+            try
+            {
+                using (NewCompanyWizard wizard = new NewCompanyWizard())
+                {
+                    wizard.Show();
+                    Company.Call(wizard, "btnChartOfAcc_Click", wizard, EventArgs.Empty);
+                    Company.Field<System.Windows.Forms.RadioButton>(wizard, "btnCopyOfAcc").Checked = true;
+                    Company.Call(wizard, "btnNext_Click", wizard, EventArgs.Empty);
+                    Assert.True(Company.Field<System.Windows.Forms.CheckBox>(wizard, "chkListCustomers").Visible);
+                    Company.Call(wizard, "btnNext_Click", wizard, EventArgs.Empty);
+                    Assert.Equal("Currency", Company.Field<DevExpress.XtraTab.XtraTabControl>(wizard, "xtraTabControl2").SelectedTabPage.Text);
+                    Assert.True(Company.Field<DevExpress.XtraEditors.TextEdit>(wizard, "txtHostCur").Visible);
+                }
+            }
+            finally
+            {
+                StartUp.BackToFirstCompany();
+            }
+        }
+
+        [Fact]
         public void NewCompany_FinishRefusesACompanyNumberInUse()
         {
             GlobalVeriables.UserID = "SYSTEM";

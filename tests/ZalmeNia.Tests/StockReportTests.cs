@@ -338,14 +338,28 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
-        public void PurchaseAnalysis_OpensWithTheSecondLevelListingTheOtherGroupings()
+        public void PurchaseAnalysis_OpensWithoutErrorAndTotalsEachProductReceived()
         {
+            StockTests.Product("SRPA1", 2m);
+            StockTests.Product("SRPA2", 1m);
+            Company.Execute("insert into tblPLCustomerMaster (strCustCode, strCustName, strCurCode) values ('SRPAS', 'Analysed supplier', 'GBP')");
+            Company.Execute("insert into tblDorrevikTranHd (curMoveNo, strMoveType, strSuppCode, datMoveDate, intPeriod, intYearNo) values (9230001, 'PUR', 'SRPAS', '12/01/2026', 12, 2026)");
+            Company.Execute("insert into tblDorrevikTranDetl (curMoveNo, intMoveSrlNo, strDorrevikCode, strWhCode, curMoveQty, curTransValue) values (9230001, 1, 'SRPA1', 'WHOUSE', 10, 20), (9230001, 2, 'SRPA2', 'WHOUSE', 20, 20)");
+
+            DataTable report = null;
             using (ProfitPurSalesAnalysisFilter form = new ProfitPurSalesAnalysisFilter { Text = "Purchase Analysis-Options" })
             {
                 Assert.Empty(Company.AnsweringDialogs(() => form.Show()));
-                ComboBoxEdit second = Company.Field<ComboBoxEdit>(form, "cboSecLevGr");
-                Assert.Equal(new object[] { "Supplier Code", "Warehouse", "Product Category", "Movement Code", "Supplier Classification" }, second.Properties.Items.Cast<object>().ToArray());
+                Company.Field<TextEdit>(form, "txtProductFrom").Text = "SRPA1";
+                Company.Field<TextEdit>(form, "txtProductTo").Text = "SRPA2";
+                Assert.Empty(Company.AnsweringDialogs(() => report = StockTests.ReportShown<rgrdProfPurSalesAnal>(() => Company.Call(form, "btnOk_Click", form, EventArgs.Empty), r => r.dtRpt)));
             }
+
+            // Col2 and Col4 are the quantity and value received
+            DataRow bolt = report.Select("Product = 'SRPA1'")[0];
+            Assert.Equal("10", bolt["Col2"].ToString());
+            Assert.Equal("20.00", bolt["Col4"].ToString());
+            Assert.Equal("40.00", report.Select("Description = 'Report Totals'")[0]["Col4"].ToString());
         }
     }
 }

@@ -208,8 +208,32 @@ namespace DevExpress.XtraEditors
     public enum Locations { Default, Top, Bottom, Left, Right }
 
     /// <summary>Form on a Form.</summary>
-    public class XtraForm : Form
+    public class XtraForm : Form, IContainerControl
     {
+        /// <summary>As on Windows, the form's active control is the control taking the focus
+        /// while the one losing it raises Leave (Mono raised Leave first, so a Leave handler that
+        /// lets the focus pass to Cancel found the box itself active and asked again); and a Leave
+        /// handler that puts the focus back (Select, Focus) keeps it, where Mono ignored it while
+        /// the focus was moving on.</summary>
+        public new Control ActiveControl { get { return entering ?? base.ActiveControl; } set { ((IContainerControl)this).ActiveControl = value; } }
+        Control entering, back;
+        Control IContainerControl.ActiveControl
+        {
+            get { return base.ActiveControl; }
+            set
+            {
+                if (entering != null) { if (value != entering) back = value; return; }
+                entering = value;
+                try { base.ActiveControl = value; }
+                finally { entering = null; }
+                Control f = back;
+                back = null;
+                if (f != null && f != value && IsHandleCreated)
+                    BeginInvoke((Action)delegate { if (!f.IsDisposed && f.CanFocus) f.Focus(); });
+            }
+        }
+        bool IContainerControl.ActivateControl(Control active) { ActiveControl = active; return base.ActiveControl == active; }
+
         public XtraForm() { Appearance = new AppearanceObject(); }
         public AppearanceObject Appearance { get; private set; }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
@@ -335,8 +359,22 @@ namespace DevExpress.XtraEditors
                     foreach (Form f in Application.OpenForms) if (f.Modal && f.Visible && f.IsHandleCreated && f.GetType().Name.Contains("MessageBox")) FocusWindow(f.Handle);
                 });
             DialogResult result = show();
-            if (active != null && !active.IsDisposed && active.Visible && active.IsHandleCreated) FocusWindow(active.Handle);
+            if (active != null && !active.IsDisposed && active.Visible && active.IsHandleCreated)
+            {
+                FocusWindow(active.Handle);
+                // a box shown while a click moved the focus: the clicked control takes the mouse
+                // once the box is closed, for a press whose release the box had; it gives it up,
+                // else every later click went to it and left the box again (Mono's capture)
+                active.BeginInvoke((Action)delegate { Release(active); });
+            }
             return result;
+        }
+
+        static void Release(Control c)
+        {
+            if (c.IsDisposed) return;
+            if (c.Capture && Control.MouseButtons == MouseButtons.None) c.Capture = false;
+            foreach (Control child in c.Controls) Release(child);
         }
 
         [System.Runtime.InteropServices.DllImport("libX11")] static extern IntPtr XOpenDisplay(IntPtr name);

@@ -319,9 +319,18 @@ namespace DevExpress.XtraEditors
             string text = inner.ContainsFocus && EditValue != null && !(EditValue is string) ? Properties.GetDisplayText(Properties.EditFormat, EditValue) : Properties.GetDisplayText(EditValue);
             if (inner.ContainsFocus && EditValue is string) text = (string)EditValue;
             if (inner.Text == text) return;
+            // text put in while the user types (a handler rewriting or a mask formatting it) keeps
+            // the caret after the same letters and digits, so the next key goes where it went
+            int kept = TextBox != null && inner.ContainsFocus ? TextBox.Text.Substring(0, Math.Min(TextBox.SelectionStart, TextBox.TextLength)).Count(char.IsLetterOrDigit) : -1;
             updating++;
             try { inner.Text = text; }
             finally { updating--; }
+            if (kept >= 0)
+            {
+                int at = 0;
+                for (; at < text.Length && kept > 0; at++) if (char.IsLetterOrDigit(text[at])) kept--;
+                TextBox.Select(at, 0);
+            }
             OnTextChanged(EventArgs.Empty);
         }
 
@@ -335,6 +344,10 @@ namespace DevExpress.XtraEditors
         {
             base.OnKeyPress(e);
             if (!e.Handled && !char.IsControl(e.KeyChar) && !Properties.AcceptsChar(e.KeyChar)) e.Handled = true;
+            // a numeric mask's decimal separator typed again moves the caret past the one shown
+            string sep = (Properties.Mask.Culture ?? CultureInfo.CurrentCulture).NumberFormat.NumberDecimalSeparator;
+            int shown = TextBox == null || Properties.Mask.MaskType != MaskType.Numeric || sep != e.KeyChar.ToString() ? -1 : TextBox.Text.IndexOf(sep);
+            if (!e.Handled && shown >= 0 && !TextBox.SelectedText.Contains(sep)) { TextBox.Select(shown + sep.Length, 0); e.Handled = true; }
         }
 
         public override void SelectAll() { TextBox?.SelectAll(); }

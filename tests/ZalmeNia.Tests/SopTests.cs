@@ -38,7 +38,7 @@ namespace ZalmeNia.Tests
         /// through the line details dialog the grid opens (product and quantity, OK, then Finish
         /// on the next line's dialog), and Save. Returns the document number and the messages shown.
         /// </summary>
-        private static string EnterDocument(string formName, string docType, int layout, string customer, string sourceDoc, string product, string quantity, List<string> shown, Action<DomesticInvoiceAdding> beforeSave = null)
+        private static string EnterDocument(string formName, string docType, int layout, string customer, string sourceDoc, string product, string quantity, List<string> shown, Action<DomesticInvoiceAdding> beforeSave = null, string price = null)
         {
             GlobalVeriables.ModuleType = docType == "INV" && sourceDoc == null ? "IN" : "SO";
             GlobalVeriables.FormName = formName;
@@ -68,7 +68,7 @@ namespace ZalmeNia.Tests
                         Company.Call(form, "txtInvoiceAcc_Leave", txtInvoiceAcc, EventArgs.Empty);
                     }));
                     GridView grid = Company.Field<GridView>(form, "grdViewDomesticInvoice");
-                    shown.AddRange(Company.AnsweringDialogs(() => EnteringLines(product, quantity, () =>
+                    shown.AddRange(Company.AnsweringDialogs(() => EnteringLines(product, quantity, price, () =>
                     {
                         grid.FocusedRowHandle = 0;
                         grid.FocusedColumn = grid.Columns["Product"];
@@ -143,9 +143,10 @@ namespace ZalmeNia.Tests
 
         /// <summary>
         /// Runs a step that opens the line details dialog: the first dialog gets the product and
-        /// quantity typed and OK, the next one (the following empty line) Finish.
+        /// quantity (and the unit price typed key by key, where given) and OK, the next one (the
+        /// following empty line) Finish.
         /// </summary>
-        private static void EnteringLines(string product, string quantity, Action step)
+        private static void EnteringLines(string product, string quantity, string price, Action step)
         {
             int dialogs = 0;
             using (Timer timer = new Timer { Interval = 200 })
@@ -164,6 +165,15 @@ namespace ZalmeNia.Tests
                             TextEdit txtQty = Company.Field<TextEdit>(line, "txtQty");
                             txtQty.Text = quantity;
                             Company.Call(line, "txtQty_Leave", txtQty, EventArgs.Empty);
+                            if (price != null)
+                            {
+                                TextEdit txtUnitPrice = Company.Field<TextEdit>(line, "txtUnitPrice");
+                                txtUnitPrice.Focus();
+                                txtUnitPrice.SelectAll();
+                                foreach (char key in price)
+                                    txtUnitPrice.SelectedText = key.ToString();
+                                Company.Call(line, "txtUnitPrice_Leave", txtUnitPrice, EventArgs.Empty);
+                            }
                             Company.Call(line, "btnOk_Click", line, EventArgs.Empty);
                         }
                         else
@@ -282,6 +292,18 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void InvoiceLine_UnitPriceTypedInTheLineDialog_IsSavedAtThatPrice()
+        {
+            AddCustomerAndProduct("TSC10", "TSP10");
+            List<string> shown = new List<string>();
+
+            string docNo = EnterDocument("Invoice", "INV", 5, "TSC10", null, "TSP10", "3", shown, price: "20");
+
+            Assert.DoesNotContain(shown, text => text.Contains("error"));
+            Assert.Equal(20m, SalesPurchaseTests.Value("select curUnitPrice from tblDetailTran where strSopDocNo = @No", new SqlParameter("@No", docNo)));
+        }
+
+        [Fact]
         public void ExtraDescription_EnteredWithF10_IsSavedWithTheLine()
         {
             AddCustomerAndProduct("TSC05", "TSP05");
@@ -379,7 +401,7 @@ namespace ZalmeNia.Tests
                 }));
                 Assert.Equal("TSPS1", txtDeliveryAcc.Text);
                 GridView grid = Company.Field<GridView>(form, "grdvwPOP");
-                shown.AddRange(Company.AnsweringDialogs(() => EnteringLines("TSPP1", "7", () =>
+                shown.AddRange(Company.AnsweringDialogs(() => EnteringLines("TSPP1", "7", null, () =>
                 {
                     grid.FocusedRowHandle = 0;
                     grid.FocusedColumn = grid.Columns["Product"];

@@ -968,6 +968,13 @@ namespace DevExpress.XtraGrid.Views.Base
             d[column] = value;
         }
 
+        static bool Holds(Type type, object value)
+        {
+            object v = ConvertTo(value, type);
+            Type t = Nullable.GetUnderlyingType(type) ?? type;
+            return v == DBNull.Value || t == typeof(object) || t.IsInstanceOfType(v);
+        }
+
         static object ConvertTo(object value, Type type)
         {
             if (value == null || value == DBNull.Value) return type == typeof(string) ? (object)DBNull.Value : DBNull.Value;
@@ -1831,6 +1838,8 @@ namespace DevExpress.XtraGrid.Views.Base
             object value = editor.EditValue;
             BaseContainerValidateEditorEventArgs ve = new BaseContainerValidateEditorEventArgs(value);
             if (ValidatingEditor != null) ValidatingEditor(this, ve);
+            // a value the cell's column can't hold (letters in a number column) is refused
+            if (ve.Valid && IsBound(editorColumn) && !Holds(Prop(editorColumn.FieldName).PropertyType, ve.Value)) { ve.Valid = false; ve.ErrorText = "Invalid value"; }
             if (!ve.Valid)
             {
                 InvalidValueExceptionEventArgs ie = new InvalidValueExceptionEventArgs(ve.ErrorText, null, value);

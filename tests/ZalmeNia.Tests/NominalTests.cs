@@ -215,6 +215,32 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void VatJournal_LettersTypedInTheDebitCell_AreRefusedWithTheFormStillOpen()
+        {
+            GlobalVeriables.ModuleType = "NL";
+            GlobalVeriables.UserID = "SYSTEM";
+            GlobalVeriables.DefaultDateinLoginScreen = "S";
+            using (VATJournal form = new VATJournal())
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                GridView grid = Company.Field<GridView>(form, "grdvwJournal");
+                grid.FocusedRowHandle = 0;
+                Company.AnsweringDialogs(() => grid.SetRowCellValue(0, "A/C", "8000"));
+                grid.FocusedColumn = grid.Columns["Debit"];
+                grid.ShowEditor();
+                Assert.Equal("Debit", grid.FocusedColumn.FieldName);
+                grid.ActiveEditor.Text = "abc";
+                bool closed = true;
+                List<string> shown = Company.AnsweringDialogs(() => closed = grid.CloseEditor());
+
+                Assert.False(closed);
+                Assert.Contains(shown, text => text.Contains("Invalid value"));
+                Assert.NotEqual("abc", grid.GetRowCellValue(0, "Debit").ToString());
+                Assert.True(form.Visible);
+            }
+        }
+
+        [Fact]
         public void VatReturnDetail_Box4ListsTheVatOfAVatJournal()
         {
             PostVatJournal("TNR vat journal", new object[] { "8000", "S", 45m, 0m }, new object[] { "1210", "Z", 0m, 54m });

@@ -315,7 +315,6 @@ namespace DevExpress.XtraGrid
         {
             if (value == null) return "";
             string fmt = string.IsNullOrEmpty(DisplayFormat) ? "{0}" : DisplayFormat;
-            if (!fmt.Contains("{")) fmt = "{0:" + fmt + "}";
             try { return string.Format(Format, fmt, value); }
             catch (FormatException) { return Convert.ToString(value); }
         }

@@ -5,6 +5,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 using ZalmeNia.BussinessLogic;
@@ -618,6 +619,23 @@ namespace ZalmeNia.Tests
             DataRow invoice = Company.Query(Company.Conn, "select fIsSelected, curSelectedForPayment from tblPLTranHeader where strCustCode = 'TAM01'").Rows[0];
             Assert.True(Convert.ToBoolean(invoice["fIsSelected"]));
             Assert.Equal(5m, Math.Abs(Convert.ToDecimal(invoice["curSelectedForPayment"])));
+        }
+        [Fact]
+        public void AmendPaymentList_FooterShowsTheOutstandingTotalOfTheList()
+        {
+            AddAccount("PL", "TAM02", "Amended footer supplier");
+            PostBatchPurchaseInvoice("TAM02", "TAMREF2", 20m);
+            GlobalVeriables.ModuleType = "PL";
+            using (AmendPaymentList form = new AmendPaymentList())
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                TextEdit supplier = Company.Field<TextEdit>(form, "txtSuppCode");
+                supplier.Text = "TAM02";
+                Company.AnsweringDialogs(() => Company.Call(form, "txtSuppCode_Leave", supplier, EventArgs.Empty));
+                GridColumnSummaryItem outstanding = Company.Field<GridView>(form, "grdvwAmendPayt").Columns["Outstanding"].SummaryItem;
+
+                Assert.Equal("24.00", outstanding.GetDisplayText(outstanding.SummaryValue, false));
+            }
         }
         [Fact]
         public void ChangeCustomerCode_MovesTheCustomerAndItsInvoiceToTheNewCode()

@@ -499,7 +499,33 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public ViewInfo.GridViewInfo GetViewInfo() { return new ViewInfo.GridViewInfo(this); }
 
-        public void ShowCustomization() { }
+        Form customization;
+
+        /// <summary>Opens the column chooser: a small window listing the columns, the shown ones
+        /// ticked; ticking one shows it and clearing it hides it, as the user moves the column in
+        /// or out of the view (ColumnPositionChanged).</summary>
+        public void ShowCustomization()
+        {
+            if (customization != null && !customization.IsDisposed) { customization.Activate(); return; }
+            CheckedListBox list = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true, IntegralHeight = false };
+            List<GridColumn> columns = new List<GridColumn>();
+            foreach (GridColumn c in Columns)
+            {
+                columns.Add(c);
+                list.Items.Add(c.Caption == "" ? c.FieldName : c.Caption, c.Visible);
+            }
+            list.ItemCheck += (sender, e) =>
+            {
+                columns[e.Index].Visible = e.NewValue == CheckState.Checked;
+                if (ColumnPositionChanged != null) ColumnPositionChanged(columns[e.Index], EventArgs.Empty);
+            };
+            customization = new Form { Text = "Customization", FormBorderStyle = FormBorderStyle.SizableToolWindow, ShowInTaskbar = false, StartPosition = FormStartPosition.Manual };
+            customization.Bounds = CustomizationFormBounds.Width > 0 ? CustomizationFormBounds : new Rectangle(Cursor.Position, new Size(200, 250));
+            customization.Controls.Add(list);
+            Form owner = grid == null ? null : grid.FindForm();
+            if (owner != null) owner.AddOwnedForm(customization);
+            customization.Show();
+        }
         public string GetGroupRowDisplayText(int rowHandle)
         {
             GroupRow g = GroupOf(rowHandle);

@@ -470,6 +470,32 @@ namespace ZalmeNia.Tests
             }
         }
 
+        [Fact]
+        public void SupplierListSelectColumn_HidesAndShowsTheColumnsTicked()
+        {
+            SalesPurchaseTests.AddAccount("PL", "TSE01", "Column supplier");
+            bool hidden = true, shownAgain = false;
+            List<string> shown = null;
+            OnSupplierList("TSE01", list =>
+            {
+                GridView grid = Company.Field<GridView>(list, "grdvwCustList");
+                shown = Company.AnsweringDialogs(() =>
+                {
+                    Company.Call(list, "btnSelectColumn_Click", list, EventArgs.Empty);
+                    CheckedListBox chooser = Application.OpenForms.Cast<Form>().SelectMany(form => Controls(form).OfType<CheckedListBox>()).Single();
+                    int balance = chooser.Items.IndexOf("Balance");
+                    chooser.SetItemChecked(balance, false);
+                    hidden = grid.Columns["Balance"].Visible;
+                    chooser.SetItemChecked(balance, true);
+                    shownAgain = grid.Columns["Balance"].Visible;
+                });
+            });
+
+            Assert.Empty(shown);
+            Assert.False(hidden);
+            Assert.True(shownAgain);
+        }
+
         private static IEnumerable<Control> Controls(Control parent)
         {
             foreach (Control child in parent.Controls)

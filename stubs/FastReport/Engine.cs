@@ -375,12 +375,13 @@ namespace FastReport
                 DataSourceBase ds = report.GetDataSource(table);
                 if (ds == null)
                     return m.Value;
-                if (ds.Table == null || !ds.Table.Columns.Contains(column))
+                DataColumn col = ds.Table == null ? null : ColumnOf(ds.Table, column);
+                if (col == null)
                     return "";
                 DataRow row;
                 if (!current.TryGetValue(ds.Name, out row))
                     row = ds.Table.Rows.Count > 0 ? ds.Table.Rows[0] : null;
-                return row == null ? "" : Format(row[column], format);
+                return row == null ? "" : Format(row[col], format);
             });
         }
 
@@ -392,7 +393,14 @@ namespace FastReport
                 return expression ?? "";
             if (!string.Equals(table, tableName, StringComparison.OrdinalIgnoreCase))
                 return Fill(expression, null);
-            return row.Table.Columns.Contains(column) ? row[column] : DBNull.Value;
+            DataColumn col = ColumnOf(row.Table, column);
+            return col != null ? row[col] : DBNull.Value;
+        }
+
+        /// <summary>A registered table's column named so, or else captioned so (its alias).</summary>
+        private static DataColumn ColumnOf(DataTable table, string name)
+        {
+            return table.Columns.Contains(name) ? table.Columns[name] : table.Columns.Cast<DataColumn>().FirstOrDefault(c => string.Equals(c.Caption, name, StringComparison.OrdinalIgnoreCase));
         }
 
         private static bool Split(string expression, out string table, out string column)

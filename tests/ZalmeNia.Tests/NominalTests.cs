@@ -988,6 +988,27 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void TrialBalanceFixedLayout_PrintsEachAccountsCodeAndName()
+        {
+            AddAccount("N3T1", "CA");
+            PostJournal("N3T trial", new object[] { "N3T1", 30m, 0m }, new object[] { "4900", 0m, 30m });
+            GlobalVeriables.ModuleType = "NL";
+            string html = Path.Combine(Path.GetTempPath(), "zalmenia-tb-" + Guid.NewGuid().ToString("N") + ".html");
+            List<string> shown;
+            using (rptgrdTrailBalanceOptionForm options = new rptgrdTrailBalanceOptionForm())
+            {
+                Company.AnsweringDialogs(() => options.Show());
+                // the preview's report saved as a web page, as its export writes it
+                object report = Company.Field<object>(options, "report");
+                shown = SalesPurchaseTests.ClosingDialogs(form => form.GetType().Name == "PreviewForm", () => Company.Call(options, "btnOk_Click", options, EventArgs.Empty),
+                    preview => Company.Call(report, "Export", Activator.CreateInstance(report.GetType().Assembly.GetType("FastReport.Export.Html.HTMLExport")), html));
+            }
+
+            Assert.Empty(shown);
+            Assert.Contains("N3T1 - N3T1 account", File.ReadAllText(html));
+        }
+
+        [Fact]
         public void BankReconciliationReport_PrintsTheScreensFiguresAndWhichLinesAreTicked()
         {
             Transfer("1200", "1210", "21.00", "N3R1");

@@ -215,6 +215,32 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void VatJournal_LettersTypedInTheDebitCell_AreRefusedWithTheFormStillOpen()
+        {
+            GlobalVeriables.ModuleType = "NL";
+            GlobalVeriables.UserID = "SYSTEM";
+            GlobalVeriables.DefaultDateinLoginScreen = "S";
+            using (VATJournal form = new VATJournal())
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                GridView grid = Company.Field<GridView>(form, "grdvwJournal");
+                grid.FocusedRowHandle = 0;
+                Company.AnsweringDialogs(() => grid.SetRowCellValue(0, "A/C", "8000"));
+                grid.FocusedColumn = grid.Columns["Debit"];
+                grid.ShowEditor();
+                Assert.Equal("Debit", grid.FocusedColumn.FieldName);
+                grid.ActiveEditor.Text = "abc";
+                bool closed = true;
+                List<string> shown = Company.AnsweringDialogs(() => closed = grid.CloseEditor());
+
+                Assert.False(closed);
+                Assert.Contains(shown, text => text.Contains("Invalid value"));
+                Assert.NotEqual("abc", grid.GetRowCellValue(0, "Debit").ToString());
+                Assert.True(form.Visible);
+            }
+        }
+
+        [Fact]
         public void VatReturnDetail_Box4ListsTheVatOfAVatJournal()
         {
             PostVatJournal("TNR vat journal", new object[] { "8000", "S", 45m, 0m }, new object[] { "1210", "Z", 0m, 54m });
@@ -959,6 +985,27 @@ namespace ZalmeNia.Tests
 
             Assert.Equal(45m, (decimal)ReportRow(StandardReport("rptBalanceSheet", null, posted), "N3A1")["Period"]);
             Assert.Equal(0m, (decimal)ReportRow(StandardReport("rptBalanceSheet", null, posted.AddDays(-1)), "N3A1")["Period"]);
+        }
+
+        [Fact]
+        public void TrialBalanceFixedLayout_PrintsEachAccountsCodeAndName()
+        {
+            AddAccount("N3T1", "CA");
+            PostJournal("N3T trial", new object[] { "N3T1", 30m, 0m }, new object[] { "4900", 0m, 30m });
+            GlobalVeriables.ModuleType = "NL";
+            string html = Path.Combine(Path.GetTempPath(), "zalmenia-tb-" + Guid.NewGuid().ToString("N") + ".html");
+            List<string> shown;
+            using (rptgrdTrailBalanceOptionForm options = new rptgrdTrailBalanceOptionForm())
+            {
+                Company.AnsweringDialogs(() => options.Show());
+                // the preview's report saved as a web page, as its export writes it
+                object report = Company.Field<object>(options, "report");
+                shown = SalesPurchaseTests.ClosingDialogs(form => form.GetType().Name == "PreviewForm", () => Company.Call(options, "btnOk_Click", options, EventArgs.Empty),
+                    preview => Company.Call(report, "Export", Activator.CreateInstance(report.GetType().Assembly.GetType("FastReport.Export.Html.HTMLExport")), html));
+            }
+
+            Assert.Empty(shown);
+            Assert.Contains("N3T1 - N3T1 account", File.ReadAllText(html));
         }
 
         [Fact]

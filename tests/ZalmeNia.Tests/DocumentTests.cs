@@ -333,6 +333,55 @@ namespace ZalmeNia.Tests
                 Company.Execute("update tblNlOptions set fisShowDeleteOption = @Before", new SqlParameter("@Before", before));
             }
         }
+        [Fact]
+        public void InvoiceEdit_SavedWithANewOrderReference_KeepsOneSalesLedgerEntry()
+        {
+            SopTests.AddCustomerAndProduct("TDE01", "TDEP01");
+            List<string> shown = new List<string>();
+            string docNo = SopTests.EnterDocument("Invoice", "INV", 5, "TDE01", null, "TDEP01", "2", shown);
+            // Opened as the invoice list's Edit opens the focused invoice: for viewing, where the
+            // Save button reads Edit and opens it for changes; Save then stores them.
+            DataTable list = new DataTable();
+            list.Columns.Add("Doc No");
+            list.Rows.Add(docNo);
+            using (DomesticInvoiceAdding entry = new DomesticInvoiceAdding(true) { curLayoutCode = 5, dtDocumentList = list, originalDocCode = docNo })
+            {
+                shown.AddRange(Company.AnsweringDialogs(() => entry.Show()));
+                shown.AddRange(Company.AnsweringDialogs(() => Company.Call(entry, "btnSave_Click", entry, EventArgs.Empty)));
+                Company.Field<TextEdit>(entry, "txtCustOrderRef").Text = "TDE-ORDER";
+                shown.AddRange(Company.AnsweringDialogs(() => SopTests.ClosingPrintDialogs(shown, () => Company.Call(entry, "btnSave_Click", entry, EventArgs.Empty))));
+            }
+
+            Assert.Equal("TDE-ORDER", Company.Query(Company.Conn, "select strCustOrderRef from tblHeaderTran where strSopDocNo = @No", new SqlParameter("@No", docNo)).Rows[0][0].ToString().Trim());
+            Assert.DoesNotContain(shown, text => text.Contains("error"));
+            Assert.Equal(1m, SalesPurchaseTests.Value("select count(*) from tblTranHeader where strCustCode = 'TDE01'"));
+            Assert.Equal(1m, SalesPurchaseTests.Value("select count(*) from tblInvoiceDetail where curSLJrnlNo in (select curSLJrnlNo from tblTranHeader where strCustCode = 'TDE01')"));
+            Assert.Equal(24m, SalesPurchaseTests.Value("select curCustBal from tblCustomerMaster where strCustCode = 'TDE01'"));
+        }
+
+        [Fact]
+        public void DeleteDocuments_DeletingAnInvoiceGivesBackItsFreeStock()
+        {
+            SopTests.AddCustomerAndProduct("TDD01", "TDDP01");
+            string docNo = SopTests.EnterDocument("Invoice", "INV", 5, "TDD01", null, "TDDP01", "3", new List<string>());
+            Assert.Equal(97m, SalesPurchaseTests.Value("select curFreeQty from tblDorrevikSummary where strDorrevikCode = 'TDDP01'"));
+            bool opened = false;
+            WithList("IN", list => opened = Company.Opens<DeleteDocuments>(() => list.barBtnDeleteDocument_ItemClick(null, null), form =>
+            {
+                Company.Field<ComboBoxEdit>(form, "cmbDocType").SelectedItem = "Invoice";
+                Company.Field<TextEdit>(form, "txtFromDocNo").Text = docNo;
+                Company.Field<TextEdit>(form, "txtToDocNo").Text = docNo;
+                Company.Field<CheckEdit>(form, "chkStatusAll").Checked = true;
+                Company.Call(form, "btnOk_Click", null, EventArgs.Empty);
+            }));
+
+            Assert.True(opened);
+            Assert.Equal(0, Company.Query(Company.Conn, "select strSopDocNo from tblHeaderTran where strSopDocNo = @No", new SqlParameter("@No", docNo)).Rows.Count);
+            DataRow stock = Company.Query(Company.Conn, "select curPhysicalQty, curFreeQty from tblDorrevikSummary where strDorrevikCode = 'TDDP01'").Rows[0];
+            Assert.Equal(100m, Convert.ToDecimal(stock["curPhysicalQty"]));
+            Assert.Equal(100m, Convert.ToDecimal(stock["curFreeQty"]));
+        }
+
             /// <summary>A purchase order of DLSUP kept as periodic document docNo, with its periodic
         /// entry: frequency copies a month from first to final, generated of them, last on recent.</summary>
         private static void SavePeriodicPurchaseOrder(string docNo, int frequency, int generated, DateTime first, DateTime final, DateTime? recent)

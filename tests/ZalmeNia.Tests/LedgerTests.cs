@@ -601,23 +601,7 @@ namespace ZalmeNia.Tests
         {
             SalesPurchaseTests.AddAccount("PL", "TRP01", "Reallocated supplier");
             SalesPurchaseTests.PostBatchPurchaseInvoice("TRP01", "TRPINV", 10m);
-            GlobalVeriables.ModuleType = "PL";
-            PaymentsMadeRecevieFrom.selectedAccount = "TRP01";
-            PaymentsMadeRecevieFrom.formName = "Payments";
-            PaymentsMadeRecevieFrom.FormshowName = "Supplier Payments";
-            using (PaymentsMadeRecevieFrom form = new PaymentsMadeRecevieFrom())
-            {
-                Company.AnsweringDialogs(() => form.Show());
-                Company.Field<TextEdit>(form, "txtFolio").Text = "CHQ7";
-                TextEdit amount = Company.Field<TextEdit>(form, "txtPaytAmt");
-                amount.Text = "12";
-                Company.AnsweringDialogs(() =>
-                {
-                    Company.Call(form, "txtPaytAmt_Leave", amount, EventArgs.Empty);
-                    Company.Call(form, "btnAutomatic_Click", form, EventArgs.Empty);
-                });
-                ClosingDialogs(dialog => dialog.GetType().Name == "PreviewForm", () => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
-            }
+            SalesPurchaseTests.PostSupplierPayment("TRP01", "CHQ7", "12");
             Assert.Equal(12m, Math.Abs(SalesPurchaseTests.Value("select sum(curAmount) from tblPLInvPaytLink where strCustCode = 'TRP01'")));
 
             object tracking = Company.Query(Company.Conn, "select fIsUsePaymentTrack from tblPLOptions").Rows[0][0];

@@ -33,13 +33,13 @@ namespace ZalmeNia.Tests
         }
 
 
-        /// <summary>Enters one batch invoice line dated date (sales to 4000, purchases to 5000,
-        /// standard VAT) and saves it, answering its dialogs.</summary>
-        private static void PostBatchInvoice(string module, string account, string reference, DateTime date, decimal net)
+        /// <summary>Enters one batch invoice (or credit note) line dated date (sales to 4000,
+        /// purchases to 5000, standard VAT) and saves it, answering its dialogs.</summary>
+        private static void PostBatchInvoice(string module, string account, string reference, DateTime date, decimal net, bool credit = false)
         {
             GlobalVeriables.ModuleType = module;
-            GlobalVeriables.FormName = "BatchInvoice";
-            GlobalVeriables.curDocType = "INV";
+            GlobalVeriables.FormName = credit ? "BatchCreditNotes" : "BatchInvoice";
+            GlobalVeriables.curDocType = credit ? "CRN" : "INV";
             using (BatchInvoice form = new BatchInvoice())
             {
                 Company.AnsweringDialogs(() => form.Show());
@@ -331,6 +331,44 @@ namespace ZalmeNia.Tests
             Assert.Equal("Over 1 prd.", older["AgeingDesc3"]);
             Assert.Equal(240m, Amount(older, "AgeingBal3"));
             Assert.Equal(360m, Amount(Row(aged, "RefNo", "RA03C"), "AgeingBal6"));
+        }
+
+        private static decimal Bands(DataRow row)
+        {
+            return Enumerable.Range(1, 6).Sum(band => Convert.ToDecimal(row["AgeingBal" + band]));
+        }
+
+        [Fact]
+        public void SalesAgedRetrospective_NetsTheReceiptAndTheCreditNoteIntoTheBands()
+        {
+            SalesPurchaseTests.AddAccount("SL", "RA12", "Retrospective credited customer");
+            PostBatchInvoice("SL", "RA12", "RA12A", new DateTime(2026, 12, 10), 100m);
+            PostBatchInvoice("SL", "RA12", "RA12B", new DateTime(2026, 10, 20), 200m);
+            PostBatchInvoice("SL", "RA12", "RA12C", new DateTime(2026, 11, 5), 50m, credit: true);
+            // Allocated automatically to the older invoice, which keeps 120 of its 240.
+            SalesPurchaseTests.PostCustomerReceipt("RA12", "RA12R", "120");
+
+            DataTable aged = Retrospective("SL", "RA12", DateTime.Today, true);
+
+            // Negatives hidden (the options' default): the credit note comes off the older invoice.
+            Assert.Equal(120m, Bands(Row(aged, "RefNo", "RA12A")));
+            Assert.Equal(60m, Bands(Row(aged, "RefNo", "RA12B")));
+            Assert.Equal(0m, Bands(Row(aged, "RefNo", "RA12C")));
+            Assert.Equal(180m, aged.Rows.Cast<DataRow>().Sum(row => Bands(row)));
+        }
+
+        [Fact]
+        public void PurchaseAgedRetrospective_LeavesOutAnInvoicePaidUpToThePaymentDate()
+        {
+            SalesPurchaseTests.AddAccount("PL", "RA13", "Retrospective paid supplier");
+            PostBatchInvoice("PL", "RA13", "RA13A", new DateTime(2026, 12, 10), 100m);
+            PostBatchInvoice("PL", "RA13", "RA13B", new DateTime(2026, 10, 20), 200m);
+            SalesPurchaseTests.PostSupplierPayment("RA13", "RA13P", "240");
+
+            DataTable aged = Retrospective("PL", "RA13", DateTime.Today, true);
+
+            Assert.Equal(120m, Bands(Row(aged, "RefNo", "RA13A")));
+            Assert.Equal(120m, aged.Rows.Cast<DataRow>().Sum(row => Bands(row)));
         }
 
         [Fact]

@@ -234,21 +234,19 @@ namespace ZalmeNia.Tests
             Assert.Equal(1m, Value("select count(*) from tblPLInvPaytLink where strCustCode = 'TBA01'"));
         }
 
-        [Fact]
-        public void SupplierPayment_AllocatedAutomaticallyToTheInvoice_MarksItPaid()
+        /// <summary>Enters a supplier payment as the Payments screen does and allocates it automatically.</summary>
+        internal static void PostSupplierPayment(string supplier, string cheque, string amountText)
         {
-            AddAccount("PL", "TPY01", "Paid supplier");
-            PostBatchPurchaseInvoice("TPY01", "TPYREF", 50m);
             GlobalVeriables.ModuleType = "PL";
-            PaymentsMadeRecevieFrom.selectedAccount = "TPY01";
+            PaymentsMadeRecevieFrom.selectedAccount = supplier;
             PaymentsMadeRecevieFrom.formName = "Payments";
             PaymentsMadeRecevieFrom.FormshowName = "Supplier Payments";
             using (PaymentsMadeRecevieFrom form = new PaymentsMadeRecevieFrom())
             {
                 Company.AnsweringDialogs(() => form.Show());
-                Company.Field<TextEdit>(form, "txtFolio").Text = "CHQ1";
+                Company.Field<TextEdit>(form, "txtFolio").Text = cheque;
                 TextEdit amount = Company.Field<TextEdit>(form, "txtPaytAmt");
-                amount.Text = "60";
+                amount.Text = amountText;
                 Company.AnsweringDialogs(() =>
                 {
                     Company.Call(form, "txtPaytAmt_Leave", amount, EventArgs.Empty);
@@ -257,11 +255,58 @@ namespace ZalmeNia.Tests
                 // Saying yes to the remittance advice shows it in a report preview, closed unread.
                 ClosingDialogs(dialog => dialog.GetType().Name == "PreviewForm", () => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
             }
+        }
+
+        [Fact]
+        public void SupplierPayment_AllocatedAutomaticallyToTheInvoice_MarksItPaid()
+        {
+            AddAccount("PL", "TPY01", "Paid supplier");
+            PostBatchPurchaseInvoice("TPY01", "TPYREF", 50m);
+            PostSupplierPayment("TPY01", "CHQ1", "60");
 
             Assert.Equal(0m, Value("select curUnAdjustAmount from tblPLTranHeader where strCustCode = 'TPY01' and strSecondDocType <> 'PYT'"));
             Assert.Equal(-60m, Value("select curTotalTranAmount from tblPLTranHeader where strCustCode = 'TPY01' and strSecondDocType = 'PYT'"));
             Assert.Equal(0m, Value("select curCustBal from tblPLCustomerMaster where strCustCode = 'TPY01'"));
             Assert.Equal(60m, Value("select sum(curAmount) from tblPLInvPaytLink where strCustCode = 'TPY01'"));
+        }
+
+        [Fact]
+        public void SupplierPayment_ToAHomeCurrencySupplier_JournalsThePaymentItself()
+        {
+            AddAccount("PL", "TPJ01", "Journalled supplier");
+            PostBatchPurchaseInvoice("TPJ01", "TPJREF", 50m);
+            PostBatchPurchaseInvoice("TPJ01", "TPJRE2", 40m);
+            PostSupplierPayment("TPJ01", "CHQ3", "100");
+
+            SqlParameter journal() => new SqlParameter("@No", Value("select curNlJrnlNo from tblPLTranHeader where strCustCode = 'TPJ01' and strSecondDocType = 'PYT'"));
+            Assert.Equal(100m, Value("select sum(curCr) from tblNlTran where curNlJrnlNo = @No and strNlAccCode = '1200'", journal()));
+            Assert.Equal(100m, Value("select sum(curDr) from tblNlTran where curNlJrnlNo = @No", journal()));
+        }
+
+        [Fact]
+        public void PaymentStatistics_TotalPaymentCountsAPaymentOfTwoInvoicesOnce()
+        {
+            AddAccount("PL", "TPT01", "Twice paid supplier");
+            PostBatchPurchaseInvoice("TPT01", "TPTREF", 50m);
+            PostBatchPurchaseInvoice("TPT01", "TPTRE2", 40m);
+            PostSupplierPayment("TPT01", "CHQ4", "108");
+            GlobalVeriables.ModuleType = "PL";
+            DataTable report = null;
+            using (rptgrdPaymentStatisticsOptionForm options = new rptgrdPaymentStatisticsOptionForm())
+            {
+                Company.AnsweringDialogs(() => options.Show());
+                Company.Field<DateEdit>(options, "datFromPeriod").DateTime = DateTime.Today.AddDays(-1);
+                Company.Field<DateEdit>(options, "datToPeriod").DateTime = DateTime.Today.AddDays(1);
+                ClosingDialogs(form => form is rptgrdPaymentStatistics, () => Company.Call(options, "btnOk_Click", options, EventArgs.Empty),
+                    form => report = ((rptgrdPaymentStatistics)form).dtReport.Copy());
+            }
+
+            // A payment's rows follow each invoice it paid, without the invoice's paid days.
+            var payments = report.AsEnumerable().Where(row => row["Entry No."].ToString() != "" && row["Paid Days (Days)"].ToString() == "").ToList();
+            string paid = Value("select curSlJrnlNo from tblPLTranHeader where strCustCode = 'TPT01' and strSecondDocType = 'PYT'").ToString("0");
+            Assert.Equal(2, payments.Count(row => row["Entry No."].ToString() == paid));
+            decimal once = payments.GroupBy(row => row["Entry No."].ToString()).Sum(entry => Convert.ToDecimal(entry.First()["Amount"]));
+            Assert.Equal(once, Convert.ToDecimal(RowWith(report, "Amount", "Total Payment")["Allocated"]));
         }
 
         [Fact]
@@ -705,7 +750,7 @@ namespace ZalmeNia.Tests
         }
 
         /// <summary>Enters a customer receipt as the Receipts screen does and allocates it automatically.</summary>
-        private static void PostCustomerReceipt(string customer, string reference, string amountText)
+        internal static void PostCustomerReceipt(string customer, string reference, string amountText)
         {
             GlobalVeriables.ModuleType = "SL";
             PaymentsMadeRecevieFrom.selectedAccount = customer;

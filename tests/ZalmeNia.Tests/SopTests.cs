@@ -22,7 +22,7 @@ namespace ZalmeNia.Tests
     public class SopTests
     {
         /// <summary>A customer on standard VAT on the price code given, and a product costing 6.00, sold at 10.00 (price 1), with 100 in stock.</summary>
-        private static void AddCustomerAndProduct(string customer, string product, string priceCode = "1")
+        internal static void AddCustomerAndProduct(string customer, string product, string priceCode = "1")
         {
             Company.Execute("insert into tblCustomerMaster (strCustCode, strCustName, strAddress1, strCurCode, strCountryCode, strCustSalesAccCode, strCustControlAccCode, strVATCode, strInvPriceCode, curCustDisc, curSetlDisc, strDefaWHCode, intCrDays, curCrLimit, curCustBal, curCustTurnOver) values (@Code, 'Sales test customer', '1 Test Road', 'GBP', 'GB', '4000', '1100', 'S', @PriceCode, 0, 0, 'WHOUSE', 30, 10000, 0, 0)",
                 new SqlParameter("@Code", customer), new SqlParameter("@PriceCode", priceCode));
@@ -38,7 +38,7 @@ namespace ZalmeNia.Tests
         /// through the line details dialog the grid opens (product and quantity, OK, then Finish
         /// on the next line's dialog), and Save. Returns the document number and the messages shown.
         /// </summary>
-        private static string EnterDocument(string formName, string docType, int layout, string customer, string sourceDoc, string product, string quantity, List<string> shown, Action<DomesticInvoiceAdding> beforeSave = null)
+        internal static string EnterDocument(string formName, string docType, int layout, string customer, string sourceDoc, string product, string quantity, List<string> shown, Action<DomesticInvoiceAdding> beforeSave = null)
         {
             GlobalVeriables.ModuleType = docType == "INV" && sourceDoc == null ? "IN" : "SO";
             GlobalVeriables.FormName = formName;
@@ -87,7 +87,7 @@ namespace ZalmeNia.Tests
         /// noted in shown as "Preview: " and its title, then closed; the printer choice, asked for
         /// when the machine has no default printer, is noted as "Printer choice" and cancelled.
         /// </summary>
-        private static void ClosingPrintDialogs(List<string> shown, Action step)
+        internal static void ClosingPrintDialogs(List<string> shown, Action step)
         {
             using (Timer timer = new Timer { Interval = 200 })
             {

@@ -131,13 +131,17 @@ namespace ZalmeNia.BussinessLogic
         /// as they are (a bin is only filled in when the row has none), the last move date is
         /// set and the last issue date only when stock is issued. curTotalCost and
         /// QtyForAvgPrice (the value and quantity in parts that the movement brings in or takes
-        /// back) move the product's average cost price, before the quantities change.
+        /// back) move the product's average cost price, before the quantities change, on a line
+        /// that issues nothing and whose QtyForAvgPrice is the change it makes to physical stock
+        /// (QtyForAvgPrice 0 with a value: a change of price alone). Other lines leave the
+        /// average: stock leaves at the average, and issues, transfers and adjustments pass
+        /// other figures (the quantity issued unsigned, the line's unit price with no quantity).
         /// </summary>
         public void AddDorrevikSummary(SqlTransaction trans)
         {
             try
             {
-                if (curTotalCost != 0 || QtyForAvgPrice != 0)
+                if ((curTotalCost != 0 || QtyForAvgPrice != 0) && QtyForAvgPrice == PhysicalQty && QtyIssued == 0)
                 {
                     updateAverageCost(trans);
                 }

@@ -1519,7 +1519,9 @@ namespace ZalmeNia.Presentation_Layar
                                 // The source warehouse summary is reduced by the part count
                                 // (QtyIssued, with negative PhysicalQty and FreeQty). The
                                 // destination, in the else branch, is increased by the same count
-                                // as QtyReceived.
+                                // as QtyReceived, with no quantity for the average cost (sPOP is
+                                // reused, so it would carry the issuing line's): a transfer moves
+                                // no value.
                                 if (j == 0)
                                 {
                                     sPOP.WhCode = grdvwDorrevikTransfer.GetRowCellValue(i, grdvwDorrevikTransfer.Columns["From WH"]).ToString().Trim();
@@ -1536,6 +1538,7 @@ namespace ZalmeNia.Presentation_Layar
                                     sPOP.WhCode = grdvwDorrevikTransfer.GetRowCellValue(i, grdvwDorrevikTransfer.Columns["To WH"]).ToString().Trim();
                                     sPOP.QtyIssued = 0.00M;
                                     sPOP.QtyReceived = (decimal)((tmpQty * partsPerUnit) + tmpPQty);
+                                    sPOP.QtyForAvgPrice = 0.00M;
                                     sPOP.PhysicalQty = (decimal)((tmpQty * partsPerUnit) + tmpPQty);
                                     sPOP.FreeQty = (decimal)((tmpQty * partsPerUnit) + tmpPQty);
                                 }

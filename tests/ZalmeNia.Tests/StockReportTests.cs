@@ -262,12 +262,17 @@ namespace ZalmeNia.Tests
         public void AdjustmentAnalysis_TotalsTheCostOfEachAdjustmentCode()
         {
             StockTests.Product("SRAA1", 2.5m);
-            Company.Execute("insert into tblAdjustmentMaster (strAdjCode, strAdjDesc, strAdjType) values ('SRAAPLUS', 'Found', 'P')");
+            Company.Execute("insert into tblWhMst (strWhCode, strWhDesc) values ('SRAAWH', 'Analysis store')");
+            Company.Execute("insert into tblAdjustmentMaster (strAdjCode, strAdjDesc, strAdjType) values ('SRAAPLUS', 'Found', 'P'), ('SRAADAM', 'Damaged', 'N')");
             Assert.Empty(StockTests.Adjust("SRAADOC", "SRAAPLUS", "SRAA1", "4"));
+            // Neither the damaged stock nor the transfer moves the average cost (2.50) the lines are valued at.
+            Assert.Empty(StockTests.Adjust("SRAADOC2", "SRAADAM", "SRAA1", "1"));
+            Assert.Empty(StockTests.Transfer("SRAATRF", "SRAA1", "WHOUSE", "SRAAWH", "2"));
 
             DataTable report = Analysis("Adjustment Analysis-Options", "SRAA1");
-            DataRow total = report.Rows.Cast<DataRow>().Single(row => row["Quantity Adjusted"].ToString() == "SRAAPLUS");
-            Assert.Equal(10m, Convert.ToDecimal(total["Cost Value"]));
+            Func<string, decimal> costValue = code => Convert.ToDecimal(report.Rows.Cast<DataRow>().Single(row => row["Quantity Adjusted"].ToString() == code)["Cost Value"]);
+            Assert.Equal(10m, costValue("SRAAPLUS"));
+            Assert.Equal(-2.5m, costValue("SRAADAM"));
         }
 
         [Fact]

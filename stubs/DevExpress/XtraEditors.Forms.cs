@@ -243,10 +243,13 @@ namespace DevExpress.XtraEditors
             get { return base.ActiveControl; }
             set
             {
-                if (entering != null) { if (value != entering) back = value; return; }
+                if (entering != null && !entering.Contains(value)) { if (value != entering) back = value; return; }
+                // the focus going on into the entering control (an editor's own box) is no move away
+                Control outer = entering;
                 entering = value;
                 try { base.ActiveControl = value; }
-                finally { entering = null; }
+                finally { entering = outer; }
+                if (outer != null) return;
                 Control f = back;
                 back = null;
                 if (f != null && f != value && IsHandleCreated)

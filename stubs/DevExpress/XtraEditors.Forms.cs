@@ -348,6 +348,8 @@ namespace DevExpress.XtraEditors
         /// (into a grid cell editor a handler opened after its message) were lost.</summary>
         static DialogResult Shown(Func<DialogResult> show)
         {
+            if (!keysFiltered) Application.AddMessageFilter(new BoxKeys());
+            keysFiltered = true;
             Form active = Form.ActiveForm;
             if (active == null)
                 foreach (Form f in Application.OpenForms) if (f.Visible && f.Enabled) active = f;
@@ -368,6 +370,24 @@ namespace DevExpress.XtraEditors
                 active.BeginInvoke((Action)delegate { Release(active); });
             }
             return result;
+        }
+
+        static bool keysFiltered;
+        /// <summary>Mono's message box reads its third button for the I key (Ignore), which a box
+        /// of one or two buttons lacks: the key threw NullReferenceException and ended the
+        /// program. There the key is dropped, as such a box ignores it on Windows.</summary>
+        sealed class BoxKeys : IMessageFilter
+        {
+            public bool PreFilterMessage(ref Message m)
+            {
+                if (m.Msg != 0x0102 || ((int)m.WParam | 0x20) != 'i') return false;
+                Control c = Control.FromHandle(m.HWnd);
+                Form box = c == null ? null : c as Form ?? c.FindForm();
+                if (box == null || !box.GetType().Name.Contains("MessageBox")) return false;
+                int buttons = 0;
+                foreach (Control child in box.Controls) if (child is Button) buttons++;
+                return buttons < 3;
+            }
         }
 
         static void Release(Control c)

@@ -506,21 +506,29 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// or out of the view (ColumnPositionChanged).</summary>
         public void ShowCustomization()
         {
-            if (customization != null && !customization.IsDisposed) { customization.Activate(); return; }
+            // opened again, it lists the view's columns as they are now
+            if (customization != null && !customization.IsDisposed) customization.Close();
             CheckedListBox list = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true, IntegralHeight = false };
-            List<GridColumn> columns = new List<GridColumn>();
-            foreach (GridColumn c in Columns)
-            {
-                columns.Add(c);
-                list.Items.Add(c.Caption == "" ? c.FieldName : c.Caption, c.Visible);
-            }
+            // the shown columns in their order, then the hidden ones
+            List<GridColumn> columns = new List<GridColumn>(VisibleColumns);
+            foreach (GridColumn c in Columns) if (!columns.Contains(c)) columns.Add(c);
+            foreach (GridColumn c in columns) list.Items.Add(c.Caption == "" ? c.FieldName : c.Caption, c.Visible);
             list.ItemCheck += (sender, e) =>
             {
-                columns[e.Index].Visible = e.NewValue == CheckState.Checked;
+                if (e.NewValue != CheckState.Checked) columns[e.Index].Visible = false;
+                else
+                {
+                    // a column ticked is shown after the ticked ones listed above it
+                    int at = 0;
+                    for (int i = 0; i < e.Index; i++) if (list.GetItemChecked(i)) at++;
+                    columns[e.Index].VisibleIndex = at;
+                }
                 if (ColumnPositionChanged != null) ColumnPositionChanged(columns[e.Index], EventArgs.Empty);
             };
             customization = new Form { Text = "Customization", FormBorderStyle = FormBorderStyle.SizableToolWindow, ShowInTaskbar = false, StartPosition = FormStartPosition.Manual };
-            customization.Bounds = CustomizationFormBounds.Width > 0 ? CustomizationFormBounds : new Rectangle(Cursor.Position, new Size(200, 250));
+            Rectangle screen = Screen.FromPoint(Cursor.Position).WorkingArea;
+            Rectangle bounds = CustomizationFormBounds.Width > 0 ? CustomizationFormBounds : new Rectangle(Cursor.Position, new Size(200, 300));
+            customization.Bounds = new Rectangle(Math.Max(screen.Left, Math.Min(bounds.X, screen.Right - bounds.Width)), Math.Max(screen.Top, Math.Min(bounds.Y, screen.Bottom - bounds.Height)), bounds.Width, bounds.Height);
             customization.Controls.Add(list);
             Form owner = grid == null ? null : grid.FindForm();
             if (owner != null) owner.AddOwnedForm(customization);

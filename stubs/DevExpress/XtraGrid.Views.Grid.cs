@@ -507,7 +507,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void ShowCustomization()
         {
             // opened again, it lists the view's columns as they are now
-            if (customization != null && !customization.IsDisposed) customization.Close();
+            if (customization != null && !customization.IsDisposed) customization.Dispose();
             CheckedListBox list = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true, IntegralHeight = false };
             // the shown columns in their order, then the hidden ones
             List<GridColumn> columns = new List<GridColumn>(VisibleColumns);
@@ -530,6 +530,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             Rectangle bounds = CustomizationFormBounds.Width > 0 ? CustomizationFormBounds : new Rectangle(Cursor.Position, new Size(200, 300));
             customization.Bounds = new Rectangle(Math.Max(screen.Left, Math.Min(bounds.X, screen.Right - bounds.Width)), Math.Max(screen.Top, Math.Min(bounds.Y, screen.Bottom - bounds.Height)), bounds.Width, bounds.Height);
             customization.Controls.Add(list);
+            // a button of its own closes it (Escape too): without a window manager its title bar has none that
+            // works, and Mono refuses Close to a form shown beside a modal one (the dashboard), so it is disposed
+            Button close = new Button { Text = "Close", Dock = DockStyle.Bottom };
+            close.Click += delegate { close.FindForm().Dispose(); };
+            customization.Controls.Add(close);
+            customization.CancelButton = close;
             Form owner = grid == null ? null : grid.FindForm();
             if (owner != null) owner.AddOwnedForm(customization);
             customization.Show();

@@ -4596,8 +4596,8 @@ CREATE PROCEDURE [dbo].[sp_TranDetails]
     @ExtraRef nvarchar(4000) = NULL
 AS
 BEGIN
-    -- Saving an edited document sends its own numbers again: its entry is replaced.
-    IF EXISTS (SELECT 1 FROM [dbo].[tblTranHeader] WHERE [curSLJrnlNo] = @SLJrnlNo)
+    -- Saving an edited document sends its own numbers (and reference) again: its entry is replaced.
+    IF EXISTS (SELECT 1 FROM [dbo].[tblTranHeader] WHERE [curSLJrnlNo] = @SLJrnlNo AND ISNULL([strVouchRef], '') = ISNULL(@VouchRef, ''))
         UPDATE [dbo].[tblTranHeader] SET
             [curNlJrnlNo] = @NlJrnlNo,
             [strCustCode] = @CustCode,
@@ -4653,7 +4653,7 @@ BEGIN
             [fIsSpareField] = @FlsSpareField,
             [strNotes] = @Notes,
             [strOptionalRef] = @ExtraRef
-        WHERE [curSLJrnlNo] = @SLJrnlNo
+        WHERE [curSLJrnlNo] = @SLJrnlNo AND ISNULL([strVouchRef], '') = ISNULL(@VouchRef, '')
     ELSE
         INSERT INTO [dbo].[tblTranHeader] ([curSLJrnlNo], [curNlJrnlNo], [strCustCode], [datTranDate], [sngPeriod], [intYearNo], [strVouchRef], [strVouchDesc], [strInvDocRef], [strExpEntryNo], [strDestCountry], [intPaytDays], [datDueDate], [curSettleDiscAmount], [curBasicPaytAmount], [curTotalTranAmount], [curAllocAmount], [curUnAdjustAmount], [sngPeriodCleared], [intYearNoCleared], [datDateCleared], [curOutStandAtStartOfPrd], [strPrimaryDocType], [strSecondDocType], [strTranType], [strNLBankAccCode], [strFolioRef], [strFolioDesc], [curFCSettleDiscAmount], [curFCBasicPaytAmount], [curFCTotalTranAmount], [curFCAllocAmount], [curFCUnAdjustAmount], [curFCOutStandAtStartOfPrd], [strCurrencyCode], [curExchangeRate], [strConvMethod], [curSpareField], [strSpareText], [intRecSource], [strUserID], [datModifiedOn], [strVerNo], [fIsBankReconciled], [fIsDeleted], [fIsDisputed], [fIsExported], [fIsForex], [fIsHidden], [fIsPostedToNL], [fIsPrintAd], [fIsReversed], [fIsSpareField], [strNotes], [strOptionalRef])
         VALUES (@SLJrnlNo, @NlJrnlNo, @CustCode, @TranDate, @Period, @YearNo, @VouchRef, @VouchDesc, @InvDocRef, @ExpEntryNo, @DestCountry, @PaytDays, @DueDate, @SettleDiscAmount, @BasicPaytAmount, @TotalTranAmount, @AllocAmount, @UnAdjustAmount, @PeriodCleared, @YearNoCleared, @DateCleared, @OutStandAtStartOfPrd, @PrimaryDocType, @SecondDocType, @TranType, @NLBankAccCode, @FolioRef, @FolioDesc, @FCSettleDiscAmount, @FCBasicPaytAmount, @FCTotalTranAmount, @FCAllocAmount, @FCUnAdjustAmount, @FCOutStandAtStartOfPrd, @CurrencyCode, @ExchangeRate, @ConvMethod, @SpareField, @SpareText, @RecSource, @UserID, @ModifiedOn, @VerNo, @FlsBankReconciled, @FlsDeleted, @FlsDisputed, @FlsExported, @FlsForex, @FlsHidden, @FlsPostedToNL, @FlsPrintAd, @FlsReversed, @FlsSpareField, @Notes, @ExtraRef)

@@ -361,8 +361,9 @@ namespace ZalmeNia.Tests
         public void PurchaseAgedRetrospective_LeavesOutAnInvoicePaidUpToThePaymentDate()
         {
             SalesPurchaseTests.AddAccount("PL", "RA13", "Retrospective paid supplier");
-            PostBatchInvoice("PL", "RA13", "RA13A", new DateTime(2026, 12, 10), 100m);
-            PostBatchInvoice("PL", "RA13", "RA13B", new DateTime(2026, 10, 20), 200m);
+            // Paid within 30 days, as the payment statistics test expects of every payment of the day.
+            PostBatchInvoice("PL", "RA13", "RA13A", DateTime.Today.AddDays(-5), 100m);
+            PostBatchInvoice("PL", "RA13", "RA13B", DateTime.Today.AddDays(-20), 200m);
             SalesPurchaseTests.PostSupplierPayment("RA13", "RA13P", "240");
 
             DataTable aged = Retrospective("PL", "RA13", DateTime.Today, true);

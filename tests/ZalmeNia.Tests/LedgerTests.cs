@@ -673,6 +673,8 @@ namespace ZalmeNia.Tests
             {
                 shown = Company.AnsweringDialogs(() => form.Show());
                 GridView grid = Company.Field<GridView>(form, "grdvwCurrency");
+                for (int i = 0; i < grid.DataRowCount; i++)
+                    grid.SetRowCellValue(i, "Revalue?", grid.GetRowCellValue(i, "Currency").ToString() == "TRS");
                 int row = Enumerable.Range(0, grid.DataRowCount).Single(i => grid.GetRowCellValue(i, "Currency").ToString() == "TRS");
                 grid.SetRowCellValue(row, "ExchangeRate", 1.5m);
                 shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "btnOK_Click", form, EventArgs.Empty)));

@@ -360,7 +360,7 @@ namespace ZalmeNia.Presentation_Layar
                         }
                         else if (Convert.ToInt32(maxYear) >= 2030)
                         {
-                            comboBoxEditYear.Items.Insert(33, maxYear);
+                            comboBoxEditYear.Items.Add(maxYear);
                         }
 
                         // For "All", an empty year string is passed in place of a year, and the

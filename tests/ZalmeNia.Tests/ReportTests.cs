@@ -35,7 +35,7 @@ namespace ZalmeNia.Tests
 
         /// <summary>Enters one batch invoice (or credit note) line dated date (sales to 4000,
         /// purchases to 5000, standard VAT) and saves it, answering its dialogs.</summary>
-        private static void PostBatchInvoice(string module, string account, string reference, DateTime date, decimal net, bool credit = false)
+        internal static void PostBatchInvoice(string module, string account, string reference, DateTime date, decimal net, bool credit = false)
         {
             GlobalVeriables.ModuleType = module;
             GlobalVeriables.FormName = credit ? "BatchCreditNotes" : "BatchInvoice";

@@ -314,7 +314,10 @@ namespace ZalmeNia.Tests
         public void PaymentStatistics_CountsAnInvoicePaidOnItsDayAsPaidWithin30Days()
         {
             AddAccount("PL", "TPS01", "Statistics supplier", payByBacs: true);
-            PostBatchPurchaseInvoice("TPS01", "TPSREF", 10m);
+            // The statistics cover every payment of the dates asked for, and the other tests pay
+            // today: this invoice is dated and paid the day before, a day of its own.
+            DateTime day = DateTime.Today.AddDays(-1);
+            ReportTests.PostBatchInvoice("PL", "TPS01", "TPSREF", day, 10m);
             Company.Execute("update tblPLTranHeader set fIsSelected = 1, curSelectedForPayment = curUnAdjustAmount, curAmendedDisc = 0 where strCustCode = 'TPS01'");
             GlobalVeriables.gstrHostCurCode = Company.Query(Company.Conn, "select strCurCode from tblPLCustomerMaster where strCustCode = 'TPS01'").Rows[0][0].ToString().Trim();
             using (PaymentFilterForm filter = new PaymentFilterForm { ReportFilterType = "BACSTranfer" })
@@ -322,6 +325,7 @@ namespace ZalmeNia.Tests
                 Company.AnsweringDialogs(() => filter.Show());
                 Company.Field<TextEdit>(filter, "txtFromSupp").Text = "TPS01";
                 Company.Field<TextEdit>(filter, "txtToSupp").Text = "TPS01";
+                Company.Field<DateEdit>(filter, "dtPaymentDate").DateTime = day;
                 ClosingDialogs(form => form is RemittanceAdviceOptionForm, () => Company.Call(filter, "btnOk_Click", filter, EventArgs.Empty));
             }
             GlobalVeriables.ModuleType = "PL";
@@ -329,8 +333,8 @@ namespace ZalmeNia.Tests
             using (rptgrdPaymentStatisticsOptionForm options = new rptgrdPaymentStatisticsOptionForm())
             {
                 Company.AnsweringDialogs(() => options.Show());
-                Company.Field<DateEdit>(options, "datFromPeriod").DateTime = DateTime.Today.AddDays(-1);
-                Company.Field<DateEdit>(options, "datToPeriod").DateTime = DateTime.Today.AddDays(1);
+                Company.Field<DateEdit>(options, "datFromPeriod").DateTime = day;
+                Company.Field<DateEdit>(options, "datToPeriod").DateTime = day;
                 ClosingDialogs(form => form is rptgrdPaymentStatistics, () => Company.Call(options, "btnOk_Click", options, EventArgs.Empty),
                     report => within30 = ((rptgrdPaymentStatistics)report).lbl30Days.Text);
             }

@@ -339,6 +339,27 @@ namespace DevExpress.XtraEditors
             if (f != null && !f.IsDisposed && f.IsHandleCreated)
                 f.BeginInvoke((Action)delegate { if (!f.IsDisposed && f.Visible && f.IsHandleCreated) XtraMessageBox.FocusWindow(f.Handle); });
         }
+        /// <summary>A dialog disposed while its ShowDialog runs (a search list with nothing to
+        /// list disposes itself in its own Load) ends its ShowDialog, as on Windows, and is
+        /// disposed once ShowDialog has destroyed its window: Mono's modal loop waits for a quit
+        /// message once the dialog's window is gone, so ShowDialog never returned and the forms
+        /// it had disabled (the P&amp;L options) stayed greyed.</summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && Modal && IsHandleCreated)
+            {
+                disposeShown = true;
+                DialogResult = DialogResult == DialogResult.None ? DialogResult.Cancel : DialogResult;
+                return;
+            }
+            base.Dispose(disposing);
+        }
+        bool disposeShown;
+        protected override void DestroyHandle()
+        {
+            base.DestroyHandle();
+            if (disposeShown && !Modal) { disposeShown = false; Dispose(); }
+        }
     }
 
     public class FormIconOptions

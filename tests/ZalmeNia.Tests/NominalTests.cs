@@ -941,6 +941,24 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void ProfitAndLossOptions_NameListWithNoLayoutSavedTellsSoOnceAndLeavesTheOptionsUsable()
+        {
+            GlobalVeriables.CompanyId = 1;
+            GlobalVeriables.ModuleType = "NL";
+            GlobalVeriables.FormName = "rptNLACCManagement";
+            Company.Execute("delete from tblNlLayout where strLayoutID = 'MN'");
+            using (rptProfitAndLossOptionForm form = new rptProfitAndLossOptionForm())
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                Company.Field<ComboBoxEdit>(form, "cboReportType").SelectedIndex = 1;
+                // the list disposes itself in its Load; its ShowDialog must still return
+                List<string> shown = Company.AnsweringDialogs(() => Company.Call(form, "btnNameList_Click", form, EventArgs.Empty));
+                Assert.Contains("No information available.", Assert.Single(shown));
+                Assert.True(form.Enabled);
+            }
+        }
+
+        [Fact]
         public void ProfitAndLoss_ShowsTheIncomeAndExpenditureOfTheDatesChosenAndTheYearToDate()
         {
             AddAccount("N3I1", "INC");

@@ -3,8 +3,10 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
 using System.Data.SqlClient;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 namespace ZalmeNia.Tests
@@ -120,6 +122,75 @@ namespace ZalmeNia.Tests
             }
             return done;
         }
+
+        /// <summary>
+        /// Clicks a control as a user does, then types keys (\b is Backspace, \t Tab) while what
+        /// the click opened is shown: the window gets the X input focus, as a window manager gives
+        /// it on a click, and the press, release and keys are X events, so they pass through
+        /// Mono's own input handling (the focus, the control holding the mouse, message filters).
+        /// </summary>
+        public static void Click(Control control, string keys = "")
+        {
+            Input(control, true, keys);
+        }
+
+        /// <summary>Types keys, as Click does, into the control that has the focus.</summary>
+        public static void Type(Form form, string keys)
+        {
+            Input(form, false, keys);
+        }
+
+        private static void Input(Control control, bool click, string keys)
+        {
+            // at the right end, after the text a box shows
+            Point point = new Point(control.Width - 4, control.Height / 2);
+            for (Control child = control.GetChildAtPoint(point); child != null; child = control.GetChildAtPoint(point))
+            {
+                point.Offset(-child.Left, -child.Top);
+                control = child;
+            }
+            IntPtr display = XOpenDisplay(IntPtr.Zero);
+            XSetInputFocus(display, control.FindForm().Handle, 2, IntPtr.Zero);
+            if (click)
+            {
+                Send(display, control, point, 4, 1, 0);
+                Send(display, control, point, 5, 1, 0x100);
+            }
+            foreach (char key in keys)
+            {
+                long code = XKeysymToKeycode(display, XStringToKeysym(key == '\b' ? "BackSpace" : key == '\t' ? "Tab" : key.ToString()));
+                Send(display, control, point, 2, code, 0);
+                Send(display, control, point, 3, code, 0);
+            }
+            XCloseDisplay(display);
+            for (int i = 0; i < 10; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(30);
+            }
+        }
+
+        private static long time = 1000;
+
+        /// <summary>An X button or key event (XButtonEvent/XKeyEvent on 64 bits) at a point of the control.</summary>
+        private static void Send(IntPtr display, Control control, Point point, int type, long detail, long state)
+        {
+            long[] e = new long[24];
+            e[0] = type;
+            e[4] = (long)control.Handle;
+            e[7] = time += 1000;
+            e[8] = e[9] = point.X | (long)point.Y << 32;
+            e[10] = state | detail << 32;
+            e[11] = 1;
+            XSendEvent(display, control.Handle, false, IntPtr.Zero, e);
+        }
+
+        [DllImport("libX11")] private static extern IntPtr XOpenDisplay(IntPtr name);
+        [DllImport("libX11")] private static extern int XCloseDisplay(IntPtr display);
+        [DllImport("libX11")] private static extern int XSetInputFocus(IntPtr display, IntPtr window, int revertTo, IntPtr time);
+        [DllImport("libX11")] private static extern int XSendEvent(IntPtr display, IntPtr window, bool propagate, IntPtr mask, long[] e);
+        [DllImport("libX11")] private static extern IntPtr XStringToKeysym(string name);
+        [DllImport("libX11")] private static extern byte XKeysymToKeycode(IntPtr display, IntPtr keysym);
 
         private static IEnumerable<Form> OpenForms()
         {

@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using Xunit;
 using ZalmeNia.BussinessLogic;
+using ZalmeNia.DataAccess;
 using ZalmeNia.Presentation_Layar;
 
 namespace ZalmeNia.Tests
@@ -272,6 +273,59 @@ namespace ZalmeNia.Tests
             DataTable vat = Company.Query(Company.Conn, "select strVATDesc, curVATRate1 from tblVatMaster where strVATCode = 'W'");
             Assert.Equal("Window rate", vat.Rows[0]["strVATDesc"].ToString());
             Assert.Equal(12.5m, Convert.ToDecimal(vat.Rows[0]["curVATRate1"]));
+        }
+
+        /// <summary>Runs use on the currency codes form with multi-currency on, after Add (clicked)
+        /// and the code typed into the code box; the keys read by the form's handlers are those the
+        /// Dashboard sets where no preferences are saved.</summary>
+        private static void AddingCurrency(string code, Action<Currencies, DevExpress.XtraEditors.SimpleButton> use)
+        {
+            GlobalVeriables.Exit = "27";
+            GlobalVeriables.Search = "118";
+            object multiCurrency = Company.Query(Company.Conn, "select fIsReqMultiCur from tblNlOptions").Rows[0][0];
+            try
+            {
+                Company.Execute("update tblNlOptions set fIsReqMultiCur = 1");
+                using (Currencies form = new Currencies())
+                {
+                    form.Show();
+                    Company.Click(Company.Field<DevExpress.XtraEditors.SimpleButton>(form, "btnAdd"));
+                    Company.Click(Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtCode"), code);
+                    use(form, Company.Field<DevExpress.XtraEditors.SimpleButton>(form, "btnCancel"));
+                }
+            }
+            finally
+            {
+                Company.Execute("update tblNlOptions set fIsReqMultiCur = @Multi", new SqlParameter("@Multi", multiCurrency));
+            }
+        }
+
+        [Fact]
+        public void CurrencyCodes_AnExistingCodeIsRefusedOnceThenTheCodeBoxTakesTheCorrectionAndCancelLeaves()
+        {
+            AddingCurrency("eur", (form, cancel) =>
+            {
+                Assert.Contains("Currency Code already exist.", Assert.Single(Company.AnsweringDialogs(() => Company.Click(cancel))));
+                // the code box takes the next click, and keeps the focus when Tab is refused too
+                DevExpress.XtraEditors.TextEdit code = Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtCode");
+                Assert.Empty(Company.AnsweringDialogs(() => Company.Click(code)));
+                Assert.Single(Company.AnsweringDialogs(() => Company.Type(form, "\t")));
+                Company.Type(form, "\b\b\bwcu");
+                Assert.Equal("WCU", code.Text);
+                Assert.Contains("exit from the new entry", Assert.Single(Company.Answering("Yes", () => Company.Click(cancel))));
+                Assert.Equal("Delete", cancel.Text);
+            });
+        }
+
+        [Fact]
+        public void CurrencyCodes_AKeyTypedWhileAYesNoQuestionIsShownLeavesTheQuestionToBeAnswered()
+        {
+            AddingCurrency("wci", (form, cancel) =>
+            {
+                // I is Ignore in a box of three buttons
+                Assert.Contains("exit from the new entry", Assert.Single(Company.Answering("Yes", () => Company.Click(cancel, "i"))));
+                Assert.Equal("Delete", cancel.Text);
+            });
         }
 
         [Fact]

@@ -5,6 +5,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 namespace ZalmeNia.Tests
@@ -119,6 +120,43 @@ namespace ZalmeNia.Tests
                 step();
             }
             return done;
+        }
+
+        [DllImport("libX11")] static extern IntPtr XOpenDisplay(IntPtr name);
+        [DllImport("libX11")] static extern int XSetInputFocus(IntPtr display, IntPtr window, int revertTo, IntPtr time);
+        [DllImport("libX11")] static extern int XCloseDisplay(IntPtr display);
+
+        /// <summary>Runs a job as a ribbon button does: from a form standing for the Dashboard (a
+        /// dialog of the company list) that has the keyboard, as the user's click gives it; without
+        /// a window manager Mono's active form follows the X input focus. True when that form is
+        /// enabled again once the job is done.</summary>
+        public static bool LeavesDashboardEnabled(Action job)
+        {
+            bool enabled = false;
+            Exception failed = null;
+            using (Form dashboard = new DevExpress.XtraBars.Ribbon.RibbonForm())
+            {
+                dashboard.Shown += (sender, e) => dashboard.BeginInvoke((Action)delegate
+                {
+                    IntPtr display = XOpenDisplay(IntPtr.Zero);
+                    XSetInputFocus(display, dashboard.Handle, 2, IntPtr.Zero);
+                    XCloseDisplay(display);
+                    for (int i = 0; i < 20 && Form.ActiveForm != dashboard; i++)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(10);
+                    }
+                    try { job(); }
+                    catch (Exception e2) { failed = e2; }
+                    Application.DoEvents();
+                    enabled = dashboard.Enabled;
+                    dashboard.DialogResult = DialogResult.Cancel;
+                });
+                dashboard.ShowDialog();
+            }
+            if (failed != null)
+                throw new TargetInvocationException(failed);
+            return enabled;
         }
 
         private static IEnumerable<Form> OpenForms()

@@ -393,6 +393,32 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void LedgerCards_ExitLeavesTheDashboardEnabled()
+        {
+            SalesPurchaseTests.AddAccount("SL", "TLD01", "Ledger card exit customer");
+            SalesPurchaseTests.AddAccount("PL", "TLD01", "Ledger card exit supplier");
+            GlobalVeriables.CompanyId = 1;
+            // the sales and purchase ledger cards of Reports (LedgerCard) and View (LedgerCardBaseCurr)
+            foreach (string ledger in new[] { "SL", "PL" })
+                foreach (string card in new[] { "LedgerCard", "LedgerCardBaseCurr" })
+                {
+                    GlobalVeriables.ModuleType = GlobalVeriables.ReportType = ledger;
+                    GlobalVeriables.subReportName = card;
+                    bool shown = false;
+                    // the filter hides itself while its card is shown and closes once the card's Exit ends it
+                    Assert.True(Company.LeavesDashboardEnabled(() => Company.AnsweringDialogs(() =>
+                        shown = Company.Opens<rptgrdLedgerCard>(() => Company.Opens<LedgerCardFilterForm>(() => new LedgerCardFilterForm().ShowDialog(), filter =>
+                        {
+                            Company.Field<TextEdit>(filter, "txtFromCust").Text = "TLD01";
+                            Company.Field<TextEdit>(filter, "txtToCust").Text = "TLD01";
+                            Company.Call(filter, "btnOk_Click", filter, EventArgs.Empty);
+                        }), report => Company.Call(report, "barBtnExit_ItemClick", null, null)))), ledger + " " + card);
+                    Assert.True(shown);
+                }
+            GlobalVeriables.ReportType = GlobalVeriables.subReportName = "";
+        }
+
+        [Fact]
         public void SupplierListPrint_ListsTheSuppliersOfTheRange()
         {
             SalesPurchaseTests.AddAccount("PL", "TPR01", "Printed supplier");

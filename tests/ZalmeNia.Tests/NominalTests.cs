@@ -241,6 +241,18 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void VatJournal_FinishLeavesTheDashboardEnabled()
+        {
+            GlobalVeriables.ModuleType = "NL";
+            GlobalVeriables.UserID = "SYSTEM";
+            GlobalVeriables.DefaultDateinLoginScreen = "S";
+            bool opened = false;
+            Assert.True(Company.LeavesDashboardEnabled(() => Company.AnsweringDialogs(() =>
+                opened = Company.Opens<VATJournal>(() => new VATJournal().ShowDialog(), form => Company.Call(form, "btnFinish_Click", form, EventArgs.Empty)))));
+            Assert.True(opened);
+        }
+
+        [Fact]
         public void VatReturnDetail_Box4ListsTheVatOfAVatJournal()
         {
             PostVatJournal("TNR vat journal", new object[] { "8000", "S", 45m, 0m }, new object[] { "1210", "Z", 0m, 54m });

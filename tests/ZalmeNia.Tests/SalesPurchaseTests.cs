@@ -341,6 +341,27 @@ namespace ZalmeNia.Tests
 
             Assert.Equal("100 %", within30.Trim());
         }
+
+        [Fact]
+        public void PaymentStatistics_ReportExitAndOptionsCancelLeaveTheDashboardEnabled()
+        {
+            AddAccount("PL", "TPE01", "Statistics exit supplier");
+            PostBatchPurchaseInvoice("TPE01", "TPEREF", 20m);
+            PostSupplierPayment("TPE01", "CHQ5", "24");
+            GlobalVeriables.ModuleType = "PL";
+            bool report = false;
+            Assert.True(Company.LeavesDashboardEnabled(() => Company.AnsweringDialogs(() =>
+                Company.Opens<rptgrdPaymentStatisticsOptionForm>(() => new rptgrdPaymentStatisticsOptionForm().ShowDialog(), options =>
+                {
+                    Company.Field<DateEdit>(options, "datFromPeriod").DateTime = DateTime.Today;
+                    Company.Field<DateEdit>(options, "datToPeriod").DateTime = DateTime.Today;
+                    // the report's Exit closes and disposes it
+                    report = Company.Opens<rptgrdPaymentStatistics>(() => Company.Call(options, "btnOk_Click", options, EventArgs.Empty), form => { form.Close(); form.Dispose(); });
+                    Company.Call(options, "btnCancel_Click", options, EventArgs.Empty);
+                }))));
+            Assert.True(report);
+        }
+
         [Fact]
         public void PostHoldInvoices_PostsTheSelectedStoredInvoiceToTheSupplier()
         {

@@ -290,6 +290,35 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void Import_ExitLeavesTheDashboardEnabled()
+        {
+            bool opened = false;
+            Assert.True(Company.LeavesDashboardEnabled(() =>
+                opened = Company.Opens<SystematicsImport>(() => new SystematicsImport().ShowDialog(), form => Company.Call(form, "btnExit_Click", form, EventArgs.Empty))));
+            Assert.True(opened);
+        }
+
+        [Fact]
+        public void MissingPaymentToNL_ClosesAfterItsMessageAndLeavesTheDashboardEnabled()
+        {
+            List<string> shown = null;
+            bool closed = false;
+            Assert.True(Company.LeavesDashboardEnabled(() => shown = Company.Answering("OK", () =>
+                Company.Opens<MissingPayments>(() => new MissingPayments().ShowDialog(), form =>
+                {
+                    Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtSLJrnlNoFrom").Text = "0";
+                    Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtSLJrnlNoTo").Text = "0";
+                    Company.Call(form, "btnAdd_Click", form, EventArgs.Empty);
+                    closed = !form.Visible;
+                    // else the user leaves by Close
+                    if (!closed)
+                        Company.Field<DevExpress.XtraEditors.SimpleButton>(form, "btnClose").PerformClick();
+                }))));
+            Assert.Contains(shown, text => text.Contains("There is no Records"));
+            Assert.True(closed);
+        }
+
+        [Fact]
         public void MissingPaymentToNL_PostsBatchSalesInvoicesAgainWithTheirVatSummary()
         {
             SalesPurchaseTests.AddAccount("SL", "WMP01", "Missing payment customer");

@@ -521,7 +521,8 @@ namespace DevExpress.XtraGrid.Views.Base
             binding = true;
             try
             {
-                CloseEditor();
+                // a new data source leaves no editor open: a value it refused goes with the old rows
+                if (!CloseEditor()) HideEditor();
                 Hook();
                 object src = grid.DataSource;
                 IList newList = null;

@@ -218,6 +218,40 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void SalesReturn_SavedWithAMistypedWarehouseStillInItsCell_LeavesNoEditorOnTheNewEntry()
+        {
+            Product("SARW2", 4m);
+            GlobalVeriables.FormName = "SOReturn";
+            GlobalVeriables.curDocType = "CRN";
+            GlobalVeriables.ModuleType = "SO";
+            using (StockSales form = new StockSales())
+            {
+                form.Show();
+                GlobalVeriables.ModuleType = "ST";
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtDocNo").Text = "SARDOC2";
+                DevExpress.XtraGrid.Views.Grid.GridView lines = Company.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdViewDomesticInvoice");
+                List<string> shown = Company.AnsweringDialogs(() =>
+                {
+                    lines.FocusedRowHandle = 0;
+                    lines.SetRowCellValue(0, "Product", "SARW2");
+                    lines.SetRowCellValue(0, "Quantity", "2");
+                    lines.FocusedColumn = lines.Columns["Warehouse"];
+                    lines.ShowEditor();
+                    lines.ActiveEditor.Text = "WHOSE";
+                    // F2 saves without leaving the cell; the lines are then bound anew
+                    Company.Call(form, "btnSave_Click", form, EventArgs.Empty);
+                });
+                Assert.Empty(shown);
+                // the refused editor stayed over the new lines and the form's refocus of its cell
+                // then alternated between two columns without end: the form froze
+                Assert.Null(lines.ActiveEditor);
+                Company.AnsweringDialogs(System.Windows.Forms.Application.DoEvents);
+            }
+
+            Assert.Equal(2m, Convert.ToDecimal(Summary("SARW2", "WHOUSE").Rows[0]["curPhysicalQty"]));
+        }
+
+        [Fact]
         public void PurchaseReturn_SendsTheGoodsBackOutOfTheWarehouse()
         {
             Product("PUTW1", 2.5m);

@@ -1724,6 +1724,7 @@ namespace DevExpress.XtraGrid.Views.Base
             ed.KeyPress += OnEditorKeyPress;
             ed.KeyUp += OnEditorKeyUp;
             ed.Leave += OnEditorLeave;
+            ed.Validating += OnEditorValidating;
             if (ed is CheckEdit) ed.EditValueChanged += OnCheckEditorChanged;
             grid.Grid.Controls.Add(ed);
             ed.BringToFront();
@@ -1799,10 +1800,19 @@ namespace DevExpress.XtraGrid.Views.Base
 
         void OnEditorLeave(object sender, EventArgs e)
         {
+            refused = false;
             if (editor == null || closing || sender != editor) return;
             if (editor.ContainsFocus && FocusOutsideGrid(editor) == null) return;
-            CloseEditor();
+            refused = !CloseEditor();
         }
+
+        /// <summary>The focus leaving the grid from an editor whose Leave could not close it (its
+        /// value refused) is refused as a failed validation, so the button clicked is not clicked.</summary>
+        void OnEditorValidating(object sender, CancelEventArgs e)
+        {
+            if (sender == editor && refused) e.Cancel = true;
+        }
+        bool refused;
 
         /// <summary>
         /// Mono raises Leave before the focus moves (the editor still holds it), with the form's
@@ -1913,6 +1923,7 @@ namespace DevExpress.XtraGrid.Views.Base
             ed.KeyPress -= OnEditorKeyPress;
             ed.KeyUp -= OnEditorKeyUp;
             ed.Leave -= OnEditorLeave;
+            ed.Validating -= OnEditorValidating;
             ed.EditValueChanged -= OnCheckEditorChanged;
             bool hadFocus = ed.ContainsFocus;
             // where the focus leaves the grid, Mono still selects the grid's next control as the

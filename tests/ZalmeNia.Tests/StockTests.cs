@@ -220,7 +220,36 @@ namespace ZalmeNia.Tests
         [Fact]
         public void SalesReturn_SavedWithAMistypedWarehouseStillInItsCell_LeavesNoEditorOnTheNewEntry()
         {
-            Product("SARW2", 4m);
+            WithMistypedWarehouse("SARW2", "SARDOC2", (form, lines) =>
+            {
+                // F2 saves without leaving the cell; the lines are then bound anew
+                Company.Call(form, "btnSave_Click", form, EventArgs.Empty);
+                // the refused editor stayed over the new lines and the form's refocus of its cell
+                // then alternated between two columns without end: the form froze
+                Assert.Null(lines.ActiveEditor);
+            });
+            Assert.Equal(2m, Convert.ToDecimal(Summary("SARW2", "WHOUSE").Rows[0]["curPhysicalQty"]));
+        }
+
+        [Fact]
+        public void SalesReturn_SaveClickedWhileAMistypedWarehouseIsRefused_IsNotClicked()
+        {
+            Assert.Empty(WithMistypedWarehouse("SARW3", "SARDOC3", (form, lines) =>
+            {
+                System.Windows.Forms.Control save = Company.Field<System.Windows.Forms.Control>(form, "btnSave");
+                System.Reflection.MethodInfo wndProc = typeof(System.Windows.Forms.Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                foreach (int message in new[] { 0x0201, 0x0202 })
+                    wndProc.Invoke(save, new object[] { System.Windows.Forms.Message.Create(save.Handle, message, (IntPtr)(message == 0x0201 ? 1 : 0), (IntPtr)0x00050005) });
+                Assert.NotNull(lines.ActiveEditor);
+            }));
+            Assert.Empty(Company.Query(Company.Conn, "select curMoveNo from tblDorrevikTranHd where strDocRef = 'SARDOC3'").Rows);
+        }
+
+        /// <summary>Opens a sales return, enters a line of code with its warehouse cell's editor
+        /// holding a mistyped code, runs step, and returns the messages shown.</summary>
+        private static List<string> WithMistypedWarehouse(string code, string document, Action<StockSales, DevExpress.XtraGrid.Views.Grid.GridView> step)
+        {
+            Product(code, 4m);
             GlobalVeriables.FormName = "SOReturn";
             GlobalVeriables.curDocType = "CRN";
             GlobalVeriables.ModuleType = "SO";
@@ -228,27 +257,21 @@ namespace ZalmeNia.Tests
             {
                 form.Show();
                 GlobalVeriables.ModuleType = "ST";
-                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtDocNo").Text = "SARDOC2";
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtDocNo").Text = document;
                 DevExpress.XtraGrid.Views.Grid.GridView lines = Company.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdViewDomesticInvoice");
                 List<string> shown = Company.AnsweringDialogs(() =>
                 {
                     lines.FocusedRowHandle = 0;
-                    lines.SetRowCellValue(0, "Product", "SARW2");
+                    lines.SetRowCellValue(0, "Product", code);
                     lines.SetRowCellValue(0, "Quantity", "2");
                     lines.FocusedColumn = lines.Columns["Warehouse"];
                     lines.ShowEditor();
                     lines.ActiveEditor.Text = "WHOSE";
-                    // F2 saves without leaving the cell; the lines are then bound anew
-                    Company.Call(form, "btnSave_Click", form, EventArgs.Empty);
+                    step(form, lines);
+                    System.Windows.Forms.Application.DoEvents();
                 });
-                Assert.Empty(shown);
-                // the refused editor stayed over the new lines and the form's refocus of its cell
-                // then alternated between two columns without end: the form froze
-                Assert.Null(lines.ActiveEditor);
-                Company.AnsweringDialogs(System.Windows.Forms.Application.DoEvents);
+                return shown;
             }
-
-            Assert.Equal(2m, Convert.ToDecimal(Summary("SARW2", "WHOUSE").Rows[0]["curPhysicalQty"]));
         }
 
         [Fact]

@@ -237,13 +237,15 @@ namespace DevExpress.XtraEditors
         /// handler that puts the focus back (Select, Focus) keeps it, where Mono ignored it while
         /// the focus was moving on.</summary>
         public new Control ActiveControl { get { return entering ?? base.ActiveControl; } set { ((IContainerControl)this).ActiveControl = value; } }
-        Control entering, back;
+        Control entering, back, refused;
         Control IContainerControl.ActiveControl
         {
             get { return base.ActiveControl; }
             set
             {
                 if (entering != null && !entering.Contains(value)) { if (value != entering) back = value; return; }
+                // Mono's text box selects itself twice on a press: a move refused by the first is not tried again
+                if (value == refused) return;
                 // the focus going on into the entering control (an editor's own box) is no move away
                 Control outer = entering;
                 entering = value;
@@ -252,11 +254,16 @@ namespace DevExpress.XtraEditors
                 if (outer != null) return;
                 Control f = back;
                 back = null;
-                if (f != null && f != value && IsHandleCreated)
-                    BeginInvoke((Action)delegate { if (!f.IsDisposed && f.CanFocus) f.Focus(); });
+                if (f == null || !IsHandleCreated) return;
+                if (f == base.ActiveControl || f.Contains(base.ActiveControl)) { refused = value; BeginInvoke((Action)delegate { refused = null; }); }
+                if (f != value) BeginInvoke((Action)delegate { if (!f.IsDisposed && f.CanFocus && !f.ContainsFocus) f.Focus(); });
             }
         }
         bool IContainerControl.ActivateControl(Control active) { ActiveControl = active; return base.ActiveControl == active; }
+        /// <summary>A Leave handler of the control losing the focus put it back there: as on
+        /// Windows the move ends at once, with no Validating of that control and no Enter and
+        /// Leave of the one it was going to (whose own Leave checks asked again).</summary>
+        internal bool FocusPutBackInto(Control c) { return back != null && (back == c || c.Contains(back)); }
 
         public XtraForm() { Appearance = new AppearanceObject(); }
         public AppearanceObject Appearance { get; private set; }

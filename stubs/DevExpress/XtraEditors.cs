@@ -70,6 +70,7 @@ namespace DevExpress.XtraEditors
             c.MouseLeave += (s, e) => OnMouseLeave(e);
             c.GotFocus += (s, e) => OnGotFocus(e);
             c.LostFocus += (s, e) => OnLostFocus(e);
+            c.Validating += (s, e) => { XtraForm f = FindForm() as XtraForm; if (f != null && f.FocusPutBackInto(this)) e.Cancel = true; };
         }
 
         void InnerKeyDown(object sender, KeyEventArgs e)

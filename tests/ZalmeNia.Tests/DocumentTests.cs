@@ -87,6 +87,29 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void DiscountMatrix_ACategoryPairAlreadyPresentIsRefusedOnceAndCanBeCorrected()
+        {
+            Company.Execute("if not exists (select 1 from tblDiscMatrixMaster where strCustDiscCode = 'DC' and strDorrevikDiscCode = 'DP') insert into tblDiscMatrixMaster (strCustDiscCode, strDorrevikDiscCode, lngSlNo, curFromQty, sngDiscPer, intRecSource, strUserID) values ('DC', 'DP', 1, 10, 5, 0, 'SYSTEM')");
+            using (DiscountMatrix matrix = new DiscountMatrix())
+            {
+                Company.AnsweringDialogs(() => matrix.Show());
+                Company.Call(matrix, "btnAdd_Click", matrix, EventArgs.Empty);
+                TextEdit customer = Company.Field<TextEdit>(matrix, "txtCustomerCat");
+                TextEdit product = Company.Field<TextEdit>(matrix, "txtProductCat");
+                customer.Text = "DC";
+                product.Focus();
+                product.Text = "DP";
+                // back to the customer box: the product box's check keeps the focus, so the
+                // customer box's own check of the same pair does not follow
+                Assert.Contains("Product category combination already present.", Assert.Single(Company.AnsweringDialogs(() => customer.Focus())));
+                Assert.True(product.Contains(matrix.ActiveControl));
+                Application.DoEvents();
+                product.Text = "DQ";
+                Assert.Empty(Company.AnsweringDialogs(() => customer.Focus()));
+            }
+        }
+
+        [Fact]
         public void PurchaseOrderTab_ListsTheSavedOrderAndOffersTheOrderLayouts()
         {
             SavePurchaseOrder("POR91001");

@@ -333,6 +333,30 @@ namespace ZalmeNia.Tests
             Assert.Equal(360m, Amount(Row(aged, "RefNo", "RA03C"), "AgeingBal6"));
         }
 
+        [Fact]
+        public void SalesAgedRetrospective_AReportPeriodPastTheYearIsRefusedOnceAndCanBeCorrected()
+        {
+            GlobalVeriables.CompanyId = 1;
+            GlobalVeriables.ModuleType = "SL";
+            GlobalVeriables.AgedType = "Retrospective";
+            using (AgedAnalysisFilter filter = new AgedAnalysisFilter())
+            {
+                Company.AnsweringDialogs(() => filter.Show());
+                Company.Field<ComboBoxEdit>(filter, "cmbAgedAnalysis").SelectedIndex = 2;
+                TextEdit report = Company.Field<TextEdit>(filter, "txtReportPeriod");
+                TextEdit payment = Company.Field<TextEdit>(filter, "txtPaymentPeriod");
+                report.Focus();
+                report.Text = "13/2026";
+                // the box's Leave check refuses the move: no Validating check repeats it
+                Assert.Contains("Period should be between 1 and 12", Assert.Single(Company.AnsweringDialogs(() => payment.Focus())));
+                Assert.True(report.Contains(filter.ActiveControl));
+                Application.DoEvents();
+                report.Text = "05/2026";
+                Assert.Empty(Company.AnsweringDialogs(() => payment.Focus()));
+                Assert.True(payment.Contains(filter.ActiveControl));
+            }
+        }
+
         private static decimal Bands(DataRow row)
         {
             return Enumerable.Range(1, 6).Sum(band => Convert.ToDecimal(row["AgeingBal" + band]));

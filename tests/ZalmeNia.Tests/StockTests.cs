@@ -236,10 +236,7 @@ namespace ZalmeNia.Tests
         {
             Assert.Empty(WithMistypedWarehouse("SARW3", "SARDOC3", (form, lines) =>
             {
-                System.Windows.Forms.Control save = Company.Field<System.Windows.Forms.Control>(form, "btnSave");
-                System.Reflection.MethodInfo wndProc = typeof(System.Windows.Forms.Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-                foreach (int message in new[] { 0x0201, 0x0202 })
-                    wndProc.Invoke(save, new object[] { System.Windows.Forms.Message.Create(save.Handle, message, (IntPtr)(message == 0x0201 ? 1 : 0), (IntPtr)0x00050005) });
+                Company.Click(Company.Field<System.Windows.Forms.Control>(form, "btnSave"));
                 Assert.NotNull(lines.ActiveEditor);
             }));
             Assert.Empty(Company.Query(Company.Conn, "select curMoveNo from tblDorrevikTranHd where strDocRef = 'SARDOC3'").Rows);

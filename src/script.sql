@@ -6738,7 +6738,8 @@ BEGIN
     UPDATE [dbo].[tblDorrevikTranDetl] SET
         [curClearedQty] = ISNULL([curClearedQty], 0) + ISNULL(@MoveQty, 0),
         [curPendingQty] = CASE WHEN ISNULL([curPendingQty], 0) < 0 THEN ISNULL([curPendingQty], 0) + ISNULL(@MoveQty, 0) ELSE ISNULL([curPendingQty], 0) - ISNULL(@MoveQty, 0) END
-    WHERE [intMoveSrlNo] = @MoveSrlNo AND [curMoveNo] IN (SELECT [curTranHeadNo] FROM [dbo].[tblWorkOrders] WHERE [curWorkOrderNo] = @WorkOrderNo)
+    -- @MoveSrlNo is the return screen's line number; an issue writes line n as its line out (2n - 1) and in (2n).
+    WHERE [intMoveSrlNo] = 2 * @MoveSrlNo - 1 AND [curMoveNo] IN (SELECT [curTranHeadNo] FROM [dbo].[tblWorkOrders] WHERE [curWorkOrderNo] = @WorkOrderNo)
 END
 GO
 

@@ -440,6 +440,48 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void ReturnFromProduction_OnTheSecondComponentIsLeftOutOfItsConsumption()
+        {
+            Product("RSPARTA", 1m);
+            Product("RSPARTB", 2m);
+            Product("RSFIN1", 0m);
+            Company.Execute("insert into tblDorrevikSummary (strDorrevikCode, strWhCode, curQtyReceived, curPhysicalQty, curFreeQty) values ('RSPARTA', 'WHOUSE', 30, 30, 30), ('RSPARTB', 'WHOUSE', 30, 30, 30)");
+            Company.Execute("insert into tblDorrevikRelated (strRelationType, strDorrevikParentCode, strDorrevikChildCode, strDorrevikChildWhCode, curRate, curRelationQty, intLevel, fIsRequired) values ('B', 'RSFIN1', 'RSPARTA', 'WHOUSE', 1, 1, 0, 1), ('B', 'RSFIN1', 'RSPARTB', 'WHOUSE', 2, 2, 0, 1)");
+            Assert.Empty(Production("IssueToProduction", form =>
+            {
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtWorkOrderRef").Text = "904";
+                Company.Call(form, "txtWorkOrderRef_Leave", form, EventArgs.Empty);
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtProduct").Text = "RSFIN1";
+                Company.Call(form, "txtProduct_Leave", form, EventArgs.Empty);
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtQtyToProduce").Text = "2";
+                Company.Call(form, "txtQtyToProduce_Leave", form, EventArgs.Empty);
+            }));
+
+            // 1 of the 4 RSPARTB issued (the second line) comes back.
+            Assert.Empty(Production("ReturnToStore", form =>
+            {
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtWorkOrderRef").Text = "904";
+                Company.Call(form, "txtWorkOrderRef_Leave", form, EventArgs.Empty);
+                Company.Call(form, "txtWorkOrderRef1_Leave", form, EventArgs.Empty);
+                DevExpress.XtraGrid.Views.Grid.GridView lines = Company.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdvwIssueToProduction");
+                Assert.Equal("RSPARTB", lines.GetRowCellValue(1, "Product"));
+                lines.FocusedRowHandle = 1;
+                lines.SetRowCellValue(1, "Quantity", "1");
+            }));
+            Assert.Empty(Production("ReceiveFinishedGoods", form =>
+            {
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtWorkOrderRef").Text = "904";
+                Company.Call(form, "txtWorkOrderRef_Leave", form, EventArgs.Empty);
+            }));
+
+            DataTable consumed = Company.Query(Company.Conn, "select d.strDorrevikCode, d.curMoveQty from tblWorkOrders w join tblDorrevikTranDetl d on d.curMoveNo = w.curTranHeadNo where w.curWorkOrderNo = 904 and w.strMoveType = 'P' order by d.strDorrevikCode");
+            Assert.Equal(-2m, Convert.ToDecimal(consumed.Select("strDorrevikCode = 'RSPARTA'")[0]["curMoveQty"]));
+            Assert.Equal(-3m, Convert.ToDecimal(consumed.Select("strDorrevikCode = 'RSPARTB'")[0]["curMoveQty"]));
+            Assert.Equal(28m, Convert.ToDecimal(Summary("RSPARTA", "WHOUSE").Rows[0]["curPhysicalQty"]));
+            Assert.Equal(27m, Convert.ToDecimal(Summary("RSPARTB", "WHOUSE").Rows[0]["curPhysicalQty"]));
+        }
+
+        [Fact]
         public void MovementListByNumber_ListsTheMovementsOfTheRange()
         {
             Product("MLW1", 1.5m);

@@ -829,7 +829,8 @@ namespace ZalmeNia.Presentation_Layar
 
                         blIsInserted = ImportBBP_BBRLedger(sqlTransaction);
 
-                        sqlTransaction.Commit();
+                        if (blIsInserted == true)
+                            sqlTransaction.Commit();
                         objSqlConnection.Close();
                         objSqlConnection.Dispose();
                         sqlTransaction.Dispose();

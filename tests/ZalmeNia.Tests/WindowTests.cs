@@ -344,6 +344,32 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void Import_AFileRefusedForAnUnknownRulePostsNothingAndTheCorrectedFilePostsEachLineOnce()
+        {
+            Company.Execute("insert into tblRulesMaster (RuleId, Description) values (7370, 'WRULE Refused')");
+            Company.Execute("insert into tblRulesDetails (RuleId, SrNo, ColumnName, Value) values (7370, 1, 'Debit Account', 'W1237'), (7370, 2, 'Credit Account', 'W4037')");
+            Func<string, List<string>> importing = secondRule =>
+            {
+                string file = Path.Combine(Path.GetTempPath(), "zalmenia-import-" + Guid.NewGuid().ToString("N") + ".csv");
+                File.WriteAllText(file, "Description,Date,VAT_Code,VAT_Description,Basic,VAT_Amount,Total\nVT,05/12/2026,Z,WRULE Refused,25,0,25\nVT,06/12/2026,Z," + secondRule + ",40,0,40\n");
+                using (SystematicsImport import = new SystematicsImport())
+                {
+                    import.Show();
+                    Company.Field<System.Windows.Forms.ComboBox>(import, "cmbLedgerName").SelectedItem = "Select";
+                    Company.Field<System.Windows.Forms.TextBox>(import, "txtBoxCSVPath").Text = file;
+                    return Company.AnsweringDialogs(() => Company.Call(import, "BtnImport_Click", import, EventArgs.Empty));
+                }
+            };
+            string lines = "select curDr from tblNlTran where strNlAccCode = 'W1237' order by curDr";
+
+            Assert.Contains("Rule Not found for Description= WRULE Nowhere", Assert.Single(importing("WRULE Nowhere")));
+            Assert.Empty(Company.Query(Company.Conn, lines).Rows);
+
+            Assert.Contains("Entries are imported successfully.", Assert.Single(importing("WRULE Refused")));
+            Assert.Equal(new[] { 25m, 40m }, Company.Query(Company.Conn, lines).Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["curDr"])));
+        }
+
+        [Fact]
         public void Import_ExitLeavesTheDashboardEnabled()
         {
             bool opened = false;

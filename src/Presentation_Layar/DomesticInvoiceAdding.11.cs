@@ -749,14 +749,14 @@ namespace ZalmeNia.Presentation_Layar
                                                     {
                                                         if (Convert.ToInt32((dr[0]["curDocQty"])) != Convert.ToInt64(objSOP.QtyIssued))
                                                         {
-                                                            objSOP.QtyIssued = -(Convert.ToInt32((dr[0]["curDocQty"])) - Convert.ToInt64(objSOP.QtyReceived));
+                                                            objSOP.QtyIssued = -(Convert.ToInt32((dr[0]["curDocQty"])) - Convert.ToInt64(objSOP.QtyIssued));
                                                         }
                                                         else
                                                         {
                                                             objSOP.QtyIssued = 0.00M;
                                                         }
                                                         //Free Qty Added
-                                                        objSOP.FreeQty = objSOP.QtyIssued;
+                                                        objSOP.FreeQty = -objSOP.QtyIssued;
                                                     }
                                                 }
                                                 else if (Convert.ToInt64(dr[0]["curDocQty"]) == Convert.ToInt64(objSOP.QtyIssued))

@@ -36,9 +36,10 @@ namespace ZalmeNia.Tests
         /// Enters a document as a user does after the document list's Enter: the invoice account
         /// (or a source document, whose lines come across), then, without a source, one line
         /// through the line details dialog the grid opens (product and quantity, OK, then Finish
-        /// on the next line's dialog), and Save. Returns the document number and the messages shown.
+        /// on the next line's dialog; a second line, where given, on the second dialog), and Save.
+        /// Returns the document number and the messages shown.
         /// </summary>
-        internal static string EnterDocument(string formName, string docType, int layout, string customer, string sourceDoc, string product, string quantity, List<string> shown, Action<DomesticInvoiceAdding> beforeSave = null, string price = null)
+        internal static string EnterDocument(string formName, string docType, int layout, string customer, string sourceDoc, string product, string quantity, List<string> shown, Action<DomesticInvoiceAdding> beforeSave = null, string price = null, string[] secondLine = null)
         {
             GlobalVeriables.ModuleType = docType == "INV" && sourceDoc == null ? "IN" : "SO";
             GlobalVeriables.FormName = formName;
@@ -73,7 +74,7 @@ namespace ZalmeNia.Tests
                         grid.FocusedRowHandle = 0;
                         grid.FocusedColumn = grid.Columns["Product"];
                         Company.Call(form, "grdViewDomesticInvoice_ShowingEditor", grid, new CancelEventArgs());
-                    })));
+                    }, secondLine)));
                 }
                 if (beforeSave != null)
                     beforeSave(form);
@@ -115,13 +116,13 @@ namespace ZalmeNia.Tests
         }
 
         /// <summary>
-        /// Opens a line dialog with the grid key a user presses on the document's first line and,
-        /// once the dialog of type T is up, runs answer on it.
+        /// Opens a line dialog with the grid key a user presses on a line of the document (the
+        /// first unless row is given) and, once the dialog of type T is up, runs answer on it.
         /// </summary>
-        private static List<string> PressingLineKey<T>(DomesticInvoiceAdding form, Keys key, Action<T> answer) where T : Form
+        private static List<string> PressingLineKey<T>(DomesticInvoiceAdding form, Keys key, Action<T> answer, int row = 0) where T : Form
         {
             GridView grid = Company.Field<GridView>(form, "grdViewDomesticInvoice");
-            grid.FocusedRowHandle = 0;
+            grid.FocusedRowHandle = row;
             grid.FocusedColumn = grid.Columns["Quantity"];
             using (Timer timer = new Timer { Interval = 200 })
             {
@@ -144,9 +145,9 @@ namespace ZalmeNia.Tests
         /// <summary>
         /// Runs a step that opens the line details dialog: the first dialog gets the product and
         /// quantity (and the unit price typed key by key, where given) and OK, the next one (the
-        /// following empty line) Finish.
+        /// following empty line) Finish, or the second line's product and quantity and OK.
         /// </summary>
-        private static void EnteringLines(string product, string quantity, string price, Action step)
+        private static void EnteringLines(string product, string quantity, string price, Action step, string[] secondLine = null)
         {
             int dialogs = 0;
             using (Timer timer = new Timer { Interval = 200 })
@@ -159,7 +160,13 @@ namespace ZalmeNia.Tests
                         if (line == null || !line.Visible || !line.Modal || line.Tag != null)
                             continue;
                         line.Tag = "answered";
-                        if (dialogs++ == 0)
+                        if (dialogs == 1 && secondLine != null)
+                        {
+                            product = secondLine[0];
+                            quantity = secondLine[1];
+                            price = null;
+                        }
+                        if (dialogs++ == 0 || (dialogs == 2 && secondLine != null))
                         {
                             Company.Field<TextEdit>(line, "txtProduct").Text = product;
                             TextEdit txtQty = Company.Field<TextEdit>(line, "txtQty");
@@ -352,6 +359,43 @@ namespace ZalmeNia.Tests
                 Assert.Single(batch);
                 Assert.Equal("TSP06", batch[0]["ProdCode"]);
             }
+        }
+
+        [Fact]
+        public void InvoiceEdit_RaisingOneQuantityAndLoweringAnother_MovesStockByTheDifference()
+        {
+            AddCustomerAndProduct("TSC11", "TSP11");
+            AddCustomerAndProduct("TSC12", "TSP12");
+            List<string> shown = new List<string>();
+            string docNo = EnterDocument("Invoice", "INV", 5, "TSC11", null, "TSP11", "1", shown, secondLine: new[] { "TSP12", "3" });
+            // Opened from the invoice list, Edit, each quantity changed in its line dialog (F3), Save.
+            DataTable list = new DataTable();
+            list.Columns.Add("Doc No");
+            list.Rows.Add(docNo);
+            using (DomesticInvoiceAdding form = new DomesticInvoiceAdding(true) { curLayoutCode = 5, dtDocumentList = list, originalDocCode = docNo })
+            {
+                shown.AddRange(Company.AnsweringDialogs(() => form.Show()));
+                shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty)));
+                string[] quantities = { "2", "1" };
+                for (int row = 0; row < 2; row++)
+                    shown.AddRange(PressingLineKey<frmStockLineDetails>(form, Keys.F3, dialog =>
+                    {
+                        TextEdit txtQty = Company.Field<TextEdit>(dialog, "txtQty");
+                        txtQty.Text = quantities[row];
+                        Company.Call(dialog, "txtQty_Leave", txtQty, EventArgs.Empty);
+                        Company.Call(dialog, "btnOk_Click", dialog, EventArgs.Empty);
+                    }, row));
+                shown.AddRange(Company.AnsweringDialogs(() => ClosingPrintDialogs(shown, () => Company.Call(form, "btnSave_Click", form, EventArgs.Empty))));
+            }
+
+            Assert.DoesNotContain(shown, text => text.Contains("error"));
+            Assert.Equal(2m, SalesPurchaseTests.Value("select curDocQty from tblDetailTran where strSopDocNo = @No and strDorrevikCode = 'TSP11'", new SqlParameter("@No", docNo)));
+            Assert.Equal(1m, SalesPurchaseTests.Value("select curDocQty from tblDetailTran where strSopDocNo = @No and strDorrevikCode = 'TSP12'", new SqlParameter("@No", docNo)));
+            // Issued, physical and free stock as if the invoice had been entered at 2 and 1.
+            DataRow raised = Company.Query(Company.Conn, "select curQtyIssued, curPhysicalQty, curFreeQty from tblDorrevikSummary where strDorrevikCode = 'TSP11'").Rows[0];
+            Assert.Equal(new[] { 2m, 98m, 98m }, raised.ItemArray.Select(Convert.ToDecimal).ToArray());
+            DataRow lowered = Company.Query(Company.Conn, "select curQtyIssued, curPhysicalQty, curFreeQty from tblDorrevikSummary where strDorrevikCode = 'TSP12'").Rows[0];
+            Assert.Equal(new[] { 1m, 99m, 99m }, lowered.ItemArray.Select(Convert.ToDecimal).ToArray());
         }
 
         [Fact]

@@ -4294,15 +4294,17 @@ namespace ZalmeNia.BussinessLogic
         /// <summary>
         /// With negative items hidden, an account's credits and payments left unallocated are
         /// taken off its oldest items first (as gAllocateAmount leaves the balance in the newest
-        /// bands), and the credits show 0.
+        /// bands), and the credits show 0. Items of the Future band (band 1, after the report date
+        /// or period) were not owed then: they are netted among themselves, not into older items.
         /// </summary>
         private void mNetRetroCredits()
         {
             DataTable dt = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, "SELECT * FROM tblAgeingTranDetail ORDER BY strCustcode, curSLJrnlNo").Tables[0];
-            foreach (string account in dt.AsEnumerable().Select(r => r["strCustcode"].ToString()).Distinct().ToList())
+            foreach (var key in dt.AsEnumerable().Select(r => new { Account = r["strCustcode"].ToString(), Future = r["AgeingBalance1"] != DBNull.Value }).Distinct().ToList())
             {
+                string account = key.Account;
                 // Each item sits in one band: its column is the only one filled.
-                var items = dt.AsEnumerable().Where(r => r["strCustcode"].ToString() == account)
+                var items = dt.AsEnumerable().Where(r => r["strCustcode"].ToString() == account && (r["AgeingBalance1"] != DBNull.Value) == key.Future)
                     .Select(r => new { Row = r, Band = Enumerable.Range(1, 6).First(b => r["AgeingBalance" + b] != DBNull.Value) })
                     .OrderByDescending(i => i.Band).ToList();
                 decimal credit = -items.Sum(i => Math.Min(0, Convert.ToDecimal(i.Row["AgeingBalance" + i.Band])));

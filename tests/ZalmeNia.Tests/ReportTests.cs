@@ -382,6 +382,22 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void SalesAgedRetrospective_AnEarlierPeriodLeavesTheLaterCreditNoteAndReceiptOffTheInvoice()
+        {
+            SalesPurchaseTests.AddAccount("SL", "RA14", "Retrospective later paid customer");
+            PostBatchInvoice("SL", "RA14", "RA14A", new DateTime(2026, 10, 20), 100m);
+            PostBatchInvoice("SL", "RA14", "RA14C", new DateTime(2026, 12, 10), 10m, credit: true);
+            // Dated today, in period 12: allocated to the invoice after the report period.
+            SalesPurchaseTests.PostCustomerReceipt("RA14", "RA14R", "60");
+
+            DataTable aged = Retrospective("SL", "RA14", new DateTime(2026, 11, 30), false);
+
+            // As at period 11 the invoice was owed in full.
+            Assert.Equal(120m, Bands(Row(aged, "RefNo", "RA14A")));
+            Assert.Equal(120m, aged.Rows.Cast<DataRow>().Sum(row => Bands(row)));
+        }
+
+        [Fact]
         public void PurchaseAgedRetrospective_LeavesOutAnInvoicePaidUpToThePaymentDate()
         {
             SalesPurchaseTests.AddAccount("PL", "RA13", "Retrospective paid supplier");

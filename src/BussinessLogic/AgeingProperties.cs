@@ -4300,11 +4300,11 @@ namespace ZalmeNia.BussinessLogic
         private void mNetRetroCredits()
         {
             DataTable dt = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, "SELECT * FROM tblAgeingTranDetail ORDER BY strCustcode, curSLJrnlNo").Tables[0];
-            foreach (var key in dt.AsEnumerable().Select(r => new { Account = r["strCustcode"].ToString(), Future = r["AgeingBalance1"] != DBNull.Value }).Distinct().ToList())
+            foreach (var group in dt.AsEnumerable().GroupBy(r => new { Account = r["strCustcode"].ToString(), Future = r["AgeingBalance1"] != DBNull.Value }))
             {
-                string account = key.Account;
+                string account = group.Key.Account;
                 // Each item sits in one band: its column is the only one filled.
-                var items = dt.AsEnumerable().Where(r => r["strCustcode"].ToString() == account && (r["AgeingBalance1"] != DBNull.Value) == key.Future)
+                var items = group
                     .Select(r => new { Row = r, Band = Enumerable.Range(1, 6).First(b => r["AgeingBalance" + b] != DBNull.Value) })
                     .OrderByDescending(i => i.Band).ToList();
                 decimal credit = -items.Sum(i => Math.Min(0, Convert.ToDecimal(i.Row["AgeingBalance" + i.Band])));

@@ -815,7 +815,8 @@ namespace ZalmeNia.BussinessLogic
         /// <summary>
         /// The lines of the given work order movements (numbers as getmoveTranNo returns them).
         /// With isToLoadIssuedWorkList the required quantity is what is still pending on the issue
-        /// line; otherwise it is the quantity moved. An issue or return moves each line out of one
+        /// line, and no line is listed once nothing on the work order's issues is pending;
+        /// otherwise it is the quantity moved. An issue or return moves each line out of one
         /// warehouse (the line naming the warehouse it goes to, which carries the pending
         /// quantity) and into the other; only the first stands for the line.
         /// </summary>
@@ -841,6 +842,7 @@ namespace ZalmeNia.BussinessLogic
                 string strQuery = "SELECT " + workOrderDetailColumns + ", " + requiredQty + workOrderDetailFrom +
                                   "WHERE Wo.strMoveType = @MoveType AND " + (names.Count > 0 ? "Wo.curTranHeadNo IN (" + string.Join(",", names.ToArray()) + ")" : "1 = 0") +
                                   " AND (Wo.strMoveType = 'P' OR ISNULL(d.strToWhCode, '') <> '')" +
+                                  (isToLoadIssuedWorkList ? " AND EXISTS (SELECT 1 FROM tblWorkOrders w INNER JOIN tblDorrevikTranDetl p ON p.curMoveNo = w.curTranHeadNo WHERE w.curWorkOrderNo = Wo.curWorkOrderNo AND w.strMoveType = Wo.strMoveType AND ISNULL(p.strToWhCode, '') <> '' AND ISNULL(p.curPendingQty, p.curMoveQty) <> 0)" : "") +
                                   " ORDER BY d.curMoveNo, d.intMoveSrlNo";
                 parameters.Add(new SqlParameter("@MoveType", moveType ?? ""));
                 return SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, strQuery, parameters.ToArray());

@@ -482,6 +482,37 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void ReceiveFinishedGoods_AgainOnAFullyReceivedWorkOrderSaysItIsCompletedAndBooksNothing()
+        {
+            Product("RCPART1", 2m);
+            Product("RCFIN1", 0m);
+            Company.Execute("insert into tblDorrevikSummary (strDorrevikCode, strWhCode, curQtyReceived, curPhysicalQty, curFreeQty) values ('RCPART1', 'WHOUSE', 20, 20, 20)");
+            Company.Execute("insert into tblDorrevikRelated (strRelationType, strDorrevikParentCode, strDorrevikChildCode, strDorrevikChildWhCode, curRate, curRelationQty, intLevel, fIsRequired) values ('B', 'RCFIN1', 'RCPART1', 'WHOUSE', 2, 2, 0, 1)");
+            Assert.Empty(Production("IssueToProduction", form =>
+            {
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtWorkOrderRef").Text = "905";
+                Company.Call(form, "txtWorkOrderRef_Leave", form, EventArgs.Empty);
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtProduct").Text = "RCFIN1";
+                Company.Call(form, "txtProduct_Leave", form, EventArgs.Empty);
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtQtyToProduce").Text = "2";
+                Company.Call(form, "txtQtyToProduce_Leave", form, EventArgs.Empty);
+            }));
+            Action<IssueToProduction> receive = form =>
+            {
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtWorkOrderRef").Text = "905";
+                Company.Call(form, "txtWorkOrderRef_Leave", form, EventArgs.Empty);
+            };
+            Assert.Empty(Production("ReceiveFinishedGoods", receive));
+
+            List<string> shown = Production("ReceiveFinishedGoods", receive);
+            Assert.Contains(shown, text => text.Contains("This work order is completed."));
+            Assert.Single(Company.Query(Company.Conn, "select curTranHeadNo from tblWorkOrders where curWorkOrderNo = 905 and strMoveType = 'P'").Rows);
+            Assert.Equal(2m, Convert.ToDecimal(Company.Query(Company.Conn, "select curProducedQty from tblWorkOrders where curWorkOrderNo = 905 and strMoveType = 'I'").Rows[0][0]));
+            Assert.Equal(2m, Convert.ToDecimal(Summary("RCFIN1", "WHOUSE").Rows[0]["curPhysicalQty"]));
+            Assert.Equal(16m, Convert.ToDecimal(Summary("RCPART1", "WHOUSE").Rows[0]["curPhysicalQty"]));
+        }
+
+        [Fact]
         public void MovementListByNumber_ListsTheMovementsOfTheRange()
         {
             Product("MLW1", 1.5m);

@@ -300,7 +300,10 @@ namespace ZalmeNia
                         if (objDocList != null)
                         {
                             if (((Presentation_Layar.DocumentList)objDocList).ListModuleType == "SO")
+                            {
                                 objDocList.Show();
+                                ((Presentation_Layar.DocumentList)objDocList).getFormNameAndType();
+                            }
                             else
                                 DataAccess.GlobalVeriables.PrevModuleType = ((Presentation_Layar.DocumentList)objDocList).ListModuleType;
                         }
@@ -379,7 +382,10 @@ namespace ZalmeNia
                         if (objDocList != null)
                         {
                             if (((Presentation_Layar.DocumentList)objDocList).ListModuleType == "PO")
+                            {
                                 objDocList.Show();
+                                ((Presentation_Layar.DocumentList)objDocList).getFormNameAndType();
+                            }
                             else
                                 DataAccess.GlobalVeriables.PrevModuleType = ((Presentation_Layar.DocumentList)objDocList).ListModuleType;
                         }
@@ -567,7 +573,10 @@ namespace ZalmeNia
                         if (objDocList != null)
                         {
                             if (((Presentation_Layar.DocumentList)objDocList).ListModuleType == "IN")
+                            {
                                 objDocList.Show();
+                                ((Presentation_Layar.DocumentList)objDocList).getFormNameAndType();
+                            }
                             else
                                 DataAccess.GlobalVeriables.PrevModuleType = ((Presentation_Layar.DocumentList)objDocList).ListModuleType;
                         }

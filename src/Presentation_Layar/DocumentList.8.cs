@@ -483,6 +483,7 @@ namespace ZalmeNia.Presentation_Layar
         public void barBtnProduct1_ItemClick(object sender, ItemClickEventArgs e)
         {
             string oldModuleType = GlobalVeriables.ModuleType;
+            string oldFormName = GlobalVeriables.FormName;
             try
             {
                 System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
@@ -524,6 +525,7 @@ namespace ZalmeNia.Presentation_Layar
             finally
             {
                 GlobalVeriables.ModuleType = oldModuleType;
+                GlobalVeriables.FormName = oldFormName;
                 System.Windows.Forms.Cursor.Current = Cursors.Default;
             }
         }
@@ -535,6 +537,8 @@ namespace ZalmeNia.Presentation_Layar
         /// </summary>
         public void barBtnCustomer_ItemClick(object sender, ItemClickEventArgs e)
         {
+            string oldFormName = GlobalVeriables.FormName;
+            string oldDocType = GlobalVeriables.curDocType;
             try
             {
                 System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
@@ -584,6 +588,8 @@ namespace ZalmeNia.Presentation_Layar
             }
             finally
             {
+                GlobalVeriables.FormName = oldFormName;
+                GlobalVeriables.curDocType = oldDocType;
                 System.Windows.Forms.Cursor.Current = Cursors.Default;
             }
         }

@@ -414,7 +414,7 @@ namespace ZalmeNia.Presentation_Layar
         public string filterCondition = "";
         public string strDocNo = "";
 
-        private void getFormNameAndType()
+        public void getFormNameAndType()
         {
             try
             {

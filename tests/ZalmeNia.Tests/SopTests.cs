@@ -6,6 +6,7 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
@@ -221,6 +222,53 @@ namespace ZalmeNia.Tests
             Assert.Equal(48m, SalesPurchaseTests.Value("select curCustBal from tblCustomerMaster where strCustCode = 'TSC01'"));
             Assert.Equal(40m, SalesPurchaseTests.Value("select coalesce(sum(curCr), 0) - coalesce(sum(curDr), 0) from tblNlTran where strNlAccCode = '4000'") - salesBefore);
             Assert.Equal(96m, SalesPurchaseTests.Value("select curPhysicalQty from tblDorrevikSummary where strDorrevikCode = 'TSP01'"));
+        }
+
+        [Fact]
+        public void InvoiceEntry_FromTheListShownAgainAfterAProductRecord_PostsItsStockAndLedgers()
+        {
+            AddCustomerAndProduct("TSC13", "TSP13");
+            Company.Execute("update tblStockMst set strDorrevikType = 'R' where strDorrevikCode = 'TSP13'");
+            decimal salesBefore = SalesPurchaseTests.Value("select coalesce(sum(curCr), 0) - coalesce(sum(curDr), 0) from tblNlTran where strNlAccCode = '4000'");
+            List<string> shown = new List<string>();
+            string docNo = null;
+            GlobalVeriables.UserID = "SYSTEM";
+            GlobalVeriables.CompanyId = 1;
+            using (Dashboard dashboard = new Dashboard())
+            {
+                // The Dashboard opens the list of periodic documents due when other tests left some.
+                shown.AddRange(Company.AnsweringDialogs(() => StartUp.Closing<PeriodicDocPostingList>(() => dashboard.Show(), form => form.Close())));
+                // Inv. Sale, then Stock with a product record opened and closed, then Inv. Sale again.
+                RibbonControl ribbon = Company.Field<RibbonControl>(dashboard, "ribbon");
+                Action<string> select = page => shown.AddRange(Company.AnsweringDialogs(() => ribbon.SelectedPage = Company.Field<RibbonPage>(dashboard, page)));
+                select("ribbonPageInvSales");
+                select("ribbonPageStock");
+                shown.AddRange(Company.AnsweringDialogs(() => Assert.True(Company.Opens<AddProduct>(() => Company.Call(dashboard, "brbtnDorrevikRecord_ItemClick", null, null), record => { }))));
+                select("ribbonPageInvSales");
+                DocumentList list = Application.OpenForms.OfType<DocumentList>().Single();
+                shown.AddRange(Company.AnsweringDialogs(() => Assert.True(Company.Opens<DomesticInvoiceAdding>(() => list.barBtnEnter_ItemClick(null, null), form =>
+                {
+                    docNo = Company.Field<TextEdit>(form, "txtDocumentNo").Text;
+                    TextEdit txtInvoiceAcc = Company.Field<TextEdit>(form, "txtInvoiceAcc");
+                    txtInvoiceAcc.Text = "TSC13";
+                    Company.Call(form, "txtInvoiceAcc_Leave", txtInvoiceAcc, EventArgs.Empty);
+                    GridView grid = Company.Field<GridView>(form, "grdViewDomesticInvoice");
+                    EnteringLines("TSP13", "4", null, () =>
+                    {
+                        grid.FocusedRowHandle = 0;
+                        grid.FocusedColumn = grid.Columns["Product"];
+                        Company.Call(form, "grdViewDomesticInvoice_ShowingEditor", grid, new CancelEventArgs());
+                    });
+                    ClosingPrintDialogs(shown, () => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+                }))));
+            }
+
+            Assert.DoesNotContain(shown, text => text.Contains("error"));
+            Assert.Contains("Preview: Preview - rptINVLayout", shown);
+            Assert.Equal(48m, SalesPurchaseTests.Value("select curTotalTranAmount from tblTranHeader where strVouchRef = @No", new SqlParameter("@No", docNo)));
+            Assert.Equal(48m, SalesPurchaseTests.Value("select curCustBal from tblCustomerMaster where strCustCode = 'TSC13'"));
+            Assert.Equal(40m, SalesPurchaseTests.Value("select coalesce(sum(curCr), 0) - coalesce(sum(curDr), 0) from tblNlTran where strNlAccCode = '4000'") - salesBefore);
+            Assert.Equal(96m, SalesPurchaseTests.Value("select curPhysicalQty from tblDorrevikSummary where strDorrevikCode = 'TSP13'"));
         }
 
         [Fact]

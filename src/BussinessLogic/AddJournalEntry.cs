@@ -410,7 +410,8 @@ namespace ZalmeNia.BussinessLogic
                 string QrPlJrnlNoNl = "select max(curSLJrnlNo) from tblJournalDescHead";
                 // Both branches yield the highest curSLJrnlNo plus one. Example: 41 gives 42, and
                 // 0 gives 1.
-                PlJrnlNoNL = Convert.ToDecimal(SqlHelper.ExecuteScalar(tran, CommandType.Text, QrPlJrnlNoNl));
+                object maxSlJrnlNo = SqlHelper.ExecuteScalar(tran, CommandType.Text, QrPlJrnlNoNl);
+                PlJrnlNoNL = (maxSlJrnlNo == null || maxSlJrnlNo == DBNull.Value) ? 0 : Convert.ToDecimal(maxSlJrnlNo);
 
                 if (PlJrnlNoNL == 0)
                     NlJrnlNo = 1;

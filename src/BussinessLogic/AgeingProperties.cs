@@ -321,12 +321,12 @@ namespace ZalmeNia.BussinessLogic
                     else
                     {
                         // Example with 12 periods, 10/2014 to 03/2016: periods 10 to 12 of 2014,
-                        // any period of 2015, and periods up to 3 in years after 2014.
+                        // any period of 2015, and periods up to 3 of 2016.
                         strPeriodSql = "( ( " + tblTranMaster + ".sngPeriod >= " + strFromMonth + " AND " +
                         tblTranMaster + ".sngPeriod <= " + noOfPeriods.ToString() + " AND " + tblTranMaster +
                         ".intYearNo = " + strFromYear + ")OR ( " + tblTranMaster + ".intYearNo < " + strToYear +
                         " AND " + tblTranMaster + ".intYearNo > " + strFromYear + ")OR(" + tblTranMaster +
-                        ".sngPeriod <= " + strToMonth + " AND " + tblTranMaster + ".intYearNo > " + strFromYear +
+                        ".sngPeriod <= " + strToMonth + " AND " + tblTranMaster + ".intYearNo = " + strToYear +
                         "))";
                     }
                 }
@@ -334,7 +334,7 @@ namespace ZalmeNia.BussinessLogic
                 {
                     if (strFromDate != "")
                     {
-                        if (strToPeriod != "")
+                        if (strToDate != null && strToDate != "")
                         {
                             // Dates go into the SQL as quoted text, so SQL Server parses them with
                             // its own date settings.
@@ -816,7 +816,7 @@ namespace ZalmeNia.BussinessLogic
                         try
                         {
                             DataTable dt2012 = dtDatDateWiseTotals
-                                            .Select("Date<'" + gvntAgeDate5 + "'")
+                                            .Select("Date<='" + gvntAgeDate5 + "'")
                                             .CopyToDataTable();
 
                             // Compute returns DBNull when no row matches its filter. DBNull's
@@ -855,7 +855,7 @@ namespace ZalmeNia.BussinessLogic
                         try
                         {
                             DataTable dt = dtDatDateWiseTotals
-                                            .Select("Date<'" + gvntAgeDate4 + "' and Date >'" + gvntAgeDate5 + "'")
+                                            .Select("Date<='" + gvntAgeDate4 + "' and Date >'" + gvntAgeDate5 + "'")
                                             .CopyToDataTable();
 
                             decimal no1Neg = dt.Compute("Sum(Balance)", "Balance < 0").ToString() != "" ?
@@ -917,7 +917,7 @@ namespace ZalmeNia.BussinessLogic
                         }
                         try
                         {
-                            DataTable dt = dtDatDateWiseTotals.Select("Date<'" + gvntAgeDate3 + "' and Date >'" + gvntAgeDate4 + "'").CopyToDataTable();
+                            DataTable dt = dtDatDateWiseTotals.Select("Date<='" + gvntAgeDate3 + "' and Date >'" + gvntAgeDate4 + "'").CopyToDataTable();
 
                             decimal no1Neg = dt.Compute("Sum(Balance)", "Balance < 0").ToString() != "" ?
                                 Convert.ToDecimal(dt.Compute("Sum(Balance)", "Balance < 0")) : 0;
@@ -975,7 +975,7 @@ namespace ZalmeNia.BussinessLogic
                         }
                         try
                         {
-                            DataTable dt = dtDatDateWiseTotals.Select("Date<'" + gvntAgeDate2 + "' and Date >'" + gvntAgeDate3 + "'").CopyToDataTable();
+                            DataTable dt = dtDatDateWiseTotals.Select("Date<='" + gvntAgeDate2 + "' and Date >'" + gvntAgeDate3 + "'").CopyToDataTable();
 
                             decimal no1Neg = dt.Compute("Sum(Balance)", "Balance < 0").ToString() != "" ?
                                 Convert.ToDecimal(dt.Compute("Sum(Balance)", "Balance < 0")) : 0;
@@ -1036,7 +1036,7 @@ namespace ZalmeNia.BussinessLogic
                         }
                         try
                         {
-                            DataTable dt = dtDatDateWiseTotals.Select("Date<'" + gvntAgeDate1 + "' and Date >'" + gvntAgeDate2 + "'").CopyToDataTable();
+                            DataTable dt = dtDatDateWiseTotals.Select("Date<='" + gvntAgeDate1 + "' and Date >'" + gvntAgeDate2 + "'").CopyToDataTable();
 
                             decimal no1Neg = dt.Compute("Sum(Balance)", "Balance < 0").ToString() != "" ?
                                 Convert.ToDecimal(dt.Compute("Sum(Balance)", "Balance < 0")) : 0;
@@ -1270,7 +1270,7 @@ namespace ZalmeNia.BussinessLogic
                     }
                     else
                     {
-                        strWhere = " AND (( sngPeriod >= " + strFromMonth + "  AND sngPeriod <= " + strToMonth +
+                        strWhere = " AND (( sngPeriod >= " + strFromMonth +
                                "  AND intYearNo = " + strFromYear + ") OR (intYearNo < " + strToYear +
                                " AND intYearNo > " + strFromYear + ") OR (sngPeriod <= " + strToMonth +
                                " AND intYearNo = " + strToYear + "))";
@@ -1281,7 +1281,7 @@ namespace ZalmeNia.BussinessLogic
                 {
                     if (strFromDate != null && strFromDate != "")
                     {
-                        strWhere = " AND dattranDate < '" + EscapeSql(strFromDate) + "'";
+                        strWhere = " AND dattranDate >= '" + EscapeSql(strFromDate) + "'";
                     }
                     if (strToDate != null && strToDate != "")
                     {
@@ -2034,7 +2034,7 @@ namespace ZalmeNia.BussinessLogic
                             }
                             else if (gintAgePeriods == 3)
                             {
-                                if (Convert.ToDateTime(r["Date"]) < gvntAgeDate3)
+                                if (Convert.ToDateTime(r["Date"]) <= gvntAgeDate3)
                                 {
                                     mSubAllocate(out curAgeingSum, out curPrevTotalAlloc, out curTotalAlloc, out blnContinue, prmcurCustBal, Convert.ToDecimal(r["Balance"]), curAgeingSum, curPrevTotalAlloc, curTotalAlloc);
                                 }
@@ -2541,7 +2541,7 @@ namespace ZalmeNia.BussinessLogic
                         strCreateQuery += " curCustBal <> 0 ";
                         break;
                     case 2:
-                        strCreateQuery += " (AgeingBalance3 <> 0 OR AgeingBalance3 <> 0 OR AgeingBalance4 <> 0 OR AgeingBalance5 <> 0 OR AgeingBalance6 <> 0)";
+                        strCreateQuery += " (AgeingBalance2 <> 0 OR AgeingBalance3 <> 0 OR AgeingBalance4 <> 0 OR AgeingBalance5 <> 0 OR AgeingBalance6 <> 0)";
                         break;
                     case 3:
                         strCreateQuery += " (AgeingBalance3 <> 0 OR AgeingBalance4 <> 0 OR AgeingBalance5 <> 0 OR AgeingBalance6 <> 0)";
@@ -2619,7 +2619,7 @@ namespace ZalmeNia.BussinessLogic
                         strCreateQuery += " ((( sngPeriod >= 1 AND sngPeriod <= 12 AND intYearNo < "
                         + GlobalVeriables.curYear + ") OR ";
                         strCreateQuery = strCreateQuery + " (intYearNo < " + strToYear + ") OR (sngPeriod <= " +
-                        strToMonth + " AND intYearNo = " + strFromYear + " ))) AND ";
+                        strToMonth + " AND intYearNo = " + strToYear + " ))) AND ";
 
                         strCreateQuery += " 1 = ";
                         strCreateQuery = strCreateQuery + " (CASE WHEN (sngPeriod = " + strToMonth + " and intYearNo = " + strToYear +
@@ -2627,6 +2627,10 @@ namespace ZalmeNia.BussinessLogic
                     }
                 }
 
+                if (strCreateQuery.TrimEnd().EndsWith("WHERE") || strCreateQuery.TrimEnd().EndsWith("AND"))
+                {
+                    strCreateQuery += " 1 = 1 ";
+                }
                 strCreateQuery += " AND fIsHidden = (CASE WHEN strSecondDocType <> 'PDW' THEN 0 ELSE 1 END)";
 
                 // Same post-dated cheque rules as gSetDatewiseBalance and mGetClearedTranTotAmt;
@@ -3033,10 +3037,12 @@ namespace ZalmeNia.BussinessLogic
                                     if (convMethod == "D")
                                     {
                                         r["TurnOver"] = Math.Round(Convert.ToDecimal(r["TurnOver"]) / Convert.ToDecimal(r["curAgeingExchRate"]), 2, MidpointRounding.AwayFromZero);
+                                        r["curUnAdjust"] = Math.Round(Convert.ToDecimal(r["curUnAdjust"]) / Convert.ToDecimal(r["curAgeingExchRate"]), 2, MidpointRounding.AwayFromZero);
                                     }
                                     else
                                     {
                                         r["TurnOver"] = Math.Round(Convert.ToDecimal(r["TurnOver"]) * Convert.ToDecimal(r["curAgeingExchRate"]), 2, MidpointRounding.AwayFromZero);
+                                        r["curUnAdjust"] = Math.Round(Convert.ToDecimal(r["curUnAdjust"]) * Convert.ToDecimal(r["curAgeingExchRate"]), 2, MidpointRounding.AwayFromZero);
                                     }
                                 }
                                 else
@@ -3119,9 +3125,9 @@ namespace ZalmeNia.BussinessLogic
                             tblTranNam + " as T," + tblLedgerName + " as C,tblCurrencyMaster " +
                             "WHERE T.strCustCode = C.strCustCode " +
                             "AND C.strCurCode = tblCurrencyMaster.strCurCode " +
-                            " AND C.strCurCode <> 'GBP'";
+                            " AND C.strCurCode <> @HostCurCode";
 
-                    dsCust = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, strSql);
+                    dsCust = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, strSql, new SqlParameter("@HostCurCode", GlobalVeriables.gstrHostCurCode ?? string.Empty));
 
                     if (dsCust != null && dsCust.Tables[0].Rows.Count > 0)
                     {

@@ -367,7 +367,7 @@ namespace ZalmeNia.BussinessLogic
                 objVATPara[1] = new SqlParameter("@strVATDesc", strVATDesc);
                 objVATPara[2] = new SqlParameter("@curVATRate1", curVATRate1);
                 objVATPara[3] = new SqlParameter("@curVATRate2", curVATRate2);
-                objVATPara[4] = new SqlParameter("@datVATRate2Date", datVATRate2Date);
+                objVATPara[4] = new SqlParameter("@datVATRate2Date", (object)datVATRate2Date ?? DBNull.Value);
                 objVATPara[5] = new SqlParameter("@strVATType", strVATType);
                 objVATPara[6] = new SqlParameter("@strSaleListIndicator", strSaleListIndicator);
                 objVATPara[7] = new SqlParameter("@strKenyaVAT3Box", strKenyaVAT3Box);
@@ -538,7 +538,7 @@ namespace ZalmeNia.BussinessLogic
                 stkparam[7] = new SqlParameter("@strWhStage", strWhStage);
                 stkparam[8] = new SqlParameter("@strUserID", GlobalVeriables.UserID);
                 stkparam[9] = new SqlParameter("@datModifiedOn", System.DateTime.Now);
-                stkparam[10] = new SqlParameter("@intRecSource", SqlDbType.BigInt);
+                stkparam[10] = new SqlParameter("@intRecSource", SqlDbType.BigInt) { Value = intRecSource };
                 stkparam[11] = new SqlParameter("@strNLDorrevikAcc", strNLDorrevikAcc);
 
                 StockProperties objStockProp = new StockProperties();
@@ -601,7 +601,7 @@ namespace ZalmeNia.BussinessLogic
 
                 if (!isOnEdit)
                 {
-                    strSQL ="update tblMoveAnalMst set strMoveAnalCode=@strMoveAnalCode,strMoveAnalDesc=@strMoveAnalDesc,intRecSource=@intRecSource,strUserID=@strUserID,datModifiedOn=@datModifiedOn";
+                    strSQL ="update tblMoveAnalMst set strMoveAnalCode=@strMoveAnalCode,strMoveAnalDesc=@strMoveAnalDesc,intRecSource=@intRecSource,strUserID=@strUserID,datModifiedOn=@datModifiedOn where strMoveAnalCode=@strMoveAnalCode";
                 }
                 else
                 {
@@ -613,7 +613,7 @@ namespace ZalmeNia.BussinessLogic
                 {
                     if (this.strWhCode != strMVCD)
                     {
-                        SqlHelper.ExecuteNonQuery(DataAccess.Connection.conn, CommandType.Text, "update tblMoveAnalMst set strMoveAnalCode=@strMoveAnalCode", new SqlParameter[] { new SqlParameter("@strMoveAnalCode", strMoveAnalCode ?? "") });
+                        SqlHelper.ExecuteNonQuery(DataAccess.Connection.conn, CommandType.Text, "update tblMoveAnalMst set strMoveAnalCode=@strMoveAnalCode where strMoveAnalCode=@strMoveAnalCode", new SqlParameter[] { new SqlParameter("@strMoveAnalCode", strMoveAnalCode ?? "") });
                     }
                 }
 

@@ -20,12 +20,14 @@ namespace ZalmeNia.BussinessLogic
                 Utils objutils = new Utils();
                 Cursor.Current = Cursors.WaitCursor;
                 SqlConnection currentConn = new SqlConnection(Connection.conn);int last = 0;
-                // Tables are read in pages of 30 by name: row numbers 1-30, 31-60, up to 181-210.
-                for(int i=1;i<211;i+=30)
+                // Tables are read in pages of 30 by name: row numbers 1-30, 31-60, and so on until a page is empty.
+                for(int i=1;;i+=30)
                 {
                     last = i + 29;
                     currentQuery = "select * from (SELECT ROW_NUMBER() OVER (order by table_name asc ) as id,TABLE_NAME FROM INFORMATION_SCHEMA.TABLES)as T where T.id between " + i.ToString() +" and "+last.ToString();
-                    foreach(DataRow dr in objutils.getTable(currentQuery).Rows)
+                    var page = objutils.getTable(currentQuery);
+                    if (page.Rows.Count == 0) break;
+                    foreach(DataRow dr in page.Rows)
                     {
                         currentConn.Open();
                         string tableName = dr["TABLE_NAME"].ToString();

@@ -543,7 +543,10 @@ namespace ZalmeNia.BussinessLogic
                 GroupHeaderBand masterGroup = report.FindObject("GroupHeader1") as GroupHeaderBand;
                 masterGroup.Condition = "[dtDocDeatils.strInvAccCode]";
                 GroupHeaderBand masterGroup1 = report.FindObject("GroupHeader2") as GroupHeaderBand;
-                masterGroup.Condition = "[dtDocDeatils.strSopDocNo]";
+                if (masterGroup1 != null)
+                {
+                    masterGroup1.Condition = "[dtDocDeatils.strSopDocNo]";
+                }
                 FastReport.TextObject tob = null;
                 tob = report.FindObject("txtReportName") as FastReport.TextObject;
                 if (tob != null)
@@ -965,8 +968,8 @@ namespace ZalmeNia.BussinessLogic
                 invAmt = 0;
                 VATAmt = 0;
                 TotalAmt = 0;
-                // Recomputed on every page call. It also sets VatforCustLayout, which the VAT
-                // summary reads further down, so it must run before the loop.
+                // Recomputed on every page call. It also sets VatforCustLayout, and its VAT
+                // total is used by the summary fields further down, so it must run before the loop.
                 calculateINVAmount(drList, out invAmt, out VATAmt, out TotalAmt);
 
                 // The loop resumes at intTotalDetailLines, so a page call that returned early
@@ -984,7 +987,7 @@ namespace ZalmeNia.BussinessLogic
                         // When a split description is resumed, the pass counter is kept. The row
                         // then continues with the interrupted pass instead of repeating the passes
                         // already printed.
-                        if (fromExtraDesc == false)
+                        if (fromExtraDesc == false && ItemLineTypeCounter >= 4)
                         {
                             //Reset ItemLineType counter
                             ItemLineTypeCounter = 0;
@@ -1045,7 +1048,7 @@ namespace ZalmeNia.BussinessLogic
                             }
                             if (ItemLineTypeCounter == 3)
                             {
-                                if (intTotalDetailLines == drList.Length )
+                                if (isLastPrintedLine(drList, intTotalDetailLines))
                                 {
                                     printPosition = "SUMMARY";
                                 }
@@ -1058,7 +1061,7 @@ namespace ZalmeNia.BussinessLogic
                             // Field definitions start at array row 10. Columns 6 and 5 give left
                             // and top, column 4 is the caption compared with the field names
                             // below, and column 2 is the data column to read.
-                            for (int intArrCounter = 10; intArrCounter < (arrTabContents.GetLength(0) - 1); intArrCounter++)
+                            for (int intArrCounter = 10; intArrCounter < arrTabContents.GetLength(0); intArrCounter++)
                             {
                                 leftMarginPosition = Convert.ToDouble(arrTabContents[intArrCounter, 6] == "" ? "0" : arrTabContents[intArrCounter, 6]);
                                 topMarginPosition = Convert.ToDouble(arrTabContents[intArrCounter, 5] == "" ? "0" : arrTabContents[intArrCounter, 5]);
@@ -1163,6 +1166,7 @@ namespace ZalmeNia.BussinessLogic
                                                                         ev.HasMorePages = true;
                                                                         pageCount++;
                                                                         currentTopPosition = 0;
+                                                                        intTotalDetailLines = intTotalDetailLines - 1;
                                                                         return;
                                                                     }
 
@@ -1192,7 +1196,7 @@ namespace ZalmeNia.BussinessLogic
                                                                         }
                                                                         else if (arrFieldType == "VAT Summary VAT Amount")
                                                                         {
-                                                                            objvntTempValue = VatforCustLayout;
+                                                                            objvntTempValue = drVatList[vatSummLineTypeCounter]["curVatAmount"];
                                                                         }
                                                                         printItems(arrTabContents, intArrCounter, objvntTempValue, (topMarginPosition + vatSummLinePos), leftMarginPosition, false, dsEmailServerDetl.Tables[0].Rows[0]["strDocType"].ToString(),
                                                                                        mblnIsPrintTo2Dec, false, ev);
@@ -1320,6 +1324,7 @@ namespace ZalmeNia.BussinessLogic
                                                                         ev.HasMorePages = true;
                                                                         pageCount++;
                                                                         currentTopPosition = 0;
+                                                                        intTotalDetailLines = intTotalDetailLines - 1;
                                                                         return;
                                                                     }
 
@@ -1587,6 +1592,18 @@ namespace ZalmeNia.BussinessLogic
             }
         }
 
+        private bool isLastPrintedLine(DataRow[] drList, int lineNo)
+        {
+            for (int k = lineNo; k < drList.Length; k++)
+            {
+                if (Convert.ToInt32(arrTabContents[6, 5]) != 0 || Convert.ToInt32(drList[k]["curDocQty"]) != 0)
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+
         #region inserting calculation logic
 
         /// <summary>
@@ -1632,7 +1649,7 @@ namespace ZalmeNia.BussinessLogic
                     }                  
                 }
 
-                // pd_PrintPage reads this value for the VAT summary, so this method must run
+                // pd_PrintPage uses the VAT total in the summary pass, so this method must run
                 // before the summary pass.
                 VatforCustLayout = VATAmt;
             }
@@ -1873,8 +1890,8 @@ namespace ZalmeNia.BussinessLogic
                             else
                             {
                                 // A default font (Times New Roman, size 10) is filled in only when
-                                // neither position is "0". Otherwise columns 7 and 8 stay null.
-                                if (arrLeft.Trim() != "0" && arrTop.Trim() != "0")
+                                // at least one position is not "0". Otherwise columns 7 and 8 stay null.
+                                if (arrLeft.Trim() != "0" || arrTop.Trim() != "0")
                                 {
                                     arrTabContents[intCount, 7] = "Times New Roman";
                                 }
@@ -1885,7 +1902,7 @@ namespace ZalmeNia.BussinessLogic
                             }
                             else
                             {
-                                if (arrLeft.Trim() != "0" && arrTop.Trim() != "0")
+                                if (arrLeft.Trim() != "0" || arrTop.Trim() != "0")
                                 {
                                     arrTabContents[intCount, 8] = "10";
                                 }
@@ -2041,6 +2058,7 @@ namespace ZalmeNia.BussinessLogic
 
             try
             {
+                documentToPrint.PrinterSettings.PrinterName = Printername;
                 string fileName = Application.StartupPath + "\\Layout\\" + dsEmailServerDetl.Tables[0].Rows[0]["strReportFileName"].ToString().Trim();
                 if (fileName.Trim() == "")
                 {
@@ -2118,6 +2136,7 @@ namespace ZalmeNia.BussinessLogic
                         totalVAtSummLinesToPrint = drVatList.Length;
 
                         intTotalDetailLines = 0;
+                        ItemLineTypeCounter = 0;
 
                         if (dialogResult == DialogResult.OK & isSelectPrinter)
                         {

@@ -138,8 +138,9 @@ namespace ZalmeNia.BussinessLogic
                     MessageBox.Show("Data Not Available");
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show("Gain or loss update did not complete; some payments may already be applied to the totals.\n" + ex.Message);
             }
         }
 

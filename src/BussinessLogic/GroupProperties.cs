@@ -62,8 +62,8 @@ namespace ZalmeNia.BussinessLogic
             {
                 string query = @"select strGroupName from tblGroupMaster where 
                                 strGroupCode=(select strPGroupCode from tblGroupMaster where strGroupCode=@ParentCode) ";
-                return SqlHelper.ExecuteScalar(DataAccess.Connection.conn, CommandType.Text, query,
-                    Param("@ParentCode", parentCode)).ToString().Trim();
+                return Convert.ToString(SqlHelper.ExecuteScalar(DataAccess.Connection.conn, CommandType.Text, query,
+                    Param("@ParentCode", parentCode))).Trim();
             }
             catch (Exception ex)
             {

@@ -23,13 +23,12 @@ namespace ZalmeNia.BussinessLogic
         public string serverPassword = "";
 
         /// <summary>
-        /// On an empty tblCompHeader, max yields NULL, and Convert.ToInt32 rejects DBNull with
-        /// InvalidCastException.
+        /// On an empty tblCompHeader, max yields NULL, which isnull turns into 0.
         /// </summary>
         public int getLastCompId()
         {
             string strQuery;
-            strQuery = "select max(intCompId) from tblCompHeader";
+            strQuery = "select isnull(max(intCompId), 0) from tblCompHeader";
             return Convert.ToInt32(SqlHelper.ExecuteScalar(Connection.connXT, CommandType.Text, strQuery));
         }
 
@@ -54,8 +53,8 @@ namespace ZalmeNia.BussinessLogic
             try
             {
                 // updateConstr pads the number to three digits before adding the same "N0101"
-                // suffix, so both name one database only when strCompNo already has three digits.
-                string strCompnyDBName = strCompNo + "N0101";
+                // suffix, so the name is padded the same way here.
+                string strCompnyDBName = strCompNo.PadLeft(3, '0') + "N0101";
                 // Doubling "]" keeps the name valid inside brackets, so "a]b" becomes "[a]]b]".
                 string quotedDBName = strCompnyDBName.Replace("]", "]]");
 

@@ -701,7 +701,7 @@ namespace ZalmeNia.BussinessLogic
                     arrParm[8] = new SqlParameter("@Email", Email ?? "");
                     arrParm[9] = new SqlParameter("@VATRegNo", VATRegNo ?? "");
                     arrParm[10] = new SqlParameter("@CompanyRegNo", CompanyRegNo ?? "");
-                    retBol = Convert.ToBoolean(SqlHelper.ExecuteScalar(Connection.connXT, CommandType.Text, Qry, arrParm));
+                    retBol = Convert.ToBoolean(SqlHelper.ExecuteNonQuery(Connection.connXT, CommandType.Text, Qry, arrParm));
                 return retBol;
             }
             catch (Exception)
@@ -906,7 +906,7 @@ namespace ZalmeNia.BussinessLogic
                 string Qry = "";
                 Qry = "select max(sngPeriod)as MaxPeriod from tblTranHeader";
                 Result = SqlHelper.ExecuteScalar(Connection.conn, CommandType.Text, Qry);
-                if (Result != null) {
+                if (Result != null && Result != DBNull.Value) {
                     MaxPeriod = Convert.ToInt32(Result);
                 }
                 if (EnteredPeriod < MaxPeriod) {
@@ -914,7 +914,7 @@ namespace ZalmeNia.BussinessLogic
                 }
                 Qry = "select MAX(sngPeriod) as MaxPeriod from tblPLTranHeader";
                 Result = SqlHelper.ExecuteScalar(Connection.conn, CommandType.Text, Qry);
-                if (Result != null) {
+                if (Result != null && Result != DBNull.Value) {
                     MaxPeriod = Convert.ToInt32(Result);
                 }
                 if (EnteredPeriod < MaxPeriod) {
@@ -922,7 +922,7 @@ namespace ZalmeNia.BussinessLogic
                 }
                 Qry = "select MAX(intTranPeriod) as MaxPeriod from tblJournalDescHead";
                 Result = SqlHelper.ExecuteScalar(Connection.conn, CommandType.Text, Qry);
-                if (Result != null) {
+                if (Result != null && Result != DBNull.Value) {
                     MaxPeriod = Convert.ToInt32(Result);
                 }
                 if (EnteredPeriod < MaxPeriod) {
@@ -930,7 +930,7 @@ namespace ZalmeNia.BussinessLogic
                 }
                 Qry = "select max(intPeriod) as MaxPeriod  from tblDorrevikTranHd";
                 Result = SqlHelper.ExecuteScalar(Connection.conn, CommandType.Text, Qry);
-                if (Result != null) {
+                if (Result != null && Result != DBNull.Value) {
                     MaxPeriod = Convert.ToInt32(Result);
                 }
                 if (EnteredPeriod < MaxPeriod) {
@@ -1049,8 +1049,8 @@ namespace ZalmeNia.BussinessLogic
 
                 //Date Condition
                 if (FromDate != "" && FromDate != null && ToDate != "" && ToDate != null) {
-                    FromDate = Convert.ToDateTime(FromDate).ToString("MM/dd/yyyy");
-                    ToDate = Convert.ToDateTime(ToDate).ToString("MM/dd/yyyy");
+                    FromDate = Convert.ToDateTime(FromDate).ToString("yyyyMMdd");
+                    ToDate = Convert.ToDateTime(ToDate).ToString("yyyyMMdd");
                     Criteria = Criteria + "AND (JD.datTranDate >= @FromDate) AND (JD.datTranDate <= @ToDate) ";
                 }
 
@@ -1070,7 +1070,7 @@ namespace ZalmeNia.BussinessLogic
                     }
                     //UNEqual Period Condition
                     else if (PeriodFromP != PeriodToP) {
-                        Criteria = Criteria + "AND (  (JD.intTranYear >= " + PeriodFromY.ToString() + " AND JD.intTranYear <= " + PeriodToY.ToString() + " ) AND (JD.intTranPeriod >= " + PeriodFromP.ToString() + " AND JD.intTranPeriod <= " + PeriodToP.ToString() + "))";
+                        Criteria = Criteria + "AND ( (JD.intTranYear > " + PeriodFromY.ToString() + " OR (JD.intTranYear = " + PeriodFromY.ToString() + " AND JD.intTranPeriod >= " + PeriodFromP.ToString() + ")) AND (JD.intTranYear < " + PeriodToY.ToString() + " OR (JD.intTranYear = " + PeriodToY.ToString() + " AND JD.intTranPeriod <= " + PeriodToP.ToString() + ")))";
                     }
                 }
 
@@ -1228,7 +1228,7 @@ namespace ZalmeNia.BussinessLogic
 
                 if (FileName.Contains(".xls") == false && FileName.Contains(".xlsx") == false)
                 {
-                    FileName = FileName + ".xls";
+                    FileName = FileName + ".xlsx";
                 }
                 worKBooK.SaveAs(FileName, Excel.XlFileFormat.xlOpenXMLWorkbook, misValue, misValue, misValue, misValue, Excel.XlSaveAsAccessMode.xlNoChange, misValue, misValue, misValue, misValue, misValue);
                 worKBooK.Close(misValue, misValue, misValue);
@@ -1298,7 +1298,7 @@ namespace ZalmeNia.BussinessLogic
 
 
                 if (FileName.Contains(".xls") == false && FileName.Contains(".xlsx") == false) {
-                    FileName = FileName + ".xls";
+                    FileName = FileName + ".xlsx";
                 }
                 worKBooK.SaveAs(FileName, Excel.XlFileFormat.xlOpenXMLWorkbook, misValue, misValue, misValue, misValue, Excel.XlSaveAsAccessMode.xlNoChange, misValue, misValue, misValue, misValue, misValue);
                 worKBooK.Close(misValue, misValue, misValue);
@@ -1367,7 +1367,7 @@ namespace ZalmeNia.BussinessLogic
                     }
                 }
                 if (FileName.Contains(".xls") == false && FileName.Contains(".xlsx") == false) {
-                    FileName = FileName + ".xls";
+                    FileName = FileName + ".xlsx";
                 }
                 worKBooK.SaveAs(FileName, Excel.XlFileFormat.xlOpenXMLWorkbook, misValue, misValue, misValue, misValue, Excel.XlSaveAsAccessMode.xlNoChange, misValue, misValue, misValue, misValue, misValue);
                 worKBooK.Close(misValue, misValue, misValue);

@@ -86,7 +86,7 @@ namespace ZalmeNia.BussinessLogic
         {
             try
             {
-                string str = " select strNlAccCode AS NLAccount,  curYTDDr AS Debit, curYTDCr AS Credit from "+
+                string str = " select strNlAccCode AS NLAccount,  sum(curYTDDr) AS Debit, sum(curYTDCr) AS Credit from "+
                              " tblAccountSummary where strNlAccCode=@NLAccCode and intYearNo="+year.ToString()+" group by strNlAccCode";
 
                 return SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, str, new SqlParameter("@NLAccCode", strNLAcc ?? ""));
@@ -399,7 +399,7 @@ namespace ZalmeNia.BussinessLogic
         {
             try
             {
-                string sqlStr = "Select ROW_NUMBER() over (order by strNLAccCode) from tblAccountMaster where strNLAccCode= @AccountCode";
+                string sqlStr = "Select RowNo from (Select strNLAccCode, ROW_NUMBER() over (order by strNLAccCode) as RowNo from tblAccountMaster) as R where strNLAccCode= @AccountCode";
                 return Convert.ToInt32(SqlHelper.ExecuteScalar(tran, CommandType.Text, sqlStr, new SqlParameter("@AccountCode", AccountCode ?? "")));
             }
             catch (Exception)
@@ -447,7 +447,7 @@ namespace ZalmeNia.BussinessLogic
         {
             try
             {
-                string sqlStr = "SELECT ROW_NUMBER() over (order by " + AnalCode + ")  From tblNlAnalysisMaster Where " + AnalCode + " = @AnalysisCode";
+                string sqlStr = "SELECT RowNo From (SELECT " + AnalCode + ", ROW_NUMBER() over (order by " + AnalCode + ") as RowNo From tblNlAnalysisMaster) as R Where " + AnalCode + " = @AnalysisCode";
                 return Convert.ToInt32(SqlHelper.ExecuteScalar(tran, CommandType.Text, sqlStr, new SqlParameter("@AnalysisCode", AnalysisCode ?? "")));
             }
             catch (Exception)
@@ -1206,8 +1206,9 @@ namespace ZalmeNia.BussinessLogic
             }
             else
             {
-                strOtherFilter = " AND ((intTranPeriod >= " + FromPeriodNo.ToString() + " AND intTranPeriod <= " + ToPeriodNo.ToString() +
-                                " AND intTranYear = " + ToPeriodYear.ToString() + "))";
+                strOtherFilter = " AND ((intTranPeriod >= " + FromPeriodNo.ToString() + " AND intTranYear = " + fromYearNo.ToString() + ")" +
+                                " OR (intTranYear > " + fromYearNo.ToString() + " AND intTranYear < " + ToPeriodYear.ToString() + ")" +
+                                " OR (intTranPeriod <= " + ToPeriodNo.ToString() + " AND intTranYear = " + ToPeriodYear.ToString() + "))";
             }
 
             strQuery_opening = strQuery_opening+strOtherFilter;

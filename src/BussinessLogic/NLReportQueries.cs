@@ -31,6 +31,7 @@ namespace ZalmeNia.BussinessLogic
                     strCriteria = " intGroupLevel = 1  AND (strGroupType = 'I' or strGroupType = 'E')";
                 }
 
+                dsGroupList = new DataTable();
                 dsGroupList.Columns.Add("strCode", typeof(string));
                 dsGroupList.Columns.Add("strDescription", typeof(string));
                 dsGroupList.Columns.Add("strPGroupCode", typeof(string));
@@ -283,7 +284,7 @@ namespace ZalmeNia.BussinessLogic
                         periodFilter = periodFilter.Trim();
                         periodFilter = periodFilter.Substring(3);
                         periodFilter = periodFilter + " OR (intYearNo  < " + prmintYear.ToString() + ") ";
-                        periodFilter = " AND " + periodFilter;
+                        periodFilter = " AND (" + periodFilter + ") ";
                     }
                     else
                     {
@@ -326,7 +327,7 @@ namespace ZalmeNia.BussinessLogic
 
                 if (prmblnDoNotShowZeroAcc)
                 {
-                    defaultQuery += " AND SUM(curDr) - SUM(curCr) <> 0 ";
+                    defaultQuery += " HAVING SUM(curDr) - SUM(curCr) <> 0 ";
                 }
 
                 DataSet dsTrn = getQueryDataSet(defaultQuery,
@@ -823,7 +824,7 @@ namespace ZalmeNia.BussinessLogic
                 FCopenBal = 0;
 
                 if ((((row["strGroupType"].ToString() == "I") || (row["strGroupType"].ToString() == "E")) && fisAccBalFromBf != 0) ||
-                    (((row["strGroupType"].ToString() == "I") || (row["strGroupType"].ToString() == "E")) && Convert.ToInt32(fromPeriod.Substring(0, fromPeriod.IndexOf("/"))) == 1))
+                    (((row["strGroupType"].ToString() == "I") || (row["strGroupType"].ToString() == "E")) && fromPeriod != "" && Convert.ToInt32(fromPeriod.Substring(0, fromPeriod.IndexOf("/"))) == 1))
                 {
                     openBal = 0;
                 }
@@ -866,7 +867,7 @@ namespace ZalmeNia.BussinessLogic
                     {
                             if ((row["strGroupType"].ToString() == "I") || (row["strGroupType"].ToString() == "E"))
                             {
-                                strDefaultSQLQuery = strDefaultSQLQuery + " AND tblJournalDescHead.datTrandate < '" + Convert.ToDateTime(fromPeriod).ToString("MM/dd/yyyy") + "' AND tblJournalDescHead.datTrandate >= " + toPeriod;
+                                strDefaultSQLQuery = strDefaultSQLQuery + " AND tblJournalDescHead.datTrandate < '" + Convert.ToDateTime(fromPeriod).ToString("MM/dd/yyyy") + "' AND tblJournalDescHead.datTrandate >= '01/01/" + Convert.ToDateTime(fromPeriod).Year.ToString() + "'";
                             }
                             else
                             {
@@ -908,7 +909,7 @@ namespace ZalmeNia.BussinessLogic
 
                 if (row["ActAccCode"].ToString() == retainProfitAcc)
                 {
-                    openBal = openBal + getRetainProfit(Convert.ToInt32(fromPeriod.Substring(fromPeriod.IndexOf("/") + 1, 4)));
+                    openBal = openBal + getRetainProfit(Convert.ToInt32(fromPeriod.Substring(fromPeriod.LastIndexOf("/") + 1, 4)));
                 }
 
                 strDefaultSQLQuery = "Update tblTempCustOpenBal SET  curOpenBal = " + openBal.ToString() + ((fisShowFC) ? ",curFCOpenBal =" + FCopenBal.ToString() : "") +

@@ -621,6 +621,12 @@ namespace ZalmeNia.BussinessLogic
                                " OR (strPrimaryDocType = 'P' AND " + UnAdjField + " <> 0)) " +
                                " AND tblPLTranHeader.strCustCode = '" + EscapeSql(Supplier) + "'";
                 }
+                else
+                {
+                    sCommand = "Update tblPLTranHeader Set fIsSelected = 0 Where " + UnAdjField + " <> 0 AND fIsDisputed = 0 AND " +
+                               " ((strPrimaryDocType = 'I' AND datDueDate <= '" + Convert.ToDateTime(INVDate).ToString("MM/dd/yyyy") + "') " +
+                               " OR (strPrimaryDocType = 'P' AND " + UnAdjField + " <> 0)) ";
+                }
                 Convert.ToBoolean(SqlHelper.ExecuteScalar(ZalmeNia.DataAccess.Connection.conn, CommandType.Text, sCommand));
             }
             catch (Exception)
@@ -733,7 +739,7 @@ namespace ZalmeNia.BussinessLogic
         public decimal get_maxPlJournalNo()
         {
             string query = string.Empty;
-            query = "select max(curSLJrnlNo) from tblPLTranHeader";
+            query = "select isnull(max(curSLJrnlNo),0) from tblPLTranHeader";
             return Convert.ToDecimal(SqlHelper.ExecuteScalar(ZalmeNia.DataAccess.Connection.conn, CommandType.Text, query));
         }
 
@@ -1093,16 +1099,9 @@ namespace ZalmeNia.BussinessLogic
                         }
                         else
                         {
-                            if (priodFrom == priodTo)
-                            {
-                                SCommand = SCommand + "AND  ( intPayPeriodNo = " + priodFrom.ToString() + " AND intPayYearNo >= " + yrFrom.ToString() + " AND intPayYearNo >= " + priodTo.ToString() + " )";
-
-                            }
-                            else
-                            {
-                                SCommand = SCommand + "AND  (( intPayPeriodNo >= " + priodFrom.ToString() + " AND intPayYearNo >= " + yrFrom.ToString() + ")"
-                                         + " OR ( intPayPeriodNo <= " + priodTo.ToString() + " AND intPayYearNo >= " + yrTo.ToString() + "))";
-                            }
+                            SCommand = SCommand + "AND  (( intPayPeriodNo >= " + priodFrom.ToString() + " AND intPayYearNo = " + yrFrom.ToString() + ")"
+                                     + " OR ( intPayYearNo > " + yrFrom.ToString() + " AND intPayYearNo < " + yrTo.ToString() + ")"
+                                     + " OR ( intPayPeriodNo <= " + priodTo.ToString() + " AND intPayYearNo = " + yrTo.ToString() + "))";
                         }
 
                         SCommand = SCommand + "ORDER BY tblInvPaytLink.curPaytJrnlNo,tblInvPaytLink.curInvJrnlNo";
@@ -1137,16 +1136,9 @@ namespace ZalmeNia.BussinessLogic
                         }
                         else
                         {
-                            if (priodFrom == priodTo)
-                            {
-                                SCommand = SCommand + "AND  ( intPayPeriodNo = " + priodFrom.ToString() + " AND intPayYearNo >= " + yrFrom.ToString() + " AND intPayYearNo >= " + priodTo.ToString() + " )";
-
-                            }
-                            else
-                            {
-                                SCommand = SCommand + "AND  (( intPayPeriodNo >= " + priodFrom.ToString() + " AND intPayYearNo >= " + yrFrom.ToString() + ")"
-                                         + " OR ( intPayPeriodNo <= " + priodTo.ToString() + " AND intPayYearNo >= " + yrTo.ToString() + "))";
-                            }
+                            SCommand = SCommand + "AND  (( intPayPeriodNo >= " + priodFrom.ToString() + " AND intPayYearNo = " + yrFrom.ToString() + ")"
+                                     + " OR ( intPayYearNo > " + yrFrom.ToString() + " AND intPayYearNo < " + yrTo.ToString() + ")"
+                                     + " OR ( intPayPeriodNo <= " + priodTo.ToString() + " AND intPayYearNo = " + yrTo.ToString() + "))";
                         }
 
                         SCommand = SCommand + "ORDER BY tblPLInvPaytLink.curPaytJrnlNo,tblPLInvPaytLink.curInvJrnlNo";
@@ -1186,16 +1178,9 @@ namespace ZalmeNia.BussinessLogic
                         }
                         else
                         {
-                            if (priodFrom == priodTo)
-                            {
-                                SCommand = SCommand + "AND  ( intPayPeriodNo = " + priodFrom.ToString() + " AND intPayYearNo >= " + yrFrom.ToString() + " AND intPayYearNo >= " + priodTo.ToString() + " )";
-
-                            }
-                            else
-                            {
-                                SCommand = SCommand + "AND  (( intPayPeriodNo >= " + priodFrom.ToString() + " AND intPayYearNo >= " + yrFrom.ToString() + ")"
-                                         + " OR ( intPayPeriodNo <= " + priodTo.ToString() + " AND intPayYearNo >= " + yrTo.ToString() + "))";
-                            }
+                            SCommand = SCommand + "AND  (( intPayPeriodNo >= " + priodFrom.ToString() + " AND intPayYearNo = " + yrFrom.ToString() + ")"
+                                     + " OR ( intPayYearNo > " + yrFrom.ToString() + " AND intPayYearNo < " + yrTo.ToString() + ")"
+                                     + " OR ( intPayPeriodNo <= " + priodTo.ToString() + " AND intPayYearNo = " + yrTo.ToString() + "))";
                         }
 
                         SCommand = SCommand + "ORDER BY tblInvPaytLink.curPaytJrnlNo,tblInvPaytLink.curInvJrnlNo";
@@ -1232,16 +1217,9 @@ namespace ZalmeNia.BussinessLogic
                         }
                         else
                         {
-                            if (priodFrom == priodTo)
-                            {
-                                SCommand = SCommand + "AND  ( intPayPeriodNo = " + priodFrom.ToString() + " AND intPayYearNo >= " + yrFrom.ToString() + " AND intPayYearNo >= " + priodTo.ToString() + " )";
-
-                            }
-                            else
-                            {
-                                SCommand = SCommand + "AND  (( intPayPeriodNo >= " + priodFrom.ToString() + " AND intPayYearNo >= " + yrFrom.ToString() + ")"
-                                         + " OR ( intPayPeriodNo <= " + priodTo.ToString() + " AND intPayYearNo >= " + yrTo.ToString() + "))";
-                            }
+                            SCommand = SCommand + "AND  (( intPayPeriodNo >= " + priodFrom.ToString() + " AND intPayYearNo = " + yrFrom.ToString() + ")"
+                                     + " OR ( intPayYearNo > " + yrFrom.ToString() + " AND intPayYearNo < " + yrTo.ToString() + ")"
+                                     + " OR ( intPayPeriodNo <= " + priodTo.ToString() + " AND intPayYearNo = " + yrTo.ToString() + "))";
                         }
                         SCommand = SCommand + "ORDER BY tblPLInvPaytLink.curPaytJrnlNo,tblPLInvPaytLink.curInvJrnlNo";
                         #endregion
@@ -1320,7 +1298,7 @@ namespace ZalmeNia.BussinessLogic
                     {
                         if (ds1.Tables[0].Rows[0]["curExchangeRate"].ToString().Trim() != "")
                         {
-                            FCExch = Math.Round(Convert.ToDecimal(ds1.Tables[0].Rows[0]["curExchangeRate"].ToString()), 2, MidpointRounding.AwayFromZero);
+                            FCExch = Convert.ToDecimal(ds1.Tables[0].Rows[0]["curExchangeRate"].ToString());
                         }
                     }
                     FCAmt = Math.Round(NewAllocAmount, 2, MidpointRounding.AwayFromZero);
@@ -1378,7 +1356,7 @@ namespace ZalmeNia.BussinessLogic
                     {
                         if (ds1.Tables[0].Rows[0]["curExchangeRate"].ToString().Trim() != "")
                         {
-                            FCExch = Math.Round(Convert.ToDecimal(ds1.Tables[0].Rows[0]["curExchangeRate"].ToString()), 2, MidpointRounding.AwayFromZero);
+                            FCExch = Convert.ToDecimal(ds1.Tables[0].Rows[0]["curExchangeRate"].ToString());
                         }
                     }
                     TmpFCAlloc = Math.Round(AllocAmount, 2, MidpointRounding.AwayFromZero);
@@ -1443,7 +1421,7 @@ namespace ZalmeNia.BussinessLogic
                     {
                         if (ds1.Tables[0].Rows[0]["curExchangeRate"].ToString().Trim() != "")
                         {
-                            FCExch = Math.Round(Convert.ToDecimal(ds1.Tables[0].Rows[0]["curExchangeRate"].ToString()), 2, MidpointRounding.AwayFromZero);
+                            FCExch = Convert.ToDecimal(ds1.Tables[0].Rows[0]["curExchangeRate"].ToString());
                         }
                     }
                     TmpFCAlloc = Math.Round(AllocAmount, 2, MidpointRounding.AwayFromZero);

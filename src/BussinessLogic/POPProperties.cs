@@ -775,7 +775,7 @@ namespace ZalmeNia.BussinessLogic
                     strsql = strsql + " strSopDocNo <=@ToDocNo";
                     sqlparam.Add(textParam("@ToDocNo", toDocNo));
                 }
-                string strSql = "select * from " + tblName + " where " + strsql;
+                string strSql = "select * from " + tblName + (strsql != "" ? " where " + strsql : "");
                 return SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, strSql, sqlparam.ToArray());
             }
             catch (Exception) {
@@ -1176,7 +1176,7 @@ namespace ZalmeNia.BussinessLogic
             try {
                 string sql = "Select tblPOPDocMaster.strDocType, strDocPrefix from tblPOPDocMaster, tblPOPDocHierarchy"
                              + " where tblPOPDocMaster.strLayoutCode=tblPOPDocHierarchy.strDefaultLayout and tblPOPDocMaster.strDocType=tblPOPDocHierarchy.strDocType"
-                             + " and tblPOPDocHierarchy.strDocName=@DocName AND UPPER(LEFT(tblPOPHeaderTran.strSopDocNo,3)) = @DocPrefix";
+                             + " and tblPOPDocHierarchy.strDocName=@DocName AND UPPER(strDocPrefix) = @DocPrefix";
                 return SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, sql, textParam("@DocName", DocName), textParam("@DocPrefix", DocPrifix));
             }
             catch (Exception e)
@@ -1260,7 +1260,7 @@ namespace ZalmeNia.BussinessLogic
                 {
                     str = "fisforPOP=0";
                 }
-                else if (GlobalVeriables.ModuleType == "SO")
+                else if (GlobalVeriables.ModuleType == "SO" || GlobalVeriables.ModuleType == "IN")
                 {
                     str = "fisforSOP=0";
                 }

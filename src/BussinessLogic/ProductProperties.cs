@@ -374,14 +374,15 @@ namespace ZalmeNia.BussinessLogic
         }
 
         /// <summary>
-        /// Same lookup as SOPDescriptionRestrict: it reads tblDocMaster with the same column.
+        /// Same lookup as SOPDescriptionRestrict, but it reads tblPOPDocMaster and compares the
+        /// layout code as a quoted string.
         /// </summary>
         public Boolean POPDescriptionRestrict(int layoutcode)
         {
             try
             {
                 Boolean pop = false;
-                string sql = @"Select fIsDescRestrict FROM tblDocMaster  where strLayoutCode = " + layoutcode.ToString() + " ";
+                string sql = @"Select fIsDescRestrict FROM tblPOPDocMaster  where strLayoutCode = '" + layoutcode.ToString() + "' ";
                 DataSet ds = null;
 
                 ds = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, sql);

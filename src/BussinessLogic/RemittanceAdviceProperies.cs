@@ -378,7 +378,7 @@ namespace ZalmeNia.BussinessLogic
         {
 
             string sSQLBuilder = "Select curExchangeRate FROM tblPLTranHeader WHERE curSlJrnlNo =" + entryNo;
-            return SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, sSQLBuilder);
+            return SqlHelper.ExecuteDataset(tran, CommandType.Text, sSQLBuilder);
 
         }
         

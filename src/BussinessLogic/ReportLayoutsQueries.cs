@@ -1009,7 +1009,7 @@ namespace ZalmeNia.BussinessLogic
                         strQry = strQry + strAccRange;
                         strQry = strQry + setAnalCriteria(prmstrMultiSelectAnal1Items, prmstrMultiSelectAnal2Items, prmstrMultiSelectAnal3Items, fromAnal1, toAnal1, fromAnal2, toAnal2, fromAnal3, toAnal3);
 
-                        strQry = strQry + " UNION  Select " + strNetAmount + "  From " + strWhere + " Where (G.strGroupType = 'I' or G.strGroupType = 'E') "
+                        strQry = strQry + " UNION ALL  Select " + strNetAmount + "  From " + strWhere + " Where (G.strGroupType = 'I' or G.strGroupType = 'E') "
                                 + "AND (intPeriod between " + prmintPeriodFrom.ToString() + " And " + prmintPeriodTo.ToString() + " And intYearNo = " + prmintYearNo.ToString() + ")";
 
                         // The account range and analysis criteria are repeated for the second half
@@ -1348,14 +1348,14 @@ namespace ZalmeNia.BussinessLogic
                 strAnal = setAnalCriteria(prmstrMultiSelectAnal1Items, prmstrMultiSelectAnal2Items, prmstrMultiSelectAnal3Items, fromAnal1, toAnal1, fromAnal2, toAnal2, fromAnal3, toAnal3);
                 if (LayoutID == "BS")
                 {
-                    strAmtQry = " SELECT SUM(AN.curDr - AN.curCr) AS Amount FROM ";
+                    strAmtQry = " SELECT SUM(PS.curDr - PS.curCr) AS Amount FROM ";
                 }
                 else
                 {
-                    strAmtQry = " SELECT SUM(AN.curCr - AN.curDr) AS Amount FROM ";
+                    strAmtQry = " SELECT SUM(PS.curCr - PS.curDr) AS Amount FROM ";
                 }
 
-                strAmtQry = strAmtQry + " tblAccountMaster A,TemptblPeriodSummary AS AN,tblGroupMaster AS G WHERE AN.strNlAccCode = A.strNlAccCode " + (strAnal == "" ? "" : strAnal) + " AND A.strGroupCode = G.strGroupCode AND (G.strGroupType = 'I' OR G.strGroupType = 'E') AND ( AN.intYearNo < " + fromYear.ToString() + " )";
+                strAmtQry = strAmtQry + " tblAccountMaster A,TemptblPeriodSummary AS PS LEFT JOIN tblNlAnalysisMaster AS AN ON PS.strAnalCode = AN.strAnalCode,tblGroupMaster AS G WHERE PS.strNlAccCode = A.strNlAccCode " + (strAnal == "" ? "" : strAnal) + " AND A.strGroupCode = G.strGroupCode AND (G.strGroupType = 'I' OR G.strGroupType = 'E') AND ( PS.intYearNo < " + fromYear.ToString() + " )";
 
                 DataSet dsAmt = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, strAmtQry);
                 // SUM over no rows gives NULL, which reads as an empty string and leaves the

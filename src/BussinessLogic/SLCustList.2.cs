@@ -636,9 +636,9 @@ namespace ZalmeNia.BussinessLogic
                 case "Previous Period":
                     // Moves both ends back by the number of periods in the range, treating a year
                     // as 12 periods. For example, 3..5 of 2021 is three periods and becomes
-                    // 12/2020..2/2021. If the to-period is lower than the from-period, the count
-                    // is zero or negative, neither loop runs and the range stays as given.
-                    prmintNumOfMonths = prmintPrdTo - prmintPrdFrom + 1;
+                    // 12/2020..2/2021. A range that crosses a year boundary counts 12 periods for
+                    // each year between its ends.
+                    prmintNumOfMonths = (prmintYearTo - prmintYearFrom) * 12 + prmintPrdTo - prmintPrdFrom + 1;
                     for (int prmintIndex = 1; prmintIndex <= prmintNumOfMonths; prmintIndex++)
                     {
                         prmintPrdFrom = prmintPrdFrom - 1;
@@ -718,8 +718,15 @@ namespace ZalmeNia.BussinessLogic
                 }
                 else if (prmintCol == 3)
                 {
-                    // Column 3 always sums base amounts, whatever isForeignAmt is.
-                    strQry2 += "0.00 as NetAmt1,0.00 as NetAmt2,SUM(curBasicInvAmount) as NetAmt3 ";
+                    // Column 3 follows isForeignAmt like the other columns.
+                    if (isForeignAmt)
+                    {
+                        strQry2 = strQry2 + "0.00 as NetAmt1,0.00 as NetAmt2,SUM((CASE WHEN c.strCurCode  <> '" + DataAccess.GlobalVeriables.gstrHostCurCode + "' THEN curFCBasicInvAmount ELSE curBasicInvAmount END)) as NetAmt3 ";
+                    }
+                    else
+                    {
+                        strQry2 += "0.00 as NetAmt1,0.00 as NetAmt2,SUM(curBasicInvAmount) as NetAmt3 ";
+                    }
                 }
 
                 strQry1 = strQry1 + strQry2;

@@ -101,7 +101,7 @@ namespace ZalmeNia.BussinessLogic
                     mExpectColumns = mExpectColumns + "strProdGroupCode,";
                     if (mExpectGroupColumns == "")
                     {
-                        mExpectGroupColumns = mExpectGroupColumns + "strProdGroupCode,";
+                        mExpectGroupColumns = mExpectGroupColumns + "strProdGroupCode";
                     }
                     else
                     {
@@ -111,7 +111,7 @@ namespace ZalmeNia.BussinessLogic
                     strColumns1 = strColumns1 + "I.strProdGroupCode,";
                     if (strWhere == "")
                     {
-                        strWhere = strWhere + "I.strProdGroupCode,";
+                        strWhere = strWhere + "I.strProdGroupCode";
                     }
                     else
                     {
@@ -124,7 +124,7 @@ namespace ZalmeNia.BussinessLogic
                     mExpectColumns = mExpectColumns + "strLocalAnalCode,";
                     if (mExpectGroupColumns == "")
                     {
-                        mExpectGroupColumns = mExpectGroupColumns + "strLocalAnalCode,";
+                        mExpectGroupColumns = mExpectGroupColumns + "strLocalAnalCode";
                     }
                     else
                     {
@@ -135,7 +135,7 @@ namespace ZalmeNia.BussinessLogic
 
                     if (strWhere == "")
                     {
-                        strWhere = strWhere + "I.strLocalAnalCode,";
+                        strWhere = strWhere + "I.strLocalAnalCode";
                     }
                     else
                     {
@@ -148,7 +148,7 @@ namespace ZalmeNia.BussinessLogic
                     mExpectColumns = mExpectColumns + "strCustCode,";
                     if (mExpectGroupColumns == "")
                     {
-                        mExpectGroupColumns = mExpectGroupColumns + "strCustCode,";
+                        mExpectGroupColumns = mExpectGroupColumns + "strCustCode";
                     }
                     else
                     {
@@ -167,7 +167,7 @@ namespace ZalmeNia.BussinessLogic
 
                     if (strWhere == "")
                     {
-                        strWhere = strWhere + "R.strCustCode,";
+                        strWhere = strWhere + "R.strCustCode";
                     }
                     else
                     {
@@ -179,7 +179,7 @@ namespace ZalmeNia.BussinessLogic
                     mExpectColumns = mExpectColumns + "strCustClassCode,";
                     if (mExpectGroupColumns == "")
                     {
-                        mExpectGroupColumns = mExpectGroupColumns + "strCustClassCode,";
+                        mExpectGroupColumns = mExpectGroupColumns + "strCustClassCode";
                     }
                     else
                     {
@@ -189,7 +189,7 @@ namespace ZalmeNia.BussinessLogic
                     strColumns1 = strColumns1 + "C.strCustClassCode ,";
                     if (strWhere == "")
                     {
-                        strWhere = strWhere + "C.strCustClassCode,";
+                        strWhere = strWhere + "C.strCustClassCode";
                     }
                     else
                     {

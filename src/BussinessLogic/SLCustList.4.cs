@@ -350,13 +350,13 @@ namespace ZalmeNia.BussinessLogic
                                 strPeriod = j.ToString() + "/" + NLFromYear.ToString();
                                 dstPeriods.Tables[0].Rows.Add(strPeriod);
                             }
-                            // The loop ends only when NLFromYear reaches the year before NLToYear,
-                            // so it depends on the end year being later than the start year. For
-                            // adjacent years it adds nothing.
-                            while (NLToYear != NLFromYear + 1)
+                            // The loop adds every whole year strictly between the start and end
+                            // years. For adjacent years, or an end year before the start year, it
+                            // adds nothing.
+                            while (NLFromYear + 1 < NLToYear)
                             {
                                 NLFromYear = NLFromYear + 1;
-                                for (int j = NLFromPeriod; j <= nPeriod; j++)
+                                for (int j = 1; j <= nPeriod; j++)
                                 {
                                     strPeriod = j.ToString() + "/" + NLFromYear.ToString();
                                     dstPeriods.Tables[0].Rows.Add(strPeriod);
@@ -380,10 +380,10 @@ namespace ZalmeNia.BussinessLogic
                                 strPeriod = k.ToString() + "/" + NLFromYear.ToString();
                                 dstPeriods.Tables[0].Rows.Add(strPeriod);
                             }
-                            while (NLToYear != NLFromYear + 1)
+                            while (NLFromYear + 1 < NLToYear)
                             {
                                 NLFromYear = NLFromYear + 1;
-                                for (int k = NLFromPeriod; k <= nPeriod; k++)
+                                for (int k = 1; k <= nPeriod; k++)
                                 {
                                     strPeriod = k.ToString() + "/" + NLFromYear.ToString();
                                     dstPeriods.Tables[0].Rows.Add(strPeriod);
@@ -853,7 +853,7 @@ namespace ZalmeNia.BussinessLogic
                                         }
                                         else
                                         {
-                                            if (dstExcel.Tables[0].Rows[counter - 1][strSortField1].ToString() == dtrw[strSortField1].ToString())
+                                            if (dstExcel.Tables[0].Rows[counter - 1][strSortField1].ToString() == dtrw[strSortField1].ToString() && dstExcel.Tables[0].Rows[counter - 1][strSortField2].ToString() == dtrw[strSortField2].ToString())
                                             {
                                                 if ((dtrw["sngPeriod"].ToString() + "/" + dtrw["intYearNo"].ToString()).Trim() != "" && dstExcel.Tables[0].Columns.Contains(dtrw["sngPeriod"].ToString() + "/" + dtrw["intYearNo"].ToString()))
                                                 {
@@ -906,7 +906,7 @@ namespace ZalmeNia.BussinessLogic
                                         }
                                         else
                                         {
-                                            if (dstExcel.Tables[0].Rows[counter - 1][strSortField1].ToString() == dtrw[strSortField1].ToString())
+                                            if (dstExcel.Tables[0].Rows[counter - 1][strSortField1].ToString() == dtrw[strSortField1].ToString() && dstExcel.Tables[0].Rows[counter - 1][strSortField2].ToString() == dtrw[strSortField2].ToString())
                                             {
                                                 if (dtrw["intYearNo"].ToString().Trim() != "" && dstExcel.Tables[0].Columns.Contains(dtrw["intYearNo"].ToString()))
                                                 {
@@ -958,7 +958,8 @@ namespace ZalmeNia.BussinessLogic
                                                 {
                                                     if (dtrw["GOODS"].ToString().Trim() == "")
                                                         dtrw["GOODS"] = "0.00";
-                                                    dstExcel.Tables[0].Rows[counter - 1][(dtrw["sngPeriod"].ToString() + "/" + dtrw["intYearNo"].ToString()).ToString()] = dtrw["GOODS"].ToString();
+                                                    string strCell = dstExcel.Tables[0].Rows[counter - 1][(dtrw["sngPeriod"].ToString() + "/" + dtrw["intYearNo"].ToString()).ToString()].ToString();
+                                                    dstExcel.Tables[0].Rows[counter - 1][(dtrw["sngPeriod"].ToString() + "/" + dtrw["intYearNo"].ToString()).ToString()] = strCell.Trim() == "" ? dtrw["GOODS"].ToString() : (Convert.ToDecimal(strCell) + Convert.ToDecimal(dtrw["GOODS"])).ToString();
                                                 }
                                             }
                                             else

@@ -270,13 +270,13 @@ namespace ZalmeNia.BussinessLogic
                             if (TransDateFrom.Trim() != "")
                             {
                                 DateTime auditFrom = Convert.ToDateTime(TransDateFrom);
-                                string auditFrom1 = auditFrom.ToString("MM/dd/yyyy");
+                                string auditFrom1 = auditFrom.ToString("yyyyMMdd");
                                 strB = strB + " AND T.datTranDate >= '" + auditFrom1 + "' ";
                             }
                             if (TransDateTo.Trim() != "")
                             {
                                 DateTime auditTo = Convert.ToDateTime(TransDateTo);
-                                string auditTo1 = auditTo.ToString("MM/dd/yyyy");
+                                string auditTo1 = auditTo.ToString("yyyyMMdd");
                                 strB = strB + " AND T.datTranDate <= '" + auditTo1 + "' ";
                             }
                         }
@@ -577,6 +577,7 @@ namespace ZalmeNia.BussinessLogic
 
                             }
                         }
+                        SQLCmd += " AND (T.fIsHidden = 0 OR T.fIsHidden IS NULL)";
                         SQLCmd += " AND (I.fIsHidden = 0 OR I.fIsHidden IS NULL)";
                         if (isFCReport)
                         {
@@ -620,13 +621,13 @@ namespace ZalmeNia.BussinessLogic
                             if (TransDateFrom.Trim() != "")
                             {
                                 DateTime auditFrom = Convert.ToDateTime(TransDateFrom);
-                                string auditFrom1 = auditFrom.ToString("MM/dd/yyyy");
+                                string auditFrom1 = auditFrom.ToString("yyyyMMdd");
                                 strB = strB + " AND T.datTranDate >= '" + auditFrom1 + "' ";
                             }
                             if (TransDateTo.Trim() != "")
                             {
                                 DateTime auditTo = Convert.ToDateTime(TransDateTo);
-                                string auditTo1 = auditTo.ToString("MM/dd/yyyy");
+                                string auditTo1 = auditTo.ToString("yyyyMMdd");
                                 strB = strB + " AND T.datTranDate <= '" + auditTo1 + "' ";
                             }
                         }
@@ -762,13 +763,13 @@ namespace ZalmeNia.BussinessLogic
                             if (TransDateFrom.Trim() != "")
                             {
                                 DateTime auditFrom = Convert.ToDateTime(TransDateFrom);
-                                string auditFrom1 = auditFrom.ToString("MM/dd/yyyy");
+                                string auditFrom1 = auditFrom.ToString("yyyyMMdd");
                                 strC = strC + " AND T.datTranDate >= '" + auditFrom1 + "' ";
                             }
                             if (TransDateTo.Trim() != "")
                             {
                                 DateTime auditTo = Convert.ToDateTime(TransDateTo);
-                                string auditTo1 = auditTo.ToString("MM/dd/yyyy");
+                                string auditTo1 = auditTo.ToString("yyyyMMdd");
                                 strC = strC + " AND T.datTranDate <= '" + auditTo1 + "' ";
                             }
                         }

@@ -355,8 +355,8 @@ namespace ZalmeNia.BussinessLogic
                             // XYZ99 becomes "Sales invoice XYZ99".
                             if (Narration.Substring(idx + 1, oldCode.Length) == oldCode)
                             {
-                                string str = Narration.Substring(0, idx);
-                                str = str + " " + newCode;
+                                string str = idx < 0 ? "" : Narration.Substring(0, idx) + " ";
+                                str = str + newCode;
                                 // Apostrophes are stripped from the whole rebuilt narration, not
                                 // only from the code part.
                                 str = str.Replace("'", "");
@@ -386,8 +386,8 @@ namespace ZalmeNia.BussinessLogic
                             // keyed by curNlJrnlNo alone, and the update again runs outside tran.
                             if (Narration.Substring(idx + 1, oldCode.Length) == oldCode)
                             {
-                                string str = Narration.Substring(0, idx);
-                                str = str + " " + newCode;
+                                string str = idx < 0 ? "" : Narration.Substring(0, idx) + " ";
+                                str = str + newCode;
                                 str = str.Replace("'", "");
                                 // The header row is matched on curNlJrnlNo only.
                                 strSQL = "Update tblJournalDescHead set strNlJrnlDesc=@strNlJrnlDesc where curNlJrnlNo=@curNlJrnlNo";

@@ -26,10 +26,10 @@ namespace ZalmeNia.BussinessLogic
             string sqldataadd = "select m.strcustcode AS CustomerAcc , m.strCustName AS CustomerName, m.strCurCode AS Currency, " +
                "m.curCrLimit AS CreditLimit, m.curCustBal AS Balance, sum(s.curTurnover) AS Turnover, m.strContactName AS ContactName," +
                " m.strTelephoneNo AS TelephoneNo, m.strEMail AS Email, (m.strAddress1 + m.strAddress2 + m.strAddress3 + m.strAddress4) AS Addr" +
-               " from tblCustomerMaster AS m INNER JOIN tblCustomerSummary AS s ON m.strCustCode = s.strCustCode where s.intYearNo='2015' " +
+               " from tblCustomerMaster AS m INNER JOIN tblCustomerSummary AS s ON m.strCustCode = s.strCustCode where s.intYearNo=@Year " +
                 "group by m.strcustcode, m.strCustName,m.strCurCode, m.curCrLimit, m.curCustBal, m.strContactName, m.strTelephoneNo, " +
                " m.strEMail,m.strAddress1,m.strAddress2,m.strAddress3,m.strAddress4";
-            return SqlHelper.ExecuteDataset(Connection.conn, System.Data.CommandType.Text, sqldataadd);
+            return SqlHelper.ExecuteDataset(Connection.conn, System.Data.CommandType.Text, sqldataadd, new SqlParameter("@Year", GlobalVeriables.curYear));
         }
 
 
@@ -38,10 +38,10 @@ namespace ZalmeNia.BussinessLogic
             string sqldataadd = "select m.strcustcode AS CustomerAcc , m.strCustName AS CustomerName, m.strCurCode AS Currency, " +
                "m.curCrLimit AS CreditLimit, m.curCustBal AS Balance, sum(s.curTurnover) AS Turnover, m.strContactName AS ContactName," +
                " m.strTelephoneNo AS TelephoneNo, m.strEMail AS Email, (m.strAddress1 + m.strAddress2 + m.strAddress3 + m.strAddress4) AS Addr" +
-               " from tblCustomerMaster AS m INNER JOIN tblCustomerSummary AS s ON m.strCustCode = s.strCustCode and m.curCustBal > 0 where s.intYearNo='2015' " +
+               " from tblCustomerMaster AS m INNER JOIN tblCustomerSummary AS s ON m.strCustCode = s.strCustCode and m.curCustBal > 0 where s.intYearNo=@Year " +
                 "group by m.strcustcode, m.strCustName,m.strCurCode, m.curCrLimit, m.curCustBal, m.strContactName, m.strTelephoneNo, " +
                " m.strEMail,m.strAddress1,m.strAddress2,m.strAddress3,m.strAddress4";
-            return SqlHelper.ExecuteDataset(Connection.conn, System.Data.CommandType.Text, sqldataadd);
+            return SqlHelper.ExecuteDataset(Connection.conn, System.Data.CommandType.Text, sqldataadd, new SqlParameter("@Year", GlobalVeriables.curYear));
         }
         
         public DataSet[] SLCustData(string strQuery)
@@ -310,7 +310,8 @@ namespace ZalmeNia.BussinessLogic
                                  + ",h.strSLTranDesc as RelevantINVNo, h.strUdField6 as RelavantINVDate"
                                  + " FROM tblTranHeader T,tblInvoiceDetail I,tblCustomerMaster C ,tblHeaderTran H"
                                  + " WHERE I.fIsHidden = 0 AND I.curSlJrnlNo = T.curSlJrnlNo   and T.strCustCode = H.strInvAccCode AND"
-                                 + "	T.strVouchRef = h.strSopDocNo  AND";
+                                 + "	T.strVouchRef = h.strSopDocNo  AND T.strCustCode = C.strCustCode"
+                                 + " GROUP BY C.strCustCode, C.strCustName, c.strVATRegnNo, T.datTranDate, T.strVouchRef, h.strSLTranDesc, h.strUdField6";
                 return SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, strData);
 
             }
@@ -584,10 +585,10 @@ namespace ZalmeNia.BussinessLogic
                                    "FROM " + ((tranType == "I") ? strInvTbl + " AS D," : "") + strTbl + " AS H, " + strCustTbl + " AS M  " +
                                    " WHERE H.strCustCode = M.strCustCode  AND " + ((tranType == "I") ? "H.curSlJrnlNo = D.curSlJrnlNo AND" : "") +
                                    " H.fIsHidden = 1  AND UPPER(" + ((tranType == "I") ? "strVouchRef" : "strFolioRef") +
-                                   ")='FC-REVALUE' AND strCurCode <> 'GBP' AND strPrimaryDocType = '" + EscapeSqlValue(tranType) + "'" +
+                                   ")='FC-REVALUE' AND strCurCode <> @HostCurCode AND strPrimaryDocType = '" + EscapeSqlValue(tranType) + "'" +
                                    " AND sngPeriod = " + period + " AND intYearNo = " + year;
 
-                DataSet dsTemp = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, strquery);
+                DataSet dsTemp = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, strquery, new SqlParameter("@HostCurCode", GlobalVeriables.gstrHostCurCode));
                 if (dsTemp.Tables[0].Rows.Count > 0 && (dsTemp.Tables[0].Rows[0]["AdjustAmount"].ToString()!= "" && dsTemp.Tables[0].Rows[0]["AdjustAmount"].ToString() != null))
                 {
                     dclAmount = Math.Round(Convert.ToDecimal(dsTemp.Tables[0].Rows[0]["AdjustAmount"]), 2, MidpointRounding.AwayFromZero);

@@ -711,13 +711,15 @@ namespace ZalmeNia.BussinessLogic
                         }
                         else if (GlobalVeriables.FormName == "DetailInvoice")
                         {
-                            CustBal = -Math.Round(netTotal * exchRate, 2, MidpointRounding.AwayFromZero); // curCustBal
+                            if (isDivide) { CustBal = -Math.Round(netTotal / exchRate, 2, MidpointRounding.AwayFromZero); } // curCustBal
+                            else { CustBal = -Math.Round(netTotal * exchRate, 2, MidpointRounding.AwayFromZero); }
                             TurnOver = 0;                 // curTurnover1
                             FCTurnOver = 0;
                         }
                         else if (GlobalVeriables.FormName == "CreditNote")
                         {
-                            CustBal = -Math.Round(netTotal * exchRate, 2, MidpointRounding.AwayFromZero); // curCustBal
+                            if (isDivide) { CustBal = -Math.Round(netTotal / exchRate, 2, MidpointRounding.AwayFromZero); } // curCustBal
+                            else { CustBal = -Math.Round(netTotal * exchRate, 2, MidpointRounding.AwayFromZero); }
                             TurnOver = 0;                 // curTurnover1
                             FCTurnOver = 0;
                         }
@@ -1754,11 +1756,11 @@ namespace ZalmeNia.BussinessLogic
 
                 if (fromCust.Trim() != "")
                 {
-                    strSQL += " AND " + strTranTable + ".strCustCode >= @FromCust";
+                    strSQL += " AND " + strTranTable + ".strCustCode >= @FromCust ";
                 }
                 if (toCust.Trim() != "")
                 {
-                    strSQL += "AND " + strTranTable + ".strCustCode <= @ToCust";
+                    strSQL += " AND " + strTranTable + ".strCustCode <= @ToCust ";
                 }
                 if (fromDate.Trim() != "")
                 {
@@ -1806,9 +1808,9 @@ namespace ZalmeNia.BussinessLogic
                     intToPeriod = Convert.ToInt32(strToPeriods[0]);
                     intToYear = Convert.ToInt32(strToPeriods[1]);
 
-                    strSQL += "AND  (( sngPeriod >= " + intFromPeriod.ToString() + " AND sngPeriod <= " + intNoOfPeriods.ToString() + " AND intYearNo = " + intFromYear.ToString() +
+                    strSQL += "AND  (( sngPeriod >= " + intFromPeriod.ToString() + " AND sngPeriod <= " + (intFromYear == intToYear ? intToPeriod : intNoOfPeriods).ToString() + " AND intYearNo = " + intFromYear.ToString() +
                             ") OR (intYearNo < " + intToYear.ToString() + " AND intYearNo > " + intFromYear.ToString() +
-                            ") OR (sngPeriod <= " + intToPeriod.ToString() + " AND intYearNo = " + intToYear.ToString() + "))";
+                            ") OR (sngPeriod <= " + intToPeriod.ToString() + " AND intYearNo = " + intToYear.ToString() + " AND intYearNo > " + intFromYear.ToString() + "))";
                 }
 
                 DataSet ds = null;
@@ -1884,7 +1886,7 @@ namespace ZalmeNia.BussinessLogic
                             { dr["Basic Amt."] = Math.Round(Convert.ToDecimal(dsINVDetail.Tables[0].Rows[0]["BasicAmount"]), 2, MidpointRounding.AwayFromZero).ToString(); }
                         }
 
-                        if (reqMultiCurr && ds.Tables[0].Rows[0]["curFCTotalTranAmount"].ToString() != "" && Convert.ToDecimal(ds.Tables[0].Rows[0]["curFCTotalTranAmount"].ToString()) != new decimal(00.00))
+                        if (reqMultiCurr && datarow["curFCTotalTranAmount"].ToString() != "" && Convert.ToDecimal(datarow["curFCTotalTranAmount"].ToString()) != new decimal(00.00))
                         {
                             if (datarow["curTotalTranAmount"].ToString() != "")
                             { dr["Amount(BC)"] = Math.Round(Convert.ToDecimal(datarow["curTotalTranAmount"]), 2, MidpointRounding.AwayFromZero).ToString(); }
@@ -1961,11 +1963,11 @@ namespace ZalmeNia.BussinessLogic
 
                         if (fromCust.Trim() != "")
                         {
-                            strTranSQL += " AND " + strTranTable + ".strCustCode >= @FromCust";
+                            strTranSQL += " AND " + strTranTable + ".strCustCode >= @FromCust ";
                         }
                         if (toCust.Trim() != "")
                         {
-                            strTranSQL += "AND " + strTranTable + ".strCustCode <= @ToCust";
+                            strTranSQL += " AND " + strTranTable + ".strCustCode <= @ToCust ";
                         }
                         if (fromDate.Trim() != "")
                         {
@@ -1979,9 +1981,9 @@ namespace ZalmeNia.BussinessLogic
                         }
                         if (fromPeriod.Trim() != "" && toPeriod.Trim() != "")
                         {
-                            strTranSQL += "AND  (( sngPeriod >= " + intFromPeriod.ToString() + " AND sngPeriod <= " + intNoOfPeriods.ToString() + " AND intYearNo = " + intFromYear.ToString() +
+                            strTranSQL += "AND  (( sngPeriod >= " + intFromPeriod.ToString() + " AND sngPeriod <= " + (intFromYear == intToYear ? intToPeriod : intNoOfPeriods).ToString() + " AND intYearNo = " + intFromYear.ToString() +
                             ") OR (intYearNo < " + intToYear.ToString() + " AND intYearNo > " + intFromYear.ToString() +
-                            ") OR (sngPeriod <= " + intToPeriod.ToString() + " AND intYearNo = " + intToYear.ToString() + "))";
+                            ") OR (sngPeriod <= " + intToPeriod.ToString() + " AND intYearNo = " + intToYear.ToString() + " AND intYearNo > " + intFromYear.ToString() + "))";
                         }
                         dsTran = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, strTranSQL, new SqlParameter("@FromCust", fromCust), new SqlParameter("@ToCust", toCust));
                         if (dsTran != null && dsTran.Tables[0].Rows.Count > 0)
@@ -2009,7 +2011,7 @@ namespace ZalmeNia.BussinessLogic
                                 else if (row["strFolioDesc"].ToString() != "")
                                 { r["Description"] = row["strFolioDesc"].ToString(); }
 
-                                if (reqMultiCurr && ds.Tables[0].Rows[0]["curFCTotalTranAmount"].ToString() != "" && Convert.ToDecimal(ds.Tables[0].Rows[0]["curFCTotalTranAmount"].ToString()) != new decimal(00.00))
+                                if (reqMultiCurr && row["curFCTotalTranAmount"].ToString() != "" && Convert.ToDecimal(row["curFCTotalTranAmount"].ToString()) != new decimal(00.00))
                                 {
                                     if (row["curFCTotalTranAmount"].ToString() != "")
                                     { r["Amount"] = Math.Round(Convert.ToDecimal(row["curFCTotalTranAmount"]), 2, MidpointRounding.AwayFromZero).ToString(); }

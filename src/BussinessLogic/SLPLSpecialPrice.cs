@@ -84,7 +84,7 @@ namespace ZalmeNia.BussinessLogic
                 // The stock codes are read from the master first, because the description rows are
                 // found through them. Once the master rows are deleted, those codes can no longer
                 // be looked up.
-                string strScc = "select * from tblSplCustPriceMaster  where strCustCode=@strCode";
+                string strScc = "select * from tblSplCustPriceMaster  where strCustCode=@strCode and fIsSupplier=" + ziFlag;
 
                 DataTable dtscc = SqlHelper.ExecuteDataset(tran, CommandType.Text, strScc, new SqlParameter("@strCode", strCode ?? string.Empty)).Tables[0];
                 // With no master rows the loop is skipped and only the master delete runs.
@@ -92,7 +92,7 @@ namespace ZalmeNia.BussinessLogic
                 {
                     foreach (DataRow dr in dtscc.Rows)
                     {
-                        strSQL = "DELETE from TblSplCustPriceDesc where strCustCode=@strCode and strDorrevikCode=@strDorrevikCode";
+                        strSQL = "DELETE from TblSplCustPriceDesc where strCustCode=@strCode and strDorrevikCode=@strDorrevikCode and fIsSupplier=" + ziFlag;
 
                         SqlHelper.ExecuteNonQuery(tran, CommandType.Text, strSQL,
                             new SqlParameter("@strCode", strCode ?? string.Empty),

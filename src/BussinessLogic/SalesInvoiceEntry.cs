@@ -373,8 +373,8 @@ namespace ZalmeNia.BussinessLogic
                 DataSet ds = objutils.getDataSet(sql);
                 if (ds.Tables[0].Rows.Count > 0)
                 {
-                    minEntryNo = Convert.ToInt32(ds.Tables[0].Rows[0]["minNo"]);
-                    maxEntryNo = Convert.ToInt32(ds.Tables[0].Rows[0]["maxNo"]);
+                    minEntryNo = ds.Tables[0].Rows[0]["minNo"] == DBNull.Value ? 0 : Convert.ToInt32(ds.Tables[0].Rows[0]["minNo"]);
+                    maxEntryNo = ds.Tables[0].Rows[0]["maxNo"] == DBNull.Value ? 0 : Convert.ToInt32(ds.Tables[0].Rows[0]["maxNo"]);
                 }
                 else
                 {
@@ -1005,6 +1005,7 @@ namespace ZalmeNia.BussinessLogic
                             mdblOBCr = 0;
                             mdblObDr = 0;
                             mdblobOStanding = 0;
+                            return;
                         }
                     }
 
@@ -1027,6 +1028,7 @@ namespace ZalmeNia.BussinessLogic
                             mdblOBCr = 0;
                             mdblObDr = 0;
                             mdblobOStanding = 0;
+                            return;
                         }
                     }
                     else if (filterBy == "TranNo")
@@ -1050,6 +1052,7 @@ namespace ZalmeNia.BussinessLogic
                             mdblOBCr = 0;
                             mdblObDr = 0;
                             mdblobOStanding = 0;
+                            return;
                         }
                     }
 
@@ -1169,7 +1172,7 @@ namespace ZalmeNia.BussinessLogic
 
                 if (filterBy == "Period")
                 {
-                    sql = sql + " AND " + strTblHdr + ".SngPeriod <= @FilterPeriod" +
+                    sql = sql + " AND (" + strTblHdr + ".SngPeriod <= @FilterPeriod OR " + strTblHdr + ".intYearNo < @FilterYear)" +
                     " and " + strTblHdr + ".intYearNo <= @FilterYear" +
                     " and ((" + strTblHdr + ".sngPeriod <= @FilterPeriod and " + strTblHdr + ".intYearno = @FilterYear or " +
                     "(" + strTblHdr + ".intYearNo<@FilterYear)))";

@@ -271,8 +271,9 @@ namespace ZalmeNia.BussinessLogic
         {
             try
             {
-                string strQuery = "select tblPLCustomerMaster.strCustName,tblSplCustPriceMaster.* from tblSplCustPriceMaster " +
-                                  "inner join tblPLCustomerMaster on tblSplCustPriceMaster.strCustCode = tblPLCustomerMaster.strCustCode " +
+                string strCustTable = IsSupplier == 0 ? "tblCustomerMaster" : "tblPLCustomerMaster";
+                string strQuery = "select " + strCustTable + ".strCustName,tblSplCustPriceMaster.* from tblSplCustPriceMaster " +
+                                  "inner join " + strCustTable + " on tblSplCustPriceMaster.strCustCode = " + strCustTable + ".strCustCode " +
                                   "where fIsSupplier=" + IsSupplier.ToString() + " and tblSplCustPriceMaster.strDorrevikCode=@DorrevikCode";
                 return SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, strQuery, new SqlParameter("@DorrevikCode", strDorrevikCode ?? ""));
             }

@@ -49,10 +49,9 @@ namespace ZalmeNia.BussinessLogic
                 {
                     Utils u = new Utils();
 
-                    // SELECT INTO below fails if TemptblPeriodSummary already exists, so the table
-                    // is dropped first. It is a real table, not a session temp table, so every
-                    // caller rebuilds the same one.
-                    Query = "drop table TemptblPeriodSummary ";
+                    // SELECT INTO below fails if #TemptblPeriodSummary already exists, so the table
+                    // is dropped first. It is a session temp table, so each caller has its own.
+                    Query = "IF OBJECT_ID('tempdb..#TemptblPeriodSummary') IS NOT NULL drop table #TemptblPeriodSummary ";
                     SqlHelper.ExecuteNonQuery(ZalmeNia.DataAccess.Connection.conn, CommandType.Text, Query);
 
                     // Setting null analysis codes to '' lets GROUP BY put null and empty codes in
@@ -74,12 +73,12 @@ namespace ZalmeNia.BussinessLogic
 
                 // Rows flagged deleted are left out, so Balance below counts only live
                 // transactions, summed across every year and period of the account.
-                Query = "SELECT sum(curCr)curCr,sum(curDr)curDr, strNlAccCode, strAnalCode, strAnal1Code,intTranPeriod as\tintPeriod, intTranYear  as intYearNo INTO TemptblPeriodSummary from tblNlTran t inner join tblJournalDescHead h on t.curNlJrnlNo = h.curNlJrnlNo  where fIsDeleted = 0 group by t.strNlAccCode, t.strAnalCode, t.strAnal1Code, h.intTranYear, h.intTranPeriod";
+                Query = "SELECT sum(curCr)curCr,sum(curDr)curDr, strNlAccCode, strAnalCode, strAnal1Code,intTranPeriod as\tintPeriod, intTranYear  as intYearNo INTO #TemptblPeriodSummary from tblNlTran t inner join tblJournalDescHead h on t.curNlJrnlNo = h.curNlJrnlNo  where fIsDeleted = 0 group by t.strNlAccCode, t.strAnalCode, t.strAnal1Code, h.intTranYear, h.intTranPeriod";
                 SqlHelper.ExecuteNonQuery(ZalmeNia.DataAccess.Connection.conn, CommandType.Text, Query);
 
                 // Mirror accounts show strMAccCode as Account. Balance is credits minus debits,
                 // and 0 when the account has no summary rows.
-                selectQuery = "SELECT (CASE WHEN fIsMirrorAcc = 1 THEN strMAccCode ELSE strNlAccCode END) AS Account, strNlAccName as Name,tblAccountMaster.strCurCode AS Currency,fIsMirrorAcc, (SELECT (case when SUM(curCr)-SUM(curDr) is null then 0 else SUM(curCr)-SUM(curDr) end)FROM TemptblPeriodSummary  WHERE TemptblPeriodSummary.strNlAccCode = tblAccountMaster.strNlAccCode ) AS Balance,strGroupSubType,strGroupType,tblCurrencyMaster.strCurSymbl as Symbol FROM tblAccountMaster,tblGroupMaster, tblCurrencyMaster WHERE tblAccountMaster.strGroupCode = tblGroupMaster.strGroupCode AND tblCurrencyMaster.strCurCode=tblAccountMaster.strCurCode and strGroupSubType IN ('SB')  order by Account";
+                selectQuery = "SELECT (CASE WHEN fIsMirrorAcc = 1 THEN strMAccCode ELSE strNlAccCode END) AS Account, strNlAccName as Name,tblAccountMaster.strCurCode AS Currency,fIsMirrorAcc, (SELECT (case when SUM(t.curCr)-SUM(t.curDr) is null then 0 else SUM(t.curCr)-SUM(t.curDr) end)FROM tblNlTran t inner join tblJournalDescHead h on t.curNlJrnlNo = h.curNlJrnlNo  WHERE fIsDeleted = 0 AND t.strNlAccCode = tblAccountMaster.strNlAccCode ) AS Balance,strGroupSubType,strGroupType,tblCurrencyMaster.strCurSymbl as Symbol FROM tblAccountMaster,tblGroupMaster, tblCurrencyMaster WHERE tblAccountMaster.strGroupCode = tblGroupMaster.strGroupCode AND tblCurrencyMaster.strCurCode=tblAccountMaster.strCurCode and strGroupSubType IN ('SB')  order by Account";
                 ds = SqlHelper.ExecuteDataset(ZalmeNia.DataAccess.Connection.conn, CommandType.Text, selectQuery);
 
                 whereClause = "select AC.strNLAccCode as Account,AC.strNLAccName as Name,AC.strCurCode AS Currency, 0 as Balance,CM.strCurCode as Symbol from tblAccountMaster as AC \r\n                                 INNER join tblGroupMaster as GM on AC.strGroupcode = GM.strGroupCode inner join tblCurrencyMaster as CM on AC.strCurCode=CM.strCurCode \r\n                                 where GM.strGroupSubType like '%B'  and AC.fIsMirrorAcc = 0";

@@ -306,7 +306,7 @@ namespace ZalmeNia.BussinessLogic
             try
             {
                 string strQry = "select strNLAccName from tblAccountMaster where strNLAccCode=@NLAccCode";
-                return (SqlHelper.ExecuteScalar(Connection.conn, CommandType.Text, strQry, new SqlParameter("@NLAccCode", strNLAccCode ?? ""))).ToString();
+                return Convert.ToString(SqlHelper.ExecuteScalar(Connection.conn, CommandType.Text, strQry, new SqlParameter("@NLAccCode", strNLAccCode ?? "")));
             }
             catch (Exception ex)
             {
@@ -325,7 +325,7 @@ namespace ZalmeNia.BussinessLogic
                                 " + ' ' +  ISNULL(tblNlAnalysisMaster.strAnal3Desc,0)" +
                                 " AS AnalDescription From tblNlAnalysisMaster" +
                                 " where strAnalCode=@AnalCode";
-                return (SqlHelper.ExecuteScalar(Connection.conn, CommandType.Text, strQry, new SqlParameter("@AnalCode", strAnalCode ?? ""))).ToString();
+                return Convert.ToString(SqlHelper.ExecuteScalar(Connection.conn, CommandType.Text, strQry, new SqlParameter("@AnalCode", strAnalCode ?? "")));
             }
             catch (Exception ex)
             {

@@ -422,7 +422,7 @@ namespace ZalmeNia.BussinessLogic
             }
             // Only the generated parameter names are joined into the statement; the example above
             // yields "not in (@RecSlNo0,@RecSlNo1,@RecSlNo2)".
-            string strSql = "delete from tblDetailTran where strSopDocNo=@DocNo and lngRecSlNo not in (" + String.Join(",", names) + ")";             return Convert.ToInt32(SqlHelper.ExecuteNonQuery(tran,CommandType.Text, strSql, parameters.ToArray()));
+            string strSql = "delete from tblDetailTran where strSopDocNo=@DocNo" + (names.Count > 0 ? " and lngRecSlNo not in (" + String.Join(",", names) + ")" : String.Empty);             return Convert.ToInt32(SqlHelper.ExecuteNonQuery(tran,CommandType.Text, strSql, parameters.ToArray()));
         }
 
         /// <summary>

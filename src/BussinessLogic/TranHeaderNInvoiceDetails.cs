@@ -687,9 +687,10 @@ namespace ZalmeNia.BussinessLogic
             {
                 decimal intSlJrnlNo,intTemp; intTemp = new decimal();
                 string sqlSLJrnlNo = "select max(curSLJrnlNo) from tblTranHeader";
-                // The stored maximum is returned without adding one, e.g. 57 gives 57. Only a
-                // result of 0 is replaced by 1.
-                intTemp = Convert.ToDecimal(SqlHelper.ExecuteScalar(tran, CommandType.Text, sqlSLJrnlNo));
+                // The stored maximum is returned without adding one, e.g. 57 gives 57. An empty
+                // table or a result of 0 gives 1.
+                object objMax = SqlHelper.ExecuteScalar(tran, CommandType.Text, sqlSLJrnlNo);
+                intTemp = (objMax == null || objMax == DBNull.Value) ? 0 : Convert.ToDecimal(objMax);
                 if (intTemp == 0)
                     intSlJrnlNo = 1;
                 else
@@ -710,8 +711,9 @@ namespace ZalmeNia.BussinessLogic
                 decimal intSlJrnlNo,intTemp; intTemp = new decimal();
                 string sqlSLJrnlNo = "select max(curSLJrnlNo) from tblPLTranHeader";
                 // Same rule as SLJrnlAutoIncrement, but it reads tblPLTranHeader: a maximum of 57
-                // gives 57, and 0 gives 1.
-                intTemp = Convert.ToDecimal(SqlHelper.ExecuteScalar(tran, CommandType.Text, sqlSLJrnlNo));
+                // gives 57, and 0 or an empty table gives 1.
+                object objMax = SqlHelper.ExecuteScalar(tran, CommandType.Text, sqlSLJrnlNo);
+                intTemp = (objMax == null || objMax == DBNull.Value) ? 0 : Convert.ToDecimal(objMax);
                 if (intTemp == 0)
                     intSlJrnlNo = 1;
                 else

@@ -92,14 +92,14 @@ namespace ZalmeNia.BussinessLogic
             {
                 if (strPeriodFrom != "")
                 {
-                    // Period and year are compared separately. Only an empty string skips a bound;
+                    // Each bound compares year and period together. Only an empty string skips a bound;
                     // null reaches PeriodNumber and throws.
-                    periodConditions = " and tblJournalDescHead.intTranPeriod >= " + PeriodNumber(strPeriodFrom) + " and tblJournalDescHead.intTranYear>=" + PeriodYear(strPeriodFrom) + " ";
+                    periodConditions = " and (tblJournalDescHead.intTranYear > " + PeriodYear(strPeriodFrom) + " or (tblJournalDescHead.intTranYear = " + PeriodYear(strPeriodFrom) + " and tblJournalDescHead.intTranPeriod >= " + PeriodNumber(strPeriodFrom) + ")) ";
                 }
 
                 if (strPeriodTo != "")
                 {
-                    periodConditions = periodConditions + " and tblJournalDescHead.intTranPeriod <= " + PeriodNumber(strPeriodTo) + " and tblJournalDescHead.intTranYear <=" + PeriodYear(strPeriodTo) + " ";
+                    periodConditions = periodConditions + " and (tblJournalDescHead.intTranYear < " + PeriodYear(strPeriodTo) + " or (tblJournalDescHead.intTranYear = " + PeriodYear(strPeriodTo) + " and tblJournalDescHead.intTranPeriod <= " + PeriodNumber(strPeriodTo) + ")) ";
                 }
 
                 strQuery = "Select strRcptVatAccCode,strPaytVatAccCode  from tblNlOptions";
@@ -422,9 +422,13 @@ namespace ZalmeNia.BussinessLogic
                 {
                     foreach (DataRow dr in dtTable1.Rows)
                     {
-                        // Every EC-member row is recomputed from ECVATRate, whatever its VAT type.
-                        // A null net or rate makes Convert.ToDecimal throw. Example: 250.00 at
-                        // 17.5 gives 43.75 VAT.
+                        // EC and ES rows are recomputed from ECVATRate; other rows keep their
+                        // stored VAT. A null net or rate on such a row makes Convert.ToDecimal
+                        // throw. Example: 250.00 at 17.5 gives 43.75 VAT.
+                        if (dr["strVATType"].ToString() != "EC" && dr["strVATType"].ToString() != "ES")
+                        {
+                            continue;
+                        }
                         decimal vatAmount = Convert.ToDecimal(dr["InvSummAmount"]) * Convert.ToDecimal(dr["ECVATRate"]) / 100;
                         decimal value = Convert.ToDecimal(dr["InvSummAmount"]) + vatAmount;
                         dr["VatSummAmount"] = (Math.Round(vatAmount, 2, MidpointRounding.AwayFromZero));
@@ -542,8 +546,8 @@ namespace ZalmeNia.BussinessLogic
                          "," + tranHeader + " as T " +
                          " WHERE  " + invoiceDetail + ".curSlJrnlNo = T.curSlJrnlNo AND   " +
                          "((fIsVatReconciled is null or fIsVATReconciled = " + Convert.ToInt32(isAddReconciled).ToString() + ") " +
-                         "And (intYearNo < " + PeriodYear(strPeriodTo) + " " +
-                         "Or intYearNo = " + PeriodYear(strPeriodTo) +
+                         "And (intYearNo < " + PeriodYear(strPeriodFrom) + " " +
+                         "Or intYearNo = " + PeriodYear(strPeriodFrom) +
                          " And sngperiod < " + PeriodNumber(strPeriodFrom) + "))" ;
                 dtUnReconValues = objUtils.getTable(strQry);
                 // A SUM over no rows comes back empty, which leaves unReconVatAmt at 0.
@@ -559,11 +563,11 @@ namespace ZalmeNia.BussinessLogic
                         + invoiceDetail + "," + tranHeader + ",tblVatMaster WHERE ";
                     strSelect = " " + invoiceDetail + ".strVatCode = tblVatMaster.strVatCode AND  strVATType = 'EC' " +
                         " AND " + tranHeader + ".curSLjrnlNo = " + invoiceDetail + ".curSlJrnlNo ";
-                    // Covers the from-to periods and years, each compared on its own, plus any
+                    // Covers the from-to range, year and period compared together, plus any
                     // earlier period. Earlier periods are included whether or not they were
                     // reconciled.
-                    strSelectWhere = " AND( ( sngPeriod >= " + PeriodNumber(strPeriodFrom) + " AND sngPeriod <= " + PeriodNumber(strPeriodTo) +
-                                                " AND intYearNo >= " + PeriodYear(strPeriodFrom) + " and intYearNo <= " + PeriodYear(strPeriodTo) + ") OR ";
+                    strSelectWhere = " AND( ( (intYearNo > " + PeriodYear(strPeriodFrom) + " OR intYearNo = " + PeriodYear(strPeriodFrom) + " AND sngPeriod >= " + PeriodNumber(strPeriodFrom) +
+                                                ") AND (intYearNo < " + PeriodYear(strPeriodTo) + " OR intYearNo = " + PeriodYear(strPeriodTo) + " AND sngPeriod <= " + PeriodNumber(strPeriodTo) + ") ) OR ";
                     strSelectWhere = strSelectWhere + "((intYearNo < " + PeriodYear(strPeriodFrom) + " OR intYearNo = " + PeriodYear(strPeriodFrom) +
                             " AND sngperiod < " + PeriodNumber(strPeriodFrom) + ")))  ";
                     strSelect = strSelect + strSelectWhere + " and " + tranHeader + ".fIsHidden = 0  GROUP BY  " + invoiceDetail + ".strVATCode";
@@ -581,8 +585,8 @@ namespace ZalmeNia.BussinessLogic
                                 if (dtVAT.Rows.Count > 0)
                                 {
                                     // Rate 2 is used when its changeover date has been reached and
-                                    // it is not "0.00"; otherwise rate 1. Even before that date, a
-                                    // nonzero rate 2 is still preferred over rate 1.
+                                    // it is not "0.00"; otherwise rate 1. Before that date, rate 1
+                                    // is used.
                                     if (dtVAT.Rows[0]["datVATRate2Date"].ToString() != "" && dtVAT.Rows[0]["datVATRate2Date"].ToString() != null &&
                                       Convert.ToDateTime(dtVAT.Rows[0]["datVATRate2Date"].ToString()) <= DateTime.Today)
                                     {
@@ -594,10 +598,6 @@ namespace ZalmeNia.BussinessLogic
                                         {
                                             vatRate = Convert.ToDecimal(dtVAT.Rows[0]["curVATRate1"]);
                                         }
-                                    }
-                                    else if (dtVAT.Rows[0]["curVATRate2"].ToString() != "" && dtVAT.Rows[0]["curVATRate2"].ToString() != "0.00")
-                                    {
-                                        vatRate = Convert.ToDecimal(dtVAT.Rows[0]["curVATRate2"]);
                                     }
                                     else if (dtVAT.Rows[0]["curVATRate1"].ToString() != "")
                                     {
@@ -624,9 +624,8 @@ namespace ZalmeNia.BussinessLogic
                 {
                     strQry = " SELECT " + invoiceDetail + ".strVATCode AS VATCode,SUM(curBasicInvAmount) As AcqAmount  FROM "
                         + invoiceDetail + "," + tranHeader + ",tblVatMaster WHERE ";
-                    // valBox3 is not reset before this block, so it still holds the acquisition
-                    // VAT. Example: acquisition 50 plus ES 30 sets box 1 to 80 and adds 80 more to
-                    // boxes 4, 6 and 7.
+                    // valBox3 is reset here, so this block totals only the ES VAT.
+                    valBox3 = 0;
                     strSelect = " " + invoiceDetail + ".strVatCode = tblVatMaster.strVatCode AND  strVATType = 'ES' " +
                         " AND " + tranHeader + ".curSLjrnlNo = " + invoiceDetail + ".curSlJrnlNo ";
                     strSelectWhere = " AND( ( sngPeriod >= " + PeriodNumber(strPeriodFrom) + " AND sngPeriod <= " + PeriodNumber(strPeriodTo) +
@@ -859,11 +858,11 @@ namespace ZalmeNia.BussinessLogic
                 if (GlobalVeriables.ModuleType == "NL")
                 {
                     // NL counts unreconciled JE journal lines, with period and year bounds
-                    // compared separately.
+                    // compared together.
                     strQry = "SELECT count(tblJournalDescHead.curNlJrnlNo)AS TotalTran From tblJournalDescHead, tblNlTran,tblVATMaster WHERE tblJournalDescHead.curNlJrnlNo = tblNlTran.curNlJrnlNo and tblVATMaster.strVATCode=tblNLtran.strVATcode"
-                             + " and tblJournalDescHead.strTranFrom='JE' AND  (fIsVatReconciled is null or fIsVATReconciled = 0)  AND intTranYear >= " +
-                             PeriodYear(strPeriodFrom) + " and intTranPeriod >= " + PeriodNumber(strPeriodFrom) + " and  intTranYear <= " + PeriodYear(strPeriodTo) +
-                             " And intTranPeriod <= " + PeriodNumber(strPeriodTo);
+                             + " and tblJournalDescHead.strTranFrom='JE' AND  (fIsVatReconciled is null or fIsVATReconciled = 0)  AND (intTranYear > " +
+                             PeriodYear(strPeriodFrom) + " or intTranYear = " + PeriodYear(strPeriodFrom) + " and intTranPeriod >= " + PeriodNumber(strPeriodFrom) + ") and  (intTranYear < " + PeriodYear(strPeriodTo) +
+                             " or intTranYear = " + PeriodYear(strPeriodTo) + " And intTranPeriod <= " + PeriodNumber(strPeriodTo) + ")";
                 }
                 else if (GlobalVeriables.ModuleType == "SL")
                 {
@@ -1120,7 +1119,7 @@ namespace ZalmeNia.BussinessLogic
                 strQuery = "UPDATE " + invoiceDetail + " SET fIsVATReconciled = 1 Where " + invoiceDetail + ".curSlJrnlNo IN " +
                     " (Select curSlJrnlNo FROM " + tranHeader + " WHERE sngPeriod <> 0 AND( " +
                     "( sngPeriod >= " + PeriodNumber(strPeriodFrom) + " AND sngPeriod <= " + PeriodNumber(strPeriodTo) + " AND intYearNo = " + PeriodYear(strPeriodFrom) + ") OR " +
-                    "((fIsVatReconciled is null or fIsVATReconciled = 0) AND (intYearNo < " + PeriodYear(strPeriodTo) + " OR intYearNo = " + PeriodYear(strPeriodTo) + "AND sngperiod < " + PeriodNumber(strPeriodTo) + "))) )";
+                    "((fIsVatReconciled is null or fIsVATReconciled = 0) AND (intYearNo < " + PeriodYear(strPeriodTo) + " OR intYearNo = " + PeriodYear(strPeriodTo) + "AND sngperiod <= " + PeriodNumber(strPeriodTo) + "))) )";
 
                 objUtils.UpdateRecord(strQuery);
 

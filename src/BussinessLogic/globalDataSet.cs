@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
 using ZalmeNia.DataAccess;
 using ClosedXML.Excel;
 
@@ -68,9 +69,9 @@ namespace ZalmeNia.BussinessLogic
         }
 
         /// <summary>
-        /// The table depends on ModuleType. NL updates the nominal account by strNLAccCode, PL
-        /// updates the PL customer, and every other module updates tblCustomerMaster. description
-        /// must not be null, since Replace is called on it directly.
+        /// Every caller passes a nominal account code, so the nominal account is updated by
+        /// strNLAccCode whatever ModuleType is, where getDescription reads it. description must
+        /// not be null, since Replace is called on it directly.
         /// </summary>
         public void setDescription(string strAccount, string description)
         {
@@ -78,18 +79,7 @@ namespace ZalmeNia.BussinessLogic
             string strQuery = "";
             try
             {
-                if (GlobalVeriables.ModuleType == "NL")
-                {
-                    strQuery = "update tblAccountMaster set PrevDescription='" + description.Replace("'", "''") + "' where strNLAccCode='" + escapeSql(strAccount) + "'";
-                }
-                else if (GlobalVeriables.ModuleType == "PL")
-                {
-                    strQuery = "update tblPLCustomerMaster set PrevDescription='" + description.Replace("'", "''") + "' where strCustCode='" + escapeSql(strAccount) + "'";
-                }
-                else
-                {
-                    strQuery = "update tblCustomerMaster set PrevDescription='" + description.Replace("'", "''") + "' where strCustCode='" + escapeSql(strAccount) + "'";
-                }
+                strQuery = "update tblAccountMaster set PrevDescription='" + description.Replace("'", "''") + "' where strNLAccCode='" + escapeSql(strAccount) + "'";
 
                 objUtils.UpdateRecord(strQuery);
 
@@ -340,7 +330,7 @@ namespace ZalmeNia.BussinessLogic
                             // take any type that is not already INV, CRN or CSN.
                             switch (GlobalVeriables.FormName)
                             {
-                                case "Quatation":
+                                case "Quotation":
                                     strCondition += " AND (tblPOPHeaderTran.strDocType = 'PRO' OR tblPOPHeaderTran.strDocType = 'QUO')";
                                     break;
                                 case "Purchase Order":
@@ -413,7 +403,7 @@ namespace ZalmeNia.BussinessLogic
                         {
                             switch (GlobalVeriables.FormName)
                             {
-                                case "Quatation":
+                                case "Quotation":
                                     strCondition += " AND (tblPOPHeaderTran.strDocType = 'PRO' OR tblPOPHeaderTran.strDocType = 'QUO')";
                                     break;
                                 case "Purchase Order":
@@ -477,14 +467,14 @@ namespace ZalmeNia.BussinessLogic
                 if (GlobalVeriables.ModuleType == "PO")
                 {
                     strTableName1 = ", tblPOPDetailTran";
-                    strCondition += " tblPOPHeaderTran.strSopDocNo = tblPOPDetailTran.strSopDocNo and tblPOPHeaderTran.strDocType = 'TEM'";
+                    strCondition += ((strCondition != "") ? " and" : "") + " tblPOPHeaderTran.strSopDocNo = tblPOPDetailTran.strSopDocNo and tblPOPHeaderTran.strDocType = 'TEM'";
 
                    
                 }
                 else if (GlobalVeriables.ModuleType == "SO" || GlobalVeriables.ModuleType == "IN")
                 {
                     strTableName1 = ", tblDetailTran";
-                    strCondition += " tblHeaderTran.strSopDocNo = tblDetailTran.strSopDocNo and tblHeaderTran.strDocType = 'TEM'";
+                    strCondition += ((strCondition != "") ? " and" : "") + " tblHeaderTran.strSopDocNo = tblDetailTran.strSopDocNo and tblHeaderTran.strDocType = 'TEM'";
 
 
                     
@@ -839,8 +829,8 @@ namespace ZalmeNia.BussinessLogic
             try
             {
                 string strQuery;
-                strQuery = "update ReportPrintCustomization set LeftMargin = " + LeftMargin.ToString() + ", RightMargin = " + RightMargin.ToString() + ","
-                + "TopMargin = " + TopMargin.ToString() + ", BottomMargin = " + BottomMargin.ToString() + " , Orientation = " + Orientation.ToString() + ",fIsShowVatRegnNo=" + fIsShowVatRegnNo.ToString() + " "
+                strQuery = "update ReportPrintCustomization set LeftMargin = " + LeftMargin.ToString(CultureInfo.InvariantCulture) + ", RightMargin = " + RightMargin.ToString(CultureInfo.InvariantCulture) + ","
+                + "TopMargin = " + TopMargin.ToString(CultureInfo.InvariantCulture) + ", BottomMargin = " + BottomMargin.ToString(CultureInfo.InvariantCulture) + " , Orientation = " + Orientation.ToString() + ",fIsShowVatRegnNo=" + fIsShowVatRegnNo.ToString() + " "
                 + "where Id = " + rptId.ToString() + " and ReportType = '" + escapeSql(ReportType) + "' and ReportName = '" + escapeSql(ReportName) + "'";
                 return Convert.ToInt32(SqlHelper.ExecuteNonQuery(Connection.conn, CommandType.Text, strQuery));
             }

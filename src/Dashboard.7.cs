@@ -663,11 +663,12 @@ namespace ZalmeNia
 
 
                 // This runs only after the modal dialog returns, so the list is rebuilt after
-                // whatever the dialog changed. Unlike the forwarding handlers, this one does not
-                // check objOpenProductList for null. When no product list is open, the call throws
-                // and the catch below shows the "loading form" message, even though the dialog has
-                // already done its work.
-                DataAccess.GlobalVeriables.objOpenProductList.bindProductList(true);
+                // whatever the dialog changed. Like the forwarding handlers, this one checks
+                // objOpenProductList for null, so with no product list open the refresh is skipped.
+                if (DataAccess.GlobalVeriables.objOpenProductList != null)
+                {
+                    DataAccess.GlobalVeriables.objOpenProductList.bindProductList(true);
+                }
 
 
             }
@@ -689,9 +690,12 @@ namespace ZalmeNia
 
 
                 // The refresh comes after the dialog closes, as in barButIncrDecPrices_ItemClick.
-                // There is also no null check on objOpenProductList, so with no product list open
-                // the catch message appears after the dialog has finished.
-                DataAccess.GlobalVeriables.objOpenProductList.bindProductList(true);
+                // objOpenProductList is checked for null as well, so with no product list open
+                // the refresh is skipped.
+                if (DataAccess.GlobalVeriables.objOpenProductList != null)
+                {
+                    DataAccess.GlobalVeriables.objOpenProductList.bindProductList(true);
+                }
 
 
             }

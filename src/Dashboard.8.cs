@@ -63,7 +63,7 @@ namespace ZalmeNia
                         // Month-based terms start here. This step moves the due date one whole
                         // month past the transaction date, and the next statement sets the day
                         // within that month.
-                        Query = "update tblPLTranHeader set datDueDate = DATEADD(MONTH,1,datTranDate)" + " where strCustCode = '" + custCode + "' and strPrimaryDocType='I' and curUnAdjustAmount<>0 ";
+                        Query = "update tblPLTranHeader set datDueDate = DATEADD(DAY,DATEPART(d, datTranDate)-1,DATEADD(MONTH,1,DATEADD(DAY,1-DATEPART(d, datTranDate),datTranDate)))" + " where strCustCode = '" + custCode + "' and strPrimaryDocType='I' and curUnAdjustAmount<>0 ";
                         objUtils.UpdateRecord(Query);
                         // This reads the datDueDate that the previous update just wrote, so the
                         // two statements must stay in this order and keep the same filter. The
@@ -91,7 +91,7 @@ namespace ZalmeNia
                     }
                     else
                     {
-                        Query = "update tblTranHeader set datDueDate = DATEADD(MONTH,1,datTranDate)" + " where strCustCode = '" + custCode + "' and strPrimaryDocType='I' and curUnAdjustAmount<>0 ";
+                        Query = "update tblTranHeader set datDueDate = DATEADD(DAY,DATEPART(d, datTranDate)-1,DATEADD(MONTH,1,DATEADD(DAY,1-DATEPART(d, datTranDate),datTranDate)))" + " where strCustCode = '" + custCode + "' and strPrimaryDocType='I' and curUnAdjustAmount<>0 ";
                         objUtils.UpdateRecord(Query);
                         // This is the same two-step month rule as the PL pass, applied to the SL
                         // transaction table. It relies on the update above having run first.
@@ -118,7 +118,7 @@ namespace ZalmeNia
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
                 if (DevExpress.XtraEditors.XtraMessageBox.Show("This Routine is written to calculate TBperiod Summary table" + "\n" + " Do you want Proceed?", GlobalVeriables.CompanyName, System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
                 {
-                    TC.AccountSummaryCorrection();
+                    TC.PeriodSummaryTableCorrection();
                 }
                 return;
             }
@@ -374,10 +374,11 @@ namespace ZalmeNia
                         if (DR["strActionId"].ToString() == "MA")
                         {
 
-                            if (!Convert.ToBoolean(DR["fIsPermitted"]))
+                            if (Convert.ToBoolean(DR["fIsPermitted"]))
                             {
 
-                                MANAGE_ACCESS = false;
+                                MANAGE_ACCESS = true;
+                                if (TAKE_ACCESS == true) brbtnBankRecord.Enabled = true;
                             }
 
                         }
@@ -393,9 +394,9 @@ namespace ZalmeNia
                             }
 
                         }
-                        // MANAGE_ACCESS is never set true in this method. So the bank record
-                        // button is disabled as soon as a permitted TA row has been read, whatever
-                        // the MA rows say.
+                        // MANAGE_ACCESS is set true by a permitted MA row. The bank record button
+                        // is disabled when a permitted TA row has been read and no permitted MA
+                        // row has.
                         if (MANAGE_ACCESS == false)
                         {
 

@@ -211,6 +211,9 @@ namespace ZalmeNia
                         if (objBank != null)
                             objBank.Hide();
 
+                        if (objFinFCS != null)
+                            objFinFCS.Hide();
+
                         DataAccess.GlobalVeriables.ModuleType = "ST";
                         if (DataAccess.GlobalVeriables.ShowDateLogin == "M")
                         {

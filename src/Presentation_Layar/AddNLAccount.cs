@@ -242,10 +242,10 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     // The CurrencyManager taken from BindingContext for dtList is the one that
                     // drives this binding, so setting objCurMng.Position changes txtAcc. The
-                    // binding is two-way: text typed into txtAcc is written back to the current
-                    // dtList row when the box validates.
+                    // binding is one-way: text typed into txtAcc is not written back to the
+                    // dtList row.
                     txtAcc.DataBindings.Clear();
-                    txtAcc.DataBindings.Add("Text", dtList, "Account");
+                    txtAcc.DataBindings.Add("Text", dtList, "Account", false, DataSourceUpdateMode.Never);
                     objCurMng = (CurrencyManager)this.txtAcc.BindingContext[dtList];
                 }
 
@@ -253,7 +253,7 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     dtList = objNLProp.getNLDataList(0).Tables[0];
                     txtAcc.DataBindings.Clear();
-                    txtAcc.DataBindings.Add("Text", dtList, "Account");
+                    txtAcc.DataBindings.Add("Text", dtList, "Account", false, DataSourceUpdateMode.Never);
                     objCurMng = (CurrencyManager)this.txtAcc.BindingContext[dtList];
                 }
 
@@ -580,6 +580,9 @@ namespace ZalmeNia.Presentation_Layar
                 string tranHeadTable = string.Empty;
                 string tranDetailTable = string.Empty;                
                 JrnlNo = journalNo;  // make the journal no global so gridview can open too.               
+                SLEntryNo = 0;
+                dsSLPLEntry = null;
+                dsSOPPOPEntry = null;
                 // SL, SO and IN read the sales tables; PL and PO read the purchase tables. Any
                 // other type leaves the names empty, so only the sub-ledger journal number is
                 // looked up.
@@ -1073,9 +1076,11 @@ namespace ZalmeNia.Presentation_Layar
                                 // getMirrorAccCode.
                                 objProp.MAccCode = objList.getMirrorAccCode();
                                 objProp.Update(txtAcc.Text, IsOnEdit);
+                                string strMirrorCode = objProp.MAccCode;
                                 objProp.MirrorAcc = 1;
                                 objProp.MAccCode = txtAcc.Text;
-                                objProp.Update(objProp.MAccCode, IsOnEdit);
+                                // The mirror does not exist yet, so it is written as a new record.
+                                objProp.Update(strMirrorCode, false);
 
                             }
                         }
@@ -1278,7 +1283,7 @@ namespace ZalmeNia.Presentation_Layar
                     dtNLOption = objSLPLProp.getNLOptionsData().Tables[0];
                     strhostCurrency = dtNLOption.Rows[0]["strHostCurCode"].ToString();
 
-                    if (Convert.ToBoolean(dtNLOption.Rows[0]["fIsReqMultiCur"]) == false)
+                    if (Convert.ToBoolean(dtNLOption.Rows[0]["fIsReqMultiCur"]) == true)
                     {
                         textcur = txtCurrency.Text;
                         if (strhostCurrency != textcur)
@@ -1322,9 +1327,13 @@ namespace ZalmeNia.Presentation_Layar
                     {
                         strNLAccCode = txtAcc.Text;
                     }
-                    // The transaction check runs on the mirror code when one was found, otherwise
-                    // on the account on screen.
+                    // The transaction check runs on the mirror code when one was found, and on
+                    // the account on screen.
                     dsTrans = objNLProp.get_NLAccountTransaction(strNLAccCode);
+                    if ((dsTrans == null || dsTrans.Tables[0].Rows.Count == 0) && strNLAccCode != txtAcc.Text)
+                    {
+                        dsTrans = objNLProp.get_NLAccountTransaction(txtAcc.Text);
+                    }
                    
                     if (dsTrans != null && dsTrans.Tables[0].Rows.Count > 0)
                     {
@@ -1361,7 +1370,7 @@ namespace ZalmeNia.Presentation_Layar
                             {
                                 dtList = ds.Tables[0];
                                 txtAcc.DataBindings.Clear();
-                                txtAcc.DataBindings.Add("Text", dtList, "Account");
+                                txtAcc.DataBindings.Add("Text", dtList, "Account", false, DataSourceUpdateMode.Never);
                                 objCurMng = (CurrencyManager)this.txtAcc.BindingContext[dtList];
                             }
                         }
@@ -1418,6 +1427,11 @@ namespace ZalmeNia.Presentation_Layar
                     // A CurrencyManager bound to a DataTable lists its DefaultView, hence the
                     // DataView cast; dtList becomes a copy of that view.
                     DataView dv = (DataView)objCurMng.List;
+                    // The new account is appended to the bound list and made current.
+                    DataRow newRow = dv.Table.NewRow();
+                    newRow["Account"] = txtAcc.Text;
+                    dv.Table.Rows.Add(newRow);
+                    objCurMng.Position = objCurMng.Count - 1;
                     dtList = null;
                     dtList = dv.ToTable();
                     objCurMng.Refresh();
@@ -1433,7 +1447,7 @@ namespace ZalmeNia.Presentation_Layar
                     {
                         dtList = ds.Tables[0];
                         txtAcc.DataBindings.Clear();
-                        txtAcc.DataBindings.Add("Text", dtList, "Account");
+                        txtAcc.DataBindings.Add("Text", dtList, "Account", false, DataSourceUpdateMode.Never);
                         objCurMng = (CurrencyManager)this.txtAcc.BindingContext[dtList];
                     }
                 }
@@ -2182,6 +2196,7 @@ namespace ZalmeNia.Presentation_Layar
                                 tranHeadTable = "tblTranHeader";
                             }
                             string qryForSlEntry = "select curSlJrnlNo from tblJournalDescHead where curNlJrnlNo =" + Convert.ToDecimal(dr["Jnrl No."]).ToString();
+                            transno = 0;
                             ds = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, qryForSlEntry);
                             if (ds != null && ds.Tables[0].Rows.Count > 0)
                             {

@@ -194,7 +194,7 @@ DevExpress.XtraEditors.Mask.MaskType.Numeric;
                     // it again. firstProduct keeps it.
                     if (selectedProductCode != "")
                     {
-                        txtCode.Text = ProductCode;
+                        txtCode.Text = selectedProductCode;
                         firstProduct = selectedProductCode;
                         selectedProductCode = "";
                     }

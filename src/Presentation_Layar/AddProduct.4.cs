@@ -519,7 +519,7 @@ namespace ZalmeNia.Presentation_Layar
                         ProductCode = txtCode.Text;
                         // A focused row that already names a warehouse opens the dialog to edit
                         // that warehouse. A blank row opens it without an edit target.
-                        if (dr["Warehouse"].ToString().Trim() != "")
+                        if (dr != null && dr["Warehouse"].ToString().Trim() != "")
                         {
                             objWarehouse.IsEdit = true;
                             // A save button reading "Edit" maps to IsMainFormEdit false; any other

@@ -421,8 +421,9 @@ namespace ZalmeNia.Presentation_Layar
         {
             try
             {
-                // Shares the double-click path, so a focused row opens for editing rather than as
+                // Shares the double-click path. Focus is cleared first so the dialog opens to add
                 // a new range.
+                grdvwMarkPrice.FocusedRowHandle = GridControl.InvalidRowHandle;
                 grdvwMarkPrice_DoubleClick(sender, e);
             }
             catch (Exception)
@@ -552,7 +553,7 @@ namespace ZalmeNia.Presentation_Layar
                                 // Matches on PO number, product and warehouse, and copies only the
                                 // first matching PO row. Sales rows with no match keep null
                                 // quantities.
-                                DataRow[] view = dtPO.Select("curPoNo = '" + row["PO Ref"].ToString().Trim() + "' and strDorrevikCode='" + txtCode.Text + "' and strWhCode='" + row["WH"].ToString().Trim() + "'");
+                                DataRow[] view = dtPO.Select("curPoNo = '" + row["PO Ref"].ToString().Trim() + "' and strstkCode='" + txtCode.Text + "' and strWhCode='" + row["WH"].ToString().Trim() + "'");
                                 if (view.Length != 0)
                                 {
                                     row["PO Qty"] = view[0]["curPOQty"];

@@ -150,7 +150,7 @@ namespace ZalmeNia.Presentation_Layar
             this.lblPrice6.Name = "lblPrice6";
             this.lblPrice6.Size = new System.Drawing.Size(35, 16);
             this.lblPrice6.TabIndex = 18;
-            this.lblPrice6.Text = "Price6";
+            this.lblPrice6.Text = "Price5";
             // 
             // lblCurrency6
             // 
@@ -184,7 +184,7 @@ namespace ZalmeNia.Presentation_Layar
             this.lblPrice7.Name = "lblPrice7";
             this.lblPrice7.Size = new System.Drawing.Size(35, 16);
             this.lblPrice7.TabIndex = 15;
-            this.lblPrice7.Text = "Price5";
+            this.lblPrice7.Text = "Price6";
             // 
             // lblCurrency5
             // 

@@ -192,7 +192,7 @@ namespace ZalmeNia.Presentation_Layar
                         {
                             // Only the last character of the trimmed subtype is tested, so any
                             // subtype ending in B passes whatever precedes it.
-                            if (dr[0]["strGroupSubType"].ToString().Trim().Substring(dr[0]["strGroupSubType"].ToString().Trim().Length - 1, 1) != "B")
+                            if (!dr[0]["strGroupSubType"].ToString().Trim().EndsWith("B", StringComparison.Ordinal))
                             {
                                 if (XtraMessageBox.Show("The default bank account must be a Bank account.\n Do you wish to proceed?", GlobalVeriables.CompanyName, MessageBoxButtons.YesNo) == DialogResult.No)
                                 {
@@ -402,7 +402,7 @@ namespace ZalmeNia.Presentation_Layar
                         DataRow[] dr = dtAccMaster.Select("strNLAccCode='" + txtBankAcc.Text.Replace("'", "''") + "'");
                         if (dr != null && dr.Length > 0)
                         {
-                            if (dr[0]["strGroupSubType"].ToString().Trim().Substring(dr[0]["strGroupSubType"].ToString().Trim().Length - 1, 1) != "B")
+                            if (!dr[0]["strGroupSubType"].ToString().Trim().EndsWith("B", StringComparison.Ordinal))
                             {
                                 if (XtraMessageBox.Show("The default bank account must be a Bank account.\n Do you wish to proceed?", GlobalVeriables.CompanyName, MessageBoxButtons.YesNo) == DialogResult.No)
                                 {
@@ -525,6 +525,7 @@ namespace ZalmeNia.Presentation_Layar
                             {
                                 throw;
                             }
+                            throw;
                         }
                         cn.Close();
                         cn.Dispose();

@@ -542,7 +542,7 @@ namespace ZalmeNia.Presentation_Layar
                     if (dtCurTurn.Rows.Count > 0 && dtCurTurn != null)
                     {
                         String Accode = dtCurTurn.Rows[0]["strCustCode"].ToString().Trim();
-                        String curSql = "select strCurCode from tblCustomerMaster where strCustCode='" + Accode.Replace("'", "''") + "'";
+                        String curSql = "select strCurCode from " + ((GlobalVeriables.ModuleType == "PL" || GlobalVeriables.ModuleType == "PO") ? "tblPLCustomerMaster" : "tblCustomerMaster") + " where strCustCode='" + Accode.Replace("'", "''") + "'";
                         string accCur = objUtils.ExecuteScalar(curSql).ToString();
 
                         if (dtCurTurn.Rows.Count > 0 && dtCurTurn != null)
@@ -644,6 +644,7 @@ namespace ZalmeNia.Presentation_Layar
                         cboPeriods.Properties.Items.Add(i);
                     }
                     int curYear = GlobalVeriables.curYear;
+                    cboYears.Properties.Items.Clear();
                     // The year list spans ten years either side of curYear, which gives 21
                     // entries.
                     for (int k = curYear - 10; k <= curYear + 10; k++)

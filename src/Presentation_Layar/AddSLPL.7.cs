@@ -291,7 +291,14 @@ namespace ZalmeNia.Presentation_Layar
                         {
                             if (dtCurTurn.Rows[0]["curTurnOver"].ToString().Trim() != "")
                             {
-                                txtActivityTurnLastYr.Text = Math.Round(System.Convert.ToDecimal(dtCurTurn.Rows[0]["curTurnOver"]), 2).ToString().Trim();
+                                if (currCode == strhostCurrency)
+                                {
+                                    txtActivityTurnLastYr.Text = Math.Round(System.Convert.ToDecimal(dtCurTurn.Rows[0]["curTurnOver"]), 2).ToString().Trim();
+                                }
+                                else
+                                {
+                                    txtActivityTurnLastYr.Text = Math.Round(System.Convert.ToDecimal(dtCurTurn.Rows[0]["curFCTurnOver"]), 2).ToString().Trim();
+                                }
                             }
                             else
                             {

@@ -242,8 +242,8 @@ namespace ZalmeNia.Presentation_Layar
                 bool isGmail = false;
                 Stream fs;
                 
-                    fs = File.OpenRead(Application.StartupPath + "\\" + DocumentFileName + ".pdf");
-                Attachment att = new Attachment(fs, Path.GetFileName(Application.StartupPath + "\\" + DocumentFileName + ".pdf"));
+                    fs = File.OpenRead(Application.StartupPath + "\\" + DocumentFileName + fileExtension);
+                Attachment att = new Attachment(fs, Path.GetFileName(Application.StartupPath + "\\" + DocumentFileName + fileExtension));
 
                 string strPassword = string.Empty;
                 string strSmtpServer = string.Empty;
@@ -496,6 +496,7 @@ namespace ZalmeNia.Presentation_Layar
                                 {
                                     File.Delete(Application.StartupPath + "\\" + DocumentFileName + ".pdf");
                                 }
+                                throw;
                             }                            
                         }
                         else
@@ -531,7 +532,10 @@ namespace ZalmeNia.Presentation_Layar
                                 {
                                     foreach (string str in strtoEmail)
                                     {
-                                        message.To.Add(new MailAddress(str));
+                                        if (str != "")
+                                        {
+                                            message.To.Add(new MailAddress(str));
+                                        }
                                     }
                                 }
                                 else
@@ -560,7 +564,10 @@ namespace ZalmeNia.Presentation_Layar
                                     {
                                         foreach (string str in strccEmail)
                                         {
-                                            message.CC.Add(new MailAddress(str));
+                                            if (str != "")
+                                            {
+                                                message.CC.Add(new MailAddress(str));
+                                            }
                                         }
                                     }
                                     else
@@ -569,7 +576,7 @@ namespace ZalmeNia.Presentation_Layar
                                     }
                                 }
                                 message.IsBodyHtml = true;
-                                message.Attachments.Add(new Attachment(Application.StartupPath + "\\" + DocumentFileName + ".pdf"));
+                                message.Attachments.Add(new Attachment(Application.StartupPath + "\\" + DocumentFileName + fileExtension));
 
                                 SmtpClient client = new SmtpClient();
                                 client.Host = dsSettings.Tables[0].Rows[0]["strSMTPServer"].ToString().Trim();
@@ -600,10 +607,11 @@ namespace ZalmeNia.Presentation_Layar
                             }
                             catch (Exception)
                             {
-                                if (File.Exists(Application.StartupPath + "\\" + DocumentFileName + ".pdf"))
+                                if (File.Exists(Application.StartupPath + "\\" + DocumentFileName + fileExtension))
                                 {
-                                    File.Delete(Application.StartupPath + "\\" + DocumentFileName + ".pdf");
+                                    File.Delete(Application.StartupPath + "\\" + DocumentFileName + fileExtension);
                                 }
+                                throw;
                             }
                         }
                         XtraMessageBox.Show("Email sent successfully.", GlobalVeriables.CompanyName);

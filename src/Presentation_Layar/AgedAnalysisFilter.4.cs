@@ -79,8 +79,8 @@ namespace ZalmeNia.Presentation_Layar
                 if (cboReportBy.Text == "Date")
                 {
                     // The date is parsed with the current culture and written into the SQL text as
-                    // MM/dd/yyyy. For example, 31 March 2024 becomes '03/31/2024'.
-                    sqlWhereClause = "and datTranDate <= '" + Convert.ToDateTime(datReportDate.Text).ToString("MM/dd/yyyy") + "' AND fIsDeleted = 0 AND fIsHidden = 0 ";
+                    // yyyyMMdd. For example, 31 March 2024 becomes '20240331'.
+                    sqlWhereClause = "and datTranDate <= '" + Convert.ToDateTime(datReportDate.Text).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' AND fIsDeleted = 0 AND fIsHidden = 0 ";
                 }
                 else
                 {

@@ -49,6 +49,14 @@ namespace ZalmeNia.Presentation_Layar
                 String strColumnName1 = "Over " + dtOptions.Rows[0]["sngAgePeriod1"] + strTimeFrame; ;
                 String strColumnName2 = "Over " + dtOptions.Rows[0]["sngAgePeriod2"] + strTimeFrame; ;
                 String strColumnName3 = "Over " + dtOptions.Rows[0]["sngAgePeriod3"] + strTimeFrame; ;
+
+                // A heading for period 2 or 3 that repeats an earlier one gets extra spaces after
+                // "Over", so every bucket column name stays unique.
+                if (strColumnName2 == strColumnName1)
+                    strColumnName2 = "Over    " + dtOptions.Rows[0]["sngAgePeriod2"] + strTimeFrame;
+                if (strColumnName3 == strColumnName1 || strColumnName3 == strColumnName2)
+                    strColumnName3 = "Over     " + dtOptions.Rows[0]["sngAgePeriod3"] + strTimeFrame;
+
                 String strColumnName4 = "";
 
                 // When period 4 is zero, its heading gets two spaces after "Over". "Over  0 Days"
@@ -333,8 +341,8 @@ namespace ZalmeNia.Presentation_Layar
                         else if (dtOptions.Rows[0]["strAgeMethod"].ToString() == "I" && IsMethodI == true && agePeriodCout == 1)
                         {
                             // Only one period set: the first Over column is the open-ended oldest
-                            // bucket and takes everything dated before the first cut-off.
-                            if (Convert.ToDateTime(dr["datTranDate"]) < dteAgeDate)
+                            // bucket and takes everything dated on or before the first cut-off.
+                            if (Convert.ToDateTime(dr["datTranDate"]) <= dteAgeDate)
                             {
                                 dr[strColumnName1] = dr["Outstanding"];
                             }
@@ -368,7 +376,7 @@ namespace ZalmeNia.Presentation_Layar
                         }
                         else if (dtOptions.Rows[0]["strAgeMethod"].ToString() == "I" && IsMethodI == true && agePeriodCout == 1)
                         {
-                            if (Convert.ToDateTime(dr["datTranDate"]) < dteAgeDate)
+                            if (Convert.ToDateTime(dr["datTranDate"]) <= dteAgeDate)
                             {
                                 dr[strColumnName1] = dr["Outstanding"];
                             }
@@ -411,8 +419,8 @@ namespace ZalmeNia.Presentation_Layar
                         else if (dtOptions.Rows[0]["strAgeMethod"].ToString() == "I" && IsMethodI == true && agePeriodCout == 2)
                         {
                             // Exactly two periods set: the second Over column is open-ended and
-                            // takes everything dated before the second cut-off.
-                            if (Convert.ToDateTime(dr["datTranDate"]) < dteAgeDate1)
+                            // takes everything dated on or before the second cut-off.
+                            if (Convert.ToDateTime(dr["datTranDate"]) <= dteAgeDate1)
                             {
                                 dr[strColumnName2] = dr["Outstanding"];
                             }
@@ -454,7 +462,7 @@ namespace ZalmeNia.Presentation_Layar
                         {
                             // Day mode with exactly two periods: the second Over column is the
                             // open-ended oldest bucket.
-                            if (Convert.ToDateTime(dr["datTranDate"]) < dteAgeDate1)
+                            if (Convert.ToDateTime(dr["datTranDate"]) <= dteAgeDate1)
                             {
                                 dr[strColumnName2] = dr["Outstanding"];
                             }
@@ -498,8 +506,8 @@ namespace ZalmeNia.Presentation_Layar
                         else if (dtOptions.Rows[0]["strAgeMethod"].ToString() == "I" && IsMethodI == true && agePeriodCout == 3)
                         {
                             // Exactly three periods set: the third Over column is open-ended and
-                            // takes everything dated before the third cut-off.
-                            if (Convert.ToDateTime(dr["datTranDate"]) < dteAgeDate2)
+                            // takes everything dated on or before the third cut-off.
+                            if (Convert.ToDateTime(dr["datTranDate"]) <= dteAgeDate2)
                             {
                                 dr[strColumnName3] = dr["Outstanding"];
                             }
@@ -539,7 +547,7 @@ namespace ZalmeNia.Presentation_Layar
                     {
                         // Day mode with exactly three periods: the third Over column is the
                         // open-ended oldest bucket.
-                        if (Convert.ToDateTime(dr["datTranDate"]) < dteAgeDate2)
+                        if (Convert.ToDateTime(dr["datTranDate"]) <= dteAgeDate2)
                         {
                             dr[strColumnName3] = dr["Outstanding"];
                         }
@@ -575,10 +583,10 @@ namespace ZalmeNia.Presentation_Layar
                         }
                         else if (dtOptions.Rows[0]["strAgeMethod"].ToString() == "I" && IsMethodI == true && agePeriodCout == 4)
                         {
-                            if (Convert.ToDateTime(dr["datTranDate"]) < dteAgeDate3)
+                            if (Convert.ToDateTime(dr["datTranDate"]) <= dteAgeDate3)
                             {
                                 // Exactly four periods set: the fourth Over column is open-ended
-                                // and takes everything dated before the fourth cut-off.
+                                // and takes everything dated on or before the fourth cut-off.
                                 dr[strColumnName4] = dr["Outstanding"];
                             }
                         }
@@ -610,7 +618,7 @@ namespace ZalmeNia.Presentation_Layar
                         }
                         else if (dtOptions.Rows[0]["strAgeMethod"].ToString() == "I" && IsMethodI == true && agePeriodCout == 4)
                         {
-                            if (Convert.ToDateTime(dr["datTranDate"]) < dteAgeDate3)
+                            if (Convert.ToDateTime(dr["datTranDate"]) <= dteAgeDate3)
                             {
                                 // Day mode with exactly four periods: the fourth Over column is
                                 // the open-ended oldest bucket.
@@ -630,10 +638,11 @@ namespace ZalmeNia.Presentation_Layar
                     {
                         // Only method "I" fills the fifth column. It takes everything on or before
                         // the fifth cut-off, which in the example is 1 Nov, items 150 days old and
-                        // more. This test has no period-count check. In day mode with period 5 at
-                        // 0, the fifth cut-off is the as-at date itself. The single-currency
-                        // layout below leaves column 5 blank unless all five periods are set.
-                        if (isAgeingPeriodSetup && Convert.ToDateTime(dr["datTranDate"]) <= dteAgeDate4)
+                        // more. It is filled only when all five periods are set; in day mode with
+                        // period 5 at 0, the fifth cut-off would be the as-at date itself. The
+                        // single-currency layout below leaves column 5 blank unless all five
+                        // periods are set.
+                        if (isAgeingPeriodSetup && agePeriodCout > 4 && Convert.ToDateTime(dr["datTranDate"]) <= dteAgeDate4)
                         {
                             dr[strColumnName5] = dr["Outstanding"];
                         }
@@ -1751,7 +1760,7 @@ namespace ZalmeNia.Presentation_Layar
 
                                 if (dtList.Select(@"strCurCode='" + drCurr["strCurCode"].ToString() + "'").Length > 0)
                                 {
-                                    foreach (DataRow dr in dtList.Rows)
+                                    foreach (DataRow dr in dtList.Select(@"strCurCode='" + drCurr["strCurCode"].ToString() + "'"))
                                     {
                                         // This filters on both code and currency, so an account
                                         // trading in two currencies appears once under each.

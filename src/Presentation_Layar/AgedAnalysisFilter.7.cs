@@ -132,12 +132,17 @@ namespace ZalmeNia.Presentation_Layar
                                     // Outstanding, and only when it is negative. An Outstanding of
                                     // -250.00 adds 250.00, and a positive or zero value adds
                                     // nothing.
-                                    if (dr1[0]["Outstanding"] != "" && Convert.ToDecimal(dr1[0]["Outstanding"]) < 0)
+                                    if (dr1[0]["Outstanding"].ToString().Trim() != "" && Convert.ToDecimal(dr1[0]["Outstanding"]) < 0)
                                     {
                                         UnAllocated += Math.Abs(Convert.ToDecimal(dr1[0]["Outstanding"]));
                                     }
                                 }
 
+
+                                if (dr1.Length == 0)
+                                {
+                                    continue;
+                                }
 
                                 // Each account takes a fixed block of 13 rows, one per label:
                                 // Future, Current, the five "Over" bands, FC Revalue, Excess,
@@ -541,7 +546,7 @@ namespace ZalmeNia.Presentation_Layar
                                 // currency code appear nowhere in this report.
                                 if (dtList.Select("strCurCode='" + d["strCurCode"].ToString() + "'").Length > 0)
                                 {
-                                    foreach (DataRow dr in dtList.Rows)
+                                    foreach (DataRow dr in dtList.Select("strCurCode='" + d["strCurCode"].ToString() + "'"))
                                     {
 
                                         // The filter uses both account and currency, so each block

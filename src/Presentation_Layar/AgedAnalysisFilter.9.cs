@@ -70,7 +70,7 @@ namespace ZalmeNia.Presentation_Layar
                     cboSortBy.Properties.Items.Add("Account");
                     // Product Group and the local analysis name are sort options only when
                     // analysis is not bypassed.
-                    if (Convert.ToBoolean(dsSLPLSettings.Tables[0].Rows[0]["fIsBypassAnal"]) == false)
+                    if (dsSLPLSettings.Tables[0].Rows.Count > 0 && Convert.ToBoolean(dsSLPLSettings.Tables[0].Rows[0]["fIsBypassAnal"]) == false)
                     {
                         cboSortBy.Properties.Items.Add("Product Group");
                         if (strJbAnalName != "")

@@ -439,7 +439,7 @@ namespace ZalmeNia.Presentation_Layar
             }
         }
         /// <summary>
-        /// Reads only row 0. A delivery-only account is refused and the name is cleared. The
+        /// Reads only row 0. A delivery-only account is refused and the code and name are cleared. The
         /// exchange rate is filled only when the currency has a non-blank last rate; otherwise the
         /// earlier text stays.
         /// </summary>
@@ -476,6 +476,7 @@ namespace ZalmeNia.Presentation_Layar
                     DevExpress.XtraEditors.XtraMessageBox.Show("Delivery account can not be used as Invoice account.", GlobalVeriables.CompanyName);
                     this.txtSuppCode.Focus();
                     this.txtSuppName.Text = string.Empty;
+                    this.txtSuppCode.Text = string.Empty;
                 }
                 GlobalVeriables.searchItem = "";
             }
@@ -878,11 +879,12 @@ namespace ZalmeNia.Presentation_Layar
 
                                     // Normal row: alloc 100, disc 5, pay 96 gives 101 > 100, so it
                                     // is rejected. isInv row: alloc -100, disc -5, pay -96 gives
-                                    // -96 < -95, so it is rejected. The return skips the
-                                    // write-back and the footer rebuild, so the typed value stays
-                                    // and the totals are not refreshed.
+                                    // -96 < -95, so it is rejected. The typed value is cleared,
+                                    // which also rebuilds the footers, and the return skips the
+                                    // write-back.
                                     if ((Convert.ToDecimal(strDisc) + Convert.ToDecimal(strPayt)) > Convert.ToDecimal(strAllo) && !isInv || (isInv && (Convert.ToDecimal(strPayt) < (Convert.ToDecimal(strAllo) - Convert.ToDecimal(strDisc)))))
                                     {
+                                        grdvwAmendPayt.SetRowCellValue(grdvwAmendPayt.FocusedRowHandle, e.Column, "");
                                         isFirstTime = false;
                                         prevChar = string.Empty;
                                         // Read by ShowingEditor, which shows the message and
@@ -1008,6 +1010,7 @@ namespace ZalmeNia.Presentation_Layar
                                         }
                                         if ((Convert.ToDecimal(strDisc) + Convert.ToDecimal(strPayt)) > Convert.ToDecimal(strAllo) && !isInv || (isInv && (Convert.ToDecimal(strPayt) < (Convert.ToDecimal(strAllo) - Convert.ToDecimal(strDisc)))))
                                         {
+                                            grdvwAmendPayt.SetRowCellValue(grdvwAmendPayt.FocusedRowHandle, e.Column, "");
                                             isFirstTime = false;
                                             prevChar = string.Empty;
                                             isExceedAmount = true;
@@ -1074,7 +1077,7 @@ namespace ZalmeNia.Presentation_Layar
         }
         /// <summary>
         /// Controls which cell may open an editor. A focused padding row, or one below it, sends
-        /// focus back to row 0, Discount. Padding rows and cells holding "D" cannot be edited.
+        /// focus back to row 0, Discount, unless row 0 is padding too. Padding rows and cells holding "D" cannot be edited.
         /// </summary>
         private void grdvwAmendPayt_ShowingEditor(object sender, CancelEventArgs e)
         {
@@ -1092,7 +1095,7 @@ namespace ZalmeNia.Presentation_Layar
                     if (grdvwAmendPayt.GetDataRow(i)["Date"].ToString().Trim() == "")
                     {
                         int datIndx = grdvwAmendPayt.Columns["Date"].AbsoluteIndex;
-                        if (currentCol <= datIndx)
+                        if (currentCol <= datIndx || i == 0)
                         {
                             break;
                         }

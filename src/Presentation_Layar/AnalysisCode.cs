@@ -957,7 +957,16 @@ namespace ZalmeNia.Presentation_Layar
                 if (keyData == (Keys)int.Parse(GlobalVeriables.Save))
                 {
                     System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
-                    SaveCode();
+                    if (btnEdit.Text == "Save")
+                    {
+                        if (IsOnAdding && objNLProp.IsExist("select * from tblNlAnalysisMaster where strAnalCode='" + QuoteValue(txtCode.Text) + "'"))
+                        {
+                            DevExpress.XtraEditors.XtraMessageBox.Show("Analysis Code already exist.", GlobalVeriables.CompanyName);
+                            txtCode.Select();
+                            return true;
+                        }
+                        btnEdit_Click(this, EventArgs.Empty);
+                    }
                     return true;
                 }
             }

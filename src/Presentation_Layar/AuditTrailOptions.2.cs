@@ -18,6 +18,8 @@ namespace ZalmeNia.Presentation_Layar
 
         private void btnOk_Click(object sender, EventArgs e)
         {
+            SqlConnection con = null;
+            SqlTransaction trn = null;
             try
             {
                 // Both globals are cleared before the report is built and again after the dialog
@@ -29,11 +31,11 @@ namespace ZalmeNia.Presentation_Layar
                 Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
                 // The range checks below go through SqlHelper with the connection string. Only the
                 // audit query at 160 uses this connection, through trn.
-                SqlConnection con = new SqlConnection(Connection.conn);
+                con = new SqlConnection(Connection.conn);
                 con.Open();
                 // The transaction is handed to the audit query and is never committed in this
                 // method.
-                SqlTransaction trn = con.BeginTransaction("Rollback");
+                trn = con.BeginTransaction("Rollback");
                 string strSQL = string.Empty;
                 DataSet dsCustomers = new DataSet();
                 DataSet dsSuppliers = new DataSet();
@@ -2282,6 +2284,14 @@ namespace ZalmeNia.Presentation_Layar
                 // Runs on every exit, including the early returns inside the try, so the wait
                 // cursor set at 29 is always restored.
                 Cursor.Current = System.Windows.Forms.Cursors.Default;
+                if (trn != null)
+                {
+                    trn.Dispose();
+                }
+                if (con != null)
+                {
+                    con.Dispose();
+                }
             }
         }
         #endregion

@@ -243,8 +243,8 @@ namespace ZalmeNia.Presentation_Layar
         /// <summary>
         /// Binds tables 0 to 4 in turn, one pass per table. Each pass overwrites DataSource, so the
         /// grid ends on the highest-numbered of these tables that has rows. lblReportName, the
-        /// global report names and tableNo always end on the payments-adjustment values from the
-        /// last pass. Tables 5 and 6 are never bound here.
+        /// global report names and tableNo end on the values of that same table. Tables 5 and 6
+        /// are never bound here.
         /// </summary>
         private void loadgrid()
         {
@@ -333,7 +333,7 @@ namespace ZalmeNia.Presentation_Layar
                     }
 
   
-                } if (i == 1)
+                } if (i == 1 && dsGridList != null && dsGridList.Tables[1].Rows.Count > 0)
                 {
 
                     tableNo = 1;
@@ -405,7 +405,7 @@ namespace ZalmeNia.Presentation_Layar
 
 
 
-                } if (i == 2)
+                } if (i == 2 && dsGridList != null && dsGridList.Tables[2].Rows.Count > 0)
                 {
 
                     tableNo = 2;
@@ -477,7 +477,7 @@ namespace ZalmeNia.Presentation_Layar
 
 
                 }
-                 if (i == 3)
+                 if (i == 3 && dsGridList != null && dsGridList.Tables[3].Rows.Count > 0)
                 {
                     tableNo = 3;
 
@@ -549,7 +549,7 @@ namespace ZalmeNia.Presentation_Layar
                    
                 }
 
-                 if (i == 4)
+                 if (i == 4 && dsGridList != null && dsGridList.Tables[4].Rows.Count > 0)
                  {
                      tableNo = 4;
 

@@ -582,8 +582,8 @@ namespace ZalmeNia.Presentation_Layar
                     if (XtraMessageBox.Show("Do you want to exit?", ZalmeNia.DataAccess.GlobalVeriables.CompanyName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                     {
                         this.Close();
+                        this.Dispose();
                     }
-                    this.Dispose();
                 }
             }
             catch (Exception Ex)

@@ -179,6 +179,7 @@ namespace ZalmeNia.Presentation_Layar
                 // String.Concat turns a null value into empty label text instead of throwing.
                 this.lblCompany.Text = String.Concat(GlobalVeriables.CompanyName);
                 this.lblReportName.Text = String.Concat(AuditTrailReport.ReportName);
+                this.lblNames.Text = String.Concat(AuditTrailReport.labelNames);
                 this.lblTransactionBy.Text = String.Concat(AuditTrailReport.grpLevel);
 
                 string dt = string.Empty;

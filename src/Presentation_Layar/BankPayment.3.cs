@@ -23,6 +23,8 @@ namespace ZalmeNia.Presentation_Layar
         /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
         {
+            string origModuleName = null;
+            string origTranForm = null;
             
             try
             {
@@ -525,6 +527,8 @@ namespace ZalmeNia.Presentation_Layar
                                 // Static fields are switched to the opposite transaction type, so
                                 // the negative lines post as receipts on a payment, or as payments
                                 // on a receipt.
+                                origModuleName = ModuleName;
+                                origTranForm = TranForm;
                                 if (ModuleName == "Cashbook Payment" ||  TranForm== "BBP")
                                 {
                                 ModuleName = "Cashbook Receipts";
@@ -649,6 +653,11 @@ namespace ZalmeNia.Presentation_Layar
             }
             finally
             {
+                if (origModuleName != null)
+                {
+                    ModuleName = origModuleName;
+                    TranForm = origTranForm;
+                }
                 Cursor.Current = Cursors.Default;
             }
         }

@@ -471,6 +471,7 @@ namespace ZalmeNia.Presentation_Layar
             }
             catch (Exception)
             {
+                FisFast = false;
                 XtraMessageBox.Show("An error occurred while binding data to grid.", GlobalVeriables.CompanyName);
                 return;
             }

@@ -220,6 +220,8 @@ namespace ZalmeNia.Presentation_Layar
                         // The bank line uses the code from the account master row rather than the
                         // raw text box value.
                         objJournal.NlAccCode = dsAccMaster.Tables[0].Rows[0]["strNLAccCode"].ToString().Trim();
+                        objJournal.CurCredit = 0.00M;
+                        objJournal.CurDebit = 0.00M;
 
                         //Add transaction to NL Journel Header table
                         //Payments
@@ -227,7 +229,7 @@ namespace ZalmeNia.Presentation_Layar
                         {
                             // For a payment, a positive gross credits the bank and a negative
                             // gross debits it. With a zero gross neither side is assigned here, so
-                            // CurDebit and CurCredit keep whatever the previous step left in them.
+                            // CurDebit and CurCredit stay at zero.
                             if (Convert.ToDecimal(drPayments[i][gross]) > 0.00M)
                             {
                                 objJournal.CurDebit = 0.00M;
@@ -288,7 +290,7 @@ namespace ZalmeNia.Presentation_Layar
                         // with gross 120, net 100 and VAT 20, the bank is credited 120, the target
                         // debited 100 and the VAT account debited 20, so the journal balances. A
                         // receipt mirrors this: bank Dr 120, target Cr 100, VAT Cr 20.
-                        if (ModuleName == "Cashbook Payment" && TranForm == "BBP")
+                        if (ModuleName == "Cashbook Payment" || TranForm == "BBP")
                         {
                             if (Convert.ToDecimal(drPayments[i][net]) > 0.00M)
                             {
@@ -343,14 +345,14 @@ namespace ZalmeNia.Presentation_Layar
                         // VAT is non-zero.
                         if (dsNLOption.Tables[0].Rows.Count > 0)
                         {
-                            if (ModuleName == "Cashbook Payment" && TranForm == "BBP")
+                            if (ModuleName == "Cashbook Payment" || TranForm == "BBP")
                             {
                                 if ((dsNLOption.Tables[0].Rows[0]["strPaytVatAccCode"].ToString().Trim() != "") &&
                                     (dsNLOption.Tables[0].Rows[0]["strPaytVatAccCode"].ToString().Trim() != null))
                                 {
                                     objJournal.NlAccCode = dsNLOption.Tables[0].Rows[0]["strPaytVatAccCode"].ToString().Trim();
 
-                                    if (ModuleName == "Cashbook Payment" && TranForm == "BBP")
+                                    if (ModuleName == "Cashbook Payment" || TranForm == "BBP")
                                     {
                                         objJournal.NlAccCode = dsNLOption.Tables[0].Rows[0]["strPaytVatAccCode"].ToString().Trim();
 

@@ -411,7 +411,7 @@ namespace ZalmeNia.Presentation_Layar
                                         }
                                         else
                                         {
-                                            value = Convert.ToBoolean(drClearedCount[0]["Reconcile?"]);
+                                            value = Convert.ToBoolean(dr["Reconcile?"]);
                                         }
                                         // Each group is split into one summed debit row and one
                                         // summed credit row, so a group can add up to two rows to

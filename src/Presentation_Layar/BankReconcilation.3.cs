@@ -391,6 +391,7 @@ namespace ZalmeNia.Presentation_Layar
                      }
                      else if (totalRunningBal == 0)
                      {
+                         txtRunningQty.Text = "0.00";
                          lblRunningQtyCrDr.Text = "";
                      }
                      //END

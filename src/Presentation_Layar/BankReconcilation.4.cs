@@ -270,6 +270,14 @@ namespace ZalmeNia.Presentation_Layar
                                             }
                                             else if (lblRunningQtyCrDr.Text == "Cr")
                                             {
+                                                if (qty < 0)
+                                                {
+                                                    qty = Math.Round(qty + curCr, decimalPlaces);
+                                                }
+                                                else
+                                                {
+                                                    qty = Math.Round(qty - curCr, decimalPlaces);
+                                                }
                                                 if (qty > 0)
                                                 {
                                                     txtRunningQty.Text = Convert.ToString(qty);

@@ -76,12 +76,11 @@ namespace ZalmeNia.Presentation_Layar
                                         // before.
                                         grdvwBankReconcilation.SetRowCellValue(row, "Reconcile?", !Reconcile);
 
-                                        // The amounts come from the focused DataRow, not from the
-                                        // matched row. The whole balance update below runs once
-                                        // for each matching row, each time with these same Debit
-                                        // and Credit figures.
-                                        _crClearnceAmount = Convert.ToDecimal(dr["Credit"]);
-                                        _drClearnceAmount = Convert.ToDecimal(dr["Debit"]);
+                                        // The amounts come from the matched row. The whole balance
+                                        // update below runs once for each matching row, each time
+                                        // with that row's own Debit and Credit figures.
+                                        _crClearnceAmount = Convert.ToDecimal(grdvwBankReconcilation.GetRowCellValue(row, "Credit"));
+                                        _drClearnceAmount = Convert.ToDecimal(grdvwBankReconcilation.GetRowCellValue(row, "Debit"));
 
                                         //debit 
                                         decimal _bankBalAmountCleared = Convert.ToDecimal(0.00);
@@ -91,11 +90,12 @@ namespace ZalmeNia.Presentation_Layar
                                         decimal _tmpBankBalance = Convert.ToDecimal(0.00);
                                         decimal _runningQty = Convert.ToDecimal(0.00);
 
-                                        // The branch is chosen by the focused DataRow's Reconcile?
-                                        // value as read at this point, after the grid cells above
-                                        // have been set. When it reads false, the first two
-                                        // branches apply; when it reads true, the last two apply.
-                                        if (!Convert.ToBoolean(dr["Reconcile?"]))
+                                        // The branch is chosen by the new Reconcile? value, the
+                                        // opposite of the focused row's starting value, so every
+                                        // matching row takes the same branch. When the new value is
+                                        // false, the first two branches apply; when it is true, the
+                                        // last two apply.
+                                        if (Reconcile)
                                         {
                                             // Debit takes precedence. When both Debit and Credit
                                             // are non-zero, only the debit branch runs. When both

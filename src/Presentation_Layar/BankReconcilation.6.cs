@@ -323,8 +323,8 @@ namespace ZalmeNia.Presentation_Layar
                 if (txtRunningQty.Text.Trim() != "")
                 {
                     // Here halves round away from zero, unlike the statement boxes, so 2.345
-                    // becomes 2.35. An empty box becomes "0.00", and non-numeric text throws out
-                    // of the Leave handler.
+                    // becomes 2.35. An empty box becomes "0.00", and non-numeric text shows an
+                    // error message.
                     txtRunningQty.Text = Math.Round(Convert.ToDecimal(txtRunningQty.Text), 2, MidpointRounding.AwayFromZero).ToString().Trim();
                 }
                 else
@@ -334,7 +334,7 @@ namespace ZalmeNia.Presentation_Layar
             }
             catch (Exception Ex)
             {
-                throw;
+                XtraMessageBox.Show("An error occurred while validating running quantity.", GlobalVeriables.CompanyName);
             }
         }
 

@@ -275,7 +275,7 @@ namespace ZalmeNia.Presentation_Layar
                                             row[colName.ToString()] = Regex.Replace(row[colName.ToString()].ToString(), "[^0-9a-zA-Z\\-\\.]+", "");
                                             if (row[colName.ToString()].ToString() != "")
                                             {
-                                                drNew["Amount"] = Convert.ToDecimal(row[colName.ToString()]);
+                                                drNew["Amount"] = -Convert.ToDecimal(row[colName.ToString()]);
                                             }
                                         }
                                         if (tempBankValues.Columns.Contains("Payments"))
@@ -296,7 +296,7 @@ namespace ZalmeNia.Presentation_Layar
                                             row[colName.ToString()] = Regex.Replace(row[colName.ToString()].ToString(), "[^0-9a-zA-Z\\-\\.]+", "");
                                             if (row[colName.ToString()].ToString() != "")
                                             {
-                                                drNew["Amount"] = Convert.ToDecimal(row[colName.ToString()]);
+                                                drNew["Amount"] = -Convert.ToDecimal(row[colName.ToString()]);
                                             }
                                         }
                                         if (tempBankValues.Columns.Contains("Receipts"))
@@ -317,7 +317,7 @@ namespace ZalmeNia.Presentation_Layar
                                             row[colName.ToString()] = Regex.Replace(row[colName.ToString()].ToString(), "[^0-9a-zA-Z\\-\\.]+", "");
                                             if (row[colName.ToString()].ToString() != "")
                                             {
-                                                drNew["Amount"] = -Convert.ToDecimal(row[colName.ToString()]);
+                                                drNew["Amount"] = Convert.ToDecimal(row[colName.ToString()]);
                                             }
                                         }
                                         if (tempBankValues.Columns.Contains("Deposit"))
@@ -338,7 +338,7 @@ namespace ZalmeNia.Presentation_Layar
                                             row[colName.ToString()] = Regex.Replace(row[colName.ToString()].ToString(), "[^0-9a-zA-Z\\-\\.]+", "");
                                             if (row[colName.ToString()].ToString() != "")
                                             {
-                                                drNew["Amount"] = -Convert.ToDecimal(row[colName.ToString()]);
+                                                drNew["Amount"] = Convert.ToDecimal(row[colName.ToString()]);
                                             }
                                         }
                                     }
@@ -619,9 +619,9 @@ namespace ZalmeNia.Presentation_Layar
                             }
                         }
                         #region BankRule
-                        // This is a probe for the rule table's current shape. Any failure of this
-                        // select, such as a missing strVatCode column, drops tblBankRuleDetails
-                        // and recreates it empty, so rules saved under the old shape are lost.
+                        // This is a probe for the rule table's current shape. When this select
+                        // fails because the strVatCode column is missing, tblBankRuleDetails is
+                        // dropped and recreated empty, so rules saved under the old shape are lost.
                         try
                         {
                             string getRule = "select strVatCode from tblBankRuleDetails";
@@ -629,6 +629,11 @@ namespace ZalmeNia.Presentation_Layar
                         }
                         catch (Exception)
                         {
+                            DataSet dsVatCol = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, "select count(*) from INFORMATION_SCHEMA.COLUMNS where TABLE_NAME = 'tblBankRuleDetails' and COLUMN_NAME = 'strVatCode'");
+                            if (Convert.ToInt32(dsVatCol.Tables[0].Rows[0][0]) > 0)
+                            {
+                                throw;
+                            }
                             string drop = "drop table tblBankRuleDetails";
                             SqlHelper.ExecuteNonQuery(Connection.conn, CommandType.Text, drop);
                             string BankRuleDetails = "CREATE TABLE tblBankRuleDetails " +
@@ -794,7 +799,7 @@ namespace ZalmeNia.Presentation_Layar
                             tempBankStatementValues.AcceptChanges();
                             // The final pass repeats only the date-and-amount match, so
                             // amount-only pairs from the first pass are not rebuilt. Pairs from
-                            // this pass are the only ones added to totalClearBankStat.
+                            // this pass and the description pass are added to totalClearBankStat.
                             foreach (DataRow item in backupReconcile.Rows)
                             {
                                 if (item["EntryNo"].ToString() != "")
@@ -866,10 +871,9 @@ namespace ZalmeNia.Presentation_Layar
                                     {
                                         IndexCount++;
                                         DataRow[] drTest = backupReconcile.Select("[Check?] = " + false + " AND Narration = '" + descFilter + "' AND MatchID=0");
-                                        // Every unpaired line with the same description joins the
-                                        // pair, and all of them point at the first cash-book row's
-                                        // BankID and EntryNo.
-                                        tempBankStatementValues.Select("[Check?] = " + false + " AND Description = '" + descFilter + "' AND MatchID=0").ToList().ForEach(r =>
+                                        // Only this line joins the pair, and it points at the
+                                        // first cash-book row's BankID and EntryNo.
+                                        tempBankStatementValues.Select("[Check?] = " + false + " AND Description = '" + descFilter + "' AND MatchID=0 AND StatID = " + item["StatID"]).ToList().ForEach(r =>
                                         {
                                             r["Check?"] = true;
                                             r["Code"] = "DarkGreen";
@@ -881,6 +885,8 @@ namespace ZalmeNia.Presentation_Layar
                                             r["MatchEntryNO"] = drTest[0]["EntryNo"].ToString();
                                         });
                                         tempBankStatementValues.AcceptChanges();
+                                        totalClearBankStatDr = totalClearBankStatDr + statementtotaldebit;
+                                        totalClearBankStatCr = totalClearBankStatCr + statementtotalCredit;
                                         // All the matching cash-book rows receive this line's
                                         // StatID and the same Key.
                                         backupReconcile.Select("[Check?] = " + false + " AND Narration = '" + descFilter + "' AND MatchID=0").ToList().ForEach(r =>
@@ -1090,10 +1096,9 @@ namespace ZalmeNia.Presentation_Layar
                         }
 
                         totalClearBankRecon = totalClearBankReconCr - totalClearBankReconDr;
-                        // totalClearBankStat only grows in the final date-and-amount pass. Pairs
-                        // made by the description pass are not added to it, although they still
-                        // count in totalClearBankRecon through their Check? flag. The reconciled
-                        // and unreconciled statement totals therefore leave those pairs out.
+                        // totalClearBankStat grows in the final date-and-amount pass and in the
+                        // description pass, so the reconciled and unreconciled statement totals
+                        // include both kinds of pair.
                         totalClearBankStat = totalClearBankStatCr - totalClearBankStatDr;
                         totalUncleared = totalUnClearCr - totalUnClearDr;
                         // This is shown unsigned. get_label gets the signed value to set the Cr/Dr
@@ -1230,7 +1235,7 @@ namespace ZalmeNia.Presentation_Layar
                         }
                         decimal BankTotalValue = (decimal)0.00;
                         // The unreconciled figure is the statement net minus the part cleared by
-                        // the date-and-amount pass. For example, a ReTotal of -70.00 with
+                        // the pairing passes. For example, a ReTotal of -70.00 with
                         // totalClearBankStat of -50.00 gives -20.00. It is shown unsigned, and
                         // get_label gets the signed value to set the side label.
                         BankTotalValue = ReTotal - totalClearBankStat;

@@ -348,9 +348,9 @@ namespace ZalmeNia.Presentation_Layar
                             foreach (DataRow dr in dt.Rows)
                             {
                                 int Check;
-                                // Here every row must have a Check? value. Convert.ToBoolean
-                                // throws on DBNull instead of treating it as unchecked.
-                                if (Convert.ToBoolean(dr["Check?"]))
+                                // A row may have no Check? value. An empty value is
+                                // treated as unchecked, as in the totals.
+                                if (dr["Check?"].ToString() != "" && Convert.ToBoolean(dr["Check?"]))
                                 {
                                     Check = 1;
                                 }

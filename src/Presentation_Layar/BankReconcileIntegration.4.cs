@@ -172,7 +172,8 @@ namespace ZalmeNia.Presentation_Layar
                     ((ColumnView)grdvwBankStatement).Columns["MatchID"].Visible = false;
                     ((ColumnView)grdvwBankStatement).Columns["AllocateCredit"].Visible = false;
                     ((ColumnView)grdvwBankStatement).Columns["AllocateDebit"].Visible = false;
-                    ((ColumnView)grdvwBankStatement).Columns["MatchEntryNO"].Visible = false;
+                    if (((ColumnView)grdvwBankStatement).Columns["MatchEntryNO"] != null)
+                        ((ColumnView)grdvwBankStatement).Columns["MatchEntryNO"].Visible = false;
                    
                     ((ColumnView)grdvwBankStatement).Columns["Check?"].OptionsColumn.AllowEdit = true;
                     ((ColumnView)grdvwBankStatement).Columns["Check?"].OptionsColumn.AllowFocus = true;
@@ -208,8 +209,8 @@ namespace ZalmeNia.Presentation_Layar
                                 // parser reads as a boolean. Credit and Debit must equal the
                                 // ledger row's amounts exactly, and statement amounts are already
                                 // positive sizes.
-                                DataRow[] drMatch = dtFinalBankStat.Select("[Check?] = " + true + " AND Credit = " + dataRowitem["Credit"].ToString()
-                                      + " AND Debit = " + dataRowitem["Debit"].ToString());
+                                DataRow[] drMatch = dtFinalBankStat.Select("[Check?] = " + true + " AND Credit = " + Convert.ToDecimal(dataRowitem["Credit"]).ToString(System.Globalization.CultureInfo.InvariantCulture)
+                                      + " AND Debit = " + Convert.ToDecimal(dataRowitem["Debit"]).ToString(System.Globalization.CultureInfo.InvariantCulture));
                                 if (drMatch.Length > 0)
                                 {
                                     int count1 = 0;
@@ -217,8 +218,8 @@ namespace ZalmeNia.Presentation_Layar
                                     // of the first matching statement line qualify, so every
                                     // ledger row with the same amounts is tested against that same
                                     // first line.
-                                    dtBankReconcilation.Select("[Check?] = " + false + "  AND Credit = " + dataRowitem["Credit"].ToString()
-                                           + " AND Debit = " + dataRowitem["Debit"].ToString() + " AND BankID = " + drMatch[0]["MatchID"]).ToList<DataRow>().ForEach(r =>
+                                    dtBankReconcilation.Select("[Check?] = " + false + "  AND Credit = " + Convert.ToDecimal(dataRowitem["Credit"]).ToString(System.Globalization.CultureInfo.InvariantCulture)
+                                           + " AND Debit = " + Convert.ToDecimal(dataRowitem["Debit"]).ToString(System.Globalization.CultureInfo.InvariantCulture) + " AND BankID = " + drMatch[0]["MatchID"]).ToList<DataRow>().ForEach(r =>
                                            {
                                                // count1 limits this pass to the first qualifying
                                                // ledger row; a later ledger row with the same

@@ -22,13 +22,12 @@ namespace ZalmeNia.Presentation_Layar
             {
                 DevExpress.XtraGrid.Views.Grid.GridView gridView = sender as DevExpress.XtraGrid.Views.Grid.GridView;
                 bool actionForgrid1 = false;
-                // DBNull turns into an empty string, which makes Convert throw a FormatException.
-                // The catch below rethrows it.
-                actionForgrid1 = Convert.ToBoolean(gridView.GetRowCellValue(e.RowHandle, gridView.Columns["Check?"]).ToString());
+                // DBNull turns into an empty string, which is read as unchecked with MatchID 0.
+                bool.TryParse(Convert.ToString(gridView.GetRowCellValue(e.RowHandle, gridView.Columns["Check?"])), out actionForgrid1);
 
 
                 int Match = 0;
-                Match = Convert.ToInt32(gridView.GetRowCellValue(e.RowHandle, gridView.Columns["MatchID"]).ToString());
+                int.TryParse(Convert.ToString(gridView.GetRowCellValue(e.RowHandle, gridView.Columns["MatchID"])), out Match);
 
                     string sSourceDocument1 = gridView.GetRowCellValue(e.RowHandle, gridView.Columns["Code"]).ToString();
                     if (sSourceDocument1 == "DarkGreen")
@@ -90,23 +89,23 @@ namespace ZalmeNia.Presentation_Layar
             {
                 DevExpress.XtraGrid.Views.Grid.GridView gridView = sender as DevExpress.XtraGrid.Views.Grid.GridView;
                 bool actionForgrid1 = false;
-                actionForgrid1 = Convert.ToBoolean(gridView.GetRowCellValue(e.RowHandle, gridView.Columns["Check?"]).ToString());
+                bool.TryParse(Convert.ToString(gridView.GetRowCellValue(e.RowHandle, gridView.Columns["Check?"])), out actionForgrid1);
 
 
                 int Match = 0;
-                Match = Convert.ToInt32(gridView.GetRowCellValue(e.RowHandle, gridView.Columns["MatchID"]).ToString());
+                int.TryParse(Convert.ToString(gridView.GetRowCellValue(e.RowHandle, gridView.Columns["MatchID"])), out Match);
 
                 string sourceDocument = gridView.GetRowCellValue(e.RowHandle, gridView.Columns["Code"]).ToString();
 
                 decimal AllocCredit = 0.0M;
                 decimal AllocDebit = 0.0M;
-                AllocCredit = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, gridView.Columns["AllocateCredit"]).ToString());
-                AllocDebit = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, gridView.Columns["AllocateDebit"]).ToString());
+                decimal.TryParse(Convert.ToString(gridView.GetRowCellValue(e.RowHandle, gridView.Columns["AllocateCredit"])), out AllocCredit);
+                decimal.TryParse(Convert.ToString(gridView.GetRowCellValue(e.RowHandle, gridView.Columns["AllocateDebit"])), out AllocDebit);
 
                 decimal StCredit = 0.0M;
                 decimal StDebit = 0.0M;
-                StCredit = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, gridView.Columns["Credit"]).ToString());
-                StDebit = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, gridView.Columns["Debit"]).ToString());
+                decimal.TryParse(Convert.ToString(gridView.GetRowCellValue(e.RowHandle, gridView.Columns["Credit"])), out StCredit);
+                decimal.TryParse(Convert.ToString(gridView.GetRowCellValue(e.RowHandle, gridView.Columns["Debit"])), out StDebit);
 
 
                 // A "green" Code wins over every other state, unchecked rows included.

@@ -182,7 +182,7 @@ namespace ZalmeNia.Presentation_Layar
 
                             foreach (DataRow dr in dtsave.Rows)
                             {
-                                dorrevikBank.update_NlTran_Cleared_date(transaction, dr["EntryNo"].ToString().Trim(), txtBankAccount.Text.Replace("'", "''"), dr["FolioCheque"].ToString().Trim().Replace("'", "''"), dr["Narration"].ToString().Replace("'", "''").Trim().Replace("'", "''"), datEditDate.Text, Convert.ToInt32(dr["SerialNo"]), isForeignCurrency, iscboFCSort);
+                                dorrevikBank.update_NlTran_Cleared_date(transaction, dr["EntryNo"].ToString().Trim(), txtBankAccount.Text.Replace("'", "''"), dr["FolioCheque"].ToString().Trim().Replace("'", "''"), dr["Narration"].ToString().Trim().Replace("'", "''"), datEditDate.Text, Convert.ToInt32(dr["SerialNo"]), isForeignCurrency, iscboFCSort);
                                 count++;
                             }
                         }
@@ -193,7 +193,7 @@ namespace ZalmeNia.Presentation_Layar
                             int j = 0;
                             foreach (DataRow dr in dtclear.Rows)
                             {
-                                dorrevikBank.update_NlTranUncleared(transaction, dr["EntryNo"].ToString().Trim(), txtBankAccount.Text.Replace("'", "''"), dr["FolioCheque"].ToString().Trim().Replace("'", "''"), dr["Narration"].ToString().Replace("'", "''").Trim().Replace("'", "''"), Convert.ToInt32(dr["SerialNo"]), isForeignCurrency, iscboFCSort);
+                                dorrevikBank.update_NlTranUncleared(transaction, dr["EntryNo"].ToString().Trim(), txtBankAccount.Text.Replace("'", "''"), dr["FolioCheque"].ToString().Trim().Replace("'", "''"), dr["Narration"].ToString().Trim().Replace("'", "''"), Convert.ToInt32(dr["SerialNo"]), isForeignCurrency, iscboFCSort);
                                 j++;
                             }
                         }
@@ -208,6 +208,11 @@ namespace ZalmeNia.Presentation_Layar
 
                         btnSave.Enabled = false;
                         btnCancel.Enabled = false;
+                    }
+                    else
+                    {
+                        XtraMessageBox.Show("Please enter the statement balance and date.", GlobalVeriables.CompanyName);
+                        return;
                     }
                     transaction.Commit();
                     conn.Close();

@@ -338,7 +338,7 @@ namespace ZalmeNia.Presentation_Layar
 
 
                                                     totalClearBankStatDr += 0.00M;
-                                                    totalClearBankStatCr += Convert.ToDecimal(drMatch2[i]["Credit"]);
+                                                    totalClearBankStatCr += 0.00M;
 
                                                     System.Data.DataView dvBankStats = (System.Data.DataView)grdvwBankStatement.DataSource;
                                                     dvBankStats.Table.AcceptChanges();
@@ -580,7 +580,8 @@ namespace ZalmeNia.Presentation_Layar
                                                 }
                                                 else if (BankDr < Convert.ToDecimal(drMatch2[i]["Debit"]) && Convert.ToDecimal(drMatch2[i]["Debit"]) > 0.00M)
                                                 {
-                                                    if (debitTotal != BankDr || debitTotal == 0.0M)
+                                                    bool partAllocated = debitTotal != BankDr || debitTotal == 0.0M;
+                                                    if (partAllocated)
                                                     {
                                                         GridDebitTotal += BankDr;
                                                         grdvwBankStatement.SetRowCellValue(grdvwBankStatement.FocusedRowHandle, "MatchID", drMatch2[i]["BankID"].ToString());
@@ -620,7 +621,7 @@ namespace ZalmeNia.Presentation_Layar
                                                         this.txtBalDiff.Text = debitTotal.ToString();
                                                         isRecon = true;
                                                     }
-                                                    else
+                                                    else if (!partAllocated)
                                                     {
                                                         GridDebitTotal += BankDr;
                                                         grdvwBankStatement.SetRowCellValue(grdvwBankStatement.FocusedRowHandle, "MatchID", drMatch2[i]["BankID"].ToString());
@@ -969,8 +970,8 @@ namespace ZalmeNia.Presentation_Layar
                                     r["AllocateDebit"] = 0;
                                 });
 
-                                                    totalClearBankStatDr -= Convert.ToDecimal(drCurRow["Debit"]);
-                                                    totalClearBankStatCr -= Convert.ToDecimal(drCurRow["Credit"]);
+                                                    totalClearBankStatDr -= 0.00M;
+                                                    totalClearBankStatCr -= 0.00M;
 
                                                     BankCr = BankCr - Convert.ToDecimal(drMatch1[i]["Credit"]);
                                                 }

@@ -482,6 +482,11 @@ namespace ZalmeNia.Presentation_Layar
                                 // folio.
                                 string folioVal = dis1["FolioNo"].ToString();
                                 dis1["FolioNo"] = folioVal.ToUpper();
+                                // A blank cleared flag is grouped and filtered as 0.
+                                if (dis1["IsCleared"].ToString().Trim() == "")
+                                {
+                                    dis1["IsCleared"] = 0;
+                                }
                             }
                             dtDis.AcceptChanges();
                             DataTable dt1 = new DataTable();

@@ -539,8 +539,8 @@ namespace ZalmeNia.Presentation_Layar
                 // With no stored text, the grid keeps the layout it already has.
                 if ((reportBytes != null) && (reportBytes != ""))
                 {
-                    // The stored text is turned back into bytes as ASCII before the grid reads it.
-                    using (System.IO.MemoryStream mStream = new System.IO.MemoryStream(Encoding.ASCII.GetBytes(reportBytes)))
+                    // The stored text is turned back into bytes as UTF-8 before the grid reads it.
+                    using (System.IO.MemoryStream mStream = new System.IO.MemoryStream(Encoding.UTF8.GetBytes(reportBytes)))
                     {
                         grdvwBatchInv.RestoreLayoutFromStream(mStream);
                     }

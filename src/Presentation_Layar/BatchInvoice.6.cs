@@ -61,11 +61,11 @@ namespace ZalmeNia.Presentation_Layar
                         }
                     }
 
-                    // This loop stops at the first row whose Account or NL Anal. is blank, so
-                    // analysis codes after such a row are not checked.
-                    for (int iRow = 0; iRow < grdvwBatchInv.RowCount && grdvwBatchInv.GetRowCellValue(iRow, grdvwBatchInv.Columns["Account"]).ToString() != "" && grdvwBatchInv.GetRowCellValue(iRow, grdvwBatchInv.Columns["NL Anal."]).ToString() != ""; iRow++)
+                    // This loop stops at the first row whose Account is blank, so analysis codes
+                    // after such a row are not checked.
+                    for (int iRow = 0; iRow < grdvwBatchInv.RowCount && grdvwBatchInv.GetRowCellValue(iRow, grdvwBatchInv.Columns["Account"]).ToString() != ""; iRow++)
                     {
-                        if (this.isReqNLAnal && salesInvEntry.isNlAnalExist(grdvwBatchInv.GetRowCellValue(iRow, "NL Anal.").ToString()) == false)
+                        if (this.isReqNLAnal && (grdvwBatchInv.GetRowCellValue(iRow, "NL Anal.").ToString() == "" || salesInvEntry.isNlAnalExist(grdvwBatchInv.GetRowCellValue(iRow, "NL Anal.").ToString()) == false))
                         {
                             XtraMessageBox.Show("Invalid NL analysis code on Line " + (iRow + 1).ToString() + ".", GlobalVeriables.CompanyName);
                             grdvwBatchInv.FocusedRowHandle = iRow;

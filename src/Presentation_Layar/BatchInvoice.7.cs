@@ -153,7 +153,7 @@ namespace ZalmeNia.Presentation_Layar
                                     // The NL account is filled from the account's sales account
                                     // only when the cell is still empty, so a value the user
                                     // already entered is kept.
-                                    if (isLinkedToNL && dsSLPLSettings.Tables[0].Rows[0]["strNLAccLookup"].ToString() != "" && drwRes["NL A/C"].ToString() == "")
+                                    if (isLinkedToNL && dsSLPLSettings.Tables[0].Rows[0]["strNLAccLookup"].ToString() != "" && drwRes["NL A/C"].ToString() == "" && ds.Tables[0].Rows.Count > 0)
                                     {
                                         grdvwBatchInv.SetRowCellValue(grdvwBatchInv.FocusedRowHandle, "NL A/C", ds.Tables[0].Rows[0]["strCustSalesAccCode"].ToString());
                                     }
@@ -181,11 +181,14 @@ namespace ZalmeNia.Presentation_Layar
                                         string custCode = string.Empty;
                                         string analCodes = string.Empty;
 
-                                        custCode = dsCust.Tables[0].Rows[0]["strCustClassCode"].ToString();
-                                        // Replaces the VAT code set above with the one from the
-                                        // customer or supplier details. This write does not go
-                                        // through isValidVatCode.
-                                        grdvwBatchInv.SetRowCellValue(indexNumber, "VAT", dsCust.Tables[0].Rows[0]["strVatCode"].ToString());
+                                        if (dsCust.Tables[0].Rows.Count > 0)
+                                        {
+                                            custCode = dsCust.Tables[0].Rows[0]["strCustClassCode"].ToString();
+                                            // Replaces the VAT code set above with the one from the
+                                            // customer or supplier details. This write does not go
+                                            // through isValidVatCode.
+                                            grdvwBatchInv.SetRowCellValue(indexNumber, "VAT", dsCust.Tables[0].Rows[0]["strVatCode"].ToString());
+                                        }
                                         DataSet dsanalmas = objInvoiceEntry.getAnalDetails(analTable, "CC", custCode);
                                         if (dsanalmas != null && dsanalmas.Tables[0].Rows.Count > 0)
                                         {
@@ -230,7 +233,8 @@ namespace ZalmeNia.Presentation_Layar
                                     grdvwBatchInv.SetRowCellValue(grdvwBatchInv.FocusedRowHandle, "Details", strAcc);
 
 
-                                    txtAccountName.Text = ds.Tables[0].Rows[0]["strCustName"].ToString();
+                                    if (ds.Tables[0].Rows.Count > 0)
+                                        txtAccountName.Text = ds.Tables[0].Rows[0]["strCustName"].ToString();
                                 }
                                 // The last transaction number is refreshed on every edit of the
                                 // account cell, even when the account was cleared.
@@ -250,7 +254,7 @@ namespace ZalmeNia.Presentation_Layar
                                 // Only a period whose part after the slash is exactly two
                                 // characters is rewritten, so one already entered with a
                                 // four-digit year is left as typed.
-                                if (drwRes["Period"].ToString() != "" && drwRes["Period"].ToString() != null && drwRes["Period"].ToString().Substring(
+                                if (drwRes["Period"].ToString() != "" && drwRes["Period"].ToString() != null && drwRes["Period"].ToString().Contains("/") && drwRes["Period"].ToString().Substring(
                                     drwRes["Period"].ToString().IndexOf("/") + 1).Length == 2)
                                 {
                                     string actualPeriod = drwRes["Period"].ToString();
@@ -348,23 +352,26 @@ namespace ZalmeNia.Presentation_Layar
                                                 // the first segment and appends the product group's
                                                 // second code. Example: with a size of 2, "ABCD" and
                                                 // "ZZ" give "ABZZ".
-                                                acc = acc.Length >= (Convert.ToInt32(dssetup.Tables[0].Rows[0]["intNlAnalCode1Size"])) ? acc.Substring(0,
-                                                    (Convert.ToInt32(dssetup.Tables[0].Rows[0]["intNlAnalCode1Size"]))) : acc;
+                                                string fullAcc = acc != "" ? acc : grdvwBatchInv.GetRowCellValue(grdvwBatchInv.FocusedRowHandle, "NL Anal.").ToString();
+                                                acc = fullAcc.Length >= (Convert.ToInt32(dssetup.Tables[0].Rows[0]["intNlAnalCode1Size"])) ? fullAcc.Substring(0,
+                                                    (Convert.ToInt32(dssetup.Tables[0].Rows[0]["intNlAnalCode1Size"]))) : fullAcc;
                                                 string rightPart = "";
-                                                if (acc.Length >= (Convert.ToInt32(dssetup.Tables[0].Rows[0]["intNlAnalCode2Size"])
+                                                if (fullAcc.Length >= (Convert.ToInt32(dssetup.Tables[0].Rows[0]["intNlAnalCode2Size"])
                                                     + Convert.ToInt32(dssetup.Tables[0].Rows[0]["intNlAnalCode1Size"])))
                                                 {
-                                                    rightPart = acc.Substring((Convert.ToInt32(dssetup.Tables[0].Rows[0]["intNlAnalCode2Size"]) +
-                                                       Convert.ToInt32(dssetup.Tables[0].Rows[0]["intNlAnalCode1Size"])),
-                                                       Convert.ToInt32(dssetup.Tables[0].Rows[0]["intNlAnalCode3Size"]));
+                                                    int rightStart = Convert.ToInt32(dssetup.Tables[0].Rows[0]["intNlAnalCode2Size"]) +
+                                                       Convert.ToInt32(dssetup.Tables[0].Rows[0]["intNlAnalCode1Size"]);
+                                                    rightPart = fullAcc.Substring(rightStart,
+                                                       Math.Min(Convert.ToInt32(dssetup.Tables[0].Rows[0]["intNlAnalCode3Size"]), fullAcc.Length - rightStart));
                                                 }
                                                 acc = acc + dsanalmas.Tables[0].Rows[0]["strAnal2Code"].ToString() + rightPart;
 
                                             }
                                             if (isLinkedToNL && dsSLPLSettings.Tables[0].Rows[0]["strNLAnal3Lookup"].ToString() == "PG")
-                                                acc = grdvwBatchInv.GetRowCellValue(grdvwBatchInv.FocusedRowHandle, "NL Anal.").ToString()
+                                                acc = (acc != "" ? acc : grdvwBatchInv.GetRowCellValue(grdvwBatchInv.FocusedRowHandle, "NL Anal.").ToString())
                                                     + dsanalmas.Tables[0].Rows[0]["strAnal3Code"].ToString();
-                                            grdvwBatchInv.SetRowCellValue(grdvwBatchInv.FocusedRowHandle, "NL Anal.", acc);
+                                            if (acc != "")
+                                                grdvwBatchInv.SetRowCellValue(grdvwBatchInv.FocusedRowHandle, "NL Anal.", acc);
                                         }
 
 
@@ -443,28 +450,30 @@ namespace ZalmeNia.Presentation_Layar
                                     }
                                     if (isLinkedToNL && dsSLPLSettings.Tables[0].Rows[0]["strNLAnal2Lookup"].ToString() == "LA")
                                     {
-                                        acc = grdvwBatchInv.GetRowCellValue(grdvwBatchInv.FocusedRowHandle, "NL Anal.").ToString();
-                                        // Starts again from the cell value, keeps its first
+                                        string fullAcc = acc != "" ? acc : grdvwBatchInv.GetRowCellValue(grdvwBatchInv.FocusedRowHandle, "NL Anal.").ToString();
+                                        // Starts from the value built so far, or else the cell value, keeps its first
                                         // intNlAnalCode1Size characters and appends the location's
                                         // second code. Example: with a size of 2, "ABCD" and "ZZ"
                                         // give "ABZZ".
-                                        acc = acc.Length >= (Convert.ToInt32(dssetup.Tables[0].Rows[0]["intNlAnalCode1Size"])) ? acc.Substring(0,
-                                            (Convert.ToInt32(dssetup.Tables[0].Rows[0]["intNlAnalCode1Size"]))) : acc.Substring(0);
+                                        acc = fullAcc.Length >= (Convert.ToInt32(dssetup.Tables[0].Rows[0]["intNlAnalCode1Size"])) ? fullAcc.Substring(0,
+                                            (Convert.ToInt32(dssetup.Tables[0].Rows[0]["intNlAnalCode1Size"]))) : fullAcc;
 
                                         string rightPart = "";
-                                        if (acc.Length >= (Convert.ToInt32(dssetup.Tables[0].Rows[0]["intNlAnalCode2Size"])
+                                        if (fullAcc.Length >= (Convert.ToInt32(dssetup.Tables[0].Rows[0]["intNlAnalCode2Size"])
                                             + Convert.ToInt32(dssetup.Tables[0].Rows[0]["intNlAnalCode1Size"])))
                                         {
-                                            rightPart = acc.Substring((Convert.ToInt32(dssetup.Tables[0].Rows[0]["intNlAnalCode2Size"]) +
-                                               Convert.ToInt32(dssetup.Tables[0].Rows[0]["intNlAnalCode1Size"])),
-                                               Convert.ToInt32(dssetup.Tables[0].Rows[0]["intNlAnalCode3Size"]));
+                                            int rightStart = Convert.ToInt32(dssetup.Tables[0].Rows[0]["intNlAnalCode2Size"]) +
+                                               Convert.ToInt32(dssetup.Tables[0].Rows[0]["intNlAnalCode1Size"]);
+                                            rightPart = fullAcc.Substring(rightStart,
+                                               Math.Min(Convert.ToInt32(dssetup.Tables[0].Rows[0]["intNlAnalCode3Size"]), fullAcc.Length - rightStart));
                                         }
                                         acc = acc + dsanalmas.Tables[0].Rows[0]["strAnal2Code"].ToString() + rightPart;
                                     }
                                     if (isLinkedToNL && dsSLPLSettings.Tables[0].Rows[0]["strNLAnal3Lookup"].ToString() == "LA")
-                                        acc = grdvwBatchInv.GetRowCellValue(grdvwBatchInv.FocusedRowHandle, "NL Anal.").ToString()
+                                        acc = (acc != "" ? acc : grdvwBatchInv.GetRowCellValue(grdvwBatchInv.FocusedRowHandle, "NL Anal.").ToString())
                                             + dsanalmas.Tables[0].Rows[0]["strAnal3Code"].ToString();
-                                    grdvwBatchInv.SetRowCellValue(grdvwBatchInv.FocusedRowHandle, "NL Anal.", acc);
+                                    if (acc != "")
+                                        grdvwBatchInv.SetRowCellValue(grdvwBatchInv.FocusedRowHandle, "NL Anal.", acc);
                                 }
 
 
@@ -589,6 +598,7 @@ namespace ZalmeNia.Presentation_Layar
             {
                 // Any exception in the handler ends it with this one generic message. Values
                 // already written to the row stay.
+                FisFast = false;
                 DevExpress.XtraEditors.XtraMessageBox.Show("An error occurred while entering grid details.", GlobalVeriables.CompanyName);
             }
 

@@ -896,6 +896,7 @@ namespace ZalmeNia.Presentation_Layar
                             decimal weight = Convert.ToDecimal(dsDorrevikItemInfo.Tables[0].Rows[0]["curWeight"]);
 
                             decimal totweight = ((weight * qty) + ((weight * remainingLooseQty) / partsPerUnit));
+                            grdvwParts.SetRowCellValue(grdvwParts.FocusedRowHandle, "Weight", Math.Round(totweight, 2, MidpointRounding.AwayFromZero));
 
                             grdvwParts.SetRowCellValue(grdvwParts.FocusedRowHandle, "Total Value", Math.Round(val, CurrencyDecimalPlaces, MidpointRounding.AwayFromZero));
 
@@ -1263,9 +1264,14 @@ namespace ZalmeNia.Presentation_Layar
                         if (dsBOMDocList.Tables[0].Rows.Count > 0)
                         {
                             dtDocumentList = dsBOMDocList.Tables[0].Copy();
-                            if (dtDocumentList.Rows.Count > 1)
+                            string savedCode = txtProduct.Text;
+                            txtProduct.DataBindings.Clear();
+                            txtProduct.DataBindings.Add("Text", dtDocumentList, "ParentCode");
+                            objCurMng = (System.Windows.Forms.CurrencyManager)txtProduct.BindingContext[dtDocumentList];
+                            DataRow[] savedRows = dtDocumentList.Select("ParentCode='" + savedCode.Replace("'", "''") + "'");
+                            if (savedRows.Length > 0)
                             {
-                                objCurMng.ResumeBinding();
+                                objCurMng.Position = dtDocumentList.Rows.IndexOf(savedRows[0]);
                             }
                         }
 
@@ -1525,7 +1531,10 @@ namespace ZalmeNia.Presentation_Layar
                         string strTempNo = grdvwParts.GetRowCellValue(grdvwParts.FocusedRowHandle, "curDocSrNo").ToString();
                         if (dtExtraLineDesc.Select().ToList<DataRow>().Exists(row => (int)row["DocSrNo"] == Convert.ToInt32(strTempNo)))
                         {
-                            dtExtraLineDesc.Rows[grdvwParts.FocusedRowHandle].Delete();
+                            foreach (DataRow rowDel in dtExtraLineDesc.Select("DocSrNo=" + Convert.ToInt32(strTempNo).ToString()))
+                            {
+                                rowDel.Delete();
+                            }
                             dtExtraLineDesc.AcceptChanges();
                         }
                         string strTemp = grdvwParts.GetRowCellValue(grdvwParts.FocusedRowHandle, "curDocSrNo").ToString();
@@ -1533,6 +1542,15 @@ namespace ZalmeNia.Presentation_Layar
                         {
                             dtDeletedProduct.Rows[grdvwParts.FocusedRowHandle].Delete();
                             dtDeletedProduct.AcceptChanges();
+                        }
+                        decimal delTotal = currentRow["Total Value"].ToString().Trim() == "" ? 0 : Convert.ToDecimal(currentRow["Total Value"]);
+                        if (currentRow["DorrevikType"].ToString().Trim() == "L")
+                        {
+                            textLabour.Text = (Convert.ToDecimal(textLabour.Text) - delTotal).ToString().Trim();
+                        }
+                        else
+                        {
+                            textParts.Text = (Convert.ToDecimal(textParts.Text) - delTotal).ToString().Trim();
                         }
                         grdvwParts.DeleteRow(grdvwParts.FocusedRowHandle);
                         grdvwParts.AddNewRow();

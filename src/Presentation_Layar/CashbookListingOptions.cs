@@ -302,7 +302,7 @@ namespace ZalmeNia.Presentation_Layar
                         }
                         else
                         {
-                            drCashList["Other"] = "";
+                            drCashList["Other"] = DBNull.Value;
                         }
                     }
                     if (drCashList["TranForm"].ToString().Trim() == "SO" || drCashList["TranForm"].ToString().Trim() == "PO")
@@ -332,7 +332,7 @@ namespace ZalmeNia.Presentation_Layar
                         }
                         else
                         {
-                            drCashList["Other"] = "";
+                            drCashList["Other"] = DBNull.Value;
                         }
                     }
                     if (drCashList["TranForm"].ToString().Trim() == "IN")
@@ -347,7 +347,7 @@ namespace ZalmeNia.Presentation_Layar
                         }
                         else
                         {
-                            drCashList["Other"] = "";
+                            drCashList["Other"] = DBNull.Value;
                         }
                     }
                     if (drCashList["TranForm"].ToString().Trim() == "NL")
@@ -362,7 +362,7 @@ namespace ZalmeNia.Presentation_Layar
                         }
                         else
                         {
-                            drCashList["Other"] = "";
+                            drCashList["Other"] = DBNull.Value;
                         }
                     }
                     if (cboCashbookFilter.Text != "Both")

@@ -239,19 +239,18 @@ namespace ZalmeNia.Presentation_Layar
                     {
                         strPeriodYear = dtNewPeriodPL.Text.Split('/');
                         UpdatePeriodYear("tblPLOptions", "sngCrntPeriod", "sngNLYearNo", strPeriodYear[0], strPeriodYear[1], tran);
-                        // The end date goes into the SQL text month first, e.g. 31 May 2024
-                        // becomes '05/31/2024'. The statement has no WHERE, so every row in the
-                        // table gets it.
-                        strQuery = "update tblPLOptions set datEndDate='" + Convert.ToDateTime(dtNextPeriodEndDatePL.DateTime).ToString("MM/dd/yyyy") + "'";
-                        SqlHelper.ExecuteNonQuery(tran, CommandType.Text, strQuery);
+                        // The end date goes in as a date parameter, without its time part. The
+                        // statement has no WHERE, so every row in the table gets it.
+                        strQuery = "update tblPLOptions set datEndDate=@EndDate";
+                        SqlHelper.ExecuteNonQuery(tran, CommandType.Text, strQuery, new SqlParameter("@EndDate", Convert.ToDateTime(dtNextPeriodEndDatePL.DateTime).Date));
                     }
                     // Sales mirrors purchase, with its own end-date box.
                     if (chkSL.Checked)
                     {
                         strPeriodYear = dtNewPeriodSL.Text.Split('/');
                         UpdatePeriodYear("tblSLOptions", "sngCrntPeriod", "sngNLYearNo", strPeriodYear[0], strPeriodYear[1], tran);
-                        strQuery = "update tblSLOptions set datEndDate='" + Convert.ToDateTime(dtNextPeriodEndDateSL.DateTime).ToString("MM/dd/yyyy") + "'";
-                        SqlHelper.ExecuteNonQuery(tran, CommandType.Text, strQuery);
+                        strQuery = "update tblSLOptions set datEndDate=@EndDate";
+                        SqlHelper.ExecuteNonQuery(tran, CommandType.Text, strQuery, new SqlParameter("@EndDate", Convert.ToDateTime(dtNextPeriodEndDateSL.DateTime).Date));
                     }
 
                     if (chkStock.Checked)

@@ -224,11 +224,11 @@ namespace ZalmeNia.Presentation_Layar
                     if (chkZeroBal.Checked == false)
                     {
                         // Sums every non-zero transaction for the account up to the cut-off. A
-                        // non-GBP row uses its foreign amount times curLastUprate. A GBP row uses
-                        // its base amount times 1. For example, 100.00 foreign at rate 0.85 adds
-                        // 85.00.
-                        string query = "select sum((CASE WHEN strCurrencyCode <> 'GBP' THEN curFCTotalTranAmount ELSE curTotalTranAmount END) * (CASE WHEN " + sqlTableName + ".strCurrencyCode <> 'GBP' THEN curLastUprate ELSE 1 END)) as Total from " + sqlTableName + " inner join tblCurrencyMaster ON " + sqlTableName + ".strCurrencyCode = tblCurrencyMaster.strCurCode  where (CASE WHEN strCurCode <> 'GBP' THEN curFCTotalTranAmount ELSE curTotalTranAmount END) <>0 and  strCustCode = @CustCode " + sqlWhereClause;
-                        DataSet dsBalance = SqlHelper.ExecuteDataset(DataAccess.Connection.conn, CommandType.Text, query, new SqlParameter("@CustCode", drReportData["strCustCode"].ToString()));
+                        // row not in the host currency uses its foreign amount times curLastUprate. A
+                        // host-currency row uses its base amount times 1. For example, 100.00 foreign
+                        // at rate 0.85 adds 85.00.
+                        string query = "select sum((CASE WHEN strCurrencyCode <> @HostCurCode THEN curFCTotalTranAmount ELSE curTotalTranAmount END) * (CASE WHEN " + sqlTableName + ".strCurrencyCode <> @HostCurCode THEN curLastUprate ELSE 1 END)) as Total from " + sqlTableName + " inner join tblCurrencyMaster ON " + sqlTableName + ".strCurrencyCode = tblCurrencyMaster.strCurCode  where (CASE WHEN strCurCode <> @HostCurCode THEN curFCTotalTranAmount ELSE curTotalTranAmount END) <>0 and  strCustCode = @CustCode " + sqlWhereClause;
+                        DataSet dsBalance = SqlHelper.ExecuteDataset(DataAccess.Connection.conn, CommandType.Text, query, new SqlParameter("@CustCode", drReportData["strCustCode"].ToString()), new SqlParameter("@HostCurCode", GlobalVeriables.gstrHostCurCode ?? string.Empty));
                         balance = 0;
                         if (dsBalance != null && dsBalance.Tables[0].Rows.Count > 0)
                         {

@@ -3719,7 +3719,7 @@ namespace ZalmeNia.BussinessLogic
                 // Each item counts what is left of it after the allocations made up to the payment
                 // date or period (an invoice cleared by then counts 0, a payment allocated by then
                 // counts 0), whichever side of the allocation it is on.
-                string strAllocCut = isdateWise ? "datPaymentDate <= '" + Convert.ToDateTime(paytdate).ToString("MM/dd/yyyy") + "'" :
+                string strAllocCut = isdateWise ? "datPaymentDate <= '" + Convert.ToDateTime(paytdate).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "'" :
                     "((intPayPeriodNo <= " + NumericSql(paytdate.Substring(0, 2)) + " AND intPayYearNo = " + NumericSql(paytdate.Substring(paytdate.IndexOf("/") + 1)) + ") OR intPayYearNo < " + NumericSql(paytdate.Substring(paytdate.IndexOf("/") + 1)) + ")";
                 string strAllocated = "(SELECT COALESCE(SUM(ABS(CASE WHEN " + tblLedger + ".strCurCode <> '" + GlobalVeriables.gstrHostCurCode + "' THEN curFCAmount ELSE curAmount END)), 0) FROM " +
                     (GlobalVeriables.ModuleType == "PL" ? "tblPLInvPaytLink" : "tblInvPaytLink") + " WHERE (curInvJrnlNo = " + tblTran + ".curSLJrnlNo OR curPaytJrnlNo = " + tblTran + ".curSLJrnlNo) AND " + strAllocCut + ")";
@@ -3734,7 +3734,7 @@ namespace ZalmeNia.BussinessLogic
                 {
                     strSql = strSql + " AND (" +
                                 "  (" + strTranAmtCol + " >0 and " +
-                                (isdateWise ? " datTranDate <= '" + Convert.ToDateTime(reportdate).ToString("MM/dd/yyyy") + "'" :
+                                (isdateWise ? " datTranDate <= '" + Convert.ToDateTime(reportdate).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "'" :
                                 "((sngPeriod <=" + NumericSql(reportdate.Substring(0, 2)) + " AND intYearNo = " + NumericSql(reportdate.Substring(reportdate.IndexOf("/") + 1)) + ") OR intYearNo < " +
                                 NumericSql(reportdate.Substring(reportdate.IndexOf("/") + 1)) + ")") +
                                 " ) OR";
@@ -3748,7 +3748,7 @@ namespace ZalmeNia.BussinessLogic
                 strSql += " (";
                 if (isdateWise && paytdate != "")
                 {
-                    strSql += " datTranDate <= '" + Convert.ToDateTime(paytdate).ToString("MM/dd/yyyy") + "'";
+                    strSql += " datTranDate <= '" + Convert.ToDateTime(paytdate).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "'";
                 }
                 else
                 {
@@ -3861,23 +3861,23 @@ namespace ZalmeNia.BussinessLogic
 
                 if (isMonthlyAgeing)
                 {
-                    strQueryCond += dateField + " > '" + Convert.ToDateTime(currDate).ToString("MM/dd/yyyy") + "'";
+                    strQueryCond += dateField + " > '" + Convert.ToDateTime(currDate).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "'";
                 }
                 else
                 {
                     if (AgeingMethod == "I" && !isReqFuture)
                     {
-                        strQueryCond += dateField + " >= '" + Convert.ToDateTime(ageDate1).ToString("MM/dd/yyyy") + "'";
+                        strQueryCond += dateField + " >= '" + Convert.ToDateTime(ageDate1).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "'";
                     }
                     else
                     {
                         if (AgeingMethod == "I" & isReqFuture)
                         {
-                            strQueryCond += dateField + " > '" + Convert.ToDateTime(currDate).ToString("MM/dd/yyyy") + "'";
+                            strQueryCond += dateField + " > '" + Convert.ToDateTime(currDate).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "'";
                         }
                         else
                         {
-                            strQueryCond += dateField + " > '" + Convert.ToDateTime(currDate).ToString("MM/dd/yyyy") + "'";
+                            strQueryCond += dateField + " > '" + Convert.ToDateTime(currDate).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "'";
                         }
                     }
                 }
@@ -3909,27 +3909,27 @@ namespace ZalmeNia.BussinessLogic
 
                 if (isMonthlyAgeing)
                 {
-                    strQueryCond = " and (" + dateField + " <='" + Convert.ToDateTime(currDate).ToString("MM/dd/yyyy")
-                                      + "' and " + dateField + " >'" + Convert.ToDateTime(ageDate1).ToString("MM/dd/yyyy") + "')";
+                    strQueryCond = " and (" + dateField + " <='" + Convert.ToDateTime(currDate).ToString("yyyyMMdd", CultureInfo.InvariantCulture)
+                                      + "' and " + dateField + " >'" + Convert.ToDateTime(ageDate1).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "')";
                 }
                 else
                 {
                     if (AgeingMethod == "I" && !isReqFuture)
                     {
-                        strQueryCond = " and (" + dateField + " <'" + Convert.ToDateTime(ageDate1).ToString("MM/dd/yyyy")
-                                        + "' and " + dateField + " >='" + Convert.ToDateTime(ageDate2).ToString("MM/dd/yyyy") + "')";
+                        strQueryCond = " and (" + dateField + " <'" + Convert.ToDateTime(ageDate1).ToString("yyyyMMdd", CultureInfo.InvariantCulture)
+                                        + "' and " + dateField + " >='" + Convert.ToDateTime(ageDate2).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "')";
                     }
                     else
                     {
                         if (AgeingMethod == "I" & isReqFuture)
                         {
-                            strQueryCond = " and (" + dateField + " <='" + Convert.ToDateTime(currDate).ToString("MM/dd/yyyy") + "' and " + dateField +
-                                            " >'" + Convert.ToDateTime(ageDate1).ToString("MM/dd/yyyy") + "')";
+                            strQueryCond = " and (" + dateField + " <='" + Convert.ToDateTime(currDate).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "' and " + dateField +
+                                            " >'" + Convert.ToDateTime(ageDate1).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "')";
                         }
                         else
                         {
-                            strQueryCond = " and (" + dateField + " <='" + Convert.ToDateTime(currDate).ToString("MM/dd/yyyy") + "' and " + dateField +
-                                            " >='" + Convert.ToDateTime(ageDate1).ToString("MM/dd/yyyy") + "')";
+                            strQueryCond = " and (" + dateField + " <='" + Convert.ToDateTime(currDate).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "' and " + dateField +
+                                            " >='" + Convert.ToDateTime(ageDate1).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "')";
                         }
                     }
                 }
@@ -3961,28 +3961,28 @@ namespace ZalmeNia.BussinessLogic
 
                 if (isMonthlyAgeing)
                 {
-                    strQueryCond = " and (" + dateField + " <='" + Convert.ToDateTime(ageDate1).ToString("MM/dd/yyyy")
-                                   + "' and " + dateField + " >'" + Convert.ToDateTime(ageDate2).ToString("MM/dd/yyyy") + "')";
+                    strQueryCond = " and (" + dateField + " <='" + Convert.ToDateTime(ageDate1).ToString("yyyyMMdd", CultureInfo.InvariantCulture)
+                                   + "' and " + dateField + " >'" + Convert.ToDateTime(ageDate2).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "')";
 
                 }
                 else
                 {
                     if (AgeingMethod == "I" && !isReqFuture)
                     {
-                        strQueryCond = " and (" + dateField + " <'" + Convert.ToDateTime(ageDate2).ToString("MM/dd/yyyy")
-                                       + "' and " + dateField + " >='" + Convert.ToDateTime(ageDate3).ToString("MM/dd/yyyy") + "')";
+                        strQueryCond = " and (" + dateField + " <'" + Convert.ToDateTime(ageDate2).ToString("yyyyMMdd", CultureInfo.InvariantCulture)
+                                       + "' and " + dateField + " >='" + Convert.ToDateTime(ageDate3).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "')";
                     }
                     else
                     {
                         if (AgeingMethod == "I" & isReqFuture)
                         {
-                            strQueryCond = " and (" + dateField + " <='" + Convert.ToDateTime(ageDate1).ToString("MM/dd/yyyy")
-                                        + "' and " + dateField + " >'" + Convert.ToDateTime(ageDate2).ToString("MM/dd/yyyy") + "')";
+                            strQueryCond = " and (" + dateField + " <='" + Convert.ToDateTime(ageDate1).ToString("yyyyMMdd", CultureInfo.InvariantCulture)
+                                        + "' and " + dateField + " >'" + Convert.ToDateTime(ageDate2).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "')";
                         }
                         else
                         {
-                            strQueryCond = " and (" + dateField + " <'" + Convert.ToDateTime(ageDate1).ToString("MM/dd/yyyy")
-                                        + "' and " + dateField + " >='" + Convert.ToDateTime(ageDate2).ToString("MM/dd/yyyy") + "')";
+                            strQueryCond = " and (" + dateField + " <'" + Convert.ToDateTime(ageDate1).ToString("yyyyMMdd", CultureInfo.InvariantCulture)
+                                        + "' and " + dateField + " >='" + Convert.ToDateTime(ageDate2).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "')";
                         }
                     }
                 }
@@ -4015,23 +4015,23 @@ namespace ZalmeNia.BussinessLogic
 
                 if (isMonthlyAgeing)
                 {
-                    strQueryCond = " and " + dateField + " <='" + Convert.ToDateTime(ageDate4).ToString("MM/dd/yyyy") + "'";
+                    strQueryCond = " and " + dateField + " <='" + Convert.ToDateTime(ageDate4).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "'";
                 }
                 else
                 {
                     if (AgeingMethod == "I" && !isReqFuture)
                     {
-                        strQueryCond = " and " + dateField + " <'" + Convert.ToDateTime(ageDate5).ToString("MM/dd/yyyy") + "'";
+                        strQueryCond = " and " + dateField + " <'" + Convert.ToDateTime(ageDate5).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "'";
                     }
                     else
                     {
                         if (AgeingMethod == "I" & isReqFuture)
                         {
-                            strQueryCond = " and " + dateField + " <='" + Convert.ToDateTime(ageDate4).ToString("MM/dd/yyyy") + "'";
+                            strQueryCond = " and " + dateField + " <='" + Convert.ToDateTime(ageDate4).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "'";
                         }
                         else
                         {
-                            strQueryCond = " and " + dateField + " <'" + Convert.ToDateTime(ageDate4).ToString("MM/dd/yyyy") + "'";
+                            strQueryCond = " and " + dateField + " <'" + Convert.ToDateTime(ageDate4).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "'";
                         }
                     }
                 }

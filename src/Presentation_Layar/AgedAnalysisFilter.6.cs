@@ -758,7 +758,7 @@ namespace ZalmeNia.Presentation_Layar
 
                                 // UnAllocated adds the first row's Outstanding as a positive
                                 // amount when it is below zero: -250.00 adds 250.00.
-                                if (drows[0]["Outstanding"] != "" && Convert.ToDecimal(drows[0]["Outstanding"]) < 0.0M)
+                                if (drows[0]["Outstanding"].ToString().Trim() != "" && Convert.ToDecimal(drows[0]["Outstanding"]) < 0.0M)
                                 {
                                     UnAllocated = UnAllocated + Math.Abs(Convert.ToDecimal(drows[0]["Outstanding"]));
                                 }
@@ -1798,7 +1798,7 @@ namespace ZalmeNia.Presentation_Layar
                                                 if (drows[0]["TurnOver"] != "" && drows[0]["TurnOver"].ToString().Trim() != "")
                                                     TurnOver = TurnOver + Convert.ToDecimal(drows[0]["TurnOver"]);
 
-                                                if (drows[0]["Outstanding"] != "" && Convert.ToDecimal(drows[0]["Outstanding"]) < 0.0M)
+                                                if (drows[0]["Outstanding"].ToString().Trim() != "" && Convert.ToDecimal(drows[0]["Outstanding"]) < 0.0M)
                                                 {
                                                     UnAllocated = UnAllocated + Math.Abs(Convert.ToDecimal(drows[0]["Outstanding"]));
                                                 }

@@ -315,6 +315,30 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void SalesAgedDetailed_WithThreePeriodsSetAnInvoiceOnTheLastCutOffIsInTheOldestColumn()
+        {
+            SalesPurchaseTests.AddAccount("SL", "RAB2", "Three period aged customer");
+            PostBatchInvoice("SL", "RAB2", "RAB2A", new DateTime(2026, 9, 15), 100m);
+
+            DataRow periods = Company.Query(Company.Conn, "select sngAgePeriod4, sngAgePeriod5 from tblSLOptions").Rows[0];
+            DataTable aged;
+            try
+            {
+                Company.Execute("update tblSLOptions set sngAgePeriod4 = 0, sngAgePeriod5 = 0");
+                aged = AgedAnalysis("SL", "detail", false, 1, "RAB2", new DateTime(2026, 12, 14));
+            }
+            finally
+            {
+                Company.Execute("update tblSLOptions set sngAgePeriod4 = @Period4, sngAgePeriod5 = @Period5",
+                    new SqlParameter("@Period4", periods[0]), new SqlParameter("@Period5", periods[1]));
+            }
+
+            // Exactly 90 days old: in the open-ended Over 90 Days column and its total.
+            Assert.Equal(120m, Amount(Row(aged, "Ref", "RAB2A"), "Over 90 Days"));
+            Assert.Equal(120m, Amount(Row(aged, "Ref", "Total"), "Over 90 Days"));
+        }
+
+        [Fact]
         public void SalesAgedRetrospective_ByPeriod_AgesThePeriodsBeforeTheReportPeriodAndShowsALaterOneAsFuture()
         {
             SalesPurchaseTests.AddAccount("SL", "RA03", "Retrospective customer");

@@ -567,6 +567,39 @@ namespace ZalmeNia.Tests
             Assert.True(previewed);
         }
         [Fact]
+        public void SupplierStatement_PeriodicByDateWithNoAccountRangePreviewsTheStatement()
+        {
+            AddAccount("PL", "TST02", "Periodic statement supplier");
+            PostBatchPurchaseInvoice("TST02", "TSTREF2", 25m);
+            Company.Execute("update tblPLCustomerMaster set strCustClassCode = 'TSTPC' where strCustCode = 'TST02'");
+            GlobalVeriables.gstrHostCurCode = Company.Query(Company.Conn, "select strHostCurCode from tblNLOptions").Rows[0][0].ToString().Trim();
+            GlobalVeriables.CompanyId = 1;
+            GlobalVeriables.ModuleType = "PL";
+            object method = Company.Query(Company.Conn, "select strStatementMethod from tblPLOptions").Rows[0][0];
+            bool previewed = false;
+            List<string> shown;
+            try
+            {
+                Company.Execute("update tblPLOptions set strStatementMethod = 'P'");
+                using (StatementFilter filter = new StatementFilter())
+                {
+                    Company.AnsweringDialogs(() => filter.Show());
+                    Company.Field<ComboBoxEdit>(filter, "cmbSelectBy").SelectedIndex = 1;
+                    Company.Field<TextEdit>(filter, "txtClassFrom").Text = "TSTPC";
+                    Company.Field<TextEdit>(filter, "txtClassTo").Text = "TSTPC";
+                    shown = ClosingDialogs(form => form.GetType().Name == "PreviewForm", () => Company.Call(filter, "btnOk_Click", filter, EventArgs.Empty),
+                        preview => previewed = true);
+                }
+            }
+            finally
+            {
+                Company.Execute("update tblPLOptions set strStatementMethod = @Method", new SqlParameter("@Method", method));
+            }
+
+            Assert.Empty(shown);
+            Assert.True(previewed);
+        }
+        [Fact]
         public void PurchaseTransactionListing_ListsTheSuppliersInvoice()
         {
             AddAccount("PL", "TTL01", "Listed supplier");

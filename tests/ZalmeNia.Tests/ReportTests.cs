@@ -339,6 +339,28 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void SalesAgedDetailed_WithTwoOfTheFirstThreePeriodsAtZeroStillReports()
+        {
+            SalesPurchaseTests.AddAccount("SL", "RAB3", "Zero period aged customer");
+            PostBatchInvoice("SL", "RAB3", "RAB3A", new DateTime(2026, 11, 1), 100m);
+
+            DataRow periods = Company.Query(Company.Conn, "select sngAgePeriod2, sngAgePeriod3 from tblSLOptions").Rows[0];
+            DataTable aged;
+            try
+            {
+                Company.Execute("update tblSLOptions set sngAgePeriod2 = 0, sngAgePeriod3 = 0");
+                aged = AgedAnalysis("SL", "detail", false, 1, "RAB3", new DateTime(2026, 12, 14));
+            }
+            finally
+            {
+                Company.Execute("update tblSLOptions set sngAgePeriod2 = @Period2, sngAgePeriod3 = @Period3",
+                    new SqlParameter("@Period2", periods[0]), new SqlParameter("@Period3", periods[1]));
+            }
+
+            Assert.Equal(120m, Amount(Row(aged, "Ref", "Total"), "Balance"));
+        }
+
+        [Fact]
         public void SalesAgedRetrospective_ByPeriod_AgesThePeriodsBeforeTheReportPeriodAndShowsALaterOneAsFuture()
         {
             SalesPurchaseTests.AddAccount("SL", "RA03", "Retrospective customer");

@@ -1986,7 +1986,7 @@ namespace ZalmeNia.BussinessLogic
                         }
                         else if (dtOptions.Rows[0]["strAgeMethod"].ToString() == "I" & prmblnIsReqFuture && gintAgePeriods == 1)
                         {
-                            if (Convert.ToDateTime(r["Date"]) < gvntAgeDate1)
+                            if (Convert.ToDateTime(r["Date"]) <= gvntAgeDate1)
                             {
                                 mSubAllocate(out curAgeingSum, out curPrevTotalAlloc, out curTotalAlloc, out blnContinue, prmcurCustBal, Convert.ToDecimal(r["Balance"]), curAgeingSum, curPrevTotalAlloc, curTotalAlloc);
                             }
@@ -2049,7 +2049,7 @@ namespace ZalmeNia.BussinessLogic
                         }
                         else if (dtOptions.Rows[0]["strAgeMethod"].ToString() == "I" & prmblnIsReqFuture && gintAgePeriods == 2)
                         {
-                            if (Convert.ToDateTime(r["Date"]) < gvntAgeDate2)
+                            if (Convert.ToDateTime(r["Date"]) <= gvntAgeDate2)
                             {
                                 mSubAllocate(out curAgeingSum, out curPrevTotalAlloc, out curTotalAlloc, out blnContinue, prmcurCustBal, Convert.ToDecimal(r["Balance"]), curAgeingSum, curPrevTotalAlloc, curTotalAlloc);
                             }
@@ -2090,7 +2090,7 @@ namespace ZalmeNia.BussinessLogic
                         }
                         else if (dtOptions.Rows[0]["strAgeMethod"].ToString() == "I" & prmblnIsReqFuture && gintAgePeriods == 2)
                         {
-                            if (Convert.ToDateTime(r["Date"]) < gvntAgeDate2)
+                            if (Convert.ToDateTime(r["Date"]) <= gvntAgeDate2)
                             {
                                 mSubAllocate(out curAgeingSum, out curPrevTotalAlloc, out curTotalAlloc, out blnContinue, prmcurCustBal, Convert.ToDecimal(r["Balance"]), curAgeingSum, curPrevTotalAlloc, curTotalAlloc);
                             }
@@ -2139,7 +2139,7 @@ namespace ZalmeNia.BussinessLogic
                             }
                             else if (gintAgePeriods == 4)
                             {
-                                if (Convert.ToDateTime(r["Date"]) < gvntAgeDate4)
+                                if (Convert.ToDateTime(r["Date"]) <= gvntAgeDate4)
                                 {
                                     mSubAllocate(out curAgeingSum, out curPrevTotalAlloc, out curTotalAlloc, out blnContinue, prmcurCustBal, Convert.ToDecimal(r["Balance"]), curAgeingSum, curPrevTotalAlloc, curTotalAlloc);
                                 }
@@ -2154,7 +2154,7 @@ namespace ZalmeNia.BussinessLogic
                         }
                         else if (dtOptions.Rows[0]["strAgeMethod"].ToString() == "I" & prmblnIsReqFuture && gintAgePeriods == 3)
                         {
-                            if (Convert.ToDateTime(r["Date"]) < gvntAgeDate3)
+                            if (Convert.ToDateTime(r["Date"]) <= gvntAgeDate3)
                             {
                                 mSubAllocate(out curAgeingSum, out curPrevTotalAlloc, out curTotalAlloc, out blnContinue, prmcurCustBal, Convert.ToDecimal(r["Balance"]), curAgeingSum, curPrevTotalAlloc, curTotalAlloc);
                             }
@@ -2195,7 +2195,7 @@ namespace ZalmeNia.BussinessLogic
                         }
                         else if (dtOptions.Rows[0]["strAgeMethod"].ToString() == "I" & prmblnIsReqFuture && gintAgePeriods == 3)
                         {
-                            if (Convert.ToDateTime(r["Date"]) < gvntAgeDate3)
+                            if (Convert.ToDateTime(r["Date"]) <= gvntAgeDate3)
                             {
                                 mSubAllocate(out curAgeingSum, out curPrevTotalAlloc, out curTotalAlloc, out blnContinue, prmcurCustBal, Convert.ToDecimal(r["Balance"]), curAgeingSum, curPrevTotalAlloc, curTotalAlloc);
                             }
@@ -2252,7 +2252,7 @@ namespace ZalmeNia.BussinessLogic
                         }
                         else if (dtOptions.Rows[0]["strAgeMethod"].ToString() == "I" & prmblnIsReqFuture && gintAgePeriods == 4)
                         {
-                            if (Convert.ToDateTime(r["Date"]) < gvntAgeDate4)
+                            if (Convert.ToDateTime(r["Date"]) <= gvntAgeDate4)
                             {
                                 mSubAllocate(out curAgeingSum, out curPrevTotalAlloc, out curTotalAlloc, out blnContinue, prmcurCustBal, Convert.ToDecimal(r["Balance"]), curAgeingSum, curPrevTotalAlloc, curTotalAlloc);
                             }
@@ -2286,7 +2286,7 @@ namespace ZalmeNia.BussinessLogic
                         }
                         else if (dtOptions.Rows[0]["strAgeMethod"].ToString() == "I" & prmblnIsReqFuture && gintAgePeriods == 4)
                         {
-                            if (Convert.ToDateTime(r["Date"]) < gvntAgeDate4)
+                            if (Convert.ToDateTime(r["Date"]) <= gvntAgeDate4)
                             {
                                 mSubAllocate(out curAgeingSum, out curPrevTotalAlloc, out curTotalAlloc, out blnContinue, prmcurCustBal, Convert.ToDecimal(r["Balance"]), curAgeingSum, curPrevTotalAlloc, curTotalAlloc);
                             }

@@ -299,13 +299,13 @@ namespace ZalmeNia.Presentation_Layar
                             }
                         }
                     }
-                    // GBP accounts show curTurnOver and all others show curFCTurnOver. The empty
-                    // check looks only at curTurnOver.
+                    // Host-currency accounts show curTurnOver and all others show curFCTurnOver.
+                    // The empty check looks only at curTurnOver.
                     if (dtYear.Rows.Count > 0  && dtYear !=null)
                     {
                         if (dtYear.Rows[0]["curTurnOver"].ToString().Trim() != "")
                         {
-                            if (dt.Rows[0]["strCurCode"].ToString().Trim() == "GBP")
+                            if (dt.Rows[0]["strCurCode"].ToString().Trim() == strhostCurrency)
                             {
                                 txtTurnoverThisYr.Text = Math.Round(Convert.ToDecimal(dtYear.Rows[0]["curTurnOver"]), 2).ToString().Trim();
                             }
@@ -327,7 +327,7 @@ namespace ZalmeNia.Presentation_Layar
                     {
                         if (dtL2Year.Rows[0]["curTurnOver"].ToString().Trim() != "")
                         {
-                            if (dt.Rows[0]["strCurCode"].ToString().Trim() == "GBP")
+                            if (dt.Rows[0]["strCurCode"].ToString().Trim() == strhostCurrency)
                             {
                                 txtTurnoverLastYr.Text = Math.Round(Convert.ToDecimal(dtL2Year.Rows[0]["curTurnOver"]), 2).ToString().Trim();
                             }
@@ -383,7 +383,7 @@ namespace ZalmeNia.Presentation_Layar
                     {
                         if (dtYear.Rows[0]["curTurnOver"].ToString().Trim() != "")
                         {
-                            if (dt.Rows[0]["strCurCode"].ToString().Trim() == "GBP")
+                            if (dt.Rows[0]["strCurCode"].ToString().Trim() == strhostCurrency)
                             {
                                 txtActivityTurnThisYr.Text = Math.Round(Convert.ToDecimal(dtYear.Rows[0]["curTurnOver"]), 2).ToString().Trim();
                             }

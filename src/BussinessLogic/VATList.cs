@@ -628,8 +628,8 @@ namespace ZalmeNia.BussinessLogic
                     valBox3 = 0;
                     strSelect = " " + invoiceDetail + ".strVatCode = tblVatMaster.strVatCode AND  strVATType = 'ES' " +
                         " AND " + tranHeader + ".curSLjrnlNo = " + invoiceDetail + ".curSlJrnlNo ";
-                    strSelectWhere = " AND( ( sngPeriod >= " + PeriodNumber(strPeriodFrom) + " AND sngPeriod <= " + PeriodNumber(strPeriodTo) +
-                                                " AND intYearNo >= " + PeriodYear(strPeriodFrom) + " and intYearNo <= " + PeriodYear(strPeriodTo) + ") OR ";
+                    strSelectWhere = " AND( ( (intYearNo > " + PeriodYear(strPeriodFrom) + " OR intYearNo = " + PeriodYear(strPeriodFrom) + " AND sngPeriod >= " + PeriodNumber(strPeriodFrom) +
+                                                ") AND (intYearNo < " + PeriodYear(strPeriodTo) + " OR intYearNo = " + PeriodYear(strPeriodTo) + " AND sngPeriod <= " + PeriodNumber(strPeriodTo) + ") ) OR ";
                     strSelectWhere = strSelectWhere + "((intYearNo < " + PeriodYear(strPeriodFrom) + " OR intYearNo = " + PeriodYear(strPeriodFrom) +
                             " AND sngperiod < " + PeriodNumber(strPeriodFrom) + ")))  ";
                     strSelect = strSelect + strSelectWhere + " and " + tranHeader + ".fIsHidden = 0  GROUP BY  " + invoiceDetail + ".strVATCode";
@@ -658,10 +658,6 @@ namespace ZalmeNia.BussinessLogic
                                         {
                                             vatRate = Convert.ToDecimal(dtVAT.Rows[0]["curVATRate1"]);
                                         }
-                                    }
-                                    else if (dtVAT.Rows[0]["curVATRate2"].ToString() != "" && Convert.ToDecimal(dtVAT.Rows[0]["curVATRate2"].ToString()) != 0)
-                                    {
-                                        vatRate = Convert.ToDecimal(dtVAT.Rows[0]["curVATRate2"]);
                                     }
                                     else if (dtVAT.Rows[0]["curVATRate1"].ToString() != "")
                                     {

@@ -315,10 +315,12 @@ namespace ZalmeNia.Presentation_Layar
 
                 FastReport.GroupHeaderBand mybandgroup1 = report.FindObject("GroupHeader1") as FastReport.GroupHeaderBand;
                 mybandgroup1.Condition = "[dtDocDeatils.strInvAccCode]";
-                report.FindObject("GroupHeader2");
-                // This second assignment replaces the first, so GroupHeader1 ends up grouping on
-                // strSopDocNo.
-                mybandgroup1.Condition = "[dtDocDeatils.strSopDocNo]";
+                FastReport.GroupHeaderBand mybandgroup2 = report.FindObject("GroupHeader2") as FastReport.GroupHeaderBand;
+                // GroupHeader2 groups each account's lines by document.
+                if (mybandgroup2 != null)
+                {
+                    mybandgroup2.Condition = "[dtDocDeatils.strSopDocNo]";
+                }
 
                 ///Header
                 (report.FindObject("txtReportName") as FastReport.TextObject).Text = strReportName;

@@ -144,6 +144,20 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void DetailedSalesInvoice_ItsJournalCarriesTheEntryNumberOfTheInvoice()
+        {
+            AddAccount("SL", "TDJ01", "Journal entry customer");
+
+            Assert.Empty(PostDetailedInvoice("SL", "TDJ01", "TDJREF", "4000", 50m, "S"));
+
+            decimal entry = Value("select curSLJrnlNo from tblTranHeader where strCustCode = 'TDJ01'");
+            DataTable journal = Company.Query(Company.Conn, "select curSLJrnlNo, strNlJrnlDesc from tblJournalDescHead where strNlJrnlDesc like '% INV TDJ01'");
+            Assert.Single(journal.Rows);
+            Assert.Equal(entry, Convert.ToDecimal(journal.Rows[0]["curSLJrnlNo"]));
+            Assert.Equal("S" + decimal.ToInt64(entry) + " INV TDJ01", journal.Rows[0]["strNlJrnlDesc"].ToString().Trim());
+        }
+
+        [Fact]
         public void PurchaseSecondaryAnalysisCodes_AddsTheCodeToThePurchaseLedgerListOnly()
         {
             SLPLAnalysisCodes.SLPLFormName = "PLSecAnalysis";

@@ -300,6 +300,31 @@ namespace ZalmeNia.Tests
             }
         }
 
+        /// <summary>The journal VAT of the nominal VAT report from period to period ("MM/YYYY").</summary>
+        private static decimal NominalVat(string from, string to)
+        {
+            DataTable data = new VATList { strPeriodFrom = from, strPeriodTo = to, IsVatByDate = false, strDateFrom = "", strDateTo = "" }.dtNLVATData(false);
+            return data.Rows.Count == 0 ? 0m : Convert.ToDecimal(data.Compute("sum(CrVatTot)", ""));
+        }
+
+        [Fact]
+        public void NominalVatReport_ARangeCrossingTheYearEndTakesTheJournalsOfItsPeriods()
+        {
+            PostVatJournal("TNY vat journal", new object[] { "8000", "S", 10m, 0m }, new object[] { "1210", "Z", 0m, 12m });
+            DataRow posted = Company.Query(Company.Conn, "select intTranPeriod, intTranYear from tblJournalDescHead where strNlJrnlDesc = 'TNY vat journal'").Rows[0];
+            int period = Convert.ToInt32(posted["intTranPeriod"]), year = Convert.ToInt32(posted["intTranYear"]);
+            GlobalVeriables.ModuleType = "NL";
+            GlobalVeriables.CompanyId = 1;
+            // from a later period of one year to the first period of the next, taking in the journal's period
+            int fromYear = period > 1 ? year : year - 1;
+            string from = (period > 1 ? period : 12).ToString("00") + "/" + fromYear, to = "01/" + (fromYear + 1);
+
+            decimal crossing = NominalVat(from, to);
+
+            Assert.NotEqual(0m, crossing);
+            Assert.Equal(NominalVat(from, "12/" + fromYear) + NominalVat(to, to), crossing);
+        }
+
         [Fact]
         public void NominalVatReport_ExportsItsRowsAndTheirTotalToExcel()
         {

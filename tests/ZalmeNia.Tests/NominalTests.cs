@@ -1043,6 +1043,23 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void CustomBalanceSheetLine_ToDateAmountAddsAnExpenseAccountEqualToTheAssetAccount()
+        {
+            AddAccount("N3U1", "CA");
+            AddAccount("N3U2", "OVH");
+            PostJournal("N3U union", new object[] { "N3U1", 40m, 0m }, new object[] { "N3U2", 40m, 0m }, new object[] { "1210", 0m, 80m });
+            DataRow journal = Company.Query(Company.Conn, "select intTranPeriod, intTranYear from tblJournalDescHead where strNlJrnlDesc = 'N3U union'").Rows[0];
+            int period = Convert.ToInt32(journal["intTranPeriod"]), year = Convert.ToInt32(journal["intTranYear"]);
+            // the period summary the layout reports read, built as their options build it
+            try { Company.Execute("drop table TemptblPeriodSummary"); } catch (SqlException) { }
+            Company.Execute("SELECT sum(curCr)curCr,sum(curDr)curDr, strNlAccCode, strAnalCode, strAnal1Code,intTranPeriod as intPeriod, intTranYear as intYearNo INTO TemptblPeriodSummary from tblNlTran t inner join tblJournalDescHead h on t.curNlJrnlNo = h.curNlJrnlNo where fIsDeleted = 0 group by t.strNlAccCode, t.strAnalCode, t.strAnal1Code, h.intTranYear, h.intTranPeriod");
+
+            DataSet line = new ReportLayoutsQueries().getCurLineAccData(period, period, year, 1, "NORMAL", "N3U1,N3U2,", "0", true, "", "", "", "", "BS", true, "", "", "", "", "", "", false);
+
+            Assert.Equal(80m, Convert.ToDecimal(line.Tables[0].Rows[0]["NetAmt"]));
+        }
+
+        [Fact]
         public void TrialBalanceFixedLayout_PrintsEachAccountsCodeAndName()
         {
             AddAccount("N3T1", "CA");

@@ -1081,6 +1081,34 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void NominalAccountsReportByDate_PrintsTheRetainedProfitAccount()
+        {
+            PostJournal("N3O retained", new object[] { "0030", 25m, 0m }, new object[] { "3200", 0m, 25m });
+            GlobalVeriables.CompanyId = 1;
+            GlobalVeriables.ModuleType = "NL";
+            GlobalVeriables.subReportName = "AccountsDetails";
+            GlobalVeriables.ReportType = "NL";
+            string html = Path.Combine(Path.GetTempPath(), "zalmenia-nla-" + Guid.NewGuid().ToString("N") + ".html");
+            List<string> shown;
+            using (rptNLAccountsFilterForm options = new rptNLAccountsFilterForm())
+            {
+                Company.AnsweringDialogs(() => options.Show());
+                Company.Field<ComboBoxEdit>(options, "cboSelectBy").SelectedIndex = 0;
+                Company.Field<DateEdit>(options, "datFromDate").DateTime = DateTime.Today.AddDays(-1);
+                Company.Field<DateEdit>(options, "datToDate").DateTime = DateTime.Today.AddDays(1);
+                // 3200 is the company's retained profit account
+                Company.Field<TextEdit>(options, "txtFromAccount").Text = "3200";
+                Company.Field<TextEdit>(options, "txtToAccount").Text = "3200";
+                object report = Company.Field<object>(options, "report");
+                shown = SalesPurchaseTests.ClosingDialogs(form => form.GetType().Name == "PreviewForm", () => Company.Call(options, "btnOk_Click", options, EventArgs.Empty),
+                    preview => Company.Call(report, "Export", Activator.CreateInstance(report.GetType().Assembly.GetType("FastReport.Export.Html.HTMLExport")), html));
+            }
+
+            Assert.Empty(shown);
+            Assert.Contains("3200", File.ReadAllText(html));
+        }
+
+        [Fact]
         public void BankReconciliationReport_PrintsTheScreensFiguresAndWhichLinesAreTicked()
         {
             Transfer("1200", "1210", "21.00", "N3R1");

@@ -712,6 +712,66 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void NominalAccountDelete_RefusesAForeignAccountWhoseMirrorHasPostings()
+        {
+            Company.Execute("insert into tblCurrencyMaster (strCurCode, StrCurDesc, strCurSymbl, curLastUprate, curRateForAgeing, curCustomFCRate, strConvMethod) values ('DFC', 'Deleted', 'D', 2, 2, 2, 'M')");
+            object multiCurrency = Company.Query(Company.Conn, "select fIsReqMultiCur from tblNlOptions").Rows[0][0];
+            List<string> shown;
+            try
+            {
+                Company.Execute("update tblNlOptions set fIsReqMultiCur = 1");
+                GlobalVeriables.ModuleType = "NL";
+                GlobalVeriables.UserID = "SYSTEM";
+                GlobalVeriables.DefaultDateinLoginScreen = "S";
+                AddNLAccount.IsOnEdit = false;
+                using (AddNLAccount form = new AddNLAccount())
+                {
+                    Company.AnsweringDialogs(() => form.Show());
+                    Company.Field<TextEdit>(form, "txtAcc").Text = "DF01";
+                    Company.Field<TextEdit>(form, "txtName").Text = "Foreign bank";
+                    Company.Field<TextEdit>(form, "txtGroup").Text = "CA";
+                    Company.Field<TextEdit>(form, "txtCurrency").Text = "DFC";
+                    Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+                }
+                // a journal in the foreign currency, which posts on the account's mirror
+                using (Journal form = new Journal())
+                {
+                    Company.AnsweringDialogs(() => form.Show());
+                    Company.Field<TextEdit>(form, "txtDescription").Text = "DF deposit";
+                    TextEdit currency = Company.Field<TextEdit>(form, "txtCurrency");
+                    currency.Text = "DFC";
+                    Company.AnsweringDialogs(() => Company.Call(form, "txtCurrency_Leave", currency, EventArgs.Empty));
+                    GridView grid = Company.Field<GridView>(form, "grdvwJournal");
+                    Company.AnsweringDialogs(() =>
+                    {
+                        grid.FocusedRowHandle = 0;
+                        grid.SetRowCellValue(0, "A/C", "DF01");
+                        grid.SetRowCellValue(0, "Debit", 100m);
+                        grid.FocusedRowHandle = 1;
+                        grid.SetRowCellValue(1, "A/C", "3000");
+                        grid.SetRowCellValue(1, "Credit", 100m);
+                    });
+                    Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+                }
+
+                AddNLAccount.IsOnEdit = true;
+                AddNLAccount.selectedCode = "DF01";
+                using (AddNLAccount form = new AddNLAccount())
+                {
+                    Company.AnsweringDialogs(() => form.Show());
+                    shown = Company.Answering("Yes", () => Company.Call(form, "btnCancel_Click", form, EventArgs.Empty));
+                }
+            }
+            finally
+            {
+                Company.Execute("update tblNlOptions set fIsReqMultiCur = @Multi", new SqlParameter("@Multi", multiCurrency));
+            }
+
+            Assert.Contains(shown, text => text.Contains("used in transaction"));
+            Assert.Equal(2m, SalesPurchaseTests.Value("select count(*) from tblAccountMaster where strNLAccCode = 'DF01' or strMAccCode = 'DF01'"));
+        }
+
+        [Fact]
         public void RevalueFCAccounts_FromTheNominalLedgerPostsTheGainOnAForeignAccountToTheForexAccount()
         {
             Company.Execute("insert into tblCurrencyMaster (strCurCode, StrCurDesc, strCurSymbl, curLastUprate, curRateForAgeing, curCustomFCRate, strConvMethod) values ('LFC', 'Revalued', 'L', 2, 2, 2, 'M')");

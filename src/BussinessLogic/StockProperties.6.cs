@@ -584,8 +584,8 @@ namespace ZalmeNia.BussinessLogic
 
                 else if (PeriodFromP != PeriodToP)
                 {
-                    strWhere = "AND (  (JD.intTranYear >= " + PeriodFromY.ToString() + " AND JD.intTranYear <= " + PeriodToY.ToString() + " ) " +
-                                " AND (JD.intTranPeriod >= " + PeriodFromP.ToString() + " AND JD.intTranPeriod <= " + PeriodToP.ToString() + "))";
+                    strWhere = "AND ( (JD.intTranYear > " + PeriodFromY.ToString() + " OR (JD.intTranYear = " + PeriodFromY.ToString() + " AND JD.intTranPeriod >= " + PeriodFromP.ToString() + ")) " +
+                                " AND (JD.intTranYear < " + PeriodToY.ToString() + " OR (JD.intTranYear = " + PeriodToY.ToString() + " AND JD.intTranPeriod <= " + PeriodToP.ToString() + ")))";
                 }
 
                 switch (FilterName)

@@ -801,8 +801,8 @@ namespace ZalmeNia.Presentation_Layar
                                         // Everything before the last space is kept, and the new
                                         // code is appended after a single space. Any text that
                                         // followed the old code inside that last word is dropped.
-                                        string str2 = str.Substring(0, k);
-                                        str2 = str2 + " " + NewCode;
+                                        string str2 = k < 0 ? "" : str.Substring(0, k) + " ";
+                                        str2 = str2 + NewCode;
                                         // Apostrophes are stripped from the whole rebuilt
                                         // narration, not only from the new code.
                                         str2 = str2.Replace("'", "");
@@ -834,8 +834,8 @@ namespace ZalmeNia.Presentation_Layar
                                     // word must begin with the old code before it is replaced.
                                     if (str.Substring(k + 1, OldCode.Length) == OldCode)
                                     {
-                                        string str2 = str.Substring(0, k);
-                                        str2 = str2 + " " + NewCode;
+                                        string str2 = k < 0 ? "" : str.Substring(0, k) + " ";
+                                        str2 = str2 + NewCode;
                                         str2 = str2.Replace("'", "");
                                         // The update is keyed by journal number alone, so every
                                         // description row with that journal number receives the

@@ -114,12 +114,12 @@ namespace ZalmeNia.Presentation_Layar
                                     if (strDesc.Substring(j + 1, strOldCode.Length) == strOldCode)
                                     {
                                         //abc xyz 000014P040
-                                        string strDesc1 = strDesc.Substring(0, j);
+                                        string strDesc1 = j < 0 ? "" : strDesc.Substring(0, j) + " ";
                                         if (strDesc1.Contains("'"))
                                         {
                                             strDesc1 = strDesc1.Replace("'", "");
                                         }
-                                        strDesc1 = strDesc1 + " " + strNewCode;
+                                        strDesc1 = strDesc1 + strNewCode;
                                         // A journal line is identified by its journal number
                                         // together with its serial number.
                                         strSQL = "Update tblNLTran set strNarration=@Narration where curNlJrnlNo=@JrnlNo and LngJrnlSlNo=@JrnlSlNo";
@@ -149,9 +149,9 @@ namespace ZalmeNia.Presentation_Layar
                                     if (strDesc.Substring(j + 1, strOldCode.Length) == strOldCode)
                                     {
                                         //abc xyz 000014P040
-                                        string strDesc1 = strDesc.Substring(0, j);
+                                        string strDesc1 = j < 0 ? "" : strDesc.Substring(0, j) + " ";
 
-                                        strDesc1 = strDesc1 + " " + strNewCode;
+                                        strDesc1 = strDesc1 + strNewCode;
 
                                         strDesc1 = strDesc1.Replace("'", "");
                                         // The description head is keyed by journal number alone,

@@ -171,8 +171,8 @@ namespace ZalmeNia.Tests
                 shown.AddRange(Company.AnsweringDialogs(() =>
                 {
                     grid.FocusedRowHandle = 0;
-                    grid.SetRowCellValue(0, "Discount", "2");
                     grid.SetRowCellValue(0, "Payment", "30");
+                    grid.SetRowCellValue(0, "Discount", "2");
                     Company.Call(form, "btnSave_Click", form, EventArgs.Empty);
                 }));
             }
@@ -183,6 +183,33 @@ namespace ZalmeNia.Tests
             Assert.Equal(2m, Convert.ToDecimal(invoice.Rows[0]["curAmendedDisc"]));
             Assert.Equal(1, Convert.ToInt32(invoice.Rows[0]["fIsSelected"]));
             Assert.Equal(0, Convert.ToInt32(invoice.Rows[0]["fIsDisputed"]));
+        }
+
+        [Fact]
+        public void AmendPaymentList_DoesNotStoreAPaymentAboveTheAmountOwed()
+        {
+            Company.Execute("insert into tblPLCustomerMaster (strCustCode, strCustName, strCurCode, curSetlDisc, fIsOnlyDelivery) values ('DAMD02', 'DB over-limit supplier', (select strHostCurCode from tblNLOptions), 0, 0)");
+            Company.Execute("insert into tblPLTranHeader (curSLJrnlNo, strCustCode, datTranDate, sngPeriod, intYearNo, strVouchRef, strPrimaryDocType, strSecondDocType, curTotalTranAmount, curAllocAmount, curUnAdjustAmount, curSelectedForPayment, datDueDate, fIsDeleted, fIsForex, fIsSelected, fIsDisputed) values ((select isnull(max(curSLJrnlNo), 0) + 1 from tblPLTranHeader), 'DAMD02', @date, 1, @year, 'DAMDREF2', 'I', 'INV', 80, 0, 80, 0, @date, 0, 0, 0, 0)",
+                new SqlParameter("@date", DateTime.Today), new SqlParameter("@year", DateTime.Today.Year));
+            GlobalVeriables.ModuleType = "PL";
+            GlobalVeriables.UserID = "SYSTEM";
+            using (AmendPaymentList form = new AmendPaymentList())
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                TextEdit txtSuppCode = Company.Field<TextEdit>(form, "txtSuppCode");
+                txtSuppCode.Text = "DAMD02";
+                Company.AnsweringDialogs(() => Company.Call(form, "txtSuppCode_Leave", txtSuppCode, EventArgs.Empty));
+                GridView grid = Company.Field<GridView>(form, "grdvwAmendPayt");
+                Company.AnsweringDialogs(() =>
+                {
+                    grid.FocusedRowHandle = 0;
+                    grid.SetRowCellValue(0, "Payment", "90");
+                    Company.Call(form, "btnSave_Click", form, EventArgs.Empty);
+                });
+            }
+
+            DataTable invoice = Company.Query(Company.Conn, "select curAmendedPayment from tblPLTranHeader where strCustCode = 'DAMD02'");
+            Assert.Equal(0m, Convert.ToDecimal(invoice.Rows[0]["curAmendedPayment"]));
         }
 
         [Fact]

@@ -767,6 +767,18 @@ namespace ZalmeNia.Tests
             Assert.Equal(1m, Value("select count(*) from tblTranHeader where strCustCode = 'TCC22'"));
         }
 
+        [Fact]
+        public void ChangeCustomerCode_RenamesAJournalNarrationThatIsOnlyTheOldCode()
+        {
+            AddAccount("SL", "TCC23", "Renamed narration customer");
+            Company.Execute("insert into tblNlTran (curNlJrnlNo, lngJrnlSlNo, strNlAccCode, curDr, curCr, fIsDeleted, strNarration) values ((select isnull(max(curNlJrnlNo), 0) + 1 from tblNlTran), 1, '4000', 5, 0, 0, 'TCC23')");
+
+            ChangeSupplierCode("TCC23", "TCC24", "SL");
+
+            Assert.Equal(1m, Value("select count(*) from tblCustomerMaster where strCustCode = 'TCC24'"));
+            Assert.Equal(1m, Value("select count(*) from tblNlTran where strNarration = 'TCC24'"));
+        }
+
         /// <summary>
         /// Presses OK on a report's options form as a user does and closes the preview it opens;
         /// gives the table the previewed report was given (null when no preview showed) and the

@@ -158,6 +158,32 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void DetailedInvoiceEdit_TakesTheDividedAmountOffTheMirrorAccount()
+        {
+            Company.Execute("insert into tblCurrencyMaster (strCurCode, StrCurDesc, strCurSymbl, curLastUprate, curRateForAgeing, curCustomFCRate, strConvMethod) values ('TDV', 'Divided', 'D', 2, 2, 2, 'D')");
+            Company.Execute("insert into tblCustomerMaster (strCustCode, strCustName, strCurCode, curCustBal) values ('TMD01', 'Divided customer', 'TDV', 0)");
+            Company.Execute("insert into tblCustomerMaster (strCustCode, strCustName, strCurCode, curCustBal, strMirrorAccCode) values ('TMD02', 'Mirror customer', (select strHostCurCode from tblNLOptions), 0, 'TMD01')");
+            DataTable header = new DataTable();
+            header.Columns.Add("curExchangeRate", typeof(decimal));
+            header.Columns.Add("strCurrencyCode", typeof(string));
+            header.Columns.Add("strCustCode", typeof(string));
+            header.Columns.Add("intYearNo", typeof(int));
+            header.Columns.Add("curTotalTranAmount", typeof(decimal));
+            header.Rows.Add(2m, "TDV", "TMD01", DateTime.Today.Year, 120m);
+            GlobalVeriables.ModuleType = "SL";
+            GlobalVeriables.FormName = "DetailInvoice";
+            using (SqlConnection conn = new SqlConnection(Company.Conn))
+            {
+                conn.Open();
+                SqlTransaction tran = conn.BeginTransaction();
+                new SLCustListProperties().UpdateCustSummaryForEdit(tran, true, header, 100m);
+                tran.Commit();
+            }
+
+            Assert.Equal(-50m, Value("select curCustBal from tblCustomerMaster where strCustCode = 'TMD02'"));
+        }
+
+        [Fact]
         public void PurchaseSecondaryAnalysisCodes_AddsTheCodeToThePurchaseLedgerListOnly()
         {
             SLPLAnalysisCodes.SLPLFormName = "PLSecAnalysis";

@@ -612,7 +612,7 @@ namespace ZalmeNia.Presentation_Layar
                     // (intNoOfPeriods). Every whole year strictly between is included. The last
                     // year runs up to the end period. With 12 periods, 03/2019 to 02/2021 gives
                     // periods 3 to 12 of 2019, all of 2020, and periods 1 to 2 of 2021.
-                    mainSql = mainSql + "AND  (( sngPeriod >= " + minSrtMonth.ToString() + " AND sngPeriod <= " + maxSrtYear.ToString() + " AND intYearNo = " + minSrtDate.ToString() + ") OR (intYearNo < " + maxSrtDate.ToString() + " AND intYearNo > " + minSrtDate.ToString() + ") OR (sngPeriod <= " + maxSrtMonth.ToString() + " AND intYearNo = " + maxSrtDate.ToString() + "))";
+                    mainSql = mainSql + "AND  (( sngPeriod >= " + minSrtMonth.ToString() + " AND sngPeriod <= " + (minSrtDate == maxSrtDate ? maxSrtMonth : maxSrtYear).ToString() + " AND intYearNo = " + minSrtDate.ToString() + ") OR (intYearNo < " + maxSrtDate.ToString() + " AND intYearNo > " + minSrtDate.ToString() + ") OR (sngPeriod <= " + maxSrtMonth.ToString() + " AND intYearNo = " + maxSrtDate.ToString() + " AND intYearNo > " + minSrtDate.ToString() + "))";
                 }
                 DataSet dsMain = null;
                 dsMain = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, mainSql);
@@ -827,7 +827,7 @@ namespace ZalmeNia.Presentation_Layar
                         }
                         if ((txtFromPeriod.Text.Trim() != "" && txtToPeriod.Text.Trim() != ""))
                         {
-                            str1 = str1 + "AND  (( sngPeriod >= " + minSrtMonth.ToString() + " AND sngPeriod <= " + maxSrtYear.ToString() + " AND intYearNo = " + minSrtDate.ToString() + ") OR (intYearNo < " + maxSrtDate.ToString() + " AND intYearNo > " + minSrtDate.ToString() + ") OR (sngPeriod <= " + maxSrtMonth.ToString() + " AND intYearNo = " + maxSrtDate.ToString() + "))";
+                            str1 = str1 + "AND  (( sngPeriod >= " + minSrtMonth.ToString() + " AND sngPeriod <= " + (minSrtDate == maxSrtDate ? maxSrtMonth : maxSrtYear).ToString() + " AND intYearNo = " + minSrtDate.ToString() + ") OR (intYearNo < " + maxSrtDate.ToString() + " AND intYearNo > " + minSrtDate.ToString() + ") OR (sngPeriod <= " + maxSrtMonth.ToString() + " AND intYearNo = " + maxSrtDate.ToString() + " AND intYearNo > " + minSrtDate.ToString() + "))";
                         }
                         dsChild = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, str1);
                         if (dsChild != null && dsChild.Tables[0].Rows.Count > 0)

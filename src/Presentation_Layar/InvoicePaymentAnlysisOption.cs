@@ -718,9 +718,9 @@ namespace ZalmeNia.Presentation_Layar
                         }
 
                         // The multi-currency layout is used only when the option is on and the
-                        // first main row has a non-zero foreign total. The same test is repeated
-                        // for child rows and total rows, so they all use one layout.
-                        if (isReqMultiCur && dsMain.Tables[0].Rows[0]["curFCTotalTranAmount"].ToString() != "" && Convert.ToDecimal(dsMain.Tables[0].Rows[0]["curFCTotalTranAmount"].ToString()) != 0.00M)
+                        // row has a non-zero foreign total. Child rows test their own row the
+                        // same way; the total rows follow the first main row.
+                        if (isReqMultiCur && item["curFCTotalTranAmount"].ToString() != "" && Convert.ToDecimal(item["curFCTotalTranAmount"].ToString()) != 0.00M)
                         {
                             // In this layout the foreign-currency figures go in the plain columns
                             // and the base-currency figures in the (BC) columns.
@@ -868,7 +868,7 @@ namespace ZalmeNia.Presentation_Layar
                                 {
                                     Dr_child["Description"] = itemChild["strFolioDesc"].ToString();
                                 }
-                                if (isReqMultiCur && dsMain.Tables[0].Rows[0]["curFCTotalTranAmount"].ToString() != "" && Convert.ToDecimal(dsMain.Tables[0].Rows[0]["curFCTotalTranAmount"].ToString()) != 0.00M)
+                                if (isReqMultiCur && itemChild["curFCTotalTranAmount"].ToString() != "" && Convert.ToDecimal(itemChild["curFCTotalTranAmount"].ToString()) != 0.00M)
                                 {
                                     if (itemChild["curFCTotalTranAmount"].ToString() != "")
                                     {

@@ -665,6 +665,39 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void InvoicePaymentAnalysis_ASameYearPeriodRangeLeavesOutTheLaterPeriods()
+        {
+            Company.Execute("insert into tblCustomerMaster (strCustCode, strCustName, strCurCode, curCustBal, fIsMirrorAcc) values ('RIP01', 'Payment analysed customer', 'GBP', 0, 0)");
+            foreach (int period in new[] { 3, 7 })
+            {
+                Company.Execute("insert into tblTranHeader (curSlJrnlNo, strCustCode, datTranDate, sngPeriod, intYearNo, strVouchRef, strPrimaryDocType, strSecondDocType, curTotalTranAmount, curUnAdjustAmount, fIsDeleted, fIsHidden) values ((select isnull(max(curSlJrnlNo), 0) + 1 from tblTranHeader), 'RIP01', '01/10/2026', @Period, 2026, @Ref, 'I', 'INV', 10, 0, 0, 0)",
+                    new SqlParameter("@Period", period), new SqlParameter("@Ref", "RIPINV" + period));
+                Company.Execute("insert into tblTranHeader (curSlJrnlNo, strCustCode, datTranDate, sngPeriod, intYearNo, strFolioRef, strPrimaryDocType, strSecondDocType, curTotalTranAmount, curUnAdjustAmount, fIsDeleted, fIsHidden) values ((select isnull(max(curSlJrnlNo), 0) + 1 from tblTranHeader), 'RIP01', '01/20/2026', @Period, 2026, @Ref, 'P', 'PYT', -10, 0, 0, 0)",
+                    new SqlParameter("@Period", period), new SqlParameter("@Ref", "RIPPAY" + period));
+                Company.Execute("insert into tblInvPaytLink (strCustCode, curInvJrnlNo, curPaytJrnlNo, curAmount, curFCAmount) values ('RIP01', (select curSlJrnlNo from tblTranHeader where strVouchRef = @Inv), (select curSlJrnlNo from tblTranHeader where strFolioRef = @Pay), 10, 0)",
+                    new SqlParameter("@Inv", "RIPINV" + period), new SqlParameter("@Pay", "RIPPAY" + period));
+            }
+            GlobalVeriables.ModuleType = "SL";
+            GlobalVeriables.CompanyId = 1;
+            DataTable report = null;
+            List<string> shown;
+            using (InvoicePaymentAnlysisOption options = new InvoicePaymentAnlysisOption())
+            {
+                Company.AnsweringDialogs(() => options.Show());
+                Company.Field<TextEdit>(options, "txtCustAcc").Text = "RIP01";
+                Company.Field<TextEdit>(options, "txtCustAccTo").Text = "RIP01";
+                Company.Field<TextEdit>(options, "txtFromPeriod").Text = "03/2026";
+                Company.Field<TextEdit>(options, "txtToPeriod").Text = "05/2026";
+                shown = SalesPurchaseTests.ClosingDialogs(form => form is InvoicePaymentAnalysisReport, () => Company.Call(options, "btnOk_Click", options, EventArgs.Empty),
+                    form => report = ((InvoicePaymentAnalysisReport)form).dtReport);
+            }
+
+            Assert.Empty(shown);
+            Assert.Contains(report.Rows.Cast<DataRow>(), row => row["Reference"].ToString() == "RIPPAY3");
+            Assert.DoesNotContain(report.Rows.Cast<DataRow>(), row => row["Reference"].ToString() == "RIPPAY7");
+        }
+
+        [Fact]
         public void SalesAgedRetrospective_ByProductGroup_TotalsEachColumnOfTheGroup()
         {
             Company.Execute("insert into tblSLAnalMaster (strAnalType, strAnalCode, strAnalDesc, strNLAccCode) values ('PG', 'RAPG', 'Aged group', '4000')");

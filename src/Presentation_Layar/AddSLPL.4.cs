@@ -417,7 +417,14 @@ namespace ZalmeNia.Presentation_Layar
                     {
                         if (dtYear.Rows[0]["curTurnOver"].ToString().Trim() != "")
                         {
-                            txtActivityTurnLastYr.Text = Math.Round(Convert.ToDecimal(dtYear.Rows[0]["curTurnOver"]), 2).ToString().Trim();
+                            if (dt.Rows[0]["strCurCode"].ToString().Trim() == "GBP")
+                            {
+                                txtActivityTurnLastYr.Text = Math.Round(Convert.ToDecimal(dtYear.Rows[0]["curTurnOver"]), 2).ToString().Trim();
+                            }
+                            else
+                            {
+                                txtActivityTurnLastYr.Text = Math.Round(Convert.ToDecimal(dtYear.Rows[0]["curFCTurnOver"]), 2).ToString().Trim();
+                            }
                         }
                         else
                         {

@@ -195,22 +195,22 @@ namespace ZalmeNia.Presentation_Layar
                                             // whole. The second analysis code is then appended.
                                             // Example: with size 2, "01XYZ" becomes "01" before
                                             // the append.
-                                            nlAnalCode = nlAnalCode.Length >= Convert.ToInt32(dsJournalDetails.Tables[0].Rows[0]["intNlAnalCode1Size"]) ? nlAnalCode.Substring(0, Convert.ToInt32(dsJournalDetails.Tables[0].Rows[0]["intNlAnalCode1Size"])) : nlAnalCode;
+                                            string fullAnalCode = nlAnalCode != "" ? nlAnalCode : grdvwSalesInvoice.GetRowCellValue(grdvwSalesInvoice.FocusedRowHandle, "NL Anal.").ToString();
+                                            nlAnalCode = fullAnalCode.Length >= Convert.ToInt32(dsJournalDetails.Tables[0].Rows[0]["intNlAnalCode1Size"]) ? fullAnalCode.Substring(0, Convert.ToInt32(dsJournalDetails.Tables[0].Rows[0]["intNlAnalCode1Size"])) : fullAnalCode;
                                             string detailAnalCode = "";
-                                            if (nlAnalCode.Length >= Convert.ToInt32(dsJournalDetails.Tables[0].Rows[0]["intNlAnalCode2Size"]) + Convert.ToInt32(dsJournalDetails.Tables[0].Rows[0]["intNlAnalCode1Size"]))
+                                            if (fullAnalCode.Length >= Convert.ToInt32(dsJournalDetails.Tables[0].Rows[0]["intNlAnalCode2Size"]) + Convert.ToInt32(dsJournalDetails.Tables[0].Rows[0]["intNlAnalCode1Size"]))
                                             {
-                                                detailAnalCode = nlAnalCode.Substring(Convert.ToInt32(dsJournalDetails.Tables[0].Rows[0]["intNlAnalCode2Size"]) + Convert.ToInt32(dsJournalDetails.Tables[0].Rows[0]["intNlAnalCode1Size"]), Convert.ToInt32(dsJournalDetails.Tables[0].Rows[0]["intNlAnalCode3Size"]));
+                                                detailAnalCode = fullAnalCode.Substring(Convert.ToInt32(dsJournalDetails.Tables[0].Rows[0]["intNlAnalCode2Size"]) + Convert.ToInt32(dsJournalDetails.Tables[0].Rows[0]["intNlAnalCode1Size"]), Math.Min(Convert.ToInt32(dsJournalDetails.Tables[0].Rows[0]["intNlAnalCode3Size"]), fullAnalCode.Length - Convert.ToInt32(dsJournalDetails.Tables[0].Rows[0]["intNlAnalCode2Size"]) - Convert.ToInt32(dsJournalDetails.Tables[0].Rows[0]["intNlAnalCode1Size"])));
                                             }
                                             nlAnalCode = nlAnalCode + dsAnalDetails.Tables[0].Rows[0]["strAnal2Code"].ToString() + detailAnalCode;
                                         }
                                         if (isLinkedToNL && dsGlobalSettings.Tables[0].Rows[0]["strNLAnal3Lookup"].ToString() == "PG")
                                         {
-                                            // Starts again from the cell value rather than from
-                                            // nlAnalCode. When this lookup is set, it replaces
-                                            // whatever the two steps above built.
-                                            nlAnalCode = grdvwSalesInvoice.GetRowCellValue(grdvwSalesInvoice.FocusedRowHandle, "NL Anal.").ToString() + dsAnalDetails.Tables[0].Rows[0]["strAnal3Code"].ToString();
+                                            // Starts from the value the two steps above built,
+                                            // or else from the cell value.
+                                            nlAnalCode = (nlAnalCode != "" ? nlAnalCode : grdvwSalesInvoice.GetRowCellValue(grdvwSalesInvoice.FocusedRowHandle, "NL Anal.").ToString()) + dsAnalDetails.Tables[0].Rows[0]["strAnal3Code"].ToString();
                                         }
-                                        if (isLinkedToNL)
+                                        if (isLinkedToNL && nlAnalCode != "")
                                         {
                                             grdvwSalesInvoice.SetRowCellValue(grdvwSalesInvoice.FocusedRowHandle, "NL Anal.", nlAnalCode);
                                         }
@@ -257,20 +257,20 @@ namespace ZalmeNia.Presentation_Layar
                                         }
                                         if (isLinkedToNL && dsGlobalSettings.Tables[0].Rows[0]["strNLAnal2Lookup"].ToString() == "LA")
                                         {
-                                            nlAnalCode = grdvwSalesInvoice.GetRowCellValue(grdvwSalesInvoice.FocusedRowHandle, "NL Anal.").ToString();
-                                            nlAnalCode = nlAnalCode.Length >= Convert.ToInt32(dsJournalDetails.Tables[0].Rows[0]["intNlAnalCode1Size"]) ? nlAnalCode.Substring(0, Convert.ToInt32(dsJournalDetails.Tables[0].Rows[0]["intNlAnalCode1Size"])) : nlAnalCode.Substring(0);
+                                            string fullAnalCode = nlAnalCode != "" ? nlAnalCode : grdvwSalesInvoice.GetRowCellValue(grdvwSalesInvoice.FocusedRowHandle, "NL Anal.").ToString();
+                                            nlAnalCode = fullAnalCode.Length >= Convert.ToInt32(dsJournalDetails.Tables[0].Rows[0]["intNlAnalCode1Size"]) ? fullAnalCode.Substring(0, Convert.ToInt32(dsJournalDetails.Tables[0].Rows[0]["intNlAnalCode1Size"])) : fullAnalCode;
                                             string detailAnalCode = "";
-                                            if (nlAnalCode.Length >= Convert.ToInt32(dsJournalDetails.Tables[0].Rows[0]["intNlAnalCode2Size"]) + Convert.ToInt32(dsJournalDetails.Tables[0].Rows[0]["intNlAnalCode1Size"]))
+                                            if (fullAnalCode.Length >= Convert.ToInt32(dsJournalDetails.Tables[0].Rows[0]["intNlAnalCode2Size"]) + Convert.ToInt32(dsJournalDetails.Tables[0].Rows[0]["intNlAnalCode1Size"]))
                                             {
-                                                nlAnalCode = nlAnalCode.Substring(Convert.ToInt32(dsJournalDetails.Tables[0].Rows[0]["intNlAnalCode2Size"]) + Convert.ToInt32(dsJournalDetails.Tables[0].Rows[0]["intNlAnalCode1Size"]), Convert.ToInt32(dsJournalDetails.Tables[0].Rows[0]["intNlAnalCode3Size"]));
+                                                detailAnalCode = fullAnalCode.Substring(Convert.ToInt32(dsJournalDetails.Tables[0].Rows[0]["intNlAnalCode2Size"]) + Convert.ToInt32(dsJournalDetails.Tables[0].Rows[0]["intNlAnalCode1Size"]), Math.Min(Convert.ToInt32(dsJournalDetails.Tables[0].Rows[0]["intNlAnalCode3Size"]), fullAnalCode.Length - Convert.ToInt32(dsJournalDetails.Tables[0].Rows[0]["intNlAnalCode2Size"]) - Convert.ToInt32(dsJournalDetails.Tables[0].Rows[0]["intNlAnalCode1Size"])));
                                             }
                                             nlAnalCode = nlAnalCode + dsAnalDetails.Tables[0].Rows[0]["strAnal2Code"].ToString() + detailAnalCode;
                                         }
                                         if (isLinkedToNL && dsGlobalSettings.Tables[0].Rows[0]["strNLAnal3Lookup"].ToString() == "LA")
                                         {
-                                            nlAnalCode = grdvwSalesInvoice.GetRowCellValue(grdvwSalesInvoice.FocusedRowHandle, "NL Anal.").ToString() + dsAnalDetails.Tables[0].Rows[0]["strAnal3Code"].ToString();
+                                            nlAnalCode = (nlAnalCode != "" ? nlAnalCode : grdvwSalesInvoice.GetRowCellValue(grdvwSalesInvoice.FocusedRowHandle, "NL Anal.").ToString()) + dsAnalDetails.Tables[0].Rows[0]["strAnal3Code"].ToString();
                                         }
-                                        if (isLinkedToNL)
+                                        if (isLinkedToNL && nlAnalCode != "")
                                         {
                                             grdvwSalesInvoice.SetRowCellValue(grdvwSalesInvoice.FocusedRowHandle, "NL Anal.", nlAnalCode);
                                         }

@@ -50,6 +50,39 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void SpecialPrices_DeletingACustomersPricesKeepsTheSupplierPricesOfTheSameCode()
+        {
+            Company.Execute("insert into tblStockMst (strDorrevikCode, strDorrevikDesc, strUOM) values ('DSPP02', 'DB shared priced product', 'EACH')");
+            GlobalVeriables.UserID = "SYSTEM";
+            foreach (string module in new[] { "PL", "SL" })
+            {
+                GlobalVeriables.ModuleType = module;
+                using (SqlConnection conn = Connection.getDbConn())
+                {
+                    conn.Open();
+                    SqlTransaction tran = conn.BeginTransaction();
+                    new SLPLSpecialPrice { strCustCode = "DSPX01", strDorrevikCode = "DSPP02", curSplCustPrice = module == "PL" ? 4m : 6m, fIsSupplier = module == "PL" ? 1 : 0, strDorrevikDesc = "DB shared priced product" }.saveSpecialPrice(tran);
+                    tran.Commit();
+                }
+            }
+
+            GlobalVeriables.ModuleType = "SL";
+            using (SqlConnection conn = Connection.getDbConn())
+            {
+                conn.Open();
+                SqlTransaction tran = conn.BeginTransaction();
+                new SLPLSpecialPrice().deleteSpecPriceEntries(tran, "DSPX01");
+                tran.Commit();
+            }
+
+            Assert.Empty(new SLPLSpecialPrice().getSpecPrice("DSPX01").Tables[0].Rows);
+            GlobalVeriables.ModuleType = "PL";
+            DataTable supplier = new SLPLSpecialPrice().getSpecPrice("DSPX01").Tables[0];
+            Assert.Single(supplier.Rows);
+            Assert.Equal(4m, Convert.ToDecimal(supplier.Rows[0]["Price"]));
+        }
+
+        [Fact]
         public void UserLevels_ANewLevelStoresEachActionAndASecondSaveChangesIt()
         {
             GlobalVeriables.UserID = "SYSTEM";

@@ -685,6 +685,26 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void ReallocatePayments_ConvertsAForeignAllocationAtTheInvoicesFullExchangeRate()
+        {
+            SalesPurchaseTests.AddAccount("PL", "TRX01", "Reallocated foreign supplier");
+            Company.Execute("insert into tblPLTranHeader (curSLJrnlNo, strCustCode, datTranDate, sngPeriod, intYearNo, strVouchRef, strPrimaryDocType, strSecondDocType, curTotalTranAmount, curAllocAmount, curUnAdjustAmount, curFCTotalTranAmount, curFCAllocAmount, curFCUnAdjustAmount, curExchangeRate, datDueDate, fIsDeleted, fIsForex, fIsSelected, fIsDisputed) values ((select isnull(max(curSLJrnlNo), 0) + 1 from tblPLTranHeader), 'TRX01', @date, 1, @year, 'TRXINV', 'I', 'INV', 123.45, 0, 123.45, 100, 0, 100, 1.2345, @date, 0, 1, 0, 0)",
+                new SqlParameter("@date", DateTime.Today), new SqlParameter("@year", DateTime.Today.Year));
+            long invoice = Convert.ToInt64(SalesPurchaseTests.Value("select curSLJrnlNo from tblPLTranHeader where strCustCode = 'TRX01'"));
+            GlobalVeriables.ModuleType = "PL";
+            using (SqlConnection conn = Connection.getDbConn())
+            {
+                conn.Open();
+                SqlTransaction tran = conn.BeginTransaction();
+                new PLProperties().update_TranHeaderForINV(100m, -100m, "TRX01", invoice, tran, true, false);
+                tran.Commit();
+            }
+
+            Assert.Equal(123.45m, SalesPurchaseTests.Value("select curAllocAmount from tblPLTranHeader where strCustCode = 'TRX01'"));
+            Assert.Equal(0m, SalesPurchaseTests.Value("select curUnAdjustAmount from tblPLTranHeader where strCustCode = 'TRX01'"));
+        }
+
+        [Fact]
         public void RevalueFCAccounts_FromTheSalesLedgerPostsTheLossOnTheCustomersForeignBalance()
         {
             Company.Execute("insert into tblCurrencyMaster (strCurCode, StrCurDesc, strCurSymbl, curLastUprate, curRateForAgeing, curCustomFCRate, strConvMethod) values ('TRS', 'Revalued', 'T', 2, 2, 2, 'M')");

@@ -221,6 +221,37 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void BatchPurchaseInvoice_WorksOutTheLineAfterAPeriodTypedWithoutASlash()
+        {
+            AddAccount("PL", "TBS01", "Batch period supplier");
+            GlobalVeriables.ModuleType = "PL";
+            GlobalVeriables.FormName = "BatchInvoice";
+            GlobalVeriables.curDocType = "INV";
+            List<string> shown;
+            using (BatchInvoice form = new BatchInvoice())
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                GridView grid = Company.Field<GridView>(form, "grdvwBatchInv");
+                shown = Company.AnsweringDialogs(() =>
+                {
+                    grid.FocusedRowHandle = 0;
+                    grid.SetRowCellValue(0, "Account", "TBS01");
+                    string period = grid.GetRowCellValue(0, "Period").ToString();
+                    grid.SetRowCellValue(0, "Period", "12");
+                    grid.SetRowCellValue(0, "Period", period);
+                    grid.SetRowCellValue(0, "Reference", "TBSREF");
+                    grid.SetRowCellValue(0, "NL A/C", "5000");
+                    grid.SetRowCellValue(0, Company.Field<string>(form, "net"), 200m);
+                    grid.SetRowCellValue(0, "VAT", "S");
+                });
+                shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty)));
+            }
+
+            Assert.DoesNotContain(shown, text => text.Contains("error"));
+            Assert.Equal(240m, Math.Abs(Value("select sum(curTotalTranAmount) from tblPLTranHeader where strCustCode = 'TBS01'")));
+        }
+
+        [Fact]
         public void LedgerCard_ShowsTheCustomersInvoiceWithItsAmount()
         {
             AddAccount("SL", "TLC01", "Ledger card customer");

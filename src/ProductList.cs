@@ -209,7 +209,7 @@ namespace ZalmeNia
                         {
                             if (layoutBytes != null && layoutBytes != "")
                             {
-                                using (System.IO.MemoryStream m = new System.IO.MemoryStream(System.Text.Encoding.ASCII.GetBytes(layoutBytes)))
+                                using (System.IO.MemoryStream m = new System.IO.MemoryStream(System.Text.Encoding.UTF8.GetBytes(layoutBytes)))
                                 {
                                     grdvwProductList.RestoreLayoutFromStream(m);
                                 }
@@ -239,7 +239,7 @@ namespace ZalmeNia
                     // restored a second time here.
                     if (layoutBytes != null && layoutBytes != "")
                     {
-                        using (System.IO.MemoryStream m = new System.IO.MemoryStream(System.Text.Encoding.ASCII.GetBytes(layoutBytes)))
+                        using (System.IO.MemoryStream m = new System.IO.MemoryStream(System.Text.Encoding.UTF8.GetBytes(layoutBytes)))
                         {
                             grdvwProductList.RestoreLayoutFromStream(m);
                         }

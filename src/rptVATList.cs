@@ -488,7 +488,7 @@ namespace ZalmeNia
                 reportBytes = objStockProp.getReportLayout("select * from ReportLayout where reportType='" + GlobalVeriables.ReportType + "' and subReportName='" + GlobalVeriables.subReportName + "' and IsDefault='True'");
                 if (reportBytes != null && reportBytes != "")
                 {
-                    using (MemoryStream mStream = new MemoryStream(Encoding.ASCII.GetBytes(reportBytes)))
+                    using (MemoryStream mStream = new MemoryStream(Encoding.UTF8.GetBytes(reportBytes)))
                     {
                         grdvwReportGrid1.RestoreLayoutFromStream(mStream);
                     }
@@ -654,7 +654,7 @@ namespace ZalmeNia
                         rptBytes = objRptLayoutQueries.getReportBytes(rptId);
                         if (rptBytes != "" && rptBytes != null)
                         {
-                            using (MemoryStream mStream = new MemoryStream(Encoding.ASCII.GetBytes(rptBytes)))
+                            using (MemoryStream mStream = new MemoryStream(Encoding.UTF8.GetBytes(rptBytes)))
                             {
                                 grdvwReportGrid1.RestoreLayoutFromStream(mStream);
                             }

@@ -59,9 +59,9 @@ namespace ZalmeNia.Presentation_Layar
                 // With no stored layout the grid keeps its current columns and widths.
                 if (layout != null && layout != "")
                 {
-                    // The stored layout is text and is turned back into bytes as ASCII before the
+                    // The stored layout is text and is turned back into bytes as UTF-8 before the
                     // grid reads it.
-                    using (MemoryStream memoryStream = new MemoryStream(Encoding.ASCII.GetBytes(layout)))
+                    using (MemoryStream memoryStream = new MemoryStream(Encoding.UTF8.GetBytes(layout)))
                     {
                         grdvwBankStatement.RestoreLayoutFromStream(memoryStream);
                     }
@@ -135,7 +135,7 @@ namespace ZalmeNia.Presentation_Layar
                 }
                 if (layout != null && layout != "")
                 {
-                    using (MemoryStream memoryStream = new MemoryStream(Encoding.ASCII.GetBytes(layout)))
+                    using (MemoryStream memoryStream = new MemoryStream(Encoding.UTF8.GetBytes(layout)))
                     {
                         grdvwBankReconcilation.RestoreLayoutFromStream(memoryStream);
                     }

@@ -137,9 +137,8 @@ namespace ZalmeNia.Presentation_Layar
                 // With no stored layout, the grid keeps its designed layout.
                 if (layout != null && layout != "")
                 {
-                    // The stored text is turned back into bytes as ASCII, so only ASCII characters
-                    // come through unchanged.
-                    using (MemoryStream str = new MemoryStream(Encoding.ASCII.GetBytes(layout)))
+                    // The stored text is turned back into bytes as UTF-8.
+                    using (MemoryStream str = new MemoryStream(Encoding.UTF8.GetBytes(layout)))
                     {
                         grdvwPOP.RestoreLayoutFromStream(str);
                     }

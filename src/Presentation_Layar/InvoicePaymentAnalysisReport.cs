@@ -134,9 +134,9 @@ namespace ZalmeNia.Presentation_Layar
                     strLayout = objStockProp.getReportLayout("select * from ReportLayout where reportType='" + (GlobalVeriables.ReportType ?? "").Replace("'", "''") + "' and subReportName='" + (GlobalVeriables.subReportName ?? "").Replace("'", "''") + "' and IsDefault='True'");
                     if (strLayout != null && strLayout != "")
                     {
-                        // The stored layout string is turned into bytes as ASCII before it is
+                        // The stored layout string is turned into bytes as UTF-8 before it is
                         // restored.
-                        using (System.IO.MemoryStream Mlayout = new System.IO.MemoryStream(System.Text.Encoding.ASCII.GetBytes(strLayout)))
+                        using (System.IO.MemoryStream Mlayout = new System.IO.MemoryStream(System.Text.Encoding.UTF8.GetBytes(strLayout)))
                         {
                             // Restored after BestFit, so the saved layout rather than the computed
                             // widths decides the final shape.
@@ -323,7 +323,7 @@ namespace ZalmeNia.Presentation_Layar
                         desnID = frm.rptid;
                         this.openedRptId = desnID;
                         sLayout = objQ.getReportBytes(desnID);
-                        using (System.IO.MemoryStream Layout = new System.IO.MemoryStream(System.Text.Encoding.ASCII.GetBytes(sLayout)))
+                        using (System.IO.MemoryStream Layout = new System.IO.MemoryStream(System.Text.Encoding.UTF8.GetBytes(sLayout)))
                         {
                             grdvwInvPaytList.RestoreLayoutFromStream(Layout);
                         }

@@ -264,7 +264,7 @@ namespace ZalmeNia.Presentation_Layar
                         if (layoutbytes != null && layoutbytes != "")
                         {
 
-                            using (MemoryStream ms = new MemoryStream(Encoding.ASCII.GetBytes(layoutbytes)))
+                            using (MemoryStream ms = new MemoryStream(Encoding.UTF8.GetBytes(layoutbytes)))
                             {
 
                                 grdvwNLList.RestoreLayoutFromStream(ms);
@@ -299,7 +299,7 @@ namespace ZalmeNia.Presentation_Layar
                     // when the index differs, and that rebinds and rebuilds the columns. This
                     // restore then lays the saved layout over the fresh columns. It also applies
                     // the NLAccountList fallback layout when no AccountList row exists.
-                    using (MemoryStream ms = new MemoryStream(Encoding.ASCII.GetBytes(layoutbytes)))
+                    using (MemoryStream ms = new MemoryStream(Encoding.UTF8.GetBytes(layoutbytes)))
                     {
 
                         grdvwNLList.RestoreLayoutFromStream(ms);

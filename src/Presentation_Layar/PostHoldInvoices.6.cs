@@ -115,9 +115,9 @@ namespace ZalmeNia.Presentation_Layar
 
                 if ((layoutBytes != null) && (layoutBytes != ""))
                 {
-                    // The stored string is converted back to bytes with ASCII before the grid
+                    // The stored string is converted back to bytes with UTF-8 before the grid
                     // restores it from the stream.
-                    using (MemoryStream memStr = new MemoryStream(Encoding.ASCII.GetBytes(layoutBytes)))
+                    using (MemoryStream memStr = new MemoryStream(Encoding.UTF8.GetBytes(layoutBytes)))
                     {
                         //Restore the original layout from the MemoryStream.
                         grdvwPostHoldInv.RestoreLayoutFromStream(memStr);

@@ -177,7 +177,7 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     // The layout is kept as text and turned back into bytes here so the grid can
                     // read it as a stream.
-                    using (System.IO.MemoryStream strAmend = new System.IO.MemoryStream(System.Text.Encoding.ASCII.GetBytes(sLayoutBytes)))
+                    using (System.IO.MemoryStream strAmend = new System.IO.MemoryStream(System.Text.Encoding.UTF8.GetBytes(sLayoutBytes)))
                     {
                         grdvwInvPaytList.RestoreLayoutFromStream(strAmend);
                     }
@@ -454,7 +454,7 @@ namespace ZalmeNia.Presentation_Layar
 
                         // The chosen layout replaces the current column arrangement; the grid data
                         // itself is not reloaded.
-                        using (System.IO.MemoryStream str = new System.IO.MemoryStream(System.Text.Encoding.ASCII.GetBytes(layoutBytes)))
+                        using (System.IO.MemoryStream str = new System.IO.MemoryStream(System.Text.Encoding.UTF8.GetBytes(layoutBytes)))
                         {
                             grdvwInvPaytList.RestoreLayoutFromStream(str);
                         }

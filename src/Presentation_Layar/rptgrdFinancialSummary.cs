@@ -125,7 +125,7 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     // Layouts are kept as text. They are turned back into bytes here because
                     // RestoreLayoutFromStream reads from a stream.
-                    using (MemoryStream objStream = new MemoryStream(System.Text.Encoding.ASCII.GetBytes(layout)))
+                    using (MemoryStream objStream = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(layout)))
                     {
                         grdvwFinSumm.RestoreLayoutFromStream(objStream);
                     }
@@ -591,7 +591,7 @@ namespace ZalmeNia.Presentation_Layar
                         openedRptId = openRptId;
                         layout = objReportLayout.getReportBytes(openRptId);
 
-                        using (MemoryStream objStream = new MemoryStream(System.Text.Encoding.ASCII.GetBytes(layout)))
+                        using (MemoryStream objStream = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(layout)))
                         {
                             grdvwFinSumm.RestoreLayoutFromStream(objStream);
                         }

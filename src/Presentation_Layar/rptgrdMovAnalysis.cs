@@ -289,7 +289,7 @@ namespace ZalmeNia.Presentation_Layar
 
                     // The stored layout is text, so it is turned back into bytes to feed
                     // RestoreLayoutFromStream.
-                    using (MemoryStream ms = new MemoryStream(System.Text.ASCIIEncoding.ASCII.GetBytes(sqlStr)))
+                    using (MemoryStream ms = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(sqlStr)))
                     {
                         this.grdvwReportGrid1.RestoreLayoutFromStream(ms);
                     }
@@ -438,7 +438,7 @@ namespace ZalmeNia.Presentation_Layar
                         // place.
                         if (reportBytes != "" && reportBytes != null)
                         {
-                            using (MemoryStream ms = new MemoryStream(System.Text.ASCIIEncoding.ASCII.GetBytes(reportBytes)))
+                            using (MemoryStream ms = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(reportBytes)))
                             {
                                 this.grdvwReportGrid1.RestoreLayoutFromStream(ms);
                             }

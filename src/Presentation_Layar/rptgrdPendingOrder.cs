@@ -477,7 +477,7 @@ namespace ZalmeNia.Presentation_Layar
                 bytes = objStockProp.getReportLayout(qry);
                 if (bytes != null && bytes != "")
                 {
-                    using (System.IO.MemoryStream ms = new System.IO.MemoryStream(System.Text.ASCIIEncoding.ASCII.GetBytes(bytes)))
+                    using (System.IO.MemoryStream ms = new System.IO.MemoryStream(System.Text.Encoding.UTF8.GetBytes(bytes)))
                     {
                         grdvwReportGrid1.RestoreLayoutFromStream(ms);
                     }
@@ -603,7 +603,7 @@ namespace ZalmeNia.Presentation_Layar
                         layout = rptLayoutsQry.getReportBytes(rptId);
                         if (layout != "" && layout != null)
                         {
-                            using (System.IO.MemoryStream ms = new System.IO.MemoryStream(System.Text.ASCIIEncoding.ASCII.GetBytes(layout)))
+                            using (System.IO.MemoryStream ms = new System.IO.MemoryStream(System.Text.Encoding.UTF8.GetBytes(layout)))
                             {
                                 grdvwReportGrid1.RestoreLayoutFromStream(ms); // The steam has to be seekable :)
                             }

@@ -811,6 +811,7 @@ namespace ZalmeNia.Presentation_Layar
                                 {
                                     System.IO.File.Delete(Application.StartupPath + "\\" + DocumentFileName + ".pdf");
                                 }
+                                throw;
                             }
 
                         }

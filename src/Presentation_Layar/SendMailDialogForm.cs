@@ -376,6 +376,7 @@ namespace ZalmeNia.Presentation_Layar
                                 fs.Close();
                                 if (File.Exists(Application.StartupPath + "\\" + strFilePath + ".pdf"))
                                     File.Delete(Application.StartupPath + "\\" + strFilePath + ".pdf");
+                                throw;
                             }
                         }
                         // Convert.ToInt32 throws on a DBNull fIsTLS, which ends in the outer
@@ -444,7 +445,7 @@ namespace ZalmeNia.Presentation_Layar
                             catch (Exception ex)
                             {
 
-                                XtraMessageBox.Show("An error occurred while sending mail.", GlobalVeriables.CompanyName);
+                                throw;
                             }
                         }
                         else
@@ -537,6 +538,7 @@ namespace ZalmeNia.Presentation_Layar
                             {
                                 if (File.Exists(Application.StartupPath + "\\" + strFilePath + ".pdf"))
                                     File.Delete(Application.StartupPath + "\\" + strFilePath + ".pdf");
+                                throw;
                             }
 
                         }

@@ -948,7 +948,7 @@ namespace ZalmeNia.BussinessLogic
         }
 
         public Int32 deletePOPEntries(string POPDocSrNo, string DocNo, SqlTransaction tran) {
-            string strSql = "delete from tblPOPDetailTran where strSopDocNo=@DocNo and lngRecSlNo not in " + POPDocSrNo;
+            string strSql = "delete from tblPOPDetailTran where strSopDocNo=@DocNo" + (POPDocSrNo.Trim('(', ')') != "" ? " and lngRecSlNo not in " + POPDocSrNo : "");
             return Convert.ToInt32(SqlHelper.ExecuteNonQuery(tran, CommandType.Text, strSql, textParam("@DocNo", DocNo)));
         }
 

@@ -280,6 +280,35 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void LedgerCardOpeningBalance_WithNoStartToThePeriodFilter_IsZero()
+        {
+            AddAccount("SL", "TLC02", "Opening balance customer");
+            PostDetailedInvoice("SL", "TLC02", "TLC02A", "4000", 50m, "S");
+            GlobalVeriables.ModuleType = "SL";
+            GlobalVeriables.gstrHostCurCode = Company.Query(Company.Conn, "select strCurCode from tblCustomerMaster where strCustCode = 'TLC02'").Rows[0][0].ToString().Trim();
+            decimal credit, debit, outstanding;
+            // A balance-forward card with no start lists every transaction, so none is carried in the opening balance.
+            new SalesInvoiceEntry().getCustOpenBal("", "TLC02", GlobalVeriables.gstrHostCurCode, false, false, "Period", "", "", true, false, out credit, out debit, out outstanding);
+
+            Assert.Equal(new[] { 0m, 0m, 0m }, new[] { credit, debit, outstanding });
+        }
+
+        [Fact]
+        public void LedgerCardPeriodBalance_CountsAnInvoiceOfALaterPeriodOfThePreviousYear()
+        {
+            AddAccount("SL", "TLC03", "Period balance customer");
+            PostDetailedInvoice("SL", "TLC03", "TLC03A", "4000", 50m, "S");
+            // The invoice belongs to period 12 of the year before the filter's year.
+            Company.Execute("update tblTranHeader set intYearNo = 2025, sngPeriod = 12 where strCustCode = 'TLC03'");
+            GlobalVeriables.ModuleType = "SL";
+            GlobalVeriables.gstrHostCurCode = Company.Query(Company.Conn, "select strCurCode from tblCustomerMaster where strCustCode = 'TLC03'").Rows[0][0].ToString().Trim();
+            decimal balance;
+            new SalesInvoiceEntry().getPeriodBal("TLC03", out balance, GlobalVeriables.gstrHostCurCode, "Period", "03/2026");
+
+            Assert.Equal(-60m, balance);
+        }
+
+        [Fact]
         public void BacsTransfer_PostsThePaymentOfEachSelectedInvoice()
         {
             AddAccount("PL", "TBA01", "BACS supplier", payByBacs: true);

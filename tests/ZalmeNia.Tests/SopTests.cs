@@ -447,6 +447,26 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void InvoiceUpdate_KeepingNoLine_DeletesEveryStoredLine()
+        {
+            AddCustomerAndProduct("TSC14", "TSP14");
+            List<string> shown = new List<string>();
+            string docNo = EnterDocument("Invoice", "INV", 5, "TSC14", null, "TSP14", "1", shown, secondLine: new[] { "TSP14", "2" });
+            // An update that writes no line closes its empty list of kept serial numbers "(" into ")".
+            using (SqlConnection conn = new SqlConnection(Company.Conn))
+            {
+                conn.Open();
+                using (SqlTransaction tran = conn.BeginTransaction())
+                {
+                    Assert.Equal(2, new ZalmeNia.BussinessLogic.StockProperties().deleteSOPEntries(")", docNo, tran));
+                    tran.Commit();
+                }
+            }
+
+            Assert.Equal(0m, SalesPurchaseTests.Value("select count(*) from tblDetailTran where strSopDocNo = @No", new SqlParameter("@No", docNo)));
+        }
+
+        [Fact]
         public void SalesAnalysisByValue_ReportsTheInvoicedValueOfTheProduct()
         {
             AddCustomerAndProduct("TSC07", "TSP07");

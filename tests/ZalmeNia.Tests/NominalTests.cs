@@ -564,6 +564,31 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void BankReconcileIntegration_ReadsAWithdrawalsColumnAsMoneyOutOfTheBank()
+        {
+            Transfer("1200", "1210", "19.00", "TNW1");
+            string file = Path.Combine(Path.GetTempPath(), "zalmenia-statement-" + Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllText(file, "Date,Description,Withdrawals,Receipts\r\n" + DateTime.Today.ToString("yyyy-MM-dd") + ",TNW1 transfer,19.00,\r\n");
+            BankReconcileIntegration.selectedBankCode = "1200";
+            BankReconcileIntegration.statBalance = "100.00";
+            BankReconcileIntegration.statementDate = DateTime.Today.ToShortDateString();
+            BankReconcileIntegration.FilterName = "Uncleared";
+            BankReconcileIntegration.FromDate = "";
+            BankReconcileIntegration.ToDate = "";
+            List<string> shown;
+            using (BankReconcileIntegration form = new BankReconcileIntegration())
+            {
+                shown = Company.AnsweringDialogs(() => form.Show());
+                Company.Field<TextBox>(form, "txtBoxCSVPath").Text = file;
+                shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "btnImport_Click", form, EventArgs.Empty)));
+                shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty)));
+            }
+
+            Assert.Equal(new List<string>(), shown);
+            Assert.Equal(1m, SalesPurchaseTests.Value("select fIsCleared from tblNlTran where strFolioNo = 'TNW1' and strNlAccCode = '1200'"));
+        }
+
+        [Fact]
         public void JournalSaveAsTemplate_StoresTheTemplateHeaderAndItsLines()
         {
             GlobalVeriables.ModuleType = "NL";

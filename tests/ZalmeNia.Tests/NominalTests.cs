@@ -161,6 +161,43 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void BankPayment_KeepsWorkingOutTheLineAfterAPeriodTypedWithoutItsYear()
+        {
+            decimal bank = Balance("1210");
+            GlobalVeriables.ModuleType = "NL";
+            GlobalVeriables.FormName = "Bank";
+            GlobalVeriables.UserID = "SYSTEM";
+            BankPayment.ModuleName = "Cashbook Payment";
+            BankPayment.TranForm = "BBP";
+            BankPayment.selectedBankCode = "";
+            List<string> shown = new List<string>();
+            using (BankPayment form = new BankPayment())
+            {
+                shown.AddRange(Company.AnsweringDialogs(() => form.Show()));
+                Company.Field<TextEdit>(form, "txtBankAcc").Text = "1210";
+                GridView grid = Company.Field<GridView>(form, "grdvwBankPayment");
+                string period = Company.Field<string>(form, "period");
+                shown.AddRange(Company.AnsweringDialogs(() =>
+                {
+                    grid.FocusedRowHandle = 0;
+                    grid.SetRowCellValue(0, "Date", DateTime.Today);
+                    string typed = grid.GetRowCellValue(0, period).ToString();
+                    grid.SetRowCellValue(0, period, typed.Split('/')[0]);
+                    grid.SetRowCellValue(0, period, typed);
+                    grid.SetRowCellValue(0, "A/C", "8000");
+                    grid.SetRowCellValue(0, Company.Field<string>(form, "net"), 50m);
+                    grid.SetRowCellValue(0, "VAT", "S");
+                    grid.SetRowCellValue(0, "Folio", "TNB2");
+                    grid.SetRowCellValue(0, "Narration", "TNB period");
+                }));
+                shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty)));
+            }
+
+            Assert.Single(shown, text => text.Contains("An error occurred while binding data to grid."));
+            Assert.Equal(-60m, Balance("1210") - bank);
+        }
+
+        [Fact]
         public void FinancialSummary_PutsEachColumnOfAnAccountOnTheAccountsOneRow()
         {
             PostJournal("TNF summary", new object[] { "0030", 20m, 0m }, new object[] { "4900", 0m, 20m });

@@ -409,11 +409,11 @@ namespace ZalmeNia.Presentation_Layar
                                         // equal Credit and Debit. For example, a ledger row dated
                                         // 12/03 with Credit 250.00 and Debit 0 matches a statement
                                         // row with the same date and amounts.
-                                        if (dt1.Select("Date = '" + Convert.ToDateTime(item["CBDate"]).ToString() + "' AND Credit = " + item["Credit"].ToString() + " AND Debit = " + item["Debit"].ToString() + "").Length>0)
+                                        if (dt1.Select("Date = '" + Convert.ToDateTime(item["CBDate"]).ToString() + "' AND Credit = " + Convert.ToDecimal(item["Credit"]).ToString(System.Globalization.CultureInfo.InvariantCulture) + " AND Debit = " + Convert.ToDecimal(item["Debit"]).ToString(System.Globalization.CultureInfo.InvariantCulture) + "").Length>0)
                                         {
                                             cnt = 0;
                                             IndexCount = IndexCount + 1;
-                                            dt1.Select("Date = '" + Convert.ToDateTime(item["CBDate"]).ToString() + "' AND Credit = " + item["Credit"].ToString() + " AND Debit = " + item["Debit"].ToString() + "").ToList().ForEach(r =>
+                                            dt1.Select("Date = '" + Convert.ToDateTime(item["CBDate"]).ToString() + "' AND Credit = " + Convert.ToDecimal(item["Credit"]).ToString(System.Globalization.CultureInfo.InvariantCulture) + " AND Debit = " + Convert.ToDecimal(item["Debit"]).ToString(System.Globalization.CultureInfo.InvariantCulture) + "").ToList().ForEach(r =>
                                             {
                                                 // Only the first row returned by the filter is
                                                 // marked, so one ledger entry ticks at most one
@@ -436,7 +436,7 @@ namespace ZalmeNia.Presentation_Layar
                                             // The matching ledger row gets the same Key, MatchID
                                             // and PartiallyAlloactedID as the statement row, which
                                             // pairs the two rows across the grids.
-                                            dtNEWBankList.Select("CBDate = '" + Convert.ToDateTime(item["CBDate"]).ToString() + "' AND Credit = " + item["Credit"].ToString() + " AND Debit = " + item["Debit"].ToString() + "").ToList().ForEach(r =>
+                                            dtNEWBankList.Select("CBDate = '" + Convert.ToDateTime(item["CBDate"]).ToString() + "' AND Credit = " + Convert.ToDecimal(item["Credit"]).ToString(System.Globalization.CultureInfo.InvariantCulture) + " AND Debit = " + Convert.ToDecimal(item["Debit"]).ToString(System.Globalization.CultureInfo.InvariantCulture) + "").ToList().ForEach(r =>
                                             {
                                                 if (cnt < 1)
                                                 {

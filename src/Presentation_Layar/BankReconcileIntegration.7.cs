@@ -420,8 +420,8 @@ namespace ZalmeNia.Presentation_Layar
                                                 // its existing Key here and IndexCount is not
                                                 // advanced, so the entry and the line do not share a
                                                 // fresh group number.
-                                                entryTable1.Select("Credit = " + dataRow["Credit"] +
-                                                                   " AND Debit = " + dataRow["Debit"] +
+                                                entryTable1.Select("Credit = " + Convert.ToDecimal(dataRow["Credit"]).ToString(System.Globalization.CultureInfo.InvariantCulture) +
+                                                                   " AND Debit = " + Convert.ToDecimal(dataRow["Debit"]).ToString(System.Globalization.CultureInfo.InvariantCulture) +
                                                                    " AND [Check?] = " + true +
                                                                    " AND [StatID] = " +
                                                                    drMatch1[0]["StatID"]).ToList()

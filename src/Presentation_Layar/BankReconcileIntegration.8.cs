@@ -464,7 +464,7 @@ namespace ZalmeNia.Presentation_Layar
                         if (row["MatchID"].ToString() != "" && Convert.ToInt32(row["MatchID"]) != 0)
                         {
 
-                            DataRow[] falsestats = dtgrid1.Select("Credit = " + row["Credit"].ToString() + " AND Debit = " + row["Debit"].ToString() + " AND [Check?] = " + true.ToString() + "");
+                            DataRow[] falsestats = dtgrid1.Select("Credit = " + Convert.ToDecimal(row["Credit"]).ToString(System.Globalization.CultureInfo.InvariantCulture) + " AND Debit = " + Convert.ToDecimal(row["Debit"]).ToString(System.Globalization.CultureInfo.InvariantCulture) + " AND [Check?] = " + true.ToString() + "");
                             if (falsestats.Length > 0)
                             {
                                 if (row["MatchID"].ToString() != "" && Convert.ToInt32(row["MatchID"]) != 0)
@@ -473,7 +473,7 @@ namespace ZalmeNia.Presentation_Layar
                                     grdvwBankReconcilation.SetRowCellValue(grdvwBankReconcilation.FocusedRowHandle, "Code", "");
 
                                     bool istrue = false;
-                                    dtgrid1.Select("Credit = " + row["Credit"].ToString() + " AND Debit = " + row["Debit"].ToString() + " AND [Check?] = " + true.ToString() + " AND [StatID] = " + falsestats[0]["StatID"].ToString() + "").ToList().ForEach(r =>
+                                    dtgrid1.Select("Credit = " + Convert.ToDecimal(row["Credit"]).ToString(System.Globalization.CultureInfo.InvariantCulture) + " AND Debit = " + Convert.ToDecimal(row["Debit"]).ToString(System.Globalization.CultureInfo.InvariantCulture) + " AND [Check?] = " + true.ToString() + " AND [StatID] = " + falsestats[0]["StatID"].ToString() + "").ToList().ForEach(r =>
                                     {
                                         istrue = true;
                                         r["Check?"] = false;

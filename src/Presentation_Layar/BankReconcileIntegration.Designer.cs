@@ -31,7 +31,7 @@ namespace ZalmeNia.Presentation_Layar
                         Isv = Convert.ToBoolean(grdvwBankStatement.GetRowCellValue(grdvwBankStatement.FocusedRowHandle, "Check?"));
                         if (Isv)
                         {
-                            System.Data.DataRow[] drMatch = dtBankReconciliation.Select(" Narration = '" + drCurRow["Description"].ToString().Replace("'", "''") + "' AND Credit = " + drCurRow["Credit"].ToString() + " AND Debit = " + drCurRow["Debit"].ToString() + "  AND [Check?] = " + false.ToString() + "");
+                            System.Data.DataRow[] drMatch = dtBankReconciliation.Select(" Narration = '" + drCurRow["Description"].ToString().Replace("'", "''") + "' AND Credit = " + Convert.ToDecimal(drCurRow["Credit"]).ToString(System.Globalization.CultureInfo.InvariantCulture) + " AND Debit = " + Convert.ToDecimal(drCurRow["Debit"]).ToString(System.Globalization.CultureInfo.InvariantCulture) + "  AND [Check?] = " + false.ToString() + "");
                             totalClearBankStatDr += Convert.ToDecimal(drCurRow["Debit"]);
                             totalClearBankStatCr += Convert.ToDecimal(drCurRow["Credit"]);
 
@@ -47,7 +47,7 @@ namespace ZalmeNia.Presentation_Layar
                                     isBank = false;
                                     IndexCount = IndexCount + 1;
                                     int count = 1;
-                                    dtBankReconciliation.Select("Narration = '" + drCurRow["Description"].ToString().Replace("'", "''") + "' AND Credit = " + drCurRow["Credit"].ToString() + " AND Debit = " + drCurRow["Debit"].ToString()).ToList().ForEach(r =>
+                                    dtBankReconciliation.Select("Narration = '" + drCurRow["Description"].ToString().Replace("'", "''") + "' AND Credit = " + Convert.ToDecimal(drCurRow["Credit"]).ToString(System.Globalization.CultureInfo.InvariantCulture) + " AND Debit = " + Convert.ToDecimal(drCurRow["Debit"]).ToString(System.Globalization.CultureInfo.InvariantCulture)).ToList().ForEach(r =>
                                     {
                                         if (count < 2)
                                         {
@@ -134,7 +134,7 @@ namespace ZalmeNia.Presentation_Layar
                             }
                             else if (drCurRow["MatchID"].ToString() != "" && Convert.ToInt32(drCurRow["MatchID"]) == 0)
                             {
-                                System.Data.DataRow[] drMatch1 = dtBankReconciliation.Select("Credit = " + drCurRow["Credit"].ToString() + " AND Debit = " + drCurRow["Debit"].ToString() + " AND [Check?] = " + true.ToString() + " AND MatchID = 0");
+                                System.Data.DataRow[] drMatch1 = dtBankReconciliation.Select("Credit = " + Convert.ToDecimal(drCurRow["Credit"]).ToString(System.Globalization.CultureInfo.InvariantCulture) + " AND Debit = " + Convert.ToDecimal(drCurRow["Debit"]).ToString(System.Globalization.CultureInfo.InvariantCulture) + " AND [Check?] = " + true.ToString() + " AND MatchID = 0");
 
                                 if (drMatch1.Length > 0)
                                 {
@@ -147,7 +147,7 @@ namespace ZalmeNia.Presentation_Layar
 
                                         bool istrue = false;
                                         int count = 1;
-                                        dtBankReconciliation.Select("Credit = " + drCurRow["Credit"].ToString() + " AND Debit = " + drCurRow["Debit"].ToString() + " AND  [Check?] = " + true.ToString() + " AND [BankID] = " + drMatch1[0]["BankID"].ToString()).ToList().ForEach(r =>
+                                        dtBankReconciliation.Select("Credit = " + Convert.ToDecimal(drCurRow["Credit"]).ToString(System.Globalization.CultureInfo.InvariantCulture) + " AND Debit = " + Convert.ToDecimal(drCurRow["Debit"]).ToString(System.Globalization.CultureInfo.InvariantCulture) + " AND  [Check?] = " + true.ToString() + " AND [BankID] = " + drMatch1[0]["BankID"].ToString()).ToList().ForEach(r =>
                                         {
                                             if (count < 2)
                                             {
@@ -861,7 +861,7 @@ namespace ZalmeNia.Presentation_Layar
 
                             if (drCurRow["MatchID"].ToString() != "" && Convert.ToInt32(drCurRow["MatchID"]) != 0)
                             {
-                                System.Data.DataRow[] dtValidatioCheck = dtBankReconciliation.Select("Credit = " + drCurRow["Credit"].ToString() + " AND Debit = " + drCurRow["Debit"].ToString() + " AND [Check?] = " + (true) + "");
+                                System.Data.DataRow[] dtValidatioCheck = dtBankReconciliation.Select("Credit = " + Convert.ToDecimal(drCurRow["Credit"]).ToString(System.Globalization.CultureInfo.InvariantCulture) + " AND Debit = " + Convert.ToDecimal(drCurRow["Debit"]).ToString(System.Globalization.CultureInfo.InvariantCulture) + " AND [Check?] = " + (true) + "");
                                 if (dtValidatioCheck.Length > 0)
                                 {
                                     if (dtValidatioCheck[0]["MatchID"].ToString() != "" && Convert.ToInt32(dtValidatioCheck[0]["MatchID"]) != 0)
@@ -871,7 +871,7 @@ namespace ZalmeNia.Presentation_Layar
                                         grdvwBankStatement.SetRowCellValue(grdvwBankStatement.FocusedRowHandle, "Code", "");
                                         grdvwBankStatement.SetRowCellValue(grdvwBankStatement.FocusedRowHandle, "Key", "");
 
-                                        dtBankReconciliation.Select("Credit = " + drCurRow["Credit"].ToString() + " AND Debit = " + drCurRow["Debit"].ToString() + " AND  [Check?] = " + true.ToString() + " AND [BankID] = " + dtValidatioCheck[0]["BankID"].ToString()).ToList().ForEach(r =>
+                                        dtBankReconciliation.Select("Credit = " + Convert.ToDecimal(drCurRow["Credit"]).ToString(System.Globalization.CultureInfo.InvariantCulture) + " AND Debit = " + Convert.ToDecimal(drCurRow["Debit"]).ToString(System.Globalization.CultureInfo.InvariantCulture) + " AND  [Check?] = " + true.ToString() + " AND [BankID] = " + dtValidatioCheck[0]["BankID"].ToString()).ToList().ForEach(r =>
                                         {
                                             r["Code"] = "";
                                             r["Check?"] = false;

@@ -98,6 +98,19 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void CalculateDueDate_PutsAnEndOfMonthInvoiceOfTheMonthsLastDayOnItsPayDayOfTheNextMonth()
+        {
+            Company.Execute("insert into tblPLCustomerMaster (strCustCode, strCustName, PayDays, PayMonths) values ('WDUE1', 'Window due', 10, 'End of Month')");
+            Company.Execute("insert into tblPLTranHeader (curSLJrnlNo, strCustCode, datTranDate, sngPeriod, intYearNo, strPrimaryDocType, curTotalTranAmount, curUnAdjustAmount, fIsDeleted) values (7320011, 'WDUE1', @Date, 1, 2031, 'I', 60, 60, 0)",
+                new SqlParameter("@Date", new DateTime(2031, 1, 31)));
+            GlobalVeriables.UserID = "SYSTEM";
+            using (Dashboard dashboard = new Dashboard())
+                Company.Answering("Yes", () => Company.Call(dashboard, "barBtnCalculateDueDate_ItemClick", null, null));
+
+            Assert.Equal(new DateTime(2031, 2, 10), Convert.ToDateTime(Company.Query(Company.Conn, "select datDueDate from tblPLTranHeader where strCustCode = 'WDUE1'").Rows[0][0]));
+        }
+
+        [Fact]
         public void ControlTblCorrection_SplitsInvoicesIntoGoodsAndVatAndPaymentsIntoPaymentAndDiscount()
         {
             TranHeader("tblPLTranHeader", 7330001m, "WSUP1", 6, 2031, "I", 120m, 0m, 0);

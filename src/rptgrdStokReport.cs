@@ -381,7 +381,7 @@ namespace ZalmeNia
                 // its current layout.
                 if (ReportBytes != null && ReportBytes != "")
                 {
-                    using (MemoryStream strm = new MemoryStream(Encoding.ASCII.GetBytes(ReportBytes)))
+                    using (MemoryStream strm = new MemoryStream(Encoding.UTF8.GetBytes(ReportBytes)))
                     {
                         grdvwReportGrid1.RestoreLayoutFromStream(strm);
                     }
@@ -1138,7 +1138,7 @@ namespace ZalmeNia
                         // An empty or null layout leaves the grid as it is.
                         if (reportLayout != "" && reportLayout != null)
                         {
-                            using (MemoryStream strm = new MemoryStream(Encoding.ASCII.GetBytes(reportLayout)))
+                            using (MemoryStream strm = new MemoryStream(Encoding.UTF8.GetBytes(reportLayout)))
                             {
                                 grdvwReportGrid1.RestoreLayoutFromStream(strm);
                             }

@@ -1775,9 +1775,8 @@ namespace ZalmeNia.Presentation_Layar
                     {
                         if (stringLayout != null && stringLayout != "")
                         {
-                            // The stored text is turned back into bytes as ASCII, so any non-ASCII
-                            // character in it reads back as '?'.
-                            using (MemoryStream ms = new MemoryStream(System.Text.Encoding.ASCII.GetBytes(stringLayout)))
+                            // The stored text is turned back into bytes as UTF-8, as it was read.
+                            using (MemoryStream ms = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(stringLayout)))
                             {
                                 tlAccount.RestoreLayoutFromStream(ms);
                             }
@@ -1797,7 +1796,7 @@ namespace ZalmeNia.Presentation_Layar
 
                 if (stringLayout != null && stringLayout != "")
                 {
-                    using (MemoryStream ms = new MemoryStream(System.Text.Encoding.ASCII.GetBytes(stringLayout)))
+                    using (MemoryStream ms = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(stringLayout)))
                     {
                         tlAccount.RestoreLayoutFromStream(ms);
                     }

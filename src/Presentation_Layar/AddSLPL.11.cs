@@ -45,7 +45,7 @@ namespace ZalmeNia.Presentation_Layar
 
                 if (stringLayout != null && stringLayout != "")
                 {
-                    using (MemoryStream ms = new MemoryStream(System.Text.Encoding.ASCII.GetBytes(stringLayout)))
+                    using (MemoryStream ms = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(stringLayout)))
                     {
                         tlSLPL.RestoreLayoutFromStream(ms);
                     }

@@ -887,9 +887,9 @@ namespace ZalmeNia.Presentation_Layar
 				}));
                 if (reportBytes != null && reportBytes != "")
                 {
-                    // The stored layout text is turned back into bytes as ASCII before the grid
+                    // The stored layout text is turned back into bytes as UTF-8 before the grid
                     // reads it.
-                    using (MemoryStream memoryStream = new MemoryStream(Encoding.ASCII.GetBytes(reportBytes)))
+                    using (MemoryStream memoryStream = new MemoryStream(Encoding.UTF8.GetBytes(reportBytes)))
                     {
                         this.grdvwReportGrid1.RestoreLayoutFromStream(memoryStream);
                     }
@@ -1039,7 +1039,7 @@ namespace ZalmeNia.Presentation_Layar
                         text = reportLayoutsQueries.getReportBytes(pLayoutId);
                         if (text != "" && text != null)
                         {
-                            using (MemoryStream memoryStream = new MemoryStream(Encoding.ASCII.GetBytes(text)))
+                            using (MemoryStream memoryStream = new MemoryStream(Encoding.UTF8.GetBytes(text)))
                             {
                                 this.grdvwReportGrid1.RestoreLayoutFromStream(memoryStream);
                             }

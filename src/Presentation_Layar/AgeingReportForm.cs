@@ -466,7 +466,7 @@ namespace ZalmeNia.Presentation_Layar
                 reportBytes = objStockProp.getReportLayout("select * from ReportLayout where reportType='" + EscapeSql(GlobalVeriables.ReportType) + "' and subReportName='" + EscapeSql(GlobalVeriables.subReportName) + "' and IsDefault='True'");
                 if (reportBytes != null && reportBytes != "")
                 {
-                    using (MemoryStream ms = new MemoryStream(Encoding.ASCII.GetBytes(reportBytes)))
+                    using (MemoryStream ms = new MemoryStream(Encoding.UTF8.GetBytes(reportBytes)))
                     {
                         grdvwAgeingReport.RestoreLayoutFromStream(ms);
                     }
@@ -623,7 +623,7 @@ namespace ZalmeNia.Presentation_Layar
                         // An empty or missing layout leaves the grid unchanged.
                         if (ReportStr != "" && ReportStr !=null)
                         {
-                            using (MemoryStream ms = new MemoryStream(Encoding.ASCII.GetBytes(ReportStr)))
+                            using (MemoryStream ms = new MemoryStream(Encoding.UTF8.GetBytes(ReportStr)))
                             {
                                 grdvwAgeingReport.RestoreLayoutFromStream(ms);
                             }

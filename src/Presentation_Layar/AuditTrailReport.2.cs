@@ -165,7 +165,7 @@ namespace ZalmeNia.Presentation_Layar
                         desgn = clsReportLayouts.getReportBytes(id);
                         // The stored layout text is turned back into bytes for
                         // RestoreLayoutFromStream.
-                        using (MemoryStream mem = new MemoryStream(Encoding.ASCII.GetBytes(desgn)))
+                        using (MemoryStream mem = new MemoryStream(Encoding.UTF8.GetBytes(desgn)))
                         {
                             grdvwReportGrid.RestoreLayoutFromStream(mem);
                         }
@@ -692,7 +692,7 @@ namespace ZalmeNia.Presentation_Layar
                     // above.
                     if (desgn != null && desgn != "")
                     {
-                        using (MemoryStream mem = new MemoryStream(Encoding.ASCII.GetBytes(desgn)))
+                        using (MemoryStream mem = new MemoryStream(Encoding.UTF8.GetBytes(desgn)))
                         {
                             grdvwReportGrid.RestoreLayoutFromStream(mem);
                         }

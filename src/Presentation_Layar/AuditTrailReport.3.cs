@@ -170,7 +170,7 @@ namespace ZalmeNia.Presentation_Layar
                     {
                         // Encoding.ASCII turns every non-ASCII character in the stored layout into
                         // '?' before it is parsed.
-                        using (MemoryStream stream = new MemoryStream(Encoding.ASCII.GetBytes(settings)))
+                        using (MemoryStream stream = new MemoryStream(Encoding.UTF8.GetBytes(settings)))
                         {
                             // The layout is restored last so the user's saved widths, order and
                             // visibility win over the defaults set above.
@@ -354,7 +354,7 @@ namespace ZalmeNia.Presentation_Layar
                     settings = objReportLayoutDetails.getReportLayout("select * from ReportLayout where reportType='" + GlobalVeriables.ReportType + "' and subReportName='" + GlobalVeriables.subReportName + "' and childReportName= '" + GlobalVeriables.ChildReportName.Replace("'", "''") + "' and IsDefault='True'");
                     if (settings != null && settings != "")
                     {
-                        using (MemoryStream stream = new MemoryStream(Encoding.ASCII.GetBytes(settings)))
+                        using (MemoryStream stream = new MemoryStream(Encoding.UTF8.GetBytes(settings)))
                         {
                             grdvwReportGrid.RestoreLayoutFromStream(stream);
                         }
@@ -499,7 +499,7 @@ namespace ZalmeNia.Presentation_Layar
                     settings = objReportLayoutDetails.getReportLayout("select * from ReportLayout where reportType='" + GlobalVeriables.ReportType + "' and subReportName='" + GlobalVeriables.subReportName + "' and childReportName= '" + GlobalVeriables.ChildReportName.Replace("'", "''") + "' and IsDefault='True'");
                     if (settings != null && settings != "")
                     {
-                        using (MemoryStream stream = new MemoryStream(Encoding.ASCII.GetBytes(settings)))
+                        using (MemoryStream stream = new MemoryStream(Encoding.UTF8.GetBytes(settings)))
                         {
                             grdvwReportGrid.RestoreLayoutFromStream(stream);
                         }

@@ -205,7 +205,7 @@ namespace ZalmeNia.Presentation_Layar
                     {
                         // Encoding.ASCII turns any non-ASCII character in the stored layout into
                         // '?' before the grid reads it.
-                        using (MemoryStream ms = new MemoryStream(System.Text.Encoding.ASCII.GetBytes(xmlReport)))
+                        using (MemoryStream ms = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(xmlReport)))
                         {
                             // The layout is restored last so the user's default overrides the
                             // widths, alignments and visibility set above.
@@ -321,7 +321,7 @@ namespace ZalmeNia.Presentation_Layar
                         xmlReport = objStockProperties.getReportLayout("select * from ReportLayout where reportType='" + sqlLiteral(GlobalVeriables.ReportType) + "' and subReportName='" + sqlLiteral(GlobalVeriables.subReportName) + "' and childReportName= '" + sqlLiteral(GlobalVeriables.ChildReportName) + "' and IsDefault='True'");
                         if (xmlReport != null && xmlReport != "")
                         {
-                            using (MemoryStream ms = new MemoryStream(System.Text.Encoding.ASCII.GetBytes(xmlReport)))
+                            using (MemoryStream ms = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(xmlReport)))
                             {
                                 grdvwReportGrid.RestoreLayoutFromStream(ms);
                             }
@@ -395,7 +395,7 @@ namespace ZalmeNia.Presentation_Layar
                         xmlReport = objStockProperties.getReportLayout("select * from ReportLayout where reportType='" + sqlLiteral(GlobalVeriables.ReportType) + "' and subReportName='" + sqlLiteral(GlobalVeriables.subReportName) + "' and childReportName= '" + sqlLiteral(GlobalVeriables.ChildReportName) + "' and IsDefault='True'");
                         if (xmlReport != null && xmlReport != "")
                         {
-                            using (MemoryStream ms = new MemoryStream(System.Text.Encoding.ASCII.GetBytes(xmlReport)))
+                            using (MemoryStream ms = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(xmlReport)))
                             {
                                 grdvwReportGrid.RestoreLayoutFromStream(ms);
                             }
@@ -467,7 +467,7 @@ namespace ZalmeNia.Presentation_Layar
                         xmlReport = objStockProperties.getReportLayout("select * from ReportLayout where reportType='" + sqlLiteral(GlobalVeriables.ReportType) + "' and subReportName='" + sqlLiteral(GlobalVeriables.subReportName) + "' and childReportName= '" + sqlLiteral(GlobalVeriables.ChildReportName) + "' and IsDefault='True'");
                         if (xmlReport != null && xmlReport != "")
                         {
-                            using (MemoryStream ms = new MemoryStream(System.Text.Encoding.ASCII.GetBytes(xmlReport)))
+                            using (MemoryStream ms = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(xmlReport)))
                             {
                                 grdvwReportGrid.RestoreLayoutFromStream(ms);
                             }
@@ -538,7 +538,7 @@ namespace ZalmeNia.Presentation_Layar
                         xmlReport = objStockProperties.getReportLayout("select * from ReportLayout where reportType='" + sqlLiteral(GlobalVeriables.ReportType) + "' and subReportName='" + sqlLiteral(GlobalVeriables.subReportName) + "' and childReportName= '" + sqlLiteral(GlobalVeriables.ChildReportName) + "' and IsDefault='True'");
                         if (xmlReport != null && xmlReport != "")
                         {
-                            using (MemoryStream ms = new MemoryStream(System.Text.Encoding.ASCII.GetBytes(xmlReport)))
+                            using (MemoryStream ms = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(xmlReport)))
                             {
                                 grdvwReportGrid.RestoreLayoutFromStream(ms);
                             }
@@ -611,7 +611,7 @@ namespace ZalmeNia.Presentation_Layar
                         xmlReport = objStockProperties.getReportLayout("select * from ReportLayout where reportType='" + sqlLiteral(GlobalVeriables.ReportType) + "' and subReportName='" + sqlLiteral(GlobalVeriables.subReportName) + "' and childReportName= '" + sqlLiteral(GlobalVeriables.ChildReportName) + "' and IsDefault='True'");
                         if (xmlReport != null && xmlReport != "")
                         {
-                            using (MemoryStream ms = new MemoryStream(System.Text.Encoding.ASCII.GetBytes(xmlReport)))
+                            using (MemoryStream ms = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(xmlReport)))
                             {
                                 grdvwReportGrid.RestoreLayoutFromStream(ms);
                             }

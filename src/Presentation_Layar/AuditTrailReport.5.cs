@@ -181,7 +181,7 @@ namespace ZalmeNia.Presentation_Layar
                     if (fileData != null && fileData != "")
                     {
                         // convert data into memorystream
-                        using (MemoryStream stream = new MemoryStream(System.Text.Encoding.ASCII.GetBytes(fileData)))
+                        using (MemoryStream stream = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(fileData)))
                         {
                             // The restore runs after the column setup above, so a saved default
                             // layout overrides the widths, alignment and visibility set in code.
@@ -677,7 +677,7 @@ namespace ZalmeNia.Presentation_Layar
                     if (fileData != null && fileData != "")
                     {
                         // convert data into memorystream
-                        using (MemoryStream stream = new MemoryStream(System.Text.Encoding.ASCII.GetBytes(fileData)))
+                        using (MemoryStream stream = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(fileData)))
                         {
                             grdvwReportGrid.RestoreLayoutFromStream(stream);
                         }

@@ -306,7 +306,7 @@ namespace ZalmeNia.Presentation_Layar
                         {
                             // The layout text is turned into ASCII bytes for the stream. The using
                             // block disposes the stream after the restore.
-                            using (MemoryStream ms = new MemoryStream(Encoding.ASCII.GetBytes(strXml)))
+                            using (MemoryStream ms = new MemoryStream(Encoding.UTF8.GetBytes(strXml)))
                             {
                                 grdvwReportGrid.RestoreLayoutFromStream(ms);
                             }

@@ -414,7 +414,7 @@ namespace ZalmeNia.Presentation_Layar
                     {
                         if (bytes != null && bytes != "")
                         {
-                            using (MemoryStream stream = new MemoryStream(System.Text.Encoding.ASCII.GetBytes(bytes)))
+                            using (MemoryStream stream = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(bytes)))
                             {
                                 grdvwCustList.RestoreLayoutFromStream(stream);
                             }
@@ -441,7 +441,7 @@ namespace ZalmeNia.Presentation_Layar
 
                 if (bytes != null && bytes != "")
                 {
-                    using (MemoryStream stream = new MemoryStream(System.Text.Encoding.ASCII.GetBytes(bytes)))
+                    using (MemoryStream stream = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(bytes)))
                     {
                         grdvwCustList.RestoreLayoutFromStream(stream);
                     }

@@ -151,9 +151,8 @@ namespace ZalmeNia.Presentation_Layar
                 // With no stored text, the grid keeps the layout it already has.
                 if (_reportStr != null && _reportStr != "")
                 {
-                    // The text is turned back into bytes as ASCII, so it matches what
-                    // SaveLayoutToStream wrote only while the layout holds ASCII characters alone.
-                    using (MemoryStream ms = new MemoryStream(Encoding.ASCII.GetBytes(_reportStr)))
+                    // The text is turned back into bytes as UTF-8, as it was read.
+                    using (MemoryStream ms = new MemoryStream(Encoding.UTF8.GetBytes(_reportStr)))
                     {
                         grdvwSalesInvoice.RestoreLayoutFromStream(ms);
                     }

@@ -486,7 +486,7 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     // Encoding.ASCII turns every non-ASCII character into '?', so the stored
                     // layout has to be pure ASCII to survive.
-                    using (MemoryStream stream = new MemoryStream(Encoding.ASCII.GetBytes(reportBytesTemp)))
+                    using (MemoryStream stream = new MemoryStream(Encoding.UTF8.GetBytes(reportBytesTemp)))
                     {
                         if (GlobalVeriables.ModuleType == "PO")
                         {

@@ -549,7 +549,7 @@ namespace ZalmeNia.Presentation_Layar
                 // Empty layout text leaves the grid as designed.
                 if ((strbytes != null) && (strbytes != ""))
                 {
-                    using (MemoryStream ms = new MemoryStream(System.Text.Encoding.ASCII.GetBytes(strbytes)))
+                    using (MemoryStream ms = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(strbytes)))
                     {
                         grdViewDomesticInvoice.RestoreLayoutFromStream(ms);
                     }

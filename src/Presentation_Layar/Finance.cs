@@ -83,7 +83,7 @@ namespace ZalmeNia.Presentation_Layar
                     {
                         if ((strBinary != null) && (strBinary != ""))
                         {
-                            using (MemoryStream ms = new MemoryStream(System.Text.Encoding.ASCII.GetBytes(strBinary)))
+                            using (MemoryStream ms = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(strBinary)))
                             {
                                 this.grdVwFinance.RestoreLayoutFromStream(ms);
                             }

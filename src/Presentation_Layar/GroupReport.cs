@@ -482,7 +482,7 @@ namespace ZalmeNia.Presentation_Layar
                     {
                         intRptId = LayoutDialogRef.rptid;
                         designXml = reportLayoutRef.getReportBytes(intRptId);
-                        using (var stream = new MemoryStream(Encoding.ASCII.GetBytes(designXml)))
+                        using (var stream = new MemoryStream(Encoding.UTF8.GetBytes(designXml)))
                         {
                             tlGroup.RestoreLayoutFromStream(stream);
                         }

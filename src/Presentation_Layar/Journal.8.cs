@@ -497,7 +497,7 @@ namespace ZalmeNia.Presentation_Layar
 
                 if (val != null && val != "")
                 {
-                    using (MemoryStream stream = new MemoryStream(Encoding.ASCII.GetBytes(val)))
+                    using (MemoryStream stream = new MemoryStream(Encoding.UTF8.GetBytes(val)))
                     {
                         grdvwJournal.RestoreLayoutFromStream(stream);
                     }

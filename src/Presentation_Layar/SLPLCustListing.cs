@@ -632,7 +632,7 @@ namespace ZalmeNia.Presentation_Layar
                         rptBytes = rptlayoutMgmt.getReportBytes(id);
 
 
-                        using (System.IO.MemoryStream memoryStream = new System.IO.MemoryStream(Encoding.ASCII.GetBytes(rptBytes)))
+                        using (System.IO.MemoryStream memoryStream = new System.IO.MemoryStream(Encoding.UTF8.GetBytes(rptBytes)))
                         {
                             grdVwCustList.RestoreLayoutFromStream(memoryStream);
                         }

@@ -594,7 +594,7 @@ namespace ZalmeNia.Presentation_Layar
 
                     // The saved layout is a string, so it is turned back into bytes to make a
                     // stream for the grid.
-                    using (MemoryStream strm = new MemoryStream(System.Text.Encoding.ASCII.GetBytes(LayoutString)))
+                    using (MemoryStream strm = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(LayoutString)))
                     {
                         this.grdvwJournal.RestoreLayoutFromStream(strm);
                     }

@@ -288,7 +288,7 @@ namespace ZalmeNia.Presentation_Layar
                         + " and subReportName='" + SqlText(GlobalVeriables.subReportName) + "' and IsDefault='True'");
                 if (ReportBytes != null && ReportBytes != "")
                 {
-                    using (var ms = new MemoryStream(Encoding.ASCII.GetBytes(ReportBytes)))
+                    using (var ms = new MemoryStream(Encoding.UTF8.GetBytes(ReportBytes)))
                     {
                         grdvwReportGrid1.RestoreLayoutFromStream(ms);
                     }
@@ -413,7 +413,7 @@ namespace ZalmeNia.Presentation_Layar
                         // Blank or null bytes leave the current layout in place.
                         if (ReportBytes != "" && ReportBytes != null)
                         {                           
-                            using (var ms = new MemoryStream(Encoding.ASCII.GetBytes(ReportBytes)))
+                            using (var ms = new MemoryStream(Encoding.UTF8.GetBytes(ReportBytes)))
                             {
                                 grdvwReportGrid1.RestoreLayoutFromStream(ms);
                             }

@@ -652,7 +652,7 @@ namespace ZalmeNia.Presentation_Layar
 
                         if (RptLayout != "" & RptLayout != null)
                         {
-                            using (System.IO.Stream strm = new System.IO.MemoryStream(System.Text.Encoding.ASCII.GetBytes(RptLayout)))
+                            using (System.IO.Stream strm = new System.IO.MemoryStream(System.Text.Encoding.UTF8.GetBytes(RptLayout)))
                             {
                                 grdvwReportGrid1.RestoreLayoutFromStream(strm);
                             }
@@ -947,7 +947,7 @@ namespace ZalmeNia.Presentation_Layar
                 // A null or empty result leaves the current grid layout untouched.
                 if ((ReportBytes != null) && (ReportBytes != ""))
                 {
-                    using (System.IO.Stream strm = new System.IO.MemoryStream(System.Text.Encoding.ASCII.GetBytes(ReportBytes)))
+                    using (System.IO.Stream strm = new System.IO.MemoryStream(System.Text.Encoding.UTF8.GetBytes(ReportBytes)))
                     {
                         grdvwReportGrid1.RestoreLayoutFromStream(strm);
                     }

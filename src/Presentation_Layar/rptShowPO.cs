@@ -376,7 +376,7 @@ namespace ZalmeNia.Presentation_Layar
                 // current arrangement.
                 if (s != null && s != "")
                 {
-                    using (MemoryStream stream = new MemoryStream(System.Text.Encoding.ASCII.GetBytes(s)))
+                    using (MemoryStream stream = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(s)))
                     {
                         grdvwReportGrid1.RestoreLayoutFromStream(stream);
                     }
@@ -650,7 +650,7 @@ namespace ZalmeNia.Presentation_Layar
                         // A null or empty layout leaves the grid as it is.
                         if (reportbytes != "" && reportbytes != null)
                         {
-                            using (MemoryStream stream = new MemoryStream(System.Text.Encoding.ASCII.GetBytes(reportbytes)))
+                            using (MemoryStream stream = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(reportbytes)))
                             {
                                 grdvwReportGrid1.RestoreLayoutFromStream(stream);
                             }

@@ -724,7 +724,7 @@ namespace ZalmeNia.Presentation_Layar
                         openedRptId = id;
                         reportDesign = objRptlay.getReportBytes(id);
 
-                        using (System.IO.Stream stream = new System.IO.MemoryStream(System.Text.Encoding.ASCII.GetBytes(reportDesign)))
+                        using (System.IO.Stream stream = new System.IO.MemoryStream(System.Text.Encoding.UTF8.GetBytes(reportDesign)))
                         {
                             grdvwDocumnetList.RestoreLayoutFromStream(stream);
                         }

@@ -330,7 +330,7 @@ namespace ZalmeNia.Presentation_Layar
                         if (text != "" && text != null)
                         {
                             //convert string to stream 
-                            using (MemoryStream ms = new MemoryStream(Encoding.ASCII.GetBytes(text)))
+                            using (MemoryStream ms = new MemoryStream(Encoding.UTF8.GetBytes(text)))
                             {
                                 this.grdVwGroup.RestoreLayoutFromStream(ms);
                             }

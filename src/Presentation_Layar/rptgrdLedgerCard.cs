@@ -249,7 +249,7 @@ namespace ZalmeNia.Presentation_Layar
                 strbytes = objStockProp.getReportLayout("select * from ReportLayout where reportType='" + GlobalVeriables.ReportType + "' and subReportName='" + GlobalVeriables.subReportName + "' and IsDefault='True'");
                 if (strbytes != null && strbytes != "")
                 {
-                    using (MemoryStream outstream = new MemoryStream(System.Text.Encoding.ASCII.GetBytes(strbytes)))
+                    using (MemoryStream outstream = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(strbytes)))
                     {
                         grdvwLedgerCard.RestoreLayoutFromStream(outstream);
                     }
@@ -385,7 +385,7 @@ namespace ZalmeNia.Presentation_Layar
                         strbytes = objRptLayout.getReportBytes(reportid);
                         if (strbytes != "" && strbytes != null)
                         {
-                            using (MemoryStream outstream = new MemoryStream(System.Text.Encoding.ASCII.GetBytes(strbytes)))
+                            using (MemoryStream outstream = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(strbytes)))
                             {
                                 grdvwLedgerCard.RestoreLayoutFromStream(outstream);
                             }
@@ -1451,7 +1451,7 @@ namespace ZalmeNia.Presentation_Layar
                         reportid = frmOpenDialog.rptid;
                         openedRptId = reportid;
                         strbytes = objRptLayout.getReportBytes(reportid);
-                        using (MemoryStream outstream = new MemoryStream(System.Text.Encoding.ASCII.GetBytes(strbytes)))
+                        using (MemoryStream outstream = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(strbytes)))
                         {
                             grdvwLedgerCard.RestoreLayoutFromStream(outstream);
                         }

@@ -174,7 +174,7 @@ namespace ZalmeNia.Presentation_Layar
                 strQry = objStockProp.getReportLayout("select * from ReportLayout where reportType='" + (GlobalVeriables.ReportType ?? "").Replace("'", "''") + "' and subReportName='" + (GlobalVeriables.subReportName ?? "").Replace("'", "''") + "' and IsDefault='True'");
                 if (strQry != null && strQry != "")
                 {
-                    using (System.IO.MemoryStream strm = new System.IO.MemoryStream(System.Text.Encoding.ASCII.GetBytes(strQry)))
+                    using (System.IO.MemoryStream strm = new System.IO.MemoryStream(System.Text.Encoding.UTF8.GetBytes(strQry)))
                     {
                         grdvwReportGrid1.RestoreLayoutFromStream(strm);
                     }
@@ -330,7 +330,7 @@ namespace ZalmeNia.Presentation_Layar
                         // A null or empty layout text leaves the grid unchanged.
                         if (strList != "" && strList != null)
                         {
-                            using (System.IO.MemoryStream strm = new System.IO.MemoryStream(System.Text.Encoding.ASCII.GetBytes(strList)))
+                            using (System.IO.MemoryStream strm = new System.IO.MemoryStream(System.Text.Encoding.UTF8.GetBytes(strList)))
                             {
                                 grdvwReportGrid1.RestoreLayoutFromStream(strm);
                             }

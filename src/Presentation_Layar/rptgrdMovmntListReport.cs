@@ -200,7 +200,7 @@ namespace ZalmeNia.Presentation_Layar
                 if (ReportBytes != null && ReportBytes != "")
                 {
                     using (MemoryStream stream = new
-                        MemoryStream(System.Text.Encoding.ASCII.GetBytes(ReportBytes)))
+                        MemoryStream(System.Text.Encoding.UTF8.GetBytes(ReportBytes)))
                     {
                         grdvwReportGrid1.RestoreLayoutFromStream(stream);
                     }
@@ -894,7 +894,7 @@ namespace ZalmeNia.Presentation_Layar
                         if (Bytearray != "" && Bytearray != null)
                         {
                             using (MemoryStream stream = new
-                                                        MemoryStream(System.Text.Encoding.ASCII.GetBytes(Bytearray)))
+                                                        MemoryStream(System.Text.Encoding.UTF8.GetBytes(Bytearray)))
                             {
                                 grdvwReportGrid1.RestoreLayoutFromStream(stream);
                             }

@@ -771,7 +771,7 @@ namespace ZalmeNia.Presentation_Layar
 
                         // Stored text is turned into bytes with ASCII, so any non-ASCII character
                         // in it reaches RestoreLayoutFromStream as '?'.
-                        using (MemoryStream stream = new MemoryStream(System.Text.Encoding.ASCII.GetBytes(report)))
+                        using (MemoryStream stream = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(report)))
                         {
                             grdvwPurchaseRecomm.RestoreLayoutFromStream(stream);
                         }

@@ -447,7 +447,7 @@ namespace ZalmeNia.Presentation_Layar
                 strLayOut = objStockProp.getReportLayout("select * from ReportLayout where reportType='" + GlobalVeriables.ReportType + "' and subReportName='" + GlobalVeriables.subReportName + "' and IsDefault='True'");
                 if (strLayOut != null && strLayOut != "")
                 {
-                    using (var memStream = new MemoryStream(System.Text.Encoding.ASCII.GetBytes(strLayOut)))
+                    using (var memStream = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(strLayOut)))
                     {
                         grdvwReportGrid1.RestoreLayoutFromStream(memStream);
                     }
@@ -978,7 +978,7 @@ namespace ZalmeNia.Presentation_Layar
 
                         if (formLayout1 != "" && formLayout1 != null)
                         {
-                            using (var memStream = new MemoryStream(System.Text.Encoding.ASCII.GetBytes(formLayout1)))
+                            using (var memStream = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(formLayout1)))
                             {
                                 grdvwReportGrid1.RestoreLayoutFromStream(memStream);
                             }

@@ -108,12 +108,12 @@ namespace ZalmeNia.BussinessLogic
                         int pos = s.LastIndexOf(' ');
                         if (s.Substring(pos + 1, oldCode.Length) == oldCode)
                         {
-                            string narration = s.Substring(0, pos);
+                            string narration = pos < 0 ? "" : s.Substring(0, pos) + " ";
                             if (narration.Contains("'"))
                             {
                                 narration = narration.Replace("'", "");
                             }
-                            narration = narration + " " + newCode;
+                            narration = narration + newCode;
                             sCommand = "Update tblNLTran set strNarration='" + EscapeSql(narration) + "' where curNlJrnlNo=" + ds.Tables[0].Rows[i]["curNlJrnlNo"].ToString().Trim() + " and LngJrnlSlNo=" + ds.Tables[0].Rows[i]["LngJrnlSlNo"].ToString().Trim();
                             objUtils.UpdateRecord(sCommand);
                         }
@@ -133,8 +133,8 @@ namespace ZalmeNia.BussinessLogic
                         int pos = desc.LastIndexOf(' ');
                         if (desc.Substring(pos + 1, oldCode.Length) == oldCode)
                         {
-                            string newdesc = desc.Substring(0, pos);
-                            newdesc = newdesc + " " + newCode;
+                            string newdesc = pos < 0 ? "" : desc.Substring(0, pos) + " ";
+                            newdesc = newdesc + newCode;
                             newdesc = newdesc.Replace("'", "");
                             sCommand = "Update tblJournalDescHead set strNlJrnlDesc='" + newdesc + "' where curNlJrnlNo='" + ds1.Tables[0].Rows[i]["curNlJrnlNo"].ToString().Trim() + "'";
                             objUtils.UpdateRecord(sCommand);

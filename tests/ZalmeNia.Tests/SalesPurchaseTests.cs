@@ -865,6 +865,18 @@ namespace ZalmeNia.Tests
             Assert.Equal(1m, Value("select count(*) from tblNlTran where strNarration = 'TCC24'"));
         }
 
+        [Fact]
+        public void ChangeSupplierCode_RenamesAJournalNarrationThatIsOnlyTheOldCode()
+        {
+            AddAccount("PL", "TCC25", "Renamed narration supplier");
+            Company.Execute("insert into tblNlTran (curNlJrnlNo, lngJrnlSlNo, strNlAccCode, curDr, curCr, fIsDeleted, strNarration) values ((select isnull(max(curNlJrnlNo), 0) + 1 from tblNlTran), 1, '5000', 5, 0, 0, 'TCC25')");
+
+            ChangeSupplierCode("TCC25", "TCC26");
+
+            Assert.Equal(1m, Value("select count(*) from tblPLCustomerMaster where strCustCode = 'TCC26'"));
+            Assert.Equal(1m, Value("select count(*) from tblNlTran where strNarration = 'TCC26'"));
+        }
+
         /// <summary>
         /// Presses OK on a report's options form as a user does and closes the preview it opens;
         /// gives the table the previewed report was given (null when no preview showed) and the

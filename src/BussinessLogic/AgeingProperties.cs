@@ -321,12 +321,12 @@ namespace ZalmeNia.BussinessLogic
                     else
                     {
                         // Example with 12 periods, 10/2014 to 03/2016: periods 10 to 12 of 2014,
-                        // any period of 2015, and periods up to 3 in years after 2014.
+                        // any period of 2015, and periods up to 3 of 2016.
                         strPeriodSql = "( ( " + tblTranMaster + ".sngPeriod >= " + strFromMonth + " AND " +
                         tblTranMaster + ".sngPeriod <= " + noOfPeriods.ToString() + " AND " + tblTranMaster +
                         ".intYearNo = " + strFromYear + ")OR ( " + tblTranMaster + ".intYearNo < " + strToYear +
                         " AND " + tblTranMaster + ".intYearNo > " + strFromYear + ")OR(" + tblTranMaster +
-                        ".sngPeriod <= " + strToMonth + " AND " + tblTranMaster + ".intYearNo > " + strFromYear +
+                        ".sngPeriod <= " + strToMonth + " AND " + tblTranMaster + ".intYearNo = " + strToYear +
                         "))";
                     }
                 }
@@ -334,7 +334,7 @@ namespace ZalmeNia.BussinessLogic
                 {
                     if (strFromDate != "")
                     {
-                        if (strToPeriod != "")
+                        if (strToDate != null && strToDate != "")
                         {
                             // Dates go into the SQL as quoted text, so SQL Server parses them with
                             // its own date settings.
@@ -816,7 +816,7 @@ namespace ZalmeNia.BussinessLogic
                         try
                         {
                             DataTable dt2012 = dtDatDateWiseTotals
-                                            .Select("Date<'" + gvntAgeDate5 + "'")
+                                            .Select("Date<='" + gvntAgeDate5 + "'")
                                             .CopyToDataTable();
 
                             // Compute returns DBNull when no row matches its filter. DBNull's
@@ -855,7 +855,7 @@ namespace ZalmeNia.BussinessLogic
                         try
                         {
                             DataTable dt = dtDatDateWiseTotals
-                                            .Select("Date<'" + gvntAgeDate4 + "' and Date >'" + gvntAgeDate5 + "'")
+                                            .Select("Date<='" + gvntAgeDate4 + "' and Date >'" + gvntAgeDate5 + "'")
                                             .CopyToDataTable();
 
                             decimal no1Neg = dt.Compute("Sum(Balance)", "Balance < 0").ToString() != "" ?
@@ -917,7 +917,7 @@ namespace ZalmeNia.BussinessLogic
                         }
                         try
                         {
-                            DataTable dt = dtDatDateWiseTotals.Select("Date<'" + gvntAgeDate3 + "' and Date >'" + gvntAgeDate4 + "'").CopyToDataTable();
+                            DataTable dt = dtDatDateWiseTotals.Select("Date<='" + gvntAgeDate3 + "' and Date >'" + gvntAgeDate4 + "'").CopyToDataTable();
 
                             decimal no1Neg = dt.Compute("Sum(Balance)", "Balance < 0").ToString() != "" ?
                                 Convert.ToDecimal(dt.Compute("Sum(Balance)", "Balance < 0")) : 0;
@@ -975,7 +975,7 @@ namespace ZalmeNia.BussinessLogic
                         }
                         try
                         {
-                            DataTable dt = dtDatDateWiseTotals.Select("Date<'" + gvntAgeDate2 + "' and Date >'" + gvntAgeDate3 + "'").CopyToDataTable();
+                            DataTable dt = dtDatDateWiseTotals.Select("Date<='" + gvntAgeDate2 + "' and Date >'" + gvntAgeDate3 + "'").CopyToDataTable();
 
                             decimal no1Neg = dt.Compute("Sum(Balance)", "Balance < 0").ToString() != "" ?
                                 Convert.ToDecimal(dt.Compute("Sum(Balance)", "Balance < 0")) : 0;
@@ -1036,7 +1036,7 @@ namespace ZalmeNia.BussinessLogic
                         }
                         try
                         {
-                            DataTable dt = dtDatDateWiseTotals.Select("Date<'" + gvntAgeDate1 + "' and Date >'" + gvntAgeDate2 + "'").CopyToDataTable();
+                            DataTable dt = dtDatDateWiseTotals.Select("Date<='" + gvntAgeDate1 + "' and Date >'" + gvntAgeDate2 + "'").CopyToDataTable();
 
                             decimal no1Neg = dt.Compute("Sum(Balance)", "Balance < 0").ToString() != "" ?
                                 Convert.ToDecimal(dt.Compute("Sum(Balance)", "Balance < 0")) : 0;
@@ -1270,7 +1270,7 @@ namespace ZalmeNia.BussinessLogic
                     }
                     else
                     {
-                        strWhere = " AND (( sngPeriod >= " + strFromMonth + "  AND sngPeriod <= " + strToMonth +
+                        strWhere = " AND (( sngPeriod >= " + strFromMonth +
                                "  AND intYearNo = " + strFromYear + ") OR (intYearNo < " + strToYear +
                                " AND intYearNo > " + strFromYear + ") OR (sngPeriod <= " + strToMonth +
                                " AND intYearNo = " + strToYear + "))";
@@ -1281,7 +1281,7 @@ namespace ZalmeNia.BussinessLogic
                 {
                     if (strFromDate != null && strFromDate != "")
                     {
-                        strWhere = " AND dattranDate < '" + EscapeSql(strFromDate) + "'";
+                        strWhere = " AND dattranDate >= '" + EscapeSql(strFromDate) + "'";
                     }
                     if (strToDate != null && strToDate != "")
                     {
@@ -1986,7 +1986,7 @@ namespace ZalmeNia.BussinessLogic
                         }
                         else if (dtOptions.Rows[0]["strAgeMethod"].ToString() == "I" & prmblnIsReqFuture && gintAgePeriods == 1)
                         {
-                            if (Convert.ToDateTime(r["Date"]) < gvntAgeDate1)
+                            if (Convert.ToDateTime(r["Date"]) <= gvntAgeDate1)
                             {
                                 mSubAllocate(out curAgeingSum, out curPrevTotalAlloc, out curTotalAlloc, out blnContinue, prmcurCustBal, Convert.ToDecimal(r["Balance"]), curAgeingSum, curPrevTotalAlloc, curTotalAlloc);
                             }
@@ -2034,7 +2034,7 @@ namespace ZalmeNia.BussinessLogic
                             }
                             else if (gintAgePeriods == 3)
                             {
-                                if (Convert.ToDateTime(r["Date"]) < gvntAgeDate3)
+                                if (Convert.ToDateTime(r["Date"]) <= gvntAgeDate3)
                                 {
                                     mSubAllocate(out curAgeingSum, out curPrevTotalAlloc, out curTotalAlloc, out blnContinue, prmcurCustBal, Convert.ToDecimal(r["Balance"]), curAgeingSum, curPrevTotalAlloc, curTotalAlloc);
                                 }
@@ -2049,7 +2049,7 @@ namespace ZalmeNia.BussinessLogic
                         }
                         else if (dtOptions.Rows[0]["strAgeMethod"].ToString() == "I" & prmblnIsReqFuture && gintAgePeriods == 2)
                         {
-                            if (Convert.ToDateTime(r["Date"]) < gvntAgeDate2)
+                            if (Convert.ToDateTime(r["Date"]) <= gvntAgeDate2)
                             {
                                 mSubAllocate(out curAgeingSum, out curPrevTotalAlloc, out curTotalAlloc, out blnContinue, prmcurCustBal, Convert.ToDecimal(r["Balance"]), curAgeingSum, curPrevTotalAlloc, curTotalAlloc);
                             }
@@ -2090,7 +2090,7 @@ namespace ZalmeNia.BussinessLogic
                         }
                         else if (dtOptions.Rows[0]["strAgeMethod"].ToString() == "I" & prmblnIsReqFuture && gintAgePeriods == 2)
                         {
-                            if (Convert.ToDateTime(r["Date"]) < gvntAgeDate2)
+                            if (Convert.ToDateTime(r["Date"]) <= gvntAgeDate2)
                             {
                                 mSubAllocate(out curAgeingSum, out curPrevTotalAlloc, out curTotalAlloc, out blnContinue, prmcurCustBal, Convert.ToDecimal(r["Balance"]), curAgeingSum, curPrevTotalAlloc, curTotalAlloc);
                             }
@@ -2139,7 +2139,7 @@ namespace ZalmeNia.BussinessLogic
                             }
                             else if (gintAgePeriods == 4)
                             {
-                                if (Convert.ToDateTime(r["Date"]) < gvntAgeDate4)
+                                if (Convert.ToDateTime(r["Date"]) <= gvntAgeDate4)
                                 {
                                     mSubAllocate(out curAgeingSum, out curPrevTotalAlloc, out curTotalAlloc, out blnContinue, prmcurCustBal, Convert.ToDecimal(r["Balance"]), curAgeingSum, curPrevTotalAlloc, curTotalAlloc);
                                 }
@@ -2154,7 +2154,7 @@ namespace ZalmeNia.BussinessLogic
                         }
                         else if (dtOptions.Rows[0]["strAgeMethod"].ToString() == "I" & prmblnIsReqFuture && gintAgePeriods == 3)
                         {
-                            if (Convert.ToDateTime(r["Date"]) < gvntAgeDate3)
+                            if (Convert.ToDateTime(r["Date"]) <= gvntAgeDate3)
                             {
                                 mSubAllocate(out curAgeingSum, out curPrevTotalAlloc, out curTotalAlloc, out blnContinue, prmcurCustBal, Convert.ToDecimal(r["Balance"]), curAgeingSum, curPrevTotalAlloc, curTotalAlloc);
                             }
@@ -2195,7 +2195,7 @@ namespace ZalmeNia.BussinessLogic
                         }
                         else if (dtOptions.Rows[0]["strAgeMethod"].ToString() == "I" & prmblnIsReqFuture && gintAgePeriods == 3)
                         {
-                            if (Convert.ToDateTime(r["Date"]) < gvntAgeDate3)
+                            if (Convert.ToDateTime(r["Date"]) <= gvntAgeDate3)
                             {
                                 mSubAllocate(out curAgeingSum, out curPrevTotalAlloc, out curTotalAlloc, out blnContinue, prmcurCustBal, Convert.ToDecimal(r["Balance"]), curAgeingSum, curPrevTotalAlloc, curTotalAlloc);
                             }
@@ -2252,7 +2252,7 @@ namespace ZalmeNia.BussinessLogic
                         }
                         else if (dtOptions.Rows[0]["strAgeMethod"].ToString() == "I" & prmblnIsReqFuture && gintAgePeriods == 4)
                         {
-                            if (Convert.ToDateTime(r["Date"]) < gvntAgeDate4)
+                            if (Convert.ToDateTime(r["Date"]) <= gvntAgeDate4)
                             {
                                 mSubAllocate(out curAgeingSum, out curPrevTotalAlloc, out curTotalAlloc, out blnContinue, prmcurCustBal, Convert.ToDecimal(r["Balance"]), curAgeingSum, curPrevTotalAlloc, curTotalAlloc);
                             }
@@ -2286,7 +2286,7 @@ namespace ZalmeNia.BussinessLogic
                         }
                         else if (dtOptions.Rows[0]["strAgeMethod"].ToString() == "I" & prmblnIsReqFuture && gintAgePeriods == 4)
                         {
-                            if (Convert.ToDateTime(r["Date"]) < gvntAgeDate4)
+                            if (Convert.ToDateTime(r["Date"]) <= gvntAgeDate4)
                             {
                                 mSubAllocate(out curAgeingSum, out curPrevTotalAlloc, out curTotalAlloc, out blnContinue, prmcurCustBal, Convert.ToDecimal(r["Balance"]), curAgeingSum, curPrevTotalAlloc, curTotalAlloc);
                             }
@@ -2541,7 +2541,7 @@ namespace ZalmeNia.BussinessLogic
                         strCreateQuery += " curCustBal <> 0 ";
                         break;
                     case 2:
-                        strCreateQuery += " (AgeingBalance3 <> 0 OR AgeingBalance3 <> 0 OR AgeingBalance4 <> 0 OR AgeingBalance5 <> 0 OR AgeingBalance6 <> 0)";
+                        strCreateQuery += " (AgeingBalance2 <> 0 OR AgeingBalance3 <> 0 OR AgeingBalance4 <> 0 OR AgeingBalance5 <> 0 OR AgeingBalance6 <> 0)";
                         break;
                     case 3:
                         strCreateQuery += " (AgeingBalance3 <> 0 OR AgeingBalance4 <> 0 OR AgeingBalance5 <> 0 OR AgeingBalance6 <> 0)";
@@ -2619,7 +2619,7 @@ namespace ZalmeNia.BussinessLogic
                         strCreateQuery += " ((( sngPeriod >= 1 AND sngPeriod <= 12 AND intYearNo < "
                         + GlobalVeriables.curYear + ") OR ";
                         strCreateQuery = strCreateQuery + " (intYearNo < " + strToYear + ") OR (sngPeriod <= " +
-                        strToMonth + " AND intYearNo = " + strFromYear + " ))) AND ";
+                        strToMonth + " AND intYearNo = " + strToYear + " ))) AND ";
 
                         strCreateQuery += " 1 = ";
                         strCreateQuery = strCreateQuery + " (CASE WHEN (sngPeriod = " + strToMonth + " and intYearNo = " + strToYear +
@@ -2627,6 +2627,10 @@ namespace ZalmeNia.BussinessLogic
                     }
                 }
 
+                if (strCreateQuery.TrimEnd().EndsWith("WHERE") || strCreateQuery.TrimEnd().EndsWith("AND"))
+                {
+                    strCreateQuery += " 1 = 1 ";
+                }
                 strCreateQuery += " AND fIsHidden = (CASE WHEN strSecondDocType <> 'PDW' THEN 0 ELSE 1 END)";
 
                 // Same post-dated cheque rules as gSetDatewiseBalance and mGetClearedTranTotAmt;
@@ -3033,10 +3037,12 @@ namespace ZalmeNia.BussinessLogic
                                     if (convMethod == "D")
                                     {
                                         r["TurnOver"] = Math.Round(Convert.ToDecimal(r["TurnOver"]) / Convert.ToDecimal(r["curAgeingExchRate"]), 2, MidpointRounding.AwayFromZero);
+                                        r["curUnAdjust"] = Math.Round(Convert.ToDecimal(r["curUnAdjust"]) / Convert.ToDecimal(r["curAgeingExchRate"]), 2, MidpointRounding.AwayFromZero);
                                     }
                                     else
                                     {
                                         r["TurnOver"] = Math.Round(Convert.ToDecimal(r["TurnOver"]) * Convert.ToDecimal(r["curAgeingExchRate"]), 2, MidpointRounding.AwayFromZero);
+                                        r["curUnAdjust"] = Math.Round(Convert.ToDecimal(r["curUnAdjust"]) * Convert.ToDecimal(r["curAgeingExchRate"]), 2, MidpointRounding.AwayFromZero);
                                     }
                                 }
                                 else
@@ -3119,9 +3125,9 @@ namespace ZalmeNia.BussinessLogic
                             tblTranNam + " as T," + tblLedgerName + " as C,tblCurrencyMaster " +
                             "WHERE T.strCustCode = C.strCustCode " +
                             "AND C.strCurCode = tblCurrencyMaster.strCurCode " +
-                            " AND C.strCurCode <> 'GBP'";
+                            " AND C.strCurCode <> @HostCurCode";
 
-                    dsCust = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, strSql);
+                    dsCust = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, strSql, new SqlParameter("@HostCurCode", GlobalVeriables.gstrHostCurCode ?? string.Empty));
 
                     if (dsCust != null && dsCust.Tables[0].Rows.Count > 0)
                     {
@@ -3713,7 +3719,7 @@ namespace ZalmeNia.BussinessLogic
                 // Each item counts what is left of it after the allocations made up to the payment
                 // date or period (an invoice cleared by then counts 0, a payment allocated by then
                 // counts 0), whichever side of the allocation it is on.
-                string strAllocCut = isdateWise ? "datPaymentDate <= '" + Convert.ToDateTime(paytdate).ToString("MM/dd/yyyy") + "'" :
+                string strAllocCut = isdateWise ? "datPaymentDate <= '" + Convert.ToDateTime(paytdate).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "'" :
                     "((intPayPeriodNo <= " + NumericSql(paytdate.Substring(0, 2)) + " AND intPayYearNo = " + NumericSql(paytdate.Substring(paytdate.IndexOf("/") + 1)) + ") OR intPayYearNo < " + NumericSql(paytdate.Substring(paytdate.IndexOf("/") + 1)) + ")";
                 string strAllocated = "(SELECT COALESCE(SUM(ABS(CASE WHEN " + tblLedger + ".strCurCode <> '" + GlobalVeriables.gstrHostCurCode + "' THEN curFCAmount ELSE curAmount END)), 0) FROM " +
                     (GlobalVeriables.ModuleType == "PL" ? "tblPLInvPaytLink" : "tblInvPaytLink") + " WHERE (curInvJrnlNo = " + tblTran + ".curSLJrnlNo OR curPaytJrnlNo = " + tblTran + ".curSLJrnlNo) AND " + strAllocCut + ")";
@@ -3728,7 +3734,7 @@ namespace ZalmeNia.BussinessLogic
                 {
                     strSql = strSql + " AND (" +
                                 "  (" + strTranAmtCol + " >0 and " +
-                                (isdateWise ? " datTranDate <= '" + Convert.ToDateTime(reportdate).ToString("MM/dd/yyyy") + "'" :
+                                (isdateWise ? " datTranDate <= '" + Convert.ToDateTime(reportdate).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "'" :
                                 "((sngPeriod <=" + NumericSql(reportdate.Substring(0, 2)) + " AND intYearNo = " + NumericSql(reportdate.Substring(reportdate.IndexOf("/") + 1)) + ") OR intYearNo < " +
                                 NumericSql(reportdate.Substring(reportdate.IndexOf("/") + 1)) + ")") +
                                 " ) OR";
@@ -3742,7 +3748,7 @@ namespace ZalmeNia.BussinessLogic
                 strSql += " (";
                 if (isdateWise && paytdate != "")
                 {
-                    strSql += " datTranDate <= '" + Convert.ToDateTime(paytdate).ToString("MM/dd/yyyy") + "'";
+                    strSql += " datTranDate <= '" + Convert.ToDateTime(paytdate).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "'";
                 }
                 else
                 {
@@ -3855,23 +3861,23 @@ namespace ZalmeNia.BussinessLogic
 
                 if (isMonthlyAgeing)
                 {
-                    strQueryCond += dateField + " > '" + Convert.ToDateTime(currDate).ToString("MM/dd/yyyy") + "'";
+                    strQueryCond += dateField + " > '" + Convert.ToDateTime(currDate).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "'";
                 }
                 else
                 {
                     if (AgeingMethod == "I" && !isReqFuture)
                     {
-                        strQueryCond += dateField + " >= '" + Convert.ToDateTime(ageDate1).ToString("MM/dd/yyyy") + "'";
+                        strQueryCond += dateField + " >= '" + Convert.ToDateTime(ageDate1).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "'";
                     }
                     else
                     {
                         if (AgeingMethod == "I" & isReqFuture)
                         {
-                            strQueryCond += dateField + " > '" + Convert.ToDateTime(currDate).ToString("MM/dd/yyyy") + "'";
+                            strQueryCond += dateField + " > '" + Convert.ToDateTime(currDate).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "'";
                         }
                         else
                         {
-                            strQueryCond += dateField + " > '" + Convert.ToDateTime(currDate).ToString("MM/dd/yyyy") + "'";
+                            strQueryCond += dateField + " > '" + Convert.ToDateTime(currDate).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "'";
                         }
                     }
                 }
@@ -3903,27 +3909,27 @@ namespace ZalmeNia.BussinessLogic
 
                 if (isMonthlyAgeing)
                 {
-                    strQueryCond = " and (" + dateField + " <='" + Convert.ToDateTime(currDate).ToString("MM/dd/yyyy")
-                                      + "' and " + dateField + " >'" + Convert.ToDateTime(ageDate1).ToString("MM/dd/yyyy") + "')";
+                    strQueryCond = " and (" + dateField + " <='" + Convert.ToDateTime(currDate).ToString("yyyyMMdd", CultureInfo.InvariantCulture)
+                                      + "' and " + dateField + " >'" + Convert.ToDateTime(ageDate1).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "')";
                 }
                 else
                 {
                     if (AgeingMethod == "I" && !isReqFuture)
                     {
-                        strQueryCond = " and (" + dateField + " <'" + Convert.ToDateTime(ageDate1).ToString("MM/dd/yyyy")
-                                        + "' and " + dateField + " >='" + Convert.ToDateTime(ageDate2).ToString("MM/dd/yyyy") + "')";
+                        strQueryCond = " and (" + dateField + " <'" + Convert.ToDateTime(ageDate1).ToString("yyyyMMdd", CultureInfo.InvariantCulture)
+                                        + "' and " + dateField + " >='" + Convert.ToDateTime(ageDate2).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "')";
                     }
                     else
                     {
                         if (AgeingMethod == "I" & isReqFuture)
                         {
-                            strQueryCond = " and (" + dateField + " <='" + Convert.ToDateTime(currDate).ToString("MM/dd/yyyy") + "' and " + dateField +
-                                            " >'" + Convert.ToDateTime(ageDate1).ToString("MM/dd/yyyy") + "')";
+                            strQueryCond = " and (" + dateField + " <='" + Convert.ToDateTime(currDate).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "' and " + dateField +
+                                            " >'" + Convert.ToDateTime(ageDate1).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "')";
                         }
                         else
                         {
-                            strQueryCond = " and (" + dateField + " <='" + Convert.ToDateTime(currDate).ToString("MM/dd/yyyy") + "' and " + dateField +
-                                            " >='" + Convert.ToDateTime(ageDate1).ToString("MM/dd/yyyy") + "')";
+                            strQueryCond = " and (" + dateField + " <='" + Convert.ToDateTime(currDate).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "' and " + dateField +
+                                            " >='" + Convert.ToDateTime(ageDate1).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "')";
                         }
                     }
                 }
@@ -3955,28 +3961,28 @@ namespace ZalmeNia.BussinessLogic
 
                 if (isMonthlyAgeing)
                 {
-                    strQueryCond = " and (" + dateField + " <='" + Convert.ToDateTime(ageDate1).ToString("MM/dd/yyyy")
-                                   + "' and " + dateField + " >'" + Convert.ToDateTime(ageDate2).ToString("MM/dd/yyyy") + "')";
+                    strQueryCond = " and (" + dateField + " <='" + Convert.ToDateTime(ageDate1).ToString("yyyyMMdd", CultureInfo.InvariantCulture)
+                                   + "' and " + dateField + " >'" + Convert.ToDateTime(ageDate2).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "')";
 
                 }
                 else
                 {
                     if (AgeingMethod == "I" && !isReqFuture)
                     {
-                        strQueryCond = " and (" + dateField + " <'" + Convert.ToDateTime(ageDate2).ToString("MM/dd/yyyy")
-                                       + "' and " + dateField + " >='" + Convert.ToDateTime(ageDate3).ToString("MM/dd/yyyy") + "')";
+                        strQueryCond = " and (" + dateField + " <'" + Convert.ToDateTime(ageDate2).ToString("yyyyMMdd", CultureInfo.InvariantCulture)
+                                       + "' and " + dateField + " >='" + Convert.ToDateTime(ageDate3).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "')";
                     }
                     else
                     {
                         if (AgeingMethod == "I" & isReqFuture)
                         {
-                            strQueryCond = " and (" + dateField + " <='" + Convert.ToDateTime(ageDate1).ToString("MM/dd/yyyy")
-                                        + "' and " + dateField + " >'" + Convert.ToDateTime(ageDate2).ToString("MM/dd/yyyy") + "')";
+                            strQueryCond = " and (" + dateField + " <='" + Convert.ToDateTime(ageDate1).ToString("yyyyMMdd", CultureInfo.InvariantCulture)
+                                        + "' and " + dateField + " >'" + Convert.ToDateTime(ageDate2).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "')";
                         }
                         else
                         {
-                            strQueryCond = " and (" + dateField + " <'" + Convert.ToDateTime(ageDate1).ToString("MM/dd/yyyy")
-                                        + "' and " + dateField + " >='" + Convert.ToDateTime(ageDate2).ToString("MM/dd/yyyy") + "')";
+                            strQueryCond = " and (" + dateField + " <'" + Convert.ToDateTime(ageDate1).ToString("yyyyMMdd", CultureInfo.InvariantCulture)
+                                        + "' and " + dateField + " >='" + Convert.ToDateTime(ageDate2).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "')";
                         }
                     }
                 }
@@ -4009,23 +4015,23 @@ namespace ZalmeNia.BussinessLogic
 
                 if (isMonthlyAgeing)
                 {
-                    strQueryCond = " and " + dateField + " <='" + Convert.ToDateTime(ageDate4).ToString("MM/dd/yyyy") + "'";
+                    strQueryCond = " and " + dateField + " <='" + Convert.ToDateTime(ageDate4).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "'";
                 }
                 else
                 {
                     if (AgeingMethod == "I" && !isReqFuture)
                     {
-                        strQueryCond = " and " + dateField + " <'" + Convert.ToDateTime(ageDate5).ToString("MM/dd/yyyy") + "'";
+                        strQueryCond = " and " + dateField + " <'" + Convert.ToDateTime(ageDate5).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "'";
                     }
                     else
                     {
                         if (AgeingMethod == "I" & isReqFuture)
                         {
-                            strQueryCond = " and " + dateField + " <='" + Convert.ToDateTime(ageDate4).ToString("MM/dd/yyyy") + "'";
+                            strQueryCond = " and " + dateField + " <='" + Convert.ToDateTime(ageDate4).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "'";
                         }
                         else
                         {
-                            strQueryCond = " and " + dateField + " <'" + Convert.ToDateTime(ageDate4).ToString("MM/dd/yyyy") + "'";
+                            strQueryCond = " and " + dateField + " <'" + Convert.ToDateTime(ageDate4).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "'";
                         }
                     }
                 }

@@ -179,6 +179,7 @@ namespace ZalmeNia.Presentation_Layar
                 // String.Concat turns a null value into empty label text instead of throwing.
                 this.lblCompany.Text = String.Concat(GlobalVeriables.CompanyName);
                 this.lblReportName.Text = String.Concat(AuditTrailReport.ReportName);
+                this.lblNames.Text = String.Concat(AuditTrailReport.labelNames);
                 this.lblTransactionBy.Text = String.Concat(AuditTrailReport.grpLevel);
 
                 string dt = string.Empty;
@@ -305,7 +306,7 @@ namespace ZalmeNia.Presentation_Layar
                         {
                             // The layout text is turned into ASCII bytes for the stream. The using
                             // block disposes the stream after the restore.
-                            using (MemoryStream ms = new MemoryStream(Encoding.ASCII.GetBytes(strXml)))
+                            using (MemoryStream ms = new MemoryStream(Encoding.UTF8.GetBytes(strXml)))
                             {
                                 grdvwReportGrid.RestoreLayoutFromStream(ms);
                             }

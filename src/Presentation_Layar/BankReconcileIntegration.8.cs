@@ -182,7 +182,7 @@ namespace ZalmeNia.Presentation_Layar
 
                             foreach (DataRow dr in dtsave.Rows)
                             {
-                                dorrevikBank.update_NlTran_Cleared_date(transaction, dr["EntryNo"].ToString().Trim(), txtBankAccount.Text.Replace("'", "''"), dr["FolioCheque"].ToString().Trim().Replace("'", "''"), dr["Narration"].ToString().Replace("'", "''").Trim().Replace("'", "''"), datEditDate.Text, Convert.ToInt32(dr["SerialNo"]), isForeignCurrency, iscboFCSort);
+                                dorrevikBank.update_NlTran_Cleared_date(transaction, dr["EntryNo"].ToString().Trim(), txtBankAccount.Text.Replace("'", "''"), dr["FolioCheque"].ToString().Trim().Replace("'", "''"), dr["Narration"].ToString().Trim().Replace("'", "''"), datEditDate.Text, Convert.ToInt32(dr["SerialNo"]), isForeignCurrency, iscboFCSort);
                                 count++;
                             }
                         }
@@ -193,7 +193,7 @@ namespace ZalmeNia.Presentation_Layar
                             int j = 0;
                             foreach (DataRow dr in dtclear.Rows)
                             {
-                                dorrevikBank.update_NlTranUncleared(transaction, dr["EntryNo"].ToString().Trim(), txtBankAccount.Text.Replace("'", "''"), dr["FolioCheque"].ToString().Trim().Replace("'", "''"), dr["Narration"].ToString().Replace("'", "''").Trim().Replace("'", "''"), Convert.ToInt32(dr["SerialNo"]), isForeignCurrency, iscboFCSort);
+                                dorrevikBank.update_NlTranUncleared(transaction, dr["EntryNo"].ToString().Trim(), txtBankAccount.Text.Replace("'", "''"), dr["FolioCheque"].ToString().Trim().Replace("'", "''"), dr["Narration"].ToString().Trim().Replace("'", "''"), Convert.ToInt32(dr["SerialNo"]), isForeignCurrency, iscboFCSort);
                                 j++;
                             }
                         }
@@ -208,6 +208,11 @@ namespace ZalmeNia.Presentation_Layar
 
                         btnSave.Enabled = false;
                         btnCancel.Enabled = false;
+                    }
+                    else
+                    {
+                        XtraMessageBox.Show("Please enter the statement balance and date.", GlobalVeriables.CompanyName);
+                        return;
                     }
                     transaction.Commit();
                     conn.Close();
@@ -459,7 +464,7 @@ namespace ZalmeNia.Presentation_Layar
                         if (row["MatchID"].ToString() != "" && Convert.ToInt32(row["MatchID"]) != 0)
                         {
 
-                            DataRow[] falsestats = dtgrid1.Select("Credit = " + row["Credit"].ToString() + " AND Debit = " + row["Debit"].ToString() + " AND [Check?] = " + true.ToString() + "");
+                            DataRow[] falsestats = dtgrid1.Select("Credit = " + Convert.ToDecimal(row["Credit"]).ToString(System.Globalization.CultureInfo.InvariantCulture) + " AND Debit = " + Convert.ToDecimal(row["Debit"]).ToString(System.Globalization.CultureInfo.InvariantCulture) + " AND [Check?] = " + true.ToString() + "");
                             if (falsestats.Length > 0)
                             {
                                 if (row["MatchID"].ToString() != "" && Convert.ToInt32(row["MatchID"]) != 0)
@@ -468,7 +473,7 @@ namespace ZalmeNia.Presentation_Layar
                                     grdvwBankReconcilation.SetRowCellValue(grdvwBankReconcilation.FocusedRowHandle, "Code", "");
 
                                     bool istrue = false;
-                                    dtgrid1.Select("Credit = " + row["Credit"].ToString() + " AND Debit = " + row["Debit"].ToString() + " AND [Check?] = " + true.ToString() + " AND [StatID] = " + falsestats[0]["StatID"].ToString() + "").ToList().ForEach(r =>
+                                    dtgrid1.Select("Credit = " + Convert.ToDecimal(row["Credit"]).ToString(System.Globalization.CultureInfo.InvariantCulture) + " AND Debit = " + Convert.ToDecimal(row["Debit"]).ToString(System.Globalization.CultureInfo.InvariantCulture) + " AND [Check?] = " + true.ToString() + " AND [StatID] = " + falsestats[0]["StatID"].ToString() + "").ToList().ForEach(r =>
                                     {
                                         istrue = true;
                                         r["Check?"] = false;

@@ -31,7 +31,7 @@ namespace ZalmeNia.Presentation_Layar
                         Isv = Convert.ToBoolean(grdvwBankStatement.GetRowCellValue(grdvwBankStatement.FocusedRowHandle, "Check?"));
                         if (Isv)
                         {
-                            System.Data.DataRow[] drMatch = dtBankReconciliation.Select(" Narration = '" + drCurRow["Description"].ToString().Replace("'", "''") + "' AND Credit = " + drCurRow["Credit"].ToString() + " AND Debit = " + drCurRow["Debit"].ToString() + "  AND [Check?] = " + false.ToString() + "");
+                            System.Data.DataRow[] drMatch = dtBankReconciliation.Select(" Narration = '" + drCurRow["Description"].ToString().Replace("'", "''") + "' AND Credit = " + Convert.ToDecimal(drCurRow["Credit"]).ToString(System.Globalization.CultureInfo.InvariantCulture) + " AND Debit = " + Convert.ToDecimal(drCurRow["Debit"]).ToString(System.Globalization.CultureInfo.InvariantCulture) + "  AND [Check?] = " + false.ToString() + "");
                             totalClearBankStatDr += Convert.ToDecimal(drCurRow["Debit"]);
                             totalClearBankStatCr += Convert.ToDecimal(drCurRow["Credit"]);
 
@@ -47,7 +47,7 @@ namespace ZalmeNia.Presentation_Layar
                                     isBank = false;
                                     IndexCount = IndexCount + 1;
                                     int count = 1;
-                                    dtBankReconciliation.Select("Narration = '" + drCurRow["Description"].ToString().Replace("'", "''") + "' AND Credit = " + drCurRow["Credit"].ToString() + " AND Debit = " + drCurRow["Debit"].ToString()).ToList().ForEach(r =>
+                                    dtBankReconciliation.Select("Narration = '" + drCurRow["Description"].ToString().Replace("'", "''") + "' AND Credit = " + Convert.ToDecimal(drCurRow["Credit"]).ToString(System.Globalization.CultureInfo.InvariantCulture) + " AND Debit = " + Convert.ToDecimal(drCurRow["Debit"]).ToString(System.Globalization.CultureInfo.InvariantCulture)).ToList().ForEach(r =>
                                     {
                                         if (count < 2)
                                         {
@@ -134,7 +134,7 @@ namespace ZalmeNia.Presentation_Layar
                             }
                             else if (drCurRow["MatchID"].ToString() != "" && Convert.ToInt32(drCurRow["MatchID"]) == 0)
                             {
-                                System.Data.DataRow[] drMatch1 = dtBankReconciliation.Select("Credit = " + drCurRow["Credit"].ToString() + " AND Debit = " + drCurRow["Debit"].ToString() + " AND [Check?] = " + true.ToString() + " AND MatchID = 0");
+                                System.Data.DataRow[] drMatch1 = dtBankReconciliation.Select("Credit = " + Convert.ToDecimal(drCurRow["Credit"]).ToString(System.Globalization.CultureInfo.InvariantCulture) + " AND Debit = " + Convert.ToDecimal(drCurRow["Debit"]).ToString(System.Globalization.CultureInfo.InvariantCulture) + " AND [Check?] = " + true.ToString() + " AND MatchID = 0");
 
                                 if (drMatch1.Length > 0)
                                 {
@@ -147,7 +147,7 @@ namespace ZalmeNia.Presentation_Layar
 
                                         bool istrue = false;
                                         int count = 1;
-                                        dtBankReconciliation.Select("Credit = " + drCurRow["Credit"].ToString() + " AND Debit = " + drCurRow["Debit"].ToString() + " AND  [Check?] = " + true.ToString() + " AND [BankID] = " + drMatch1[0]["BankID"].ToString()).ToList().ForEach(r =>
+                                        dtBankReconciliation.Select("Credit = " + Convert.ToDecimal(drCurRow["Credit"]).ToString(System.Globalization.CultureInfo.InvariantCulture) + " AND Debit = " + Convert.ToDecimal(drCurRow["Debit"]).ToString(System.Globalization.CultureInfo.InvariantCulture) + " AND  [Check?] = " + true.ToString() + " AND [BankID] = " + drMatch1[0]["BankID"].ToString()).ToList().ForEach(r =>
                                         {
                                             if (count < 2)
                                             {
@@ -338,7 +338,7 @@ namespace ZalmeNia.Presentation_Layar
 
 
                                                     totalClearBankStatDr += 0.00M;
-                                                    totalClearBankStatCr += Convert.ToDecimal(drMatch2[i]["Credit"]);
+                                                    totalClearBankStatCr += 0.00M;
 
                                                     System.Data.DataView dvBankStats = (System.Data.DataView)grdvwBankStatement.DataSource;
                                                     dvBankStats.Table.AcceptChanges();
@@ -580,7 +580,8 @@ namespace ZalmeNia.Presentation_Layar
                                                 }
                                                 else if (BankDr < Convert.ToDecimal(drMatch2[i]["Debit"]) && Convert.ToDecimal(drMatch2[i]["Debit"]) > 0.00M)
                                                 {
-                                                    if (debitTotal != BankDr || debitTotal == 0.0M)
+                                                    bool partAllocated = debitTotal != BankDr || debitTotal == 0.0M;
+                                                    if (partAllocated)
                                                     {
                                                         GridDebitTotal += BankDr;
                                                         grdvwBankStatement.SetRowCellValue(grdvwBankStatement.FocusedRowHandle, "MatchID", drMatch2[i]["BankID"].ToString());
@@ -620,7 +621,7 @@ namespace ZalmeNia.Presentation_Layar
                                                         this.txtBalDiff.Text = debitTotal.ToString();
                                                         isRecon = true;
                                                     }
-                                                    else
+                                                    else if (!partAllocated)
                                                     {
                                                         GridDebitTotal += BankDr;
                                                         grdvwBankStatement.SetRowCellValue(grdvwBankStatement.FocusedRowHandle, "MatchID", drMatch2[i]["BankID"].ToString());
@@ -860,7 +861,7 @@ namespace ZalmeNia.Presentation_Layar
 
                             if (drCurRow["MatchID"].ToString() != "" && Convert.ToInt32(drCurRow["MatchID"]) != 0)
                             {
-                                System.Data.DataRow[] dtValidatioCheck = dtBankReconciliation.Select("Credit = " + drCurRow["Credit"].ToString() + " AND Debit = " + drCurRow["Debit"].ToString() + " AND [Check?] = " + (true) + "");
+                                System.Data.DataRow[] dtValidatioCheck = dtBankReconciliation.Select("Credit = " + Convert.ToDecimal(drCurRow["Credit"]).ToString(System.Globalization.CultureInfo.InvariantCulture) + " AND Debit = " + Convert.ToDecimal(drCurRow["Debit"]).ToString(System.Globalization.CultureInfo.InvariantCulture) + " AND [Check?] = " + (true) + "");
                                 if (dtValidatioCheck.Length > 0)
                                 {
                                     if (dtValidatioCheck[0]["MatchID"].ToString() != "" && Convert.ToInt32(dtValidatioCheck[0]["MatchID"]) != 0)
@@ -870,7 +871,7 @@ namespace ZalmeNia.Presentation_Layar
                                         grdvwBankStatement.SetRowCellValue(grdvwBankStatement.FocusedRowHandle, "Code", "");
                                         grdvwBankStatement.SetRowCellValue(grdvwBankStatement.FocusedRowHandle, "Key", "");
 
-                                        dtBankReconciliation.Select("Credit = " + drCurRow["Credit"].ToString() + " AND Debit = " + drCurRow["Debit"].ToString() + " AND  [Check?] = " + true.ToString() + " AND [BankID] = " + dtValidatioCheck[0]["BankID"].ToString()).ToList().ForEach(r =>
+                                        dtBankReconciliation.Select("Credit = " + Convert.ToDecimal(drCurRow["Credit"]).ToString(System.Globalization.CultureInfo.InvariantCulture) + " AND Debit = " + Convert.ToDecimal(drCurRow["Debit"]).ToString(System.Globalization.CultureInfo.InvariantCulture) + " AND  [Check?] = " + true.ToString() + " AND [BankID] = " + dtValidatioCheck[0]["BankID"].ToString()).ToList().ForEach(r =>
                                         {
                                             r["Code"] = "";
                                             r["Check?"] = false;
@@ -969,8 +970,8 @@ namespace ZalmeNia.Presentation_Layar
                                     r["AllocateDebit"] = 0;
                                 });
 
-                                                    totalClearBankStatDr -= Convert.ToDecimal(drCurRow["Debit"]);
-                                                    totalClearBankStatCr -= Convert.ToDecimal(drCurRow["Credit"]);
+                                                    totalClearBankStatDr -= 0.00M;
+                                                    totalClearBankStatCr -= 0.00M;
 
                                                     BankCr = BankCr - Convert.ToDecimal(drMatch1[i]["Credit"]);
                                                 }

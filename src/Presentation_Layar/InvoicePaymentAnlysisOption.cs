@@ -612,7 +612,7 @@ namespace ZalmeNia.Presentation_Layar
                     // (intNoOfPeriods). Every whole year strictly between is included. The last
                     // year runs up to the end period. With 12 periods, 03/2019 to 02/2021 gives
                     // periods 3 to 12 of 2019, all of 2020, and periods 1 to 2 of 2021.
-                    mainSql = mainSql + "AND  (( sngPeriod >= " + minSrtMonth.ToString() + " AND sngPeriod <= " + maxSrtYear.ToString() + " AND intYearNo = " + minSrtDate.ToString() + ") OR (intYearNo < " + maxSrtDate.ToString() + " AND intYearNo > " + minSrtDate.ToString() + ") OR (sngPeriod <= " + maxSrtMonth.ToString() + " AND intYearNo = " + maxSrtDate.ToString() + "))";
+                    mainSql = mainSql + "AND  (( sngPeriod >= " + minSrtMonth.ToString() + " AND sngPeriod <= " + (minSrtDate == maxSrtDate ? maxSrtMonth : maxSrtYear).ToString() + " AND intYearNo = " + minSrtDate.ToString() + ") OR (intYearNo < " + maxSrtDate.ToString() + " AND intYearNo > " + minSrtDate.ToString() + ") OR (sngPeriod <= " + maxSrtMonth.ToString() + " AND intYearNo = " + maxSrtDate.ToString() + " AND intYearNo > " + minSrtDate.ToString() + "))";
                 }
                 DataSet dsMain = null;
                 dsMain = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, mainSql);
@@ -718,9 +718,9 @@ namespace ZalmeNia.Presentation_Layar
                         }
 
                         // The multi-currency layout is used only when the option is on and the
-                        // first main row has a non-zero foreign total. The same test is repeated
-                        // for child rows and total rows, so they all use one layout.
-                        if (isReqMultiCur && dsMain.Tables[0].Rows[0]["curFCTotalTranAmount"].ToString() != "" && Convert.ToDecimal(dsMain.Tables[0].Rows[0]["curFCTotalTranAmount"].ToString()) != 0.00M)
+                        // row has a non-zero foreign total. Child rows test their own row the
+                        // same way; the total rows follow the first main row.
+                        if (isReqMultiCur && item["curFCTotalTranAmount"].ToString() != "" && Convert.ToDecimal(item["curFCTotalTranAmount"].ToString()) != 0.00M)
                         {
                             // In this layout the foreign-currency figures go in the plain columns
                             // and the base-currency figures in the (BC) columns.
@@ -827,7 +827,7 @@ namespace ZalmeNia.Presentation_Layar
                         }
                         if ((txtFromPeriod.Text.Trim() != "" && txtToPeriod.Text.Trim() != ""))
                         {
-                            str1 = str1 + "AND  (( sngPeriod >= " + minSrtMonth.ToString() + " AND sngPeriod <= " + maxSrtYear.ToString() + " AND intYearNo = " + minSrtDate.ToString() + ") OR (intYearNo < " + maxSrtDate.ToString() + " AND intYearNo > " + minSrtDate.ToString() + ") OR (sngPeriod <= " + maxSrtMonth.ToString() + " AND intYearNo = " + maxSrtDate.ToString() + "))";
+                            str1 = str1 + "AND  (( sngPeriod >= " + minSrtMonth.ToString() + " AND sngPeriod <= " + (minSrtDate == maxSrtDate ? maxSrtMonth : maxSrtYear).ToString() + " AND intYearNo = " + minSrtDate.ToString() + ") OR (intYearNo < " + maxSrtDate.ToString() + " AND intYearNo > " + minSrtDate.ToString() + ") OR (sngPeriod <= " + maxSrtMonth.ToString() + " AND intYearNo = " + maxSrtDate.ToString() + " AND intYearNo > " + minSrtDate.ToString() + "))";
                         }
                         dsChild = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, str1);
                         if (dsChild != null && dsChild.Tables[0].Rows.Count > 0)
@@ -868,7 +868,7 @@ namespace ZalmeNia.Presentation_Layar
                                 {
                                     Dr_child["Description"] = itemChild["strFolioDesc"].ToString();
                                 }
-                                if (isReqMultiCur && dsMain.Tables[0].Rows[0]["curFCTotalTranAmount"].ToString() != "" && Convert.ToDecimal(dsMain.Tables[0].Rows[0]["curFCTotalTranAmount"].ToString()) != 0.00M)
+                                if (isReqMultiCur && itemChild["curFCTotalTranAmount"].ToString() != "" && Convert.ToDecimal(itemChild["curFCTotalTranAmount"].ToString()) != 0.00M)
                                 {
                                     if (itemChild["curFCTotalTranAmount"].ToString() != "")
                                     {

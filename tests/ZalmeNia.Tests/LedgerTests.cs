@@ -685,6 +685,26 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void ReallocatePayments_ConvertsAForeignAllocationAtTheInvoicesFullExchangeRate()
+        {
+            SalesPurchaseTests.AddAccount("PL", "TRX01", "Reallocated foreign supplier");
+            Company.Execute("insert into tblPLTranHeader (curSLJrnlNo, strCustCode, datTranDate, sngPeriod, intYearNo, strVouchRef, strPrimaryDocType, strSecondDocType, curTotalTranAmount, curAllocAmount, curUnAdjustAmount, curFCTotalTranAmount, curFCAllocAmount, curFCUnAdjustAmount, curExchangeRate, datDueDate, fIsDeleted, fIsForex, fIsSelected, fIsDisputed) values ((select isnull(max(curSLJrnlNo), 0) + 1 from tblPLTranHeader), 'TRX01', @date, 1, @year, 'TRXINV', 'I', 'INV', 123.45, 0, 123.45, 100, 0, 100, 1.2345, @date, 0, 1, 0, 0)",
+                new SqlParameter("@date", DateTime.Today), new SqlParameter("@year", DateTime.Today.Year));
+            long invoice = Convert.ToInt64(SalesPurchaseTests.Value("select curSLJrnlNo from tblPLTranHeader where strCustCode = 'TRX01'"));
+            GlobalVeriables.ModuleType = "PL";
+            using (SqlConnection conn = Connection.getDbConn())
+            {
+                conn.Open();
+                SqlTransaction tran = conn.BeginTransaction();
+                new PLProperties().update_TranHeaderForINV(100m, -100m, "TRX01", invoice, tran, true, false);
+                tran.Commit();
+            }
+
+            Assert.Equal(123.45m, SalesPurchaseTests.Value("select curAllocAmount from tblPLTranHeader where strCustCode = 'TRX01'"));
+            Assert.Equal(0m, SalesPurchaseTests.Value("select curUnAdjustAmount from tblPLTranHeader where strCustCode = 'TRX01'"));
+        }
+
+        [Fact]
         public void RevalueFCAccounts_FromTheSalesLedgerPostsTheLossOnTheCustomersForeignBalance()
         {
             Company.Execute("insert into tblCurrencyMaster (strCurCode, StrCurDesc, strCurSymbl, curLastUprate, curRateForAgeing, curCustomFCRate, strConvMethod) values ('TRS', 'Revalued', 'T', 2, 2, 2, 'M')");
@@ -709,6 +729,66 @@ namespace ZalmeNia.Tests
             Assert.Contains(shown, text => text.Contains("FC transactions successfully regularised."));
             Assert.Equal(180m, SalesPurchaseTests.Value("select sum(curTotalTranAmount) from tblTranHeader where strCustCode = 'TRS01'"));
             Assert.Equal(-60m, SalesPurchaseTests.Value("select sum(curYTDDr) - sum(curYTDCr) from tblAccountSummary where strNlAccCode = '1100'") - debtorsBefore);
+        }
+
+        [Fact]
+        public void NominalAccountDelete_RefusesAForeignAccountWhoseMirrorHasPostings()
+        {
+            Company.Execute("insert into tblCurrencyMaster (strCurCode, StrCurDesc, strCurSymbl, curLastUprate, curRateForAgeing, curCustomFCRate, strConvMethod) values ('DFC', 'Deleted', 'D', 2, 2, 2, 'M')");
+            object multiCurrency = Company.Query(Company.Conn, "select fIsReqMultiCur from tblNlOptions").Rows[0][0];
+            List<string> shown;
+            try
+            {
+                Company.Execute("update tblNlOptions set fIsReqMultiCur = 1");
+                GlobalVeriables.ModuleType = "NL";
+                GlobalVeriables.UserID = "SYSTEM";
+                GlobalVeriables.DefaultDateinLoginScreen = "S";
+                AddNLAccount.IsOnEdit = false;
+                using (AddNLAccount form = new AddNLAccount())
+                {
+                    Company.AnsweringDialogs(() => form.Show());
+                    Company.Field<TextEdit>(form, "txtAcc").Text = "DF01";
+                    Company.Field<TextEdit>(form, "txtName").Text = "Foreign bank";
+                    Company.Field<TextEdit>(form, "txtGroup").Text = "CA";
+                    Company.Field<TextEdit>(form, "txtCurrency").Text = "DFC";
+                    Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+                }
+                // a journal in the foreign currency, which posts on the account's mirror
+                using (Journal form = new Journal())
+                {
+                    Company.AnsweringDialogs(() => form.Show());
+                    Company.Field<TextEdit>(form, "txtDescription").Text = "DF deposit";
+                    TextEdit currency = Company.Field<TextEdit>(form, "txtCurrency");
+                    currency.Text = "DFC";
+                    Company.AnsweringDialogs(() => Company.Call(form, "txtCurrency_Leave", currency, EventArgs.Empty));
+                    GridView grid = Company.Field<GridView>(form, "grdvwJournal");
+                    Company.AnsweringDialogs(() =>
+                    {
+                        grid.FocusedRowHandle = 0;
+                        grid.SetRowCellValue(0, "A/C", "DF01");
+                        grid.SetRowCellValue(0, "Debit", 100m);
+                        grid.FocusedRowHandle = 1;
+                        grid.SetRowCellValue(1, "A/C", "3000");
+                        grid.SetRowCellValue(1, "Credit", 100m);
+                    });
+                    Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+                }
+
+                AddNLAccount.IsOnEdit = true;
+                AddNLAccount.selectedCode = "DF01";
+                using (AddNLAccount form = new AddNLAccount())
+                {
+                    Company.AnsweringDialogs(() => form.Show());
+                    shown = Company.Answering("Yes", () => Company.Call(form, "btnCancel_Click", form, EventArgs.Empty));
+                }
+            }
+            finally
+            {
+                Company.Execute("update tblNlOptions set fIsReqMultiCur = @Multi", new SqlParameter("@Multi", multiCurrency));
+            }
+
+            Assert.Contains(shown, text => text.Contains("used in transaction"));
+            Assert.Equal(2m, SalesPurchaseTests.Value("select count(*) from tblAccountMaster where strNLAccCode = 'DF01' or strMAccCode = 'DF01'"));
         }
 
         [Fact]

@@ -161,6 +161,43 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void BankPayment_KeepsWorkingOutTheLineAfterAPeriodTypedWithoutItsYear()
+        {
+            decimal bank = Balance("1210");
+            GlobalVeriables.ModuleType = "NL";
+            GlobalVeriables.FormName = "Bank";
+            GlobalVeriables.UserID = "SYSTEM";
+            BankPayment.ModuleName = "Cashbook Payment";
+            BankPayment.TranForm = "BBP";
+            BankPayment.selectedBankCode = "";
+            List<string> shown = new List<string>();
+            using (BankPayment form = new BankPayment())
+            {
+                shown.AddRange(Company.AnsweringDialogs(() => form.Show()));
+                Company.Field<TextEdit>(form, "txtBankAcc").Text = "1210";
+                GridView grid = Company.Field<GridView>(form, "grdvwBankPayment");
+                string period = Company.Field<string>(form, "period");
+                shown.AddRange(Company.AnsweringDialogs(() =>
+                {
+                    grid.FocusedRowHandle = 0;
+                    grid.SetRowCellValue(0, "Date", DateTime.Today);
+                    string typed = grid.GetRowCellValue(0, period).ToString();
+                    grid.SetRowCellValue(0, period, typed.Split('/')[0]);
+                    grid.SetRowCellValue(0, period, typed);
+                    grid.SetRowCellValue(0, "A/C", "8000");
+                    grid.SetRowCellValue(0, Company.Field<string>(form, "net"), 50m);
+                    grid.SetRowCellValue(0, "VAT", "S");
+                    grid.SetRowCellValue(0, "Folio", "TNB2");
+                    grid.SetRowCellValue(0, "Narration", "TNB period");
+                }));
+                shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty)));
+            }
+
+            Assert.Single(shown, text => text.Contains("An error occurred while binding data to grid."));
+            Assert.Equal(-60m, Balance("1210") - bank);
+        }
+
+        [Fact]
         public void FinancialSummary_PutsEachColumnOfAnAccountOnTheAccountsOneRow()
         {
             PostJournal("TNF summary", new object[] { "0030", 20m, 0m }, new object[] { "4900", 0m, 20m });
@@ -298,6 +335,31 @@ namespace ZalmeNia.Tests
             {
                 BankPayment.selectedBankCode = "";
             }
+        }
+
+        /// <summary>The journal VAT of the nominal VAT report from period to period ("MM/YYYY").</summary>
+        private static decimal NominalVat(string from, string to)
+        {
+            DataTable data = new VATList { strPeriodFrom = from, strPeriodTo = to, IsVatByDate = false, strDateFrom = "", strDateTo = "" }.dtNLVATData(false);
+            return data.Rows.Count == 0 ? 0m : Convert.ToDecimal(data.Compute("sum(CrVatTot)", ""));
+        }
+
+        [Fact]
+        public void NominalVatReport_ARangeCrossingTheYearEndTakesTheJournalsOfItsPeriods()
+        {
+            PostVatJournal("TNY vat journal", new object[] { "8000", "S", 10m, 0m }, new object[] { "1210", "Z", 0m, 12m });
+            DataRow posted = Company.Query(Company.Conn, "select intTranPeriod, intTranYear from tblJournalDescHead where strNlJrnlDesc = 'TNY vat journal'").Rows[0];
+            int period = Convert.ToInt32(posted["intTranPeriod"]), year = Convert.ToInt32(posted["intTranYear"]);
+            GlobalVeriables.ModuleType = "NL";
+            GlobalVeriables.CompanyId = 1;
+            // from a later period of one year to the first period of the next, taking in the journal's period
+            int fromYear = period > 1 ? year : year - 1;
+            string from = (period > 1 ? period : 12).ToString("00") + "/" + fromYear, to = "01/" + (fromYear + 1);
+
+            decimal crossing = NominalVat(from, to);
+
+            Assert.NotEqual(0m, crossing);
+            Assert.Equal(NominalVat(from, "12/" + fromYear) + NominalVat(to, to), crossing);
         }
 
         [Fact]
@@ -536,6 +598,31 @@ namespace ZalmeNia.Tests
 
             Assert.Equal(new List<string>(), shown);
             Assert.Equal(1m, SalesPurchaseTests.Value("select fIsCleared from tblNlTran where strFolioNo = 'TNI2' and strNlAccCode = '1200'"));
+        }
+
+        [Fact]
+        public void BankReconcileIntegration_ReadsAWithdrawalsColumnAsMoneyOutOfTheBank()
+        {
+            Transfer("1200", "1210", "19.00", "TNW1");
+            string file = Path.Combine(Path.GetTempPath(), "zalmenia-statement-" + Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllText(file, "Date,Description,Withdrawals,Receipts\r\n" + DateTime.Today.ToString("yyyy-MM-dd") + ",TNW1 transfer,19.00,\r\n");
+            BankReconcileIntegration.selectedBankCode = "1200";
+            BankReconcileIntegration.statBalance = "100.00";
+            BankReconcileIntegration.statementDate = DateTime.Today.ToShortDateString();
+            BankReconcileIntegration.FilterName = "Uncleared";
+            BankReconcileIntegration.FromDate = "";
+            BankReconcileIntegration.ToDate = "";
+            List<string> shown;
+            using (BankReconcileIntegration form = new BankReconcileIntegration())
+            {
+                shown = Company.AnsweringDialogs(() => form.Show());
+                Company.Field<TextBox>(form, "txtBoxCSVPath").Text = file;
+                shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "btnImport_Click", form, EventArgs.Empty)));
+                shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty)));
+            }
+
+            Assert.Equal(new List<string>(), shown);
+            Assert.Equal(1m, SalesPurchaseTests.Value("select fIsCleared from tblNlTran where strFolioNo = 'TNW1' and strNlAccCode = '1200'"));
         }
 
         [Fact]
@@ -1018,6 +1105,23 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void CustomBalanceSheetLine_ToDateAmountAddsAnExpenseAccountEqualToTheAssetAccount()
+        {
+            AddAccount("N3U1", "CA");
+            AddAccount("N3U2", "OVH");
+            PostJournal("N3U union", new object[] { "N3U1", 40m, 0m }, new object[] { "N3U2", 40m, 0m }, new object[] { "1210", 0m, 80m });
+            DataRow journal = Company.Query(Company.Conn, "select intTranPeriod, intTranYear from tblJournalDescHead where strNlJrnlDesc = 'N3U union'").Rows[0];
+            int period = Convert.ToInt32(journal["intTranPeriod"]), year = Convert.ToInt32(journal["intTranYear"]);
+            // the period summary the layout reports read, built as their options build it
+            try { Company.Execute("drop table TemptblPeriodSummary"); } catch (SqlException) { }
+            Company.Execute("SELECT sum(curCr)curCr,sum(curDr)curDr, strNlAccCode, strAnalCode, strAnal1Code,intTranPeriod as intPeriod, intTranYear as intYearNo INTO TemptblPeriodSummary from tblNlTran t inner join tblJournalDescHead h on t.curNlJrnlNo = h.curNlJrnlNo where fIsDeleted = 0 group by t.strNlAccCode, t.strAnalCode, t.strAnal1Code, h.intTranYear, h.intTranPeriod");
+
+            DataSet line = new ReportLayoutsQueries().getCurLineAccData(period, period, year, 1, "NORMAL", "N3U1,N3U2,", "0", true, "", "", "", "", "BS", true, "", "", "", "", "", "", false);
+
+            Assert.Equal(80m, Convert.ToDecimal(line.Tables[0].Rows[0]["NetAmt"]));
+        }
+
+        [Fact]
         public void TrialBalanceFixedLayout_PrintsEachAccountsCodeAndName()
         {
             AddAccount("N3T1", "CA");
@@ -1036,6 +1140,34 @@ namespace ZalmeNia.Tests
 
             Assert.Empty(shown);
             Assert.Contains("N3T1 - N3T1 account", File.ReadAllText(html));
+        }
+
+        [Fact]
+        public void NominalAccountsReportByDate_PrintsTheRetainedProfitAccount()
+        {
+            PostJournal("N3O retained", new object[] { "0030", 25m, 0m }, new object[] { "3200", 0m, 25m });
+            GlobalVeriables.CompanyId = 1;
+            GlobalVeriables.ModuleType = "NL";
+            GlobalVeriables.subReportName = "AccountsDetails";
+            GlobalVeriables.ReportType = "NL";
+            string html = Path.Combine(Path.GetTempPath(), "zalmenia-nla-" + Guid.NewGuid().ToString("N") + ".html");
+            List<string> shown;
+            using (rptNLAccountsFilterForm options = new rptNLAccountsFilterForm())
+            {
+                Company.AnsweringDialogs(() => options.Show());
+                Company.Field<ComboBoxEdit>(options, "cboSelectBy").SelectedIndex = 0;
+                Company.Field<DateEdit>(options, "datFromDate").DateTime = DateTime.Today.AddDays(-1);
+                Company.Field<DateEdit>(options, "datToDate").DateTime = DateTime.Today.AddDays(1);
+                // 3200 is the company's retained profit account
+                Company.Field<TextEdit>(options, "txtFromAccount").Text = "3200";
+                Company.Field<TextEdit>(options, "txtToAccount").Text = "3200";
+                object report = Company.Field<object>(options, "report");
+                shown = SalesPurchaseTests.ClosingDialogs(form => form.GetType().Name == "PreviewForm", () => Company.Call(options, "btnOk_Click", options, EventArgs.Empty),
+                    preview => Company.Call(report, "Export", Activator.CreateInstance(report.GetType().Assembly.GetType("FastReport.Export.Html.HTMLExport")), html));
+            }
+
+            Assert.Empty(shown);
+            Assert.Contains("3200", File.ReadAllText(html));
         }
 
         [Fact]

@@ -315,6 +315,52 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void SalesAgedDetailed_WithThreePeriodsSetAnInvoiceOnTheLastCutOffIsInTheOldestColumn()
+        {
+            SalesPurchaseTests.AddAccount("SL", "RAB2", "Three period aged customer");
+            PostBatchInvoice("SL", "RAB2", "RAB2A", new DateTime(2026, 9, 15), 100m);
+
+            DataRow periods = Company.Query(Company.Conn, "select sngAgePeriod4, sngAgePeriod5 from tblSLOptions").Rows[0];
+            DataTable aged;
+            try
+            {
+                Company.Execute("update tblSLOptions set sngAgePeriod4 = 0, sngAgePeriod5 = 0");
+                aged = AgedAnalysis("SL", "detail", false, 1, "RAB2", new DateTime(2026, 12, 14));
+            }
+            finally
+            {
+                Company.Execute("update tblSLOptions set sngAgePeriod4 = @Period4, sngAgePeriod5 = @Period5",
+                    new SqlParameter("@Period4", periods[0]), new SqlParameter("@Period5", periods[1]));
+            }
+
+            // Exactly 90 days old: in the open-ended Over 90 Days column and its total.
+            Assert.Equal(120m, Amount(Row(aged, "Ref", "RAB2A"), "Over 90 Days"));
+            Assert.Equal(120m, Amount(Row(aged, "Ref", "Total"), "Over 90 Days"));
+        }
+
+        [Fact]
+        public void SalesAgedDetailed_WithTwoOfTheFirstThreePeriodsAtZeroStillReports()
+        {
+            SalesPurchaseTests.AddAccount("SL", "RAB3", "Zero period aged customer");
+            PostBatchInvoice("SL", "RAB3", "RAB3A", new DateTime(2026, 11, 1), 100m);
+
+            DataRow periods = Company.Query(Company.Conn, "select sngAgePeriod2, sngAgePeriod3 from tblSLOptions").Rows[0];
+            DataTable aged;
+            try
+            {
+                Company.Execute("update tblSLOptions set sngAgePeriod2 = 0, sngAgePeriod3 = 0");
+                aged = AgedAnalysis("SL", "detail", false, 1, "RAB3", new DateTime(2026, 12, 14));
+            }
+            finally
+            {
+                Company.Execute("update tblSLOptions set sngAgePeriod2 = @Period2, sngAgePeriod3 = @Period3",
+                    new SqlParameter("@Period2", periods[0]), new SqlParameter("@Period3", periods[1]));
+            }
+
+            Assert.Equal(120m, Amount(Row(aged, "Ref", "Total"), "Balance"));
+        }
+
+        [Fact]
         public void SalesAgedRetrospective_ByPeriod_AgesThePeriodsBeforeTheReportPeriodAndShowsALaterOneAsFuture()
         {
             SalesPurchaseTests.AddAccount("SL", "RA03", "Retrospective customer");
@@ -616,6 +662,39 @@ namespace ZalmeNia.Tests
             Assert.Equal(60m, Amount(Row(report, "Reference", "RA09B"), "GrossAmount"));
             DataRow total = report.Rows.Cast<DataRow>().Single(row => row.Table.Columns.Cast<DataColumn>().Any(c => row[c].ToString().Trim() == "Grand Total"));
             Assert.Equal(180m, Amount(total, "GrossAmount"));
+        }
+
+        [Fact]
+        public void InvoicePaymentAnalysis_ASameYearPeriodRangeLeavesOutTheLaterPeriods()
+        {
+            Company.Execute("insert into tblCustomerMaster (strCustCode, strCustName, strCurCode, curCustBal, fIsMirrorAcc) values ('RIP01', 'Payment analysed customer', 'GBP', 0, 0)");
+            foreach (int period in new[] { 3, 7 })
+            {
+                Company.Execute("insert into tblTranHeader (curSlJrnlNo, strCustCode, datTranDate, sngPeriod, intYearNo, strVouchRef, strPrimaryDocType, strSecondDocType, curTotalTranAmount, curUnAdjustAmount, fIsDeleted, fIsHidden) values ((select isnull(max(curSlJrnlNo), 0) + 1 from tblTranHeader), 'RIP01', '01/10/2026', @Period, 2026, @Ref, 'I', 'INV', 10, 0, 0, 0)",
+                    new SqlParameter("@Period", period), new SqlParameter("@Ref", "RIPINV" + period));
+                Company.Execute("insert into tblTranHeader (curSlJrnlNo, strCustCode, datTranDate, sngPeriod, intYearNo, strFolioRef, strPrimaryDocType, strSecondDocType, curTotalTranAmount, curUnAdjustAmount, fIsDeleted, fIsHidden) values ((select isnull(max(curSlJrnlNo), 0) + 1 from tblTranHeader), 'RIP01', '01/20/2026', @Period, 2026, @Ref, 'P', 'PYT', -10, 0, 0, 0)",
+                    new SqlParameter("@Period", period), new SqlParameter("@Ref", "RIPPAY" + period));
+                Company.Execute("insert into tblInvPaytLink (strCustCode, curInvJrnlNo, curPaytJrnlNo, curAmount, curFCAmount) values ('RIP01', (select curSlJrnlNo from tblTranHeader where strVouchRef = @Inv), (select curSlJrnlNo from tblTranHeader where strFolioRef = @Pay), 10, 0)",
+                    new SqlParameter("@Inv", "RIPINV" + period), new SqlParameter("@Pay", "RIPPAY" + period));
+            }
+            GlobalVeriables.ModuleType = "SL";
+            GlobalVeriables.CompanyId = 1;
+            DataTable report = null;
+            List<string> shown;
+            using (InvoicePaymentAnlysisOption options = new InvoicePaymentAnlysisOption())
+            {
+                Company.AnsweringDialogs(() => options.Show());
+                Company.Field<TextEdit>(options, "txtCustAcc").Text = "RIP01";
+                Company.Field<TextEdit>(options, "txtCustAccTo").Text = "RIP01";
+                Company.Field<TextEdit>(options, "txtFromPeriod").Text = "03/2026";
+                Company.Field<TextEdit>(options, "txtToPeriod").Text = "05/2026";
+                shown = SalesPurchaseTests.ClosingDialogs(form => form is InvoicePaymentAnalysisReport, () => Company.Call(options, "btnOk_Click", options, EventArgs.Empty),
+                    form => report = ((InvoicePaymentAnalysisReport)form).dtReport);
+            }
+
+            Assert.Empty(shown);
+            Assert.Contains(report.Rows.Cast<DataRow>(), row => row["Reference"].ToString() == "RIPPAY3");
+            Assert.DoesNotContain(report.Rows.Cast<DataRow>(), row => row["Reference"].ToString() == "RIPPAY7");
         }
 
         [Fact]

@@ -144,6 +144,46 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void DetailedSalesInvoice_ItsJournalCarriesTheEntryNumberOfTheInvoice()
+        {
+            AddAccount("SL", "TDJ01", "Journal entry customer");
+
+            Assert.Empty(PostDetailedInvoice("SL", "TDJ01", "TDJREF", "4000", 50m, "S"));
+
+            decimal entry = Value("select curSLJrnlNo from tblTranHeader where strCustCode = 'TDJ01'");
+            DataTable journal = Company.Query(Company.Conn, "select curSLJrnlNo, strNlJrnlDesc from tblJournalDescHead where strNlJrnlDesc like '% INV TDJ01'");
+            Assert.Single(journal.Rows);
+            Assert.Equal(entry, Convert.ToDecimal(journal.Rows[0]["curSLJrnlNo"]));
+            Assert.Equal("S" + decimal.ToInt64(entry) + " INV TDJ01", journal.Rows[0]["strNlJrnlDesc"].ToString().Trim());
+        }
+
+        [Fact]
+        public void DetailedInvoiceEdit_TakesTheDividedAmountOffTheMirrorAccount()
+        {
+            Company.Execute("insert into tblCurrencyMaster (strCurCode, StrCurDesc, strCurSymbl, curLastUprate, curRateForAgeing, curCustomFCRate, strConvMethod) values ('TDV', 'Divided', 'D', 2, 2, 2, 'D')");
+            Company.Execute("insert into tblCustomerMaster (strCustCode, strCustName, strCurCode, curCustBal) values ('TMD01', 'Divided customer', 'TDV', 0)");
+            Company.Execute("insert into tblCustomerMaster (strCustCode, strCustName, strCurCode, curCustBal, strMirrorAccCode) values ('TMD02', 'Mirror customer', (select strHostCurCode from tblNLOptions), 0, 'TMD01')");
+            DataTable header = new DataTable();
+            header.Columns.Add("curExchangeRate", typeof(decimal));
+            header.Columns.Add("strCurrencyCode", typeof(string));
+            header.Columns.Add("strCustCode", typeof(string));
+            header.Columns.Add("intYearNo", typeof(int));
+            header.Columns.Add("curTotalTranAmount", typeof(decimal));
+            header.Rows.Add(2m, "TDV", "TMD01", DateTime.Today.Year, 120m);
+            GlobalVeriables.ModuleType = "SL";
+            GlobalVeriables.FormName = "DetailInvoice";
+            using (SqlConnection conn = new SqlConnection(Company.Conn))
+            {
+                conn.Open();
+                SqlTransaction tran = conn.BeginTransaction();
+                new SLCustListProperties().UpdateCustSummaryForEdit(tran, true, header, 100m);
+                tran.Commit();
+            }
+
+            Assert.Equal(-50m, Value("select curCustBal from tblCustomerMaster where strCustCode = 'TMD02'"));
+        }
+
+        [Fact]
         public void PurchaseSecondaryAnalysisCodes_AddsTheCodeToThePurchaseLedgerListOnly()
         {
             SLPLAnalysisCodes.SLPLFormName = "PLSecAnalysis";
@@ -181,6 +221,37 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void BatchPurchaseInvoice_WorksOutTheLineAfterAPeriodTypedWithoutASlash()
+        {
+            AddAccount("PL", "TBS01", "Batch period supplier");
+            GlobalVeriables.ModuleType = "PL";
+            GlobalVeriables.FormName = "BatchInvoice";
+            GlobalVeriables.curDocType = "INV";
+            List<string> shown;
+            using (BatchInvoice form = new BatchInvoice())
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                GridView grid = Company.Field<GridView>(form, "grdvwBatchInv");
+                shown = Company.AnsweringDialogs(() =>
+                {
+                    grid.FocusedRowHandle = 0;
+                    grid.SetRowCellValue(0, "Account", "TBS01");
+                    string period = grid.GetRowCellValue(0, "Period").ToString();
+                    grid.SetRowCellValue(0, "Period", "12");
+                    grid.SetRowCellValue(0, "Period", period);
+                    grid.SetRowCellValue(0, "Reference", "TBSREF");
+                    grid.SetRowCellValue(0, "NL A/C", "5000");
+                    grid.SetRowCellValue(0, Company.Field<string>(form, "net"), 200m);
+                    grid.SetRowCellValue(0, "VAT", "S");
+                });
+                shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty)));
+            }
+
+            Assert.DoesNotContain(shown, text => text.Contains("error"));
+            Assert.Equal(240m, Math.Abs(Value("select sum(curTotalTranAmount) from tblPLTranHeader where strCustCode = 'TBS01'")));
+        }
+
+        [Fact]
         public void LedgerCard_ShowsTheCustomersInvoiceWithItsAmount()
         {
             AddAccount("SL", "TLC01", "Ledger card customer");
@@ -206,6 +277,35 @@ namespace ZalmeNia.Tests
             Assert.Contains(card.AsEnumerable(), row => row.ItemArray.Any(value => value.ToString().Trim() == "TLCREF"));
             decimal amount;
             Assert.Contains(card.AsEnumerable(), row => row.ItemArray.Any(value => decimal.TryParse(value.ToString(), out amount) && amount == 60m));
+        }
+
+        [Fact]
+        public void LedgerCardOpeningBalance_WithNoStartToThePeriodFilter_IsZero()
+        {
+            AddAccount("SL", "TLC02", "Opening balance customer");
+            PostDetailedInvoice("SL", "TLC02", "TLC02A", "4000", 50m, "S");
+            GlobalVeriables.ModuleType = "SL";
+            GlobalVeriables.gstrHostCurCode = Company.Query(Company.Conn, "select strCurCode from tblCustomerMaster where strCustCode = 'TLC02'").Rows[0][0].ToString().Trim();
+            decimal credit, debit, outstanding;
+            // A balance-forward card with no start lists every transaction, so none is carried in the opening balance.
+            new SalesInvoiceEntry().getCustOpenBal("", "TLC02", GlobalVeriables.gstrHostCurCode, false, false, "Period", "", "", true, false, out credit, out debit, out outstanding);
+
+            Assert.Equal(new[] { 0m, 0m, 0m }, new[] { credit, debit, outstanding });
+        }
+
+        [Fact]
+        public void LedgerCardPeriodBalance_CountsAnInvoiceOfALaterPeriodOfThePreviousYear()
+        {
+            AddAccount("SL", "TLC03", "Period balance customer");
+            PostDetailedInvoice("SL", "TLC03", "TLC03A", "4000", 50m, "S");
+            // The invoice belongs to period 12 of the year before the filter's year.
+            Company.Execute("update tblTranHeader set intYearNo = 2025, sngPeriod = 12 where strCustCode = 'TLC03'");
+            GlobalVeriables.ModuleType = "SL";
+            GlobalVeriables.gstrHostCurCode = Company.Query(Company.Conn, "select strCurCode from tblCustomerMaster where strCustCode = 'TLC03'").Rows[0][0].ToString().Trim();
+            decimal balance;
+            new SalesInvoiceEntry().getPeriodBal("TLC03", out balance, GlobalVeriables.gstrHostCurCode, "Period", "03/2026");
+
+            Assert.Equal(-60m, balance);
         }
 
         [Fact]
@@ -567,6 +667,39 @@ namespace ZalmeNia.Tests
             Assert.True(previewed);
         }
         [Fact]
+        public void SupplierStatement_PeriodicByDateWithNoAccountRangePreviewsTheStatement()
+        {
+            AddAccount("PL", "TST02", "Periodic statement supplier");
+            PostBatchPurchaseInvoice("TST02", "TSTREF2", 25m);
+            Company.Execute("update tblPLCustomerMaster set strCustClassCode = 'TSTPC' where strCustCode = 'TST02'");
+            GlobalVeriables.gstrHostCurCode = Company.Query(Company.Conn, "select strHostCurCode from tblNLOptions").Rows[0][0].ToString().Trim();
+            GlobalVeriables.CompanyId = 1;
+            GlobalVeriables.ModuleType = "PL";
+            object method = Company.Query(Company.Conn, "select strStatementMethod from tblPLOptions").Rows[0][0];
+            bool previewed = false;
+            List<string> shown;
+            try
+            {
+                Company.Execute("update tblPLOptions set strStatementMethod = 'P'");
+                using (StatementFilter filter = new StatementFilter())
+                {
+                    Company.AnsweringDialogs(() => filter.Show());
+                    Company.Field<ComboBoxEdit>(filter, "cmbSelectBy").SelectedIndex = 1;
+                    Company.Field<TextEdit>(filter, "txtClassFrom").Text = "TSTPC";
+                    Company.Field<TextEdit>(filter, "txtClassTo").Text = "TSTPC";
+                    shown = ClosingDialogs(form => form.GetType().Name == "PreviewForm", () => Company.Call(filter, "btnOk_Click", filter, EventArgs.Empty),
+                        preview => previewed = true);
+                }
+            }
+            finally
+            {
+                Company.Execute("update tblPLOptions set strStatementMethod = @Method", new SqlParameter("@Method", method));
+            }
+
+            Assert.Empty(shown);
+            Assert.True(previewed);
+        }
+        [Fact]
         public void PurchaseTransactionListing_ListsTheSuppliersInvoice()
         {
             AddAccount("PL", "TTL01", "Listed supplier");
@@ -718,6 +851,30 @@ namespace ZalmeNia.Tests
             Assert.Equal(0m, Value("select count(*) from tblCustomerMaster where strCustCode = 'TCC21'"));
             Assert.Equal(12m, Value("select curCustBal from tblCustomerMaster where strCustCode = 'TCC22'"));
             Assert.Equal(1m, Value("select count(*) from tblTranHeader where strCustCode = 'TCC22'"));
+        }
+
+        [Fact]
+        public void ChangeCustomerCode_RenamesAJournalNarrationThatIsOnlyTheOldCode()
+        {
+            AddAccount("SL", "TCC23", "Renamed narration customer");
+            Company.Execute("insert into tblNlTran (curNlJrnlNo, lngJrnlSlNo, strNlAccCode, curDr, curCr, fIsDeleted, strNarration) values ((select isnull(max(curNlJrnlNo), 0) + 1 from tblNlTran), 1, '4000', 5, 0, 0, 'TCC23')");
+
+            ChangeSupplierCode("TCC23", "TCC24", "SL");
+
+            Assert.Equal(1m, Value("select count(*) from tblCustomerMaster where strCustCode = 'TCC24'"));
+            Assert.Equal(1m, Value("select count(*) from tblNlTran where strNarration = 'TCC24'"));
+        }
+
+        [Fact]
+        public void ChangeSupplierCode_RenamesAJournalNarrationThatIsOnlyTheOldCode()
+        {
+            AddAccount("PL", "TCC25", "Renamed narration supplier");
+            Company.Execute("insert into tblNlTran (curNlJrnlNo, lngJrnlSlNo, strNlAccCode, curDr, curCr, fIsDeleted, strNarration) values ((select isnull(max(curNlJrnlNo), 0) + 1 from tblNlTran), 1, '5000', 5, 0, 0, 'TCC25')");
+
+            ChangeSupplierCode("TCC25", "TCC26");
+
+            Assert.Equal(1m, Value("select count(*) from tblPLCustomerMaster where strCustCode = 'TCC26'"));
+            Assert.Equal(1m, Value("select count(*) from tblNlTran where strNarration = 'TCC26'"));
         }
 
         /// <summary>

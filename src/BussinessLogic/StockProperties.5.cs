@@ -49,11 +49,6 @@ namespace ZalmeNia.BussinessLogic
                 {
                     Utils u = new Utils();
 
-                    // SELECT INTO below fails if #TemptblPeriodSummary already exists, so the table
-                    // is dropped first. It is a session temp table, so each caller has its own.
-                    Query = "IF OBJECT_ID('tempdb..#TemptblPeriodSummary') IS NOT NULL drop table #TemptblPeriodSummary ";
-                    SqlHelper.ExecuteNonQuery(ZalmeNia.DataAccess.Connection.conn, CommandType.Text, Query);
-
                     // Setting null analysis codes to '' lets GROUP BY put null and empty codes in
                     // one group instead of two.
                     Query = "update tblNlTran set strAnal1Code='' where strAnal1Code is null";
@@ -73,9 +68,6 @@ namespace ZalmeNia.BussinessLogic
 
                 // Rows flagged deleted are left out, so Balance below counts only live
                 // transactions, summed across every year and period of the account.
-                Query = "SELECT sum(curCr)curCr,sum(curDr)curDr, strNlAccCode, strAnalCode, strAnal1Code,intTranPeriod as\tintPeriod, intTranYear  as intYearNo INTO #TemptblPeriodSummary from tblNlTran t inner join tblJournalDescHead h on t.curNlJrnlNo = h.curNlJrnlNo  where fIsDeleted = 0 group by t.strNlAccCode, t.strAnalCode, t.strAnal1Code, h.intTranYear, h.intTranPeriod";
-                SqlHelper.ExecuteNonQuery(ZalmeNia.DataAccess.Connection.conn, CommandType.Text, Query);
-
                 // Mirror accounts show strMAccCode as Account. Balance is credits minus debits,
                 // and 0 when the account has no summary rows.
                 selectQuery = "SELECT (CASE WHEN fIsMirrorAcc = 1 THEN strMAccCode ELSE strNlAccCode END) AS Account, strNlAccName as Name,tblAccountMaster.strCurCode AS Currency,fIsMirrorAcc, (SELECT (case when SUM(t.curCr)-SUM(t.curDr) is null then 0 else SUM(t.curCr)-SUM(t.curDr) end)FROM tblNlTran t inner join tblJournalDescHead h on t.curNlJrnlNo = h.curNlJrnlNo  WHERE fIsDeleted = 0 AND t.strNlAccCode = tblAccountMaster.strNlAccCode ) AS Balance,strGroupSubType,strGroupType,tblCurrencyMaster.strCurSymbl as Symbol FROM tblAccountMaster,tblGroupMaster, tblCurrencyMaster WHERE tblAccountMaster.strGroupCode = tblGroupMaster.strGroupCode AND tblCurrencyMaster.strCurCode=tblAccountMaster.strCurCode and strGroupSubType IN ('SB')  order by Account";

@@ -417,7 +417,7 @@ namespace ZalmeNia.Presentation_Layar
                     {
                         if (dtYear.Rows[0]["curTurnOver"].ToString().Trim() != "")
                         {
-                            if (dt.Rows[0]["strCurCode"].ToString().Trim() == "GBP")
+                            if (dt.Rows[0]["strCurCode"].ToString().Trim() == strhostCurrency)
                             {
                                 txtActivityTurnLastYr.Text = Math.Round(Convert.ToDecimal(dtYear.Rows[0]["curTurnOver"]), 2).ToString().Trim();
                             }

@@ -168,8 +168,7 @@ namespace ZalmeNia.Presentation_Layar
                     settings = objReportLayoutDetails.getReportLayout("select * from ReportLayout where reportType='" + GlobalVeriables.ReportType + "' and subReportName='" + GlobalVeriables.subReportName + "' and childReportName= '" + GlobalVeriables.ChildReportName.Replace("'", "''") + "' and IsDefault='True'");
                     if (settings != null && settings != "")
                     {
-                        // Encoding.ASCII turns every non-ASCII character in the stored layout into
-                        // '?' before it is parsed.
+                        // The stored layout is turned back into bytes as UTF-8 before it is parsed.
                         using (MemoryStream stream = new MemoryStream(Encoding.UTF8.GetBytes(settings)))
                         {
                             // The layout is restored last so the user's saved widths, order and

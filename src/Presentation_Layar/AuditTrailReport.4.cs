@@ -203,8 +203,8 @@ namespace ZalmeNia.Presentation_Layar
                     // settings made above.
                     if (xmlReport != null && xmlReport != "")
                     {
-                        // Encoding.ASCII turns any non-ASCII character in the stored layout into
-                        // '?' before the grid reads it.
+                        // The stored layout is turned back into bytes as UTF-8 before the grid
+                        // reads it.
                         using (MemoryStream ms = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(xmlReport)))
                         {
                             // The layout is restored last so the user's default overrides the

@@ -304,7 +304,7 @@ namespace ZalmeNia.Presentation_Layar
                         // visibility override everything set above.
                         if (strXml != null && strXml != "")
                         {
-                            // The layout text is turned into ASCII bytes for the stream. The using
+                            // The layout text is turned into UTF-8 bytes for the stream. The using
                             // block disposes the stream after the restore.
                             using (MemoryStream ms = new MemoryStream(Encoding.UTF8.GetBytes(strXml)))
                             {

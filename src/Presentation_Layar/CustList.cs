@@ -385,7 +385,7 @@ namespace ZalmeNia.Presentation_Layar
             try
             {
                 // Layout text is held in the database as a string and turned back into bytes as
-                // ASCII, so any character outside ASCII in the layout comes back as '?'.
+                // UTF-8, as it was read.
                 string bytes = "";
                 string strLayoutName = "";
 

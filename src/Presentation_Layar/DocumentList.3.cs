@@ -484,8 +484,7 @@ namespace ZalmeNia.Presentation_Layar
             {
                 if ((reportBytesTemp != null) && (reportBytesTemp != ""))
                 {
-                    // Encoding.ASCII turns every non-ASCII character into '?', so the stored
-                    // layout has to be pure ASCII to survive.
+                    // The stored layout is turned back into bytes as UTF-8, as it was read.
                     using (MemoryStream stream = new MemoryStream(Encoding.UTF8.GetBytes(reportBytesTemp)))
                     {
                         if (GlobalVeriables.ModuleType == "PO")

@@ -490,8 +490,8 @@ namespace ZalmeNia.Presentation_Layar
 
                 if (dsLayout.Tables[0].Rows.Count > 0)
                 {
-                    // The layout is stored as text and turned back into bytes with ASCII. Any
-                    // non-ASCII character becomes '?' before the grid reads it.
+                    // The layout is stored as text and turned back into bytes as UTF-8 before the
+                    // grid reads it.
                     val = dsLayout.Tables[0].Rows[0]["LayoutBytes"].ToString().Trim();
                 }
 

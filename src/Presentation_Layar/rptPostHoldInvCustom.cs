@@ -528,9 +528,9 @@ namespace ZalmeNia.Presentation_Layar
                         // Remembers which layout is currently open.
                         openedRptId = Id;
                         csvText = objRptLayouts.getReportBytes(Id);
-                        // The stored layout text is converted back to bytes with ASCII encoding
+                        // The stored layout text is converted back to bytes with UTF-8 encoding
                         // before the grid reads it.
-                        byte[] Bytes = Encoding.ASCII.GetBytes(csvText);
+                        byte[] Bytes = Encoding.UTF8.GetBytes(csvText);
                         using (MemoryStream stream = new MemoryStream(Bytes))
                         {
                             grdvwInvList.RestoreLayoutFromStream(stream);

@@ -769,8 +769,8 @@ namespace ZalmeNia.Presentation_Layar
 
                         string report = objrptlayoutsqueries.getReportBytes(rptid);
 
-                        // Stored text is turned into bytes with ASCII, so any non-ASCII character
-                        // in it reaches RestoreLayoutFromStream as '?'.
+                        // Stored text is turned into bytes with UTF-8, as it was read, before
+                        // RestoreLayoutFromStream.
                         using (MemoryStream stream = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(report)))
                         {
                             grdvwPurchaseRecomm.RestoreLayoutFromStream(stream);

@@ -495,8 +495,8 @@ namespace ZalmeNia.Presentation_Layar
         }
 
         /// <summary>
-        /// Returns the transactions of every customer whose currency is not the host currency, with
-        /// the amounts and rates needed to restate them in the host currency.
+        /// Returns the transactions that are not deleted of every customer whose currency is not the
+        /// host currency, with the amounts and rates needed to restate them in the host currency.
         /// </summary>
         public DataSet getForexGainLoss(string ModuleType)
         {
@@ -519,7 +519,7 @@ namespace ZalmeNia.Presentation_Layar
                 String varname1 = "SELECT th.StrCustCode,th.curFCTotalTranAmount," +
                             "th.CurExchangeRate,th.strConvMethod AS ConvMethod,curRateForAgeing,curLastUprate, curTotalTranAmount " +
                             "FROM " + CustHdr + " th," + CustDtl + " cm,tblCurrencyMaster cur " +
-                            "WHERE th.strCustCode = cm.strCustCode AND cm.strCurCode = cur.strCurCode " +
+                            "WHERE th.strCustCode = cm.strCustCode AND cm.strCurCode = cur.strCurCode AND th.fIsDeleted = 0 " +
                             " AND cm.strCurCode <> @CurCode";
 
 
@@ -638,10 +638,6 @@ namespace ZalmeNia.Presentation_Layar
                             fcTtlCrAmt = Math.Round(fcTtlCrAmt + Convert.ToDecimal(dRow["curTotalTranAmount"]), 2, MidpointRounding.AwayFromZero);
 
                             Fcttlamt = Math.Round(fcTtlDrAmt - fcTtlCrAmt, 2, MidpointRounding.AwayFromZero);
-                            if (Fcttlamt == -8.32m)
-                            {
-                                Fcttlamt = 0.00m;
-                            }
                         }
                     }
                 }

@@ -97,8 +97,9 @@ namespace ZalmeNia.Presentation_Layar
                     if (!objStockProp.IsProductExist("Select strDorrevikCode from tblStockMst where strDorrevikCode='" + txtFromCode.Text.Replace("'", "''") + "'"))
                     {
                         XtraMessageBox.Show("Invalid product code.", GlobalVeriables.CompanyName);
-                        // An unknown source code opens the search list; if nothing is picked, the
-                        // typed code stays in the field.
+                        // An unknown source code is cleared and the search list opens; if nothing
+                        // is picked, the field stays empty and the empty check in Ok stops the copy.
+                        txtFromCode.Text = "";
                         btnSearch_Click(sender, e);
                     }
                     else

@@ -1142,6 +1142,7 @@ namespace ZalmeNia.Presentation_Layar
                     if (this.objNLProp.IsExist(strSql))
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show("Country Code already exist.", "Add Country");
+                        this.txtCode.Text = "";
                         this.txtCode.Select();
                         this.btnSearchContryCode_Click(sender, e);
                     }

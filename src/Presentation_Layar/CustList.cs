@@ -1991,8 +1991,8 @@ namespace ZalmeNia.Presentation_Layar
 
         /// <summary>
         /// Sets btnExportList.Enabled from the "RA" permission of the user's level. The user SYSTEM
-        /// is not checked, so the button keeps its current state. Any error is swallowed, which
-        /// also leaves the state unchanged.
+        /// is not checked, so the button keeps its current state. Any error in the permission
+        /// lookup disables the button.
         /// </summary>
         public void RestrictAccessLevel()
         {
@@ -2012,7 +2012,13 @@ namespace ZalmeNia.Presentation_Layar
                     string levelId = objUtils.ExecuteScalar(query2).ToString();
 
                     string query3 = "ALTER DATABASE [XT2000] SET ALLOW_SNAPSHOT_ISOLATION ON";
-                    objUtils.ExecuteQuery(query3);
+                    try
+                    {
+                        objUtils.ExecuteQuery(query3);
+                    }
+                    catch (Exception)
+                    {
+                    }
 
                     string query = "select strActionId,fIsPermitted from XT2000.dbo.tblLevels where intLevelId=" + levelId;
                     dtPermission = objUtils.getTable(query);
@@ -2039,6 +2045,7 @@ namespace ZalmeNia.Presentation_Layar
             }
             catch (Exception)
             {
+                btnExportList.Enabled = false;
             }
         }
 
@@ -2203,7 +2210,6 @@ namespace ZalmeNia.Presentation_Layar
                     GlobalVeriables.StartIndex = 0;
                 BindCustomerList();
                 count--;
-                GlobalVeriables.StartIndex = GlobalVeriables.StartIndex - GlobalVeriables.PageSize;
                 if (count <= 0)
                     count = 0;
                 lblPagingCount.Text = "Page Index = " + count.ToString();

@@ -193,7 +193,6 @@ namespace ZalmeNia.Presentation_Layar
             this.grdCustomerList.TabIndex = 0;
             this.grdCustomerList.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.grdvwCustomerList});
-            this.grdCustomerList.Click += new System.EventHandler(this.Sales_Load);
             // 
             // grdvwCustomerList
             // 
@@ -298,7 +297,7 @@ namespace ZalmeNia.Presentation_Layar
             // 
             // btnClose
             // 
-            this.btnClose.Location = new System.Drawing.Point(1032, 17);
+            this.btnClose.Location = new System.Drawing.Point(762, 17);
             this.btnClose.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(75, 23);

@@ -141,7 +141,7 @@ namespace ZalmeNia.Presentation_Layar
                 txtBankAcc.Text = bacc;
 
                 string sql3 = "select strNLAccName from tblAccountMaster where strNLAccCode=@accCode";
-                string bdesc = SqlHelper.ExecuteScalar(Connection.conn, CommandType.Text, sql3, new SqlParameter("@accCode", txtBankAcc.Text)).ToString().Trim();
+                string bdesc = Convert.ToString(SqlHelper.ExecuteScalar(Connection.conn, CommandType.Text, sql3, new SqlParameter("@accCode", txtBankAcc.Text))).Trim();
                 txtBankDesc.Text = bdesc;
 
                 txtDate.Text = DateTime.Now.ToShortDateString();
@@ -323,9 +323,9 @@ namespace ZalmeNia.Presentation_Layar
                 obj.FIsSpareField = 0;
                 // The break at the end makes this loop run at most once. That one pass posts a
                 // debit to the customer's bank account code and a matching credit to the control
-                // account. With an empty grid neither line is posted, but the journal head below
-                // is still added.
-                for (int i = 0; i < grdvwSalesReceipt.RowCount; i++)
+                // account. The pass runs even with an empty grid, and the journal head below is
+                // then added.
+                for (int i = 0; i < Math.Max(grdvwSalesReceipt.RowCount, 1); i++)
                 {
                     string sql2 = "Select strCustBankAccCode from tblCustomerMaster where strCustCode=@custCode";
                     string bankName = SqlHelper.ExecuteScalar(trans, CommandType.Text, sql2, new SqlParameter("@custCode", txtAccount.Text)).ToString().Trim();
@@ -504,8 +504,8 @@ namespace ZalmeNia.Presentation_Layar
         }
         /// <summary>
         /// Adds the payment to the year-to-date summaries: a debit on the bank account and a credit
-        /// on the control account. Errors are shown here and not rethrown, so btnSave_Click carries
-        /// on to the later steps and the commit.
+        /// on the control account. Errors are shown here and then rethrown, so btnSave_Click stops
+        /// before the commit.
         /// </summary>
         public void  saveAccountdetails(SqlTransaction tran)
         {
@@ -535,6 +535,7 @@ namespace ZalmeNia.Presentation_Layar
             catch (Exception r)
             {
                 XtraMessageBox.Show("An error occurred in save account details" + r.Message, GlobalVeriables.CompanyName);
+                throw;
             }
         }
         /// <summary>
@@ -646,16 +647,18 @@ namespace ZalmeNia.Presentation_Layar
                         decimal outstandAmt = Convert.ToDecimal(grdvwSalesReceipt.GetRowCellValue(index, grdvwSalesReceipt.Columns["Outstand"]));
                         decimal receiptAmt = Convert.ToDecimal(grdvwSalesReceipt.GetRowCellValue(index, grdvwSalesReceipt.Columns["Receipt"]));
                         decimal discountAmt = Convert.ToDecimal(grdvwSalesReceipt.GetRowCellValue(index, grdvwSalesReceipt.Columns["Discount"]));
+                        // The Receipt is checked against the Outstand the row was loaded with.
                         // The message does not set e.Cancel, so the editor still opens and
                         // Outstand stays unchanged.
-                        if (receiptAmt > outstandAmt)
+                        if (receiptAmt > Convert.ToDecimal(rw["Outstand", DataRowVersion.Original]))
                         {
                             XtraMessageBox.Show("Exceeds outstanding amount!", GlobalVeriables.CompanyName);
                             break;
                         }
                         // tempLastValue is 0 on most entries because each pass resets it at the
                         // end. It then takes the Receipt, the two compare equal, and the last
-                        // branch subtracts it: Outstand 100 with Receipt 30 becomes 70.
+                        // branch subtracts it from the loaded Outstand: Outstand 100 with
+                        // Receipt 30 becomes 70, however often the editor opens.
                         if (tempLastValue == 0m)
                         {
                             tempLastValue = Convert.ToDecimal(receiptAmt);
@@ -700,7 +703,7 @@ namespace ZalmeNia.Presentation_Layar
                         }
                         else
                         {
-                            NewReceipt = outstandAmt - tempLastValue;
+                            NewReceipt = Convert.ToDecimal(rw["Outstand", DataRowVersion.Original]) - tempLastValue;
                             grdvwSalesReceipt.SetRowCellValue(index, "Outstand", NewReceipt);
 
                         }
@@ -820,8 +823,9 @@ namespace ZalmeNia.Presentation_Layar
         }
         /// <summary>
         /// Settles the focused row only, whatever i is, then moves focus one row down, so repeated
-        /// clicks walk the grid. Each settled amount is added to the payment, and amount to
-        /// allocate and analysis total are set to the new payment.
+        /// clicks walk the grid. Each settled amount is added to the payment and allocated at
+        /// once, so the analysis total is set to the new payment and amount to allocate stays as
+        /// it was.
         /// </summary>
         private void btnPayInFull_Click(object sender, EventArgs e)
         {
@@ -843,7 +847,6 @@ namespace ZalmeNia.Presentation_Layar
                      grdvwSalesReceipt.FocusedColumn = grdvwSalesReceipt.VisibleColumns[6];
                      grdvwSalesReceipt.ShowEditor();
                      txtPaytAmt.Text=(Convert.ToDecimal(txtPaytAmt.Text)+outstandAmt).ToString().Trim();
-                     txtAmttoAlloc.Text = txtPaytAmt.Text;
                      txtAnalysisTotal.Text = txtPaytAmt.Text;
                     break;
                  }

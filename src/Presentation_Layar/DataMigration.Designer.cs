@@ -324,7 +324,7 @@ namespace ZalmeNia.Presentation_Layar
             this.txtDatabaseTo.Properties.AppearanceDisabled.Options.UseForeColor = true;
             this.txtDatabaseTo.Properties.Mask.EditMask = "[^\\'\\\"]+";
             this.txtDatabaseTo.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
-            this.txtDatabaseTo.Properties.PasswordChar = '*';
+            this.txtDatabaseTo.Properties.PasswordChar = '\0';
             this.txtDatabaseTo.Size = new System.Drawing.Size(180, 20);
             this.txtDatabaseTo.TabIndex = 13;
             // 
@@ -354,7 +354,7 @@ namespace ZalmeNia.Presentation_Layar
             this.txtDatabaseFrom.Properties.AppearanceDisabled.Options.UseForeColor = true;
             this.txtDatabaseFrom.Properties.Mask.EditMask = "[^\\'\\\"]+";
             this.txtDatabaseFrom.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
-            this.txtDatabaseFrom.Properties.PasswordChar = '*';
+            this.txtDatabaseFrom.Properties.PasswordChar = '\0';
             this.txtDatabaseFrom.Size = new System.Drawing.Size(180, 20);
             this.txtDatabaseFrom.TabIndex = 16;
             // 

@@ -164,11 +164,19 @@ namespace ZalmeNia.Presentation_Layar
                     {
                         foreach (DataRow row in ds.Tables[0].Rows)
                         {
+                            foreach (DataColumn col in ds.Tables[0].Columns)
+                            {
+                                if (col.DataType == typeof(string) && row[col] != DBNull.Value)
+                                {
+                                    row[col] = ((string)row[col]).Replace("'", "''");
+                                }
+                            }
                             // Column list for the target options table. One statement is built for
                             // each source row.
                             String sql = "INSERT INTO tblPLOptions " +
  " ([sngNLYearNo]" +
  ",[strModuleDesc] " +
+ ",[strStatCompName]" +
  ",[strStatAddress1]" +
  ",[strStatAddress2]" +
  ",[strStatAddress3]" +
@@ -321,8 +329,8 @@ namespace ZalmeNia.Presentation_Layar
 ",'" + row["strStatFax"].ToString() + "'" +
 ",'" + row["strStatEMail"].ToString() + "'" +
 ",'" + row["strStatCompRegNo"].ToString() + "'" +
-",'" + row["datAsAtDate"].ToString() + "'" +
-",'" + row["datEndDate"].ToString() + "'" +
+",'" + SqlDate(row["datAsAtDate"]) + "'" +
+",'" + SqlDate(row["datEndDate"]) + "'" +
 ",'" + row["sngCrntPeriod"].ToString() + "'" +
 ",'" + row["sngAgePeriod1"].ToString() + "'" +
 ",'" + row["sngAgePeriod2"].ToString() + "'" +
@@ -398,7 +406,7 @@ namespace ZalmeNia.Presentation_Layar
 ",'" + row["strStatRepFile"].ToString() + "'" +
 ",'" + row["strFCStatRepFile"].ToString() + "'" +
 ",'" + row["strUserID"].ToString() + "'" +
-",'" + row["datModifiedOn"].ToString() + "'" +
+",'" + SqlDate(row["datModifiedOn"]) + "'" +
 ",'" + row["strVerNo"].ToString() + "'" +
 ",'" + row["fIsAllowFuturePost"].ToString() + "'" +
 ",'" + row["fIsAllowInstSearch"].ToString() + "'" +
@@ -456,6 +464,11 @@ namespace ZalmeNia.Presentation_Layar
             {
                 Cursor.Current = Cursors.Default;
             }
+        }
+
+        private static string SqlDate(object value)
+        {
+            return value is DateTime ? ((DateTime)value).ToString("s", System.Globalization.CultureInfo.InvariantCulture) : value.ToString();
         }
 
         private Boolean ChangeEFConnectionString()

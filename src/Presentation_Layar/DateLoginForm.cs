@@ -377,7 +377,8 @@ namespace ZalmeNia.Presentation_Layar
                 // DefaultDateinLoginScreen is "A" and today otherwise, the same rule as at load.
                 if (datDate.Text == "" && GlobalVeriables.DefaultDateinLoginScreen == "A")
                 {
-                    datDate.Text = Convert.ToDateTime(dsOptions.Tables[0].Rows[0]["datAsAtDate"]).ToShortDateString();
+                    string strDateColumn = ModuleName == "ST" ? "datAsOfDate" : "datAsAtDate";
+                    datDate.Text = dsOptions.Tables[0].Rows[0][strDateColumn].ToString() != "" ? Convert.ToDateTime(dsOptions.Tables[0].Rows[0][strDateColumn]).ToShortDateString() : DateTime.Today.ToShortDateString();
                 }
                 else if (datDate.Text == "")
                 {

@@ -665,7 +665,10 @@ namespace ZalmeNia.Presentation_Layar
                                         }
                                         else if (strAlloc == false && strRecon == false)
                                         {
-                                            DeleteDocumentPO(tran, drHeader["strSopDocNo"].ToString(), strDocType, docStatus);
+                                            if (chkStatusAll.Checked)
+                                            {
+                                                DeleteDocumentPO(tran, drHeader["strSopDocNo"].ToString(), strDocType, docStatus);
+                                            }
                                         }
                                         else
                                         {
@@ -776,7 +779,10 @@ namespace ZalmeNia.Presentation_Layar
                                         }
                                         else if (strAlloc == false && strRecon == false)
                                         {
-                                            DeleteDocument(tran, drHeader["strSopDocNo"].ToString(), strDocType, docStatus);
+                                            if (chkStatusAll.Checked)
+                                            {
+                                                DeleteDocument(tran, drHeader["strSopDocNo"].ToString(), strDocType, docStatus);
+                                            }
                                         }
                                         else
                                         {
@@ -1409,7 +1415,7 @@ namespace ZalmeNia.Presentation_Layar
                             bcl.YTDDr = -Math.Round(decInvoiceAmt, 2, MidpointRounding.AwayFromZero);
                             bcl.YTDCr = 0;
                         }
-                        bcl.NLAccCode = dtDetail.Rows[0]["strNLAccountCode"].ToString();
+                        bcl.NLAccCode = dtDetail.Rows[i]["strNLAccountCode"].ToString();
 
                         if (bcl.NLAccCode.Trim() != "")
                         {
@@ -1783,9 +1789,9 @@ namespace ZalmeNia.Presentation_Layar
                             bclDatePeriod.CurCredit = 0;
                         }
 
-                        bclDatePeriod.NlAccCode = dtDetail.Rows[0]["strNLAccountCode"].ToString();
+                        bclDatePeriod.NlAccCode = dtDetail.Rows[i]["strNLAccountCode"].ToString();
                         bclDatePeriod.NlAccCode = CheckMirrorAccount(tran, bclDatePeriod.NlAccCode);
-                        bclDatePeriod.AnalCode = dtDetail.Rows[0]["strNLAnalCode"].ToString();
+                        bclDatePeriod.AnalCode = dtDetail.Rows[i]["strNLAnalCode"].ToString();
                         // The analysis breakdown comes from tblNlAnalysisMaster, and an unknown
                         // code leaves the sub-codes blank.
                         string strSearch = "select * from tblNlAnalysisMaster where strAnalCode=@AnalCode";
@@ -2730,6 +2736,7 @@ namespace ZalmeNia.Presentation_Layar
                                 POPDeleteDoc.AdjustQty = 0;
                                 POPDeleteDoc.PendingQty = POPDeleteDoc.POQty;
                                 POPDeleteDoc.SuppCode = Convert.ToString(dt1POHeader.Rows[i]["strSuppCode"]).Trim();
+                                POPDeleteDoc.WhCode = Convert.ToString(dt1POHeader.Rows[i]["strWhCode"]).Trim();
                                 sqlPOSearch = "Delete from tblPOSummary where curPoNo = @PoNo and strstkcode =@DorrevikCode and strWhCode = @WhCode and strSuppCode = @SuppCode";
                                 Boolean a = Convert.ToBoolean(SqlHelper.ExecuteNonQuery(tran, CommandType.Text, sqlPOSearch, SqlParam("@PoNo", DocumentNo), SqlParam("@DorrevikCode", "" + POPDeleteDoc.dorrevikCode), SqlParam("@WhCode", "" + POPDeleteDoc.WhCode), SqlParam("@SuppCode", "" + POPDeleteDoc.SuppCode)));
                             }
@@ -3191,7 +3198,7 @@ namespace ZalmeNia.Presentation_Layar
                                 decDiscAmt = Convert.ToDecimal(dtheader.Rows[0]["curSettlDiscAmt"]);
                             }
 
-                            bcl.NLAccCode = dtDetail.Rows[0]["strNLAccountCode"].ToString();
+                            bcl.NLAccCode = dtDetail.Rows[i]["strNLAccountCode"].ToString();
                             bcl.NLAccCode = CheckMirrorAccount(tran, bcl.NLAccCode);
                             if (GlobalVeriables.FormName == " Invoice" || GlobalVeriables.FormName == "Cash Purchase")
                             {
@@ -3562,9 +3569,9 @@ namespace ZalmeNia.Presentation_Layar
                                 decDiscAmt = Convert.ToDecimal(dtheader.Rows[0]["curSettlDiscAmt"]);
                             }
 
-                            bclDatePeriod.NlAccCode = dtDetail.Rows[0]["strNLAccountCode"].ToString();
+                            bclDatePeriod.NlAccCode = dtDetail.Rows[i]["strNLAccountCode"].ToString();
                             bclDatePeriod.NlAccCode = CheckMirrorAccount(tran, bclDatePeriod.NlAccCode);
-                            bclDatePeriod.AnalCode = dtDetail.Rows[0]["strNLAnalCode"].ToString();
+                            bclDatePeriod.AnalCode = dtDetail.Rows[i]["strNLAnalCode"].ToString();
                             if (GlobalVeriables.FormName == " Invoice" || GlobalVeriables.FormName == "Cash Purchase")
                             {
                                 bclDatePeriod.CurDebit = -Math.Round(decInvoiceAmt, 2, MidpointRounding.AwayFromZero);
@@ -3583,7 +3590,7 @@ namespace ZalmeNia.Presentation_Layar
                                 // code shorter than these sizes throws.
                                 bclDatePeriod.Anal1Code = bclDatePeriod.AnalCode.Substring(0, Convert.ToInt32(dsjournleheaddet.Tables[0].Rows[0]["intNlAnalCode1Size"]));
                                 bclDatePeriod.Anal2Code = bclDatePeriod.AnalCode.Substring(Convert.ToInt32(dsjournleheaddet.Tables[0].Rows[0]["intNlAnalCode1Size"]), Convert.ToInt32(dsjournleheaddet.Tables[0].Rows[0]["intNlAnalCode2Size"]));
-                                if (bclDatePeriod.Anal3Code != null && bclDatePeriod.Anal3Code != "")
+                                if (bclDatePeriod.AnalCode.Length >= Convert.ToInt32(dsjournleheaddet.Tables[0].Rows[0]["intNlAnalCode1Size"]) + Convert.ToInt32(dsjournleheaddet.Tables[0].Rows[0]["intNlAnalCode2Size"]) + Convert.ToInt32(dsjournleheaddet.Tables[0].Rows[0]["intNlAnalCode3Size"]))
                                 {
                                     bclDatePeriod.Anal3Code = bclDatePeriod.AnalCode.Substring((Convert.ToInt32(dsjournleheaddet.Tables[0].Rows[0]["intNlAnalCode2Size"]) + Convert.ToInt32(dsjournleheaddet.Tables[0].Rows[0]["intNlAnalCode1Size"])), Convert.ToInt32(dsjournleheaddet.Tables[0].Rows[0]["intNlAnalCode3Size"]));
                                 }
@@ -3885,11 +3892,11 @@ namespace ZalmeNia.Presentation_Layar
                                     bclSOP.QtyIssued = 0;
                                     bclSOP.QtyReceived = -decDocQty;
                                     bclSOP.QtyForAvgPrice = -decDocQty; //*For updating average price
-                                    decimal decAvgDocAmount = Convert.ToDecimal(dtDetail.Rows[i]["curDocQty"]);
-                                    // decAvgDocAmount is read from curDocQty. The cost sent for
+                                    decimal decAvgDocAmount = Convert.ToDecimal(dtDetail.Rows[i]["curPriceForStock"]);
+                                    // decAvgDocAmount is read from curPriceForStock. The cost sent for
                                     // the average price is that value times QtyForAvgPrice,
                                     // divided by parts per unit, to 8 places. For example,
-                                    // quantity 6 with 2 parts per unit gives 6 × -6 / 2 = -18. A
+                                    // price 6, quantity 6 and 2 parts per unit give 6 × -6 / 2 = -18. A
                                     // parts-per-unit value of 0 throws DivideByZeroException.
                                     bclSOP.curTotalCost = Math.Round((decAvgDocAmount * bclSOP.QtyForAvgPrice) / intPartsPerUnit, 8, MidpointRounding.AwayFromZero); //*For updating average price
                                     if (strDocRef == "Purchase Order")

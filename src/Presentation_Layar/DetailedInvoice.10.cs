@@ -117,6 +117,8 @@ namespace ZalmeNia.Presentation_Layar
                                     grdvwSalesInvoice.FocusedRowHandle = i;
                                     grdvwSalesInvoice.FocusedColumn = grdvwSalesInvoice.Columns["NL A/C"];
                                     grdvwSalesInvoice.ShowEditor();
+                                    FisShowingFast = false;
+                                    break;
                                 }
 
 
@@ -556,6 +558,7 @@ namespace ZalmeNia.Presentation_Layar
             {
                 // Any exception, such as a missing column, an unparseable amount or an empty
                 // lookup result, ends the check with this single message.
+                FisShowingFast = false;
                 XtraMessageBox.Show("An error occurred while initializing grid.", GlobalVeriables.CompanyName);
             }
         }

@@ -138,11 +138,11 @@ namespace ZalmeNia.Presentation_Layar
 
                                 if (payMonth != "" && payMonth == "End of Month")
                                 {
-                                    // End of Month: AddMonths(1) less the invoice day gives the
-                                    // last day of the invoice month, and the credit days are added
-                                    // to that. Example: 15 Mar with 30 days gives 15 Apr, then 15
-                                    // Apr + (-15 + 30) days = 30 Apr, which is 31 Mar + 30 days.
-                                    dateEditDueDate.Text = primDate.AddMonths(1).AddDays(-1 * primDate.Day + (Convert.ToDouble(txtCreditDays.Text))).ToShortDateString();
+                                    // End of Month: the first of the next month less one day gives
+                                    // the last day of the invoice month, and the credit days are added
+                                    // to that. Example: 15 Mar with 30 days gives 1 Apr, then 1
+                                    // Apr + (-1 + 30) days = 30 Apr, which is 31 Mar + 30 days.
+                                    dateEditDueDate.Text = primDate.AddDays(1 - primDate.Day).AddMonths(1).AddDays(-1 + (Convert.ToDouble(txtCreditDays.Text))).ToShortDateString();
                                 }
 
                                 else

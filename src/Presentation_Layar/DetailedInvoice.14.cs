@@ -438,10 +438,18 @@ namespace ZalmeNia.Presentation_Layar
 
                 updateVAtSummDeleteEntry(tran, isForeignCurrAcc, dsINVHeader.Tables[0], dsINVDetails.Tables[0]);
                 DeleteSLPLEntry(tran, slPlEnryNo);
-                // The paired number + 1 entry is deleted only when it was loaded above.
-                if (GlobalVeriables.FormName == "CashInvoice" && dsRevR.Tables[0].Rows.Count > 0)
+                // The paired number + 1 entry is deleted when it exists. Unless linked to the
+                // ledger with a journal found, it was not loaded above, so it is loaded here.
+                if (GlobalVeriables.FormName == "CashInvoice")
                 {
-                    DeleteSLPLEntry(tran, slPlEnryNo + 1);
+                    if (dsRevR == null)
+                    {
+                        objInvoiceEntry.getInvDetails(slPlEnryNo + 1, out dsRevR, out dsRevD);
+                    }
+                    if (dsRevR.Tables[0].Rows.Count > 0)
+                    {
+                        DeleteSLPLEntry(tran, slPlEnryNo + 1);
+                    }
                 }
 
 

@@ -76,11 +76,11 @@ namespace ZalmeNia.Presentation_Layar
                             if (creditdays == "End of Month")
                             {
                                 // For "End of Month" terms the due date runs from the last day of
-                                // the document's month. Going one month on and back by the day
-                                // number gets there: for a document dated the 15th of a 31-day
-                                // month, one month on is the 15th of the next month, and less 15
-                                // days is the 31st. The credit days are then added to that.
-                                this.dateEditDueDate.Text = docDate.AddMonths(1).AddDays((-docDate.Day) + System.Convert.ToDouble(this.txtCreditDays.Text)).ToShortDateString();
+                                // the document's month. Going back to the first of the month, one
+                                // month on, and back one day gets there: for a document dated the
+                                // 15th of a 31-day month, the first of the next month less one
+                                // day is the 31st. The credit days are then added to that.
+                                this.dateEditDueDate.Text = docDate.AddDays(1 - docDate.Day).AddMonths(1).AddDays(-1 + System.Convert.ToDouble(this.txtCreditDays.Text)).ToShortDateString();
                             }
                             else
                             {

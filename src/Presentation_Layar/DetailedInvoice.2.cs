@@ -424,10 +424,10 @@ namespace ZalmeNia.Presentation_Layar
                             if(payMonths != "" && payMonths == "End of Month")
                             {
                                 // End of Month counts from the end of the invoice month:
-                                // AddMonths(1) then minus the day of month lands on that month's
+                                // the first of the next month minus one day lands on that month's
                                 // last day, and payDays is added. For example, an invoice on 15
-                                // March with 10 days gives 15 April, then -15+10, so 10 April.
-                                dateEditDueDate.Text=dtinvdate.AddMonths(1).AddDays(-dtinvdate.Day + Convert.ToDouble(payDays)).ToShortDateString();
+                                // March with 10 days gives 31 March, then +10, so 10 April.
+                                dateEditDueDate.Text=dtinvdate.AddDays(1 - dtinvdate.Day).AddMonths(1).AddDays(-1 + Convert.ToDouble(payDays)).ToShortDateString();
                             }
                             else if (payMonths != "" && payMonths == "Date of Invoice")
                             {

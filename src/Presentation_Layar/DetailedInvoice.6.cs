@@ -181,7 +181,8 @@ namespace ZalmeNia.Presentation_Layar
                     }
 
                     // If the bank save fails, it is only logged and is not retried. The line, VAT
-                    // and control saves below each log and then try once more.
+                    // and control saves below each log and then try once more, and throw when the
+                    // retry fails too.
                     int result = objDatePeriod.SavePeriodDateSummary(tran);
                     if (result == 0)
                     {
@@ -387,7 +388,7 @@ namespace ZalmeNia.Presentation_Layar
                     }
                     int result = objDatePeriod.SavePeriodDateSummary(tran);
                     // When a save returns 0, a row is written to tblSummaryLog and the save is
-                    // tried once more. The result of the retry is not checked.
+                    // tried once more. If the retry also returns 0, an exception is thrown.
                     if (result == 0)
                     {
                         objutils.ExecuteQuery("INSERT INTO tblSummaryLog  VALUES('PeriodDateSumm', '" +
@@ -397,6 +398,10 @@ namespace ZalmeNia.Presentation_Layar
                                               GlobalVeriables.UserID + "','" +
                                               Convert.ToDateTime(System.DateTime.Now.Date).ToString() + "'); ");
                         result = objDatePeriod.SavePeriodDateSummary(tran);
+                        if (result == 0)
+                        {
+                            throw new InvalidOperationException("The period summary could not be saved for a grid line.");
+                        }
                     }
                     // The analysis codes are cleared after every row. This stops the next row, and
                     // the VAT and control postings after the loop, from picking up this row's
@@ -565,6 +570,10 @@ namespace ZalmeNia.Presentation_Layar
                                                       GlobalVeriables.UserID + "','" +
                                                       Convert.ToDateTime(System.DateTime.Now.Date).ToString() + "'); ");
                                 result = objDatePeriod.SavePeriodDateSummary(tran);
+                                if (result == 0)
+                                {
+                                    throw new InvalidOperationException("The period summary could not be saved for the VAT posting.");
+                                }
                             }
                         }
                     }
@@ -697,6 +706,10 @@ namespace ZalmeNia.Presentation_Layar
                                               GlobalVeriables.UserID + "','" +
                                               Convert.ToDateTime(System.DateTime.Now.Date).ToString() + "'); ");
                         result = objDatePeriod.SavePeriodDateSummary(tran);
+                        if (result == 0)
+                        {
+                            throw new InvalidOperationException("The period summary could not be saved for the control account posting.");
+                        }
                     }
                 }
                 else
@@ -819,6 +832,10 @@ namespace ZalmeNia.Presentation_Layar
                                               GlobalVeriables.UserID + "','" +
                                               Convert.ToDateTime(System.DateTime.Now.Date).ToString() + "'); ");
                         result = objDatePeriod.SavePeriodDateSummary(tran);
+                        if (result == 0)
+                        {
+                            throw new InvalidOperationException("The period summary could not be saved for the control account posting.");
+                        }
                     }
                 }
                 // Runs after all new postings, inside the same transaction. It needs

@@ -220,10 +220,10 @@ namespace ZalmeNia.Presentation_Layar
                         else
                         {
 
-                            // The source is only looked up when old journal header rows are
-                            // loaded. Otherwise strFrom stays empty and the edit is allowed.
+                            // When linked, the source is only looked up when old journal header
+                            // rows are loaded. Otherwise strFrom stays empty and the edit is allowed.
                             string strFrom = "";
-                            if (dsOldJrnlHeader != null && dsOldJrnlHeader.Tables.Count > 0 && dsOldJrnlHeader.Tables[0].Rows.Count > 0)
+                            if (!isLinkedToNL || (dsOldJrnlHeader != null && dsOldJrnlHeader.Tables.Count > 0 && dsOldJrnlHeader.Tables[0].Rows.Count > 0))
                             {
                                 strFrom = isLinkedToNL ? dsOldJrnlHeader.Tables[0].Rows[0]["strTranFrom"].ToString() : objSLEntry.isDocFromSOPPOP(System.Convert.ToDecimal(txtInvNo.Text));
                             }
@@ -259,9 +259,12 @@ namespace ZalmeNia.Presentation_Layar
 
                             // This is the only path that unlocks every control. The currency stays
                             // fixed so existing foreign amounts keep their rate.
-                            TraverseControls(this, true);
-                            txtCurrency.Enabled = false;
-                            grdvwSalesInvoice.OptionsBehavior.Editable = true;
+                            if (!isAllocated)
+                            {
+                                TraverseControls(this, true);
+                                txtCurrency.Enabled = false;
+                                grdvwSalesInvoice.OptionsBehavior.Editable = true;
+                            }
                         }
 
                         // IsEditMode is cleared only when the grid lines became editable. A
@@ -338,7 +341,7 @@ namespace ZalmeNia.Presentation_Layar
 
                     // The period is expected as two-digit period, slash, four-digit year, e.g.
                     // "03/YYYY" gives period 3. Other lengths skip every period check. dsSetting
-                    // is only loaded inside this block, but later steps read it.
+                    // is loaded inside this block, or after it for other lengths.
                     if (txtPeriod.Text != "" && txtPeriod.Text != null && txtPeriod.Text.Length == 7)
                     {
                         int intPeriod = 0;
@@ -398,6 +401,14 @@ namespace ZalmeNia.Presentation_Layar
                             txtPeriod.Focus();
                             return;
                         }
+                    }
+
+                    if (dsSetting == null)
+                    {
+                        if (GlobalVeriables.ModuleType == "PL")
+                            dsSetting = objPOP.getPLSettings();
+                        else if (GlobalVeriables.ModuleType == "SL")
+                            dsSetting = new StockProperties().getSLSettings();
                     }
 
 

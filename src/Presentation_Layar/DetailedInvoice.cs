@@ -689,9 +689,9 @@ namespace ZalmeNia.Presentation_Layar
                         {
                                 // Settlement discount per line is the line's net amount times the
                                 // customer's percentage over 100. For example, a net of 250.00 at
-                                // 2.5 gives 6.25. Unlike the net column, this uses the stored
-                                // signed net amount, not its magnitude.
-                                decimal disc = Convert.ToDecimal(dr["curNetAmt"]) * Convert.ToDecimal(ds.Tables[0].Rows[0]["curSetlDisc"]) / 100;
+                                // 2.5 gives 6.25. Like the net column, this uses the magnitude
+                                // of the stored net amount.
+                                decimal disc = Math.Abs(Convert.ToDecimal(dr["curNetAmt"])) * Convert.ToDecimal(ds.Tables[0].Rows[0]["curSetlDisc"]) / 100;
                                 drTemp["settlDisc"] = disc;
                         }
                         else

@@ -542,12 +542,17 @@ namespace ZalmeNia.Presentation_Layar
                             MyTransaction.Dispose();
                             cnSPro.Dispose();
                             XtraMessageBox.Show("Entry has deleted successfully.", GlobalVeriables.CompanyName);
-                            // Uses the list cached at load or at the last save, which is not
-                            // reloaded here.
+                            // Reloads the list so the deleted pairing is no longer shown or
+                            // offered by navigation.
+                            dsDiscountMatrix = SOP.getDistictDiscountCategoryDetail();
                             if (dsDiscountMatrix.Tables[0].Rows.Count <= 0)
                             {
                                 btnAdd_Click(sender, e);
-                            }                            
+                            }
+                            else
+                            {
+                                Update_CurrencyManager();
+                            }
                         }
                     }
                 }
@@ -585,7 +590,7 @@ namespace ZalmeNia.Presentation_Layar
                 if (dsDiscountMatrix.Tables[0].Rows.Count > 0)
                 {
                     txtDiscount.DataBindings.Clear();
-                    txtDiscount.DataBindings.Add("Text", dsDiscountMatrix.Tables[0], "curSlJrnlNo");
+                    txtDiscount.DataBindings.Add("Text", dsDiscountMatrix.Tables[0], "Discount");
                     objCurManger = (CurrencyManager)txtDiscount.BindingContext[dsDiscountMatrix.Tables[0]];
                     // Goes to the last pairing after a save, so Next and Last are turned off
                     // below.

@@ -352,6 +352,10 @@ namespace ZalmeNia.Presentation_Layar
                             {
                                 slJrnlNo = Convert.ToDecimal(dr["curSlJrnlNo"]);
                             }
+                            else
+                            {
+                                continue;
+                            }
                             if (!Information.IsDBNull(dr["Dispute?"]))
                             {
                                 dispute = dr["Dispute?"].ToString().Trim();

@@ -919,11 +919,11 @@ namespace ZalmeNia.Presentation_Layar
                 else
                 {
 
-                    System.Text.RegularExpressions.Regex MyRegEx1 = new System.Text.RegularExpressions.Regex(@"\A(?:[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?)\Z");
+                    System.Text.RegularExpressions.Regex MyRegEx1 = new System.Text.RegularExpressions.Regex(@"\A(?:[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?)\Z", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
                     // An empty box is accepted and does not cancel validation.
                     if (strEmailId1.Text.Length > 0)
                     {
-                        if (!MyRegEx1.IsMatch(strEmailId1.Text))
+                        if (!MyRegEx1.IsMatch(strEmailId1.Text.Trim()))
                         {
                             XtraMessageBox.Show("Invalid email address.", GlobalVeriables.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             strEmailId1.SelectAll();

@@ -500,6 +500,7 @@ namespace ZalmeNia.Presentation_Layar
                         // own Load.
                         this.Close();
                         this.Dispose();
+                        return;
                     }
                 }
 

@@ -277,7 +277,7 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     // Invoices, cash purchases and credit notes are filtered on the printed flag;
                     // other types use pending quantity and exclude status C and H.
-                    if ((docType == "INV") || (docType == "CSN") || (docType == "CRN"))
+                    if ((docType == "INV") || (docType == "CSN") || (docType == "CRN") || (docType == "INX"))
                     {
                         filterCondition = filterCondition + "and fIsPrinted = 0 ";
                     }

@@ -456,7 +456,7 @@ namespace ZalmeNia.Presentation_Layar
                 }
                 else
                 {
-                    reportLayouts = dblReportLayoutsQueries.getLayout("PODocumentList", false);
+                    reportLayouts = dblReportLayoutsQueries.getLayout(GlobalVeriables.ModuleType == "IN" ? moduleType : "PODocumentList", false);
                     if (reportLayouts.Tables[0].Rows.Count > 0)
                     {
                         reportBytesTemp = reportLayouts.Tables[0].Rows[0]["reportBytes"].ToString().Trim();

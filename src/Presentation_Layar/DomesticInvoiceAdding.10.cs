@@ -233,7 +233,7 @@ namespace ZalmeNia.Presentation_Layar
                                     }
                                     else if (cboStatus.SelectedItem.ToString() == "Cancelled")
                                     {
-                                        int intFillQty = Convert.ToInt32(drFillDocDetl[0]["curDocQty"]);
+                                        int intFillQty = (drFillDocDetl != null && drFillDocDetl.Length > 0) ? Convert.ToInt32(drFillDocDetl[0]["curDocQty"]) : 0;
                                         objSopDetl.MoveQty = 0;
                                     }
 

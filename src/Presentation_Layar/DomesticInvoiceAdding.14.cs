@@ -160,7 +160,7 @@ namespace ZalmeNia.Presentation_Layar
                         memoDel.Text = dsResult.Tables[0].Rows[0]["strCustRemark"].ToString().Trim();
                     }
 
-                    if (txtDeliveryAcc.Text.ToString() == "")
+                    if (txtDeliveryAcc.Text.ToString() != "")
                     {
                         string strpaydays = dsResult.Tables[0].Rows[0]["PayDays"].ToString();
                         string strpaymonths = dsResult.Tables[0].Rows[0]["PayMonths"].ToString();
@@ -513,9 +513,9 @@ namespace ZalmeNia.Presentation_Layar
                             // After the delete, the navigation list is rebuilt from the parent
                             // grid's query when one is set. Otherwise every document is listed.
                             DataSet ds1 = objGlobal.getDocuments("");
-                            // The list is refilled only when no currency manager exists yet and
-                            // the list is empty. An existing list is kept as it is.
-                            if (objCurMng == null && dtDocumentList.Rows.Count <= 0)
+                            // The list is refilled from the query after every delete, so the
+                            // deleted document is no longer listed.
+                            if (ds1 != null)
                             {
                                 dtDocumentList.Rows.Clear();
                                 if (ds1.Tables[0].Rows.Count > 0)

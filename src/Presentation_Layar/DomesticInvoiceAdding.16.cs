@@ -451,10 +451,10 @@ namespace ZalmeNia.Presentation_Layar
                     }
 
                     datePerProperties.CurCredit = 0;
-                    // Discount and bank amounts are rounded the same way from a two-decimal gross,
+                    // The bank amount is the two-decimal gross less the rounded discount,
                     // so before conversion they always add up to grossTatalValue. A gross of 82.00
                     // at 2.5% books 2.05 discount and 79.95 bank.
-                    datePerProperties.CurDebit = -Math.Round(grossTatalValue - grossTatalValue * SetlDisc / 100, 2, MidpointRounding.AwayFromZero);
+                    datePerProperties.CurDebit = -(grossTatalValue - Math.Round(grossTatalValue * SetlDisc / 100, 2, MidpointRounding.AwayFromZero));
 
                     if (isForeignCurrAcc)
                     {

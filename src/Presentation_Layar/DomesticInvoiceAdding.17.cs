@@ -101,7 +101,7 @@ namespace ZalmeNia.Presentation_Layar
                             // A lngPartsPerUnit of 1 or less means the quantity is a plain whole
                             // number with no part component.
                             intUnitConvertValue = Convert.ToInt32(dsStkmst.Tables[0].Rows[0]["lngPartsPerUnit"]);
-                            if (intUnitConvertValue > 1)
+                            if (intUnitConvertValue > 1 && grdViewDomesticInvoice.GetRowCellValue(i, grdViewDomesticInvoice.Columns["Quantity"]).ToString().IndexOf(dsStkmst.Tables[0].Rows[0]["strUnitseperator"].ToString()) >= 0)
                             {
                                 // The quantity text must contain the stock item's unit separator.
                                 // Units are the text before its first occurrence and parts are the

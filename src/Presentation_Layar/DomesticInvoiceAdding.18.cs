@@ -226,6 +226,11 @@ namespace ZalmeNia.Presentation_Layar
                 grossTatalValue = System.Math.Round(grossTatalValue, 2, System.MidpointRounding.AwayFromZero);
                 if (isUpdateDocument)
                 {
+                    // The old amounts were taken in home currency (times the rate) when the
+                    // document was loaded. They are brought back to the document's currency,
+                    // so that they are converted below as the posting converts the new ones.
+                    decimal oldCrtAmount = isForeignCurrAcc ? oldCrtAccAmt / ExchangeRate : oldCrtAccAmt;
+                    decimal oldVatAmount = isForeignCurrAcc ? oldVatAccAmt / ExchangeRate : oldVatAccAmt;
                     objSLListprop.CustCode = dsFillDocHeader.Tables[0].Rows[0]["strInvAccCode"].ToString();
                     // The reversal is skipped when the stored header has no customer code. The
                     // mirror lookup below still runs with that blank code.
@@ -234,7 +239,7 @@ namespace ZalmeNia.Presentation_Layar
                         objSLListprop.YearNo = oldPeriodYear;
                         // Turnover is net of VAT and negated to reverse the old posting. For
                         // example, an old credit amount of 120 with VAT 20 gives -100.
-                        objSLListprop.TurnOver = -System.Math.Round((oldCrtAccAmt - oldVatAccAmt), 2, System.MidpointRounding.AwayFromZero);
+                        objSLListprop.TurnOver = -System.Math.Round((oldCrtAmount - oldVatAmount), 2, System.MidpointRounding.AwayFromZero);
                         objSLListprop.FCTurnOver = decimal.Zero;
                         // A cash invoice never changes the customer balance. Only turnover is
                         // reversed.
@@ -242,20 +247,21 @@ namespace ZalmeNia.Presentation_Layar
                         {
                             objSLListprop.CustBal = decimal.Zero;
                             objSLListprop.TurnOver = decimal.Zero;
-                            objSLListprop.TurnOver = -System.Math.Round(oldCrtAccAmt - oldVatAccAmt, 2, System.MidpointRounding.AwayFromZero);
+                            objSLListprop.TurnOver = -System.Math.Round(oldCrtAmount - oldVatAmount, 2, System.MidpointRounding.AwayFromZero);
                             if (isForeignCurrAcc == true)
                             {
                                 // isConvMethod picks the direction of the conversion. At a rate of
-                                // 2, a turnover of -100 becomes -200 when multiplied and -50 when
-                                // divided.
+                                // 2, a turnover of -100 becomes -50 with isConvMethod and -200
+                                // without it.
+                                objSLListprop.FCTurnOver = objSLListprop.TurnOver;
                                 if (isConvMethod)
                                 {
-                                    objSLListprop.FCTurnOver = objSLListprop.TurnOver * ExchangeRate;
+                                    objSLListprop.TurnOver = objSLListprop.TurnOver / ExchangeRate;
 
                                 }
                                 else
                                 {
-                                    objSLListprop.FCTurnOver = objSLListprop.TurnOver / ExchangeRate;
+                                    objSLListprop.TurnOver = objSLListprop.TurnOver * ExchangeRate;
                                 }
                                 objSLListprop.TurnOver = objSLListprop.TurnOver;
                             }
@@ -264,19 +270,19 @@ namespace ZalmeNia.Presentation_Layar
                         {
                             // Reversing an invoice lowers the balance by the old credit amount
                             // including VAT.
-                            objSLListprop.CustBal = -System.Math.Round(oldCrtAccAmt, 2, System.MidpointRounding.AwayFromZero);
-                            objSLListprop.TurnOver = -System.Math.Round(oldCrtAccAmt - oldVatAccAmt, 2, System.MidpointRounding.AwayFromZero);
+                            objSLListprop.CustBal = -System.Math.Round(oldCrtAmount, 2, System.MidpointRounding.AwayFromZero);
+                            objSLListprop.TurnOver = -System.Math.Round(oldCrtAmount - oldVatAmount, 2, System.MidpointRounding.AwayFromZero);
                             if (isForeignCurrAcc == true)
                             {
                                 if (isConvMethod)
                                 {
-                                    objSLListprop.CustBal = objSLListprop.CustBal * ExchangeRate;
-                                    objSLListprop.FCTurnOver = objSLListprop.TurnOver * ExchangeRate;
+                                    objSLListprop.FCTurnOver = objSLListprop.TurnOver;
+                                    objSLListprop.TurnOver = objSLListprop.TurnOver / ExchangeRate;
                                 }
                                 else
                                 {
-                                    objSLListprop.CustBal = objSLListprop.CustBal / ExchangeRate;
-                                    objSLListprop.FCTurnOver = objSLListprop.TurnOver / ExchangeRate;
+                                    objSLListprop.FCTurnOver = objSLListprop.TurnOver;
+                                    objSLListprop.TurnOver = objSLListprop.TurnOver * ExchangeRate;
                                 }
                                 objSLListprop.TurnOver = objSLListprop.TurnOver;
                             }
@@ -286,19 +292,17 @@ namespace ZalmeNia.Presentation_Layar
                             // Reversing a credit note adds the old amounts back as positive
                             // values. As in the new posting below, FCTurnOver keeps the
                             // unconverted figure and TurnOver is the converted one.
-                            objSLListprop.CustBal = System.Math.Round(oldCrtAccAmt, 2, System.MidpointRounding.AwayFromZero);
-                            objSLListprop.TurnOver = System.Math.Round(oldCrtAccAmt - oldVatAccAmt, 2, System.MidpointRounding.AwayFromZero);
+                            objSLListprop.CustBal = System.Math.Round(oldCrtAmount, 2, System.MidpointRounding.AwayFromZero);
+                            objSLListprop.TurnOver = System.Math.Round(oldCrtAmount - oldVatAmount, 2, System.MidpointRounding.AwayFromZero);
                             if (isForeignCurrAcc == true)
                             {
                                 if (isConvMethod)
                                 {
-                                    objSLListprop.CustBal = objSLListprop.CustBal * ExchangeRate;
                                     objSLListprop.FCTurnOver = objSLListprop.TurnOver;
                                     objSLListprop.TurnOver = objSLListprop.TurnOver / ExchangeRate;
                                 }
                                 else
                                 {
-                                    objSLListprop.CustBal = objSLListprop.CustBal / ExchangeRate;
                                     objSLListprop.FCTurnOver = objSLListprop.TurnOver;
                                     objSLListprop.TurnOver = objSLListprop.TurnOver * ExchangeRate;
                                 }
@@ -310,7 +314,7 @@ namespace ZalmeNia.Presentation_Layar
                     }
                     #region CUSTOMER
                     // The mirror customer is looked up by the old document's customer code. Only
-                    // its balance is reversed, by the unconverted old amount. For a cash invoice,
+                    // its balance is reversed, by the old amount converted as in the posting below. For a cash invoice,
                     // CustBal stays at the zero set above.
                     if (isForeignCurrAcc)
                     {
@@ -326,12 +330,13 @@ namespace ZalmeNia.Presentation_Layar
                             objSLListprop.FCTurnOver = decimal.Zero;
                             if (GlobalVeriables.FormName == "Invoice")
                             {
-                                objSLListprop.CustBal = -System.Math.Round(oldCrtAccAmt, 2, System.MidpointRounding.AwayFromZero);
+                                objSLListprop.CustBal = -System.Math.Round(oldCrtAmount, 2, System.MidpointRounding.AwayFromZero);
                             }
                             else if (GlobalVeriables.FormName == "Credit Note")
                             {
-                                objSLListprop.CustBal = System.Math.Round(oldCrtAccAmt, 2, System.MidpointRounding.AwayFromZero);
+                                objSLListprop.CustBal = System.Math.Round(oldCrtAmount, 2, System.MidpointRounding.AwayFromZero);
                             }
+                            objSLListprop.CustBal = isConvMethod ? objSLListprop.CustBal / ExchangeRate : objSLListprop.CustBal * ExchangeRate;
                             objSLListprop.UpdateCustomerTable(tran);
                         }
                     }

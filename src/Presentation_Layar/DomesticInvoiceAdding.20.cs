@@ -105,7 +105,7 @@ namespace ZalmeNia.Presentation_Layar
                     {
                         grossVat = calGrossVat;
                     }
-                    else if (grossTatalValue != calGrossTotal)
+                    if (grossTatalValue != calGrossTotal)
                     {
                         grossTatalValue = calGrossTotal;
                     }
@@ -165,7 +165,7 @@ namespace ZalmeNia.Presentation_Layar
                 if (GlobalVeriables.FormName == "Cash Invoice")
                 {
                     // Example: gross 250.00 at 2.5% gives a settlement discount of 6.25.
-                    header.SettleDiscAmount = Math.Round(grossTatalValue * (Convert.ToDecimal(txtSetlDisc.Text) / 100), 2, MidpointRounding.AwayFromZero);
+                    header.SettleDiscAmount = Math.Round(grossTatalValue * ((txtSetlDisc.Text != "" ? Convert.ToDecimal(txtSetlDisc.Text) : 0) / 100), 2, MidpointRounding.AwayFromZero);
 
                     header.TotalTranAmount = grossTatalValue;
                     header.AllocAmount = grossTatalValue;
@@ -180,7 +180,7 @@ namespace ZalmeNia.Presentation_Layar
                 }
                 else if (GlobalVeriables.FormName == "Invoice")
                 {
-                    header.SettleDiscAmount = Math.Round(grossTatalValue * (Convert.ToDecimal(txtSetlDisc.Text) / 100), 2, MidpointRounding.AwayFromZero);
+                    header.SettleDiscAmount = Math.Round(grossTatalValue * ((txtSetlDisc.Text != "" ? Convert.ToDecimal(txtSetlDisc.Text) : 0) / 100), 2, MidpointRounding.AwayFromZero);
                     header.TotalTranAmount = grossTatalValue;
                     header.AllocAmount = 0;
                     header.UnAdjustAmount = grossTatalValue;
@@ -194,7 +194,7 @@ namespace ZalmeNia.Presentation_Layar
                 }
                 else if (GlobalVeriables.FormName == "Credit Note")
                 {
-                    header.SettleDiscAmount = -1 * Math.Round(grossTatalValue * (Convert.ToDecimal(txtSetlDisc.Text) / 100), 2, MidpointRounding.AwayFromZero);
+                    header.SettleDiscAmount = -1 * Math.Round(grossTatalValue * ((txtSetlDisc.Text != "" ? Convert.ToDecimal(txtSetlDisc.Text) : 0) / 100), 2, MidpointRounding.AwayFromZero);
                     header.TotalTranAmount = -1 * grossTatalValue;
                     header.AllocAmount = 0;
                     header.UnAdjustAmount = -1 * grossTatalValue;
@@ -377,7 +377,7 @@ namespace ZalmeNia.Presentation_Layar
                     {
                         if (IsPeriodicDoc)
                         {
-                            header.BasicInvAmount = Math.Round(Convert.ToDecimal((Convert.ToDecimal(dr["Quantity"]) * globalDiscountedRate) / perUnit), 2, MidpointRounding.AwayFromZero);
+                            header.BasicInvAmount = -Math.Round(Convert.ToDecimal((Convert.ToDecimal(dr["Quantity"]) * globalDiscountedRate) / perUnit), 2, MidpointRounding.AwayFromZero);
                         }
                         else
                         {
@@ -512,7 +512,7 @@ namespace ZalmeNia.Presentation_Layar
                     header.VouchDesc = string.Empty;
                     header.PaytDays = 0;
                     
-                    header.SettleDiscAmount = -1 * Math.Round((grossTatalValue * (Convert.ToDecimal(txtSetlDisc.Text) / 100)) + paymentDiscAmt, 2, MidpointRounding.AwayFromZero);
+                    header.SettleDiscAmount = -1 * Math.Round((grossTatalValue * ((txtSetlDisc.Text != "" ? Convert.ToDecimal(txtSetlDisc.Text) : 0) / 100)) + paymentDiscAmt, 2, MidpointRounding.AwayFromZero);
                     // SettleDiscAmount is already negative here, so this is the cash actually
                     // received, negated. Example: gross 100.00, settlement 5% and payment discount
                     // 2.00 give SettleDiscAmount -7.00 and BasicPaytAmount -93.00.

@@ -186,7 +186,7 @@ namespace ZalmeNia.Presentation_Layar
                 adjournal.FCCredit = 0;
                 adjournal.FCVatAmount = 0;
                 adjournal.CurrencyCode = this.txtCurrency.Text;
-                adjournal.ExchangeRate = Convert.ToDecimal(this.txtExchRate.Text);
+                adjournal.ExchangeRate = exchRate;
                 adjournal.SpareField = 0;
                 adjournal.SpareText = string.Empty;
                 adjournal.UserId = GlobalVeriables.UserID;
@@ -983,11 +983,11 @@ namespace ZalmeNia.Presentation_Layar
                             adjournal.Folio = this.txtDocumentNo.Text.Substring(3);
                             adjournal.NlAccCode = OldItem["strNLAccountCode"].ToString();
                             adjournal.AnalCode = OldItem["strNLAnalCode"].ToString();
-                            string selectOldRow = "select lngJrnlSlNo from tblNLtran where strNlAccCode = @NlAccCode and strAnalCode = @AnalCode";
+                            string selectOldRow = "select lngJrnlSlNo from tblNLtran where curNlJrnlNo = @NlJrnlNo and strNlAccCode = @NlAccCode and strAnalCode = @AnalCode";
                             // If no tblNLtran row matches, ExecuteScalar returns null and
                             // Convert.ToInt32 turns it into 0, so the reversal is posted with
                             // sub-journal number 0. Only the first matching row's number is used.
-                            int oldJournalSlNo = Convert.ToInt32(SqlHelper.ExecuteScalar(trans, CommandType.Text, selectOldRow, new SqlParameter("@NlAccCode", Convert.ToString(OldItem["strNLAccountCode"])), new SqlParameter("@AnalCode", Convert.ToString(OldItem["strNLAnalCode"]))));
+                            int oldJournalSlNo = Convert.ToInt32(SqlHelper.ExecuteScalar(trans, CommandType.Text, selectOldRow, new SqlParameter("@NlJrnlNo", adjournal.NlJrnlNo), new SqlParameter("@NlAccCode", Convert.ToString(OldItem["strNLAccountCode"])), new SqlParameter("@AnalCode", Convert.ToString(OldItem["strNLAnalCode"]))));
                             adjournal.NlSubJrnlNo = oldJournalSlNo;
                             if (GlobalVeriables.FormName == "Invoice" || GlobalVeriables.FormName == "Cash Invoice")
                             {
@@ -1486,9 +1486,9 @@ namespace ZalmeNia.Presentation_Layar
                     }
                     else
                     {
+                        adjournal.NlSubJrnlNo = JrnlEntry.NlSubJrnlNoIncreament(adjournal.NlJrnlNo, trans);
                         if (isUpdateDocument)
                         {
-                            adjournal.NlSubJrnlNo = JrnlEntry.NlSubJrnlNoIncreament(adjournal.NlJrnlNo, trans);
                             DataRow[] drc = null;
                             if (OldNlAccEntryMirror.Rows.Count > 0)
                             {

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 using ZalmeNia.DataAccess;
 using DevExpress.XtraEditors;
@@ -20,7 +21,7 @@ namespace ZalmeNia.Presentation_Layar
     {
         /// <summary>
         /// Fills the ageing boxes for the account in txtCustomerAccount. Any exception is
-        /// swallowed, so on failure the boxes keep whatever they showed before.
+        /// swallowed, and on failure the boxes are cleared.
         /// </summary>
         private void bind_Ageing()
         {
@@ -77,13 +78,14 @@ namespace ZalmeNia.Presentation_Layar
                     objAgeing.mstrCustFrom = txtCustomerAccount.Text;
                     objAgeing.mstrCustTo = txtCustomerAccount.Text;
                     // If the period or year is blank, FromPeriod is still "" and
-                    // Convert.ToDateTime throws, so no box is updated. The string is parsed in the
-                    // current culture: period 3, year 2024 gives "01/3/2024", which is 1 March
-                    // under day-first and 3 January under month-first.
-                    objAgeing.strFromPeriod = Convert.ToDateTime(FromPeriod).ToShortDateString();
+                    // the parse throws, so the boxes are cleared. The string is always read
+                    // day-first: period 3, year 2024 gives "01/3/2024", which is 1 March. It is
+                    // handed on as "01/03/2024" whatever the culture, because the ageing takes the
+                    // month and year from the second and third parts.
+                    objAgeing.strFromPeriod = DateTime.ParseExact(FromPeriod, "d/M/yyyy", CultureInfo.InvariantCulture).ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
                     // From and to are the same date, so the ageing covers the single current
                     // period.
-                    objAgeing.strToPeriod = Convert.ToDateTime(FromPeriod).ToShortDateString();
+                    objAgeing.strToPeriod = DateTime.ParseExact(FromPeriod, "d/M/yyyy", CultureInfo.InvariantCulture).ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
 
                     // get_AgeingData must run before gCreateStatementRptViews builds the table
                     // read below.
@@ -143,11 +145,25 @@ namespace ZalmeNia.Presentation_Layar
                             txtCurrent.Text = "0.00";
                         }
                     }
+                    else
+                    {
+                        txtOver30Days.Text = "0.00";
+                        txtOver60Days.Text = "0.00";
+                        txtOver90Days.Text = "0.00";
+                        txtOver120Days.Text = "0.00";
+                        txtOver150days.Text = "0.00";
+                        txtCurrent.Text = "0.00";
+                    }
                 }
             }
             catch (Exception)
             {
-
+                txtOver30Days.Text = "";
+                txtOver60Days.Text = "";
+                txtOver90Days.Text = "";
+                txtOver120Days.Text = "";
+                txtOver150days.Text = "";
+                txtCurrent.Text = "";
             }
         }
     }

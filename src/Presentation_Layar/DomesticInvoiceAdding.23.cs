@@ -199,7 +199,7 @@ namespace ZalmeNia.Presentation_Layar
                                 // used only when curInvoiceAmt is blank.
                                 if (dr1[0]["curInvoiceAmt"].ToString().Trim() != "")
                                 { decOldInvAmount = Math.Round(Convert.ToDecimal(dr1[0]["curInvoiceAmt"]), 2, MidpointRounding.AwayFromZero); }
-                                else { decOldInvAmount = Math.Round(decOldQty * (oldQty / partsPerUnit1), 2, MidpointRounding.AwayFromZero); }
+                                else { decOldInvAmount = Math.Round(decOldQty * oldQty / partsPerUnit1, 2, MidpointRounding.AwayFromZero); }
                             }
                         }
                         decimal decInvoiceAmt;
@@ -304,6 +304,11 @@ namespace ZalmeNia.Presentation_Layar
                     }
 
                     //**********OLD VAT CODE*********
+                    // The old VAT and control amounts were taken times the rate when the document
+                    // was loaded; where the posting divides by the rate, they are brought to the
+                    // same scale before they are reversed.
+                    decimal oldVatAmount = isForeignCurrAcc && isConvMethod ? oldVatAccAmt / decExchRate / decExchRate : oldVatAccAmt;
+                    decimal oldCrtAmount = isForeignCurrAcc && isConvMethod ? oldCrtAccAmt / decExchRate / decExchRate : oldCrtAccAmt;
                     if (strOldVatAccount.Trim() != "")
                     {
                         objPeriodDateSumm.TRanPeriod = oldPeriodNo;
@@ -312,17 +317,17 @@ namespace ZalmeNia.Presentation_Layar
                         objPeriodDateSumm.NlAccCode = strOldVatAccount;
                         if (GlobalVeriables.FormName == "Invoice" || GlobalVeriables.FormName == "Cash Invoice")
                         {
-                            objPeriodDateSumm.CurCredit = -oldVatAccAmt;
+                            objPeriodDateSumm.CurCredit = -oldVatAmount;
                             objPeriodDateSumm.CurDebit = 0;
                         }
                         else if (GlobalVeriables.FormName == "Credit Note")
                         {
-                            objPeriodDateSumm.CurDebit = -oldVatAccAmt;
+                            objPeriodDateSumm.CurDebit = -oldVatAmount;
                             objPeriodDateSumm.CurCredit = 0;
                         }
                         // The old VAT is reversed in the old period only when it is non-zero; the
                         // && skips the save for a zero amount.
-                        if (oldVatAccAmt != new decimal(0, 0, 0, false, 2) && objPeriodDateSumm.SavePeriodDateSummary(tran) == 0)
+                        if (oldVatAmount != new decimal(0, 0, 0, false, 2) && objPeriodDateSumm.SavePeriodDateSummary(tran) == 0)
                         {
 
                             objutils.ExecuteQuery("INSERT INTO tblSummaryLog  VALUES('PeriodDateSumm oldVAT ', '" + GlobalVeriables.FormName + "','" + GlobalVeriables.ModuleType + "','" + GlobalVeriables.VersionNo + "','" + GlobalVeriables.UserID + "','" + DateTime.Now.Date + "'); ");
@@ -388,22 +393,22 @@ namespace ZalmeNia.Presentation_Layar
                         if (GlobalVeriables.FormName == "Invoice")
                         {
                             objPeriodDateSumm.CurCredit = 0;
-                            objPeriodDateSumm.CurDebit = -oldCrtAccAmt;
+                            objPeriodDateSumm.CurDebit = -oldCrtAmount;
                         }
                         else if (GlobalVeriables.FormName == "Cash Invoice")
                         {
                             // Reversals put the negated old amount in the same column instead of
                             // swapping columns. For a cash invoice both columns are reversed,
                             // matching the equal debit and credit it posts to control.
-                            objPeriodDateSumm.CurCredit = -oldCrtAccAmt;
-                            objPeriodDateSumm.CurDebit = -oldCrtAccAmt;
+                            objPeriodDateSumm.CurCredit = -oldCrtAmount;
+                            objPeriodDateSumm.CurDebit = -oldCrtAmount;
                         }
                         else if (GlobalVeriables.FormName == "Credit Note")
                         {
                             objPeriodDateSumm.CurDebit = 0;
-                            objPeriodDateSumm.CurCredit = -oldCrtAccAmt;
+                            objPeriodDateSumm.CurCredit = -oldCrtAmount;
                         }
-                        // Unlike the VAT reversal, this save runs even when oldCrtAccAmt is zero.
+                        // Unlike the VAT reversal, this save runs even when oldCrtAmount is zero.
                         if (objPeriodDateSumm.SavePeriodDateSummary(tran) == 0)
                         {
                             objutils.ExecuteQuery("INSERT INTO tblSummaryLog  VALUES('PeriodDateSumm AT NEW VAT ', '" + GlobalVeriables.FormName + "','" + GlobalVeriables.ModuleType + "','" + GlobalVeriables.VersionNo + "','" + GlobalVeriables.UserID + "','" + DateTime.Now.Date + "'); ");
@@ -992,10 +997,17 @@ namespace ZalmeNia.Presentation_Layar
                         // only when curInvoiceAmt is blank.
                         if (dr1["curInvoiceAmt"].ToString().Trim() != "")
                         { decOldInvAmount = Math.Round(Convert.ToDecimal(dr1["curInvoiceAmt"]), 2, MidpointRounding.AwayFromZero); }
-                        else { decOldInvAmount = Math.Round(decOldQty1 * (oldQty1 / partsPerUnit1), 2, MidpointRounding.AwayFromZero); }
+                        else { decOldInvAmount = Math.Round(decOldQty1 * oldQty1 / partsPerUnit1, 2, MidpointRounding.AwayFromZero); }
                         if (isForeignCurrAcc)
                         {
-                            decOldInvAmount = decOldInvAmount * decExchRate;
+                            if (isConvMethod)
+                            {
+                                decOldInvAmount = decOldInvAmount / decExchRate;
+                            }
+                            else
+                            {
+                                decOldInvAmount = decOldInvAmount * decExchRate;
+                            }
                         }
                         objPeriodDateSumm.TRanPeriod = oldPeriodNo;
                         objPeriodDateSumm.TranYear = oldPeriodYear;

@@ -198,13 +198,13 @@ namespace ZalmeNia.Presentation_Layar
                         // example, 5 units and 3 parts at 10.00 with 12 parts per unit gives 50.00
                         // + 30.00 / 12 = 52.50.
                         decimal invprice = Math.Round(Convert.ToDecimal((quantity * sellingprice) + (quantity2 * sellingprice) / alwperp), 2, MidpointRounding.AwayFromZero);
-                        // The edit path always multiplies by the rate, whatever isConvMethod
-                        // holds. The old amount is scaled the same way, so both sides of the
-                        // difference are in the same currency.
+                        // The edit path divides by the rate when isConvMethod is set and
+                        // multiplies otherwise. The old amount is scaled the same way, so both
+                        // sides of the difference are in the same currency.
                         if (isForeignCurrAcc)
                         {
-                            invprice = invprice * exchRate;
-                            currInvoiceAmoount = currInvoiceAmoount * exchRate;
+                            invprice = isConvMethod ? invprice / exchRate : invprice * exchRate;
+                            currInvoiceAmoount = isConvMethod ? currInvoiceAmoount / exchRate : currInvoiceAmoount * exchRate;
                         }
                         // Only the change in the line value is posted on edit, not the full
                         // amount. For example, old amount 52.50 and new amount 60.00 gives 7.50; a
@@ -286,8 +286,8 @@ namespace ZalmeNia.Presentation_Layar
                         }
                         if (isForeignCurrAcc)
                         {
-                            objNLAccountList.YTDCr = objNLAccountList.YTDCr * exchRate;
-                            objNLAccountList.YTDDr = objNLAccountList.YTDDr * exchRate;
+                            objNLAccountList.YTDCr = isConvMethod ? objNLAccountList.YTDCr / exchRate : objNLAccountList.YTDCr * exchRate;
+                            objNLAccountList.YTDDr = isConvMethod ? objNLAccountList.YTDDr / exchRate : objNLAccountList.YTDDr * exchRate;
                         }
                         if (grossVat != Convert.ToDecimal("0.00"))
                         {
@@ -297,19 +297,22 @@ namespace ZalmeNia.Presentation_Layar
 
                     }
                     // This reverses the VAT booked when the document was loaded, with a negative
-                    // amount on the same side. oldVatAccAmt is not multiplied by the exchange rate
-                    // here.
+                    // amount on the same side. The old VAT and control amounts were taken times
+                    // the rate when the document was loaded; where the posting divides by the
+                    // rate, they are brought to the same scale before they are reversed.
+                    decimal oldVatAmount = isForeignCurrAcc && isConvMethod ? oldVatAccAmt / exchRate / exchRate : oldVatAccAmt;
+                    decimal oldCrtAmount = isForeignCurrAcc && isConvMethod ? oldCrtAccAmt / exchRate / exchRate : oldCrtAccAmt;
                     if (strOldVatAccount != "")
                     {
                         objNLAccountList.NLAccCode = strOldVatAccount;
                         if (GlobalVeriables.FormName == "Invoice" || GlobalVeriables.FormName == "Cash Invoice")
                         {
-                            objNLAccountList.YTDCr = -oldVatAccAmt;
+                            objNLAccountList.YTDCr = -oldVatAmount;
                             objNLAccountList.YTDDr = 0;
                         }
                         else if (GlobalVeriables.FormName == "Credit Note")
                         {
-                            objNLAccountList.YTDDr = -oldVatAccAmt;
+                            objNLAccountList.YTDDr = -oldVatAmount;
                             objNLAccountList.YTDCr = 0;
                         }
                         objNLAccountList.AddAccountSummary(tran);
@@ -323,17 +326,17 @@ namespace ZalmeNia.Presentation_Layar
                         if (GlobalVeriables.FormName == "Invoice")
                         {
                             objNLAccountList.YTDCr = 0;
-                            objNLAccountList.YTDDr = -oldCrtAccAmt;
+                            objNLAccountList.YTDDr = -oldCrtAmount;
                         }
                         else if (GlobalVeriables.FormName == "Cash Invoice")
                         {
-                            objNLAccountList.YTDCr = -oldCrtAccAmt;
-                            objNLAccountList.YTDDr = -oldCrtAccAmt;
+                            objNLAccountList.YTDCr = -oldCrtAmount;
+                            objNLAccountList.YTDDr = -oldCrtAmount;
                         }
                         else if (GlobalVeriables.FormName == "Credit Note")
                         {
                             objNLAccountList.YTDDr = 0;
-                            objNLAccountList.YTDCr = -oldCrtAccAmt;
+                            objNLAccountList.YTDCr = -oldCrtAmount;
                         }
                         if (objNLAccountList.AddAccountSummary(tran) == 0)
                         {
@@ -380,8 +383,8 @@ namespace ZalmeNia.Presentation_Layar
                         }
                         if (isForeignCurrAcc)
                         {
-                            objNLAccountList.YTDCr = objNLAccountList.YTDCr * exchRate;
-                            objNLAccountList.YTDDr = objNLAccountList.YTDDr * exchRate;
+                            objNLAccountList.YTDCr = isConvMethod ? objNLAccountList.YTDCr / exchRate : objNLAccountList.YTDCr * exchRate;
+                            objNLAccountList.YTDDr = isConvMethod ? objNLAccountList.YTDDr / exchRate : objNLAccountList.YTDDr * exchRate;
                         }
 
                         if (objNLAccountList.AddAccountSummary(tran) == 0)
@@ -423,8 +426,8 @@ namespace ZalmeNia.Presentation_Layar
                         }
                         if (isForeignCurrAcc)
                         {
-                            objNLAccountList.YTDCr = objNLAccountList.YTDCr * exchRate;
-                            objNLAccountList.YTDDr = objNLAccountList.YTDDr * exchRate;
+                            objNLAccountList.YTDCr = isConvMethod ? objNLAccountList.YTDCr / exchRate : objNLAccountList.YTDCr * exchRate;
+                            objNLAccountList.YTDDr = isConvMethod ? objNLAccountList.YTDDr / exchRate : objNLAccountList.YTDDr * exchRate;
                         }
                         if (objNLAccountList.AddAccountSummary(tran) == 0)
                         {
@@ -496,8 +499,8 @@ namespace ZalmeNia.Presentation_Layar
                         objNLAccountList.YTDDr = Math.Round(((grossTatalValue * setlDiscPerc) / 100) + payDiscPerc, 2, MidpointRounding.AwayFromZero);
                         if (isForeignCurrAcc)
                         {
-                            objNLAccountList.YTDCr = objNLAccountList.YTDCr * exchRate;
-                            objNLAccountList.YTDDr = objNLAccountList.YTDDr * exchRate;
+                            objNLAccountList.YTDCr = isConvMethod ? objNLAccountList.YTDCr / exchRate : objNLAccountList.YTDCr * exchRate;
+                            objNLAccountList.YTDDr = isConvMethod ? objNLAccountList.YTDDr / exchRate : objNLAccountList.YTDDr * exchRate;
                         }
                         // Zero amounts are not posted, so a customer with no discount adds no
                         // empty summary row.
@@ -533,8 +536,8 @@ namespace ZalmeNia.Presentation_Layar
                         objNLAccountList.YTDDr = Math.Round(grossTatalValue - ((grossTatalValue * setlDiscPerc) / 100) - payDiscPerc, 2, MidpointRounding.AwayFromZero);
                         if (isForeignCurrAcc)
                         {
-                            objNLAccountList.YTDCr = objNLAccountList.YTDCr * exchRate;
-                            objNLAccountList.YTDDr = objNLAccountList.YTDDr * exchRate;
+                            objNLAccountList.YTDCr = isConvMethod ? objNLAccountList.YTDCr / exchRate : objNLAccountList.YTDCr * exchRate;
+                            objNLAccountList.YTDDr = isConvMethod ? objNLAccountList.YTDDr / exchRate : objNLAccountList.YTDDr * exchRate;
                         }
                         if (objNLAccountList.YTDDr != decimal.Zero)
                         {
@@ -945,11 +948,11 @@ namespace ZalmeNia.Presentation_Layar
                                 currInvoiceAmoount = Math.Round(curdscPriceNoVat * (intQty / partsperUnit), 2, MidpointRounding.AwayFromZero);
                             }
 
-                            // The reversed amount is converted by multiplication, as in the edit
+                            // The reversed amount is converted the same way as in the edit
                             // loop.
                             if (isForeignCurrAcc)
                             {
-                                currInvoiceAmoount = currInvoiceAmoount * exchRate;
+                                currInvoiceAmoount = isConvMethod ? currInvoiceAmoount / exchRate : currInvoiceAmoount * exchRate;
                             }
 
 

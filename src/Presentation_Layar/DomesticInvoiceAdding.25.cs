@@ -21,9 +21,10 @@ namespace ZalmeNia.Presentation_Layar
             if (txtPaymentDays.Text != "")
             {
                 string query1 = "Select * from tblCustomerMaster where strCustCode=@CustCode";
-                // Terms come from the delivery account, not the invoice account. Rows[0] expects
-                // that account to exist and throws otherwise.
-                string pmStatus = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, query1, new SqlParameter("@CustCode", txtDeliveryAcc.Text)).Tables[0].Rows[0]["PayMonths"].ToString();
+                // Terms come from the delivery account, not the invoice account. An account that
+                // is not found is treated as having no terms.
+                DataTable dtCust = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, query1, new SqlParameter("@CustCode", txtDeliveryAcc.Text)).Tables[0];
+                string pmStatus = dtCust.Rows.Count > 0 ? dtCust.Rows[0]["PayMonths"].ToString() : "";
                 // Any PayMonths text other than the two handled values leaves the due date as it
                 // is. Only an empty value falls back to plain day counting.
                 if (pmStatus != "" && pmStatus != null)
@@ -32,12 +33,12 @@ namespace ZalmeNia.Presentation_Layar
                     DateTime date1 = Convert.ToDateTime(dateEditDate.Text);
                     if (pmStatus == "End of Month")
                     {
-                        // End of Month terms count from the last day of the invoice month. Moving
-                        // one month on and then back by the invoice's day number lands there, and
+                        // End of Month terms count from the last day of the invoice month. Adding
+                        // the days left in the invoice month lands there, and
                         // the payment days are added from that point. Invoice on the 10th of a
-                        // 30-day month with 20 days: the 10th of next month, back 10 days to the
-                        // 30th, then forward 20 to the 20th of next month.
-                        dateEditPaymentDueOn.Text = date1.AddMonths(1).AddDays(-date1.Day + Convert.ToDouble(noOfdays)).ToShortDateString();
+                        // 30-day month with 20 days: forward 20 days to the
+                        // 30th, then forward 20 more to the 20th of next month.
+                        dateEditPaymentDueOn.Text = date1.AddDays(DateTime.DaysInMonth(date1.Year, date1.Month) - date1.Day + Convert.ToDouble(noOfdays)).ToShortDateString();
                     }
                     if (pmStatus == "Date of Invoice")
                     {

@@ -107,7 +107,7 @@ namespace ZalmeNia.Presentation_Layar
             buttonPrev.Enabled = true;
             buttonLast.Enabled = true;
             buttonFind.Enabled = true;
-            txtDelEmail.Enabled = isEditable;
+            txtDelEmail.Enabled = !isEditable;
             CheckEditors(c, isEditable);
             CheckOther(c, isEditable);            
             grdViewDomesticInvoice.OptionsBehavior.Editable = !isEditable;

@@ -728,11 +728,15 @@ namespace ZalmeNia.Presentation_Layar
 													ext = ".pdf";
 													report.Export(PDFExport, Application.StartupPath +@"\"+ attachmentName + ".pdf");
 												}
-												Attachment attachment = new Attachment(File.OpenRead(Application.StartupPath + @"\" + attachmentName + ext), Path.GetFileName(Application.StartupPath + @"\" + attachmentName + ext));
+												Attachment attachment = ext != "" ? new Attachment(File.OpenRead(Application.StartupPath + @"\" + attachmentName + ext), Path.GetFileName(Application.StartupPath + @"\" + attachmentName + ext)) : null;
 												SendMailDialogForm objFrom = new SendMailDialogForm();
 												objFrom.dsEmailServerDetl = dsEmailServerDetl;
 												objFrom.ReportName = GlobalVeriables.FormName;
 												objFrom.ShowDialog();
+												if (attachment != null)
+												{
+													attachment.Dispose();
+												}
 												if (isSendMailCOnfirm)
 												{
 													EmailSendCount += 1;

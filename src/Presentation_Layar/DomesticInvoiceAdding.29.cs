@@ -14,6 +14,7 @@ using System.Net.Mail;
 using FastReport;
 using FastReport.Export.Pdf;
 using FastReport.Export.Html;
+using FastReport.Export.Text;
 
 namespace ZalmeNia.Presentation_Layar
 {
@@ -119,7 +120,7 @@ namespace ZalmeNia.Presentation_Layar
                 }
                 else if (strAttachFormat == "TEXT")
                 {
-                    HTMLExport export = new HTMLExport();
+                    TextExport export = new TextExport();
                     fileExtension = ".txt";
                     report.Export(export, Application.StartupPath + "\\" + fileName + ".txt");
                 }
@@ -146,6 +147,11 @@ namespace ZalmeNia.Presentation_Layar
                 if ((dsCust.Tables[0].Rows[0]["strEmail"].ToString() == null || dsCust.Tables[0].Rows[0]["strEmail"].ToString().Trim() == ""))
                 {
                     XtraMessageBox.Show("Customer email address not available.", GlobalVeriables.CompanyName);
+                    ms1.Close();
+                    if (System.IO.File.Exists(Application.StartupPath + "\\" + fileName + fileExtension))
+                    {
+                        System.IO.File.Delete(Application.StartupPath + "\\" + fileName + fileExtension);
+                    }
                     return false;
                 }
                 // The branch order sets precedence. A reply address on the layout wins over
@@ -361,12 +367,13 @@ namespace ZalmeNia.Presentation_Layar
                     // central settings first, then type 1, then type 2, then the layout reply
                     // address. An empty EmailSettingType makes Convert.ToInt32 throw, and the
                     // catch below turns that into a false return with no message.
+                    MailMessage email = null;
                     try
                     {
                         string strUserName = "";
                         string strFrom = "";
                         string strPWD = "";
-                        MailMessage email = new MailMessage();
+                        email = new MailMessage();
                         System.Net.Mail.SmtpClient mailClient=new System.Net.Mail.SmtpClient();
                         if (ds.Tables[0].Rows[0]["strReplyAddress"].ToString() == "" && ds3 != null && ds3.Tables[0].Rows.Count > 0)
                         {
@@ -514,6 +521,11 @@ namespace ZalmeNia.Presentation_Layar
                     }
                     catch (Exception)
                     {
+                        ms1.Close();
+                        if (email != null)
+                        {
+                            email.Dispose();
+                        }
                         // On failure the exported file is removed here, because this return skips
                         // the delete at the end of the method.
                         if (System.IO.File.Exists(Application.StartupPath + "\\" + fileName + fileExtension))

@@ -275,9 +275,9 @@ namespace ZalmeNia.Presentation_Layar
                                 var temp = dsTempProduct.Tables[0].Select().ToList().Exists(row => (string)row["strDorrevikCode"] == dr["strDorrevikCode"].ToString());
                                 if (!temp)
                                 {
-                                    // Only the first column, strDorrevikCode, is set on these rows.
-                                    // Code and Description are left empty.
-                                    dsTempProduct.Tables[0].Rows.Add(new object[]{dr["strDorrevikCode"].ToString()});
+                                    // Only strDorrevikCode and Code are set on these rows.
+                                    // Description is left empty.
+                                    dsTempProduct.Tables[0].Rows.Add(new object[]{dr["strDorrevikCode"].ToString(), dr["strDorrevikCode"].ToString()});
                                 }
                             }
                         }
@@ -479,9 +479,9 @@ namespace ZalmeNia.Presentation_Layar
                 if (PayMonths == "End of Month")
                 {
                     // End of Month terms step back to the last day of the invoice month, then add
-                    // PayDays. For example, 15 Jan with 10 days gives 15 Feb, then minus 15 days
-                    // is 31 Jan, then plus 10 days is 10 Feb.
-                    dateEditPaymentDueOn.Text = dtm.AddMonths(1).AddDays(-dtm.Day + Convert.ToDouble(PayDays)).ToShortDateString();
+                    // PayDays. For example, 15 Jan with 10 days gives 1 Jan, then 1 Feb, then minus
+                    // one day is 31 Jan, then plus 10 days is 10 Feb.
+                    dateEditPaymentDueOn.Text = dtm.AddDays(1 - dtm.Day).AddMonths(1).AddDays(-1 + Convert.ToDouble(PayDays)).ToShortDateString();
                 }
                 else if (PayMonths == "Date of Invoice")
                 {
@@ -564,7 +564,7 @@ namespace ZalmeNia.Presentation_Layar
                                     // This uses the same End of Month rule as the delivery account
                                     // search, but it takes the days from the text box, so a value
                                     // the user typed in overrides the customer's stored PayDays.
-                                    dateEditPaymentDueOn.Text = dtm.AddMonths(1).AddDays(-dtm.Day + Convert.ToDouble(paydays)).ToShortDateString();
+                                    dateEditPaymentDueOn.Text = dtm.AddDays(1 - dtm.Day).AddMonths(1).AddDays(-1 + Convert.ToDouble(paydays)).ToShortDateString();
                                 }
                                 else if (Paymonths == "Date of Invoice")
                                 {

@@ -37,6 +37,7 @@ namespace ZalmeNia.Presentation_Layar
         {
             string attachmentName = "";
             string attachmentType = "";
+            FileStream fs = null;
 
             try
             {
@@ -146,7 +147,7 @@ namespace ZalmeNia.Presentation_Layar
                 string strSenderPassword = "";
 
 
-                FileStream fs = File.OpenRead(Application.StartupPath + "\\" + attachmentName + attachmentType);
+                fs = File.OpenRead(Application.StartupPath + "\\" + attachmentName + attachmentType);
                 Attachment attachment = new Attachment(fs, Path.GetFileName(Application.StartupPath + "\\" + attachmentName + attachmentType));
                 System.Net.Mail.MailAddress sender = null;
                 System.Net.Mail.MailMessage message = null;
@@ -347,13 +348,13 @@ namespace ZalmeNia.Presentation_Layar
                 }
                 else
                 {
+                    MailMessage replymessage = new MailMessage();
                     try
                     {
                         string fromAdd = "";
                         string fromPwd = "";
                         string senderadd = "";
 
-                        MailMessage replymessage = new MailMessage();
                         SmtpClient smtp = new SmtpClient();
 
                         if ((dts.Tables[0].Rows[0]["strReplyAddress"].ToString() == "" || dts.Tables[0].Rows[0]["strReplyAddress"].ToString() == null) && ds != null && ds.Tables[0].Rows.Count > 0)
@@ -365,7 +366,7 @@ namespace ZalmeNia.Presentation_Layar
                             replymessage.Subject = ds.Tables[0].Rows[0]["strSubjectLine"].ToString().Trim();
                             replymessage.Body = ds.Tables[0].Rows[0]["strCoverNote"].ToString().Trim();
                         }
-                        else if (Convert.ToInt32(dts.Tables[0].Rows[0]["EmailSettingType"]) == 1)
+                        else if (dts.Tables[0].Rows[0]["EmailSettingType"].ToString() != "" && Convert.ToInt32(dts.Tables[0].Rows[0]["EmailSettingType"]) == 1)
                         {
                             fromAdd = dts.Tables[0].Rows[0]["strReplyAddress"].ToString();
                             fromPwd = dts.Tables[0].Rows[0]["strSMTPPWD"].ToString();
@@ -373,7 +374,7 @@ namespace ZalmeNia.Presentation_Layar
                             replymessage.Body = dts.Tables[0].Rows[0]["strCoverNote"].ToString();
                             smtp.Host = dts.Tables[0].Rows[0]["strSMTPServer"].ToString();
                         }
-                        else if (Convert.ToInt32(dts.Tables[0].Rows[0]["EmailSettingType"]) == 2)
+                        else if (dts.Tables[0].Rows[0]["EmailSettingType"].ToString() != "" && Convert.ToInt32(dts.Tables[0].Rows[0]["EmailSettingType"]) == 2)
                         {
                             fromAdd = "noreply@mailer.example";
                             fromPwd = "<SMTP_PASSWORD>";
@@ -496,6 +497,10 @@ namespace ZalmeNia.Presentation_Layar
                     }
                     catch (Exception)
                     {
+                        // Disposing the message releases the handle its attachment holds on the
+                        // file, so the file can be deleted.
+                        replymessage.Dispose();
+                        fs.Close();
                         if (File.Exists(Application.StartupPath + "\\" + attachmentName + attachmentType))
                         {
                             File.Delete(Application.StartupPath + "\\" + attachmentName + attachmentType);
@@ -512,6 +517,10 @@ namespace ZalmeNia.Presentation_Layar
             }
             catch (Exception ex)
             {
+                if (fs != null)
+                {
+                    fs.Close();
+                }
                 if (File.Exists(Application.StartupPath + "\\" + attachmentName + attachmentType))
                 {
                     File.Delete(Application.StartupPath + "\\" + attachmentName + attachmentType);

@@ -133,6 +133,7 @@ namespace ZalmeNia.Presentation_Layar
                     dt = dsSetLineDetails.Copy();
 
                     decimal grossTotal = new decimal(0, 0, 0, false, 2);
+                    decimal lineCostTotal = new decimal(0, 0, 0, false, 2);
                     DataSet ds = null;
                     DataSet dsAvgStock = null;
                     // Cost method: strCostMethod "A" selects curAvgCostPrice. Any other value, or
@@ -149,8 +150,7 @@ namespace ZalmeNia.Presentation_Layar
                         // When parts > 1, Quantity holds whole units and part units joined by the
                         // stock item's separator. For example, with 12 parts, a separator of "."
                         // and a quantity of "3.6", totDorrevikQty is 3 and secDorrevikQty is 6. If the
-                        // separator is not in the text, IndexOf returns -1, Substring throws, and
-                        // the error reaches the catch.
+                        // separator is not in the text, the whole quantity is read as whole units.
                         foreach (DataRow dataRow in dt.Rows)
                         {
                             parts = 1;
@@ -169,7 +169,7 @@ namespace ZalmeNia.Presentation_Layar
                                     unitSeparator = ds.Tables[0].Rows[0]["strUnitSeperator"].ToString();
                                     parts = Convert.ToInt32(ds.Tables[0].Rows[0]["lngPartsPerUnit"]);
 
-                                    if (parts > 1)
+                                    if (parts > 1 && dataRow["Quantity"].ToString().IndexOf(unitSeparator) >= 0)
                                     {
                                         totDorrevikQty = Convert.ToDecimal(dataRow["Quantity"].ToString().Substring(0, dataRow["Quantity"].ToString().IndexOf(unitSeparator)));
                                         secDorrevikQty = Convert.ToDecimal(dataRow["Quantity"].ToString().Substring(dataRow["Quantity"].ToString().IndexOf(unitSeparator) + 1));
@@ -223,7 +223,7 @@ namespace ZalmeNia.Presentation_Layar
                             unitSeparator = ds.Tables[0].Rows[0]["strUnitSeperator"].ToString();
                             parts = Convert.ToInt32(ds.Tables[0].Rows[0]["lngPartsPerUnit"]);
 
-                            if (parts > 1)
+                            if (parts > 1 && drArray[0]["Quantity"].ToString().IndexOf(unitSeparator) >= 0)
                             {
                                 totDorrevikQty = Convert.ToDecimal(drArray[0]["Quantity"].ToString().Substring(0, drArray[0]["Quantity"].ToString().IndexOf(unitSeparator)));
                                 secDorrevikQty = Convert.ToDecimal(drArray[0]["Quantity"].ToString().Substring(drArray[0]["Quantity"].ToString().IndexOf(unitSeparator) + 1));
@@ -249,7 +249,7 @@ namespace ZalmeNia.Presentation_Layar
                             {
                                 totDorrevikCost = Convert.ToDecimal(ds.Tables[0].Rows[0]["curUdCostPrice"].ToString());
                             }
-                            Math.Round((totDorrevikCost * Convert.ToDecimal(totDorrevikQty) + (totDorrevikCost * Convert.ToDecimal(secDorrevikQty) / parts)), decimalPlaces, MidpointRounding.AwayFromZero);
+                            lineCostTotal = Math.Round((totDorrevikCost * Convert.ToDecimal(totDorrevikQty) + (totDorrevikCost * Convert.ToDecimal(secDorrevikQty) / parts)), decimalPlaces, MidpointRounding.AwayFromZero);
                         }
                     }
 
@@ -257,6 +257,8 @@ namespace ZalmeNia.Presentation_Layar
                     // The dialog receives the stored DataRow itself, not a copy of its values.
                     stockLineDetail.dsLineDetails = drArray[0];
                     stockLineDetail.curLayoutCode = curLayoutCode;
+                    stockLineDetail.costGrandTotal = grossTotal;
+                    stockLineDetail.costTotal = lineCostTotal;
 
                     if (!foundDuplicate)
                     {
@@ -325,7 +327,7 @@ namespace ZalmeNia.Presentation_Layar
                             grdViewDomesticInvoice.SetRowCellValue(grdViewDomesticInvoice.FocusedRowHandle, lblSalesman.Text, oldDataArray[11]);
                         }
 
-                        dsSetLineDetails.Select(string.Format("[curSrDocNo] = '{0}'", Convert.ToInt32(grdViewDomesticInvoice.GetRowCellValue(gridRowNo, grdViewDomesticInvoice.Columns["curDocSrNo"])))).ToList().ForEach(r =>
+                        dsSetLineDetails.Select(string.Format("[curSrDocNo] = '{0}'", Convert.ToInt32(grdViewDomesticInvoice.FocusedRowHandle + 1))).ToList().ForEach(r =>
                         {
                             r["Quantity"] = oldDataArray[7];
                             r["DiscUnitPrice"] = oldDataArray[8];
@@ -582,7 +584,7 @@ namespace ZalmeNia.Presentation_Layar
                                     unitSeparator = ds.Tables[0].Rows[0]["strUnitSeperator"].ToString();
                                     parts = Convert.ToInt32(ds.Tables[0].Rows[0]["lngPartsPerUnit"]);
 
-                                    if (parts > 1)
+                                    if (parts > 1 && record["Quantity"].ToString().IndexOf(unitSeparator) >= 0)
                                     {
                                         totDorrevikQty = Convert.ToDecimal(record["Quantity"].ToString().Substring(0, record["Quantity"].ToString().IndexOf(unitSeparator)));
                                         secDorrevikQty = Convert.ToDecimal(record["Quantity"].ToString().Substring(record["Quantity"].ToString().IndexOf(unitSeparator) + 1));
@@ -638,7 +640,7 @@ namespace ZalmeNia.Presentation_Layar
                             unitSeparator = ds.Tables[0].Rows[0]["strUnitSeperator"].ToString();
                             parts = Convert.ToInt32(ds.Tables[0].Rows[0]["lngPartsPerUnit"]);
 
-                            if (parts > 1)
+                            if (parts > 1 && foundRows[0]["Quantity"].ToString().IndexOf(unitSeparator) >= 0)
                             {
                                 totDorrevikQty = Convert.ToDecimal(foundRows[0]["Quantity"].ToString().Substring(0, foundRows[0]["Quantity"].ToString().IndexOf(unitSeparator)));
                                 secDorrevikQty = Convert.ToDecimal(foundRows[0]["Quantity"].ToString().Substring(foundRows[0]["Quantity"].ToString().IndexOf(unitSeparator) + 1));

@@ -235,22 +235,20 @@ namespace ZalmeNia.Presentation_Layar
                     else if (XtraMessageBox.Show("This will not affect stock.\nDelete line " + (this.grdViewDomesticInvoice.FocusedRowHandle + 1).ToString() + "?", ZalmeNia.DataAccess.GlobalVeriables.CompanyName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                     {
                         string tempNo = this.grdViewDomesticInvoice.GetRowCellValue(this.grdViewDomesticInvoice.FocusedRowHandle, this.grdViewDomesticInvoice.Columns["curDocSrNo"]).ToString();
-                        // The match is on the line's curDocSrNo, but the row removed is the one at
-                        // the grid's focused position. So dtExtraLineDesc rows must stay in the
-                        // same order as the grid lines.
+                        // The match is on the line's curDocSrNo, and the row removed is the first
+                        // dtExtraLineDesc row carrying that number.
                         if (this.dtExtraLineDesc.Select().ToList<DataRow>().Exists(row => (((int)row["DocSrNo"]) == Convert.ToInt32(tempNo))))
                         {
-                            // The row is removed by position, which needs that row to exist at
-                            // this index. Calling AcceptChanges right after the Delete drops it
-                            // from Rows, so later positions move up by one.
-                            this.dtExtraLineDesc.Rows[this.grdViewDomesticInvoice.FocusedRowHandle].Delete();
+                            // The matching row is removed. Calling AcceptChanges right after the
+                            // Delete drops it from Rows, so later positions move up by one.
+                            this.dtExtraLineDesc.Select().ToList<DataRow>().Find(row => (((int)row["DocSrNo"]) == Convert.ToInt32(tempNo))).Delete();
                             this.dtExtraLineDesc.AcceptChanges();
                         }
-                        // Same rule as above: dsSetLineDetails is matched on curSrDocNo but
-                        // cleared by the grid's focused position.
+                        // Same rule as above: dsSetLineDetails is matched and cleared on
+                        // curSrDocNo.
                         if (this.dsSetLineDetails.Select().ToList<DataRow>().Exists(row => (((int)row["curSrDocNo"]) == Convert.ToInt32(tempNo))))
                         {
-                            this.dsSetLineDetails.Rows[this.grdViewDomesticInvoice.FocusedRowHandle].Delete();
+                            this.dsSetLineDetails.Select().ToList<DataRow>().Find(row => (((int)row["curSrDocNo"]) == Convert.ToInt32(tempNo))).Delete();
                             this.dsSetLineDetails.AcceptChanges();
                         }
                         // The detail rows are cleared before the grid row goes, because every step

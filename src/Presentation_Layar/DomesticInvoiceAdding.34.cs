@@ -214,7 +214,7 @@ namespace ZalmeNia.Presentation_Layar
                             {
                                 if (Convert.ToDecimal(dsPSP.Tables[0].Rows[0]["curSplCustPrice"]) != rate)
                                 {
-                                    grdViewDomesticInvoice.SetRowCellValue(grdViewDomesticInvoice.FocusedRowHandle, "IsSpecPrice", false);
+                                    grdViewDomesticInvoice.SetRowCellValue(i, "IsSpecPrice", false);
                                     rate = rate - (rate * (discPercent / 100));
                                 }
                                 else

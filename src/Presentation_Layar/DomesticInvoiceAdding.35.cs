@@ -611,6 +611,15 @@ namespace ZalmeNia.Presentation_Layar
                                 // stay.
                                 strBillNo = txtDocumentNo.Text.Substring(3).ToString().PadLeft(intNoOfDigits, '0').Substring(0, intNoOfDigits);
                             }
+                            else
+                            {
+                                fIsFirstValidate = true;
+                                DevExpress.XtraEditors.XtraMessageBox.Show("Please enter valid document prefix.", GlobalVeriables.CompanyName);
+                                txtDocumentNo.Focus();
+                                txtDocumentNo.SelectAll();
+                                fIsFirstValidate = false;
+                                return;
+                            }
                             // Stays set through the rewrite and the focus change below, so the
                             // events they raise don't rerun this check.
                             fIsFirstValidate = true;

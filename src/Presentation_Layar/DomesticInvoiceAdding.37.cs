@@ -49,7 +49,7 @@ namespace ZalmeNia.Presentation_Layar
                         fIsSame = true;
                     }
 
-                    if (((sourceDocName != "") && (sourceDocName != null) || (sourceDocName != GlobalVeriables.FormName)) || fIsSame)
+                    if (((sourceDocName != "") && (sourceDocName != null) && (sourceDocName != GlobalVeriables.FormName)) || fIsSame)
                     {
                         int dsCount = 1;
 
@@ -807,12 +807,12 @@ namespace ZalmeNia.Presentation_Layar
                                 {
                                     // The date is written as yyyy-MM-dd so the SQL comparison does
                                     // not depend on the machine's culture.
-                                    string counterStr = "select curSplCustPrice from tblSplCustPriceMaster where strstkcode='" + row["Product"].ToString().Trim().Replace("'", "''") + "' and strcustcode='" + txtInvoiceAcc.Text.Replace("'", "''") + "' and curMinQty <= " + row["Quantity"] + " and datExpiryDate >= '" + System.DateTime.Today.ToString("yyyy-MM-dd") + "'";
+                                    string counterStr = "select curSplCustPrice from tblSplCustPriceMaster where strstkcode='" + row["Product"].ToString().Trim().Replace("'", "''") + "' and strcustcode='" + txtInvoiceAcc.Text.Replace("'", "''") + "' and curMinQty <= " + Convert.ToDecimal(row["Quantity"]).ToString(System.Globalization.CultureInfo.InvariantCulture) + " and datExpiryDate >= '" + System.DateTime.Today.ToString("yyyy-MM-dd") + "'";
                                     counter = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, counterStr);
                                 }
                                 else
                                 {
-                                    string counterStr = "select curSplCustPrice from tblSplCustPriceMaster where strstkcode='" + row["Product"].ToString().Trim().Replace("'", "''") + "' and strcustcode='" + txtInvoiceAcc.Text.Replace("'", "''") + "' and curMinQty <= " + row["Quantity"];
+                                    string counterStr = "select curSplCustPrice from tblSplCustPriceMaster where strstkcode='" + row["Product"].ToString().Trim().Replace("'", "''") + "' and strcustcode='" + txtInvoiceAcc.Text.Replace("'", "''") + "' and curMinQty <= " + Convert.ToDecimal(row["Quantity"]).ToString(System.Globalization.CultureInfo.InvariantCulture);
                                     counter = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, counterStr);
                                 }
 
@@ -849,9 +849,9 @@ namespace ZalmeNia.Presentation_Layar
                                 // becomes 2.
                                 Int32 dispBalPart = Convert.ToInt32(Convert.ToDecimal(row["Quantity"]));
 
-                                // prodDs.Tables[0].Rows[0] is read directly here. The stock check
+                                // The weight is 0 when the product row is missing. The stock check
                                 // earlier covered only lines with pending quantity.
-                                decimal weight = Convert.ToDecimal(prodDs.Tables[0].Rows[0]["curWeight"]);
+                                decimal weight = prodDs.Tables[0].Rows.Count > 0 ? Convert.ToDecimal(prodDs.Tables[0].Rows[0]["curWeight"]) : 0M;
 
                                 if (partPerUnit > 1)
                                 {
@@ -926,12 +926,12 @@ namespace ZalmeNia.Presentation_Layar
                                 // This reads the formatted quantity back into whole units and
                                 // leftover parts. The part count starts one character after the
                                 // separator, so the separator is taken as a single character.
-                                if (prodDs.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim() != ""
-                                   && row["Quantity"].ToString().Contains(prodDs.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim()))
+                                if (unitSeperator.Trim() != ""
+                                   && row["Quantity"].ToString().Contains(unitSeperator.Trim()))
                                 {
                                     fltQty = Convert.ToInt32(row["Quantity"].ToString().Substring(0,
-                                                           row["Quantity"].ToString().IndexOf(prodDs.Tables[0].Rows[0]["strUnitseperator"].ToString())));
-                                    fltQty2 = Convert.ToInt32(row["Quantity"].ToString().Substring(row["Quantity"].ToString().IndexOf(prodDs.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1));
+                                                           row["Quantity"].ToString().IndexOf(unitSeperator)));
+                                    fltQty2 = Convert.ToInt32(row["Quantity"].ToString().Substring(row["Quantity"].ToString().IndexOf(unitSeperator) + 1));
                                 }
                                 else
                                 {
@@ -947,12 +947,12 @@ namespace ZalmeNia.Presentation_Layar
                                 // unit). For example, rate 10, quantity 2 units and 6 parts of 12,
                                 // VAT 20% and settlement 5% give a net of 25 and VAT of 5 − 0.25 =
                                 // 4.75.
-                                decimal fltVatRate = Math.Round((doubleDiscRate * fltQty + doubleDiscRate * fltQty2 / Convert.ToDecimal(prodDs.Tables[0].Rows[0]["lngPartsperUnit"])) * (taxPercent / 100)
-                                                        - (doubleDiscRate * fltQty + doubleDiscRate * fltQty2 / Convert.ToDecimal(prodDs.Tables[0].Rows[0]["lngPartsperUnit"])) * (taxPercent / 100) * (fltSettlDiscPercent / 100), 2, MidpointRounding.AwayFromZero);
+                                decimal fltVatRate = Math.Round((doubleDiscRate * fltQty + doubleDiscRate * fltQty2 / Convert.ToDecimal(PartsPerUnit)) * (taxPercent / 100)
+                                                        - (doubleDiscRate * fltQty + doubleDiscRate * fltQty2 / Convert.ToDecimal(PartsPerUnit)) * (taxPercent / 100) * (fltSettlDiscPercent / 100), 2, MidpointRounding.AwayFromZero);
 
                                 // The gross total is the undiscounted net plus the VAT above. With
                                 // the same numbers it is 25 + 4.75 = 29.75.
-                                decimal fltCellAmount = Math.Round(fltVatRate + (doubleDiscRate * fltQty + doubleDiscRate * fltQty2 / Convert.ToDecimal(prodDs.Tables[0].Rows[0]["lngPartsperUnit"])), 2, MidpointRounding.AwayFromZero);
+                                decimal fltCellAmount = Math.Round(fltVatRate + (doubleDiscRate * fltQty + doubleDiscRate * fltQty2 / Convert.ToDecimal(PartsPerUnit)), 2, MidpointRounding.AwayFromZero);
 
                                 // Taking the VAT back off the rounded gross gives the net before
                                 // settlement discount, so the settlement discount never appears in

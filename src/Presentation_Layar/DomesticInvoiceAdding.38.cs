@@ -181,21 +181,21 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     if (cboMonths.SelectedIndex == 0)
                     {
-                        // Forward mode steps (noOfCopies - 1) units from the first date, so the
-                        // first copy falls on the start date itself. Example: 15 Jan with 3 copies
-                        // in months gives 15 Mar. An index other than 0, 1 or 2 leaves the final
-                        // date equal to the first date.
-                        finalDate = finalDate.AddDays(noOfCopies - 1);
+                        // Forward mode steps (noOfCopies - 1) × freq units from the first date, so
+                        // the first copy falls on the start date itself. Example: 15 Jan with 3
+                        // copies every 2 months gives 15 May. An index other than 0, 1 or 2 leaves
+                        // the final date equal to the first date.
+                        finalDate = finalDate.AddDays((noOfCopies - 1) * freq);
                     }
                     else if (cboMonths.SelectedIndex == 1)
                     {
 
-                        finalDate = finalDate.AddMonths(noOfCopies - 1);
+                        finalDate = finalDate.AddMonths((noOfCopies - 1) * freq);
                     }
                     else if (cboMonths.SelectedIndex == 2)
                     {
 
-                        finalDate = finalDate.AddYears(noOfCopies - 1);
+                        finalDate = finalDate.AddYears((noOfCopies - 1) * freq);
 
                     }
 
@@ -236,26 +236,27 @@ namespace ZalmeNia.Presentation_Layar
                     else if (cboMonths.SelectedIndex == 2)
                     { //Year
 
-                        // Yearly counting does not use the frequency. A final date in the same
-                        // year as the first always gives 1. Example: first 15 Mar 2020 and final
-                        // 20 Mar 2022 gives 3; final 10 Feb 2022 gives 2 because that year's date
-                        // has not yet been reached.
+                        // Whole years are divided by the frequency, plus 1 for the first
+                        // document. A final date in the same year as the first always gives 1.
+                        // Example with frequency 1: first 15 Mar 2020 and final 20 Mar 2022 gives
+                        // 3; final 10 Feb 2022 gives 2 because that year's date has not yet been
+                        // reached.
                         if (Convert.ToDateTime(dateEditDateForFinalDoc.Text).Year > finalDate.Year)
                         { //Year
                             if (Convert.ToDateTime(dateEditDateForFinalDoc.Text).Month < finalDate.Month)
                             { //Month
 
-                                txtNoofDocToGenerate.Text = Convert.ToInt32((Convert.ToDateTime(dateEditDateForFinalDoc.Text).Year - finalDate.Year)).ToString();
+                                txtNoofDocToGenerate.Text = Convert.ToInt32((Convert.ToDateTime(dateEditDateForFinalDoc.Text).Year - finalDate.Year - 1) / freq + 1).ToString();
 
                             }
-                            else if (Convert.ToDateTime(dateEditDateForFinalDoc.Text).Day < finalDate.Day)
+                            else if (Convert.ToDateTime(dateEditDateForFinalDoc.Text).Month == finalDate.Month && Convert.ToDateTime(dateEditDateForFinalDoc.Text).Day < finalDate.Day)
                             { //Day
-                                txtNoofDocToGenerate.Text = Convert.ToInt32((Convert.ToDateTime(dateEditDateForFinalDoc.Text).Year - finalDate.Year)).ToString();
+                                txtNoofDocToGenerate.Text = Convert.ToInt32((Convert.ToDateTime(dateEditDateForFinalDoc.Text).Year - finalDate.Year - 1) / freq + 1).ToString();
 
                             }
                             else
                             {
-                                txtNoofDocToGenerate.Text = Convert.ToInt32((Convert.ToDateTime(dateEditDateForFinalDoc.Text).Year - finalDate.Year) + 1).ToString();
+                                txtNoofDocToGenerate.Text = Convert.ToInt32((Convert.ToDateTime(dateEditDateForFinalDoc.Text).Year - finalDate.Year) / freq + 1).ToString();
 
                             }
                         }
@@ -341,9 +342,9 @@ namespace ZalmeNia.Presentation_Layar
 
                         // An unknown code opens the search dialog at once; any choice made there
                         // sets the text again and re-enters this handler.
-                        btnPeriodicDocType_Click(sender, e);
                         lblDocPrefix.Text = "";
                         lblDoctype.Text = "";
+                        btnPeriodicDocType_Click(sender, e);
                     }
                     else
                     {

@@ -579,16 +579,16 @@ namespace ZalmeNia.Presentation_Layar
                             // Line value before VAT is rate × units plus the parts share: rate 18,
                             // 3 units and 6 parts of 12 gives 54 + 9 = 63. VAT is that times the
                             // VAT rate, less the settlement share: 63 × 20% = 12.6, × (1 − 5%) =
-                            // 11.97, so the total is 74.97. A partsPerUnit of zero makes the
-                            // decimal division throw, which stops the loop.
-                            decimal vatValue = (((discRate * qty) + (discRate * pQty / partsPerUnit)) * (VatAmount / 100) - ((discRate * qty) + (discRate * pQty / partsPerUnit)) * (VatAmount / 100) * (setlDisc / 100));
-                            decimal totamt = vatValue + ((discRate * qty) + (discRate * pQty / partsPerUnit));
+                            // 11.97, so the total is 74.97. A partsPerUnit below 1 carries no
+                            // parts, so the parts share is divided by 1.
+                            decimal vatValue = (((discRate * qty) + (discRate * pQty / Math.Max(partsPerUnit, 1))) * (VatAmount / 100) - ((discRate * qty) + (discRate * pQty / Math.Max(partsPerUnit, 1))) * (VatAmount / 100) * (setlDisc / 100));
+                            decimal totamt = vatValue + ((discRate * qty) + (discRate * pQty / Math.Max(partsPerUnit, 1)));
                             decimal totaldisc = totamt - vatValue;
 
                             grdViewDomesticInvoice.SetRowCellValue(i, "Discounted Rate", discRate);
                             grdViewDomesticInvoice.SetRowCellValue(i, "VAT", Math.Round(vatValue, decimalPlaces).ToString());
                             grdViewDomesticInvoice.SetRowCellValue(i, "Total Value", Math.Round(totamt, decimalPlaces));
-                            grdViewDomesticInvoice.SetRowCellValue(i, "Total Value Exc VAT", Math.Round(totamt, decimalPlaces));
+                            grdViewDomesticInvoice.SetRowCellValue(i, "Total Value Exc VAT", Math.Round(totaldisc, decimalPlaces));
                         }
                     }
                 }

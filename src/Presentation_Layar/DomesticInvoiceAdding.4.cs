@@ -145,9 +145,9 @@ namespace ZalmeNia.Presentation_Layar
                                     }
                                     noOfPrecsion = strQtyText.Length;
                                     // Counts the characters after the first separator. If there is
-                                    // no separator, IndexOf returns -1, so the whole text is
-                                    // counted.
-                                    int strQtyText1Precision = (strQtyText1.Substring(strQtyText1.IndexOf(strSeparater) + 1)).Length;
+                                    // no separator, the text is treated as already at full
+                                    // precision, so no zeros are padded on.
+                                    int strQtyText1Precision = strQtyText1.IndexOf(strSeparater) < 0 ? noOfPrecsion : (strQtyText1.Substring(strQtyText1.IndexOf(strSeparater) + 1)).Length;
 
                                     // An empty quantity becomes zero with full precision, e.g.
                                     // "0.00" for separator "." and 12 parts per unit.

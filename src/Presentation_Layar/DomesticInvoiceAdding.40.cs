@@ -474,7 +474,7 @@ namespace ZalmeNia.Presentation_Layar
 
                         // The replace prompt appears only when the first grid row already has a
                         // product. An empty grid is always appended to.
-                        if (grdViewDomesticInvoice.GetRowCellValue(0, "Product").ToString().Trim() != "" && DevExpress.XtraEditors.XtraMessageBox.Show("Do you want to replace previous stock list on the grid?", GlobalVeriables.CompanyName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+                        if (Convert.ToString(grdViewDomesticInvoice.GetRowCellValue(0, "Product")).Trim() != "" && DevExpress.XtraEditors.XtraMessageBox.Show("Do you want to replace previous stock list on the grid?", GlobalVeriables.CompanyName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                         {
                             isClearGrid = true;
                         }
@@ -489,13 +489,14 @@ namespace ZalmeNia.Presentation_Layar
                         else//If grid has got rows already, it will check where to start by row wise.
                         {
                             // In append mode addIndex stops at the first row with a blank Product.
-                            // If every row has a product, it stays on the last data row. With no
+                            // If every row has a product, it moves past the last data row. With no
                             // data rows it stays 0.
                             for (int j = 0; j < grdViewDomesticInvoice.DataRowCount; j++)
                             {
-                                addIndex = j;
+                                addIndex = j + 1;
                                 if (grdViewDomesticInvoice.GetRowCellValue(j, "Product").ToString().Trim() == "")
                                 {
+                                    addIndex = j;
                                     break;
                                 }
                             }
@@ -532,6 +533,12 @@ namespace ZalmeNia.Presentation_Layar
 
                                     if (QtyCheckCount > 0)
                                     {
+                                        // Past the last data row, blank rows are added first, as
+                                        // the grid's key handler does on its last line.
+                                        if (addIndex >= grdViewDomesticInvoice.DataRowCount)
+                                        {
+                                            loadGridRows();
+                                        }
                                         grdViewDomesticInvoice.FocusedRowHandle = addIndex;
                                         grdViewDomesticInvoice.SetRowCellValue(addIndex, "Product", dr["Product"].ToString().Trim());
                                         grdViewDomesticInvoice.SetRowCellValue(addIndex, "Quantity", dr["Quantity"].ToString());

@@ -122,13 +122,20 @@ namespace ZalmeNia.Presentation_Layar
                                                 // before the separator are whole units. With
                                                 // separator "." and 12 parts per unit, "3.6" gives 3
                                                 // units and 6 parts. A quantity without the
-                                                // separator makes IndexOf return -1 and Substring
-                                                // throw, and the catch below ends the whole
-                                                // repricing pass.
-                                                itemQtyStr = Convert.ToInt32(row["Quantity"].ToString().Substring(0, row["Quantity"].ToString().IndexOf(dsItem.Tables[0].Rows[0]["strUnitseperator"].ToString())));
-                                                // Everything after the separator, up to the end of
-                                                // the text, is the count of loose parts.
-                                                lotQtyStr = Convert.ToInt32(row["Quantity"].ToString().Substring(row["Quantity"].ToString().IndexOf(dsItem.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1, (row["Quantity"].ToString().Length - (row["Quantity"].ToString().IndexOf(dsItem.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1))));
+                                                // separator counts as whole units with no loose
+                                                // parts.
+                                                if (row["Quantity"].ToString().IndexOf(dsItem.Tables[0].Rows[0]["strUnitseperator"].ToString()) < 0)
+                                                {
+                                                    itemQtyStr = Convert.ToInt32(row["Quantity"].ToString());
+                                                    lotQtyStr = 0;
+                                                }
+                                                else
+                                                {
+                                                    itemQtyStr = Convert.ToInt32(row["Quantity"].ToString().Substring(0, row["Quantity"].ToString().IndexOf(dsItem.Tables[0].Rows[0]["strUnitseperator"].ToString())));
+                                                    // Everything after the separator, up to the end
+                                                    // of the text, is the count of loose parts.
+                                                    lotQtyStr = Convert.ToInt32(row["Quantity"].ToString().Substring(row["Quantity"].ToString().IndexOf(dsItem.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1, (row["Quantity"].ToString().Length - (row["Quantity"].ToString().IndexOf(dsItem.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1))));
+                                                }
                                             }
                                             else
                                             {

@@ -1108,7 +1108,7 @@ namespace ZalmeNia.Presentation_Layar
                                                 // of zeros falls back to zero units and zero parts.
                                                 if (fQty.IndexOf('0') == 0 && fQty.IndexOf(dsStockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString()) - fQty.IndexOf('0') != 1)
                                                 {
-                                                    grdViewDomesticInvoice.SetRowCellValue(grdViewDomesticInvoice.FocusedRowHandle, "Quantity", fQty.TrimStart(new Char[] { '0' }).Length > 0 ? fQty.TrimStart(new Char[] { '0' }) : ("0" + dsStockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString() + strPadZero));
+                                                    grdViewDomesticInvoice.SetRowCellValue(grdViewDomesticInvoice.FocusedRowHandle, "Quantity", fQty.TrimStart(new Char[] { '0' }).Length > 0 ? fQty.TrimStart(new Char[] { '0' }) + (fQty.Contains(dsStockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString()) ? "" : dsStockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString() + strPadZero) : ("0" + dsStockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString() + strPadZero));
 
                                                 }
                                                 if (ps < iPZ && fQty.Contains(dsStockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString()))
@@ -1893,7 +1893,7 @@ namespace ZalmeNia.Presentation_Layar
                             if (pay_Amount.Trim() != "" && pay_Amount != null)
                             {
                                 string checkChnrQuery = "Select strNlAccCode from tblSLAnalMaster where strAnalType='LA' and strAnalCode=@AnalCode";
-                                strNLAccCode = SqlHelper.ExecuteScalar(Connection.conn, CommandType.Text, checkChnrQuery, new SqlParameter("@AnalCode", pay_Amount)).ToString();
+                                strNLAccCode = Convert.ToString(SqlHelper.ExecuteScalar(Connection.conn, CommandType.Text, checkChnrQuery, new SqlParameter("@AnalCode", pay_Amount)));
                             }
                             if (dsSetLineDetails.Select().ToList().Exists(row => ((int)row["curSrDocNo"]) == Convert.ToInt32(grdViewDomesticInvoice.GetRowCellValue(grdViewDomesticInvoice.FocusedRowHandle, grdViewDomesticInvoice.Columns["curDocSrNo"]))))
                             {

@@ -51,11 +51,11 @@ namespace ZalmeNia.Presentation_Layar
                     drCurRow["IsSpecPrice"] = false;
                     rate = rate - discountAmt;
 
-                    // Each amount is rounded up to a whole unit. For example, rate 10.50, VAT 15%
-                    // and quantity 3 give VAT 4.725 → 5, total 36.5 → 37 and ex-VAT 32.
-                    decimal vat = Math.Ceiling((rate * (vatRate / 100) * (decimal)qty));
-                    decimal totValue = Math.Ceiling(vat + (rate * qty));
-                    decimal totValueExVat = Math.Ceiling(totValue - vat);
+                    // Each amount is rounded to decimalPlaces, with midpoints away from zero.
+                    // With 2 places, 4.725 becomes 4.73.
+                    decimal vat = Math.Round((rate * (vatRate / 100)) * qty, decimalPlaces, MidpointRounding.AwayFromZero);
+                    decimal totValue = Math.Round(vat + (rate * qty), decimalPlaces, MidpointRounding.AwayFromZero);
+                    decimal totValueExVat = Math.Round(totValue - vat, decimalPlaces, MidpointRounding.AwayFromZero);
 
                     grdViewDomesticInvoice.SetRowCellValue(grdViewDomesticInvoice.FocusedRowHandle, "VAT", vat);
                     grdViewDomesticInvoice.SetRowCellValue(grdViewDomesticInvoice.FocusedRowHandle, "Total Value", totValue);
@@ -93,7 +93,7 @@ namespace ZalmeNia.Presentation_Layar
                     string vatCode = drCurRow["VAT Code"].ToString();
                     decimal vatRate = objPOP.getVatRate(vatCode);
 
-                    // This branch instead rounds to decimalPlaces, with midpoints away from zero.
+                    // This branch also rounds to decimalPlaces, with midpoints away from zero.
                     // With 2 places, 4.725 becomes 4.73.
                     decimal vat = Math.Round((rate * (vatRate / 100)) * qty, decimalPlaces, MidpointRounding.AwayFromZero);
                     decimal totValue = Math.Round(vat + (rate * qty), decimalPlaces, MidpointRounding.AwayFromZero);

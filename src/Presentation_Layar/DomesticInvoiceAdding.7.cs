@@ -390,10 +390,10 @@ namespace ZalmeNia.Presentation_Layar
 
                             if (IsPeriodicDoc)
                             {
-                                stock.COGS = -Math.Round(curCostPrice * (curOh) + (curCostPrice * curPp), 2, MidpointRounding.AwayFromZero);
+                                stock.COGS = -Math.Round(curCostPrice * (curOh) + (curCostPrice * curPp / stock.PartsPerUnit), 2, MidpointRounding.AwayFromZero);
                             }
                             else {
-                                stock.COGS = -Math.Round(curCostPrice * qtyOn + (curCostPrice * qtyUn), 2, MidpointRounding.AwayFromZero);
+                                stock.COGS = -Math.Round(curCostPrice * qtyOn + (curCostPrice * qtyUn / stock.PartsPerUnit), 2, MidpointRounding.AwayFromZero);
                             }
                         }
                         else
@@ -443,11 +443,11 @@ namespace ZalmeNia.Presentation_Layar
 
                             if (IsPeriodicDoc)
                             {
-                                 stock.COGS = Math.Round(curCostPrice * curOh + (curCostPrice * curPp), 2, MidpointRounding.AwayFromZero);
+                                 stock.COGS = Math.Round(curCostPrice * curOh + (curCostPrice * curPp / stock.PartsPerUnit), 2, MidpointRounding.AwayFromZero);
                             }
                             else
                             {
-                                stock.COGS = Math.Round(curCostPrice * qtyOn + (curCostPrice * qtyUn), 2, MidpointRounding.AwayFromZero);
+                                stock.COGS = Math.Round(curCostPrice * qtyOn + (curCostPrice * qtyUn / stock.PartsPerUnit), 2, MidpointRounding.AwayFromZero);
                             }
                         }
                         stock.HCUnitPrice = Convert.ToDecimal(0);
@@ -577,10 +577,11 @@ namespace ZalmeNia.Presentation_Layar
 
 
                         // A blank markup is stored as 1.
-                        if (grdViewDomesticInvoice.GetRowCellValue(ffc, "markupValue").ToString().Trim() != "" && grdViewDomesticInvoice.GetRowCellValue(ffc, "markupValue").ToString() != null)
+                        object oMarkupValue = IsPeriodicDoc ? drStock["markupValue"] : grdViewDomesticInvoice.GetRowCellValue(ffc, "markupValue");
+                        if (oMarkupValue != null && oMarkupValue.ToString().Trim() != "")
                         {
 
-                            stock.markupValue = Convert.ToDecimal(grdViewDomesticInvoice.GetRowCellValue(ffc, "markupValue"));
+                            stock.markupValue = Convert.ToDecimal(oMarkupValue);
                         }
                         else
                         {
@@ -595,7 +596,7 @@ namespace ZalmeNia.Presentation_Layar
                         if (isUpdateDocument)
                         {
                             DataRow[] drStockDetails = null;
-                            if (dtStockDetails.Rows.Count > 0)
+                            if (dtStockDetails != null && dtStockDetails.Rows.Count > 0)
                             {
                                 drStockDetails = dtStockDetails.Select("lngRecSlNo= " + Convert.ToInt32(drStock["curDocSrNo"]).ToString() + " AND strDorrevikCode='" + drStock["Product"].ToString().Trim() + "'");
                             }
@@ -630,7 +631,7 @@ namespace ZalmeNia.Presentation_Layar
                             DataSet dsNLSettings = stock.getSLSettings();
                             if (dsNLSettings.Tables[0].Rows.Count > 0 && dsNLSettings.Tables[0].Rows[0]["strNLAccLookUp"].ToString() == "PG")
                             {
-                                 stock.ProdGroupCode = drSetLineDetails[0]["ProdGroup"].ToString();
+                                 stock.ProdGroupCode = (drSetLineDetails != null && drSetLineDetails.Length != 0) ? drSetLineDetails[0]["ProdGroup"].ToString() : string.Empty;
                             }
                             else
                             {
@@ -702,6 +703,10 @@ namespace ZalmeNia.Presentation_Layar
                         else if (dsSetLineDetails != null && dsSetLineDetails.Rows.Count > 0 && dsSetLineDetails.Rows[ffc]["Date"].ToString().Trim() !="")
                         {
                             stock.DelDueDate = Convert.ToDateTime( dsSetLineDetails.Rows[ffc]["Date"]);
+                        }
+                        else
+                        {
+                            stock.DelDueDate = new StockProperties().DelDueDate;
                         }
                           
 
@@ -805,7 +810,7 @@ namespace ZalmeNia.Presentation_Layar
                                     DataRow[] getSourceDetail = null;
                                     if (dsSourcedetail.Tables[0].Rows.Count > 0)
                                     {
-                                        getSourceDetail = dsSourcedetail.Tables[0].Select("lngRecSlNo= '" + Convert.ToInt32(drStock["curDocSrNo"]).ToString() + "' AND strDorrevikCode='" + drStock["Product"].ToString().Trim() + "'");
+                                        getSourceDetail = dsSourcedetail.Tables[0].Select("lngRecSlNo= '" + Convert.ToInt32(drStock["sourceSlNo"]).ToString() + "' AND strDorrevikCode='" + drStock["Product"].ToString().Trim() + "'");
 
                                     }
 
@@ -824,7 +829,7 @@ namespace ZalmeNia.Presentation_Layar
                                                     if (Convert.ToInt32(getSourceDetail[0]["curPendingQty"]) == 0)
                                                     {
                                                         long takenQty = 0;
-                                                        takenQty = stock.totalSOPQtyProgressed(drStock["Product"].ToString().Trim(), Convert.ToInt32(drStock["curDocSrNo"]), getSourceDetail[0]["strSopDocNo"].ToString(), getSourceDetail[0]["strDocType"].ToString(), txtDocumentNo.Text, tran);
+                                                        takenQty = stock.totalSOPQtyProgressed(drStock["Product"].ToString().Trim(), Convert.ToInt32(drStock["sourceSlNo"]), getSourceDetail[0]["strSopDocNo"].ToString(), getSourceDetail[0]["strDocType"].ToString(), txtDocumentNo.Text, tran);
 
                                                         if ((takenQty + stock.DocQty) < Convert.ToInt32(getSourceDetail[0]["curDocQty"]))
                                                         {

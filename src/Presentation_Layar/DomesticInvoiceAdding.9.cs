@@ -222,7 +222,7 @@ namespace ZalmeNia.Presentation_Layar
                                             }
                                         }
 
-                                        foreach (DataRow r in dtToDorrevikMst.Select("lngRecSlNo= '" + Convert.ToInt32(drv["curDocSrNo"]) + "' AND strDorrevikCode='" + drv["Product"].ToString() + "'").ToList())
+                                        foreach (DataRow r in dtToDorrevikMst.Select("lngRecSlNo= '" + Convert.ToInt32(drv["curDocSrNo"]) + "' AND strDorrevikCode='" + drv["Product"].ToString().Trim() + "'").ToList())
                                             r.Delete();
 
                                         // Delete only marks a row, and AcceptChanges removes it
@@ -357,9 +357,9 @@ namespace ZalmeNia.Presentation_Layar
                                         {
                                             if (dsFillDocHeader.Tables[0].Rows[0]["strDocStatus"].ToString().Trim() == "C")
                                             {
-                                                // Here a saved status of "C" posts a positive
-                                                // quantity.
-                                                SOPProperty.MoveQty = ((nUnits * nPartsPerUnit) + nParts);
+                                                // Here a saved status of "C" posts the full
+                                                // outgoing quantity.
+                                                SOPProperty.MoveQty = -((nUnits * nPartsPerUnit) + nParts);
                                             }
                                         }
                                     }

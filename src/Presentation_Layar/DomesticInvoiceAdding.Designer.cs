@@ -342,10 +342,20 @@ namespace ZalmeNia.Presentation_Layar
 
                         if (isForeignCurrAcc)
                         {
-                            VATSumm.InvSummAmount = VATSumm.InvSummAmount * curExhRate;
-                            VATSumm.VATSummAmount = VATSumm.VATSummAmount * curExhRate;
-                            VATSumm.PaytSummAmount = VATSumm.PaytSummAmount * curExhRate;
-                            VATSumm.SetlDiscSummAmount = VATSumm.SetlDiscSummAmount * curExhRate;
+                            if (isConvMethod)
+                            {
+                                VATSumm.InvSummAmount = VATSumm.InvSummAmount / curExhRate;
+                                VATSumm.VATSummAmount = VATSumm.VATSummAmount / curExhRate;
+                                VATSumm.PaytSummAmount = VATSumm.PaytSummAmount / curExhRate;
+                                VATSumm.SetlDiscSummAmount = VATSumm.SetlDiscSummAmount / curExhRate;
+                            }
+                            else
+                            {
+                                VATSumm.InvSummAmount = VATSumm.InvSummAmount * curExhRate;
+                                VATSumm.VATSummAmount = VATSumm.VATSummAmount * curExhRate;
+                                VATSumm.PaytSummAmount = VATSumm.PaytSummAmount * curExhRate;
+                                VATSumm.SetlDiscSummAmount = VATSumm.SetlDiscSummAmount * curExhRate;
+                            }
                         }
                         if (VATSumm.UpdateVAtSumm(tran) == 0)
                         {

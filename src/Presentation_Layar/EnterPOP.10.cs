@@ -254,7 +254,7 @@ namespace ZalmeNia.Presentation_Layar
                     new SqlParameter("@CustCode", txtDeliveryAcc.Text));
                   if (splcustPrice.Tables[0].Rows.Count > 0)
                   {
-                    if (Convert.ToDecimal(splcustPrice.Tables[0].Rows[0]["curSplCustPrice"]) == Convert.ToDecimal(grdvwPOP.GetRowCellValue(I, "Rate")))
+                    if (Convert.ToDecimal(splcustPrice.Tables[0].Rows[0]["curSplCustPrice"]) == Convert.ToDecimal(dr["Rate"]))
                     {
                       curCost = Convert.ToDecimal(dr["Rate"]);
                     }
@@ -582,7 +582,7 @@ namespace ZalmeNia.Presentation_Layar
                                   decimal calcCost1 = 0.00M;
                                   decimal calcCost2 = 0.00M;
                                   calcCost1 = Math.Round((oldQty * (curCost / intParSize - oldPrice)), 8, MidpointRounding.AwayFromZero);
-                                  calcCost2 = Math.Round(((sourceCurDocQty - receivedQty) - (objsopProp.QtyForAvgPrice - oldQty) * (curCost / intParSize - SourcePriceForStock)), 8, MidpointRounding.AwayFromZero);
+                                  calcCost2 = Math.Round(((objsopProp.QtyForAvgPrice - oldQty) * (curCost / intParSize - SourcePriceForStock)), 8, MidpointRounding.AwayFromZero);
                                   objsopProp.curTotalCost = Math.Round(calcCost1 + calcCost2, 8, MidpointRounding.AwayFromZero);
                                 }
                               }
@@ -1027,7 +1027,7 @@ namespace ZalmeNia.Presentation_Layar
                   objsopProp.RtIssueQty = 0.00M;
                   objsopProp.SourceDocQty = 0;
                   objsopProp.QtyForAvgPrice = -Convert.ToInt32(drOld["curDocQty"]);
-                  objsopProp.curTotalCost = -Convert.ToInt32(drOld["curValueForStock"]);
+                  objsopProp.curTotalCost = -Convert.ToDecimal(drOld["curValueForStock"]);
                 }
                 if (GlobalVeriables.FormName == " Invoice" || GlobalVeriables.FormName == "Cash Purchase")
                 {

@@ -507,7 +507,7 @@ namespace ZalmeNia.Presentation_Layar
                                         // row. Below that, the cost price is used.
                                         if (Convert.ToDecimal(drDest["Quantity"]) >= Convert.ToInt32(spdt.Tables[0].Rows[0]["curMinQty"]))
                                         {
-                                            if (spdt.Tables[0].Rows[0]["datExpiryDate"].ToString() == "" || spdt.Tables[0].Rows[0]["datExpiryDate"].ToString() == null || Convert.ToDateTime(spdt.Tables[0].Rows[0]["datExpiryDate"]) <= System.DateTime.Now.Date)
+                                            if (spdt.Tables[0].Rows[0]["datExpiryDate"].ToString() == "" || spdt.Tables[0].Rows[0]["datExpiryDate"].ToString() == null || Convert.ToDateTime(spdt.Tables[0].Rows[0]["datExpiryDate"]) >= System.DateTime.Now.Date)
                                             {
                                                 drDest["Rate"] = Math.Abs(Convert.ToDecimal(spdt.Tables[0].Rows[0]["curSplCustPrice"]));
                                                 drDest["Discounted Rate"] = drDest["Rate"];
@@ -697,10 +697,9 @@ namespace ZalmeNia.Presentation_Layar
                                 }
                                 else
                                 {
-                                    // Convert.ToDecimal throws FormatException on an empty box, so
-                                    // txtSetlDisc must hold a number when a sales document is
-                                    // loaded.
-                                    drSet["SetlDisc"] = Convert.ToDecimal(txtSetlDisc.Text);
+                                    // A sales document takes the form's settlement discount; a
+                                    // blank box counts as 0.
+                                    drSet["SetlDisc"] = txtSetlDisc.Text == "" ? 0.00M : Convert.ToDecimal(txtSetlDisc.Text);
                                 }
 
                                 // To get the NlAccCode, to avoid ArithmeticOverflow error
@@ -1091,7 +1090,7 @@ namespace ZalmeNia.Presentation_Layar
                         {
                             // The settlement discount percent reduces only the VAT, not the net
                             // value.
-                            decimal discper = Convert.ToDecimal(txtSetlDisc.Text);
+                            decimal discper = txtSetlDisc.Text == "" ? 0.00M : Convert.ToDecimal(txtSetlDisc.Text);
                             decimal discount = Convert.ToDecimal(0.0);
                             // A special price for this product and delivery account marks the line
                             // as special-priced. Without one, the header discount applies.
@@ -1105,7 +1104,7 @@ namespace ZalmeNia.Presentation_Layar
                             else
                             {
                                 dr["IsSpecialPrice"] = false;
-                                discount = Convert.ToDecimal(txtDiscount.Text);
+                                discount = txtDiscount.Text == "" ? 0.00M : Convert.ToDecimal(txtDiscount.Text);
                             }
                             string strSqlProd = "select * from tblStockMst where strDorrevikCode=@DorrevikCode";
                             DataSet dsProd = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, strSqlProd, new SqlParameter("@DorrevikCode", dr["Product"].ToString().Trim()));
@@ -1122,7 +1121,7 @@ namespace ZalmeNia.Presentation_Layar
                                 // for sales or full-copy lines.
                                 if (isSameModule && !this.isProgressSourceDoc)
                                 {
-                                    DQty = Convert.ToDecimal(dsDetails.Tables[0].Rows[0]["curDocQty"]);
+                                    DQty = Convert.ToDecimal((dsSource1.Tables[0].Rows.Count > 0 ? dsSource1 : dsDetails).Tables[0].Rows[dt.Rows.IndexOf(dr)]["curDocQty"]);
                                 }
                                 else
                                 {

@@ -92,9 +92,9 @@ namespace ZalmeNia.Presentation_Layar
                         if (tempMonthlyFlag != "" && tempMonthlyFlag == "End of Month")
                         {
                             // End of Month counts the days from the last day of the document's
-                            // month. For example, 15 Jan with 10 days gives 15 Feb, then minus 15
-                            // and plus 10 days, which is 10 Feb.
-                            datPytDue.Text = createdDate.AddMonths(1).AddDays(-createdDate.Day + (Convert.ToDouble(txtPaymentDays.Text))).ToShortDateString();
+                            // month. For example, 15 Jan with 10 days gives 31 Jan, then plus 10
+                            // days, which is 10 Feb.
+                            datPytDue.Text = createdDate.AddDays(1 - createdDate.Day).AddMonths(1).AddDays(-1 + (Convert.ToDouble(txtPaymentDays.Text))).ToShortDateString();
                         }
                         else
                         {

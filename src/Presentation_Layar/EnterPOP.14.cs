@@ -187,10 +187,9 @@ namespace ZalmeNia.Presentation_Layar
                                 objglobal.strCondition = this.ParentGridQuery;
                             }
                             DataSet ds = objglobal.getDocuments("");
-                            // The list is rebuilt from the database only when no binding exists
-                            // yet and the list is empty. Otherwise the existing list is rebound as
-                            // it stands.
-                            if (this.objCurMng == null && this.dtDocumentList.Rows.Count <= 0)
+                            // The list is rebuilt from the database after the delete and then
+                            // rebound.
+                            if (ds != null && ds.Tables.Count > 0)
                             {
                                 this.dtDocumentList.Rows.Clear();
 

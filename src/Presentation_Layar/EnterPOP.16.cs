@@ -167,7 +167,7 @@ namespace ZalmeNia.Presentation_Layar
                             // least as long as the segments it is cut into, or Substring throws.
                             objDatePeriod.Anal1Code = objDatePeriod.AnalCode.Substring(0, Convert.ToInt32(dsJournalInfo.Tables[0].Rows[0]["intNlAnalCode1Size"]));
                             objDatePeriod.Anal2Code = objDatePeriod.AnalCode.Substring(Convert.ToInt32(dsJournalInfo.Tables[0].Rows[0]["intNlAnalCode1Size"]), Convert.ToInt32(dsJournalInfo.Tables[0].Rows[0]["intNlAnalCode2Size"]));
-                            if (objDatePeriod.Anal3Code != null && objDatePeriod.Anal3Code != "")
+                            if (objDatePeriod.AnalCode.Length >= Convert.ToInt32(dsJournalInfo.Tables[0].Rows[0]["intNlAnalCode1Size"]) + Convert.ToInt32(dsJournalInfo.Tables[0].Rows[0]["intNlAnalCode2Size"]) + Convert.ToInt32(dsJournalInfo.Tables[0].Rows[0]["intNlAnalCode3Size"]))
                             {
                                 objDatePeriod.Anal3Code = objDatePeriod.AnalCode.Substring(Convert.ToInt32(dsJournalInfo.Tables[0].Rows[0]["intNlAnalCode2Size"]) +
                                     Convert.ToInt32(dsJournalInfo.Tables[0].Rows[0]["intNlAnalCode1Size"]), Convert.ToInt32(dsJournalInfo.Tables[0].Rows[0]["intNlAnalCode3Size"]));

@@ -67,8 +67,10 @@ namespace ZalmeNia.Presentation_Layar {
 							// Part-unit quantities are held as units, separator, parts. For
 							// example, "3-5" with separator "-" gives 3 units and 5 parts. Only
 							// one character after the separator's position is skipped.
-							UnitPart = Convert.ToInt32(grdvwPOP.GetRowCellValue(i, grdvwPOP.Columns["Quantity"]).ToString().Substring(0, grdvwPOP.GetRowCellValue(i, grdvwPOP.Columns["Quantity"]).ToString().IndexOf(prodpartsUnit.Tables[0].Rows[0]["strUnitseperator"].ToString())));
-							PartQty = Convert.ToInt32(grdvwPOP.GetRowCellValue(i, grdvwPOP.Columns["Quantity"]).ToString().Substring(grdvwPOP.GetRowCellValue(i, grdvwPOP.Columns["Quantity"]).ToString().IndexOf(prodpartsUnit.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1));
+							string llQtyText = grdvwPOP.GetRowCellValue(i, grdvwPOP.Columns["Quantity"]).ToString();
+							int llSepPos = llQtyText.IndexOf(prodpartsUnit.Tables[0].Rows[0]["strUnitseperator"].ToString());
+							UnitPart = Convert.ToInt32(llSepPos < 0 ? llQtyText : llQtyText.Substring(0, llSepPos));
+							PartQty = llSepPos < 0 ? 0 : Convert.ToInt32(llQtyText.Substring(llSepPos + 1));
 						
 						} else {
 							UnitPart = Convert.ToInt32(grdvwPOP.GetRowCellValue(i, grdvwPOP.Columns["Quantity"]));
@@ -157,8 +159,10 @@ namespace ZalmeNia.Presentation_Layar {
 							objVAtSummaryProperty.InvSummAmount = -Math.Round(Convert.ToDecimal(UnitPart * llActualrate + PartQty * llActualrate / llPartsPerUnit), 2, MidpointRounding.AwayFromZero);
 							objVAtSummaryProperty.VATSummAmount = -Math.Round(Convert.ToDecimal(grdvwPOP.GetRowCellValue(i, grdvwPOP.Columns["VAT"])), 2, MidpointRounding.AwayFromZero);
 							if (isUpdateDocument && llOldRows.Length != 0 && llOldRows != null && objVAtSummaryProperty.VATCode == llOldRows[0]["strProdVatCode"].ToString()) {
-								objVAtSummaryProperty.InvSummAmount = -Math.Round((objVAtSummaryProperty.InvSummAmount - Convert.ToDecimal(llOldRows[0]["curInvoiceAmt"])), 2, MidpointRounding.AwayFromZero);
-								objVAtSummaryProperty.VATSummAmount = -Math.Round((objVAtSummaryProperty.VATSummAmount - Convert.ToDecimal(llOldRows[0]["curVatAmount"])), 2, MidpointRounding.AwayFromZero);
+								// The old line's amounts are stored negative as well, so
+								// subtracting them leaves the difference.
+								objVAtSummaryProperty.InvSummAmount = Math.Round((objVAtSummaryProperty.InvSummAmount - Convert.ToDecimal(llOldRows[0]["curInvoiceAmt"])), 2, MidpointRounding.AwayFromZero);
+								objVAtSummaryProperty.VATSummAmount = Math.Round((objVAtSummaryProperty.VATSummAmount - Convert.ToDecimal(llOldRows[0]["curVatAmount"])), 2, MidpointRounding.AwayFromZero);
 								llOldRows = olddocLines.Select("lngRecSlNo=" + Convert.ToInt32(grdvwPOP.GetRowCellValue(i, grdvwPOP.Columns["curDocSrNo"])).ToString());
 								for (int j = 0; j < llOldRows.Length; j++) {
 									(llOldRows[j]).Delete();
@@ -183,8 +187,9 @@ namespace ZalmeNia.Presentation_Layar {
 								objVAtSummaryProperty.SetlDiscSummAmount = objVAtSummaryProperty.SetlDiscSummAmount * cnv;
 							}
 						}
-						// Lines whose effective rate is zero are not posted.
-						if (llActualrate != 0.00M) {
+						// Lines whose effective rate is zero are not posted, unless they replace a
+						// matched old line.
+						if (llActualrate != 0.00M || (llOldRows != null && llOldRows.Length != 0 && llOldRows[0].RowState == DataRowState.Detached)) {
 							// A zero result means no summary row was updated. That is logged, and
 							// the save carries on.
 							if (objVAtSummaryProperty.UpdatePLVAtSumm(tran) == 0) {

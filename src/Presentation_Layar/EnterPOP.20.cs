@@ -143,7 +143,7 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     // A cash purchase is paid at once, so it is fully allocated and UnAdjustAmount
                     // is zero. With gross 1234.56 and 2.5% discount, 30.864 is stored as 30.86.
-                    addPLTranAndInvDetails.SettleDiscAmount = Math.Round(grossTatalValue * Convert.ToDecimal(txtSetlDisc.Text) / 100, 2, MidpointRounding.AwayFromZero);
+                    addPLTranAndInvDetails.SettleDiscAmount = Math.Round(grossTatalValue * (txtSetlDisc.Text != "" ? Convert.ToDecimal(txtSetlDisc.Text) : decimal.Zero) / 100, 2, MidpointRounding.AwayFromZero);
                     addPLTranAndInvDetails.TotalTranAmount = Math.Round(grossTatalValue, 2, MidpointRounding.AwayFromZero);
                     addPLTranAndInvDetails.AllocAmount = Math.Round(grossTatalValue, 2, MidpointRounding.AwayFromZero);
                     addPLTranAndInvDetails.UnAdjustAmount = decimal.Zero;
@@ -156,7 +156,7 @@ namespace ZalmeNia.Presentation_Layar
                 }
                 else if (GlobalVeriables.FormName == " Invoice")
                 {
-                    addPLTranAndInvDetails.SettleDiscAmount = Math.Round(grossTatalValue * Convert.ToDecimal(txtSetlDisc.Text) / 100, 2, MidpointRounding.AwayFromZero);
+                    addPLTranAndInvDetails.SettleDiscAmount = Math.Round(grossTatalValue * (txtSetlDisc.Text != "" ? Convert.ToDecimal(txtSetlDisc.Text) : decimal.Zero) / 100, 2, MidpointRounding.AwayFromZero);
                     addPLTranAndInvDetails.TotalTranAmount = Math.Round(grossTatalValue, 2, MidpointRounding.AwayFromZero);
                     addPLTranAndInvDetails.AllocAmount = decimal.Zero;
                     addPLTranAndInvDetails.UnAdjustAmount = Math.Round(grossTatalValue, 2, MidpointRounding.AwayFromZero);
@@ -168,7 +168,7 @@ namespace ZalmeNia.Presentation_Layar
                 }
                 else if (GlobalVeriables.FormName == "Purchase Return")
                 {
-                    addPLTranAndInvDetails.SettleDiscAmount = -Math.Round(grossTatalValue * Convert.ToDecimal(txtSetlDisc.Text) / 100, 2, MidpointRounding.AwayFromZero);
+                    addPLTranAndInvDetails.SettleDiscAmount = -Math.Round(grossTatalValue * (txtSetlDisc.Text != "" ? Convert.ToDecimal(txtSetlDisc.Text) : decimal.Zero) / 100, 2, MidpointRounding.AwayFromZero);
                     addPLTranAndInvDetails.TotalTranAmount = -Math.Round(grossTatalValue, 2, MidpointRounding.AwayFromZero);
                     addPLTranAndInvDetails.AllocAmount = decimal.Zero;
                     addPLTranAndInvDetails.UnAdjustAmount = -Math.Round(grossTatalValue, 2, MidpointRounding.AwayFromZero);
@@ -196,7 +196,7 @@ namespace ZalmeNia.Presentation_Layar
                 addPLTranAndInvDetails.FCUnAdjustAmount = decimal.Zero;
                 addPLTranAndInvDetails.FCOutStandAtStartOfPrd = decimal.Zero;
                 addPLTranAndInvDetails.CurrencyCode = txtCurrency.Text;
-                addPLTranAndInvDetails.ExchangeRate = Convert.ToDecimal(txtExchRate.Text);
+                addPLTranAndInvDetails.ExchangeRate = txtExchRate.Text.Trim() != "" ? Convert.ToDecimal(txtExchRate.Text) : 1.0000000000M;
                 addPLTranAndInvDetails.SpareField = decimal.Zero;
                 addPLTranAndInvDetails.SpareText = string.Empty;
                 addPLTranAndInvDetails.RecSource = 0;
@@ -326,7 +326,7 @@ namespace ZalmeNia.Presentation_Layar
                             // handle, so the grid rows must be in the same order. When the stored
                             // special price equals the grid rate, the undiscounted Rate replaces
                             // Discounted Rate.
-                            if (Convert.ToDecimal(dsSpPrice.Tables[0].Rows[0]["curSplCustPrice"]) == Convert.ToDecimal(this.grdvwPOP.GetRowCellValue(ind, "Rate")))
+                            if (Convert.ToDecimal(dsSpPrice.Tables[0].Rows[0]["curSplCustPrice"]) == Convert.ToDecimal(IsPeriodicDoc.Equals(true) ? dr["Rate"] : this.grdvwPOP.GetRowCellValue(ind, "Rate")))
                             {
                                 tot = Convert.ToDecimal(dr["Rate"]);
                             }
@@ -492,7 +492,7 @@ namespace ZalmeNia.Presentation_Layar
                     // For the payment row, settlement discount plus the payment-discount box is
                     // negated. With gross 1000, discount 2 and adj 5, this gives -(20 + 5) = -25.
                     // BasicPaytAmount then becomes -(1000 + -25) = -975.
-                    addPLTranAndInvDetails.SettleDiscAmount = -Math.Round((grossTatalValue * Convert.ToDecimal(txtSetlDisc.Text)) / 100 + adj, 2, MidpointRounding.AwayFromZero);
+                    addPLTranAndInvDetails.SettleDiscAmount = -Math.Round((grossTatalValue * (txtSetlDisc.Text != "" ? Convert.ToDecimal(txtSetlDisc.Text) : decimal.Zero)) / 100 + adj, 2, MidpointRounding.AwayFromZero);
                     addPLTranAndInvDetails.BasicPaytAmount = -Math.Round((grossTatalValue + addPLTranAndInvDetails.SettleDiscAmount), 2, MidpointRounding.AwayFromZero);
                     addPLTranAndInvDetails.TotalTranAmount = -Math.Round(grossTatalValue, 2, MidpointRounding.AwayFromZero);
                     addPLTranAndInvDetails.AllocAmount = -Math.Round(grossTatalValue, 2, MidpointRounding.AwayFromZero);

@@ -177,8 +177,8 @@ namespace ZalmeNia.Presentation_Layar
                 addJournalEntries.FCVatAmount = 0.00M;
                 addJournalEntries.CurrencyCode = txtCurrency.Text;
                 // The stored rate is parsed from the text box again, not taken from exchangeRate,
-                // so it is neither rounded nor defaulted.
-                addJournalEntries.ExchangeRate = Convert.ToDecimal(txtExchRate.Text);
+                // so it is not rounded; a blank box is stored as 1.
+                addJournalEntries.ExchangeRate = txtExchRate.Text.Trim() != "" ? Convert.ToDecimal(txtExchRate.Text) : 1.0000000000M;
                 addJournalEntries.SpareField = 0.00M;
                 addJournalEntries.SpareText = string.Empty;
                 addJournalEntries.UserId = GlobalVeriables.UserID;
@@ -824,6 +824,8 @@ namespace ZalmeNia.Presentation_Layar
                     //Updating cash bank for update document
 
 
+                    SetlDisc = Convert.ToDecimal(dsCustCont.Tables[0].Rows[0]["curSetlDisc"]);
+                    PayDisc = 0;
                     if (txtSetlDisc.Text != "")
                     {
                         SetlDisc = Convert.ToDecimal(txtSetlDisc.Text);

@@ -152,8 +152,8 @@ namespace ZalmeNia.Presentation_Layar
                         dis = Convert.ToDecimal(dtOldJournalHeader.Rows[0]["sngCustSetlDiscount"]);
                         decimal amt = Convert.ToDecimal(dtOldJournalHeader.Rows[0]["curDocValue"]);
                         // The old payment discount is read only when the column exists and holds
-                        // text. Otherwise paymentDis keeps the value taken from the text box
-                        // above.
+                        // text. Otherwise paymentDis is zero.
+                        paymentDis = 0;
                         if (dtOldJournalHeader.Columns.Contains("curPaytDiscAmt") && dtOldJournalHeader.Rows[0]["curPaytDiscAmt"].ToString() != null && dtOldJournalHeader.Rows[0]["curPaytDiscAmt"].ToString() != "")
                             paymentDis = Convert.ToDecimal(dtOldJournalHeader.Rows[0]["curPaytDiscAmt"].ToString());
                         aDate.NlAccCode = dtOldJournalHeader.Rows[0]["strPaytBankAcc"].ToString();
@@ -324,7 +324,9 @@ namespace ZalmeNia.Presentation_Layar
                                     }
                                     if (aDate.NlAccCode == tempAccount[0]["strNlAccountCode"].ToString() && aDate.AnalCode == tempAccount[0]["strNlAnalCode"].ToString())
                                     {
-                                        aDate.CurCredit = System.Math.Round((aDate.CurDebit - Convert.ToDecimal(tempAccount[0]["curInvoiceAmt"])), 2, MidpointRounding.AwayFromZero);
+                                        // A return's old amount is stored negative, so adding it
+                                        // leaves the difference to credit.
+                                        aDate.CurCredit = System.Math.Round((aDate.CurCredit + Convert.ToDecimal(tempAccount[0]["curInvoiceAmt"])), 2, MidpointRounding.AwayFromZero);
                                         DataRow[] arrOldAccounts = dtOldJournals.Select("lngRecSlNo=" + Convert.ToInt32(row["curDocSrNo"]));
                                         for (int irows = 0; irows < arrOldAccounts.Length; irows++)
                                         {
@@ -346,7 +348,7 @@ namespace ZalmeNia.Presentation_Layar
                             aDate.Anal1Code = aDate.AnalCode.Substring(0, Convert.ToInt32(_journalInfo.Tables[0].Rows[0]["intNlAnalCode1Size"]));
                             aDate.Anal2Code = aDate.AnalCode.Substring(Convert.ToInt32(_journalInfo.Tables[0].Rows[0]["intNlAnalCode1Size"]), Convert.ToInt32(_journalInfo.Tables[0].Rows[0]["intNlAnalCode2Size"]));
 
-                            if (aDate.Anal3Code != null && aDate.Anal3Code != "")
+                            if (aDate.AnalCode.Length >= Convert.ToInt32(_journalInfo.Tables[0].Rows[0]["intNlAnalCode1Size"]) + Convert.ToInt32(_journalInfo.Tables[0].Rows[0]["intNlAnalCode2Size"]) + Convert.ToInt32(_journalInfo.Tables[0].Rows[0]["intNlAnalCode3Size"]))
                                 aDate.Anal3Code = aDate.AnalCode.Substring((Convert.ToInt32(_journalInfo.Tables[0].Rows[0]["intNlAnalCode2Size"])) + (Convert.ToInt32(_journalInfo.Tables[0].Rows[0]["intNlAnalCode1Size"])), Convert.ToInt32(_journalInfo.Tables[0].Rows[0]["intNlAnalCode3Size"]));
                         }
 
@@ -365,9 +367,10 @@ namespace ZalmeNia.Presentation_Layar
                         }
 
                         
-                        // Lines with a zero rate are not posted, and SavePeriodDateSummary is not
-                        // even called because the condition short-circuits.
-                        if (temprate != new decimal(0.00) && aDate.SavePeriodDateSummary(tran) == 0)
+                        // Lines with a zero rate are not posted unless an edit leaves a difference
+                        // to post; otherwise SavePeriodDateSummary is not even called because the
+                        // condition short-circuits.
+                        if ((temprate != new decimal(0.00) || aDate.CurDebit != decimal.Zero || aDate.CurCredit != decimal.Zero) && aDate.SavePeriodDateSummary(tran) == 0)
                         {
                             string str = "INSERT INTO tblSummaryLog  VALUES('PeriodDate Summ', '" + GlobalVeriables.FormName + "','" + GlobalVeriables.ModuleType + "','" + GlobalVeriables.VersionNo + "','" + GlobalVeriables.UserID + "','" + DateTime.Now.Date + "'); ";
                             objutils.ExecuteQuery(str);
@@ -691,6 +694,7 @@ namespace ZalmeNia.Presentation_Layar
                     if (isUpdateDocument)
                     {
                         dis = Convert.ToDecimal(dtOldJournalHeader.Rows[0]["sngCustSetlDiscount"]);
+                        paymentDis = 0;
                         if (dtOldJournalHeader.Columns.Contains("curPaytDiscAmt") && dtOldJournalHeader.Rows[0]["curPaytDiscAmt"].ToString() != null && dtOldJournalHeader.Rows[0]["curPaytDiscAmt"].ToString() != "")
                             paymentDis = Convert.ToDecimal(dtOldJournalHeader.Rows[0]["curPaytDiscAmt"].ToString());
                         decimal amt = Convert.ToDecimal(dtOldJournalHeader.Rows[0]["curDocValue"]);

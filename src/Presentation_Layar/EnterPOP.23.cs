@@ -36,10 +36,11 @@ namespace ZalmeNia.Presentation_Layar
                         DateTime docDate = Convert.ToDateTime(dateEditDate.Text);
                         if (monthType == "End of Month")
                         {
-                            // Moves to the same day next month, steps back by the day of the
-                            // month, then adds the terms days. For 15 Jan with 30 days that is 15
-                            // Feb, back 15 days to 31 Jan, plus 30, giving 2 Mar.
-                            datPytDue.Text = docDate.AddMonths(1).AddDays(-docDate.Day + Convert.ToDouble(noOfDays)).ToShortDateString();
+                            // Moves to the first of the month, then to the first of next month,
+                            // steps back one day to the month end, then adds the terms days. For
+                            // 15 Jan with 30 days that is 1 Jan, 1 Feb, back to 31 Jan, plus 30,
+                            // giving 2 Mar.
+                            datPytDue.Text = docDate.AddDays(1 - docDate.Day).AddMonths(1).AddDays(-1 + Convert.ToDouble(noOfDays)).ToShortDateString();
                         }
                         else if (monthType == "Date of Invoice")
                         {

@@ -194,8 +194,8 @@ namespace ZalmeNia.Presentation_Layar
                             }
 
                             txtGenerateThisDocEntry.Text = res.Tables[0].Rows[0]["intFrequency"].ToString();
-                            dateEditDateForFinalDoc.Text = Convert.ToDateTime(res.Tables[0].Rows[0]["datFirstDate"]).ToShortDateString();
-                            dateEditDateForFirstDoc.Text = Convert.ToDateTime(res.Tables[0].Rows[0]["datFinalDate"]).ToShortDateString();
+                            dateEditDateForFinalDoc.Text = Convert.ToDateTime(res.Tables[0].Rows[0]["datFinalDate"]).ToShortDateString();
+                            dateEditDateForFirstDoc.Text = Convert.ToDateTime(res.Tables[0].Rows[0]["datFirstDate"]).ToShortDateString();
                             txtNoofDocToGenerate.Text = res.Tables[0].Rows[0]["intCopies"].ToString();
                             txtNumberGeneratedToDate.Text = res.Tables[0].Rows[0]["intNoGenerated"].ToString();
                             if (res.Tables[0].Rows[0]["datRecentDate"].ToString() != "")
@@ -358,7 +358,7 @@ namespace ZalmeNia.Presentation_Layar
 
                                 if (dscPer != 0.00M)
                                 {
-                                    dscPrice = Math.Round((discountAmt * ((dscPer) / 100)), 2, MidpointRounding.AwayFromZero);
+                                    dscPrice = Math.Round((discountAmt * ((100 - dscPer) / 100)), 2, MidpointRounding.AwayFromZero);
                                 }
                                 else
                                 {

@@ -933,6 +933,7 @@ namespace ZalmeNia.Presentation_Layar
                                                     // the switch leaves the name empty, and the file is
                                                     // then named by its extension alone.
                                                     Attachment objFileIn = new Attachment(File.OpenRead(Application.StartupPath + "\\" + strFileName + strAttachFileType), Path.GetFileName(Application.StartupPath + "\\" + strFileName + strAttachFileType));
+                                                    objFileIn.Dispose();
 
                                                     SendMailDialogForm form = new SendMailDialogForm();
                                                     form.dsEmailServerDetl = dsEmailServerDetl;

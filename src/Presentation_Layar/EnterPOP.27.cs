@@ -111,7 +111,7 @@ namespace ZalmeNia.Presentation_Layar
                 }
                 else if (emailAttachFormat == "TEXT")
                 {
-                    FastReport.Export.Html.HTMLExport TEXTExport = new FastReport.Export.Html.HTMLExport();
+                    FastReport.Export.Text.TextExport TEXTExport = new FastReport.Export.Text.TextExport();
                     fileextention = ".txt";
                     report.Export(TEXTExport, Application.StartupPath + @"\" + fileName + ".txt");
                 }
@@ -355,13 +355,13 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     // This path builds a second message, mess, from the settings again and sends
                     // only that one. The message built above is used only on the secure path.
+                    System.Net.Mail.MailMessage mess = new System.Net.Mail.MailMessage();
+                    System.Net.Mail.SmtpClient Smtp_Server = new System.Net.Mail.SmtpClient();
                     try
                     {
                         string UserName = "";
                         string EMAIL_ADD = "";
                         string Password = "";
-                        System.Net.Mail.MailMessage mess = new System.Net.Mail.MailMessage();
-                        System.Net.Mail.SmtpClient Smtp_Server = new System.Net.Mail.SmtpClient();
                         if (dsEmailSettingTyp.Tables[0].Rows[0]["strReplyAddress"].ToString() == "" && dsdefalutemail != null && dsdefalutemail.Tables[0].Rows.Count > 0)
                         {
                             EMAIL_ADD = dsdefalutemail.Tables[0].Rows[0]["strReplyAddress"].ToString().Trim();
@@ -370,7 +370,7 @@ namespace ZalmeNia.Presentation_Layar
                             mess.Subject = dsdefalutemail.Tables[0].Rows[0]["strSubjectLine"].ToString().Trim();
                             mess.Body = dsdefalutemail.Tables[0].Rows[0]["strCoverNote"].ToString().Trim();
                         }
-                        else if (Convert.ToInt32(dsEmailSettingTyp.Tables[0].Rows[0]["EmailSettingType"]) == 1)
+                        else if (dsEmailSettingTyp.Tables[0].Rows[0]["EmailSettingType"].ToString() != null && dsEmailSettingTyp.Tables[0].Rows[0]["EmailSettingType"].ToString() != "" && Convert.ToInt32(dsEmailSettingTyp.Tables[0].Rows[0]["EmailSettingType"]) == 1)
                         {
                             EMAIL_ADD = dsEmailSettingTyp.Tables[0].Rows[0]["strReplyAddress"].ToString();
                             Password = dsEmailSettingTyp.Tables[0].Rows[0]["strSMTPPWD"].ToString();
@@ -378,7 +378,7 @@ namespace ZalmeNia.Presentation_Layar
                             mess.Body = dsEmailSettingTyp.Tables[0].Rows[0]["strCoverNote"].ToString();
                             Smtp_Server.Host = dsEmailSettingTyp.Tables[0].Rows[0]["strSMTPServer"].ToString();
                         }
-                        else if (Convert.ToInt32(dsEmailSettingTyp.Tables[0].Rows[0]["EmailSettingType"]) == 2)
+                        else if (dsEmailSettingTyp.Tables[0].Rows[0]["EmailSettingType"].ToString() != null && dsEmailSettingTyp.Tables[0].Rows[0]["EmailSettingType"].ToString() != "" && Convert.ToInt32(dsEmailSettingTyp.Tables[0].Rows[0]["EmailSettingType"]) == 2)
                         {
                             EMAIL_ADD = "noreply@docmailer.example";
                             Password = "SMTP_PASSWORD_PLACEHOLDER";
@@ -510,6 +510,9 @@ namespace ZalmeNia.Presentation_Layar
                     {
                         // A failure on this path removes the export and returns false without the
                         // message box or settings dialog.
+                        fStream.Close();
+                        mess.Dispose();
+                        Smtp_Server.Dispose();
                         if (File.Exists(Application.StartupPath + @"\" + fileName + fileextention))
                         {
                             File.Delete(Application.StartupPath + @"\" + fileName + fileextention);

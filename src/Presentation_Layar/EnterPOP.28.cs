@@ -491,22 +491,19 @@ namespace ZalmeNia.Presentation_Layar
                         // curDocSrNo is the line's serial number, the key the side tables hold as
                         // DocSrNo.
                         string strTempNo = grdvwPOP.GetRowCellValue(grdvwPOP.FocusedRowHandle, grdvwPOP.Columns["curDocSrNo"]).ToString(); // Find product temporary code
-                        // DocSrNo is matched by value, but the row removed is picked by grid
-                        // position, so this relies on dtExtraLineDesc holding its rows in the same
-                        // order as the grid lines.
+                        // DocSrNo is matched by value, and the row removed is the one whose
+                        // DocSrNo matches.
                         if (dtExtraLineDesc.Select().ToList().Exists(row => (int)row["DocSrNo"] == Convert.ToInt32(strTempNo)))
                         {
-                            dtExtraLineDesc.Rows[grdvwPOP.FocusedRowHandle].Delete();
-                            // AcceptChanges drops the Deleted row outright, so the rows after it
-                            // shift down by one and stay aligned with the grid once its own row is
-                            // removed.
+                            dtExtraLineDesc.Select().First(row => (int)row["DocSrNo"] == Convert.ToInt32(strTempNo)).Delete();
+                            // AcceptChanges drops the Deleted row outright.
                             dtExtraLineDesc.AcceptChanges();
                         }
-                        // Same positional rule: dsSetLineDetails rows must line up one-to-one with
-                        // grid rows by index.
+                        // Same rule: the dsSetLineDetails row removed is the one whose DocSrNo
+                        // matches.
                         if (dsSetLineDetails.Select().ToList().Exists(row => (int)row["DocSrNo"] == Convert.ToInt32(strTempNo)))
                         {
-                            dsSetLineDetails.Rows[grdvwPOP.FocusedRowHandle].Delete();
+                            dsSetLineDetails.Select().First(row => (int)row["DocSrNo"] == Convert.ToInt32(strTempNo)).Delete();
                             dsSetLineDetails.AcceptChanges();
                         }
 

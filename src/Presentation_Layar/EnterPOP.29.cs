@@ -118,7 +118,7 @@ namespace ZalmeNia.Presentation_Layar
                     if (txtDeliveryAcc.Text != "")
                     {
                         string strQuery = "Select strEmail from tblPLCustomerMaster where strCustCode=@CustCode";
-                        string strInvEmail = SqlHelper.ExecuteScalar(Connection.conn, CommandType.Text, strQuery, new SqlParameter("@CustCode", txtDeliveryAcc.Text)).ToString().Trim();
+                        string strInvEmail = Convert.ToString(SqlHelper.ExecuteScalar(Connection.conn, CommandType.Text, strQuery, new SqlParameter("@CustCode", txtDeliveryAcc.Text))).Trim();
                         if (strInvEmail == "")
                         {
                             lblInvEmail.Visible = txtInvEmail.Visible = true;

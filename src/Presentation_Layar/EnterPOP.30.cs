@@ -500,31 +500,35 @@ namespace ZalmeNia.Presentation_Layar
                     }
                     else if (cboMonths.SelectedIndex == 1)
                     {
-                        // The month difference ignores the day of month and is divided by freq
-                        // with integer division. For example, 15 Jan to 15 Jul with freq 2 gives 6
-                        // / 2 = 3, plus 1 for the start document = 4.
-                        txtNoofDocToGenerate.Text = ((((Convert.ToDateTime(dateEditDateForFinalDoc.Text).Year - returnDate.Year) * 12) + (Convert.ToDateTime(dateEditDateForFinalDoc.Text).Month - returnDate.Month)) / freq + (Convert.ToDateTime(dateEditDateForFinalDoc.Text).Date >= returnDate.Date ? 1 : 0)).ToString();
+                        // The month difference drops one month when that many months from the
+                        // start fall after the final date, and is divided by freq with integer
+                        // division. For example, 15 Jan to 15 Jul with freq 2 gives 6 / 2 = 3,
+                        // plus 1 for the start document = 4; 15 Jan to 10 Jul gives 5 / 2 = 2,
+                        // plus 1 = 3; 31 Jan to 28 Feb gives 1, plus 1 = 2.
+                        int months = ((Convert.ToDateTime(dateEditDateForFinalDoc.Text).Year - returnDate.Year) * 12) + (Convert.ToDateTime(dateEditDateForFinalDoc.Text).Month - returnDate.Month);
+                        txtNoofDocToGenerate.Text = ((months - (returnDate.AddMonths(months) > Convert.ToDateTime(dateEditDateForFinalDoc.Text) ? 1 : 0)) / freq + (Convert.ToDateTime(dateEditDateForFinalDoc.Text).Date >= returnDate.Date ? 1 : 0)).ToString();
                     }
                     else if (cboMonths.SelectedIndex == 2)
                     {
                         // Counts whole years. If the final date's month is earlier than the
-                        // start's, or its day of month is earlier, the plain year difference is
-                        // used. Otherwise one more is added. For example, 10 Jun to 5 Jun three
+                        // start's, or the month is the same and its day of month is earlier, one
+                        // year fewer is counted. The whole years are divided by freq, plus 1 for
+                        // the start document. For example, with freq 1, 10 Jun to 5 Jun three
                         // years on gives 3, and to 10 Jun gives 4. Within the same year the count
                         // is 1.
                         if (Convert.ToDateTime(dateEditDateForFinalDoc.Text).Year > returnDate.Year)
                         {
                             if (Convert.ToDateTime(dateEditDateForFinalDoc.Text).Month < returnDate.Month)
                             {
-                                txtNoofDocToGenerate.Text = Convert.ToInt32(Convert.ToDateTime(dateEditDateForFinalDoc.Text).Year - returnDate.Year).ToString();
+                                txtNoofDocToGenerate.Text = Convert.ToInt32((Convert.ToDateTime(dateEditDateForFinalDoc.Text).Year - returnDate.Year - 1) / freq + 1).ToString();
                             }
-                            else if (Convert.ToDateTime(dateEditDateForFinalDoc.Text).Day < returnDate.Day)
+                            else if (Convert.ToDateTime(dateEditDateForFinalDoc.Text).Month == returnDate.Month && Convert.ToDateTime(dateEditDateForFinalDoc.Text).Day < returnDate.Day)
                             {
-                                txtNoofDocToGenerate.Text = Convert.ToInt32(Convert.ToDateTime(dateEditDateForFinalDoc.Text).Year - returnDate.Year).ToString();
+                                txtNoofDocToGenerate.Text = Convert.ToInt32((Convert.ToDateTime(dateEditDateForFinalDoc.Text).Year - returnDate.Year - 1) / freq + 1).ToString();
                             }
                             else
                             {
-                                txtNoofDocToGenerate.Text = Convert.ToInt32(Convert.ToDateTime(dateEditDateForFinalDoc.Text).Year - returnDate.Year + 1).ToString();
+                                txtNoofDocToGenerate.Text = Convert.ToInt32((Convert.ToDateTime(dateEditDateForFinalDoc.Text).Year - returnDate.Year) / freq + 1).ToString();
                             }
                         }
                         else
@@ -622,6 +626,15 @@ namespace ZalmeNia.Presentation_Layar
                             {
                                 // "ABC7" with prefix ABC and 6 digits becomes "ABC000007".
                                 docNo = txtDocumentNo.Text.Substring(3).ToString().PadLeft(noOfDigits, '0').Substring(0, noOfDigits);
+                            }
+                            else
+                            {
+                                fIsFirstValidate = true;
+                                XtraMessageBox.Show("Not a valid document number.\nEnter a number optionally prefix by document prefix.", GlobalVeriables.CompanyName);
+                                txtDocumentNo.Focus();
+                                txtDocumentNo.SelectAll();
+                                fIsFirstValidate = false;
+                                return;
                             }
 
                             fIsFirstValidate = true;

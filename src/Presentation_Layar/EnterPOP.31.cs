@@ -592,7 +592,7 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     // With no product on the row, the click only moves the editor to the first
                     // visible column.
-                    if (grdvwPOP.GetRowCellValue(grdvwPOP.FocusedRowHandle, "Product").ToString().Trim().Trim() == "")
+                    if (Convert.ToString(grdvwPOP.GetRowCellValue(grdvwPOP.FocusedRowHandle, "Product")).Trim().Trim() == "")
                     {
                         grdvwPOP.FocusedColumn = grdvwPOP.VisibleColumns[0];
                         grdvwPOP.ShowEditor();
@@ -615,7 +615,7 @@ namespace ZalmeNia.Presentation_Layar
                     {
                         // Reads the row remembered on LostFocus, whereas the VAT branch reads the
                         // row focused now.
-                        if (grdvwPOP.GetRowCellValue(lastRowIndex, "Product").ToString().Trim().Trim() == "")
+                        if (Convert.ToString(grdvwPOP.GetRowCellValue(lastRowIndex, "Product")).Trim().Trim() == "")
                         {
                             grdvwPOP.FocusedColumn = grdvwPOP.VisibleColumns[0];
                             grdvwPOP.ShowEditor();

@@ -304,13 +304,14 @@ namespace ZalmeNia.Presentation_Layar
                         else
                         {
                             // Without replacement, loading starts at the first row whose Product
-                            // is blank. If no row is blank, the index stays on the last data row.
+                            // is blank. If no row is blank, the index moves past the last data row.
                             // If there are no data rows, it stays at 0.
                             for (int i = 0; i < grdvwPOP.DataRowCount; i++) //checking for blank row
                             {
-                                rowNewItemList = i;
+                                rowNewItemList = i + 1;
                                 if (grdvwPOP.GetRowCellValue(i, "Product").ToString().Trim() == "")
                                 {
+                                    rowNewItemList = i;
                                     break;
                                 }
                             }

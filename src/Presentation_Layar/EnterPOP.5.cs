@@ -209,10 +209,10 @@ namespace ZalmeNia.Presentation_Layar
                     {
                         if (strPytmonth == "End of Month")
                         {
-                            // End of month terms: move one month on, step back by the day number,
-                            // then add the payment days. For example, 15 Mar with 30 days gives 15
-                            // Apr, back 15 to 31 Mar, then 30 Apr.
-                            datPytDue.Text = invdate.AddMonths(1).AddDays(-(invdate.Day) + Convert.ToDouble(pytdays)).ToShortDateString();
+                            // End of month terms: move to the first of the month, one month on,
+                            // step back one day, then add the payment days. For example, 15 Mar
+                            // with 30 days gives 1 Apr, back 1 to 31 Mar, then 30 Apr.
+                            datPytDue.Text = invdate.AddDays(1 - invdate.Day).AddMonths(1).AddDays(-1 + Convert.ToDouble(pytdays)).ToShortDateString();
                         }
                         else if (strPytmonth == "Date of Invoice")
                         {
@@ -321,7 +321,7 @@ namespace ZalmeNia.Presentation_Layar
                         DateTime invdate = Convert.ToDateTime(dateEditDate.Text);
                         if (strpaymonth != "" && strpaymonth == "End of Month")
                         {
-                            datPytDue.Text = invdate.AddMonths(1).AddDays(-(invdate.Day) + Convert.ToDouble(txtPaymentDays.Text)).ToShortDateString();
+                            datPytDue.Text = invdate.AddDays(1 - invdate.Day).AddMonths(1).AddDays(-1 + Convert.ToDouble(txtPaymentDays.Text)).ToShortDateString();
                         }
                         else if (strpaymonth != "" && strpaymonth == "Date of Invoice")
                         {
@@ -508,25 +508,31 @@ namespace ZalmeNia.Presentation_Layar
                                     // A blank quantity becomes zero units and zero parts, for
                                     // example "0.00".
                                     if (value == "")
-                                        grdvwPOP.SetRowCellValue(grdvwPOP.FocusedRowHandle, "Quantity", "0" + dsDorrevik.Tables[0].Rows[0]["strUnitseperator"].ToString() + ppulengthformat);
+                                        value = "0" + dsDorrevik.Tables[0].Rows[0]["strUnitseperator"].ToString() + ppulengthformat;
                                     else if (value.IndexOf(dsDorrevik.Tables[0].Rows[0]["strUnitseperator"].ToString()) == 0)                               
-                                        grdvwPOP.SetRowCellValue(grdvwPOP.FocusedRowHandle, "Quantity", "0" + drows["Quantity"].ToString());
+                                        value = "0" + value;
                                     else if ((valLength - 1) == value.IndexOf(dsDorrevik.Tables[0].Rows[0]["strUnitseperator"].ToString()))
-                                        grdvwPOP.SetRowCellValue(grdvwPOP.FocusedRowHandle, "Quantity", drows["Quantity"].ToString() + ppulengthformat);                              
+                                        value = value + ppulengthformat;
                                      // Strips leading zeros unless the zero sits right before the
                                      // separator. "007.5" becomes "7.5", "0.5" is kept, and all
                                      // zeros becomes "0" plus the separator plus the zero format.
                                      if (value.IndexOf('0') == 0 && value.IndexOf(dsDorrevik.Tables[0].Rows[0]["strUnitseperator"].ToString()) - value.IndexOf('0') != 1)
-                                         grdvwPOP.SetRowCellValue(grdvwPOP.FocusedRowHandle, "Quantity", value.TrimStart('0').Length > 0 ? value.TrimStart('0') : "0"+dsDorrevik.Tables[0].Rows[0]["strUnitseperator"].ToString() + ppulengthformat);                                    
+                                         value = value.TrimStart('0').Length > 0 ? value.TrimStart('0') : "0"+dsDorrevik.Tables[0].Rows[0]["strUnitseperator"].ToString() + ppulengthformat;
+                                     // A whole quantity with no separator gets the separator and
+                                     // zero parts.
+                                     if (value.IndexOf(seperator) < 0)
+                                         value = value + seperator + ppulengthformat;
                                      // Pads the part field with zeros to the full digit count. For
                                      // "5.3" with length 2, it pads to 3 - 1 + 2 = 4 characters,
-                                     // giving "5.30". Every step above reads the original value,
-                                     // so a later write replaces an earlier one.
+                                     // giving "5.30". Each step above works on the value left by
+                                     // the one before, and the result is written once.
+                                     unit = value.Substring(value.IndexOf(seperator) + 1).Length;
                                      if (unit<length)
                                      {
-                                         value = value.PadRight(valLength - unit + length, '0');
-                                         grdvwPOP.SetRowCellValue(grdvwPOP.FocusedRowHandle, "Quantity", value);
+                                         value = value.PadRight(value.Length - unit + length, '0');
                                      }
+                                     if (value != drows["Quantity"].ToString())
+                                         grdvwPOP.SetRowCellValue(grdvwPOP.FocusedRowHandle, "Quantity", value);
                                      if (grdvwPOP.Editable)
                                      {
                                          string mskText = "[0-9]{0," + length + "}";

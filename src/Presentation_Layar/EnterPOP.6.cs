@@ -238,16 +238,16 @@ namespace ZalmeNia.Presentation_Layar
                             }
                              
                             // In this call the unit and part counts are still 0; the nested
-                            // Quantity pass computed its own copies. The minimum-quantity test
-                            // here therefore passes only when curMinQty is 0 or less.
+                            // Quantity pass computed its own copies and tested the minimum
+                            // quantity, marking the row. The test here follows that mark.
                             DataSet dsSpecialPriceDetails = objstkProp.getSpecialPriceDetails(ProductCode, txtDeliveryAcc.Text);
                             if (dsSpecialPriceDetails.Tables[0].Rows.Count > 0)
                             {
-                                if (intUnitsQty + intPartsQty >= Convert.ToInt32(dsSpecialPriceDetails.Tables[0].Rows[0]["curMinQty"]))
+                                if (drCurRow["IsSpecialPrice"] != DBNull.Value && Convert.ToBoolean(drCurRow["IsSpecialPrice"]))
                                 {
                                     // A blank expiry date always passes. A set expiry date passes
-                                    // only when it is on or before today's date.
-                                    if ((dsSpecialPriceDetails.Tables[0].Rows[0]["datExpiryDate"].ToString() != "" && dsSpecialPriceDetails.Tables[0].Rows[0]["datExpiryDate"].ToString() != null) ? Convert.ToDateTime(dsSpecialPriceDetails.Tables[0].Rows[0]["datExpiryDate"]) <= DateTime.Now.Date : true)
+                                    // only when it is on or after today's date.
+                                    if ((dsSpecialPriceDetails.Tables[0].Rows[0]["datExpiryDate"].ToString() != "" && dsSpecialPriceDetails.Tables[0].Rows[0]["datExpiryDate"].ToString() != null) ? Convert.ToDateTime(dsSpecialPriceDetails.Tables[0].Rows[0]["datExpiryDate"]) >= DateTime.Now.Date : true)
                                     {
                                         grdvwPOP.SetRowCellValue(grdvwPOP.FocusedRowHandle, "IsSpecialPrice", true);
 
@@ -658,11 +658,12 @@ namespace ZalmeNia.Presentation_Layar
                                                          EnteredQty.TrimStart('0').Length > 0 ? EnteredQty.TrimStart('0')
                                                       : "0" + dsstockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString() + zeros));
                             }
-                            // A short parts field is padded on the right. With 12 parts per unit,
-                            // "5.3" becomes "5.30", which is read as 5 units and 30 parts.
+                            // A short parts field is padded with zeros just after the separator.
+                            // With 12 parts per unit, "5.3" becomes "5.03", which is read as 5
+                            // units and 3 parts.
                             if (PartQtyLength < zeroLength && EnteredQty.Contains(dsstockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString()))
                             {
-                                EnteredQty = EnteredQty.PadRight(MinLength - PartQtyLength + zeroLength, '0');
+                                EnteredQty = EnteredQty.Insert(EnteredQty.IndexOf(dsstockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1, new string('0', zeroLength - PartQtyLength));
                                 grdvwPOP.SetRowCellValue(grdvwPOP.FocusedRowHandle, "Quantity", EnteredQty);
 
                             }
@@ -699,7 +700,7 @@ namespace ZalmeNia.Presentation_Layar
                         {
                                 // The threshold compares units plus parts as a raw count. For
                                 // example, 2 units and 6 parts counts as 8 against curMinQty.
-                                if (intUnitsQty + intPartsQty >= Convert.ToInt32(dsSpecialPriceDetails.Tables[0].Rows[0]["curMinQty"]) && ((dsSpecialPriceDetails.Tables[0].Rows[0]["datExpiryDate"].ToString() != "" && dsSpecialPriceDetails.Tables[0].Rows[0]["datExpiryDate"].ToString() != null) ? Convert.ToDateTime(dsSpecialPriceDetails.Tables[0].Rows[0]["datExpiryDate"]) <= DateTime.Now.Date : true))
+                                if (intUnitsQty + intPartsQty >= Convert.ToInt32(dsSpecialPriceDetails.Tables[0].Rows[0]["curMinQty"]) && ((dsSpecialPriceDetails.Tables[0].Rows[0]["datExpiryDate"].ToString() != "" && dsSpecialPriceDetails.Tables[0].Rows[0]["datExpiryDate"].ToString() != null) ? Convert.ToDateTime(dsSpecialPriceDetails.Tables[0].Rows[0]["datExpiryDate"]) >= DateTime.Now.Date : true))
                                 {
                                     grdvwPOP.SetRowCellValue(grdvwPOP.FocusedRowHandle, "IsSpecialPrice", true);
 
@@ -709,7 +710,7 @@ namespace ZalmeNia.Presentation_Layar
                                     // The current description is kept when lastQtyChanged also met
                                     // the special-price conditions; otherwise the
                                     // supplier-specific description replaces it when one exists.
-                                    if (lastQtyChanged >= Convert.ToInt32(dsSpecialPriceDetails.Tables[0].Rows[0]["curMinQty"]) && ((dsSpecialPriceDetails.Tables[0].Rows[0]["datExpiryDate"].ToString() != "" && dsSpecialPriceDetails.Tables[0].Rows[0]["datExpiryDate"].ToString() != null) ? Convert.ToDateTime(dsSpecialPriceDetails.Tables[0].Rows[0]["datExpiryDate"]) <= DateTime.Now.Date : true))
+                                    if (lastQtyChanged >= Convert.ToInt32(dsSpecialPriceDetails.Tables[0].Rows[0]["curMinQty"]) && ((dsSpecialPriceDetails.Tables[0].Rows[0]["datExpiryDate"].ToString() != "" && dsSpecialPriceDetails.Tables[0].Rows[0]["datExpiryDate"].ToString() != null) ? Convert.ToDateTime(dsSpecialPriceDetails.Tables[0].Rows[0]["datExpiryDate"]) >= DateTime.Now.Date : true))
                                     {
                                         strSpecialProductDesc = drCurRow["Description"].ToString();
                                     }
@@ -751,7 +752,7 @@ namespace ZalmeNia.Presentation_Layar
                                     grdvwPOP.SetRowCellValue(grdvwPOP.FocusedRowHandle, "Rate", curPrice.ToString());
                                     dsstockDetl = objstkProp.get_StockDetail(drCurRow["Product"].ToString().Trim());
                                     string strProductDesc = drCurRow["Description"].ToString();
-                                    if (lastQtyChanged >= Convert.ToInt32(dsSpecialPriceDetails.Tables[0].Rows[0]["curMinQty"]) && ((dsSpecialPriceDetails.Tables[0].Rows[0]["datExpiryDate"].ToString() != "" && dsSpecialPriceDetails.Tables[0].Rows[0]["datExpiryDate"].ToString() != null) ? Convert.ToDateTime(dsSpecialPriceDetails.Tables[0].Rows[0]["datExpiryDate"]) <= DateTime.Now.Date : true))
+                                    if (lastQtyChanged >= Convert.ToInt32(dsSpecialPriceDetails.Tables[0].Rows[0]["curMinQty"]) && ((dsSpecialPriceDetails.Tables[0].Rows[0]["datExpiryDate"].ToString() != "" && dsSpecialPriceDetails.Tables[0].Rows[0]["datExpiryDate"].ToString() != null) ? Convert.ToDateTime(dsSpecialPriceDetails.Tables[0].Rows[0]["datExpiryDate"]) >= DateTime.Now.Date : true))
                                     {
                                         strProductDesc = drCurRow["Description"].ToString();
                                     }
@@ -907,7 +908,7 @@ namespace ZalmeNia.Presentation_Layar
                     colValue.Summary.Add(DevExpress.Data.SummaryItemType.Sum, "Total value excl. VAT", "{0:N" + 2 + "}", CurrCulture);
                     colTotalValue.Summary.Add(DevExpress.Data.SummaryItemType.Sum, "Total Value", "{0:N" + 2 + "}", CurrCulture);
                     grdvwPOP.Columns["Weight"].Summary.Clear();
-                    grdvwPOP.Columns["Weight"].Summary.Add(DevExpress.Data.SummaryItemType.Sum, "Weight", "{0:0.00}");
+                    grdvwPOP.Columns["Weight"].Summary.Add(WeightSum);
                     // The gross total is rounded to the currency's decimal places with midpoints
                     // away from zero, for example 10.125 → 10.13 at 2 places. The next product
                     // entry uses it to work out the grid total.
@@ -923,6 +924,7 @@ namespace ZalmeNia.Presentation_Layar
                 
                 // Any failure in the steps above lands here: a missing lookup row, bad quantity
                 // text, or a non-numeric discount. Writes already made to the row stay in place.
+                fIsFirstLoad = false;
                 XtraMessageBox.Show("An error occurred while loading grid.", GlobalVeriables.CompanyName);
             }
             finally

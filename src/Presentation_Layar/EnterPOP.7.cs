@@ -149,11 +149,10 @@ namespace ZalmeNia.Presentation_Layar
                                 // Splits a base-part count into whole units and a remainder
                                 // zero-padded to the width of partsPerUnit (up to 10000). For
                                 // example, 30 parts at 12 per unit gives 2 units and remainder
-                                // "06". The joined text of units, separator and padded remainder
-                                // is then parsed as convertedDocQty, and the remainder alone
-                                // becomes convertedPendQty.
+                                // "06". The whole units become convertedDocQty, and the
+                                // remainder alone becomes convertedPendQty.
                                 string Baseqty = (pickedBaseQty % partsPerUnit).ToString(flowZeros);
-                                convertedDocQty = Convert.ToInt32((pickedBaseQty / partsPerUnit).ToString() + SEP + Baseqty);
+                                convertedDocQty = pickedBaseQty / partsPerUnit;
                                 convertedPendQty = Convert.ToInt32(Baseqty);
                             }
                             else
@@ -513,13 +512,12 @@ namespace ZalmeNia.Presentation_Layar
                                 {
                                     DataRow[] drSource = dtSourceDocDetails.Select("lngrecSlNo=" + objPOP.SourceSlNo.ToString());
                                     DataRow[] dr1 = dtOld.Select("lngSourcerecSlNo=" + objPOP.SourceSlNo.ToString());
-                                    if (drSource.Length != 0 && drSource != null)
+                                    if (drSource.Length != 0 && drSource != null && dr1.Length != 0)
                                     {
                                         if (cboStatus.SelectedItem.ToString() == "Normal" || cboStatus.SelectedItem.ToString() == "On Hold")
                                         {
-                                            // Assumes the old document holds a line referencing
-                                            // this source serial whenever the source row is found,
-                                            // because dr1[0] is read unguarded.
+                                            // Reached only when the old document holds a line
+                                            // referencing this source serial, so dr1[0] exists.
                                             if ((dr1[0]["DocStatus"].ToString() == "N" || dr1[0]["DocStatus"].ToString() == "H"))
                                             {
                                                 long oldDocQty = Convert.ToInt64(dr1[0]["curDocQty"]);

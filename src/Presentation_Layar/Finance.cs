@@ -173,7 +173,7 @@ namespace ZalmeNia.Presentation_Layar
                 }
 
                 strQuery = "Select strNLAccCode,strNLAccName,tblAccountMaster.strGroupcode,strCurCode,curStatBalance from tblAccountMaster " +
-                     strMultiTb + " where fIsMirrorAcc <> NULL OR fIsMirrorAcc <> 1 " + strWhereClause + " ORDER by strNLAccCode ";
+                     strMultiTb + " where (fIsMirrorAcc IS NULL OR fIsMirrorAcc <> 1) " + strWhereClause + " ORDER by strNLAccCode ";
 
                 dstblNLAccountCombination = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, strQuery);
 
@@ -422,6 +422,7 @@ namespace ZalmeNia.Presentation_Layar
                     this.grdFinance.MainView.PopulateColumns();
                     this.grdFinance.EndUpdate();
 
+                    this.grdVwFinance.ColumnWidthChanged -= new DevExpress.XtraGrid.Views.Base.ColumnEventHandler(this.grdVwFinance_ColumnWidthChanged);
                     this.grdVwFinance.Columns["Account"].Width = 120;
                     this.grdVwFinance.Columns["Description"].Width = 180;
                     this.grdVwFinance.Columns["OpeningCr"].Width = 140;
@@ -430,6 +431,7 @@ namespace ZalmeNia.Presentation_Layar
                     this.grdVwFinance.Columns["CurrentDr"].Width = 140;
                     this.grdVwFinance.Columns["ClosingCr"].Width = 140;
                     this.grdVwFinance.Columns["ClosingDr"].Width = 140;
+                    this.grdVwFinance.ColumnWidthChanged += new DevExpress.XtraGrid.Views.Base.ColumnEventHandler(this.grdVwFinance_ColumnWidthChanged);
 
                     this.grdVwFinance.Columns["OpeningCr"].DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
                     // Zero displays as blank, so the unused side of each Dr/Cr pair looks empty.
@@ -598,7 +600,7 @@ namespace ZalmeNia.Presentation_Layar
                 // so the rebound grid shows all rows of the new filter.
                 this.saveLayouts();
                 this.BindData();
-                this.reloadLayout(false);
+                this.reloadLayout(true);
                 this.ClearSearchText();
             }
             catch (Exception)

@@ -273,9 +273,15 @@ namespace ZalmeNia.Presentation_Layar
                     DevExpress.XtraEditors.XtraMessageBox.Show("No information available", GlobalVeriables.CompanyName);
                     return;
                 }
+                acc = textAccountSearch.Text;
                 this.Close();
                 this.Dispose();
                 searchSource.ShowDialog();
+                SearchSource.AllDocument = false;
+                SearchSource.ByAccount = false;
+                SearchSource.OutstandingDocument = false;
+                SearchSource.Templates = false;
+                SearchSource.LinkSopDocument = false;
             }
             catch (Exception ex)
             {

@@ -227,20 +227,20 @@ namespace ZalmeNia.Presentation_Layar
                         composLink.Margins.Top = Convert.ToInt32(decTopMargin);
                         composLink.Margins.Bottom = Convert.ToInt32(decBottomMargin);
 
-                        // The tree is only linked inside this branch. With no print-customization
-                        // row for this report, nothing is printed and no message is shown.
-                        composLink.Links.Add(pclinkRef);
+                    }
 
-                        // An empty printer name shows a message instead of printing.
-                        if (strPrinterName != "")
-                        {
-                            composLink.Print(strPrinterName);
-                        }
-                        else
-                        {
-                            DevExpress.XtraEditors.XtraMessageBox.Show("Please select a printer.", GlobalVeriables.CompanyName);
-                        }
+                    // The tree is linked whether or not a customization row exists. With no row,
+                    // the defaults set above are used.
+                    composLink.Links.Add(pclinkRef);
 
+                    // An empty printer name shows a message instead of printing.
+                    if (strPrinterName != "")
+                    {
+                        composLink.Print(strPrinterName);
+                    }
+                    else
+                    {
+                        DevExpress.XtraEditors.XtraMessageBox.Show("Please select a printer.", GlobalVeriables.CompanyName);
                     }
                 }
             }
@@ -759,19 +759,20 @@ namespace ZalmeNia.Presentation_Layar
                         composLink.Margins.Top = Convert.ToInt32(decTopMargin);
                         composLink.Margins.Bottom = Convert.ToInt32(decBottomMargin);
 
-                        // The tree is only linked inside this branch. With no print-customization
-                        // row for this report, nothing is printed and no message is shown.
-                        composLink.Links.Add(pclinkRef);
+                    }
 
-                        // An empty printer name shows a message instead of printing.
-                        if (strPrinterName != "")
-                        {
-                            composLink.Print(strPrinterName);
-                        }
-                        else
-                        {
-                            DevExpress.XtraEditors.XtraMessageBox.Show("Please select a printer.", GlobalVeriables.CompanyName);
-                        }
+                    // The tree is linked whether or not a customization row exists. With no row,
+                    // the defaults set above are used.
+                    composLink.Links.Add(pclinkRef);
+
+                    // An empty printer name shows a message instead of printing.
+                    if (strPrinterName != "")
+                    {
+                        composLink.Print(strPrinterName);
+                    }
+                    else
+                    {
+                        DevExpress.XtraEditors.XtraMessageBox.Show("Please select a printer.", GlobalVeriables.CompanyName);
                     }
                 }
             }

@@ -695,11 +695,6 @@ namespace ZalmeNia.Presentation_Layar
                     // left as typed.
                     int currentYear = Convert.ToInt32(DateTime.Now.Year.ToString().Substring(2));
                     string yearPart = txtFromPeriod.Text.Substring(txtFromPeriod.Text.IndexOf("/") + 1);
-                    if (yearPart.Substring(0, 1) == "0")
-                    {
-                        yearPart = "1" + yearPart.Substring(1);
-                    }
-
                     if (txtFromPeriod.Text.Substring(txtFromPeriod.Text.IndexOf("/") + 1).Length == 2 && Convert.ToInt32(txtFromPeriod.Text.Substring(txtFromPeriod.Text.IndexOf("/") + 1)) > (currentYear + 12))
                         this.txtFromPeriod.Text = txtFromPeriod.Text.Substring(0, txtFromPeriod.Text.IndexOf("/") + 1) + "19" + yearPart;
                     else
@@ -723,12 +718,6 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     int currentYear = Convert.ToInt32(DateTime.Now.Year.ToString().Substring(2));
                     string yearPart = txtToPeriod.Text.Substring(txtToPeriod.Text.IndexOf("/") + 1);
-
-                    if (yearPart.Substring(0, 1) == "0")
-                    {
-                        yearPart = "1" + yearPart.Substring(1);
-                    }
-
                     if (txtToPeriod.Text.Substring(txtToPeriod.Text.IndexOf("/") + 1).Length == 2 && Convert.ToInt32(txtToPeriod.Text.Substring(txtToPeriod.Text.IndexOf("/") + 1)) > (currentYear + 12))
                         this.txtToPeriod.Text = txtToPeriod.Text.Substring(0, txtToPeriod.Text.IndexOf("/") + 1) + "19" + yearPart;
                     else
@@ -1276,7 +1265,7 @@ namespace ZalmeNia.Presentation_Layar
                 }
                 else if (cmbSortBy.SelectedIndex == 1)
                 {
-                    condition += " order by intTranPeriod,intTranYear";
+                    condition += " order by intTranYear,intTranPeriod";
                 }
                 else if (cmbSortBy.SelectedIndex == 2)
                 {

@@ -149,6 +149,7 @@ namespace ZalmeNia.Presentation_Layar
                 txtRuleNo.Text = "";
                 txtRuleNo.Visible = false;
                 lblRuleNo.Visible = false;
+                isUpdate = false;
                 btnAdd.Enabled = false;
                 btnSave.Text = "Save";
                 btnCancel.Enabled = true;
@@ -320,6 +321,8 @@ namespace ZalmeNia.Presentation_Layar
                             else
                                 cmbTranType.SelectedIndex = 0;
                         }
+                        else
+                            cmbTranType.SelectedIndex = 0;
 
                         DataTable dtNarration = new DataTable();
                         dtNarration.Columns.Add("Column Name", typeof(string));

@@ -680,7 +680,7 @@ namespace ZalmeNia.Presentation_Layar
                             {
                                 // Whenever Quantity changes, Price defaults to the stock cost
                                 // price unless the row already has a price.
-                                decimal fPrice = Convert.ToDecimal(ds.Tables[0].Rows[0]["curUdCostPrice"]);
+                                decimal fPrice = ds.Tables[0].Rows[0]["curUdCostPrice"].ToString().Trim() != "" ? Convert.ToDecimal(ds.Tables[0].Rows[0]["curUdCostPrice"]) : 0.00M;
 
                                 if ((dr["Price"].ToString().Trim() != "") && (dr["Price"].ToString().Trim() != null))
                                 {
@@ -1015,7 +1015,7 @@ namespace ZalmeNia.Presentation_Layar
                 }
 
                 // Repeat-line and repeat-cell copy from the row above, so they do nothing on the
-                // first row. Repeat-line copies every column, TranMoveNo included.
+                // first row. Repeat-line copies every column except TranMoveNo, which stays unique per line.
                 DataRow dr2 = grdvwDorrevikTransfer.GetDataRow(grdvwDorrevikTransfer.FocusedRowHandle - 1);
                 if ((dr2 != null) && !IsEditMode)
                 {
@@ -1027,7 +1027,10 @@ namespace ZalmeNia.Presentation_Layar
                         grdvwDorrevikTransfer.SetRowCellValue(grdvwDorrevikTransfer.FocusedRowHandle, "Quantity", dr2["Quantity"]);
                         grdvwDorrevikTransfer.SetRowCellValue(grdvwDorrevikTransfer.FocusedRowHandle, "Price", dr2["Price"]);
                         grdvwDorrevikTransfer.SetRowCellValue(grdvwDorrevikTransfer.FocusedRowHandle, "Value", dr2["Value"]);
-                        grdvwDorrevikTransfer.SetRowCellValue(grdvwDorrevikTransfer.FocusedRowHandle, "TranMoveNo", dr2["TranMoveNo"]);
+                        if (grdvwDorrevikTransfer.GetRowCellValue(grdvwDorrevikTransfer.FocusedRowHandle, "TranMoveNo").ToString().Trim() == "" && dr2["TranMoveNo"].ToString().Trim() != "")
+                        {
+                            grdvwDorrevikTransfer.SetRowCellValue(grdvwDorrevikTransfer.FocusedRowHandle, "TranMoveNo", Convert.ToInt32(dr2["TranMoveNo"]) + 1);
+                        }
                     }
                     else if (e.KeyCode == (Keys)(int.Parse(GlobalVeriables.RepeatPrevCell)))
                     {
@@ -1340,14 +1343,13 @@ namespace ZalmeNia.Presentation_Layar
                 SOPProperties sPOP = new SOPProperties();
                 POPProperties pPOP = new POPProperties();
 
-                // Lines are read top down, and the first row with a blank Product ends the
-                // document. Filled rows below a gap are not written as details.
+                // Lines are read top down, and rows with a blank Product are skipped.
                 for (int i = 0; i < grdvwDorrevikTransfer.RowCount; i++)
                 {
                     if (Convert.ToString(grdvwDorrevikTransfer.GetRowCellValue(i, grdvwDorrevikTransfer.Columns["Product"])) == null ||
                         Convert.ToString(grdvwDorrevikTransfer.GetRowCellValue(i, grdvwDorrevikTransfer.Columns["Product"])) == "")
                     {
-                        break;
+                        continue;
                     }
                     string strPurchaseFlag = "select * from tblstockmst where strstkcode=@DorrevikCode ";
 
@@ -1372,7 +1374,7 @@ namespace ZalmeNia.Presentation_Layar
                             if (lines1.Length != 0 && lines1 != null)
                             {
                                 sPOP.BatchRef = lines1[0]["BatchRef"].ToString().Trim();
-                                sPOP.ExpDate = Convert.ToDateTime(lines1[0]["ExpiryDate"]);
+                                sPOP.ExpDate = lines1[0]["ExpiryDate"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(lines1[0]["ExpiryDate"]);
                                 sPOP.Narration = String.Empty;
                             }
                             else
@@ -1482,7 +1484,7 @@ namespace ZalmeNia.Presentation_Layar
                 sPOP.QtyForAvgPrice = 0.00M;
                 sPOP.curTotalCost = 0.00M;
 
-                // Unlike SaveDorrevikTranDetl, blank rows here are skipped rather than ending the loop.
+                // As in SaveDorrevikTranDetl, blank rows here are skipped.
                 for (int i = 0; i < grdvwDorrevikTransfer.RowCount; i++)
                 {
                     if (Convert.ToString(grdvwDorrevikTransfer.GetRowCellValue(i, grdvwDorrevikTransfer.Columns["Product"])) != null &&
@@ -1576,7 +1578,7 @@ namespace ZalmeNia.Presentation_Layar
                                 sPOP.LastIssueDate = System.DateTime.Now;
                                 sPOP.LastDorrevikTakeDate = System.DateTime.Now;
                                 sPOP.docStatus = "N";
-                                sPOP.curTotalCost = Convert.ToDecimal(grdvwDorrevikTransfer.GetRowCellValue(i, grdvwDorrevikTransfer.Columns["Price"]));
+                                sPOP.curTotalCost = (j == 0) ? sPOP.curTotalCost : Convert.ToDecimal(grdvwDorrevikTransfer.GetRowCellValue(i, grdvwDorrevikTransfer.Columns["Price"]));
                                 sPOP.SourceDocNo = String.Empty;
 
                                 sPOP.isSourceAvailable = 0;
@@ -2729,6 +2731,11 @@ namespace ZalmeNia.Presentation_Layar
 
                 grdDorrevikTransfer.MainView.PopulateColumns();//to add new columns if any
                 grdDorrevikTransfer.EndUpdate();
+                addNewRow();
+                GridColumnSummaryItem summary = new GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "Value",
+                                                               "{0:N" + CurrencyDecimalPlaces.ToString() + "}");
+                grdvwDorrevikTransfer.Columns["Value"].Summary.Clear();
+                grdvwDorrevikTransfer.Columns["Value"].Summary.Add(summary);
             }
             catch (Exception ex)
             {

@@ -64,6 +64,8 @@ namespace ZalmeNia.Presentation_Layar
                 // store keep the lines already in the grid.
                 if (GlobalVeriables.FormName != "AdditionalIssues" && GlobalVeriables.FormName != "ReturnToStore")
                 {
+                    if (lastProductName != txtProduct.Text)
+                        dsBatchTrackRef.Rows.Clear();
                     loadBOMOfProduct();
                 }
 
@@ -236,6 +238,17 @@ namespace ZalmeNia.Presentation_Layar
                     grdvwIssueToProduction.Columns["Value"].Summary.Clear();
                     grdvwIssueToProduction.Columns["Value"].Summary.Add(item);            
                 }                
+                else if (lastProductName != txtProduct.Text)
+                {
+                    // A product changed to one with no BOM starts from blank lines, so the previous
+                    // product's components are not issued against it.
+                    this.bindDorrevikTransfrGrid();
+                    GridCountToStart = 0;
+                    loadGridRows();
+                    GridColumnSummaryItem item = new GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "Value", "{0:N" + CurrencyDecimalPlaces.ToString() + "}");
+                    grdvwIssueToProduction.Columns["Value"].Summary.Clear();
+                    grdvwIssueToProduction.Columns["Value"].Summary.Add(item);
+                }
             }
             catch (Exception) { throw; }
         }

@@ -121,7 +121,7 @@ namespace ZalmeNia.Presentation_Layar
                                     }
                                     // A short fraction is padded on the right with zeros, so with
                                     // two pad digits "5.1" becomes "5.10".
-                                    if (fractionlengthqty < nosofdecimalpoints)
+                                    if (fractionlengthqty < nosofdecimalpoints && qty != "")
                                     {
                                         qty = qty.PadRight(qtyalllength - fractionlengthqty + nosofdecimalpoints, '0');
                                         grdvwIssueToProduction.SetRowCellValue(grdvwIssueToProduction.FocusedRowHandle, "Quantity", qty);

@@ -716,7 +716,8 @@ namespace ZalmeNia.Presentation_Layar
                             txtQtyToProduce.Properties.Mask.EditMask = "[0-9]*" + dsUnitValue.Tables[0].Rows[0]["strUnitseperator"].ToString() + strlenValue;
                         }
                         txtQtyToProduce.Properties.Mask.EndUpdate();
-                        txtQtyToProduce.Text = txtQtyToProduce.Text + lenValue;
+                        if (txtQtyToProduce.Text == "")
+                            txtQtyToProduce.Text = txtQtyToProduce.Text + lenValue;
                     }
                     else
                     {

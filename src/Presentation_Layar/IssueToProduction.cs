@@ -314,12 +314,13 @@ namespace ZalmeNia.Presentation_Layar
                 txtMoveTranNo.Text = "";
                 if (objCurMng != null)
                 {
-                    // On later calls, the document list is rebuilt from the rows the existing
-                    // CurrencyManager already holds, not from the freshly queried dsWorkOrders.
+                    // On later calls, the document list is rebuilt from the freshly queried
+                    // dsWorkOrders and txtMoveTranNo is bound to it again.
                     // The position then moves to the last row.
-                    DataView dv = ((DataView)(objCurMng.List));
-                    dtDocumentList = null;
-                    dtDocumentList = dv.ToTable();
+                    dtDocumentList = dsWorkOrders.Tables[0].Copy();
+                    txtMoveTranNo.DataBindings.Clear();
+                    txtMoveTranNo.DataBindings.Add("Text", dtDocumentList, "Code");
+                    objCurMng = (CurrencyManager)txtMoveTranNo.BindingContext[dtDocumentList];
                     objCurMng.Refresh();
                     objCurMng.ResumeBinding();
                     objCurMng.Position = dtDocumentList.Rows.Count - 1;
@@ -521,6 +522,7 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     grdvwIssueToProduction.Columns["Actual Quantity"].Caption = "Consumed Qty.";
                     grdvwIssueToProduction.Columns["Quantity"].Caption = "WO Pend. Qty.";
+                    grdvwIssueToProduction.Columns["Quantity"].Visible = true;
                     grdvwIssueToProduction.Columns["From WH"].Caption = "Warehouse";
                     grdvwIssueToProduction.Columns["To WH"].Visible = false;
                     grdvwIssueToProduction.Columns["Unit Price"].Visible = false;

@@ -444,7 +444,7 @@ namespace ZalmeNia.Presentation_Layar
                             // Parts are priced as a fraction of a unit in decimal arithmetic, so
                             // nothing is truncated. For example, unit price 12.00, 12 parts per
                             // unit and quantity "5.06" give 12×5 + 12×6/12 = 66.00.
-                            Value = (uPrice * intQty) + ((uPrice * intPartQty) / upp);
+                            Value = (uPrice * intQty) + (upp != 0 ? (uPrice * intPartQty) / upp : 0);
                             grdvwIssueToProduction.SetRowCellValue(grdvwIssueToProduction.FocusedRowHandle, "Value", Value);
                             break;
                         #endregion

@@ -292,8 +292,7 @@ namespace ZalmeNia.Presentation_Layar
                             if (start > 0 && startYr > 0 && end > 0 && endYr > 0)
                             {
                                 // Within a single year the posting year must match. The first part
-                                // of the period is compared only when start and end are the same
-                                // period.
+                                // of the period must then lie between start and end.
                                 if (startYr == endYr)
                                 {
                                     if (intYear > startYr || intYear < startYr)
@@ -303,9 +302,9 @@ namespace ZalmeNia.Presentation_Layar
                                         txtPeriod.SelectAll();
                                         return;
                                     }
-                                    else if (start == end)
+                                    else
                                     {
-                                        if (year > start || year < start)
+                                        if (year > end || year < start)
                                         {
                                             XtraMessageBox.Show("Periodic journal can not be posted to a period outside the specified range.\nPlease amend the template.", GlobalVeriables.CompanyName);
                                             txtPeriod.Focus();
@@ -316,9 +315,9 @@ namespace ZalmeNia.Presentation_Layar
                                 }
                                 else if (startYr != endYr)
                                 {
-                                    // Across years only the posting year is compared with the
-                                    // start and end years.
-                                    if (intYear < startYr || intYear > endYr)
+                                    // Across years the posting year is compared with the start
+                                    // and end years, and the period with start or end in those years.
+                                    if (intYear < startYr || intYear > endYr || (intYear == startYr && year < start) || (intYear == endYr && year > end))
                                     {
                                         XtraMessageBox.Show("Periodic journal can not be posted to a period outside the specified range.\nPlease amend the template.", GlobalVeriables.CompanyName);
                                         txtPeriod.Focus();

@@ -544,36 +544,42 @@ namespace ZalmeNia.Presentation_Layar
                 string column = grdvwJournal.FocusedColumn.ToString().Trim();
                 DataRow dr = grdvwJournal.GetDataRow(rowIndex);
                 // Pressing 'v' in the account or analysis column opens the matching lookup for
-                // lastRowIndex.
-                if (e.KeyChar == (Char)('v') && view.FocusedColumn.FieldName == "colA/C")
+                // lastRowIndex; the key itself is not typed into the cell.
+                if (e.KeyChar == (Char)('v') && view.FocusedColumn.Name == "colA/C")
                 {
                     objMasterAcc.DoClickHeaderButton(this.grdvwJournal, lastRowIndex, this.grdvwJournal.Columns["A/C"], InitData());
+                    e.Handled = true;
                 }
 
-                if (e.KeyChar == (Char)('v') && view.FocusedColumn.FieldName == "colAnalysis")
+                if (e.KeyChar == (Char)('v') && view.FocusedColumn.Name == "colAnalysis")
                 {
                     objMasterAcc.DoClickHeaderButton(this.grdvwJournal, lastRowIndex, this.grdvwJournal.Columns["Analysis"], InitDataForAnalysis());
+                    e.Handled = true;
                 }
 
                 // Amount columns accept only digits, control keys and one '.', with at most two
-                // decimal places. Example: after "12.34", any further digit is rejected.
-                if (grdvwJournal.FocusedColumn.Name == "Debit" || grdvwJournal.FocusedColumn.Name == "Credit")
+                // decimal places. Example: after "12.34", any further decimal digit is rejected.
+                if (grdvwJournal.FocusedColumn.Name == "colDebit" || grdvwJournal.FocusedColumn.Name == "colCredit")
                 {
+                    // The key replaces the selected text at the caret; with no editor open it
+                    // starts a new amount, as the cell's old value is typed over.
+                    TextEdit amountEditor = view.ActiveEditor as TextEdit;
+                    string amountText = amountEditor != null ? amountEditor.Text.Remove(amountEditor.SelectionStart, amountEditor.SelectionLength) : "";
+                    int caret = amountEditor != null ? amountEditor.SelectionStart : 0;
                     if (!Char.IsControl(e.KeyChar) && !Char.IsDigit(e.KeyChar) && (e.KeyChar != '.'))
                     {
                         e.Handled = true;
                     }
 
                     // only allow one decimal point  
-                    if ((e.KeyChar == '.') && ((sender as GridControl).Text.IndexOf('.') > -1))
+                    if ((e.KeyChar == '.') && (amountText.IndexOf('.') > -1))
                     {
                         e.Handled = true;
                     }
                     // Only allow decimals to 2 places as long as the control key is not pressed.  
                     if (!Char.IsControl(e.KeyChar))
                     {
-                        GridControl txt = (GridControl)sender;
-                        if ((txt.Text.IndexOf('.') > -1) && (txt.Text.Substring(txt.Text.IndexOf('.')).Length >= 3))
+                        if ((amountText.IndexOf('.') > -1) && caret > amountText.IndexOf('.') && (amountText.Substring(amountText.IndexOf('.')).Length >= 3))
                         {
                             e.Handled = true;
                         }

@@ -622,7 +622,7 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     // Analysis needs an account first. Without one, focus moves to the first
                     // visible column and its editor opens instead of the lookup.
-                    if (grdvwJournal.GetRowCellValue(grdvwJournal.FocusedRowHandle, "A/C").ToString().Trim() == "")
+                    if (Convert.ToString(grdvwJournal.GetRowCellValue(grdvwJournal.FocusedRowHandle, "A/C")).Trim() == "")
                     {
                         grdvwJournal.FocusedColumn = grdvwJournal.VisibleColumns[0];
                         grdvwJournal.ShowEditor();

@@ -113,7 +113,7 @@ namespace ZalmeNia.Presentation_Layar
                                 // one, only non-mirror accounts are allowed.
                                 if (txtCurrency.Text != "")
                                 {
-                                    sql = "Select strNLAccCode as Code, strNLAccName as Description from tblAccountMaster where strCurCode = (select strHostCurCode from tblNlOptions) OR strCurCode = '" + txtCurrency.Text.Replace("'", "''") + "' and fIsMirrorAcc = 0 ";
+                                    sql = "Select strNLAccCode as Code, strNLAccName as Description from tblAccountMaster where (strCurCode = (select strHostCurCode from tblNlOptions) OR strCurCode = '" + txtCurrency.Text.Replace("'", "''") + "') and fIsMirrorAcc = 0 ";
                                 }
                                 else
                                 {

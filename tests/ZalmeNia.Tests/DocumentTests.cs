@@ -356,6 +356,53 @@ namespace ZalmeNia.Tests
                 Company.Execute("update tblNlOptions set fisShowDeleteOption = @Before", new SqlParameter("@Before", before));
             }
         }
+        /// <summary>Runs Delete Documents, opened as the purchase document list opens it, on the
+        /// orders from..to with Status All as given, answering Yes.</summary>
+        private static void DeleteOrders(string from, string to, bool statusAll)
+        {
+            GlobalVeriables.ModuleType = "PO";
+            GlobalVeriables.UserID = "SYSTEM";
+            bool opened = false;
+            Company.Answering("Yes", () => opened = Company.Opens<DeleteDocuments>(() => new DeleteDocuments().ShowDialog(), form =>
+            {
+                Company.Field<ComboBoxEdit>(form, "cmbDocType").SelectedItem = "Purchase Order";
+                Company.Field<TextEdit>(form, "txtFromDocNo").Text = from;
+                Company.Field<TextEdit>(form, "txtToDocNo").Text = to;
+                Company.Field<CheckEdit>(form, "chkStatusAll").Checked = statusAll;
+                Company.Call(form, "btnOk_Click", null, EventArgs.Empty);
+            }));
+            Assert.True(opened);
+        }
+
+        [Fact]
+        public void DeleteDocuments_WithStatusAllOffDeletesOnlyTheCompletedOrdersOfTheRange()
+        {
+            SavePurchaseOrder("POR91011");
+            SavePurchaseOrder("POR91012");
+            Company.Execute("update tblPOPHeaderTran set strDocStatus = 'C' where strSopDocNo = 'POR91011'");
+
+            DeleteOrders("POR91011", "POR91012", false);
+
+            Assert.Empty(Company.Query(Company.Conn, "select strSopDocNo from tblPOPHeaderTran where strSopDocNo = 'POR91011'").Rows);
+            Assert.Single(Company.Query(Company.Conn, "select strSopDocNo from tblPOPHeaderTran where strSopDocNo = 'POR91012'").Rows);
+            Assert.Single(Company.Query(Company.Conn, "select strSopDocNo from tblPOPDetailTran where strSopDocNo = 'POR91012'").Rows);
+        }
+
+        [Fact]
+        public void DeleteDocuments_DeletingAnOrderRemovesItsOrderSummary()
+        {
+            // The order as saved, with its stock movement and its order summary line in WHOUSE.
+            SavePurchaseOrder("POR91013");
+            Company.Execute("insert into tblDorrevikTranHd (curMoveNo, strDocRef, strMoveType, datMoveDate, strTranFrom, strSuppCode, intPeriod, intYearNo, strUserID) values (9130013, 'POR91013', 'ORD', '12/14/2026', 'PO', 'DLSUP', 12, 2026, 'SYSTEM')");
+            Company.Execute("insert into tblDorrevikTranDetl (curMoveNo, intMoveSrlNo, intMasterMoveSlNo, strDorrevikCode, strWhCode, curMoveQty, curUnitPrice, curTransValue, strUserID) values (9130013, 1, 0, 'DLWIDGET', 'WHOUSE', 5, 4, 20, 'SYSTEM')");
+            Company.Execute("insert into tblPOSummary (curPoNo, strstkCode, strWhCode, curPOQty, curReceiptQty, curReturnQty, curAdjustQty, curPendingQty, strSuppCode) values ('POR91013', 'DLWIDGET', 'WHOUSE', 5, 0, 0, 0, 5, 'DLSUP')");
+
+            DeleteOrders("POR91013", "POR91013", true);
+
+            Assert.Empty(Company.Query(Company.Conn, "select strSopDocNo from tblPOPHeaderTran where strSopDocNo = 'POR91013'").Rows);
+            Assert.Empty(Company.Query(Company.Conn, "select curPoNo from tblPOSummary where curPoNo = 'POR91013'").Rows);
+        }
+
         [Fact]
         public void InvoiceEdit_SavedWithANewOrderReference_KeepsOneSalesLedgerEntry()
         {

@@ -370,6 +370,29 @@ namespace ZalmeNia.Tests
             DataTable options = Company.Query(Company.Conn, "select " + column + " from " + table);
             Assert.Equal(new DateTime(2026, 6, 15), Convert.ToDateTime(options.Rows[0][0]).Date);
         }
+
+        [Fact]
+        public void AsAtDate_LeftEmptyForStockTakesTheStoredDate()
+        {
+            object stored = Company.Query(Company.Conn, "select datAsOfDate from tblStockOptions").Rows[0][0];
+            string before = GlobalVeriables.DefaultDateinLoginScreen;
+            GlobalVeriables.DefaultDateinLoginScreen = "A";
+            try
+            {
+                using (DateLoginForm form = new DateLoginForm { ModuleName = "ST" })
+                {
+                    form.Show();
+                    Company.Field<DevExpress.XtraEditors.DateEdit>(form, "datDate").EditValue = null;
+                    Company.Call(form, "btnOk_Click", form, EventArgs.Empty);
+                }
+            }
+            finally
+            {
+                GlobalVeriables.DefaultDateinLoginScreen = before;
+            }
+            DataTable options = Company.Query(Company.Conn, "select datAsOfDate from tblStockOptions");
+            Assert.Equal(stored == DBNull.Value ? DateTime.Today : Convert.ToDateTime(stored).Date, Convert.ToDateTime(options.Rows[0][0]).Date);
+        }
     }
 
     /// <summary>

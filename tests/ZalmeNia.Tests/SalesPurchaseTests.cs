@@ -605,6 +605,35 @@ namespace ZalmeNia.Tests
             Assert.Equal("TCL01", opened);
         }
         [Fact]
+        public void SupplierList_PagedNextPrevNextShowsTheSecondPageAgain()
+        {
+            AddAccount("PL", "TPG01", "Paged supplier 1");
+            AddAccount("PL", "TPG02", "Paged supplier 2");
+            DataRow before = Company.Query(Company.Conn, "select fIsAllowPaging, PageSize from tblNLOptions").Rows[0];
+            Company.Execute("update tblNLOptions set fIsAllowPaging = 1, PageSize = 1");
+            GlobalVeriables.ModuleType = "PL";
+            try
+            {
+                using (Form dashboard = new Form { IsMdiContainer = true, Size = new System.Drawing.Size(1200, 800) })
+                using (CustList list = new CustList { MdiParent = dashboard })
+                {
+                    dashboard.Show();
+                    Company.AnsweringDialogs(() => list.Show());
+                    GridView grid = Company.Field<GridView>(list, "grdvwCustList");
+                    Company.Call(list, "btnNext_Click", list, EventArgs.Empty);
+                    string second = grid.GetRowCellValue(0, "AccCode").ToString();
+                    Company.Call(list, "btnPrev_Click", list, EventArgs.Empty);
+                    Company.Call(list, "btnNext_Click", list, EventArgs.Empty);
+
+                    Assert.Equal(second, grid.GetRowCellValue(0, "AccCode").ToString());
+                }
+            }
+            finally
+            {
+                Company.Execute("update tblNLOptions set fIsAllowPaging = @Paging, PageSize = @Size", new SqlParameter("@Paging", before["fIsAllowPaging"]), new SqlParameter("@Size", before["PageSize"]));
+            }
+        }
+        [Fact]
         public void PurchaseAgedAnalysisSummary_ShowsTheSuppliersBalance()
         {
             AddAccount("PL", "TAG01", "Aged supplier");

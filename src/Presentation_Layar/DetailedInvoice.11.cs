@@ -339,13 +339,13 @@ namespace ZalmeNia.Presentation_Layar
                             else
                             {
                                 // One of net or VAT code is empty. An empty net becomes 0 and
-                                // gross takes the VAT amount. An empty code sets the VAT amount to
-                                // 0 and gross to net. If both are empty, both run and gross ends
-                                // up equal to net.
+                                // gross takes the VAT amount, or 0 while that is still empty. An
+                                // empty code sets the VAT amount to 0 and gross to net. If both
+                                // are empty, both run and gross ends up equal to net.
                                 if (dr1[net].ToString() == "")
                                 {
                                     grdvwSalesInvoice.SetRowCellValue(grdvwSalesInvoice.FocusedRowHandle, net, 0.00m);
-                                    grdvwSalesInvoice.SetRowCellValue(grdvwSalesInvoice.FocusedRowHandle, gross, Convert.ToDecimal(dr1[vat]));
+                                    grdvwSalesInvoice.SetRowCellValue(grdvwSalesInvoice.FocusedRowHandle, gross, dr1[vat].ToString() == "" ? 0.00m : Convert.ToDecimal(dr1[vat]));
                                 }
                                 if (dr1["VAT"].ToString() == "")
                                 {

@@ -639,9 +639,11 @@ namespace ZalmeNia.Presentation_Layar
 
         private void simpleButton1_Click(object sender, EventArgs e)
         {
-            // Expects a focused data row whose table has the columns VAT, NL A/C and the Gross
-            // column named below.
+            // Needs a focused data row, else nothing is done; its table has the columns VAT,
+            // NL A/C and the Gross column named below.
             DataRow _dr = grdvwSalesInvoice.GetDataRow(grdvwSalesInvoice.FocusedRowHandle);
+            if (_dr == null)
+                return;
             BankRule _bankrule = new BankRule();
             _bankrule.BankAcc = txtBankAccount.Text;
             _bankrule.VatCode = _dr["VAT"].ToString();

@@ -826,6 +826,31 @@ namespace ZalmeNia.Tests
             Assert.Equal(1m, Value("select count(*) from tblPLTranHeader where strCustCode = 'TDS01' and fIsDisputed = 1"));
         }
         [Fact]
+        public void DisputeItems_ABlankRowMarkedDisputedLeavesTheInvoiceAboveItAlone()
+        {
+            AddAccount("PL", "TDS02", "Blank row supplier");
+            PostBatchPurchaseInvoice("TDS02", "TDSREF2", 10m);
+            GlobalVeriables.ModuleType = "PL";
+            List<string> shown;
+            using (DisputeItems form = new DisputeItems())
+            {
+                shown = Company.AnsweringDialogs(() => form.Show());
+                TextEdit supplier = Company.Field<TextEdit>(form, "txtSupplierCode");
+                supplier.Text = "TDS02";
+                shown.AddRange(Company.AnsweringDialogs(() =>
+                {
+                    Company.Call(form, "txtSupplierCode_Leave", supplier, EventArgs.Empty);
+                    // the invoice is row 0; row 1 is one of the blank rows below it
+                    Company.Field<GridView>(form, "grdVwDisputeItem").FocusedRowHandle = 1;
+                    Company.Call(form, "grdVwDisputeItem_DoubleClick", form, EventArgs.Empty);
+                    Company.Call(form, "btnSave_Click", form, EventArgs.Empty);
+                }));
+            }
+
+            Assert.Empty(shown);
+            Assert.Equal(0m, Value("select count(*) from tblPLTranHeader where strCustCode = 'TDS02' and fIsDisputed = 1"));
+        }
+        [Fact]
         public void AmendPaymentList_SelectsThePaymentEnteredForTheInvoice()
         {
             AddAccount("PL", "TAM01", "Amended supplier");

@@ -158,6 +158,25 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void DetailedSalesInvoice_EndOfMonthTermsRunFromTheLastDayOfTheInvoiceMonth()
+        {
+            AddAccount("SL", "TEM01", "End of month customer");
+            Company.Execute("update tblCustomerMaster set PayDays = 10, PayMonths = 'End of Month' where strCustCode = 'TEM01'");
+            GlobalVeriables.ModuleType = "SL";
+            GlobalVeriables.FormName = "DetailInvoice";
+            GlobalVeriables.curDocType = "INV";
+            using (DetailedInvoice form = new DetailedInvoice { IsSales = true })
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                Company.AnsweringDialogs(() => Company.Field<DateEdit>(form, "dateEditDate").Text = new DateTime(2026, 1, 31).ToShortDateString());
+                Company.AnsweringDialogs(() => Company.Field<TextEdit>(form, "txtAccount").Text = "TEM01");
+
+                // 31 January ends its month, so ten days on is 10 February
+                Assert.Equal(new DateTime(2026, 2, 10), Convert.ToDateTime(Company.Field<DateEdit>(form, "dateEditDueDate").Text));
+            }
+        }
+
+        [Fact]
         public void DetailedInvoiceEdit_TakesTheDividedAmountOffTheMirrorAccount()
         {
             Company.Execute("insert into tblCurrencyMaster (strCurCode, StrCurDesc, strCurSymbl, curLastUprate, curRateForAgeing, curCustomFCRate, strConvMethod) values ('TDV', 'Divided', 'D', 2, 2, 2, 'D')");

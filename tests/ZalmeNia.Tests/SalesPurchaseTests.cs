@@ -177,6 +177,38 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void DetailedSalesInvoice_AVatCodePickedOnANewLineBeforeItsAmountsGivesZeroAmounts()
+        {
+            AddAccount("SL", "TVF01", "Fresh line customer");
+            GlobalVeriables.ModuleType = "SL";
+            GlobalVeriables.FormName = "DetailInvoice";
+            GlobalVeriables.curDocType = "INV";
+            using (DetailedInvoice form = new DetailedInvoice { IsSales = true })
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                TextEdit txtAccount = Company.Field<TextEdit>(form, "txtAccount");
+                txtAccount.Text = "TVF01";
+                Company.AnsweringDialogs(() => Company.Call(form, "txtAccount_Leave", txtAccount, EventArgs.Empty));
+                GridView grid = Company.Field<GridView>(form, "grdvwSalesInvoice");
+                string net = Company.Field<string>(form, "net");
+                string gross = Company.Field<string>(form, "gross");
+                List<string> shown = Company.AnsweringDialogs(() =>
+                {
+                    grid.FocusedRowHandle = 0;
+                    grid.SetRowCellValue(0, "NL A/C", "4000");
+                    grid.SetRowCellValue(0, net, 100m);
+                    grid.SetRowCellValue(0, "VAT", "S");
+                    grid.FocusedRowHandle = 1;
+                    grid.SetRowCellValue(1, "VAT", "S");
+                });
+
+                Assert.Empty(shown);
+                Assert.Equal(0m, Convert.ToDecimal(grid.GetRowCellValue(1, net)));
+                Assert.Equal(0m, Convert.ToDecimal(grid.GetRowCellValue(1, gross)));
+            }
+        }
+
+        [Fact]
         public void DetailedInvoiceEdit_TakesTheDividedAmountOffTheMirrorAccount()
         {
             Company.Execute("insert into tblCurrencyMaster (strCurCode, StrCurDesc, strCurSymbl, curLastUprate, curRateForAgeing, curCustomFCRate, strConvMethod) values ('TDV', 'Divided', 'D', 2, 2, 2, 'D')");

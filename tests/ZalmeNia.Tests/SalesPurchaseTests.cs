@@ -209,6 +209,55 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void CashInvoice_DeletedWithoutTheNominalLinkTakesItsReceiptWithIt()
+        {
+            AddAccount("SL", "TCD01", "Cash deleted customer");
+            object linked = Company.Query(Company.Conn, "select fIsLinkedWithNL from tblSLOptions").Rows[0][0];
+            List<string> shown;
+            decimal posted;
+            try
+            {
+                Company.Execute("update tblSLOptions set fIsLinkedWithNL = 0");
+                GlobalVeriables.ModuleType = "SL";
+                GlobalVeriables.FormName = "CashInvoice";
+                GlobalVeriables.curDocType = "CSN";
+                using (DetailedInvoice form = new DetailedInvoice { IsSales = true })
+                {
+                    Company.AnsweringDialogs(() => form.Show());
+                    TextEdit txtAccount = Company.Field<TextEdit>(form, "txtAccount");
+                    txtAccount.Text = "TCD01";
+                    Company.AnsweringDialogs(() => Company.Call(form, "txtAccount_Leave", txtAccount, EventArgs.Empty));
+                    Company.Field<TextEdit>(form, "txtReference").Text = "TCDREF";
+                    Company.Field<TextEdit>(form, "txtBankAccount").Text = "1200";
+                    GridView grid = Company.Field<GridView>(form, "grdvwSalesInvoice");
+                    Company.AnsweringDialogs(() =>
+                    {
+                        grid.FocusedRowHandle = 0;
+                        grid.SetRowCellValue(0, Company.Field<string>(form, "net"), 10m);
+                        grid.SetRowCellValue(0, "VAT", "S");
+                    });
+                    Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+                }
+                posted = Value("select count(*) from tblTranHeader where strCustCode = 'TCD01'");
+                using (DetailedInvoice form = new DetailedInvoice { IsSales = true })
+                {
+                    Company.AnsweringDialogs(() => form.Show());
+                    Company.AnsweringDialogs(() => Company.Call(form, "btnFirst_ItemClick", null, null));
+                    shown = Company.Answering("Yes", () => Company.Call(form, "btnCancel_Click", form, EventArgs.Empty));
+                }
+            }
+            finally
+            {
+                Company.Execute("update tblSLOptions set fIsLinkedWithNL = @Linked", new SqlParameter("@Linked", linked));
+            }
+
+            // the cash sale and the receipt paired with it under the next entry number
+            Assert.Equal(2m, posted);
+            Assert.Contains(shown, text => text.Contains("Entry has deleted successfully."));
+            Assert.Equal(0m, Value("select count(*) from tblTranHeader where strCustCode = 'TCD01'"));
+        }
+
+        [Fact]
         public void DetailedInvoiceEdit_TakesTheDividedAmountOffTheMirrorAccount()
         {
             Company.Execute("insert into tblCurrencyMaster (strCurCode, StrCurDesc, strCurSymbl, curLastUprate, curRateForAgeing, curCustomFCRate, strConvMethod) values ('TDV', 'Divided', 'D', 2, 2, 2, 'D')");

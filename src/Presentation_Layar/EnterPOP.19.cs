@@ -107,7 +107,7 @@ namespace ZalmeNia.Presentation_Layar {
 							objVAtSummaryProperty.InvSummAmount = Math.Round(Convert.ToDecimal(UnitPart * llActualrate + PartQty * llActualrate / llPartsPerUnit), 2, MidpointRounding.AwayFromZero);
 						
 							objVAtSummaryProperty.VATSummAmount = Math.Round(Convert.ToDecimal(grdvwPOP.GetRowCellValue(i, grdvwPOP.Columns["VAT"])), 2, MidpointRounding.AwayFromZero);
-							decimal nSetDis = Convert.ToDecimal(txtSetlDisc.Text);
+							decimal nSetDis = txtSetlDisc.Text != "" ? Convert.ToDecimal(txtSetlDisc.Text) : decimal.Zero;
 							decimal nTotalAmount = Convert.ToDecimal(grdvwPOP.GetRowCellValue(i, grdvwPOP.Columns["Total Value"]));
 							// Payment and settlement discount are posted negative and together
 							// make up the line total. For example, total 100 at 2.5% gives -97.50

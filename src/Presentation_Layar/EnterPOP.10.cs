@@ -106,11 +106,11 @@ namespace ZalmeNia.Presentation_Layar
               intParSize = Convert.ToInt32(ds.Tables[0].Rows[0]["lngPartsPerUnit"]); //PPU 
               if (!IsPeriodicDoc)
               {
-                if (intParSize > 1)
+                if (intParSize > 1 && dr["Quantity"].ToString().Contains(ds.Tables[0].Rows[0]["strUnitseperator"].ToString()))
                 {
-                  // The quantity text is "packs<separator>units" and must contain the product's
-                  // separator when PPU > 1. Example: separator ".", PPU 12, "3.5" gives 3 packs
-                  // and 5 units, which is 3*12 + 5 = 41 base units.
+                  // The quantity text is "packs<separator>units" when PPU > 1; a plain number is
+                  // whole packs. Example: separator ".", PPU 12, "3.5" gives 3 packs and 5 units,
+                  // which is 3*12 + 5 = 41 base units.
                   intPackSize = Convert.ToInt32(dr["Quantity"].ToString().Substring(0, dr["Quantity"].ToString().IndexOf(ds.Tables[0].Rows[0]["strUnitseperator"].ToString())));
                   intBalanceUnits = Convert.ToInt32(dr["Quantity"].ToString().Substring(dr["Quantity"].ToString().IndexOf(ds.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1));
                 }

@@ -360,13 +360,12 @@ namespace ZalmeNia.Presentation_Layar
                         if (dsRes.Tables[0].Rows.Count > 0)
                         {
                             lngPartsPerUnit = Convert.ToInt32(dsRes.Tables[0].Rows[0]["lngPartsPerUnit"]);
-                            if (lngPartsPerUnit > 1)
+                            if (lngPartsPerUnit > 1 && (grdvwPOP.GetRowCellValue(i, grdvwPOP.Columns["Quantity"])).ToString().Contains(dsRes.Tables[0].Rows[0]["strUnitseperator"].ToString()))
                             {
                                 // With lngPartsPerUnit above 1, the quantity text is split at
                                 // strUnitseperator into whole units and parts. With 12 parts per
-                                // unit and the text 2, separator, 5, iQua is 2 and iQua2 is 5. If
-                                // the quantity has no separator, IndexOf returns -1, Substring
-                                // throws and the whole delete is abandoned.
+                                // unit and the text 2, separator, 5, iQua is 2 and iQua2 is 5. A
+                                // quantity without the separator is whole units.
                                 iQua = Convert.ToInt32((grdvwPOP.GetRowCellValue(i, grdvwPOP.Columns["Quantity"])).ToString().Substring(0, (grdvwPOP.GetRowCellValue(i, grdvwPOP.Columns["Quantity"])).ToString().IndexOf(dsRes.Tables[0].Rows[0]["strUnitseperator"].ToString())));
                                 iQua2 = Convert.ToInt32((grdvwPOP.GetRowCellValue(i, grdvwPOP.Columns["Quantity"])).ToString().Substring((grdvwPOP.GetRowCellValue(i, grdvwPOP.Columns["Quantity"])).ToString().IndexOf(dsRes.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1));
                             }

@@ -62,12 +62,12 @@ namespace ZalmeNia.Presentation_Layar
 						int num3 = 1;
 						// The stock row must exist, since Rows[0] is read without a count check.
 						num3 = Convert.ToInt32(dataSet2.Tables[0].Rows[0]["lngPartsPerUnit"]);
-						if (num3 > 1)
+						if (num3 > 1 && this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Quantity"]).ToString().Contains(dataSet2.Tables[0].Rows[0]["strUnitseperator"].ToString()))
 						{
 							// With more than one part per unit, the quantity text is
-							// "whole<separator>parts", for example "3/6" with 12 parts per unit.
-							// The separator must be present and one character long, as the parts
-							// are read from IndexOf + 1.
+							// "whole<separator>parts", for example "3/6" with 12 parts per unit,
+							// or a plain number of whole units. The separator must be one
+							// character long, as the parts are read from IndexOf + 1.
 							num = Convert.ToInt32(this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Quantity"]).ToString().Substring(0, this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Quantity"]).ToString().IndexOf(dataSet2.Tables[0].Rows[0]["strUnitseperator"].ToString())));
 							num2 = Convert.ToInt32(this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Quantity"]).ToString().Substring(this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Quantity"]).ToString().IndexOf(dataSet2.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1));
 						}
@@ -238,7 +238,7 @@ namespace ZalmeNia.Presentation_Layar
 						int num2 = 0;
 						int num3 = 1;
 						num3 = Convert.ToInt32(dataSet3.Tables[0].Rows[0]["lngPartsPerUnit"]);
-						if (num3 > 1)
+						if (num3 > 1 && this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Quantity"]).ToString().Contains(dataSet3.Tables[0].Rows[0]["strUnitseperator"].ToString()))
 						{
 							num = Convert.ToInt32(this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Quantity"]).ToString().Substring(0, this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Quantity"]).ToString().IndexOf(dataSet3.Tables[0].Rows[0]["strUnitseperator"].ToString())));
 							num2 = Convert.ToInt32(this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Quantity"]).ToString().Substring(this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Quantity"]).ToString().IndexOf(dataSet3.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1));

@@ -109,12 +109,12 @@ namespace ZalmeNia.Presentation_Layar
                         int qty = 0, free = 0, pack = 1;
                         pack = Convert.ToInt32(dsDorrevikMast.Tables[0].Rows[0]["lngPartsPerUnit"]);
 
-                        if (pack > 1)
+                        if (pack > 1 && grdvwPOP.GetRowCellValue(i, grdvwPOP.Columns["Quantity"]).ToString().Contains(dsDorrevikMast.Tables[0].Rows[0]["strUnitseperator"].ToString()))
                         {
                             // When pack > 1, Quantity is text of the form "qty<separator>free".
                             // With separator "/", "5/3" gives qty 5 and free 3. The free part
                             // starts one character after the separator, so the separator is taken
-                            // as one character, and text without it throws.
+                            // as one character; text without it is a whole qty.
                             qty = Convert.ToInt32(grdvwPOP.GetRowCellValue(i, grdvwPOP.Columns["Quantity"]).ToString().Substring(0, grdvwPOP.GetRowCellValue(i, grdvwPOP.Columns["Quantity"]).ToString().IndexOf(dsDorrevikMast.Tables[0].Rows[0]["strUnitseperator"].ToString())));
                             free = Convert.ToInt32(grdvwPOP.GetRowCellValue(i, grdvwPOP.Columns["Quantity"]).ToString().Substring(grdvwPOP.GetRowCellValue(i, grdvwPOP.Columns["Quantity"]).ToString().IndexOf(dsDorrevikMast.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1));
                         }

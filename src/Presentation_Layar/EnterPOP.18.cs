@@ -86,8 +86,8 @@ namespace ZalmeNia.Presentation_Layar
                             // joined by strUnitseperator. The parts text starts one character
                             // after the separator. For example, "3/4" with separator "/" gives
                             // Units 3, Parts 4 and lastQtyChanged 7. A quantity without the
-                            // separator throws and ends up in the catch below.
-                            if (Convert.ToInt32(ds1.Tables[0].Rows[0]["lngPartsPerUnit"]) >1)
+                            // separator is whole units.
+                            if (Convert.ToInt32(ds1.Tables[0].Rows[0]["lngPartsPerUnit"]) >1 && MyRow["Quantity"].ToString().Contains(ds1.Tables[0].Rows[0]["strUnitseperator"].ToString()))
                             {
                                 Units = Convert.ToInt32(MyRow["Quantity"].ToString().Substring(0, MyRow["Quantity"].ToString().IndexOf(ds1.Tables[0].Rows[0]["strUnitseperator"].ToString())));
                                 Parts = Convert.ToInt32(MyRow["Quantity"].ToString().Substring(MyRow["Quantity"].ToString().IndexOf(ds1.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1));

@@ -296,11 +296,10 @@ namespace ZalmeNia.Presentation_Layar
 
                     if (IsPeriodicDoc.Equals(false))
                     {
-                        if (unitper > 1)
+                        if (unitper > 1 && dr["Quantity"].ToString().Contains(ds.Tables[0].Rows[0]["strUnitseperator"].ToString()))
                         {
-                            // When lngPartsPerUnit is above 1, the quantity text must contain
-                            // strUnitseperator. Without it, IndexOf returns -1 and Substring
-                            // throws, which aborts the whole transaction.
+                            // When lngPartsPerUnit is above 1, the quantity text is split at
+                            // strUnitseperator; without it the quantity is whole units.
                             lngQtyAsc = Convert.ToInt32(dr["Quantity"].ToString().Substring(0, dr["Quantity"].ToString().IndexOf(ds.Tables[0].Rows[0]["strUnitseperator"].ToString())));
                             lngQtyDes = Convert.ToInt32(dr["Quantity"].ToString().Substring(dr["Quantity"].ToString().IndexOf(ds.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1));
                         }

@@ -247,10 +247,10 @@ namespace ZalmeNia.Presentation_Layar
                             intPackQty = Convert.ToInt32(dr["Quantity"]);
                             intBaseQty = 0;
                         }
-                        else if (intpPartsPerUnit > 1)
+                        else if (intpPartsPerUnit > 1 && dr["Quantity"].ToString().Contains(dsStock.Tables[0].Rows[0]["strUnitseperator"].ToString()))
                         {
-                            // Multi-part quantities are text of the form packs, separator, parts,
-                            // and the separator must be present. For example, with separator "."
+                            // Multi-part quantities are text of the form packs, separator, parts;
+                            // a plain number is whole packs. For example, with separator "."
                             // and 12 parts per unit, "3.5" gives 3 packs and 5 parts. Periodic
                             // documents take the whole quantity as packs.
                             intPackQty = Convert.ToInt32(dr["Quantity"].ToString().Substring(0, (dr["Quantity"].ToString().IndexOf(dsStock.Tables[0].Rows[0]["strUnitseperator"].ToString()))));

@@ -215,9 +215,9 @@ namespace ZalmeNia.Presentation_Layar
                             // A quantity entered as whole units and parts is split at the stock
                             // item's separator. With separator "." and 12 parts per unit, "3.6"
                             // gives 3 and 6. Only one character after the separator's position is
-                            // skipped. Periodic documents skip this split and read Quantity as a
-                            // whole number.
-                            if (UnitSeperator > 1)
+                            // skipped. Periodic documents and a quantity without the separator
+                            // skip this split and read Quantity as a whole number.
+                            if (UnitSeperator > 1 && row["Quantity"].ToString().Contains(dsPartsPerUnit.Tables[0].Rows[0]["strUnitseperator"].ToString()))
                             {
                                 tempQty = Convert.ToInt32(row["Quantity"].ToString().Substring(0, row["Quantity"].ToString().IndexOf(dsPartsPerUnit.Tables[0].Rows[0]["strUnitseperator"].ToString())));
                                 tempQty1 = Convert.ToInt32(row["Quantity"].ToString().Substring(row["Quantity"].ToString().IndexOf(dsPartsPerUnit.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1));

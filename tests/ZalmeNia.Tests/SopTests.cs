@@ -530,6 +530,41 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void PurchaseOrderEntry_SupplierOnEndOfMonthTerms_IsDueThatManyDaysAfterTheMonthEnd()
+        {
+            Company.Execute("insert into tblPLCustomerMaster (strCustCode, strCustName, strAddress1, strCurCode, strVATCode, strCountryCode, strCustControlAccCode, strDefaWHCode, intCrDays, curCustBal, fIsOnHold, curCustDisc, curSetlDisc, PayDays, PayMonths) values ('TSPS3', 'Month end supplier', '1 Mill Lane', 'GBP', 'S', 'GB', '2100', 'WHOUSE', 30, 0, 0, 0, 0, 10, 'End of Month')");
+            GlobalVeriables.ModuleType = "PO";
+            GlobalVeriables.FormName = "Purchase Order";
+            GlobalVeriables.curDocType = "ORD";
+            GlobalVeriables.UserID = "SYSTEM";
+            DataTable list = new DataTable();
+            list.Columns.Add("Doc No");
+            List<string> shown = new List<string>();
+            string[] due = new string[2];
+            using (EnterPOP form = new EnterPOP { curLayoutCode = 3, dtDocumentList = list })
+            {
+                shown.AddRange(Company.AnsweringDialogs(() => form.Show()));
+                TextEdit txtDeliveryAcc = Company.Field<TextEdit>(form, "txtDeliveryAcc");
+                // Dated on the 31st of a month followed by a shorter one, and on the 15th.
+                string[] dates = { new DateTime(2026, 1, 31).ToShortDateString(), new DateTime(2026, 3, 15).ToShortDateString() };
+                for (int i = 0; i < 2; i++)
+                {
+                    Company.Field<DateEdit>(form, "dateEditDate").Text = dates[i];
+                    shown.AddRange(Company.AnsweringDialogs(() =>
+                    {
+                        txtDeliveryAcc.Text = "";
+                        txtDeliveryAcc.Text = "TSPS3";
+                        Company.Call(form, "txtDeliveryAcc_Validating", txtDeliveryAcc, new CancelEventArgs());
+                    }));
+                    due[i] = Company.Field<DateEdit>(form, "datPytDue").Text;
+                }
+            }
+
+            Assert.DoesNotContain(shown, text => text.StartsWith("An error"));
+            Assert.Equal(new[] { new DateTime(2026, 2, 10).ToShortDateString(), new DateTime(2026, 4, 10).ToShortDateString() }, due);
+        }
+
+        [Fact]
         public void PurchaseRecommendation_BuysUpToTheMinimumForAProductWithoutLeadTime()
         {
             AddCustomerAndProduct("TSC09", "TSPP2");

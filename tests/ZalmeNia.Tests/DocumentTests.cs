@@ -176,6 +176,43 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void Delete_OnTheEditedOrder_TakesItOutOfTheEntryScreensDocumentList()
+        {
+            SavePurchaseOrder("POR91021");
+            SavePurchaseOrder("POR91022");
+            List<string> shown = null;
+            List<string> kept = null;
+            string docNo = null;
+            // The entry screen offers Delete where the options do not hide it.
+            object before = Company.Query(Company.Conn, "select fisShowDeleteOption from tblNlOptions").Rows[0][0];
+            try
+            {
+                Company.Execute("update tblNlOptions set fisShowDeleteOption = 0");
+                shown = WithList("PO", list =>
+                {
+                    Tabs(list).SelectedTabPageIndex = 2;
+                    FocusDocument(list, "POR91021");
+                    Assert.True(Company.Opens<EnterPOP>(() => list.barButtEdit_ItemClick(null, null), entry =>
+                    {
+                        Company.Call(entry, "btnCancel_Click", entry, EventArgs.Empty);
+                        kept = entry.dtDocumentList.AsEnumerable().Select(row => row["Doc No"].ToString().Trim()).ToList();
+                        docNo = Company.Field<TextEdit>(entry, "txtDocumentNo").Text.Trim();
+                    }));
+                });
+            }
+            finally
+            {
+                Company.Execute("update tblNlOptions set fisShowDeleteOption = @Before", new SqlParameter("@Before", before));
+            }
+
+            Assert.Contains(shown, text => text.Contains("Document deleted successfully"));
+            Assert.Equal(0, Company.Query(Company.Conn, "select strSopDocNo from tblPOPHeaderTran where strSopDocNo = 'POR91021'").Rows.Count);
+            Assert.DoesNotContain("POR91021", kept);
+            Assert.Contains("POR91022", kept);
+            Assert.NotEqual("POR91021", docNo);
+        }
+
+        [Fact]
         public void Enter_OnTheGoodsReceiptTab_NumbersTheReceiptFromItsLayout()
         {
             string docNo = null;

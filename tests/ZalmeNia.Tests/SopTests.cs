@@ -530,6 +530,61 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void PurchaseOrderEntry_CopyingATwoLineOrder_ValuesEachLineAtItsOwnQuantity()
+        {
+            Company.Execute("insert into tblPLCustomerMaster (strCustCode, strCustName, strAddress1, strCurCode, strVATCode, strCountryCode, strCustControlAccCode, strDefaWHCode, intCrDays, curCustBal, fIsOnHold, curCustDisc, curSetlDisc) values ('TSPS4', 'Copy test supplier', '1 Mill Lane', 'GBP', 'S', 'GB', '2100', 'WHOUSE', 30, 0, 0, 0, 0)");
+            AddCustomerAndProduct("TSC16", "TSPP4");
+            AddCustomerAndProduct("TSC17", "TSPP5");
+            GlobalVeriables.ModuleType = "PO";
+            GlobalVeriables.FormName = "Purchase Order";
+            GlobalVeriables.curDocType = "ORD";
+            GlobalVeriables.UserID = "SYSTEM";
+            DataTable list = new DataTable();
+            list.Columns.Add("Doc No");
+            List<string> shown = new List<string>();
+            string source;
+            // An order of 5 of one product and 2 of another, both at the cost price of 6.00.
+            using (EnterPOP form = new EnterPOP { curLayoutCode = 3, dtDocumentList = list })
+            {
+                shown.AddRange(Company.AnsweringDialogs(() => form.Show()));
+                source = Company.Field<TextEdit>(form, "txtDocumentNo").Text;
+                TextEdit txtDeliveryAcc = Company.Field<TextEdit>(form, "txtDeliveryAcc");
+                shown.AddRange(Company.AnsweringDialogs(() =>
+                {
+                    txtDeliveryAcc.Text = "TSPS4";
+                    Company.Call(form, "txtDeliveryAcc_Validating", txtDeliveryAcc, new CancelEventArgs());
+                }));
+                GridView grid = Company.Field<GridView>(form, "grdvwPOP");
+                shown.AddRange(Company.AnsweringDialogs(() => EnteringLines("TSPP4", "5", null, () =>
+                {
+                    grid.FocusedRowHandle = 0;
+                    grid.FocusedColumn = grid.Columns["Product"];
+                    Company.Call(form, "grdvwPOP_ShowingEditor", grid, new CancelEventArgs());
+                }, new[] { "TSPP5", "2" })));
+                shown.AddRange(Company.AnsweringDialogs(() => ClosingPrintDialogs(shown, () => Company.Call(form, "btnSave_Click", form, EventArgs.Empty))));
+            }
+            // A new order copied from it (a source of the same module is copied, not progressed).
+            decimal[] values = new decimal[2];
+            using (EnterPOP form = new EnterPOP { curLayoutCode = 3, dtDocumentList = list })
+            {
+                shown.AddRange(Company.AnsweringDialogs(() => form.Show()));
+                TextEdit txtSourceDoc = Company.Field<TextEdit>(form, "txtSourceDoc");
+                shown.AddRange(Company.Answering("Yes", () =>
+                {
+                    txtSourceDoc.Focus();
+                    txtSourceDoc.Text = source;
+                    Company.Call(form, "txtSourceDoc_Leave", txtSourceDoc, EventArgs.Empty);
+                }));
+                GridView grid = Company.Field<GridView>(form, "grdvwPOP");
+                for (int row = 0; row < 2; row++)
+                    values[row] = Convert.ToDecimal(grid.GetRowCellValue(row, "Total value excl. VAT"));
+            }
+
+            Assert.DoesNotContain(shown, text => text.StartsWith("An error"));
+            Assert.Equal(new[] { 30m, 12m }, values);
+        }
+
+        [Fact]
         public void PurchaseOrderEntry_SupplierOnEndOfMonthTerms_IsDueThatManyDaysAfterTheMonthEnd()
         {
             Company.Execute("insert into tblPLCustomerMaster (strCustCode, strCustName, strAddress1, strCurCode, strVATCode, strCountryCode, strCustControlAccCode, strDefaWHCode, intCrDays, curCustBal, fIsOnHold, curCustDisc, curSetlDisc, PayDays, PayMonths) values ('TSPS3', 'Month end supplier', '1 Mill Lane', 'GBP', 'S', 'GB', '2100', 'WHOUSE', 30, 0, 0, 0, 0, 10, 'End of Month')");

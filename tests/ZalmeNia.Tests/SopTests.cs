@@ -585,6 +585,62 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void GoodsReceiptEdit_RemovingALineOfFractionalValue_TakesBackWhatItAddedToTheAverageCost()
+        {
+            Company.Execute("insert into tblPLCustomerMaster (strCustCode, strCustName, strAddress1, strCurCode, strVATCode, strCountryCode, strCustControlAccCode, strDefaWHCode, intCrDays, curCustBal, fIsOnHold, curCustDisc, curSetlDisc) values ('TSPS5', 'Receipt test supplier', '1 Mill Lane', 'GBP', 'S', 'GB', '2100', 'WHOUSE', 30, 0, 0, 0, 0)");
+            AddCustomerAndProduct("TSC18", "TSPP6");
+            AddCustomerAndProduct("TSC19", "TSPP7");
+            // 100 in stock at an average of 6.00; this one is bought at 2.50.
+            Company.Execute("update tblStockMst set curUdCostPrice = 2.5 where strDorrevikCode = 'TSPP7'");
+            GlobalVeriables.ModuleType = "PO";
+            GlobalVeriables.FormName = "Goods Receipt";
+            GlobalVeriables.curDocType = "DES";
+            GlobalVeriables.UserID = "SYSTEM";
+            DataTable list = new DataTable();
+            list.Columns.Add("Doc No");
+            List<string> shown = new List<string>();
+            string docNo;
+            // A receipt of 1 of one product and 3 of the other, worth 7.50.
+            using (EnterPOP form = new EnterPOP { curLayoutCode = 4, dtDocumentList = list })
+            {
+                shown.AddRange(Company.AnsweringDialogs(() => form.Show()));
+                docNo = Company.Field<TextEdit>(form, "txtDocumentNo").Text;
+                TextEdit txtDeliveryAcc = Company.Field<TextEdit>(form, "txtDeliveryAcc");
+                shown.AddRange(Company.AnsweringDialogs(() =>
+                {
+                    txtDeliveryAcc.Text = "TSPS5";
+                    Company.Call(form, "txtDeliveryAcc_Validating", txtDeliveryAcc, new CancelEventArgs());
+                }));
+                GridView grid = Company.Field<GridView>(form, "grdvwPOP");
+                shown.AddRange(Company.AnsweringDialogs(() => EnteringLines("TSPP6", "1", null, () =>
+                {
+                    grid.FocusedRowHandle = 0;
+                    grid.FocusedColumn = grid.Columns["Product"];
+                    Company.Call(form, "grdvwPOP_ShowingEditor", grid, new CancelEventArgs());
+                }, new[] { "TSPP7", "3" })));
+                shown.AddRange(Company.Answering("No", () => ClosingPrintDialogs(shown, () => Company.Call(form, "btnSave_Click", form, EventArgs.Empty))));
+            }
+            decimal average = SalesPurchaseTests.Value("select curAvgCostPrice from tblStockMst where strDorrevikCode = 'TSPP7'");
+            // Opened again, Edit, the second line deleted (Delete Line), Save.
+            list.Rows.Add(docNo);
+            using (EnterPOP form = new EnterPOP(true) { curLayoutCode = 4, dtDocumentList = list, originalDocCode = docNo })
+            {
+                shown.AddRange(Company.AnsweringDialogs(() => form.Show()));
+                shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty)));
+                GridView grid = Company.Field<GridView>(form, "grdvwPOP");
+                grid.FocusedRowHandle = 1;
+                shown.AddRange(Company.Answering("Yes", () => Company.Call(form, "btnDeleteLine_Click", form, EventArgs.Empty)));
+                shown.AddRange(Company.Answering("No", () => ClosingPrintDialogs(shown, () => Company.Call(form, "btnSave_Click", form, EventArgs.Empty))));
+            }
+
+            Assert.DoesNotContain(shown, text => text.StartsWith("An error"));
+            Assert.Equal(100m, SalesPurchaseTests.Value("select curPhysicalQty from tblDorrevikSummary where strDorrevikCode = 'TSPP7'"));
+            // Back from (600.00 + 7.50) / 103 to 6.00, not to (607.50 - 8.00) / 100.
+            Assert.True(average < 5.9m);
+            Assert.Equal(6m, Math.Round(SalesPurchaseTests.Value("select curAvgCostPrice from tblStockMst where strDorrevikCode = 'TSPP7'"), 3));
+        }
+
+        [Fact]
         public void PurchaseOrderEntry_SupplierOnEndOfMonthTerms_IsDueThatManyDaysAfterTheMonthEnd()
         {
             Company.Execute("insert into tblPLCustomerMaster (strCustCode, strCustName, strAddress1, strCurCode, strVATCode, strCountryCode, strCustControlAccCode, strDefaWHCode, intCrDays, curCustBal, fIsOnHold, curCustDisc, curSetlDisc, PayDays, PayMonths) values ('TSPS3', 'Month end supplier', '1 Mill Lane', 'GBP', 'S', 'GB', '2100', 'WHOUSE', 30, 0, 0, 0, 0, 10, 'End of Month')");

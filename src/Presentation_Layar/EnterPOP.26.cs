@@ -913,10 +913,9 @@ namespace ZalmeNia.Presentation_Layar
                                                     }
                                                     else if (strGetFormat == "TEXT")
                                                     {
-                                                        // The .txt attachment holds HTMLExport output.
-                                                        HTMLExport html = new HTMLExport();
+                                                        FastReport.Export.Text.TextExport text = new FastReport.Export.Text.TextExport();
                                                         strAttachFileType = ".txt";
-                                                        report.Export(html, Application.StartupPath + "\\" + strFileName + ".txt");
+                                                        report.Export(text, Application.StartupPath + "\\" + strFileName + ".txt");
 
                                                     }
                                                     else if (strGetFormat == "RTF")

@@ -522,14 +522,14 @@ namespace ZalmeNia.Presentation_Layar
                                      // zero parts.
                                      if (value.IndexOf(seperator) < 0)
                                          value = value + seperator + ppulengthformat;
-                                     // Pads the part field with zeros to the full digit count. For
-                                     // "5.3" with length 2, it pads to 3 - 1 + 2 = 4 characters,
-                                     // giving "5.30". Each step above works on the value left by
-                                     // the one before, and the result is written once.
+                                     // Pads the part field with zeros just after the separator to
+                                     // the full digit count. For "5.3" with length 2 this gives
+                                     // "5.03", 5 units and 3 parts. Each step above works on the
+                                     // value left by the one before, and the result is written once.
                                      unit = value.Substring(value.IndexOf(seperator) + 1).Length;
                                      if (unit<length)
                                      {
-                                         value = value.PadRight(value.Length - unit + length, '0');
+                                         value = value.Insert(value.IndexOf(seperator) + 1, new string('0', length - unit));
                                      }
                                      if (value != drows["Quantity"].ToString())
                                          grdvwPOP.SetRowCellValue(grdvwPOP.FocusedRowHandle, "Quantity", value);

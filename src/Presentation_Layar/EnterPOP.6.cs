@@ -603,7 +603,6 @@ namespace ZalmeNia.Presentation_Layar
                         {
 
                             string EnteredQty = drCurRow["Quantity"].ToString();
-                            int MinLength = EnteredQty.Length;
                     
                             // The width of the parts field grows with parts-per-unit: up to 10 → 1
                             // digit, 11–100 → 2, 101–1000 → 3, 1001–10000 → 4. Above 10000 it
@@ -625,47 +624,43 @@ namespace ZalmeNia.Presentation_Layar
                                 zeros = "0000";
                             }
                             int zeroLength = zeros.Length;
-                            // When the separator is absent, IndexOf gives -1, so this is the
-                            // length of the whole entry. It is used only when the entry contains
-                            // the separator.
-                            int PartQtyLength = EnteredQty.Substring(EnteredQty.IndexOf(dsstockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1).Length;
                             fIsFirstLoad = true;
-                            // Each rule below writes from the text as entered, so when more than
-                            // one matches, the last write wins. With 12 parts per unit and "." as
-                            // separator: "" → "0.00", "5" → "5.00", "5." → "5.00".
+                            // Each rule below works on the text left by the one before, and the
+                            // result is written once. Leading zeros are stripped first unless the
+                            // zero sits directly before the separator: "007.5" → "7.5", "0.5" is
+                            // kept, "000" → "". Then, with 12 parts per unit and "." as separator:
+                            // "" → "0.00", "5" → "5.00", "5." → "5.00".
+                            if (EnteredQty.IndexOf('0') == 0 && EnteredQty.IndexOf(dsstockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString()) - EnteredQty.IndexOf('0') != 1)
+                            {
+                                EnteredQty = EnteredQty.TrimStart('0');
+                            }
                             if (EnteredQty == "")
                             {
-                                grdvwPOP.SetRowCellValue(grdvwPOP.FocusedRowHandle, "Quantity", "0" + dsstockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString() + zeros);
+                                EnteredQty = "0" + dsstockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString() + zeros;
                             }
                             else if (!EnteredQty.Contains(dsstockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString()))
                             {
-                                grdvwPOP.SetRowCellValue(grdvwPOP.FocusedRowHandle, "Quantity", drCurRow["Quantity"].ToString() + dsstockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString() + zeros);
+                                EnteredQty = EnteredQty + dsstockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString() + zeros;
                             }
                             else if (EnteredQty.IndexOf(dsstockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString()) == 0)
                             {
-                                grdvwPOP.SetRowCellValue(grdvwPOP.FocusedRowHandle, "Quantity", "0" + drCurRow["Quantity"].ToString());
+                                EnteredQty = "0" + EnteredQty;
                             }
-                            else if (MinLength - 1 == EnteredQty.IndexOf(dsstockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString()))
+                            else if (EnteredQty.Length - 1 == EnteredQty.IndexOf(dsstockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString()))
                             {
-                                grdvwPOP.SetRowCellValue(grdvwPOP.FocusedRowHandle, "Quantity", drCurRow["Quantity"].ToString() + zeros);
-                            }
-                            // Leading zeros are stripped unless the zero sits directly before the
-                            // separator. "007.05" → "7.05" and "0.05" is kept. "000" → "0.00",
-                            // replacing the "000.00" written above.
-                            if (EnteredQty.IndexOf('0') == 0 && EnteredQty.IndexOf(dsstockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString()) - EnteredQty.IndexOf('0') != 1)
-                            {
-                                grdvwPOP.SetRowCellValue(grdvwPOP.FocusedRowHandle, "Quantity", (
-                                                         EnteredQty.TrimStart('0').Length > 0 ? EnteredQty.TrimStart('0')
-                                                      : "0" + dsstockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString() + zeros));
+                                EnteredQty = EnteredQty + zeros;
                             }
                             // A short parts field is padded with zeros just after the separator.
                             // With 12 parts per unit, "5.3" becomes "5.03", which is read as 5
                             // units and 3 parts.
-                            if (PartQtyLength < zeroLength && EnteredQty.Contains(dsstockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString()))
+                            int PartQtyLength = EnteredQty.Substring(EnteredQty.IndexOf(dsstockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1).Length;
+                            if (PartQtyLength < zeroLength)
                             {
                                 EnteredQty = EnteredQty.Insert(EnteredQty.IndexOf(dsstockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1, new string('0', zeroLength - PartQtyLength));
+                            }
+                            if (EnteredQty != drCurRow["Quantity"].ToString())
+                            {
                                 grdvwPOP.SetRowCellValue(grdvwPOP.FocusedRowHandle, "Quantity", EnteredQty);
-
                             }
 
 

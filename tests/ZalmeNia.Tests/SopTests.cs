@@ -530,6 +530,68 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void PurchaseOrderEntry_InTheGrid_KeepsTheSuppliersSpecialPriceWithAMinimumQuantity()
+        {
+            AddCustomerAndProduct("TSC22", "TSPP9");
+            // 4.50 instead of the cost price 6.00 from one unit on, valid for another month.
+            Company.Execute("insert into tblSplCustPriceMaster (strCustCode, strDorrevikCode, curSplCustPrice, curMinQty, datExpiryDate, fIsSupplier) values ('TSPS9', 'TSPP9', 4.5, 1, @Expiry, 1)", new SqlParameter("@Expiry", DateTime.Today.AddMonths(1)));
+            List<string> shown = new List<string>();
+            string docNo = EnterPurchaseOrderInTheGrid("TSPS9", "TSPP9", null, shown);
+
+            Assert.DoesNotContain(shown, text => text.StartsWith("An error"));
+            Assert.Equal(4.5m, SalesPurchaseTests.Value("select curUnitPrice from tblPOPDetailTran where strSopDocNo = @DocNo and strDorrevikCode = 'TSPP9'", new SqlParameter("@DocNo", docNo)));
+        }
+
+        /// <summary>
+        /// Enters and saves a purchase order for a new supplier with the layout in table entry mode,
+        /// as a user types a line straight into the grid: the product, then, where given, the
+        /// quantity. Returns the document number.
+        /// </summary>
+        private static string EnterPurchaseOrderInTheGrid(string supplier, string product, string quantity, List<string> shown)
+        {
+            Company.Execute("insert into tblPLCustomerMaster (strCustCode, strCustName, strAddress1, strCurCode, strVATCode, strCountryCode, strCustControlAccCode, strDefaWHCode, intCrDays, curCustBal, fIsOnHold, curCustDisc, curSetlDisc) values (@Code, 'Order test supplier', '1 Mill Lane', 'GBP', 'S', 'GB', '2100', 'WHOUSE', 30, 0, 0, 0, 0)", new SqlParameter("@Code", supplier));
+            GlobalVeriables.ModuleType = "PO";
+            GlobalVeriables.FormName = "Purchase Order";
+            GlobalVeriables.curDocType = "ORD";
+            GlobalVeriables.UserID = "SYSTEM";
+            DataTable list = new DataTable();
+            list.Columns.Add("Doc No");
+            Company.Execute("update tblPOPDocMaster set fIsTableEntryMode = 1 where strLayoutCode = '3'");
+            try
+            {
+                using (EnterPOP form = new EnterPOP { curLayoutCode = 3, dtDocumentList = list })
+                {
+                    shown.AddRange(Company.AnsweringDialogs(() => form.Show()));
+                    string docNo = Company.Field<TextEdit>(form, "txtDocumentNo").Text;
+                    TextEdit txtDeliveryAcc = Company.Field<TextEdit>(form, "txtDeliveryAcc");
+                    shown.AddRange(Company.AnsweringDialogs(() =>
+                    {
+                        txtDeliveryAcc.Text = supplier;
+                        Company.Call(form, "txtDeliveryAcc_Validating", txtDeliveryAcc, new CancelEventArgs());
+                    }));
+                    GridView grid = Company.Field<GridView>(form, "grdvwPOP");
+                    shown.AddRange(Company.AnsweringDialogs(() =>
+                    {
+                        grid.FocusedRowHandle = 0;
+                        grid.FocusedColumn = grid.Columns["Product"];
+                        grid.SetRowCellValue(0, "Product", product);
+                        if (quantity != null)
+                        {
+                            grid.FocusedColumn = grid.Columns["Quantity"];
+                            grid.SetRowCellValue(0, "Quantity", quantity);
+                        }
+                    }));
+                    shown.AddRange(Company.AnsweringDialogs(() => ClosingPrintDialogs(shown, () => Company.Call(form, "btnSave_Click", form, EventArgs.Empty))));
+                    return docNo;
+                }
+            }
+            finally
+            {
+                Company.Execute("update tblPOPDocMaster set fIsTableEntryMode = 0 where strLayoutCode = '3'");
+            }
+        }
+
+        [Fact]
         public void PurchaseOrderEntry_CopyingATwoLineOrder_ValuesEachLineAtItsOwnQuantity()
         {
             Company.Execute("insert into tblPLCustomerMaster (strCustCode, strCustName, strAddress1, strCurCode, strVATCode, strCountryCode, strCustControlAccCode, strDefaWHCode, intCrDays, curCustBal, fIsOnHold, curCustDisc, curSetlDisc) values ('TSPS4', 'Copy test supplier', '1 Mill Lane', 'GBP', 'S', 'GB', '2100', 'WHOUSE', 30, 0, 0, 0, 0)");

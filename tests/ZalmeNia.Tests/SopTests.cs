@@ -542,6 +542,19 @@ namespace ZalmeNia.Tests
             Assert.Equal(4.5m, SalesPurchaseTests.Value("select curUnitPrice from tblPOPDetailTran where strSopDocNo = @DocNo and strDorrevikCode = 'TSPP9'", new SqlParameter("@DocNo", docNo)));
         }
 
+        [Fact]
+        public void PurchaseOrderEntry_InTheGrid_ReadsAShortPartsFieldAsParts()
+        {
+            AddCustomerAndProduct("TSC23", "TSPP8");
+            Company.Execute("update tblStockMst set lngPartsPerUnit = 12, strUnitSeperator = '.' where strDorrevikCode = 'TSPP8'");
+            List<string> shown = new List<string>();
+            string docNo = EnterPurchaseOrderInTheGrid("TSPS8", "TSPP8", "5.3", shown);
+
+            Assert.DoesNotContain(shown, text => text.StartsWith("An error"));
+            // 5 units and 3 parts at 12 parts per unit.
+            Assert.Equal(63m, SalesPurchaseTests.Value("select curDocQty from tblPOPDetailTran where strSopDocNo = @DocNo and strDorrevikCode = 'TSPP8'", new SqlParameter("@DocNo", docNo)));
+        }
+
         /// <summary>
         /// Enters and saves a purchase order for a new supplier with the layout in table entry mode,
         /// as a user types a line straight into the grid: the product, then, where given, the

@@ -176,6 +176,27 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void Edit_OnThePeriodicTab_ShowsTheScheduleFirstAndFinalDates()
+        {
+            DateTime first = DateTime.Today.AddDays(3), final = DateTime.Today.AddMonths(6);
+            SavePeriodicPurchaseOrder("PPE91005", 1, 0, first, final, null);
+            string firstShown = null, finalShown = null;
+            WithList("PO", list =>
+            {
+                Tabs(list).SelectedTabPageIndex = 7;
+                FocusDocument(list, "PPE91005");
+                Assert.True(Company.Opens<EnterPOP>(() => list.barButtEdit_ItemClick(null, null), entry =>
+                {
+                    firstShown = Company.Field<DateEdit>(entry, "dateEditDateForFirstDoc").Text;
+                    finalShown = Company.Field<DateEdit>(entry, "dateEditDateForFinalDoc").Text;
+                }));
+            });
+
+            Assert.Equal(first.ToShortDateString(), firstShown);
+            Assert.Equal(final.ToShortDateString(), finalShown);
+        }
+
+        [Fact]
         public void Delete_OnTheEditedOrder_TakesItOutOfTheEntryScreensDocumentList()
         {
             SavePurchaseOrder("POR91021");

@@ -695,7 +695,7 @@ namespace ZalmeNia.Presentation_Layar
                             // For example, at a price of 2.40 with 12 parts per unit, "3.05" gives
                             // 3*2.40 + 5*2.40/12 = 8.20. When partsPerUnit is 1, tmpPQty is 0 and
                             // the result is price * quantity.
-                            decimal dvalue = (unitCost * (decimal)tmpQty) + (unitCost * (decimal)tmpPQty) / partsPerUnit;
+                            decimal dvalue = (unitCost * (decimal)tmpQty) + (partsPerUnit != 0 ? (unitCost * (decimal)tmpPQty) / partsPerUnit : 0);
 
                             grdvwDorrevikTransfer.SetRowCellValue(grdvwDorrevikTransfer.FocusedRowHandle, "Value", dvalue);
 

@@ -102,6 +102,40 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void StockTransfer_SavesTheLinesBelowALineInsertedBetweenThem()
+        {
+            Product("TRG1", 2m);
+            Product("TRG2", 3m);
+            Company.Execute("insert into tblWhMst (strWhCode, strWhDesc) values ('TRWH3', 'Gap store')");
+            Company.Execute("insert into tblDorrevikSummary (strDorrevikCode, strWhCode, curQtyReceived, curPhysicalQty, curFreeQty) values ('TRG1', 'WHOUSE', 20, 20, 20), ('TRG2', 'WHOUSE', 20, 20, 20)");
+
+            using (InternalStockTransfer form = new InternalStockTransfer())
+            {
+                form.Show();
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtDocNo").Text = "TRGAP1";
+                DevExpress.XtraGrid.Views.Grid.GridView lines = Company.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdvwDorrevikTransfer");
+                Assert.Empty(Company.AnsweringDialogs(() =>
+                {
+                    for (int i = 0; i < 2; i++)
+                    {
+                        lines.FocusedRowHandle = i;
+                        lines.SetRowCellValue(i, "Product", i == 0 ? "TRG1" : "TRG2");
+                        lines.SetRowCellValue(i, "From WH", "WHOUSE");
+                        lines.SetRowCellValue(i, "To WH", "TRWH3");
+                        lines.SetRowCellValue(i, "Quantity", i == 0 ? "5" : "4");
+                    }
+                    // Insert Line on the second line leaves a blank line between the two
+                    lines.FocusedRowHandle = 1;
+                    Company.Call(form, "btnInsertLine_Click", form, EventArgs.Empty);
+                    Company.Call(form, "btnSave_Click", form, EventArgs.Empty);
+                }));
+            }
+
+            Assert.Equal(16m, Convert.ToDecimal(Summary("TRG2", "WHOUSE").Rows[0]["curPhysicalQty"]));
+            Assert.Equal(2, Company.Query(Company.Conn, "select d.curMoveNo from tblDorrevikTranHd h join tblDorrevikTranDetl d on d.curMoveNo = h.curMoveNo where h.strMoveType = 'INM' and h.strDocRef = 'TRGAP1' and d.strDorrevikCode = 'TRG2'").Rows.Count);
+        }
+
+        [Fact]
         public void DeleteMovements_TakesTheAdjustmentBackOutOfTheStockSummary()
         {
             Product("DELW1", 2m);

@@ -124,6 +124,27 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void Journal_FromAPeriodicTemplateRefusesAPeriodOutsideItsRangeInTheSameYear()
+        {
+            Company.Execute("insert into tblTemplHeader (strTemplCode, strTemplName, intStartPeriod, intStartYear, intEndPeriod, intEndYear, fIsPeriodic, fIsReversing, fIsStoredJrnl) values ('TNP1', 'TNP quarter', 1, 2026, 3, 2026, 1, 0, 0)");
+            Company.Execute("insert into tblTemplDetail (strTemplCode, lngSerialNo, strNLAccCode, curDr, curCr, strNarration) values ('TNP1', 1, '0030', 12, 0, 'TNP quarter'), ('TNP1', 2, '4900', 0, 12, 'TNP quarter')");
+            GlobalVeriables.ModuleType = "NL";
+            GlobalVeriables.UserID = "SYSTEM";
+            GlobalVeriables.DefaultDateinLoginScreen = "S";
+            List<string> shown = new List<string>();
+            using (Journal form = new Journal())
+            {
+                shown.AddRange(Company.AnsweringDialogs(() => form.Show()));
+                shown.AddRange(Company.AnsweringDialogs(() => Company.Field<TextEdit>(form, "txtTemplate").Text = "TNP1"));
+                Company.Field<TextEdit>(form, "txtPeriod").Text = "12/2026";
+                shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty)));
+            }
+
+            Assert.Contains(shown, text => text.Contains("outside the specified range"));
+            Assert.Equal(0m, SalesPurchaseTests.Value("select count(*) from tblJournalDescHead where strNlJrnlDesc = 'TNP quarter'"));
+        }
+
+        [Fact]
         public void BankPayment_PostsTheGrossOutOfTheBankAndTheNetAndVatToTheirAccounts()
         {
             decimal bank = Balance("1210");

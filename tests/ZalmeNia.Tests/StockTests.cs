@@ -441,6 +441,39 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void IssueToProduction_ChangedToAProductWithNoBillOfMaterials_IssuesNoneOfTheFirstProductsComponents()
+        {
+            Product("CHPART1", 2m);
+            Product("CHPART2", 1m);
+            Product("CHFIN1", 0m);
+            Product("CHFIN2", 0m);
+            Company.Execute("insert into tblDorrevikSummary (strDorrevikCode, strWhCode, curQtyReceived, curPhysicalQty, curFreeQty) values ('CHPART1', 'WHOUSE', 20, 20, 20), ('CHPART2', 'WHOUSE', 20, 20, 20)");
+            Company.Execute("insert into tblDorrevikRelated (strRelationType, strDorrevikParentCode, strDorrevikChildCode, strDorrevikChildWhCode, curRate, curRelationQty, intLevel, fIsRequired) values ('B', 'CHFIN1', 'CHPART1', 'WHOUSE', 2, 2, 0, 1)");
+
+            Assert.Empty(Production("IssueToProduction", form =>
+            {
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtWorkOrderRef").Text = "906";
+                Company.Call(form, "txtWorkOrderRef_Leave", form, EventArgs.Empty);
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtProduct").Text = "CHFIN1";
+                Company.Call(form, "txtProduct_Leave", form, EventArgs.Empty);
+                // the user changes the product to one with no bill of materials and enters its one component
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtProduct").Text = "CHFIN2";
+                Company.Call(form, "txtProduct_Leave", form, EventArgs.Empty);
+                DevExpress.XtraGrid.Views.Grid.GridView lines = Company.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdvwIssueToProduction");
+                int row = Enumerable.Range(0, lines.DataRowCount).First(i => Convert.ToString(lines.GetRowCellValue(i, "Product")).Trim() == "");
+                lines.FocusedRowHandle = row;
+                lines.SetRowCellValue(row, "Product", "CHPART2");
+                lines.SetRowCellValue(row, "From WH", "WHOUSE");
+                lines.SetRowCellValue(row, "To WH", "WHOUSE");
+                lines.SetRowCellValue(row, "Quantity", "1");
+            }));
+
+            DataTable issued = Company.Query(Company.Conn, "select distinct d.strDorrevikCode from tblWorkOrders w join tblDorrevikTranDetl d on d.curMoveNo = w.curTranHeadNo where w.curWorkOrderNo = 906 and w.strMoveType = 'I'");
+            Assert.Equal(new[] { "CHPART2" }, issued.Rows.Cast<DataRow>().Select(row => row[0].ToString().Trim()).ToArray());
+            Assert.Equal(20m, Convert.ToDecimal(Summary("CHPART1", "WHOUSE").Rows[0]["curPhysicalQty"]));
+        }
+
+        [Fact]
         public void ReturnFromProduction_RecordsTheReturnedComponentsAgainstTheWorkOrder()
         {
             Product("RTPART1", 2m);

@@ -155,7 +155,7 @@ namespace ZalmeNia.Presentation_Layar
                             {
                                 partsPerUnit = Convert.ToInt32(ds_.Tables[0].Rows[0]["lngPartsPerUnit"]);
                             }
-                            if (partsPerUnit > 1)
+                            if (partsPerUnit > 1 && dr["Quantity"].ToString().IndexOf(ds_.Tables[0].Rows[0]["strUnitseperator"].ToString()) >= 0)
                             {
                                 if (partsPerUnit >= 1 && partsPerUnit <= 10)
                                     ss = "0";
@@ -168,15 +168,15 @@ namespace ZalmeNia.Presentation_Layar
                                 // When a unit has parts, the quantity text is
                                 // "units<separator>parts" using the stock item's own separator.
                                 // For example, "3/5" with separator "/" gives quantity 3 and
-                                // psupQty 5. If the separator is missing, IndexOf returns -1 and
-                                // the conversion throws.
+                                // psupQty 5. Without the separator the text is whole units, read
+                                // below.
                                 quantity = Convert.ToInt32(dr["Quantity"].ToString().Substring(0, dr["Quantity"].ToString().IndexOf(ds_.Tables[0].Rows[0]["strUnitseperator"].ToString())));
                                 psupQty = Convert.ToInt32(dr["Quantity"].ToString().Substring(dr["Quantity"].ToString().IndexOf(ds_.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1));
                             }
                             else
                             {
-                                // Without parts, the quantity must be a whole number. Text such as
-                                // "2.5" throws here.
+                                // Without parts, or without the separator, the quantity must be a
+                                // whole number. Text such as "2.5" throws here.
                                 quantity = Convert.ToInt32(dr["Quantity"].ToString());
                                 psupQty = 0;
                             }

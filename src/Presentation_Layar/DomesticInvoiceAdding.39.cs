@@ -424,7 +424,7 @@ namespace ZalmeNia.Presentation_Layar
                             int qty = 0;
                             int pQty = 0;
                             int partsPerUnit = Convert.ToInt32(dsRate.Tables[0].Rows[0]["lngPartsPerUnit"]);
-                            if (partsPerUnit > 1)
+                            if (partsPerUnit > 1 && dr["Quantity"].ToString().IndexOf(dsRate.Tables[0].Rows[0]["strUnitseperator"].ToString()) >= 0)
                             {
                                 if (partsPerUnit >= 1 && partsPerUnit <= 10)
                                 {
@@ -445,9 +445,8 @@ namespace ZalmeNia.Presentation_Layar
                                 string cDivider = "1" + dsRate.Tables[0].Rows[0]["strUnitseperator"].ToString() + divider;
                                 // When partsPerUnit is above 1, Quantity must be
                                 // "units<separator>parts". With separator "." and "3.5", UnitQty
-                                // is 3 and ParQty is 5. A quantity without the separator makes
-                                // IndexOf return -1, Substring throws, and re-pricing stops at
-                                // this row.
+                                // is 3 and ParQty is 5. A quantity without the separator is
+                                // read as whole units below.
                                 int UnitQty = Convert.ToInt32(dr["Quantity"].ToString().Substring(0, dr["Quantity"].ToString().IndexOf(dsRate.Tables[0].Rows[0]["strUnitseperator"].ToString())));
                                 int ParQty = Convert.ToInt32(dr["Quantity"].ToString().Substring(dr["Quantity"].ToString().IndexOf(dsRate.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1));
 

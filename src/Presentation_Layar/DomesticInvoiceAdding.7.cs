@@ -240,12 +240,12 @@ namespace ZalmeNia.Presentation_Layar
                         int qtyUn = 0;
                         if (!IsPeriodicDoc)
                         {
-                            if (stock.PartsPerUnit > 1)
+                            if (stock.PartsPerUnit > 1 && drStock["Quantity"].ToString().IndexOf(dsStockCode.Tables[0].Rows[0]["strUnitseperator"].ToString()) >= 0)
                             {
                                 // A non-periodic quantity is text of the form units, separator,
                                 // parts. For example, "3/4" with separator "/" gives qtyOn 3 and
-                                // qtyUn 4. The "+ 1" assumes a one-character separator. If the
-                                // separator is absent, IndexOf returns -1 and Substring throws.
+                                // qtyUn 4. The "+ 1" assumes a one-character separator. Without
+                                // the separator the text is whole units, read below.
                                 qtyOn = Convert.ToInt32(drStock["Quantity"].ToString().Substring(0, (drStock["Quantity"].ToString()).IndexOf(dsStockCode.Tables[0].Rows[0]["strUnitseperator"].ToString())));
                                 qtyUn = Convert.ToInt32(drStock["Quantity"].ToString().Substring((drStock["Quantity"].ToString()).IndexOf(dsStockCode.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1));
 

@@ -141,13 +141,13 @@ namespace ZalmeNia.Presentation_Layar
                             // used directly as a part count further down.
                             if (IsPeriodicDoc == false)
                             {
-                                if (nPartsPerUnit > 1)
+                                if (nPartsPerUnit > 1 && drv["Quantity"].ToString().IndexOf(dorrevikDS.Tables[0].Rows[0]["strUnitseperator"].ToString()) >= 0)
                                 {
                                     // Quantity is typed as units, separator, parts, and is stored
                                     // in parts. With 12 parts per unit and separator ".", "3.5"
                                     // gives 3 units and 5 parts, so 3 * 12 + 5 = 41. The separator
-                                    // is taken as one character and must be present; otherwise
-                                    // IndexOf returns -1 and Substring throws.
+                                    // is taken as one character; without it the text is whole
+                                    // units, read below.
                                     nUnits = Convert.ToInt32(drv["Quantity"].ToString().Substring(0, drv["Quantity"].ToString().IndexOf(dorrevikDS.Tables[0].Rows[0]["strUnitseperator"].ToString())));
                                     nParts = Convert.ToInt32(drv["Quantity"].ToString().Substring(drv["Quantity"].ToString().IndexOf(dorrevikDS.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1));
                                 }

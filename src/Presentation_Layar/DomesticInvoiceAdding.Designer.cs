@@ -96,7 +96,7 @@ namespace ZalmeNia.Presentation_Layar
                         decimal qty = 0, resQty = 0;
                         int partsPerUnit1 = 1;
                         partsPerUnit1 = Convert.ToInt32(ds4.Tables[0].Rows[0]["lngPartsPerUnit"]);
-                        if (partsPerUnit1 > 1)
+                        if (partsPerUnit1 > 1 && Convert.ToString(grdViewDomesticInvoice.GetRowCellValue(i, grdViewDomesticInvoice.Columns["Quantity"])).IndexOf(ds4.Tables[0].Rows[0]["strUnitseperator"].ToString()) >= 0)
                         {
                             qty = Convert.ToDecimal(grdViewDomesticInvoice.GetRowCellValue(i, grdViewDomesticInvoice.Columns["Quantity"]).ToString().Substring(0, grdViewDomesticInvoice.GetRowCellValue(i, grdViewDomesticInvoice.Columns["Quantity"]).ToString().IndexOf(ds4.Tables[0].Rows[0]["strUnitseperator"].ToString())));
                             resQty = Convert.ToDecimal(grdViewDomesticInvoice.GetRowCellValue(i, grdViewDomesticInvoice.Columns["Quantity"]).ToString().Substring(grdViewDomesticInvoice.GetRowCellValue(i, grdViewDomesticInvoice.Columns["Quantity"]).ToString().IndexOf(ds4.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1));
@@ -230,7 +230,7 @@ namespace ZalmeNia.Presentation_Layar
                         decimal qty = 0, resQty = 0;
                         int partsPerUnit = 1;
                         partsPerUnit = Convert.ToInt32(ds3.Tables[0].Rows[0]["lngPartsPerUnit"]);
-                        if (partsPerUnit > 1)
+                        if (partsPerUnit > 1 && Convert.ToString(grdViewDomesticInvoice.GetRowCellValue(i, grdViewDomesticInvoice.Columns["Quantity"])).IndexOf(ds3.Tables[0].Rows[0]["strUnitseperator"].ToString()) >= 0)
                         {
                             qty = Convert.ToDecimal(grdViewDomesticInvoice.GetRowCellValue(i, grdViewDomesticInvoice.Columns["Quantity"]).ToString().Substring(0, grdViewDomesticInvoice.GetRowCellValue(i, grdViewDomesticInvoice.Columns["Quantity"]).ToString().IndexOf(ds3.Tables[0].Rows[0]["strUnitseperator"].ToString())));
                             resQty = Convert.ToDecimal(grdViewDomesticInvoice.GetRowCellValue(i, grdViewDomesticInvoice.Columns["Quantity"]).ToString().Substring(grdViewDomesticInvoice.GetRowCellValue(i, grdViewDomesticInvoice.Columns["Quantity"]).ToString().IndexOf(ds3.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1));

@@ -413,12 +413,12 @@ namespace ZalmeNia.Presentation_Layar
                                             Int64 totalSOPProgress = 0;
                                             if (dsSource.Tables[0].Rows.Count > 0)
                                             {
-                                                DataRow[] drSOP = dsSource.Tables[0].Select("lngRecSlNo= '" + Convert.ToInt32(drv["curDocSrNo"]) + "' AND strDorrevikCode='" + drv["Product"].ToString().Trim() + "'");
+                                                DataRow[] drSOP = dsSource.Tables[0].Select("lngRecSlNo= '" + Convert.ToInt32(drv["sourceSlNo"]) + "' AND strDorrevikCode='" + drv["Product"].ToString().Trim() + "'");
                                                 if ((drSOP != null) && (drSOP.Length > 0))
                                                 {
                                                     int sopQty = Convert.ToInt32(drSOP[0]["curDocQty"]);
 
-                                                    totalSOPProgress = SOPProp.totalSOPQtyProgressed(drv["Product"].ToString().Trim(), Convert.ToInt32(drv["curDocSrNo"]), txtSourceDoc.Text, drSOP[0]["strDocType"].ToString(), txtDocumentNo.Text, trans);
+                                                    totalSOPProgress = SOPProp.totalSOPQtyProgressed(drv["Product"].ToString().Trim(), Convert.ToInt32(drv["sourceSlNo"]), txtSourceDoc.Text, drSOP[0]["strDocType"].ToString(), txtDocumentNo.Text, trans);
 
                                                 }
                                                 int dnQty = 0;

@@ -347,6 +347,21 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void InvoiceLine_OfAProductSoldInParts_CostsEachPartAtItsShareOfTheUnitCost()
+        {
+            AddCustomerAndProduct("TSC15", "TSP15");
+            Company.Execute("update tblStockMst set lngPartsPerUnit = 12 where strDorrevikCode = 'TSP15'");
+            List<string> shown = new List<string>();
+
+            // 2 units and 6 parts of 12 at a cost of 6.00 a unit: 12.00 + 3.00.
+            string docNo = EnterDocument("Invoice", "INV", 5, "TSC15", null, "TSP15", "2/06", shown);
+
+            Assert.DoesNotContain(shown, text => text.Contains("error"));
+            Assert.Equal(30m, SalesPurchaseTests.Value("select curDocQty from tblDetailTran where strSopDocNo = @No", new SqlParameter("@No", docNo)));
+            Assert.Equal(15m, SalesPurchaseTests.Value("select curCOGS from tblDetailTran where strSopDocNo = @No", new SqlParameter("@No", docNo)));
+        }
+
+        [Fact]
         public void InvoiceLine_UnitPriceTypedInTheLineDialog_IsSavedAtThatPrice()
         {
             AddCustomerAndProduct("TSC10", "TSP10");

@@ -312,6 +312,29 @@ namespace ZalmeNia.Tests
             Assert.Equal(documents, SalesPurchaseTests.Value("select count(*) from tblHeaderTran"));
         }
         [Fact]
+        public void DocumentNumber_TypedWithAnotherPrefix_IsRefusedAndKeptAsTyped()
+        {
+            GlobalVeriables.ModuleType = "IN";
+            GlobalVeriables.FormName = "Invoice";
+            GlobalVeriables.curDocType = "INV";
+            GlobalVeriables.UserID = "SYSTEM";
+            DataTable list = new DataTable();
+            list.Columns.Add("Doc No");
+            List<string> shown = new List<string>();
+            using (DomesticInvoiceAdding form = new DomesticInvoiceAdding { curLayoutCode = 5, dtDocumentList = list })
+            {
+                shown.AddRange(Company.AnsweringDialogs(() => form.Show()));
+                TextEdit txtDocumentNo = Company.Field<TextEdit>(form, "txtDocumentNo");
+                Assert.False(txtDocumentNo.Text.StartsWith("XYZ"));
+                txtDocumentNo.Text = "XYZ42";
+                shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "txtDocumentNo_Leave", txtDocumentNo, EventArgs.Empty)));
+
+                Assert.Contains(shown, text => text.Contains("Please enter valid document prefix."));
+                Assert.Equal("XYZ42", txtDocumentNo.Text);
+            }
+        }
+
+        [Fact]
         public void InvoiceLine_OnACostPriceCustomer_IsPricedAtTheProductsCost()
         {
             AddCustomerAndProduct("TSC03", "TSP03", "C");

@@ -414,6 +414,44 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void DeleteLine_OfTheOnlyLineWithAnExtraDescription_RemovesThatLine()
+        {
+            AddCustomerAndProduct("TSC27", "TSP27");
+            AddCustomerAndProduct("TSC28", "TSP28");
+            List<string> shown = new List<string>();
+
+            string docNo = EnterDocument("Invoice", "INV", 5, "TSC27", null, "TSP27", "1", shown, form =>
+            {
+                // Moving to the second line opens its line details, left with Finish; F10 there
+                // gives it the document's only extra description.
+                using (Timer finish = new Timer { Interval = 200 })
+                {
+                    finish.Tick += (sender, e) =>
+                    {
+                        foreach (frmStockLineDetails line in Application.OpenForms.OfType<frmStockLineDetails>().Where(line => line.Visible && line.Modal && line.Tag == null).ToList())
+                        {
+                            line.Tag = "answered";
+                            Company.Call(line, "btnFinish_Click", line, EventArgs.Empty);
+                        }
+                    };
+                    finish.Start();
+                    shown.AddRange(PressingLineKey<frmExtraDescription>(form, Keys.F10, dialog =>
+                    {
+                        Company.Field<TextEdit>(dialog, "memExtraDesc").Text = "Gift wrapped";
+                        Company.Call(dialog, "btnOk_Click", dialog, EventArgs.Empty);
+                    }, 1));
+                }
+                // Delete Line on the second line, answered Yes.
+                Company.Field<GridView>(form, "grdViewDomesticInvoice").FocusedRowHandle = 1;
+                shown.AddRange(Company.Answering("Yes", () => Company.Call(form, "btnDeleteLine_Click", form, EventArgs.Empty)));
+            }, secondLine: new[] { "TSP28", "2" });
+
+            Assert.DoesNotContain(shown, text => text.Contains("error"));
+            DataTable lines = Company.Query(Company.Conn, "select strDorrevikCode from tblDetailTran where strSopDocNo = @No", new SqlParameter("@No", docNo));
+            Assert.Equal(new[] { "TSP27" }, lines.Rows.Cast<DataRow>().Select(row => row[0].ToString().Trim()).ToArray());
+        }
+
+        [Fact]
         public void BatchDetails_EnteredWithF4_IssueTheLineFromTheBatchAndStayWithTheDocument()
         {
             AddCustomerAndProduct("TSC06", "TSP06");

@@ -87,7 +87,7 @@ namespace ZalmeNia.Presentation_Layar
                 else
                 {
                     System.Text.RegularExpressions.Regex chechMail = new System.Text.RegularExpressions.Regex(@"\A(?:[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?)\Z", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-                    if (strEmailId2.Text.Length > 0 && !(chechMail.IsMatch(strEmailId2.Text)))
+                    if (strEmailId2.Text.Length > 0 && !(chechMail.IsMatch(strEmailId2.Text.Trim())))
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show("Invalid email address.", GlobalVeriables.CompanyName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
                         strEmailId2.SelectAll();
@@ -138,7 +138,7 @@ namespace ZalmeNia.Presentation_Layar
                 else
                 {
                     System.Text.RegularExpressions.Regex chechMail = new System.Text.RegularExpressions.Regex(@"\A(?:[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?)\Z", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-                    if (strEmailId3.Text.Length > 0 && !(chechMail.IsMatch(strEmailId3.Text)))
+                    if (strEmailId3.Text.Length > 0 && !(chechMail.IsMatch(strEmailId3.Text.Trim())))
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show("Invalid email address.", GlobalVeriables.CompanyName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
                         strEmailId3.SelectAll();
@@ -188,7 +188,7 @@ namespace ZalmeNia.Presentation_Layar
                 else
                 {
                     System.Text.RegularExpressions.Regex chechMail = new System.Text.RegularExpressions.Regex(@"\A(?:[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?)\Z", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-                    if (strEmailId4.Text.Length > 0 && !(chechMail.IsMatch(strEmailId4.Text)))
+                    if (strEmailId4.Text.Length > 0 && !(chechMail.IsMatch(strEmailId4.Text.Trim())))
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show("Invalid email address.", GlobalVeriables.CompanyName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
                         strEmailId4.SelectAll();
@@ -240,7 +240,7 @@ namespace ZalmeNia.Presentation_Layar
                 else
                 {
                     System.Text.RegularExpressions.Regex chechMail = new System.Text.RegularExpressions.Regex(@"\A(?:[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?)\Z", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-                    if (strEmailId5.Text.Length > 0 && !(chechMail.IsMatch(strEmailId5.Text)))
+                    if (strEmailId5.Text.Length > 0 && !(chechMail.IsMatch(strEmailId5.Text.Trim())))
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show("Invalid email address.", GlobalVeriables.CompanyName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
                         strEmailId5.SelectAll();
@@ -290,7 +290,7 @@ namespace ZalmeNia.Presentation_Layar
                 else
                 {
                     System.Text.RegularExpressions.Regex chechMail = new System.Text.RegularExpressions.Regex(@"\A(?:[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?)\Z", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-                    if (strEmailId6.Text.Length > 0 && !(chechMail.IsMatch(strEmailId6.Text)))
+                    if (strEmailId6.Text.Length > 0 && !(chechMail.IsMatch(strEmailId6.Text.Trim())))
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show("Invalid email address.", GlobalVeriables.CompanyName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
                         strEmailId6.SelectAll();
@@ -345,7 +345,7 @@ namespace ZalmeNia.Presentation_Layar
                 else
                 {
                     System.Text.RegularExpressions.Regex chechMail = new System.Text.RegularExpressions.Regex(@"\A(?:[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?)\Z", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-                    if (strEmailId7.Text.Length > 0 && !(chechMail.IsMatch(strEmailId7.Text)))
+                    if (strEmailId7.Text.Length > 0 && !(chechMail.IsMatch(strEmailId7.Text.Trim())))
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show("Invalid email address.", GlobalVeriables.CompanyName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
                         strEmailId7.SelectAll();
@@ -397,7 +397,7 @@ namespace ZalmeNia.Presentation_Layar
                 else
                 {
                     System.Text.RegularExpressions.Regex chechMail = new System.Text.RegularExpressions.Regex(@"\A(?:[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?)\Z", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-                    if (strEmailId8.Text.Length > 0 && !(chechMail.IsMatch(strEmailId8.Text)))
+                    if (strEmailId8.Text.Length > 0 && !(chechMail.IsMatch(strEmailId8.Text.Trim())))
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show("Invalid email address.", GlobalVeriables.CompanyName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
                         strEmailId8.SelectAll();

@@ -952,6 +952,55 @@ namespace ZalmeNia.Tests
             }
         }
 
+        [Fact]
+        public void Financials_ListsAnAccountWhoseMirrorFlagIsEmpty()
+        {
+            GlobalVeriables.ModuleType = "FN";
+            GlobalVeriables.UserID = "SYSTEM";
+            Company.Execute("insert into tblAccountMaster (strNlAccCode, strNlAccName, strGroupCode, strCurCode, fIsMirrorAcc, strMAccCode) values ('FNNOFLAG', 'No mirror flag', '', 'GBP', NULL, '')");
+            try
+            {
+                using (Finance form = new Finance())
+                {
+                    Company.AnsweringDialogs(() => form.Show());
+                    Assert.Contains("FNNOFLAG", ListedAccounts(Company.Field<GridView>(form, "grdVwFinance")));
+                }
+            }
+            finally
+            {
+                Company.Execute("delete from tblAccountMaster where strNlAccCode = 'FNNOFLAG'");
+            }
+        }
+
+        [Fact]
+        public void Financials_KeepsTheFilterAndColumnWidthTheUserLeftWhenRefilteredAndReopened()
+        {
+            GlobalVeriables.ModuleType = "FN";
+            GlobalVeriables.UserID = "SYSTEM";
+            GlobalVeriables.CompanyId = 1;
+            try
+            {
+                using (Finance form = new Finance())
+                {
+                    Company.AnsweringDialogs(() => form.Show());
+                    GridView grid = Company.Field<GridView>(form, "grdVwFinance");
+                    grid.Columns["Description"].Width = 260;
+                    Company.AnsweringDialogs(() => Company.Field<ComboBoxEdit>(form, "cBoxSearchFilter").SelectedIndex = 1);
+                    Assert.Equal(260, grid.Columns["Description"].Width);
+                }
+                using (Finance form = new Finance())
+                {
+                    Company.AnsweringDialogs(() => form.Show());
+                    Assert.Equal(1, Company.Field<ComboBoxEdit>(form, "cBoxSearchFilter").SelectedIndex);
+                    Assert.Equal(260, Company.Field<GridView>(form, "grdVwFinance").Columns["Description"].Width);
+                }
+            }
+            finally
+            {
+                Company.Query(Company.XT, "delete from tblUserwiseModuleLayouts where LayoutType = 'Financials'");
+            }
+        }
+
         /// <summary>Opens VAT 100 and calculates the return of periods 10/2026 to 12/2026 (journal VAT included), as Calculate does.</summary>
         private static VatReconcile CalculatedVat100()
         {

@@ -247,6 +247,30 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void ImportRule_ANewRuleEnteredAfterEditingAnotherIsSavedAsANewRule()
+        {
+            int edited = Convert.ToInt32(Company.Query(Company.Conn, "select isnull(max(RuleId), 0) + 1 from tblRulesMaster").Rows[0][0]);
+            Company.Execute("insert into tblRulesMaster values (@Id, 'BBR', 'WRULE Edited')", new SqlParameter("@Id", edited));
+            Company.Execute("insert into tblRulesDetails values (@Id, 1, 'Debit Account', 'W1220')", new SqlParameter("@Id", edited));
+            List<string> shown;
+            using (ImportRules rules = new ImportRules())
+            {
+                rules.Show();
+                Company.Field<DevExpress.XtraEditors.TextEdit>(rules, "txtRuleNo").Text = edited.ToString();
+                Company.Call(rules, "btnSave_Click", rules, EventArgs.Empty);
+                Company.AnsweringDialogs(() => Company.Call(rules, "btnSave_Click", rules, EventArgs.Empty));
+                Company.Field<DevExpress.XtraEditors.TextEdit>(rules, "txtDescription").Text = "WRULE After Edit";
+                DevExpress.XtraGrid.Views.Grid.GridView grid = Company.Field<DevExpress.XtraGrid.Views.Grid.GridView>(rules, "grdvwRules");
+                grid.SetRowCellValue(0, "Column Name", "Credit Account");
+                grid.SetRowCellValue(0, "Value", "W4020");
+                shown = Company.AnsweringDialogs(() => Company.Call(rules, "btnSave_Click", rules, EventArgs.Empty));
+            }
+            Assert.Contains(shown, text => text.Contains("Rule Saved Successfully"));
+            Assert.Single(Company.Query(Company.Conn, "select RuleId from tblRulesMaster where Description = 'WRULE After Edit'").Rows);
+            Assert.Single(Company.Query(Company.Conn, "select RuleId from tblRulesMaster where Description = 'WRULE Edited'").Rows);
+        }
+
+        [Fact]
         public void Import_StopsOnALineWhoseRuleDoesNotExist()
         {
             Assert.False(Import("VT,05/12/2026,Z,WRULE Missing,10,0,10"));

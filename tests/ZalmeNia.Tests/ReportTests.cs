@@ -199,6 +199,28 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void DocumentDesign_TakesARecipientAddressWrittenWithCapitals()
+        {
+            GlobalVeriables.ModuleType = "PO";
+            GlobalVeriables.curDocType = "ORD";
+            GlobalVeriables.FormName = "Purchase Order";
+            GlobalVeriables.UserID = "SYSTEM";
+            GlobalVeriables.CompanyId = 1;
+            using (DocumentDesign form = new DocumentDesign { curLayoutCode = 3 })
+            {
+                System.ComponentModel.CancelEventArgs leaving = new System.ComponentModel.CancelEventArgs();
+                List<string> shown = Company.AnsweringDialogs(() =>
+                {
+                    form.Show();
+                    Company.Field<TextEdit>(form, "strEmailId1").Text = "Orders@Supplier.co.uk ";
+                    Company.Call(form, "strEmailId1_Validating", form, leaving);
+                });
+                Assert.False(leaving.Cancel);
+                Assert.DoesNotContain(shown, text => text.Contains("Invalid email address."));
+            }
+        }
+
+        [Fact]
         public void PurchaseAnalysisByQty_TotalsTheInvoicedQuantitiesPerProduct()
         {
             SavePurchaseInvoice("RTPIN001", "RTBOLT", 5);

@@ -1001,6 +1001,25 @@ namespace ZalmeNia.Tests
             }
         }
 
+        [Fact]
+        public void GroupTransactionOptions_ATwoDigitYearWithALeadingZeroIsReadAsThatYear()
+        {
+            GlobalVeriables.ModuleType = "NL";
+            GlobalVeriables.UserID = "SYSTEM";
+            using (GroupTransactionOption options = new GroupTransactionOption())
+            {
+                Company.AnsweringDialogs(() => options.Show());
+                TextEdit from = Company.Field<TextEdit>(options, "txtFromPeriod");
+                TextEdit to = Company.Field<TextEdit>(options, "txtToPeriod");
+                from.Text = "3/05";
+                Company.Call(options, "txtFromPeriod_Leave", from, EventArgs.Empty);
+                to.Text = "4/07";
+                Company.Call(options, "txtToPeriod_Leave", to, EventArgs.Empty);
+                Assert.Equal("3/2005", from.Text);
+                Assert.Equal("4/2007", to.Text);
+            }
+        }
+
         /// <summary>Opens VAT 100 and calculates the return of periods 10/2026 to 12/2026 (journal VAT included), as Calculate does.</summary>
         private static VatReconcile CalculatedVat100()
         {

@@ -172,8 +172,8 @@ namespace ZalmeNia.Presentation_Layar
                             documentDate = Convert.ToDateTime(dateEditDate.Text);
                             if (strpaymonths == "End of Month")
                             {
-                                paymentDueDate = documentDate.AddMonths(1);
-                                paymentDueDate = paymentDueDate.AddDays(-documentDate.Day + Convert.ToDouble(strpaydays));
+                                paymentDueDate = documentDate.AddDays(1 - documentDate.Day).AddMonths(1);
+                                paymentDueDate = paymentDueDate.AddDays(-1 + Convert.ToDouble(strpaydays));
                                 dateEditPaymentDueOn.Text = paymentDueDate.ToShortDateString();
                             }
                             else if (strpaymonths == "Date of Invoice")

@@ -707,7 +707,7 @@ namespace ZalmeNia.Presentation_Layar
                         }
                     }
                     acc.YTDCr = 0;
-                    acc.YTDDr = -Math.Round(grossTatalValue - ((grossTatalValue * setlDisc) / 100), 2, MidpointRounding.AwayFromZero);
+                    acc.YTDDr = -(grossTatalValue - Math.Round((grossTatalValue * setlDisc) / 100, 2, MidpointRounding.AwayFromZero));
                     if (isForeignCurrAcc)
                     {                      
                         if (isConvMethod)

@@ -1099,7 +1099,7 @@ namespace ZalmeNia.Presentation_Layar
                     // payment discount give 200.00 - 10.00 - 3.00 = 187.00. The discount line
                     // below debits 13.00 and the customer line credits 200.00, so the payment
                     // journal balances.
-                    adjournal.CurDebit = Math.Round((grossTatalValue - ((grossTatalValue * setDisPer) / 100) - payDisPer), 2, MidpointRounding.AwayFromZero);
+                    adjournal.CurDebit = grossTatalValue - Math.Round(((grossTatalValue * setDisPer) / 100 + payDisPer), 2, MidpointRounding.AwayFromZero);
                     if (isForeignCurrAcc)
                     {
                         adjournal.FIsForex = 1;

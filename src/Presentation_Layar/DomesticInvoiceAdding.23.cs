@@ -629,7 +629,7 @@ namespace ZalmeNia.Presentation_Layar
                             objPeriodDateSumm.CurCredit = 0;
                             // The bank receives the gross less both discounts; see the example at
                             // the discount posting above.
-                            objPeriodDateSumm.CurDebit = Math.Round((grossTatalValue - (grossTatalValue * decSlDisc / 100) - decPaymntDisc), 2, MidpointRounding.AwayFromZero);
+                            objPeriodDateSumm.CurDebit = grossTatalValue - Math.Round(((grossTatalValue * decSlDisc / 100) + decPaymntDisc), 2, MidpointRounding.AwayFromZero);
                             if (isForeignCurrAcc)
                             {
                                 if (isConvMethod)
@@ -946,7 +946,7 @@ namespace ZalmeNia.Presentation_Layar
 
                         }
                         objPeriodDateSumm.CurCredit = 0;
-                        objPeriodDateSumm.CurDebit = Math.Round((grossTatalValue - (grossTatalValue * decSlDisc / 100) - decPaymntDisc), 2, MidpointRounding.AwayFromZero);
+                        objPeriodDateSumm.CurDebit = grossTatalValue - Math.Round(((grossTatalValue * decSlDisc / 100) + decPaymntDisc), 2, MidpointRounding.AwayFromZero);
                         if (isForeignCurrAcc)
                         {
                             if (isConvMethod)

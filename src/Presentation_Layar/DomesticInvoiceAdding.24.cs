@@ -533,7 +533,7 @@ namespace ZalmeNia.Presentation_Layar
                         // The bank receives the gross total less the same discount as the line
                         // above. With 200.00, 2.5% and 3.00 that is 192.00, so discount and bank
                         // together make up the gross total.
-                        objNLAccountList.YTDDr = Math.Round(grossTatalValue - ((grossTatalValue * setlDiscPerc) / 100) - payDiscPerc, 2, MidpointRounding.AwayFromZero);
+                        objNLAccountList.YTDDr = grossTatalValue - Math.Round(((grossTatalValue * setlDiscPerc) / 100) + payDiscPerc, 2, MidpointRounding.AwayFromZero);
                         if (isForeignCurrAcc)
                         {
                             objNLAccountList.YTDCr = isConvMethod ? objNLAccountList.YTDCr / exchRate : objNLAccountList.YTDCr * exchRate;
@@ -883,7 +883,7 @@ namespace ZalmeNia.Presentation_Layar
                             }
                         }
                         objNLAccountList.YTDCr = 0;
-                        objNLAccountList.YTDDr = Math.Round(grossTatalValue - ((grossTatalValue * setlDiscPerc) / 100) - payDiscPerc, 2, MidpointRounding.AwayFromZero);
+                        objNLAccountList.YTDDr = grossTatalValue - Math.Round(((grossTatalValue * setlDiscPerc) / 100) + payDiscPerc, 2, MidpointRounding.AwayFromZero);
                         if (isForeignCurrAcc)
                         {
                             if (isConvMethod)

@@ -370,6 +370,42 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void CashInvoice_WithAHalfCentSettlementDiscount_PostsTheBankTheGrossLessTheRoundedDiscount()
+        {
+            // Zero-rated, so the gross is the price: 8.20 at 2.5 % is a discount of 0.205, booked
+            // as 0.21, which leaves 7.99 for the bank.
+            AddCustomerAndProduct("TSC35", "TSP35");
+            Company.Execute("update tblCustomerMaster set strVATCode = 'Z', curSetlDisc = 2.5 where strCustCode = 'TSC35'");
+            Company.Execute("update tblStockMst set strVatCode = 'Z', curUdSalePrice1 = 8.20 where strDorrevikCode = 'TSP35'");
+            Func<string, decimal> bank = sql => SalesPurchaseTests.Value(sql + " where strNlAccCode = '1200'");
+            string[] ledgers = { "select coalesce(sum(curDr), 0) from tblNlTran", "select coalesce(sum(curYTDDr), 0) from tblAccountSummary", "select coalesce(sum(curDr), 0) from tblPeriodSummary" };
+            decimal[] before = ledgers.Select(bank).ToArray();
+            List<string> shown = new List<string>();
+
+            string docNo = EnterDocument("Cash Invoice", "CSN", 7, "TSC35", null, "TSP35", "1", shown, form =>
+            {
+                Company.Field<TextEdit>(form, "txtNLBankAccount").Text = "1200";
+                Company.Field<TextEdit>(form, "txtFolioNo").Text = "TSF15";
+            });
+
+            Assert.DoesNotContain(shown, text => text.Contains("error"));
+            Assert.Equal(8.20m, SalesPurchaseTests.Value("select curDocValue from tblHeaderTran where strSopDocNo = @No", new SqlParameter("@No", docNo)));
+            // The nominal journal, the account summary and the period summary each take 7.99.
+            Assert.Equal(new[] { 7.99m, 7.99m, 7.99m }, ledgers.Select(bank).Zip(before, (after, was) => after - was).ToArray());
+            // Deleted from the form it was opened in from the list, it takes the 7.99 out again.
+            DataTable list = new DataTable();
+            list.Columns.Add("Doc No");
+            list.Rows.Add(docNo);
+            using (DomesticInvoiceAdding form = new DomesticInvoiceAdding(true) { curLayoutCode = 7, dtDocumentList = list, originalDocCode = docNo })
+            {
+                shown.AddRange(Company.AnsweringDialogs(() => form.Show()));
+                shown.AddRange(Company.Answering("Yes", () => Company.Call(form, "btnCancel_Click", form, EventArgs.Empty)));
+            }
+            Assert.Contains(shown, text => text.Contains("Document deleted successfully"));
+            Assert.Equal(before, ledgers.Select(bank).ToArray());
+        }
+
+        [Fact]
         public void InvoiceLine_OfAProductSoldInParts_CostsEachPartAtItsShareOfTheUnitCost()
         {
             AddCustomerAndProduct("TSC15", "TSP15");

@@ -829,7 +829,7 @@ namespace ZalmeNia.Presentation_Layar
                                 // When curInvoiceAmt is blank, the old amount is rebuilt from the
                                 // old discounted price and the old quantity over parts per unit.
                                 // Parts per unit defaults to 1 if the stock field is blank.
-                                invAmount = Math.Round(Convert.ToDecimal(discRate * (oldQty / NoOfParters)), 2, MidpointRounding.AwayFromZero);
+                                invAmount = Math.Round(Convert.ToDecimal(discRate * oldQty / NoOfParters), 2, MidpointRounding.AwayFromZero);
                             }
                             // dVatAmount carries the old VAT total. It is subtracted from each
                             // foreign line's VatAmount before the second conversion.

@@ -153,10 +153,10 @@ namespace ZalmeNia.Presentation_Layar
                                 }
                                 else
                                 {
-                                    // intQty / partsperUnit is integer division, done before the
-                                    // multiply. For example, 7 parts at 3 per unit counts as 2
-                                    // units, so the remainder is dropped.
-                                    currInvoiceAmoount = Math.Round(curdscPriceNoVat * (intQty / partsperUnit), 2, MidpointRounding.AwayFromZero);
+                                    // The price is per unit, so the parts are priced as a
+                                    // fraction of a unit. For example, 7 parts at 3 per unit
+                                    // count as 2 1/3 units.
+                                    currInvoiceAmoount = Math.Round(curdscPriceNoVat * intQty / partsperUnit, 2, MidpointRounding.AwayFromZero);
                                 }
                             }
 
@@ -943,9 +943,9 @@ namespace ZalmeNia.Presentation_Layar
                             }
                             else
                             {
-                                // Integer division is used as in the edit loop, so with 7 parts at
-                                // 3 per unit only 2 units are priced.
-                                currInvoiceAmoount = Math.Round(curdscPriceNoVat * (intQty / partsperUnit), 2, MidpointRounding.AwayFromZero);
+                                // The parts are priced as a fraction of a unit, as in the edit
+                                // loop, so 7 parts at 3 per unit count as 2 1/3 units.
+                                currInvoiceAmoount = Math.Round(curdscPriceNoVat * intQty / partsperUnit, 2, MidpointRounding.AwayFromZero);
                             }
 
                             // The reversed amount is converted the same way as in the edit

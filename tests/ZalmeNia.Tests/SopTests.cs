@@ -558,6 +558,38 @@ namespace ZalmeNia.Tests
             Assert.Equal(new[] { 1m, 99m, 99m }, lowered.ItemArray.Select(Convert.ToDecimal).ToArray());
         }
 
+        [Theory]
+        [InlineData("TSM", 80)]
+        [InlineData("TSD", 20)]
+        public void ForeignCurrencyInvoiceEdit_SavedUnchanged_KeepsTheCustomersTurnoverAndBalance(string currency, int turnover)
+        {
+            // Invoiced 4 at 10.00 (48.00 with VAT) at a rate of 2: currency TSM converts the
+            // turnover by multiplying (80.00), TSD by dividing (20.00).
+            string customer = "TSC" + currency.Substring(2);
+            AddCustomerAndProduct(customer, "TSP" + currency.Substring(2));
+            Company.Execute("insert into tblCurrencyMaster (strCurCode, StrCurDesc, strCurSymbl, curLastUprate, curRateForAgeing, curCustomFCRate, strConvMethod) values (@Code, 'Edited', 'E', 2, 2, 2, @Method)",
+                new SqlParameter("@Code", currency), new SqlParameter("@Method", currency.Substring(2)));
+            Company.Execute("update tblCustomerMaster set strCurCode = @Code where strCustCode = @Customer", new SqlParameter("@Code", currency), new SqlParameter("@Customer", customer));
+            List<string> shown = new List<string>();
+            string docNo = EnterDocument("Invoice", "INV", 5, customer, null, "TSP" + currency.Substring(2), "4", shown, form => Company.Field<TextEdit>(form, "txtExchRate").Text = "2.00000");
+            string totals = "select s.curTurnOver, s.curFCTurnOver, c.curCustBal from tblCustomerSummary s join tblCustomerMaster c on c.strCustCode = s.strCustCode where s.strCustCode = '" + customer + "'";
+            decimal[] entered = Company.Query(Company.Conn, totals).Rows[0].ItemArray.Select(Convert.ToDecimal).ToArray();
+            // Opened from the invoice list, Edit, and Save with nothing changed.
+            DataTable list = new DataTable();
+            list.Columns.Add("Doc No");
+            list.Rows.Add(docNo);
+            using (DomesticInvoiceAdding form = new DomesticInvoiceAdding(true) { curLayoutCode = 5, dtDocumentList = list, originalDocCode = docNo })
+            {
+                shown.AddRange(Company.AnsweringDialogs(() => form.Show()));
+                shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty)));
+                shown.AddRange(Company.AnsweringDialogs(() => ClosingPrintDialogs(shown, () => Company.Call(form, "btnSave_Click", form, EventArgs.Empty))));
+            }
+
+            Assert.DoesNotContain(shown, text => text.Contains("error"));
+            Assert.Equal(new[] { turnover, 40m, 48m }, entered);
+            Assert.Equal(entered, Company.Query(Company.Conn, totals).Rows[0].ItemArray.Select(Convert.ToDecimal).ToArray());
+        }
+
         [Fact]
         public void InvoiceUpdate_KeepingNoLine_DeletesEveryStoredLine()
         {

@@ -574,6 +574,9 @@ namespace ZalmeNia.Tests
             string docNo = EnterDocument("Invoice", "INV", 5, customer, null, "TSP" + currency.Substring(2), "4", shown, form => Company.Field<TextEdit>(form, "txtExchRate").Text = "2.00000");
             string totals = "select s.curTurnOver, s.curFCTurnOver, c.curCustBal from tblCustomerSummary s join tblCustomerMaster c on c.strCustCode = s.strCustCode where s.strCustCode = '" + customer + "'";
             decimal[] entered = Company.Query(Company.Conn, totals).Rows[0].ItemArray.Select(Convert.ToDecimal).ToArray();
+            // The sales, VAT and control accounts' summaries, which the edit reverses and posts again.
+            string accounts = "select strNlAccCode, sum(curYTDDr) - sum(curYTDCr) from tblAccountSummary where strNlAccCode in ('4000', '2200', '1100') group by strNlAccCode order by strNlAccCode";
+            string[] posted = Company.Query(Company.Conn, accounts).Rows.Cast<DataRow>().Select(row => row[0] + " " + Convert.ToDecimal(row[1]).ToString("0.00")).ToArray();
             // Opened from the invoice list, Edit, and Save with nothing changed.
             DataTable list = new DataTable();
             list.Columns.Add("Doc No");
@@ -588,6 +591,7 @@ namespace ZalmeNia.Tests
             Assert.DoesNotContain(shown, text => text.Contains("error"));
             Assert.Equal(new[] { turnover, 40m, 48m }, entered);
             Assert.Equal(entered, Company.Query(Company.Conn, totals).Rows[0].ItemArray.Select(Convert.ToDecimal).ToArray());
+            Assert.Equal(posted, Company.Query(Company.Conn, accounts).Rows.Cast<DataRow>().Select(row => row[0] + " " + Convert.ToDecimal(row[1]).ToString("0.00")).ToArray());
         }
 
         [Fact]

@@ -575,7 +575,8 @@ namespace ZalmeNia.Tests
             string totals = "select s.curTurnOver, s.curFCTurnOver, c.curCustBal from tblCustomerSummary s join tblCustomerMaster c on c.strCustCode = s.strCustCode where s.strCustCode = '" + customer + "'";
             decimal[] entered = Company.Query(Company.Conn, totals).Rows[0].ItemArray.Select(Convert.ToDecimal).ToArray();
             // The sales, VAT and control accounts' summaries, which the edit reverses and posts again.
-            string accounts = "select strNlAccCode, sum(curYTDDr) - sum(curYTDCr) from tblAccountSummary where strNlAccCode in ('4000', '2200', '1100') group by strNlAccCode order by strNlAccCode";
+            string accounts = "select 'A' + strNlAccCode, sum(curYTDDr) - sum(curYTDCr) from tblAccountSummary where strNlAccCode in ('4000', '2200', '1100') group by strNlAccCode"
+                + " union all select 'P' + strNlAccCode, sum(curDr) - sum(curCr) from tblPeriodSummary where strNlAccCode in ('4000', '2200', '1100') group by strNlAccCode order by 1";
             string[] posted = Company.Query(Company.Conn, accounts).Rows.Cast<DataRow>().Select(row => row[0] + " " + Convert.ToDecimal(row[1]).ToString("0.00")).ToArray();
             // Opened from the invoice list, Edit, and Save with nothing changed.
             DataTable list = new DataTable();

@@ -930,7 +930,7 @@ namespace ZalmeNia.Presentation_Layar
             dt.AcceptChanges();
             dsOption = objNLAccountList.getNLSettings();
 
-            varname1 = "Select strNLAccCode,strNLAccName,strGroupcode,strCurCode,curStatBalance from tblAccountMaster where fIsMirrorAcc <> NULL OR fIsMirrorAcc <> 1 " +
+            varname1 = "Select strNLAccCode,strNLAccName,strGroupcode,strCurCode,curStatBalance from tblAccountMaster where (fIsMirrorAcc IS NULL OR fIsMirrorAcc <> 1) " +
                        "and strNLAccCode = @AccCode ";
 
             DataSet dsNLAccountMaster = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, varname1, new SqlParameter("@AccCode", (object)Account ?? string.Empty));

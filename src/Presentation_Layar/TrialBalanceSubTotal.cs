@@ -152,11 +152,11 @@ namespace ZalmeNia.Presentation_Layar
                 // listed by a group. This includes the group on screen.
                 if (dt.Rows.Count > 0)
                 {
-                    strSql = "Select strNLAccCode,strNLAccCode+'    '+strNLAccName as Code  from tblAccountMaster where fIsMirrorAcc <> NULL OR fIsMirrorAcc <> 1 and strNLAccCode not in (" + strValue + ")  ORDER by strNLAccCode ";
+                    strSql = "Select strNLAccCode,strNLAccCode+'    '+strNLAccName as Code  from tblAccountMaster where (fIsMirrorAcc IS NULL OR fIsMirrorAcc <> 1) and strNLAccCode not in (" + strValue + ")  ORDER by strNLAccCode ";
                 }
                 else
                 {
-                    strSql = "Select strNLAccCode,strNLAccCode+'    '+strNLAccName as Code  from tblAccountMaster where fIsMirrorAcc <> NULL OR fIsMirrorAcc <> 1  ORDER by strNLAccCode ";
+                    strSql = "Select strNLAccCode,strNLAccCode+'    '+strNLAccName as Code  from tblAccountMaster where (fIsMirrorAcc IS NULL OR fIsMirrorAcc <> 1)  ORDER by strNLAccCode ";
                 }
                 DataTable dt2 = objUtils.getTable(strSql);
                 UpdateRemainingList(dt2);
@@ -263,7 +263,7 @@ namespace ZalmeNia.Presentation_Layar
             {
                 // Loads every account that passes the mirror filter, including those used by other
                 // groups. The available list then gets an empty copy of the same columns.
-                string strSql = "Select strNLAccCode,strNLAccCode+'    '+strNLAccName as Code  from tblAccountMaster where fIsMirrorAcc <> NULL OR fIsMirrorAcc <> 1  ORDER by strNLAccCode ";
+                string strSql = "Select strNLAccCode,strNLAccCode+'    '+strNLAccName as Code  from tblAccountMaster where (fIsMirrorAcc IS NULL OR fIsMirrorAcc <> 1)  ORDER by strNLAccCode ";
                 DataTable dtNew = objUtils.getTable(strSql);
                 UpdateSelectedList(dtNew);
                 listBoxRemaining.Items.Clear();
@@ -317,7 +317,7 @@ namespace ZalmeNia.Presentation_Layar
             {
                 // Every account returns to the available list. The selected list gets an empty
                 // table with the same columns, so later moves and saves still find one.
-                string strSql = "Select strNLAccCode,strNLAccCode+'    '+strNLAccName as Code  from tblAccountMaster where fIsMirrorAcc <> NULL OR fIsMirrorAcc <> 1  ORDER by strNLAccCode ";
+                string strSql = "Select strNLAccCode,strNLAccCode+'    '+strNLAccName as Code  from tblAccountMaster where (fIsMirrorAcc IS NULL OR fIsMirrorAcc <> 1)  ORDER by strNLAccCode ";
                 DataTable dtLeft = objUtils.getTable(strSql);
                 UpdateRemainingList(dtLeft);
                 listBoxSelected.Items.Clear();

@@ -339,10 +339,6 @@ namespace ZalmeNia.Presentation_Layar
                     {
                         int YearMarkPoint = Convert.ToInt32(DateTime.Now.Year.ToString().Substring(2));
                         string strLast2Ch = objTxtBox.Text.Substring(objTxtBox.Text.IndexOf("/") + 1);
-                        if (strLast2Ch.Substring(0, 1) == "0")
-                        {
-                            strLast2Ch = "1" + strLast2Ch.Substring(1);
-                        }
                         if (objTxtBox.Text.Substring(objTxtBox.Text.IndexOf("/") + 1).Length == 2 && Convert.ToInt32(objTxtBox.Text.Substring(objTxtBox.Text.IndexOf("/") + 1)) > (YearMarkPoint + 12))
                         {
                             objTxtBox.Text = objTxtBox.Text.Substring(0, objTxtBox.Text.IndexOf("/") + 1) + "19" + strLast2Ch;

@@ -1367,10 +1367,6 @@ namespace ZalmeNia.Presentation_Layar
                     // Last two digits of the current year, such as 25.
                     int currentYr = Convert.ToInt32(System.DateTime.Now.Year.ToString().Substring(2));
                     string txtYr = txtJournalTo.Text.Substring(txtJournalTo.Text.IndexOf("/") + 1);
-                    if (txtYr.Substring(0, 1) == "0")
-                    {
-                        txtYr = "1" + txtYr.Substring(1);
-                    }
                     if (txtJournalTo.Text.Substring(txtJournalTo.Text.IndexOf("/") + 1).Length == 2 && Convert.ToInt32(txtJournalTo.Text.Substring(txtJournalTo.Text.IndexOf("/") + 1)) > (currentYr + 12))
                     {
                         txtJournalTo.Text = txtJournalTo.Text.Substring(0, txtJournalTo.Text.IndexOf("/") + 1) + "19" + txtYr;
@@ -1397,10 +1393,6 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     int currentYr = Convert.ToInt32(System.DateTime.Now.Year.ToString().Substring(2));
                     string txtYr = txtJournalFrom.Text.Substring(txtJournalFrom.Text.IndexOf("/") + 1);
-                    if (txtYr.Substring(0, 1) == "0")
-                    {
-                        txtYr = "1" + txtYr.Substring(1);
-                    }
                     if (txtJournalFrom.Text.Substring(txtJournalFrom.Text.IndexOf("/") + 1).Length == 2 && Convert.ToInt32(txtJournalFrom.Text.Substring(txtJournalFrom.Text.IndexOf("/") + 1)) > (currentYr + 12))
                     {
                         txtJournalFrom.Text = txtJournalFrom.Text.Substring(0, txtJournalFrom.Text.IndexOf("/") + 1) + "19" + txtYr;

@@ -295,10 +295,6 @@ namespace ZalmeNia.Presentation_Layar
                     crntYear = Convert.ToInt32(DateTime.Now.Year.ToString().Substring(2));
 
                     string tempString = txtPeriod.Text.Substring(txtPeriod.Text.IndexOf("/") + 1);
-                    if (tempString.Substring(0, 1) == "0")
-                    {
-                        tempString = "1" + tempString.Substring(1);
-                    }
                     // The two-digit year is widened using the last two digits of the clock year
                     // plus 12 as the cut-off. With a clock year ending in 24, "37" gets the 19
                     // prefix and "36" gets the 20 prefix.

@@ -470,10 +470,6 @@ namespace ZalmeNia.Presentation_Layar
                     // current two-digit year of 24: "40" becomes 1940 and "30" becomes 2030.
                     int crntYear = Convert.ToInt32(System.DateTime.Now.Year.ToString().Substring(2));//set crntyear to current system year
                     string strYear = txtPeriod.Text.Substring(txtPeriod.Text.IndexOf("/") + 1);  //split the text in pl
-                    if (strYear.Substring(0, 1) == "0")                                      //to get firt ccharacterer of perod
-                    {
-                        strYear = "1" + strYear.Substring(1);                                    //concatenate 1 to period
-                    }
 
 
                     //a one line if cond.

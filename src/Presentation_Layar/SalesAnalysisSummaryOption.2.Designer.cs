@@ -79,10 +79,6 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     int year = Convert.ToInt32(DateTime.Now.Year.ToString().Substring(2));
                     string strBuildYear = txtSummaryPeriodFrom.Text.Substring(txtSummaryPeriodFrom.Text.IndexOf("/") + 1);
-                    if (strBuildYear.Substring(0, 1) == "0")
-                    {
-                        strBuildYear = "1" + strBuildYear.Substring(1);
-                    }
                     if (txtSummaryPeriodFrom.Text.Substring(txtSummaryPeriodFrom.Text.IndexOf("/") + 1).Length == 2 && Convert.ToInt32(txtSummaryPeriodFrom.Text.Substring(txtSummaryPeriodFrom.Text.IndexOf("/") + 1)) > year + 12)
                         txtSummaryPeriodFrom.Text = txtSummaryPeriodFrom.Text.Substring(0, txtSummaryPeriodFrom.Text.IndexOf("/") + 1) + "19" + strBuildYear;
                     else
@@ -103,10 +99,6 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     int year = Convert.ToInt32(DateTime.Now.Year.ToString().Substring(2));
                     string strBuildYear = txtSummaryPeriodTo.Text.Substring(txtSummaryPeriodTo.Text.IndexOf("/") + 1);
-                    if (strBuildYear.Substring(0, 1) == "0")
-                    {
-                        strBuildYear = "1" + strBuildYear.Substring(1);
-                    }
                     if (txtSummaryPeriodTo.Text.Substring(txtSummaryPeriodTo.Text.IndexOf("/") + 1).Length == 2 && Convert.ToInt32(txtSummaryPeriodTo.Text.Substring(txtSummaryPeriodTo.Text.IndexOf("/") + 1)) > year + 12)
                         txtSummaryPeriodTo.Text = txtSummaryPeriodTo.Text.Substring(0, txtSummaryPeriodTo.Text.IndexOf("/") + 1) + "19" + strBuildYear;
                     else

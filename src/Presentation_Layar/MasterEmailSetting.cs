@@ -191,14 +191,13 @@ namespace ZalmeNia.Presentation_Layar
 
         /// <summary>
         /// A non-empty address that fails the pattern cancels the focus change. An empty address
-        /// passes here and is rejected on save. The pattern has only lowercase letters and the
-        /// Regex has no IgnoreCase option, so an address with capitals is refused.
+        /// passes here and is rejected on save. Letters match in either case.
         /// </summary>
         private void txtReplyAddress_Validating(Object sender, CancelEventArgs e)
         {
             try
             {
-                var regex = new Regex(@"\A(?:[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?)\Z");
+                var regex = new Regex(@"\A(?:[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?)\Z", RegexOptions.IgnoreCase);
 
                 if (txtReplyAddress.Text.Length > 0)
                 {

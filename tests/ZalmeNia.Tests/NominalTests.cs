@@ -973,6 +973,28 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void TrialBalanceSubTotal_OffersAnAccountWhoseMirrorFlagIsEmpty()
+        {
+            GlobalVeriables.ModuleType = "NL";
+            GlobalVeriables.UserID = "SYSTEM";
+            Company.Execute("insert into tblAccountMaster (strNlAccCode, strNlAccName, strGroupCode, strCurCode, fIsMirrorAcc, strMAccCode) values ('X12NOFLAG', 'No mirror flag', '', 'GBP', NULL, '')");
+            try
+            {
+                using (TrialBalanceSubTotal form = new TrialBalanceSubTotal())
+                {
+                    Company.AnsweringDialogs(() => form.Show());
+                    Company.AnsweringDialogs(() => Company.Call(form, "btnAdd_Click", form, EventArgs.Empty));
+                    DataTable offered = (DataTable)Company.Field<ListBoxControl>(form, "listBoxRemaining").DataSource;
+                    Assert.Contains("X12NOFLAG", offered.AsEnumerable().Select(row => row["strNLAccCode"].ToString().Trim()));
+                }
+            }
+            finally
+            {
+                Company.Execute("delete from tblAccountMaster where strNlAccCode = 'X12NOFLAG'");
+            }
+        }
+
+        [Fact]
         public void Financials_KeepsTheFilterAndColumnWidthTheUserLeftWhenRefilteredAndReopened()
         {
             GlobalVeriables.ModuleType = "FN";

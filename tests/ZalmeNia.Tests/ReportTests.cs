@@ -221,6 +221,25 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void EmailSettings_TakeAReplyAddressWrittenWithCapitals()
+        {
+            GlobalVeriables.UserID = "SYSTEM";
+            GlobalVeriables.CompanyId = 1;
+            using (MasterEmailSetting form = new MasterEmailSetting())
+            {
+                System.ComponentModel.CancelEventArgs leaving = new System.ComponentModel.CancelEventArgs();
+                List<string> shown = Company.AnsweringDialogs(() =>
+                {
+                    form.Show();
+                    Company.Field<TextEdit>(form, "txtReplyAddress").Text = "X12Accounts@Example.co.uk";
+                    Company.Call(form, "txtReplyAddress_Validating", form, leaving);
+                });
+                Assert.False(leaving.Cancel);
+                Assert.DoesNotContain(shown, text => text.Contains("Invalid email address."));
+            }
+        }
+
+        [Fact]
         public void PurchaseAnalysisByQty_TotalsTheInvoicedQuantitiesPerProduct()
         {
             SavePurchaseInvoice("RTPIN001", "RTBOLT", 5);

@@ -605,7 +605,7 @@ namespace ZalmeNia.Presentation_Layar
                                                 }
                                                 objSOPProperty.MoveQty = (QtyMain * iParts) + QtyPart;
                                                 objSOPProperty.MoveQty = objSOPProperty.MoveQty * -1;
-                                                objSOPProperty.TransValue = Math.Round(Convert.ToDecimal((QtyMain * objSOPProperty.UnitPrice) + (QtyPart * objSOPProperty.UnitPrice / iParts)), 2, MidpointRounding.AwayFromZero);
+                                                objSOPProperty.TransValue = Math.Round(Convert.ToDecimal((QtyMain * objSOPProperty.UnitPrice) + (iParts != 0 ? QtyPart * objSOPProperty.UnitPrice / iParts : 0)), 2, MidpointRounding.AwayFromZero);
                                                 objSOPProperty.TransValue = objSOPProperty.TransValue * -1;
                                                 objSOPProperty.PendingQty = objSOPProperty.MoveQty;
 
@@ -645,7 +645,7 @@ namespace ZalmeNia.Presentation_Layar
                                                         // CostOfGoods positive. Example: a cost of 10 per
                                                         // main unit and MoveQty -27 at 12 parts per unit
                                                         // gives 10 × 27 / 12 = 22.50.
-                                                        objSOPProperty.CostOfGoods = Math.Round(((curCostPrice * objSOPProperty.MoveQty)) * -1 / iParts, 2, MidpointRounding.AwayFromZero);
+                                                        objSOPProperty.CostOfGoods = Math.Round((iParts != 0 ? ((curCostPrice * objSOPProperty.MoveQty)) * -1 / iParts : 0), 2, MidpointRounding.AwayFromZero);
                                                     }
                                                     else
                                                     {
@@ -663,7 +663,7 @@ namespace ZalmeNia.Presentation_Layar
                                         else
                                         {
                                             objSOPProperty.MoveQty = (QtyMain * iParts) + QtyPart;
-                                            objSOPProperty.TransValue = Math.Round(Convert.ToDecimal((QtyMain * objSOPProperty.UnitPrice) + (QtyPart * objSOPProperty.UnitPrice / iParts)), 2, MidpointRounding.AwayFromZero);
+                                            objSOPProperty.TransValue = Math.Round(Convert.ToDecimal((QtyMain * objSOPProperty.UnitPrice) + (iParts != 0 ? QtyPart * objSOPProperty.UnitPrice / iParts : 0)), 2, MidpointRounding.AwayFromZero);
                                             objSOPProperty.PendingQty = objSOPProperty.MoveQty;
 
                                             // Return-to-store inward lines get no allocation.

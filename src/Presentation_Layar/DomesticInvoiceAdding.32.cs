@@ -234,9 +234,9 @@ namespace ZalmeNia.Presentation_Layar
                         if (payMonth != "" && payMonth == "End of Month")
                         {
                             // Due date is day PayDays of the following month. For example, invoice
-                            // 10 Mar with PayDays 15 goes to 10 Apr, moves back 10 days to 31 Mar,
+                            // 10 Mar with PayDays 15 goes to 1 Apr, moves back 1 day to 31 Mar,
                             // then forward 15 days, giving 15 Apr.
-                            dateEditPaymentDueOn.Text = effectiveDate.AddMonths(1).AddDays(-effectiveDate.Day + Convert.ToDouble(txtPaymentDays.Text)).ToShortDateString();
+                            dateEditPaymentDueOn.Text = effectiveDate.AddDays(1 - effectiveDate.Day).AddMonths(1).AddDays(-1 + Convert.ToDouble(txtPaymentDays.Text)).ToShortDateString();
                         }
                         else if (payMonth != "" && payMonth == "Date of Invoice")
                         {

@@ -553,9 +553,9 @@ namespace ZalmeNia.Presentation_Layar
                     // the nearest whole number, ties to even.
                     if (totalQty >= Convert.ToInt32(ds_SpecialP.Tables[0].Rows[0]["curMinQty"]))
                     {
-                        // The special price applies when the expiry date is blank or on or before
+                        // The special price applies when the expiry date is blank or on or after
                         // today.
-                        if (ds_SpecialP.Tables[0].Rows[0]["datExpiryDate"].ToString() == "" || ds_SpecialP.Tables[0].Rows[0]["datExpiryDate"].ToString() == null || Convert.ToDateTime(ds_SpecialP.Tables[0].Rows[0]["datExpiryDate"]) <= DateTime.Now.Date)
+                        if (ds_SpecialP.Tables[0].Rows[0]["datExpiryDate"].ToString() == "" || ds_SpecialP.Tables[0].Rows[0]["datExpiryDate"].ToString() == null || Convert.ToDateTime(ds_SpecialP.Tables[0].Rows[0]["datExpiryDate"]) >= DateTime.Now.Date)
                         {
                             XtraMessageBox.Show("Special price applied for this document entry.");
                             this.txtDiscount.Text = Math.Round(0.00M, roundingValue, MidpointRounding.AwayFromZero).ToString();
@@ -595,7 +595,7 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     if (totalQty >= Convert.ToInt32(ds_SpecialP.Tables[0].Rows[0]["curMinQty"]))
                     {
-                        if (ds_SpecialP.Tables[0].Rows[0]["datExpiryDate"].ToString() == "" || ds_SpecialP.Tables[0].Rows[0]["datExpiryDate"].ToString() == null || Convert.ToDateTime(ds_SpecialP.Tables[0].Rows[0]["datExpiryDate"]) <= DateTime.Now.Date)
+                        if (ds_SpecialP.Tables[0].Rows[0]["datExpiryDate"].ToString() == "" || ds_SpecialP.Tables[0].Rows[0]["datExpiryDate"].ToString() == null || Convert.ToDateTime(ds_SpecialP.Tables[0].Rows[0]["datExpiryDate"]) >= DateTime.Now.Date)
                         {
                             this.txtDiscUPrice.Text = Math.Round(Convert.ToDecimal(ds_SpecialP.Tables[0].Rows[0]["curSplCustPrice"]), roundingValue, MidpointRounding.AwayFromZero).ToString();
                         }

@@ -188,7 +188,7 @@ namespace ZalmeNia.Presentation_Layar
                                     }                                    
                                     else if (DocumentFileName == "TEXT")
                                     {
-                                        FastReport.Export.Html.HTMLExport si = new FastReport.Export.Html.HTMLExport();
+                                        FastReport.Export.Text.TextExport si = new FastReport.Export.Text.TextExport();
                                         strExtension = ".txt";
                                         report.Export(si, Application.StartupPath + "\\" + strFolder + ".txt");
                                     }

@@ -457,9 +457,9 @@ namespace ZalmeNia.Presentation_Layar
                 }
                 else if (emailAttachFormat == "HTML" || emailAttachFormat == "TEXT")
                 {
-                    FastReport.Export.Html.HTMLExport htmlExport = new FastReport.Export.Html.HTMLExport();
+                    FastReport.Export.ExportBase export = emailAttachFormat == "HTML" ? (FastReport.Export.ExportBase)new FastReport.Export.Html.HTMLExport() : new FastReport.Export.Text.TextExport();
                     fileextention = emailAttachFormat == "HTML" ? ".html" : ".txt";
-                    report.Export(htmlExport, Application.StartupPath + @"\" + fileName + fileextention);
+                    report.Export(export, Application.StartupPath + @"\" + fileName + fileextention);
                 }
                 else
                 {

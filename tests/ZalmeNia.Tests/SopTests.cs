@@ -312,6 +312,38 @@ namespace ZalmeNia.Tests
             Assert.Equal(documents, SalesPurchaseTests.Value("select count(*) from tblHeaderTran"));
         }
         [Fact]
+        public void InvoiceEntry_CustomerOnEndOfMonthTerms_IsDueThatManyDaysAfterTheMonthEnd()
+        {
+            AddCustomerAndProduct("X11C1", "X11P1");
+            Company.Execute("update tblCustomerMaster set PayDays = 10, PayMonths = 'End of Month' where strCustCode = 'X11C1'");
+            GlobalVeriables.ModuleType = "IN";
+            GlobalVeriables.FormName = "Invoice";
+            GlobalVeriables.curDocType = "INV";
+            GlobalVeriables.UserID = "SYSTEM";
+            DataTable list = new DataTable();
+            list.Columns.Add("Doc No");
+            List<string> shown = new List<string>();
+            string due;
+            using (DomesticInvoiceAdding form = new DomesticInvoiceAdding { curLayoutCode = 5, dtDocumentList = list })
+            {
+                shown.AddRange(Company.AnsweringDialogs(() => form.Show()));
+                // Dated on the 31st of a month followed by a shorter one.
+                Company.Field<DateEdit>(form, "dateEditDate").Text = new DateTime(2026, 1, 31).ToShortDateString();
+                TextEdit txtInvoiceAcc = Company.Field<TextEdit>(form, "txtInvoiceAcc");
+                shown.AddRange(Company.AnsweringDialogs(() =>
+                {
+                    txtInvoiceAcc.Text = "X11C1";
+                    Company.Call(form, "txtInvoiceAcc_Leave", txtInvoiceAcc, EventArgs.Empty);
+                }));
+                due = Company.Field<DateEdit>(form, "dateEditPaymentDueOn").Text;
+            }
+
+            Assert.DoesNotContain(shown, text => text.StartsWith("An error"));
+            // 31 January ends its month, so ten days on is 10 February.
+            Assert.Equal(new DateTime(2026, 2, 10).ToShortDateString(), due);
+        }
+
+        [Fact]
         public void DocumentNumber_TypedWithAnotherPrefix_IsRefusedAndKeptAsTyped()
         {
             GlobalVeriables.ModuleType = "IN";

@@ -465,6 +465,20 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void InvoiceLine_UnitPriceTypedForACustomerWithAValidSpecialPrice_IsSavedAtTheSpecialPrice()
+        {
+            AddCustomerAndProduct("X11C2", "X11P2");
+            // 4.50 instead of the sale price 10.00 from one unit on, valid for another month.
+            Company.Execute("insert into tblSplCustPriceMaster (strCustCode, strDorrevikCode, curSplCustPrice, curMinQty, datExpiryDate, fIsSupplier) values ('X11C2', 'X11P2', 4.5, 1, @Expiry, 0)", new SqlParameter("@Expiry", DateTime.Today.AddMonths(1)));
+            List<string> shown = new List<string>();
+
+            string docNo = EnterDocument("Invoice", "INV", 5, "X11C2", null, "X11P2", "3", shown, price: "10");
+
+            Assert.DoesNotContain(shown, text => text.Contains("error"));
+            Assert.Equal(4.5m, SalesPurchaseTests.Value("select curUnitPrice from tblDetailTran where strSopDocNo = @No", new SqlParameter("@No", docNo)));
+        }
+
+        [Fact]
         public void ExtraDescription_EnteredWithF10_IsSavedWithTheLine()
         {
             AddCustomerAndProduct("TSC05", "TSP05");

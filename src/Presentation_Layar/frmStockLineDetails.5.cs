@@ -158,7 +158,7 @@ namespace ZalmeNia.Presentation_Layar
 
                 if (dsspPri.Tables[0].Rows.Count > 0 && totalQty >= Convert.ToInt32(dsspPri.Tables[0].Rows[0]["curMinQty"]))
                 {
-                    if ((dsspPri.Tables[0].Rows[0]["datExpiryDate"].ToString() != "" && dsspPri.Tables[0].Rows[0]["datExpiryDate"].ToString() != null) ? Convert.ToDateTime(dsspPri.Tables[0].Rows[0]["datExpiryDate"]) <= DateTime.Now.Date : true)
+                    if ((dsspPri.Tables[0].Rows[0]["datExpiryDate"].ToString() != "" && dsspPri.Tables[0].Rows[0]["datExpiryDate"].ToString() != null) ? Convert.ToDateTime(dsspPri.Tables[0].Rows[0]["datExpiryDate"]) >= DateTime.Now.Date : true)
                     {
                         // A qualifying special price sets the discount to zero and locks it. The
                         // return skips the price code and markup pricing below.

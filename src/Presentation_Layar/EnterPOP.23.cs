@@ -334,9 +334,9 @@ namespace ZalmeNia.Presentation_Layar
                         // When a unit has more than one part, Quantity holds units and parts
                         // separated by the product's unit separator. The parts count as a fraction
                         // of a unit: 2 units and 3 parts of 6 at rate 10 give 2 * 10 + 10 * 3 / 6
-                        // = 25.
+                        // = 25. A quantity without the separator is whole units.
                         noOfParts = Convert.ToInt32(ds.Tables[0].Rows[0]["lngPartsPerUnit"]);
-                        if (noOfParts > 1)
+                        if (noOfParts > 1 && grdvwPOP.GetRowCellValue(i, "Quantity").ToString().Contains(ds.Tables[0].Rows[0]["strUnitseperator"].ToString()))
                         {
                             qty = Convert.ToInt32(grdvwPOP.GetRowCellValue(i, "Quantity").ToString().Substring(0, grdvwPOP.GetRowCellValue(i, "Quantity").ToString().IndexOf(ds.Tables[0].Rows[0]["strUnitseperator"].ToString())));
                             pack = Convert.ToInt32(grdvwPOP.GetRowCellValue(i, "Quantity").ToString().Substring(grdvwPOP.GetRowCellValue(i, "Quantity").ToString().IndexOf(ds.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1));

@@ -304,11 +304,11 @@ namespace ZalmeNia.Presentation_Layar
                     // This expects the stock code to exist in tblStockMst. If it does not, the
                     // exception ends the loop, and this row and later rows keep their old values.
                     ConvNum = Convert.ToInt32(dsDorrevikInfo.Tables[0].Rows[0]["lngPartsPerUnit"]);
-                    if (ConvNum > 1)
+                    if (ConvNum > 1 && grdvwPOP.GetRowCellValue(length, "Quantity").ToString().Contains(dsDorrevikInfo.Tables[0].Rows[0]["strUnitseperator"].ToString()))
                     {
                         // For pack-based stock, the quantity text is read as whole units before
                         // strUnitseperator and parts after it. Mls is a count of parts, and each
-                        // part is 1/ConvNum of a unit.
+                        // part is 1/ConvNum of a unit. Text without the separator is whole units.
                         Lts = Convert.ToInt32(grdvwPOP.GetRowCellValue(length, "Quantity").ToString().Substring(0, grdvwPOP.GetRowCellValue(length, "Quantity").ToString().IndexOf(dsDorrevikInfo.Tables[0].Rows[0]["strUnitseperator"].ToString())));
                         Mls = Convert.ToInt32(grdvwPOP.GetRowCellValue(length, "Quantity").ToString().Substring(grdvwPOP.GetRowCellValue(length, "Quantity").ToString().IndexOf(dsDorrevikInfo.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1));
                     }

@@ -326,9 +326,10 @@ namespace ZalmeNia.Presentation_Layar
                                 {
                                     int qty = 0;
                                     // Only items with more than one part per unit use the split
-                                    // format. All other quantities must be plain integers, or
+                                    // format. All other quantities, and a multipack quantity
+                                    // without the separator, must be plain integers, or
                                     // Convert.ToInt32 throws and loading stops.
-                                    if (Convert.ToInt32(dr["lngPartsPerUnit"]) > 1) //Checking if the item is multipack
+                                    if (Convert.ToInt32(dr["lngPartsPerUnit"]) > 1 && dr["Quantity"].ToString().Contains(dr["strUnitseperator"].ToString())) //Checking if the item is multipack
                                     {
                                         #region "Multipack calculation"
 
@@ -337,10 +338,7 @@ namespace ZalmeNia.Presentation_Layar
                                         // strUnitseperator on the same row. For "2/3" with "/"
                                         // this gives 2 + 3 = 5. The sum is only used for the
                                         // greater-than-zero test below. The grid always receives
-                                        // the original Quantity text. If the separator is missing,
-                                        // IndexOf returns -1 and Substring throws. The outer catch
-                                        // then ends the load at that row, and rows already written
-                                        // stay on the grid.
+                                        // the original Quantity text.
                                         int eachUnitQty = Convert.ToInt32(dr["Quantity"].ToString().Substring(0, dr["Quantity"].ToString().IndexOf(dr["strUnitseperator"].ToString())));//string length extraction.
                                         int eachPartsQty = Convert.ToInt32(dr["Quantity"].ToString().Substring(dr["Quantity"].ToString().IndexOf(dr["strUnitseperator"].ToString()) + 1));//string length extraction.
                                         qty = eachUnitQty + eachPartsQty;

@@ -192,12 +192,11 @@ namespace ZalmeNia.Presentation_Layar
                         int BaseQty = 0;
                         if (!(IsPeriodicDoc))
                         {
-                            if (objPOP.PartsPerUnit > 1)
+                            if (objPOP.PartsPerUnit > 1 && drPOP["Quantity"].ToString().Contains(dsStock.Tables[0].Rows[0]["strUnitseperator"].ToString()))
                             {
                                 // Grid quantity text is "units<separator>parts". With separator
-                                // "-", "3-5" gives Quantity 3 and BaseQty 5. When PartsPerUnit > 1
-                                // the separator must be present, because IndexOf would return -1
-                                // and Substring would throw.
+                                // "-", "3-5" gives Quantity 3 and BaseQty 5. A quantity without
+                                // the separator is whole units.
                                 Quantity = Convert.ToInt32(drPOP["Quantity"].ToString().Substring(0, drPOP["Quantity"].ToString().IndexOf(dsStock.Tables[0].Rows[0]["strUnitseperator"].ToString())));
                                 BaseQty = Convert.ToInt32(drPOP["Quantity"].ToString().Substring(drPOP["Quantity"].ToString().IndexOf(dsStock.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1));
                             }

@@ -390,11 +390,12 @@ namespace ZalmeNia.Presentation_Layar
 
                         // A parts-per-unit above 1 means the quantity was typed as units, the
                         // stock item's unit separator, then parts. For example, with 12 parts per
-                        // unit, "5" separator "3" gives qty0 = 5 and qty1 = 3.
+                        // unit, "5" separator "3" gives qty0 = 5 and qty1 = 3. A quantity without
+                        // the separator is whole units.
                         partPerUnit = Convert.ToInt32(ds1.Tables[0].Rows[0]["lngPartsPerUnit"]);
                         if (IsPeriodicDoc == false)
                         {
-                            if (partPerUnit > 1)
+                            if (partPerUnit > 1 && dr["Quantity"].ToString().Contains(ds1.Tables[0].Rows[0]["strUnitseperator"].ToString()))
                             {
                                 qty0 = Convert.ToInt32(dr["Quantity"].ToString().Substring(0, dr["Quantity"].ToString().IndexOf(ds1.Tables[0].Rows[0]["strUnitseperator"].ToString())));
                                 qty1 = Convert.ToInt32(dr["Quantity"].ToString().Substring(dr["Quantity"].ToString().IndexOf(ds1.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1));

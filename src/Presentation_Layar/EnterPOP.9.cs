@@ -156,10 +156,10 @@ namespace ZalmeNia.Presentation_Layar
                             // parts in each form branch.
                             if (!IsPeriodicDoc)
                             {
-                                if (partsPerUnit > 1)
+                                if (partsPerUnit > 1 && dtrPODetail["Quantity"].ToString().Contains(dsDorrevikMst.Tables[0].Rows[0]["strUnitseperator"].ToString()))
                                 {
-                                    // When partsPerUnit > 1 the quantity text must contain the
-                                    // separator, or IndexOf returns -1 and Substring throws. Only
+                                    // When partsPerUnit > 1 the quantity text is split at the
+                                    // separator; without it the quantity is whole units. Only
                                     // one character after the separator position is skipped, so
                                     // the separator is treated as a single character.
                                     noOfUnits = Convert.ToInt32(dtrPODetail["Quantity"].ToString().Substring(0, dtrPODetail["Quantity"].ToString().IndexOf(dsDorrevikMst.Tables[0].Rows[0]["strUnitseperator"].ToString())));

@@ -244,13 +244,13 @@ namespace ZalmeNia.Presentation_Layar
                         // comes straight from Quantity times rate instead.
                         if (!IsPeriodicDoc)
                         {
-                            if (iPartPerUnit > 1)
+                            if (iPartPerUnit > 1 && dr["Quantity"].ToString().Contains(dsTableForInserting1.Tables[0].Rows[0]["strUnitseperator"].ToString()))
                             {
                                 // Quantity holds "units<separator>parts" when a unit has several
                                 // parts. Only the single character after the separator index is
-                                // skipped. A quantity without the separator makes IndexOf return
-                                // -1, and Substring then throws. With separator "." and 12 parts
-                                // per unit, "5.3" gives iQty 5 and iPartQty 3.
+                                // skipped. A quantity without the separator is whole units. With
+                                // separator "." and 12 parts per unit, "5.3" gives iQty 5 and
+                                // iPartQty 3.
                                 iQty = Convert.ToInt32(dr["Quantity"].ToString().Substring(0, dr["Quantity"].ToString().IndexOf(dsTableForInserting1.Tables[0].Rows[0]["strUnitseperator"].ToString())));
                                 iPartQty = Convert.ToInt32(dr["Quantity"].ToString().Substring(dr["Quantity"].ToString().IndexOf(dsTableForInserting1.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1));
                             }

@@ -354,10 +354,9 @@ namespace ZalmeNia.Presentation_Layar
                     pop.DelDueDate = Convert.ToDateTime(dateEditDeliveryDueOn.EditValue);
                     pop.WhCode = txtWareHouse.Text;
                     pop.DiscCategory = dsCust.Tables[0].Rows[0]["strDiscCateg"].ToString();
-                    // Both discount boxes must hold a number here, because Convert.ToDecimal
-                    // throws on blank text.
-                    pop.Discount = Convert.ToDecimal(txtDiscount.Text);
-                    pop.CustSetlDiscount = Convert.ToDecimal(txtSetlDisc.Text);
+                    // A blank discount box counts as 0.
+                    pop.Discount = txtDiscount.Text != "" ? Convert.ToDecimal(txtDiscount.Text) : decimal.Zero;
+                    pop.CustSetlDiscount = txtSetlDisc.Text != "" ? Convert.ToDecimal(txtSetlDisc.Text) : decimal.Zero;
                     pop.OrderPriority = 1;
                     pop.PriceCode = "C";
                     pop.UdSLAnalCode = txtDepartment.Text;

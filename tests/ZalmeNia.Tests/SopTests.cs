@@ -750,6 +750,69 @@ namespace ZalmeNia.Tests
             Assert.Equal(63m, SalesPurchaseTests.Value("select curDocQty from tblPOPDetailTran where strSopDocNo = @DocNo and strDorrevikCode = 'TSPP8'", new SqlParameter("@DocNo", docNo)));
         }
 
+        [Fact]
+        public void PurchaseOrderEntry_TheQuickEntryList_LoadsAWholeUnitQuantityOfAProductSoldInParts()
+        {
+            AddCustomerAndProduct("X9C1", "X9PP1");
+            Company.Execute("update tblStockMst set lngPartsPerUnit = 12, strUnitSeperator = '.' where strDorrevikCode = 'X9PP1'");
+            List<string> shown = new List<string>();
+            // An earlier order puts the product on the supplier's quick-entry list.
+            EnterPurchaseOrderInTheGrid("X9PS1", "X9PP1", "1.00", shown);
+            DataTable list = new DataTable();
+            list.Columns.Add("Doc No");
+            string docNo;
+            bool opened;
+            Company.Execute("update tblPOPDocMaster set fIsTableEntryMode = 1 where strLayoutCode = '3'");
+            try
+            {
+                using (EnterPOP form = new EnterPOP { curLayoutCode = 3, dtDocumentList = list })
+                {
+                    shown.AddRange(Company.AnsweringDialogs(() => form.Show()));
+                    docNo = Company.Field<TextEdit>(form, "txtDocumentNo").Text;
+                    TextEdit txtDeliveryAcc = Company.Field<TextEdit>(form, "txtDeliveryAcc");
+                    shown.AddRange(Company.AnsweringDialogs(() =>
+                    {
+                        txtDeliveryAcc.Text = "X9PS1";
+                        Company.Call(form, "txtDeliveryAcc_Validating", txtDeliveryAcc, new CancelEventArgs());
+                    }));
+                    opened = false;
+                    // 5 whole units typed with a leading zero, which the list keeps as "5", then Add.
+                    using (Timer timer = new Timer { Interval = 300 })
+                    {
+                        timer.Tick += (sender, e) =>
+                        {
+                            frmSmartEntry smartEntry = Application.OpenForms.OfType<frmSmartEntry>().FirstOrDefault(f => f.Visible);
+                            if (smartEntry == null || opened)
+                                return;
+                            opened = true;
+                            GridView entry = Company.Field<GridView>(smartEntry, "grdvwSmartEntry");
+                            for (int row = 0; row < entry.DataRowCount; row++)
+                            {
+                                if (entry.GetRowCellValue(row, "Product").ToString().Trim() != "X9PP1")
+                                    continue;
+                                entry.FocusedRowHandle = row;
+                                entry.FocusedColumn = entry.Columns["Quantity"];
+                                entry.SetRowCellValue(row, "Quantity", "05");
+                            }
+                            Company.Call(smartEntry, "btnAdd_Click", smartEntry, EventArgs.Empty);
+                        };
+                        timer.Start();
+                        shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "btnSmartEntry_Click", form, EventArgs.Empty)));
+                    }
+                    shown.AddRange(Company.AnsweringDialogs(() => ClosingPrintDialogs(shown, () => Company.Call(form, "btnSave_Click", form, EventArgs.Empty))));
+                }
+            }
+            finally
+            {
+                Company.Execute("update tblPOPDocMaster set fIsTableEntryMode = 0 where strLayoutCode = '3'");
+            }
+
+            Assert.True(opened);
+            Assert.DoesNotContain(shown, text => text.StartsWith("An error"));
+            // 5 units at 12 parts per unit.
+            Assert.Equal(60m, SalesPurchaseTests.Value("select curDocQty from tblPOPDetailTran where strSopDocNo = @DocNo and strDorrevikCode = 'X9PP1'", new SqlParameter("@DocNo", docNo)));
+        }
+
         /// <summary>
         /// Enters and saves a purchase order for a new supplier with the layout in table entry mode,
         /// as a user types a line straight into the grid: the product, then, where given, the

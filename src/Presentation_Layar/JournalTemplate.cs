@@ -1008,18 +1008,22 @@ namespace ZalmeNia.Presentation_Layar
                 int rowHandle = grdvwJournal.FocusedRowHandle;
                 string colName = grdvwJournal.FocusedColumn.ToString().Trim();
 
-                if (grdvwJournal.FocusedColumn.Name == strDebit || grdvwJournal.FocusedColumn.Name == strCredit)
+                if (grdvwJournal.FocusedColumn.FieldName == strDebit || grdvwJournal.FocusedColumn.FieldName == strCredit)
                 {
 
                     // Debit and credit accept only digits, one decimal point and at most two
-                    // decimals. Control keys always pass.
+                    // decimals. Control keys always pass. The key replaces the selected text at
+                    // the caret; with no editor open it starts a new amount.
+                    TextEdit amountEditor = grdvwJournal.ActiveEditor as TextEdit;
+                    string amountText = amountEditor != null ? amountEditor.Text.Remove(amountEditor.SelectionStart, amountEditor.SelectionLength) : "";
+                    int caret = amountEditor != null ? amountEditor.SelectionStart : 0;
                     if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && (e.KeyChar != '.'))
                     {
                         e.Handled = true;
                     }
 
                     // only allow one decimal point
-                    if ((e.KeyChar == '.') && ((sender as GridControl).Text.IndexOf('.') > -1))
+                    if ((e.KeyChar == '.') && (amountText.IndexOf('.') > -1))
                     {
                         e.Handled = true;
                     }
@@ -1029,8 +1033,7 @@ namespace ZalmeNia.Presentation_Layar
 
                     if (!char.IsControl(e.KeyChar))
                     {
-                        GridControl item = (GridControl)sender;
-                        if ((item.Text.IndexOf('.') > -1) && ((item.Text.Substring(item.Text.IndexOf('.')).Length) >= 3))
+                        if ((amountText.IndexOf('.') > -1) && caret > amountText.IndexOf('.') && ((amountText.Substring(amountText.IndexOf('.')).Length) >= 3))
                             e.Handled = true;
 
                     }

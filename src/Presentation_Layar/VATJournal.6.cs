@@ -158,10 +158,14 @@ namespace ZalmeNia.Presentation_Layar
                 intRow = grdvwJournal.FocusedRowHandle;
                 string stColCap;
                 stColCap = grdvwJournal.FocusedColumn.ToString().Trim();
-                if (grdvwJournal.FocusedColumn.Name == strDebit || grdvwJournal.FocusedColumn.Name == strCredit || grdvwJournal.FocusedColumn.Name == strDrVAT || grdvwJournal.FocusedColumn.Name == strCrVAT)
+                if (grdvwJournal.FocusedColumn.FieldName == strDebit || grdvwJournal.FocusedColumn.FieldName == strCredit || grdvwJournal.FocusedColumn.FieldName == strDrVAT || grdvwJournal.FocusedColumn.FieldName == strCrVAT)
                 {
                     // Only digits, the decimal point and control keys reach amount cells. Letters,
-                    // signs and spaces are swallowed.
+                    // signs and spaces are swallowed. The key replaces the selected text at the
+                    // caret; with no editor open it starts a new amount.
+                    TextEdit amountEditor = grdvwJournal.ActiveEditor as TextEdit;
+                    string amountText = amountEditor != null ? amountEditor.Text.Remove(amountEditor.SelectionStart, amountEditor.SelectionLength) : "";
+                    int caret = amountEditor != null ? amountEditor.SelectionStart : 0;
                     if (!char.IsControl(e.KeyChar)
         && !char.IsDigit(e.KeyChar)
         && e.KeyChar != '.')
@@ -171,7 +175,7 @@ namespace ZalmeNia.Presentation_Layar
 
                     // only allow one decimal point
                     if (e.KeyChar == '.'
-                        && (sender as GridControl).Text.IndexOf('.') > -1)
+                        && amountText.IndexOf('.') > -1)
                     {
                         e.Handled = true;
                     }
@@ -179,14 +183,13 @@ namespace ZalmeNia.Presentation_Layar
                     //allow only two decimal places
                     if (!char.IsControl(e.KeyChar))
                     {
-                        GridControl txt = (GridControl)sender;
-                        if (txt.Text.IndexOf('.') > -1)
+                        if (amountText.IndexOf('.') > -1 && caret > amountText.IndexOf('.'))
                         {
 
                             // Substring starts at the point, so "12.34" gives ".34" of length 3.
-                            // Once two decimals exist, every further non-control key is rejected.
-                            // Backspace and other control keys always pass.
-                            if (txt.Text.Substring(txt.Text.IndexOf('.')).Length >= 3)
+                            // Once two decimals exist, every further key after the point is
+                            // rejected. Backspace and other control keys always pass.
+                            if (amountText.Substring(amountText.IndexOf('.')).Length >= 3)
                             {
                                 e.Handled = true;
                             }

@@ -235,7 +235,7 @@ namespace ZalmeNia.Presentation_Layar
                                     // list is rejected with one of the two currency messages.
                                     if (txtCurrency.Text != "")
                                     {
-                                        SqlQuery = "Select strNLAccCode as Code, strNLAccName as Description from tblAccountMaster where strCurCode = (select strHostCurCode from tblNlOptions) OR strCurCode = @CurCode and fIsMirrorAcc = 0 ";
+                                        SqlQuery = "Select strNLAccCode as Code, strNLAccName as Description from tblAccountMaster where (strCurCode = (select strHostCurCode from tblNlOptions) OR strCurCode = @CurCode) and fIsMirrorAcc = 0 ";
                                     }
                                     else
                                     {

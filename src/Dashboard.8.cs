@@ -361,10 +361,15 @@ namespace ZalmeNia
 
 
                     // This runs on every call for a non-SYSTEM user, before the permissions query.
-                    // If it throws, the catch swallows it and none of the restrictions below are
-                    // applied.
+                    // A failure here is ignored, so the restrictions below are still applied.
                     string SnapShotQurY = "ALTER DATABASE [XT2000] SET ALLOW_SNAPSHOT_ISOLATION ON";
-                    objUtils.ExecuteQuery(SnapShotQurY);
+                    try
+                    {
+                        objUtils.ExecuteQuery(SnapShotQurY);
+                    }
+                    catch (Exception)
+                    {
+                    }
                     // The level id is concatenated without quotes, so it must be numeric text.
                     string getAccessQuery = "select strActionId,fIsPermitted from XT2000.dbo.tblLevels where intLevelId=" + QurY_GetstrIntLevelId;
                     // Each row is tested against every action id, and rows with other ids change

@@ -42,8 +42,7 @@ namespace ZalmeNia.Presentation_Layar
         }
 
         /// <summary>
-        /// Also wired to the grid's Click event, so every click on the grid re-queries and rebinds
-        /// the list.
+        /// Binds the list when the form loads.
         /// </summary>
         private void Sales_Load(object sender, EventArgs e)
         {

@@ -133,8 +133,7 @@ namespace ZalmeNia.Presentation_Layar
                 }
                 else if (format == "TEXT")
                 {
-                    // The TEXT option writes HTML output under a .txt name.
-                    HTMLExport text = new HTMLExport();
+                    FastReport.Export.Text.TextExport text = new FastReport.Export.Text.TextExport();
                     attachmentType = ".txt";
                     report.Export(text, Application.StartupPath + "\\" + attachmentName + ".txt");
                 }

@@ -75,7 +75,7 @@ namespace ZalmeNia.Presentation_Layar
                                     }
                                     else
                                     {
-                                        oldValue = oldrate * (oldQty / partsPerUnit);
+                                        oldValue = oldrate * oldQty / partsPerUnit;
                                     }
                                     if (drwold[0]["curVatAmount"].ToString().Trim() != "")
                                     {

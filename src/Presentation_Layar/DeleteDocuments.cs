@@ -1602,7 +1602,7 @@ namespace ZalmeNia.Presentation_Layar
                         bcl.NLAccCode = CheckMirrorAccount(tran, bcl.NLAccCode);
                     }
                     bcl.YTDCr = 0;
-                    bcl.YTDDr = -Math.Round((decTotalTranAmt - (((decTotalTranAmt) * decDiscPer) / 100)), 2, MidpointRounding.AwayFromZero);
+                    bcl.YTDDr = -(decTotalTranAmt - Math.Round((((decTotalTranAmt) * decDiscPer) / 100), 2, MidpointRounding.AwayFromZero));
 
                     if (isForeignCurrAcc)
                     {
@@ -1983,7 +1983,7 @@ namespace ZalmeNia.Presentation_Layar
                         bclDatePeriod.NlAccCode = CheckMirrorAccount(tran, bclDatePeriod.NlAccCode);
                     }
                     bclDatePeriod.CurCredit = 0;
-                    bclDatePeriod.CurDebit = -Math.Round((decTotalTranAmt - (((decTotalTranAmt) * decDiscPer) / 100)), 2, MidpointRounding.AwayFromZero);
+                    bclDatePeriod.CurDebit = -(decTotalTranAmt - Math.Round((((decTotalTranAmt) * decDiscPer) / 100), 2, MidpointRounding.AwayFromZero));
 
                     if (isForeignCurrAcc)
                     {

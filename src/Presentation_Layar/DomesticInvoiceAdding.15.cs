@@ -275,7 +275,7 @@ namespace ZalmeNia.Presentation_Layar
                         // posted positive, unlike the invoice and VAT amounts.
                         decimal setlDisc = Convert.ToDecimal(txtSetlDisc.Text);
                         decimal payAmount = Math.Round(Convert.ToDecimal(grdViewDomesticInvoice.GetRowCellValue(i, grdViewDomesticInvoice.Columns["Total Value"])), 2, MidpointRounding.AwayFromZero);
-                        vatProp.PaytSummAmount = Math.Round(payAmount - ((payAmount * setlDisc) / 100), 2, MidpointRounding.AwayFromZero);
+                        vatProp.PaytSummAmount = payAmount - Math.Round(((payAmount * setlDisc) / 100), 2, MidpointRounding.AwayFromZero);
                         vatProp.SetlDiscSummAmount = Math.Round(((payAmount * setlDisc) / 100), 2, MidpointRounding.AwayFromZero);
                     }
                     else if (GlobalVeriables.FormName == "Invoice")

@@ -155,7 +155,7 @@ namespace ZalmeNia.Presentation_Layar
                             oldTotalvalue = (oldtat * no) / 100;
                             no = Convert.ToDecimal(txtSetlDisc.Text);
                             decimal ntOt = Math.Round(Convert.ToDecimal(grdViewDomesticInvoice.GetRowCellValue(i, grdViewDomesticInvoice.Columns["Total Value"])), 2, MidpointRounding.AwayFromZero);
-                            newTotal = Math.Round(ntOt - ((ntOt * no) / 100), 2, MidpointRounding.AwayFromZero);
+                            newTotal = ntOt - Math.Round((ntOt * no) / 100, 2, MidpointRounding.AwayFromZero);
                             newrate = Math.Round((ntOt * no) / 100, 2, MidpointRounding.AwayFromZero);
 
                             if (isForeignCurrAcc)
@@ -253,7 +253,7 @@ namespace ZalmeNia.Presentation_Layar
                             VATSumm.VATSummAmount = Math.Round(Convert.ToDecimal(grdViewDomesticInvoice.GetRowCellValue(i, grdViewDomesticInvoice.Columns["VAT"])), 2, MidpointRounding.AwayFromZero);
                             decimal setPercen = Convert.ToDecimal(txtSetlDisc.Text);
                             decimal invAmt = Math.Round(Convert.ToDecimal(grdViewDomesticInvoice.GetRowCellValue(i, grdViewDomesticInvoice.Columns["Total Value"])), 2, MidpointRounding.AwayFromZero);
-                            VATSumm.PaytSummAmount = -(Math.Round(invAmt - ((invAmt * setPercen) / 100), 2, MidpointRounding.AwayFromZero));
+                            VATSumm.PaytSummAmount = -(invAmt - Math.Round((invAmt * setPercen) / 100, 2, MidpointRounding.AwayFromZero));
                             VATSumm.SetlDiscSummAmount = -(Math.Round((invAmt * setPercen) / 100, 2, MidpointRounding.AwayFromZero));
                         }
                         else if (DataAccess.GlobalVeriables.FormName == "Invoice")
@@ -320,7 +320,7 @@ namespace ZalmeNia.Presentation_Layar
                             VATSumm.VATSummAmount = -Math.Round(Convert.ToDecimal(dr["curVatAmount"]), 2, MidpointRounding.AwayFromZero);
                             decimal setPercen = Convert.ToDecimal(dsFillDocHeader.Tables[0].Rows[0]["sngCustSetlDiscount"]);
                             decimal invAmt = Math.Round(Convert.ToDecimal(dr["curTotalTranAmt"]), 2, MidpointRounding.AwayFromZero);
-                            VATSumm.PaytSummAmount = Math.Round(invAmt - ((invAmt * setPercen) / 100), 2, MidpointRounding.AwayFromZero);
+                            VATSumm.PaytSummAmount = invAmt - Math.Round((invAmt * setPercen) / 100, 2, MidpointRounding.AwayFromZero);
                             VATSumm.SetlDiscSummAmount = Math.Round((invAmt * setPercen) / 100, 2, MidpointRounding.AwayFromZero);
                         }
                         else if (DataAccess.GlobalVeriables.FormName == "Invoice")

@@ -510,6 +510,45 @@ namespace ZalmeNia.Tests
             Assert.Equal(100m, Convert.ToDecimal(stock["curFreeQty"]));
         }
 
+        [Fact]
+        public void DeleteDocuments_DeletingACashInvoiceWithAHalfCentSettlementDiscount_TakesOutTheBankAmountItsSavePosted()
+        {
+            // Zero-rated, so the gross is the price: 8.20 at 2.5 % is a discount of 0.205, booked
+            // as 0.21, which leaves 7.99 for the bank and for the control summary's payment.
+            SopTests.AddCustomerAndProduct("X13C01", "X13P01");
+            Company.Execute("update tblCustomerMaster set strVATCode = 'Z', curSetlDisc = 2.5 where strCustCode = 'X13C01'");
+            Company.Execute("update tblStockMst set strVatCode = 'Z', curUdSalePrice1 = 8.20 where strDorrevikCode = 'X13P01'");
+            string[] sums = { "select coalesce(sum(curDr), 0) from tblNlTran where strNlAccCode = '1200'", "select coalesce(sum(curYTDDr), 0) from tblAccountSummary where strNlAccCode = '1200'",
+                "select coalesce(sum(curDr), 0) from tblPeriodSummary where strNlAccCode = '1200'", "select coalesce(sum(curPaytSummAmount), 0) from tblControlAccSummary" };
+            decimal[] before = sums.Select(sql => SalesPurchaseTests.Value(sql)).ToArray();
+            List<string> shown = new List<string>();
+            string docNo = SopTests.EnterDocument("Cash Invoice", "CSN", 7, "X13C01", null, "X13P01", "1", shown, form =>
+            {
+                Company.Field<TextEdit>(form, "txtNLBankAccount").Text = "1200";
+                Company.Field<TextEdit>(form, "txtFolioNo").Text = "X13F01";
+            });
+            Assert.DoesNotContain(shown, text => text.Contains("error"));
+            Assert.Equal(new[] { 7.99m, 7.99m, 7.99m, -7.99m }, sums.Select(sql => SalesPurchaseTests.Value(sql)).Zip(before, (after, was) => after - was).ToArray());
+
+            // Delete Documents in the invoicing module, on this one cash sale, answering Yes.
+            GlobalVeriables.ModuleType = "IN";
+            GlobalVeriables.UserID = "SYSTEM";
+            bool opened = false;
+            Company.Answering("Yes", () => opened = Company.Opens<DeleteDocuments>(() => new DeleteDocuments().ShowDialog(), form =>
+            {
+                Company.Field<ComboBoxEdit>(form, "cmbDocType").SelectedItem = "Cash Sale";
+                Company.Field<TextEdit>(form, "txtFromDocNo").Text = docNo;
+                Company.Field<TextEdit>(form, "txtToDocNo").Text = docNo;
+                Company.Field<CheckEdit>(form, "chkStatusAll").Checked = true;
+                Company.Call(form, "btnOk_Click", null, EventArgs.Empty);
+            }));
+
+            Assert.True(opened);
+            Assert.Empty(Company.Query(Company.Conn, "select strSopDocNo from tblHeaderTran where strSopDocNo = @No", new SqlParameter("@No", docNo)).Rows);
+            // The bank takes the 7.99 out again in the journal and both summaries.
+            Assert.Equal(before.Take(3), sums.Take(3).Select(sql => SalesPurchaseTests.Value(sql)));
+        }
+
             /// <summary>A purchase order of DLSUP kept as periodic document docNo, with its periodic
         /// entry: frequency copies a month from first to final, generated of them, last on recent.</summary>
         private static void SavePeriodicPurchaseOrder(string docNo, int frequency, int generated, DateTime first, DateTime final, DateTime? recent)

@@ -74,10 +74,10 @@ namespace ZalmeNia.Presentation_Layar
                     {
                         string stockHeader = "select * from tblstockmst where strstkcode=@DorrevikCode";
                         DataSet dsStockHeader = SqlHelper.ExecuteDataset(trans, CommandType.Text, stockHeader, new SqlParameter("@DorrevikCode", drPODetls["Product"].ToString().Trim()));
-                        DataRow[] drSourceStock = dsSource.Tables[0].Select("lngRecSlNo= '" + Convert.ToInt32(drPODetls["curDocSrNo"]) + "' " + "AND strDorrevikCode='" + drPODetls["Product"].ToString().Trim() + "'");
+                        DataRow[] drSourceStock = dsSource.Tables[0].Select("lngRecSlNo= '" + Convert.ToInt32(drPODetls["sourceSlNo"]) + "' " + "AND strDorrevikCode='" + drPODetls["Product"].ToString().Trim() + "'");
 
                         // A line is written only when the product exists in the stock master and
-                        // the source document has a line with the same serial number and product.
+                        // the source document has the line it came from, with the same product.
                         if (dsStockHeader.Tables[0].Rows.Count > 0 && drSourceStock != null && drSourceStock.Length > 0)
                         {
                             objSopDetl.SourceDocRef = txtDocumentNo.Text;
@@ -150,7 +150,7 @@ namespace ZalmeNia.Presentation_Layar
                             int intSourceQty = 0;
                             if (dsSource.Tables[0].Rows.Count > 0)
                             {
-                                DataRow[] drSourceStockQty = dsSource.Tables[0].Select("lngRecSlNo= '" + Convert.ToInt32(drPODetls["curDocSrNo"]) + "' " + "AND strDorrevikCode='" + drPODetls["Product"].ToString().Trim() + "'");
+                                DataRow[] drSourceStockQty = dsSource.Tables[0].Select("lngRecSlNo= '" + Convert.ToInt32(drPODetls["sourceSlNo"]) + "' " + "AND strDorrevikCode='" + drPODetls["Product"].ToString().Trim() + "'");
                                 if (drSourceStockQty != null && drSourceStockQty.Length > 0)
                                 {
                                     intSourceQty = Convert.ToInt32(drSourceStockQty[0]["curDocQty"]);

@@ -301,6 +301,29 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void SalesOrder_SecondDeliveryOfALineLeftOutOfTheFirst_ReleasesThatLinesAllocation()
+        {
+            AddCustomerAndProduct("X14C1", "X14P1");
+            AddCustomerAndProduct("X14C2", "X14P2");
+            List<string> shown = new List<string>();
+            string order = EnterDocument("Sales Order", "ORD", 3, "X14C1", null, "X14P1", "5", shown, secondLine: new[] { "X14P2", "3" });
+            // The first delivery leaves the order's second line out (Delete Line, Yes).
+            EnterDocument("Despatch Note", "DES", 4, null, order, null, null, shown, form =>
+            {
+                Company.Field<GridView>(form, "grdViewDomesticInvoice").FocusedRowHandle = 1;
+                shown.AddRange(Company.Answering("Yes", () => Company.Call(form, "btnDeleteLine_Click", form, EventArgs.Empty)));
+            });
+            // The second delivery takes only that line, as its own first line.
+            string delivery = EnterDocument("Despatch Note", "DES", 4, null, order, null, null, shown);
+
+            Assert.DoesNotContain(shown, text => text.Contains("error"));
+            Assert.Equal(0m, SalesPurchaseTests.Value("select sum(curPendingQty) from tblDetailTran where strSopDocNo = @No", new SqlParameter("@No", order)));
+            DataTable released = Company.Query(Company.Conn, "select d.strDorrevikCode, d.curMoveQty from tblDorrevikTranHd h join tblDorrevikTranDetl d on d.curMoveNo = h.curMoveNo where h.strMoveType = 'SAR' and d.fIsAllocation = 1 and d.strSourceDocRef = @No",
+                new SqlParameter("@No", delivery));
+            Assert.Equal(new[] { "X14P2 -3" }, released.Rows.Cast<DataRow>().Select(row => row[0].ToString().Trim() + " " + Convert.ToDecimal(row[1]).ToString("0")).ToArray());
+        }
+
+        [Fact]
         public void Save_WithoutAnInvoiceAccount_IsRefusedAndStoresNothing()
         {
             decimal documents = SalesPurchaseTests.Value("select count(*) from tblHeaderTran");

@@ -86,8 +86,8 @@ namespace ZalmeNia.Presentation_Layar
                 }
                 else
                 {
-                    System.Text.RegularExpressions.Regex chechMail = new System.Text.RegularExpressions.Regex(@"\A(?:[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?)\Z");
-                    if (strEmailId2.Text.Length > 0 && !(chechMail.IsMatch(strEmailId2.Text)))
+                    System.Text.RegularExpressions.Regex chechMail = new System.Text.RegularExpressions.Regex(@"\A(?:[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?)\Z", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                    if (strEmailId2.Text.Length > 0 && !(chechMail.IsMatch(strEmailId2.Text.Trim())))
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show("Invalid email address.", GlobalVeriables.CompanyName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
                         strEmailId2.SelectAll();
@@ -137,8 +137,8 @@ namespace ZalmeNia.Presentation_Layar
                 }
                 else
                 {
-                    System.Text.RegularExpressions.Regex chechMail = new System.Text.RegularExpressions.Regex(@"\A(?:[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?)\Z");
-                    if (strEmailId3.Text.Length > 0 && !(chechMail.IsMatch(strEmailId3.Text)))
+                    System.Text.RegularExpressions.Regex chechMail = new System.Text.RegularExpressions.Regex(@"\A(?:[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?)\Z", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                    if (strEmailId3.Text.Length > 0 && !(chechMail.IsMatch(strEmailId3.Text.Trim())))
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show("Invalid email address.", GlobalVeriables.CompanyName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
                         strEmailId3.SelectAll();
@@ -187,8 +187,8 @@ namespace ZalmeNia.Presentation_Layar
                 }
                 else
                 {
-                    System.Text.RegularExpressions.Regex chechMail = new System.Text.RegularExpressions.Regex(@"\A(?:[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?)\Z");
-                    if (strEmailId4.Text.Length > 0 && !(chechMail.IsMatch(strEmailId4.Text)))
+                    System.Text.RegularExpressions.Regex chechMail = new System.Text.RegularExpressions.Regex(@"\A(?:[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?)\Z", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                    if (strEmailId4.Text.Length > 0 && !(chechMail.IsMatch(strEmailId4.Text.Trim())))
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show("Invalid email address.", GlobalVeriables.CompanyName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
                         strEmailId4.SelectAll();
@@ -239,8 +239,8 @@ namespace ZalmeNia.Presentation_Layar
                 }
                 else
                 {
-                    System.Text.RegularExpressions.Regex chechMail = new System.Text.RegularExpressions.Regex(@"\A(?:[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?)\Z");
-                    if (strEmailId5.Text.Length > 0 && !(chechMail.IsMatch(strEmailId5.Text)))
+                    System.Text.RegularExpressions.Regex chechMail = new System.Text.RegularExpressions.Regex(@"\A(?:[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?)\Z", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                    if (strEmailId5.Text.Length > 0 && !(chechMail.IsMatch(strEmailId5.Text.Trim())))
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show("Invalid email address.", GlobalVeriables.CompanyName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
                         strEmailId5.SelectAll();
@@ -289,8 +289,8 @@ namespace ZalmeNia.Presentation_Layar
                 }
                 else
                 {
-                    System.Text.RegularExpressions.Regex chechMail = new System.Text.RegularExpressions.Regex(@"\A(?:[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?)\Z");
-                    if (strEmailId6.Text.Length > 0 && !(chechMail.IsMatch(strEmailId6.Text)))
+                    System.Text.RegularExpressions.Regex chechMail = new System.Text.RegularExpressions.Regex(@"\A(?:[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?)\Z", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                    if (strEmailId6.Text.Length > 0 && !(chechMail.IsMatch(strEmailId6.Text.Trim())))
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show("Invalid email address.", GlobalVeriables.CompanyName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
                         strEmailId6.SelectAll();
@@ -344,8 +344,8 @@ namespace ZalmeNia.Presentation_Layar
                 }
                 else
                 {
-                    System.Text.RegularExpressions.Regex chechMail = new System.Text.RegularExpressions.Regex(@"\A(?:[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?)\Z");
-                    if (strEmailId7.Text.Length > 0 && !(chechMail.IsMatch(strEmailId7.Text)))
+                    System.Text.RegularExpressions.Regex chechMail = new System.Text.RegularExpressions.Regex(@"\A(?:[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?)\Z", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                    if (strEmailId7.Text.Length > 0 && !(chechMail.IsMatch(strEmailId7.Text.Trim())))
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show("Invalid email address.", GlobalVeriables.CompanyName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
                         strEmailId7.SelectAll();
@@ -396,8 +396,8 @@ namespace ZalmeNia.Presentation_Layar
                 }
                 else
                 {
-                    System.Text.RegularExpressions.Regex chechMail = new System.Text.RegularExpressions.Regex(@"\A(?:[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?)\Z");
-                    if (strEmailId8.Text.Length > 0 && !(chechMail.IsMatch(strEmailId8.Text)))
+                    System.Text.RegularExpressions.Regex chechMail = new System.Text.RegularExpressions.Regex(@"\A(?:[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?)\Z", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                    if (strEmailId8.Text.Length > 0 && !(chechMail.IsMatch(strEmailId8.Text.Trim())))
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show("Invalid email address.", GlobalVeriables.CompanyName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
                         strEmailId8.SelectAll();

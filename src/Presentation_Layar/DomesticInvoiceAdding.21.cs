@@ -186,7 +186,7 @@ namespace ZalmeNia.Presentation_Layar
                 adjournal.FCCredit = 0;
                 adjournal.FCVatAmount = 0;
                 adjournal.CurrencyCode = this.txtCurrency.Text;
-                adjournal.ExchangeRate = Convert.ToDecimal(this.txtExchRate.Text);
+                adjournal.ExchangeRate = exchRate;
                 adjournal.SpareField = 0;
                 adjournal.SpareText = string.Empty;
                 adjournal.UserId = GlobalVeriables.UserID;
@@ -829,7 +829,7 @@ namespace ZalmeNia.Presentation_Layar
                                 // When curInvoiceAmt is blank, the old amount is rebuilt from the
                                 // old discounted price and the old quantity over parts per unit.
                                 // Parts per unit defaults to 1 if the stock field is blank.
-                                invAmount = Math.Round(Convert.ToDecimal(discRate * (oldQty / NoOfParters)), 2, MidpointRounding.AwayFromZero);
+                                invAmount = Math.Round(Convert.ToDecimal(discRate * oldQty / NoOfParters), 2, MidpointRounding.AwayFromZero);
                             }
                             // dVatAmount carries the old VAT total. It is subtracted from each
                             // foreign line's VatAmount before the second conversion.
@@ -983,11 +983,11 @@ namespace ZalmeNia.Presentation_Layar
                             adjournal.Folio = this.txtDocumentNo.Text.Substring(3);
                             adjournal.NlAccCode = OldItem["strNLAccountCode"].ToString();
                             adjournal.AnalCode = OldItem["strNLAnalCode"].ToString();
-                            string selectOldRow = "select lngJrnlSlNo from tblNLtran where strNlAccCode = @NlAccCode and strAnalCode = @AnalCode";
+                            string selectOldRow = "select lngJrnlSlNo from tblNLtran where curNlJrnlNo = @NlJrnlNo and strNlAccCode = @NlAccCode and strAnalCode = @AnalCode";
                             // If no tblNLtran row matches, ExecuteScalar returns null and
                             // Convert.ToInt32 turns it into 0, so the reversal is posted with
                             // sub-journal number 0. Only the first matching row's number is used.
-                            int oldJournalSlNo = Convert.ToInt32(SqlHelper.ExecuteScalar(trans, CommandType.Text, selectOldRow, new SqlParameter("@NlAccCode", Convert.ToString(OldItem["strNLAccountCode"])), new SqlParameter("@AnalCode", Convert.ToString(OldItem["strNLAnalCode"]))));
+                            int oldJournalSlNo = Convert.ToInt32(SqlHelper.ExecuteScalar(trans, CommandType.Text, selectOldRow, new SqlParameter("@NlJrnlNo", adjournal.NlJrnlNo), new SqlParameter("@NlAccCode", Convert.ToString(OldItem["strNLAccountCode"])), new SqlParameter("@AnalCode", Convert.ToString(OldItem["strNLAnalCode"]))));
                             adjournal.NlSubJrnlNo = oldJournalSlNo;
                             if (GlobalVeriables.FormName == "Invoice" || GlobalVeriables.FormName == "Cash Invoice")
                             {
@@ -1099,7 +1099,7 @@ namespace ZalmeNia.Presentation_Layar
                     // payment discount give 200.00 - 10.00 - 3.00 = 187.00. The discount line
                     // below debits 13.00 and the customer line credits 200.00, so the payment
                     // journal balances.
-                    adjournal.CurDebit = Math.Round((grossTatalValue - ((grossTatalValue * setDisPer) / 100) - payDisPer), 2, MidpointRounding.AwayFromZero);
+                    adjournal.CurDebit = grossTatalValue - Math.Round(((grossTatalValue * setDisPer) / 100 + payDisPer), 2, MidpointRounding.AwayFromZero);
                     if (isForeignCurrAcc)
                     {
                         adjournal.FIsForex = 1;
@@ -1486,9 +1486,9 @@ namespace ZalmeNia.Presentation_Layar
                     }
                     else
                     {
+                        adjournal.NlSubJrnlNo = JrnlEntry.NlSubJrnlNoIncreament(adjournal.NlJrnlNo, trans);
                         if (isUpdateDocument)
                         {
-                            adjournal.NlSubJrnlNo = JrnlEntry.NlSubJrnlNoIncreament(adjournal.NlJrnlNo, trans);
                             DataRow[] drc = null;
                             if (OldNlAccEntryMirror.Rows.Count > 0)
                             {

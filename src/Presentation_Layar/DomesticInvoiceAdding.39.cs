@@ -424,7 +424,7 @@ namespace ZalmeNia.Presentation_Layar
                             int qty = 0;
                             int pQty = 0;
                             int partsPerUnit = Convert.ToInt32(dsRate.Tables[0].Rows[0]["lngPartsPerUnit"]);
-                            if (partsPerUnit > 1)
+                            if (partsPerUnit > 1 && dr["Quantity"].ToString().IndexOf(dsRate.Tables[0].Rows[0]["strUnitseperator"].ToString()) >= 0)
                             {
                                 if (partsPerUnit >= 1 && partsPerUnit <= 10)
                                 {
@@ -445,9 +445,8 @@ namespace ZalmeNia.Presentation_Layar
                                 string cDivider = "1" + dsRate.Tables[0].Rows[0]["strUnitseperator"].ToString() + divider;
                                 // When partsPerUnit is above 1, Quantity must be
                                 // "units<separator>parts". With separator "." and "3.5", UnitQty
-                                // is 3 and ParQty is 5. A quantity without the separator makes
-                                // IndexOf return -1, Substring throws, and re-pricing stops at
-                                // this row.
+                                // is 3 and ParQty is 5. A quantity without the separator is
+                                // read as whole units below.
                                 int UnitQty = Convert.ToInt32(dr["Quantity"].ToString().Substring(0, dr["Quantity"].ToString().IndexOf(dsRate.Tables[0].Rows[0]["strUnitseperator"].ToString())));
                                 int ParQty = Convert.ToInt32(dr["Quantity"].ToString().Substring(dr["Quantity"].ToString().IndexOf(dsRate.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1));
 
@@ -579,16 +578,16 @@ namespace ZalmeNia.Presentation_Layar
                             // Line value before VAT is rate × units plus the parts share: rate 18,
                             // 3 units and 6 parts of 12 gives 54 + 9 = 63. VAT is that times the
                             // VAT rate, less the settlement share: 63 × 20% = 12.6, × (1 − 5%) =
-                            // 11.97, so the total is 74.97. A partsPerUnit of zero makes the
-                            // decimal division throw, which stops the loop.
-                            decimal vatValue = (((discRate * qty) + (discRate * pQty / partsPerUnit)) * (VatAmount / 100) - ((discRate * qty) + (discRate * pQty / partsPerUnit)) * (VatAmount / 100) * (setlDisc / 100));
-                            decimal totamt = vatValue + ((discRate * qty) + (discRate * pQty / partsPerUnit));
+                            // 11.97, so the total is 74.97. A partsPerUnit below 1 carries no
+                            // parts, so the parts share is divided by 1.
+                            decimal vatValue = (((discRate * qty) + (discRate * pQty / Math.Max(partsPerUnit, 1))) * (VatAmount / 100) - ((discRate * qty) + (discRate * pQty / Math.Max(partsPerUnit, 1))) * (VatAmount / 100) * (setlDisc / 100));
+                            decimal totamt = vatValue + ((discRate * qty) + (discRate * pQty / Math.Max(partsPerUnit, 1)));
                             decimal totaldisc = totamt - vatValue;
 
                             grdViewDomesticInvoice.SetRowCellValue(i, "Discounted Rate", discRate);
                             grdViewDomesticInvoice.SetRowCellValue(i, "VAT", Math.Round(vatValue, decimalPlaces).ToString());
                             grdViewDomesticInvoice.SetRowCellValue(i, "Total Value", Math.Round(totamt, decimalPlaces));
-                            grdViewDomesticInvoice.SetRowCellValue(i, "Total Value Exc VAT", Math.Round(totamt, decimalPlaces));
+                            grdViewDomesticInvoice.SetRowCellValue(i, "Total Value Exc VAT", Math.Round(totaldisc, decimalPlaces));
                         }
                     }
                 }

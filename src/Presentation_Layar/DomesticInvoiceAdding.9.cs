@@ -141,13 +141,13 @@ namespace ZalmeNia.Presentation_Layar
                             // used directly as a part count further down.
                             if (IsPeriodicDoc == false)
                             {
-                                if (nPartsPerUnit > 1)
+                                if (nPartsPerUnit > 1 && drv["Quantity"].ToString().IndexOf(dorrevikDS.Tables[0].Rows[0]["strUnitseperator"].ToString()) >= 0)
                                 {
                                     // Quantity is typed as units, separator, parts, and is stored
                                     // in parts. With 12 parts per unit and separator ".", "3.5"
                                     // gives 3 units and 5 parts, so 3 * 12 + 5 = 41. The separator
-                                    // is taken as one character and must be present; otherwise
-                                    // IndexOf returns -1 and Substring throws.
+                                    // is taken as one character; without it the text is whole
+                                    // units, read below.
                                     nUnits = Convert.ToInt32(drv["Quantity"].ToString().Substring(0, drv["Quantity"].ToString().IndexOf(dorrevikDS.Tables[0].Rows[0]["strUnitseperator"].ToString())));
                                     nParts = Convert.ToInt32(drv["Quantity"].ToString().Substring(drv["Quantity"].ToString().IndexOf(dorrevikDS.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1));
                                 }
@@ -222,7 +222,7 @@ namespace ZalmeNia.Presentation_Layar
                                             }
                                         }
 
-                                        foreach (DataRow r in dtToDorrevikMst.Select("lngRecSlNo= '" + Convert.ToInt32(drv["curDocSrNo"]) + "' AND strDorrevikCode='" + drv["Product"].ToString() + "'").ToList())
+                                        foreach (DataRow r in dtToDorrevikMst.Select("lngRecSlNo= '" + Convert.ToInt32(drv["curDocSrNo"]) + "' AND strDorrevikCode='" + drv["Product"].ToString().Trim() + "'").ToList())
                                             r.Delete();
 
                                         // Delete only marks a row, and AcceptChanges removes it
@@ -357,9 +357,9 @@ namespace ZalmeNia.Presentation_Layar
                                         {
                                             if (dsFillDocHeader.Tables[0].Rows[0]["strDocStatus"].ToString().Trim() == "C")
                                             {
-                                                // Here a saved status of "C" posts a positive
-                                                // quantity.
-                                                SOPProperty.MoveQty = ((nUnits * nPartsPerUnit) + nParts);
+                                                // Here a saved status of "C" posts the full
+                                                // outgoing quantity.
+                                                SOPProperty.MoveQty = -((nUnits * nPartsPerUnit) + nParts);
                                             }
                                         }
                                     }
@@ -413,12 +413,12 @@ namespace ZalmeNia.Presentation_Layar
                                             Int64 totalSOPProgress = 0;
                                             if (dsSource.Tables[0].Rows.Count > 0)
                                             {
-                                                DataRow[] drSOP = dsSource.Tables[0].Select("lngRecSlNo= '" + Convert.ToInt32(drv["curDocSrNo"]) + "' AND strDorrevikCode='" + drv["Product"].ToString().Trim() + "'");
+                                                DataRow[] drSOP = dsSource.Tables[0].Select("lngRecSlNo= '" + Convert.ToInt32(drv["sourceSlNo"]) + "' AND strDorrevikCode='" + drv["Product"].ToString().Trim() + "'");
                                                 if ((drSOP != null) && (drSOP.Length > 0))
                                                 {
                                                     int sopQty = Convert.ToInt32(drSOP[0]["curDocQty"]);
 
-                                                    totalSOPProgress = SOPProp.totalSOPQtyProgressed(drv["Product"].ToString().Trim(), Convert.ToInt32(drv["curDocSrNo"]), txtSourceDoc.Text, drSOP[0]["strDocType"].ToString(), txtDocumentNo.Text, trans);
+                                                    totalSOPProgress = SOPProp.totalSOPQtyProgressed(drv["Product"].ToString().Trim(), Convert.ToInt32(drv["sourceSlNo"]), txtSourceDoc.Text, drSOP[0]["strDocType"].ToString(), txtDocumentNo.Text, trans);
 
                                                 }
                                                 int dnQty = 0;

@@ -75,7 +75,7 @@ namespace ZalmeNia.Presentation_Layar
                                     }
                                     else
                                     {
-                                        oldValue = oldrate * (oldQty / partsPerUnit);
+                                        oldValue = oldrate * oldQty / partsPerUnit;
                                     }
                                     if (drwold[0]["curVatAmount"].ToString().Trim() != "")
                                     {
@@ -96,7 +96,7 @@ namespace ZalmeNia.Presentation_Layar
                         decimal qty = 0, resQty = 0;
                         int partsPerUnit1 = 1;
                         partsPerUnit1 = Convert.ToInt32(ds4.Tables[0].Rows[0]["lngPartsPerUnit"]);
-                        if (partsPerUnit1 > 1)
+                        if (partsPerUnit1 > 1 && Convert.ToString(grdViewDomesticInvoice.GetRowCellValue(i, grdViewDomesticInvoice.Columns["Quantity"])).IndexOf(ds4.Tables[0].Rows[0]["strUnitseperator"].ToString()) >= 0)
                         {
                             qty = Convert.ToDecimal(grdViewDomesticInvoice.GetRowCellValue(i, grdViewDomesticInvoice.Columns["Quantity"]).ToString().Substring(0, grdViewDomesticInvoice.GetRowCellValue(i, grdViewDomesticInvoice.Columns["Quantity"]).ToString().IndexOf(ds4.Tables[0].Rows[0]["strUnitseperator"].ToString())));
                             resQty = Convert.ToDecimal(grdViewDomesticInvoice.GetRowCellValue(i, grdViewDomesticInvoice.Columns["Quantity"]).ToString().Substring(grdViewDomesticInvoice.GetRowCellValue(i, grdViewDomesticInvoice.Columns["Quantity"]).ToString().IndexOf(ds4.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1));
@@ -155,7 +155,7 @@ namespace ZalmeNia.Presentation_Layar
                             oldTotalvalue = (oldtat * no) / 100;
                             no = Convert.ToDecimal(txtSetlDisc.Text);
                             decimal ntOt = Math.Round(Convert.ToDecimal(grdViewDomesticInvoice.GetRowCellValue(i, grdViewDomesticInvoice.Columns["Total Value"])), 2, MidpointRounding.AwayFromZero);
-                            newTotal = Math.Round(ntOt - ((ntOt * no) / 100), 2, MidpointRounding.AwayFromZero);
+                            newTotal = ntOt - Math.Round((ntOt * no) / 100, 2, MidpointRounding.AwayFromZero);
                             newrate = Math.Round((ntOt * no) / 100, 2, MidpointRounding.AwayFromZero);
 
                             if (isForeignCurrAcc)
@@ -230,7 +230,7 @@ namespace ZalmeNia.Presentation_Layar
                         decimal qty = 0, resQty = 0;
                         int partsPerUnit = 1;
                         partsPerUnit = Convert.ToInt32(ds3.Tables[0].Rows[0]["lngPartsPerUnit"]);
-                        if (partsPerUnit > 1)
+                        if (partsPerUnit > 1 && Convert.ToString(grdViewDomesticInvoice.GetRowCellValue(i, grdViewDomesticInvoice.Columns["Quantity"])).IndexOf(ds3.Tables[0].Rows[0]["strUnitseperator"].ToString()) >= 0)
                         {
                             qty = Convert.ToDecimal(grdViewDomesticInvoice.GetRowCellValue(i, grdViewDomesticInvoice.Columns["Quantity"]).ToString().Substring(0, grdViewDomesticInvoice.GetRowCellValue(i, grdViewDomesticInvoice.Columns["Quantity"]).ToString().IndexOf(ds3.Tables[0].Rows[0]["strUnitseperator"].ToString())));
                             resQty = Convert.ToDecimal(grdViewDomesticInvoice.GetRowCellValue(i, grdViewDomesticInvoice.Columns["Quantity"]).ToString().Substring(grdViewDomesticInvoice.GetRowCellValue(i, grdViewDomesticInvoice.Columns["Quantity"]).ToString().IndexOf(ds3.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1));
@@ -253,7 +253,7 @@ namespace ZalmeNia.Presentation_Layar
                             VATSumm.VATSummAmount = Math.Round(Convert.ToDecimal(grdViewDomesticInvoice.GetRowCellValue(i, grdViewDomesticInvoice.Columns["VAT"])), 2, MidpointRounding.AwayFromZero);
                             decimal setPercen = Convert.ToDecimal(txtSetlDisc.Text);
                             decimal invAmt = Math.Round(Convert.ToDecimal(grdViewDomesticInvoice.GetRowCellValue(i, grdViewDomesticInvoice.Columns["Total Value"])), 2, MidpointRounding.AwayFromZero);
-                            VATSumm.PaytSummAmount = -(Math.Round(invAmt - ((invAmt * setPercen) / 100), 2, MidpointRounding.AwayFromZero));
+                            VATSumm.PaytSummAmount = -(invAmt - Math.Round((invAmt * setPercen) / 100, 2, MidpointRounding.AwayFromZero));
                             VATSumm.SetlDiscSummAmount = -(Math.Round((invAmt * setPercen) / 100, 2, MidpointRounding.AwayFromZero));
                         }
                         else if (DataAccess.GlobalVeriables.FormName == "Invoice")
@@ -320,7 +320,7 @@ namespace ZalmeNia.Presentation_Layar
                             VATSumm.VATSummAmount = -Math.Round(Convert.ToDecimal(dr["curVatAmount"]), 2, MidpointRounding.AwayFromZero);
                             decimal setPercen = Convert.ToDecimal(dsFillDocHeader.Tables[0].Rows[0]["sngCustSetlDiscount"]);
                             decimal invAmt = Math.Round(Convert.ToDecimal(dr["curTotalTranAmt"]), 2, MidpointRounding.AwayFromZero);
-                            VATSumm.PaytSummAmount = Math.Round(invAmt - ((invAmt * setPercen) / 100), 2, MidpointRounding.AwayFromZero);
+                            VATSumm.PaytSummAmount = invAmt - Math.Round((invAmt * setPercen) / 100, 2, MidpointRounding.AwayFromZero);
                             VATSumm.SetlDiscSummAmount = Math.Round((invAmt * setPercen) / 100, 2, MidpointRounding.AwayFromZero);
                         }
                         else if (DataAccess.GlobalVeriables.FormName == "Invoice")
@@ -342,10 +342,20 @@ namespace ZalmeNia.Presentation_Layar
 
                         if (isForeignCurrAcc)
                         {
-                            VATSumm.InvSummAmount = VATSumm.InvSummAmount * curExhRate;
-                            VATSumm.VATSummAmount = VATSumm.VATSummAmount * curExhRate;
-                            VATSumm.PaytSummAmount = VATSumm.PaytSummAmount * curExhRate;
-                            VATSumm.SetlDiscSummAmount = VATSumm.SetlDiscSummAmount * curExhRate;
+                            if (isConvMethod)
+                            {
+                                VATSumm.InvSummAmount = VATSumm.InvSummAmount / curExhRate;
+                                VATSumm.VATSummAmount = VATSumm.VATSummAmount / curExhRate;
+                                VATSumm.PaytSummAmount = VATSumm.PaytSummAmount / curExhRate;
+                                VATSumm.SetlDiscSummAmount = VATSumm.SetlDiscSummAmount / curExhRate;
+                            }
+                            else
+                            {
+                                VATSumm.InvSummAmount = VATSumm.InvSummAmount * curExhRate;
+                                VATSumm.VATSummAmount = VATSumm.VATSummAmount * curExhRate;
+                                VATSumm.PaytSummAmount = VATSumm.PaytSummAmount * curExhRate;
+                                VATSumm.SetlDiscSummAmount = VATSumm.SetlDiscSummAmount * curExhRate;
+                            }
                         }
                         if (VATSumm.UpdateVAtSumm(tran) == 0)
                         {

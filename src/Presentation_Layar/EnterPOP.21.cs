@@ -177,8 +177,8 @@ namespace ZalmeNia.Presentation_Layar
                 addJournalEntries.FCVatAmount = 0.00M;
                 addJournalEntries.CurrencyCode = txtCurrency.Text;
                 // The stored rate is parsed from the text box again, not taken from exchangeRate,
-                // so it is neither rounded nor defaulted.
-                addJournalEntries.ExchangeRate = Convert.ToDecimal(txtExchRate.Text);
+                // so it is not rounded; a blank box is stored as 1.
+                addJournalEntries.ExchangeRate = txtExchRate.Text.Trim() != "" ? Convert.ToDecimal(txtExchRate.Text) : 1.0000000000M;
                 addJournalEntries.SpareField = 0.00M;
                 addJournalEntries.SpareText = string.Empty;
                 addJournalEntries.UserId = GlobalVeriables.UserID;
@@ -247,10 +247,10 @@ namespace ZalmeNia.Presentation_Layar
                             intPackQty = Convert.ToInt32(dr["Quantity"]);
                             intBaseQty = 0;
                         }
-                        else if (intpPartsPerUnit > 1)
+                        else if (intpPartsPerUnit > 1 && dr["Quantity"].ToString().Contains(dsStock.Tables[0].Rows[0]["strUnitseperator"].ToString()))
                         {
-                            // Multi-part quantities are text of the form packs, separator, parts,
-                            // and the separator must be present. For example, with separator "."
+                            // Multi-part quantities are text of the form packs, separator, parts;
+                            // a plain number is whole packs. For example, with separator "."
                             // and 12 parts per unit, "3.5" gives 3 packs and 5 parts. Periodic
                             // documents take the whole quantity as packs.
                             intPackQty = Convert.ToInt32(dr["Quantity"].ToString().Substring(0, (dr["Quantity"].ToString().IndexOf(dsStock.Tables[0].Rows[0]["strUnitseperator"].ToString()))));
@@ -824,6 +824,8 @@ namespace ZalmeNia.Presentation_Layar
                     //Updating cash bank for update document
 
 
+                    SetlDisc = Convert.ToDecimal(dsCustCont.Tables[0].Rows[0]["curSetlDisc"]);
+                    PayDisc = 0;
                     if (txtSetlDisc.Text != "")
                     {
                         SetlDisc = Convert.ToDecimal(txtSetlDisc.Text);

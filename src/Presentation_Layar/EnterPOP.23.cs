@@ -36,10 +36,11 @@ namespace ZalmeNia.Presentation_Layar
                         DateTime docDate = Convert.ToDateTime(dateEditDate.Text);
                         if (monthType == "End of Month")
                         {
-                            // Moves to the same day next month, steps back by the day of the
-                            // month, then adds the terms days. For 15 Jan with 30 days that is 15
-                            // Feb, back 15 days to 31 Jan, plus 30, giving 2 Mar.
-                            datPytDue.Text = docDate.AddMonths(1).AddDays(-docDate.Day + Convert.ToDouble(noOfDays)).ToShortDateString();
+                            // Moves to the first of the month, then to the first of next month,
+                            // steps back one day to the month end, then adds the terms days. For
+                            // 15 Jan with 30 days that is 1 Jan, 1 Feb, back to 31 Jan, plus 30,
+                            // giving 2 Mar.
+                            datPytDue.Text = docDate.AddDays(1 - docDate.Day).AddMonths(1).AddDays(-1 + Convert.ToDouble(noOfDays)).ToShortDateString();
                         }
                         else if (monthType == "Date of Invoice")
                         {
@@ -333,9 +334,9 @@ namespace ZalmeNia.Presentation_Layar
                         // When a unit has more than one part, Quantity holds units and parts
                         // separated by the product's unit separator. The parts count as a fraction
                         // of a unit: 2 units and 3 parts of 6 at rate 10 give 2 * 10 + 10 * 3 / 6
-                        // = 25.
+                        // = 25. A quantity without the separator is whole units.
                         noOfParts = Convert.ToInt32(ds.Tables[0].Rows[0]["lngPartsPerUnit"]);
-                        if (noOfParts > 1)
+                        if (noOfParts > 1 && grdvwPOP.GetRowCellValue(i, "Quantity").ToString().Contains(ds.Tables[0].Rows[0]["strUnitseperator"].ToString()))
                         {
                             qty = Convert.ToInt32(grdvwPOP.GetRowCellValue(i, "Quantity").ToString().Substring(0, grdvwPOP.GetRowCellValue(i, "Quantity").ToString().IndexOf(ds.Tables[0].Rows[0]["strUnitseperator"].ToString())));
                             pack = Convert.ToInt32(grdvwPOP.GetRowCellValue(i, "Quantity").ToString().Substring(grdvwPOP.GetRowCellValue(i, "Quantity").ToString().IndexOf(ds.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1));

@@ -913,10 +913,9 @@ namespace ZalmeNia.Presentation_Layar
                                                     }
                                                     else if (strGetFormat == "TEXT")
                                                     {
-                                                        // The .txt attachment holds HTMLExport output.
-                                                        HTMLExport html = new HTMLExport();
+                                                        FastReport.Export.Text.TextExport text = new FastReport.Export.Text.TextExport();
                                                         strAttachFileType = ".txt";
-                                                        report.Export(html, Application.StartupPath + "\\" + strFileName + ".txt");
+                                                        report.Export(text, Application.StartupPath + "\\" + strFileName + ".txt");
 
                                                     }
                                                     else if (strGetFormat == "RTF")
@@ -933,6 +932,7 @@ namespace ZalmeNia.Presentation_Layar
                                                     // the switch leaves the name empty, and the file is
                                                     // then named by its extension alone.
                                                     Attachment objFileIn = new Attachment(File.OpenRead(Application.StartupPath + "\\" + strFileName + strAttachFileType), Path.GetFileName(Application.StartupPath + "\\" + strFileName + strAttachFileType));
+                                                    objFileIn.Dispose();
 
                                                     SendMailDialogForm form = new SendMailDialogForm();
                                                     form.dsEmailServerDetl = dsEmailServerDetl;

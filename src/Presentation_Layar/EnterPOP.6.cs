@@ -238,16 +238,16 @@ namespace ZalmeNia.Presentation_Layar
                             }
                              
                             // In this call the unit and part counts are still 0; the nested
-                            // Quantity pass computed its own copies. The minimum-quantity test
-                            // here therefore passes only when curMinQty is 0 or less.
+                            // Quantity pass computed its own copies and tested the minimum
+                            // quantity, marking the row. The test here follows that mark.
                             DataSet dsSpecialPriceDetails = objstkProp.getSpecialPriceDetails(ProductCode, txtDeliveryAcc.Text);
                             if (dsSpecialPriceDetails.Tables[0].Rows.Count > 0)
                             {
-                                if (intUnitsQty + intPartsQty >= Convert.ToInt32(dsSpecialPriceDetails.Tables[0].Rows[0]["curMinQty"]))
+                                if (drCurRow["IsSpecialPrice"] != DBNull.Value && Convert.ToBoolean(drCurRow["IsSpecialPrice"]))
                                 {
                                     // A blank expiry date always passes. A set expiry date passes
-                                    // only when it is on or before today's date.
-                                    if ((dsSpecialPriceDetails.Tables[0].Rows[0]["datExpiryDate"].ToString() != "" && dsSpecialPriceDetails.Tables[0].Rows[0]["datExpiryDate"].ToString() != null) ? Convert.ToDateTime(dsSpecialPriceDetails.Tables[0].Rows[0]["datExpiryDate"]) <= DateTime.Now.Date : true)
+                                    // only when it is on or after today's date.
+                                    if ((dsSpecialPriceDetails.Tables[0].Rows[0]["datExpiryDate"].ToString() != "" && dsSpecialPriceDetails.Tables[0].Rows[0]["datExpiryDate"].ToString() != null) ? Convert.ToDateTime(dsSpecialPriceDetails.Tables[0].Rows[0]["datExpiryDate"]) >= DateTime.Now.Date : true)
                                     {
                                         grdvwPOP.SetRowCellValue(grdvwPOP.FocusedRowHandle, "IsSpecialPrice", true);
 
@@ -603,7 +603,6 @@ namespace ZalmeNia.Presentation_Layar
                         {
 
                             string EnteredQty = drCurRow["Quantity"].ToString();
-                            int MinLength = EnteredQty.Length;
                     
                             // The width of the parts field grows with parts-per-unit: up to 10 → 1
                             // digit, 11–100 → 2, 101–1000 → 3, 1001–10000 → 4. Above 10000 it
@@ -625,46 +624,43 @@ namespace ZalmeNia.Presentation_Layar
                                 zeros = "0000";
                             }
                             int zeroLength = zeros.Length;
-                            // When the separator is absent, IndexOf gives -1, so this is the
-                            // length of the whole entry. It is used only when the entry contains
-                            // the separator.
-                            int PartQtyLength = EnteredQty.Substring(EnteredQty.IndexOf(dsstockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1).Length;
                             fIsFirstLoad = true;
-                            // Each rule below writes from the text as entered, so when more than
-                            // one matches, the last write wins. With 12 parts per unit and "." as
-                            // separator: "" → "0.00", "5" → "5.00", "5." → "5.00".
+                            // Each rule below works on the text left by the one before, and the
+                            // result is written once. Leading zeros are stripped first unless the
+                            // zero sits directly before the separator: "007.5" → "7.5", "0.5" is
+                            // kept, "000" → "". Then, with 12 parts per unit and "." as separator:
+                            // "" → "0.00", "5" → "5.00", "5." → "5.00".
+                            if (EnteredQty.IndexOf('0') == 0 && EnteredQty.IndexOf(dsstockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString()) - EnteredQty.IndexOf('0') != 1)
+                            {
+                                EnteredQty = EnteredQty.TrimStart('0');
+                            }
                             if (EnteredQty == "")
                             {
-                                grdvwPOP.SetRowCellValue(grdvwPOP.FocusedRowHandle, "Quantity", "0" + dsstockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString() + zeros);
+                                EnteredQty = "0" + dsstockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString() + zeros;
                             }
                             else if (!EnteredQty.Contains(dsstockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString()))
                             {
-                                grdvwPOP.SetRowCellValue(grdvwPOP.FocusedRowHandle, "Quantity", drCurRow["Quantity"].ToString() + dsstockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString() + zeros);
+                                EnteredQty = EnteredQty + dsstockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString() + zeros;
                             }
                             else if (EnteredQty.IndexOf(dsstockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString()) == 0)
                             {
-                                grdvwPOP.SetRowCellValue(grdvwPOP.FocusedRowHandle, "Quantity", "0" + drCurRow["Quantity"].ToString());
+                                EnteredQty = "0" + EnteredQty;
                             }
-                            else if (MinLength - 1 == EnteredQty.IndexOf(dsstockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString()))
+                            else if (EnteredQty.Length - 1 == EnteredQty.IndexOf(dsstockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString()))
                             {
-                                grdvwPOP.SetRowCellValue(grdvwPOP.FocusedRowHandle, "Quantity", drCurRow["Quantity"].ToString() + zeros);
+                                EnteredQty = EnteredQty + zeros;
                             }
-                            // Leading zeros are stripped unless the zero sits directly before the
-                            // separator. "007.05" → "7.05" and "0.05" is kept. "000" → "0.00",
-                            // replacing the "000.00" written above.
-                            if (EnteredQty.IndexOf('0') == 0 && EnteredQty.IndexOf(dsstockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString()) - EnteredQty.IndexOf('0') != 1)
+                            // A short parts field is padded with zeros just after the separator.
+                            // With 12 parts per unit, "5.3" becomes "5.03", which is read as 5
+                            // units and 3 parts.
+                            int PartQtyLength = EnteredQty.Substring(EnteredQty.IndexOf(dsstockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1).Length;
+                            if (PartQtyLength < zeroLength)
                             {
-                                grdvwPOP.SetRowCellValue(grdvwPOP.FocusedRowHandle, "Quantity", (
-                                                         EnteredQty.TrimStart('0').Length > 0 ? EnteredQty.TrimStart('0')
-                                                      : "0" + dsstockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString() + zeros));
+                                EnteredQty = EnteredQty.Insert(EnteredQty.IndexOf(dsstockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1, new string('0', zeroLength - PartQtyLength));
                             }
-                            // A short parts field is padded on the right. With 12 parts per unit,
-                            // "5.3" becomes "5.30", which is read as 5 units and 30 parts.
-                            if (PartQtyLength < zeroLength && EnteredQty.Contains(dsstockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString()))
+                            if (EnteredQty != drCurRow["Quantity"].ToString())
                             {
-                                EnteredQty = EnteredQty.PadRight(MinLength - PartQtyLength + zeroLength, '0');
                                 grdvwPOP.SetRowCellValue(grdvwPOP.FocusedRowHandle, "Quantity", EnteredQty);
-
                             }
 
 
@@ -699,7 +695,7 @@ namespace ZalmeNia.Presentation_Layar
                         {
                                 // The threshold compares units plus parts as a raw count. For
                                 // example, 2 units and 6 parts counts as 8 against curMinQty.
-                                if (intUnitsQty + intPartsQty >= Convert.ToInt32(dsSpecialPriceDetails.Tables[0].Rows[0]["curMinQty"]) && ((dsSpecialPriceDetails.Tables[0].Rows[0]["datExpiryDate"].ToString() != "" && dsSpecialPriceDetails.Tables[0].Rows[0]["datExpiryDate"].ToString() != null) ? Convert.ToDateTime(dsSpecialPriceDetails.Tables[0].Rows[0]["datExpiryDate"]) <= DateTime.Now.Date : true))
+                                if (intUnitsQty + intPartsQty >= Convert.ToInt32(dsSpecialPriceDetails.Tables[0].Rows[0]["curMinQty"]) && ((dsSpecialPriceDetails.Tables[0].Rows[0]["datExpiryDate"].ToString() != "" && dsSpecialPriceDetails.Tables[0].Rows[0]["datExpiryDate"].ToString() != null) ? Convert.ToDateTime(dsSpecialPriceDetails.Tables[0].Rows[0]["datExpiryDate"]) >= DateTime.Now.Date : true))
                                 {
                                     grdvwPOP.SetRowCellValue(grdvwPOP.FocusedRowHandle, "IsSpecialPrice", true);
 
@@ -709,7 +705,7 @@ namespace ZalmeNia.Presentation_Layar
                                     // The current description is kept when lastQtyChanged also met
                                     // the special-price conditions; otherwise the
                                     // supplier-specific description replaces it when one exists.
-                                    if (lastQtyChanged >= Convert.ToInt32(dsSpecialPriceDetails.Tables[0].Rows[0]["curMinQty"]) && ((dsSpecialPriceDetails.Tables[0].Rows[0]["datExpiryDate"].ToString() != "" && dsSpecialPriceDetails.Tables[0].Rows[0]["datExpiryDate"].ToString() != null) ? Convert.ToDateTime(dsSpecialPriceDetails.Tables[0].Rows[0]["datExpiryDate"]) <= DateTime.Now.Date : true))
+                                    if (lastQtyChanged >= Convert.ToInt32(dsSpecialPriceDetails.Tables[0].Rows[0]["curMinQty"]) && ((dsSpecialPriceDetails.Tables[0].Rows[0]["datExpiryDate"].ToString() != "" && dsSpecialPriceDetails.Tables[0].Rows[0]["datExpiryDate"].ToString() != null) ? Convert.ToDateTime(dsSpecialPriceDetails.Tables[0].Rows[0]["datExpiryDate"]) >= DateTime.Now.Date : true))
                                     {
                                         strSpecialProductDesc = drCurRow["Description"].ToString();
                                     }
@@ -751,7 +747,7 @@ namespace ZalmeNia.Presentation_Layar
                                     grdvwPOP.SetRowCellValue(grdvwPOP.FocusedRowHandle, "Rate", curPrice.ToString());
                                     dsstockDetl = objstkProp.get_StockDetail(drCurRow["Product"].ToString().Trim());
                                     string strProductDesc = drCurRow["Description"].ToString();
-                                    if (lastQtyChanged >= Convert.ToInt32(dsSpecialPriceDetails.Tables[0].Rows[0]["curMinQty"]) && ((dsSpecialPriceDetails.Tables[0].Rows[0]["datExpiryDate"].ToString() != "" && dsSpecialPriceDetails.Tables[0].Rows[0]["datExpiryDate"].ToString() != null) ? Convert.ToDateTime(dsSpecialPriceDetails.Tables[0].Rows[0]["datExpiryDate"]) <= DateTime.Now.Date : true))
+                                    if (lastQtyChanged >= Convert.ToInt32(dsSpecialPriceDetails.Tables[0].Rows[0]["curMinQty"]) && ((dsSpecialPriceDetails.Tables[0].Rows[0]["datExpiryDate"].ToString() != "" && dsSpecialPriceDetails.Tables[0].Rows[0]["datExpiryDate"].ToString() != null) ? Convert.ToDateTime(dsSpecialPriceDetails.Tables[0].Rows[0]["datExpiryDate"]) >= DateTime.Now.Date : true))
                                     {
                                         strProductDesc = drCurRow["Description"].ToString();
                                     }
@@ -907,7 +903,7 @@ namespace ZalmeNia.Presentation_Layar
                     colValue.Summary.Add(DevExpress.Data.SummaryItemType.Sum, "Total value excl. VAT", "{0:N" + 2 + "}", CurrCulture);
                     colTotalValue.Summary.Add(DevExpress.Data.SummaryItemType.Sum, "Total Value", "{0:N" + 2 + "}", CurrCulture);
                     grdvwPOP.Columns["Weight"].Summary.Clear();
-                    grdvwPOP.Columns["Weight"].Summary.Add(DevExpress.Data.SummaryItemType.Sum, "Weight", "{0:0.00}");
+                    grdvwPOP.Columns["Weight"].Summary.Add(WeightSum);
                     // The gross total is rounded to the currency's decimal places with midpoints
                     // away from zero, for example 10.125 → 10.13 at 2 places. The next product
                     // entry uses it to work out the grid total.
@@ -923,6 +919,7 @@ namespace ZalmeNia.Presentation_Layar
                 
                 // Any failure in the steps above lands here: a missing lookup row, bad quantity
                 // text, or a non-numeric discount. Writes already made to the row stay in place.
+                fIsFirstLoad = false;
                 XtraMessageBox.Show("An error occurred while loading grid.", GlobalVeriables.CompanyName);
             }
             finally

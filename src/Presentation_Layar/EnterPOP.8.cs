@@ -354,10 +354,9 @@ namespace ZalmeNia.Presentation_Layar
                     pop.DelDueDate = Convert.ToDateTime(dateEditDeliveryDueOn.EditValue);
                     pop.WhCode = txtWareHouse.Text;
                     pop.DiscCategory = dsCust.Tables[0].Rows[0]["strDiscCateg"].ToString();
-                    // Both discount boxes must hold a number here, because Convert.ToDecimal
-                    // throws on blank text.
-                    pop.Discount = Convert.ToDecimal(txtDiscount.Text);
-                    pop.CustSetlDiscount = Convert.ToDecimal(txtSetlDisc.Text);
+                    // A blank discount box counts as 0.
+                    pop.Discount = txtDiscount.Text != "" ? Convert.ToDecimal(txtDiscount.Text) : decimal.Zero;
+                    pop.CustSetlDiscount = txtSetlDisc.Text != "" ? Convert.ToDecimal(txtSetlDisc.Text) : decimal.Zero;
                     pop.OrderPriority = 1;
                     pop.PriceCode = "C";
                     pop.UdSLAnalCode = txtDepartment.Text;
@@ -390,11 +389,12 @@ namespace ZalmeNia.Presentation_Layar
 
                         // A parts-per-unit above 1 means the quantity was typed as units, the
                         // stock item's unit separator, then parts. For example, with 12 parts per
-                        // unit, "5" separator "3" gives qty0 = 5 and qty1 = 3.
+                        // unit, "5" separator "3" gives qty0 = 5 and qty1 = 3. A quantity without
+                        // the separator is whole units.
                         partPerUnit = Convert.ToInt32(ds1.Tables[0].Rows[0]["lngPartsPerUnit"]);
                         if (IsPeriodicDoc == false)
                         {
-                            if (partPerUnit > 1)
+                            if (partPerUnit > 1 && dr["Quantity"].ToString().Contains(ds1.Tables[0].Rows[0]["strUnitseperator"].ToString()))
                             {
                                 qty0 = Convert.ToInt32(dr["Quantity"].ToString().Substring(0, dr["Quantity"].ToString().IndexOf(ds1.Tables[0].Rows[0]["strUnitseperator"].ToString())));
                                 qty1 = Convert.ToInt32(dr["Quantity"].ToString().Substring(dr["Quantity"].ToString().IndexOf(ds1.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1));

@@ -176,6 +176,64 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void Edit_OnThePeriodicTab_ShowsTheScheduleFirstAndFinalDates()
+        {
+            DateTime first = DateTime.Today.AddDays(3), final = DateTime.Today.AddMonths(6);
+            SavePeriodicPurchaseOrder("PPE91005", 1, 0, first, final, null);
+            string firstShown = null, finalShown = null;
+            WithList("PO", list =>
+            {
+                Tabs(list).SelectedTabPageIndex = 7;
+                FocusDocument(list, "PPE91005");
+                Assert.True(Company.Opens<EnterPOP>(() => list.barButtEdit_ItemClick(null, null), entry =>
+                {
+                    firstShown = Company.Field<DateEdit>(entry, "dateEditDateForFirstDoc").Text;
+                    finalShown = Company.Field<DateEdit>(entry, "dateEditDateForFinalDoc").Text;
+                }));
+            });
+
+            Assert.Equal(first.ToShortDateString(), firstShown);
+            Assert.Equal(final.ToShortDateString(), finalShown);
+        }
+
+        [Fact]
+        public void Delete_OnTheEditedOrder_TakesItOutOfTheEntryScreensDocumentList()
+        {
+            SavePurchaseOrder("POR91021");
+            SavePurchaseOrder("POR91022");
+            List<string> shown = null;
+            List<string> kept = null;
+            string docNo = null;
+            // The entry screen offers Delete where the options do not hide it.
+            object before = Company.Query(Company.Conn, "select fisShowDeleteOption from tblNlOptions").Rows[0][0];
+            try
+            {
+                Company.Execute("update tblNlOptions set fisShowDeleteOption = 0");
+                shown = WithList("PO", list =>
+                {
+                    Tabs(list).SelectedTabPageIndex = 2;
+                    FocusDocument(list, "POR91021");
+                    Assert.True(Company.Opens<EnterPOP>(() => list.barButtEdit_ItemClick(null, null), entry =>
+                    {
+                        Company.Call(entry, "btnCancel_Click", entry, EventArgs.Empty);
+                        kept = entry.dtDocumentList.AsEnumerable().Select(row => row["Doc No"].ToString().Trim()).ToList();
+                        docNo = Company.Field<TextEdit>(entry, "txtDocumentNo").Text.Trim();
+                    }));
+                });
+            }
+            finally
+            {
+                Company.Execute("update tblNlOptions set fisShowDeleteOption = @Before", new SqlParameter("@Before", before));
+            }
+
+            Assert.Contains(shown, text => text.Contains("Document deleted successfully"));
+            Assert.Equal(0, Company.Query(Company.Conn, "select strSopDocNo from tblPOPHeaderTran where strSopDocNo = 'POR91021'").Rows.Count);
+            Assert.DoesNotContain("POR91021", kept);
+            Assert.Contains("POR91022", kept);
+            Assert.NotEqual("POR91021", docNo);
+        }
+
+        [Fact]
         public void Enter_OnTheGoodsReceiptTab_NumbersTheReceiptFromItsLayout()
         {
             string docNo = null;
@@ -356,6 +414,53 @@ namespace ZalmeNia.Tests
                 Company.Execute("update tblNlOptions set fisShowDeleteOption = @Before", new SqlParameter("@Before", before));
             }
         }
+        /// <summary>Runs Delete Documents, opened as the purchase document list opens it, on the
+        /// orders from..to with Status All as given, answering Yes.</summary>
+        private static void DeleteOrders(string from, string to, bool statusAll)
+        {
+            GlobalVeriables.ModuleType = "PO";
+            GlobalVeriables.UserID = "SYSTEM";
+            bool opened = false;
+            Company.Answering("Yes", () => opened = Company.Opens<DeleteDocuments>(() => new DeleteDocuments().ShowDialog(), form =>
+            {
+                Company.Field<ComboBoxEdit>(form, "cmbDocType").SelectedItem = "Purchase Order";
+                Company.Field<TextEdit>(form, "txtFromDocNo").Text = from;
+                Company.Field<TextEdit>(form, "txtToDocNo").Text = to;
+                Company.Field<CheckEdit>(form, "chkStatusAll").Checked = statusAll;
+                Company.Call(form, "btnOk_Click", null, EventArgs.Empty);
+            }));
+            Assert.True(opened);
+        }
+
+        [Fact]
+        public void DeleteDocuments_WithStatusAllOffDeletesOnlyTheCompletedOrdersOfTheRange()
+        {
+            SavePurchaseOrder("POR91011");
+            SavePurchaseOrder("POR91012");
+            Company.Execute("update tblPOPHeaderTran set strDocStatus = 'C' where strSopDocNo = 'POR91011'");
+
+            DeleteOrders("POR91011", "POR91012", false);
+
+            Assert.Empty(Company.Query(Company.Conn, "select strSopDocNo from tblPOPHeaderTran where strSopDocNo = 'POR91011'").Rows);
+            Assert.Single(Company.Query(Company.Conn, "select strSopDocNo from tblPOPHeaderTran where strSopDocNo = 'POR91012'").Rows);
+            Assert.Single(Company.Query(Company.Conn, "select strSopDocNo from tblPOPDetailTran where strSopDocNo = 'POR91012'").Rows);
+        }
+
+        [Fact]
+        public void DeleteDocuments_DeletingAnOrderRemovesItsOrderSummary()
+        {
+            // The order as saved, with its stock movement and its order summary line in WHOUSE.
+            SavePurchaseOrder("POR91013");
+            Company.Execute("insert into tblDorrevikTranHd (curMoveNo, strDocRef, strMoveType, datMoveDate, strTranFrom, strSuppCode, intPeriod, intYearNo, strUserID) values (9130013, 'POR91013', 'ORD', '12/14/2026', 'PO', 'DLSUP', 12, 2026, 'SYSTEM')");
+            Company.Execute("insert into tblDorrevikTranDetl (curMoveNo, intMoveSrlNo, intMasterMoveSlNo, strDorrevikCode, strWhCode, curMoveQty, curUnitPrice, curTransValue, strUserID) values (9130013, 1, 0, 'DLWIDGET', 'WHOUSE', 5, 4, 20, 'SYSTEM')");
+            Company.Execute("insert into tblPOSummary (curPoNo, strstkCode, strWhCode, curPOQty, curReceiptQty, curReturnQty, curAdjustQty, curPendingQty, strSuppCode) values ('POR91013', 'DLWIDGET', 'WHOUSE', 5, 0, 0, 0, 5, 'DLSUP')");
+
+            DeleteOrders("POR91013", "POR91013", true);
+
+            Assert.Empty(Company.Query(Company.Conn, "select strSopDocNo from tblPOPHeaderTran where strSopDocNo = 'POR91013'").Rows);
+            Assert.Empty(Company.Query(Company.Conn, "select curPoNo from tblPOSummary where curPoNo = 'POR91013'").Rows);
+        }
+
         [Fact]
         public void InvoiceEdit_SavedWithANewOrderReference_KeepsOneSalesLedgerEntry()
         {
@@ -403,6 +508,45 @@ namespace ZalmeNia.Tests
             DataRow stock = Company.Query(Company.Conn, "select curPhysicalQty, curFreeQty from tblDorrevikSummary where strDorrevikCode = 'TDDP01'").Rows[0];
             Assert.Equal(100m, Convert.ToDecimal(stock["curPhysicalQty"]));
             Assert.Equal(100m, Convert.ToDecimal(stock["curFreeQty"]));
+        }
+
+        [Fact]
+        public void DeleteDocuments_DeletingACashInvoiceWithAHalfCentSettlementDiscount_TakesOutTheBankAmountItsSavePosted()
+        {
+            // Zero-rated, so the gross is the price: 8.20 at 2.5 % is a discount of 0.205, booked
+            // as 0.21, which leaves 7.99 for the bank and for the control summary's payment.
+            SopTests.AddCustomerAndProduct("X13C01", "X13P01");
+            Company.Execute("update tblCustomerMaster set strVATCode = 'Z', curSetlDisc = 2.5 where strCustCode = 'X13C01'");
+            Company.Execute("update tblStockMst set strVatCode = 'Z', curUdSalePrice1 = 8.20 where strDorrevikCode = 'X13P01'");
+            string[] sums = { "select coalesce(sum(curDr), 0) from tblNlTran where strNlAccCode = '1200'", "select coalesce(sum(curYTDDr), 0) from tblAccountSummary where strNlAccCode = '1200'",
+                "select coalesce(sum(curDr), 0) from tblPeriodSummary where strNlAccCode = '1200'", "select coalesce(sum(curPaytSummAmount), 0) from tblControlAccSummary" };
+            decimal[] before = sums.Select(sql => SalesPurchaseTests.Value(sql)).ToArray();
+            List<string> shown = new List<string>();
+            string docNo = SopTests.EnterDocument("Cash Invoice", "CSN", 7, "X13C01", null, "X13P01", "1", shown, form =>
+            {
+                Company.Field<TextEdit>(form, "txtNLBankAccount").Text = "1200";
+                Company.Field<TextEdit>(form, "txtFolioNo").Text = "X13F01";
+            });
+            Assert.DoesNotContain(shown, text => text.Contains("error"));
+            Assert.Equal(new[] { 7.99m, 7.99m, 7.99m, -7.99m }, sums.Select(sql => SalesPurchaseTests.Value(sql)).Zip(before, (after, was) => after - was).ToArray());
+
+            // Delete Documents in the invoicing module, on this one cash sale, answering Yes.
+            GlobalVeriables.ModuleType = "IN";
+            GlobalVeriables.UserID = "SYSTEM";
+            bool opened = false;
+            Company.Answering("Yes", () => opened = Company.Opens<DeleteDocuments>(() => new DeleteDocuments().ShowDialog(), form =>
+            {
+                Company.Field<ComboBoxEdit>(form, "cmbDocType").SelectedItem = "Cash Sale";
+                Company.Field<TextEdit>(form, "txtFromDocNo").Text = docNo;
+                Company.Field<TextEdit>(form, "txtToDocNo").Text = docNo;
+                Company.Field<CheckEdit>(form, "chkStatusAll").Checked = true;
+                Company.Call(form, "btnOk_Click", null, EventArgs.Empty);
+            }));
+
+            Assert.True(opened);
+            Assert.Empty(Company.Query(Company.Conn, "select strSopDocNo from tblHeaderTran where strSopDocNo = @No", new SqlParameter("@No", docNo)).Rows);
+            // The bank takes the 7.99 out again in the journal and both summaries.
+            Assert.Equal(before.Take(3), sums.Take(3).Select(sql => SalesPurchaseTests.Value(sql)));
         }
 
             /// <summary>A purchase order of DLSUP kept as periodic document docNo, with its periodic

@@ -124,6 +124,27 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void Journal_FromAPeriodicTemplateRefusesAPeriodOutsideItsRangeInTheSameYear()
+        {
+            Company.Execute("insert into tblTemplHeader (strTemplCode, strTemplName, intStartPeriod, intStartYear, intEndPeriod, intEndYear, fIsPeriodic, fIsReversing, fIsStoredJrnl) values ('TNP1', 'TNP quarter', 1, 2026, 3, 2026, 1, 0, 0)");
+            Company.Execute("insert into tblTemplDetail (strTemplCode, lngSerialNo, strNLAccCode, curDr, curCr, strNarration) values ('TNP1', 1, '0030', 12, 0, 'TNP quarter'), ('TNP1', 2, '4900', 0, 12, 'TNP quarter')");
+            GlobalVeriables.ModuleType = "NL";
+            GlobalVeriables.UserID = "SYSTEM";
+            GlobalVeriables.DefaultDateinLoginScreen = "S";
+            List<string> shown = new List<string>();
+            using (Journal form = new Journal())
+            {
+                shown.AddRange(Company.AnsweringDialogs(() => form.Show()));
+                shown.AddRange(Company.AnsweringDialogs(() => Company.Field<TextEdit>(form, "txtTemplate").Text = "TNP1"));
+                Company.Field<TextEdit>(form, "txtPeriod").Text = "12/2026";
+                shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty)));
+            }
+
+            Assert.Contains(shown, text => text.Contains("outside the specified range"));
+            Assert.Equal(0m, SalesPurchaseTests.Value("select count(*) from tblJournalDescHead where strNlJrnlDesc = 'TNP quarter'"));
+        }
+
+        [Fact]
         public void BankPayment_PostsTheGrossOutOfTheBankAndTheNetAndVatToTheirAccounts()
         {
             decimal bank = Balance("1210");
@@ -928,6 +949,96 @@ namespace ZalmeNia.Tests
                 Assert.DoesNotContain("1200", profitAndLoss);
                 Assert.Contains("1200", balanceSheet);
                 Assert.DoesNotContain("8000", balanceSheet);
+            }
+        }
+
+        [Fact]
+        public void Financials_ListsAnAccountWhoseMirrorFlagIsEmpty()
+        {
+            GlobalVeriables.ModuleType = "FN";
+            GlobalVeriables.UserID = "SYSTEM";
+            Company.Execute("insert into tblAccountMaster (strNlAccCode, strNlAccName, strGroupCode, strCurCode, fIsMirrorAcc, strMAccCode) values ('FNNOFLAG', 'No mirror flag', '', 'GBP', NULL, '')");
+            try
+            {
+                using (Finance form = new Finance())
+                {
+                    Company.AnsweringDialogs(() => form.Show());
+                    Assert.Contains("FNNOFLAG", ListedAccounts(Company.Field<GridView>(form, "grdVwFinance")));
+                }
+            }
+            finally
+            {
+                Company.Execute("delete from tblAccountMaster where strNlAccCode = 'FNNOFLAG'");
+            }
+        }
+
+        [Fact]
+        public void TrialBalanceSubTotal_OffersAnAccountWhoseMirrorFlagIsEmpty()
+        {
+            GlobalVeriables.ModuleType = "NL";
+            GlobalVeriables.UserID = "SYSTEM";
+            Company.Execute("insert into tblAccountMaster (strNlAccCode, strNlAccName, strGroupCode, strCurCode, fIsMirrorAcc, strMAccCode) values ('X12NOFLAG', 'No mirror flag', '', 'GBP', NULL, '')");
+            try
+            {
+                using (TrialBalanceSubTotal form = new TrialBalanceSubTotal())
+                {
+                    Company.AnsweringDialogs(() => form.Show());
+                    Company.AnsweringDialogs(() => Company.Call(form, "btnAdd_Click", form, EventArgs.Empty));
+                    DataTable offered = (DataTable)Company.Field<ListBoxControl>(form, "listBoxRemaining").DataSource;
+                    Assert.Contains("X12NOFLAG", offered.AsEnumerable().Select(row => row["strNLAccCode"].ToString().Trim()));
+                }
+            }
+            finally
+            {
+                Company.Execute("delete from tblAccountMaster where strNlAccCode = 'X12NOFLAG'");
+            }
+        }
+
+        [Fact]
+        public void Financials_KeepsTheFilterAndColumnWidthTheUserLeftWhenRefilteredAndReopened()
+        {
+            GlobalVeriables.ModuleType = "FN";
+            GlobalVeriables.UserID = "SYSTEM";
+            GlobalVeriables.CompanyId = 1;
+            try
+            {
+                using (Finance form = new Finance())
+                {
+                    Company.AnsweringDialogs(() => form.Show());
+                    GridView grid = Company.Field<GridView>(form, "grdVwFinance");
+                    grid.Columns["Description"].Width = 260;
+                    Company.AnsweringDialogs(() => Company.Field<ComboBoxEdit>(form, "cBoxSearchFilter").SelectedIndex = 1);
+                    Assert.Equal(260, grid.Columns["Description"].Width);
+                }
+                using (Finance form = new Finance())
+                {
+                    Company.AnsweringDialogs(() => form.Show());
+                    Assert.Equal(1, Company.Field<ComboBoxEdit>(form, "cBoxSearchFilter").SelectedIndex);
+                    Assert.Equal(260, Company.Field<GridView>(form, "grdVwFinance").Columns["Description"].Width);
+                }
+            }
+            finally
+            {
+                Company.Query(Company.XT, "delete from tblUserwiseModuleLayouts where LayoutType = 'Financials'");
+            }
+        }
+
+        [Fact]
+        public void GroupTransactionOptions_ATwoDigitYearWithALeadingZeroIsReadAsThatYear()
+        {
+            GlobalVeriables.ModuleType = "NL";
+            GlobalVeriables.UserID = "SYSTEM";
+            using (GroupTransactionOption options = new GroupTransactionOption())
+            {
+                Company.AnsweringDialogs(() => options.Show());
+                TextEdit from = Company.Field<TextEdit>(options, "txtFromPeriod");
+                TextEdit to = Company.Field<TextEdit>(options, "txtToPeriod");
+                from.Text = "3/05";
+                Company.Call(options, "txtFromPeriod_Leave", from, EventArgs.Empty);
+                to.Text = "4/07";
+                Company.Call(options, "txtToPeriod_Leave", to, EventArgs.Empty);
+                Assert.Equal("3/2005", from.Text);
+                Assert.Equal("4/2007", to.Text);
             }
         }
 

@@ -158,6 +158,106 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void DetailedSalesInvoice_EndOfMonthTermsRunFromTheLastDayOfTheInvoiceMonth()
+        {
+            AddAccount("SL", "TEM01", "End of month customer");
+            Company.Execute("update tblCustomerMaster set PayDays = 10, PayMonths = 'End of Month' where strCustCode = 'TEM01'");
+            GlobalVeriables.ModuleType = "SL";
+            GlobalVeriables.FormName = "DetailInvoice";
+            GlobalVeriables.curDocType = "INV";
+            using (DetailedInvoice form = new DetailedInvoice { IsSales = true })
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                Company.AnsweringDialogs(() => Company.Field<DateEdit>(form, "dateEditDate").Text = new DateTime(2026, 1, 31).ToShortDateString());
+                Company.AnsweringDialogs(() => Company.Field<TextEdit>(form, "txtAccount").Text = "TEM01");
+
+                // 31 January ends its month, so ten days on is 10 February
+                Assert.Equal(new DateTime(2026, 2, 10), Convert.ToDateTime(Company.Field<DateEdit>(form, "dateEditDueDate").Text));
+            }
+        }
+
+        [Fact]
+        public void DetailedSalesInvoice_AVatCodePickedOnANewLineBeforeItsAmountsGivesZeroAmounts()
+        {
+            AddAccount("SL", "TVF01", "Fresh line customer");
+            GlobalVeriables.ModuleType = "SL";
+            GlobalVeriables.FormName = "DetailInvoice";
+            GlobalVeriables.curDocType = "INV";
+            using (DetailedInvoice form = new DetailedInvoice { IsSales = true })
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                TextEdit txtAccount = Company.Field<TextEdit>(form, "txtAccount");
+                txtAccount.Text = "TVF01";
+                Company.AnsweringDialogs(() => Company.Call(form, "txtAccount_Leave", txtAccount, EventArgs.Empty));
+                GridView grid = Company.Field<GridView>(form, "grdvwSalesInvoice");
+                string net = Company.Field<string>(form, "net");
+                string gross = Company.Field<string>(form, "gross");
+                List<string> shown = Company.AnsweringDialogs(() =>
+                {
+                    grid.FocusedRowHandle = 0;
+                    grid.SetRowCellValue(0, "NL A/C", "4000");
+                    grid.SetRowCellValue(0, net, 100m);
+                    grid.SetRowCellValue(0, "VAT", "S");
+                    grid.FocusedRowHandle = 1;
+                    grid.SetRowCellValue(1, "VAT", "S");
+                });
+
+                Assert.Empty(shown);
+                Assert.Equal(0m, Convert.ToDecimal(grid.GetRowCellValue(1, net)));
+                Assert.Equal(0m, Convert.ToDecimal(grid.GetRowCellValue(1, gross)));
+            }
+        }
+
+        [Fact]
+        public void CashInvoice_DeletedWithoutTheNominalLinkTakesItsReceiptWithIt()
+        {
+            AddAccount("SL", "TCD01", "Cash deleted customer");
+            object linked = Company.Query(Company.Conn, "select fIsLinkedWithNL from tblSLOptions").Rows[0][0];
+            List<string> shown;
+            decimal posted;
+            try
+            {
+                Company.Execute("update tblSLOptions set fIsLinkedWithNL = 0");
+                GlobalVeriables.ModuleType = "SL";
+                GlobalVeriables.FormName = "CashInvoice";
+                GlobalVeriables.curDocType = "CSN";
+                using (DetailedInvoice form = new DetailedInvoice { IsSales = true })
+                {
+                    Company.AnsweringDialogs(() => form.Show());
+                    TextEdit txtAccount = Company.Field<TextEdit>(form, "txtAccount");
+                    txtAccount.Text = "TCD01";
+                    Company.AnsweringDialogs(() => Company.Call(form, "txtAccount_Leave", txtAccount, EventArgs.Empty));
+                    Company.Field<TextEdit>(form, "txtReference").Text = "TCDREF";
+                    Company.Field<TextEdit>(form, "txtBankAccount").Text = "1200";
+                    GridView grid = Company.Field<GridView>(form, "grdvwSalesInvoice");
+                    Company.AnsweringDialogs(() =>
+                    {
+                        grid.FocusedRowHandle = 0;
+                        grid.SetRowCellValue(0, Company.Field<string>(form, "net"), 10m);
+                        grid.SetRowCellValue(0, "VAT", "S");
+                    });
+                    Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+                }
+                posted = Value("select count(*) from tblTranHeader where strCustCode = 'TCD01'");
+                using (DetailedInvoice form = new DetailedInvoice { IsSales = true })
+                {
+                    Company.AnsweringDialogs(() => form.Show());
+                    Company.AnsweringDialogs(() => Company.Call(form, "btnFirst_ItemClick", null, null));
+                    shown = Company.Answering("Yes", () => Company.Call(form, "btnCancel_Click", form, EventArgs.Empty));
+                }
+            }
+            finally
+            {
+                Company.Execute("update tblSLOptions set fIsLinkedWithNL = @Linked", new SqlParameter("@Linked", linked));
+            }
+
+            // the cash sale and the receipt paired with it under the next entry number
+            Assert.Equal(2m, posted);
+            Assert.Contains(shown, text => text.Contains("Entry has deleted successfully."));
+            Assert.Equal(0m, Value("select count(*) from tblTranHeader where strCustCode = 'TCD01'"));
+        }
+
+        [Fact]
         public void DetailedInvoiceEdit_TakesTheDividedAmountOffTheMirrorAccount()
         {
             Company.Execute("insert into tblCurrencyMaster (strCurCode, StrCurDesc, strCurSymbl, curLastUprate, curRateForAgeing, curCustomFCRate, strConvMethod) values ('TDV', 'Divided', 'D', 2, 2, 2, 'D')");
@@ -605,6 +705,35 @@ namespace ZalmeNia.Tests
             Assert.Equal("TCL01", opened);
         }
         [Fact]
+        public void SupplierList_PagedNextPrevNextShowsTheSecondPageAgain()
+        {
+            AddAccount("PL", "TPG01", "Paged supplier 1");
+            AddAccount("PL", "TPG02", "Paged supplier 2");
+            DataRow before = Company.Query(Company.Conn, "select fIsAllowPaging, PageSize from tblNLOptions").Rows[0];
+            Company.Execute("update tblNLOptions set fIsAllowPaging = 1, PageSize = 1");
+            GlobalVeriables.ModuleType = "PL";
+            try
+            {
+                using (Form dashboard = new Form { IsMdiContainer = true, Size = new System.Drawing.Size(1200, 800) })
+                using (CustList list = new CustList { MdiParent = dashboard })
+                {
+                    dashboard.Show();
+                    Company.AnsweringDialogs(() => list.Show());
+                    GridView grid = Company.Field<GridView>(list, "grdvwCustList");
+                    Company.Call(list, "btnNext_Click", list, EventArgs.Empty);
+                    string second = grid.GetRowCellValue(0, "AccCode").ToString();
+                    Company.Call(list, "btnPrev_Click", list, EventArgs.Empty);
+                    Company.Call(list, "btnNext_Click", list, EventArgs.Empty);
+
+                    Assert.Equal(second, grid.GetRowCellValue(0, "AccCode").ToString());
+                }
+            }
+            finally
+            {
+                Company.Execute("update tblNLOptions set fIsAllowPaging = @Paging, PageSize = @Size", new SqlParameter("@Paging", before["fIsAllowPaging"]), new SqlParameter("@Size", before["PageSize"]));
+            }
+        }
+        [Fact]
         public void PurchaseAgedAnalysisSummary_ShowsTheSuppliersBalance()
         {
             AddAccount("PL", "TAG01", "Aged supplier");
@@ -795,6 +924,31 @@ namespace ZalmeNia.Tests
 
             Assert.Empty(shown);
             Assert.Equal(1m, Value("select count(*) from tblPLTranHeader where strCustCode = 'TDS01' and fIsDisputed = 1"));
+        }
+        [Fact]
+        public void DisputeItems_ABlankRowMarkedDisputedLeavesTheInvoiceAboveItAlone()
+        {
+            AddAccount("PL", "TDS02", "Blank row supplier");
+            PostBatchPurchaseInvoice("TDS02", "TDSREF2", 10m);
+            GlobalVeriables.ModuleType = "PL";
+            List<string> shown;
+            using (DisputeItems form = new DisputeItems())
+            {
+                shown = Company.AnsweringDialogs(() => form.Show());
+                TextEdit supplier = Company.Field<TextEdit>(form, "txtSupplierCode");
+                supplier.Text = "TDS02";
+                shown.AddRange(Company.AnsweringDialogs(() =>
+                {
+                    Company.Call(form, "txtSupplierCode_Leave", supplier, EventArgs.Empty);
+                    // the invoice is row 0; row 1 is one of the blank rows below it
+                    Company.Field<GridView>(form, "grdVwDisputeItem").FocusedRowHandle = 1;
+                    Company.Call(form, "grdVwDisputeItem_DoubleClick", form, EventArgs.Empty);
+                    Company.Call(form, "btnSave_Click", form, EventArgs.Empty);
+                }));
+            }
+
+            Assert.Empty(shown);
+            Assert.Equal(0m, Value("select count(*) from tblPLTranHeader where strCustCode = 'TDS02' and fIsDisputed = 1"));
         }
         [Fact]
         public void AmendPaymentList_SelectsThePaymentEnteredForTheInvoice()

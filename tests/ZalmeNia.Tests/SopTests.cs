@@ -301,6 +301,29 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void SalesOrder_SecondDeliveryOfALineLeftOutOfTheFirst_ReleasesThatLinesAllocation()
+        {
+            AddCustomerAndProduct("X14C1", "X14P1");
+            AddCustomerAndProduct("X14C2", "X14P2");
+            List<string> shown = new List<string>();
+            string order = EnterDocument("Sales Order", "ORD", 3, "X14C1", null, "X14P1", "5", shown, secondLine: new[] { "X14P2", "3" });
+            // The first delivery leaves the order's second line out (Delete Line, Yes).
+            EnterDocument("Despatch Note", "DES", 4, null, order, null, null, shown, form =>
+            {
+                Company.Field<GridView>(form, "grdViewDomesticInvoice").FocusedRowHandle = 1;
+                shown.AddRange(Company.Answering("Yes", () => Company.Call(form, "btnDeleteLine_Click", form, EventArgs.Empty)));
+            });
+            // The second delivery takes only that line, as its own first line.
+            string delivery = EnterDocument("Despatch Note", "DES", 4, null, order, null, null, shown);
+
+            Assert.DoesNotContain(shown, text => text.Contains("error"));
+            Assert.Equal(0m, SalesPurchaseTests.Value("select sum(curPendingQty) from tblDetailTran where strSopDocNo = @No", new SqlParameter("@No", order)));
+            DataTable released = Company.Query(Company.Conn, "select d.strDorrevikCode, d.curMoveQty from tblDorrevikTranHd h join tblDorrevikTranDetl d on d.curMoveNo = h.curMoveNo where h.strMoveType = 'SAR' and d.fIsAllocation = 1 and d.strSourceDocRef = @No",
+                new SqlParameter("@No", delivery));
+            Assert.Equal(new[] { "X14P2 -3" }, released.Rows.Cast<DataRow>().Select(row => row[0].ToString().Trim() + " " + Convert.ToDecimal(row[1]).ToString("0")).ToArray());
+        }
+
+        [Fact]
         public void Save_WithoutAnInvoiceAccount_IsRefusedAndStoresNothing()
         {
             decimal documents = SalesPurchaseTests.Value("select count(*) from tblHeaderTran");
@@ -311,6 +334,61 @@ namespace ZalmeNia.Tests
             Assert.Contains(shown, text => text.Contains("Invoice account should be entered."));
             Assert.Equal(documents, SalesPurchaseTests.Value("select count(*) from tblHeaderTran"));
         }
+        [Fact]
+        public void InvoiceEntry_CustomerOnEndOfMonthTerms_IsDueThatManyDaysAfterTheMonthEnd()
+        {
+            AddCustomerAndProduct("X11C1", "X11P1");
+            Company.Execute("update tblCustomerMaster set PayDays = 10, PayMonths = 'End of Month' where strCustCode = 'X11C1'");
+            GlobalVeriables.ModuleType = "IN";
+            GlobalVeriables.FormName = "Invoice";
+            GlobalVeriables.curDocType = "INV";
+            GlobalVeriables.UserID = "SYSTEM";
+            DataTable list = new DataTable();
+            list.Columns.Add("Doc No");
+            List<string> shown = new List<string>();
+            string due;
+            using (DomesticInvoiceAdding form = new DomesticInvoiceAdding { curLayoutCode = 5, dtDocumentList = list })
+            {
+                shown.AddRange(Company.AnsweringDialogs(() => form.Show()));
+                // Dated on the 31st of a month followed by a shorter one.
+                Company.Field<DateEdit>(form, "dateEditDate").Text = new DateTime(2026, 1, 31).ToShortDateString();
+                TextEdit txtInvoiceAcc = Company.Field<TextEdit>(form, "txtInvoiceAcc");
+                shown.AddRange(Company.AnsweringDialogs(() =>
+                {
+                    txtInvoiceAcc.Text = "X11C1";
+                    Company.Call(form, "txtInvoiceAcc_Leave", txtInvoiceAcc, EventArgs.Empty);
+                }));
+                due = Company.Field<DateEdit>(form, "dateEditPaymentDueOn").Text;
+            }
+
+            Assert.DoesNotContain(shown, text => text.StartsWith("An error"));
+            // 31 January ends its month, so ten days on is 10 February.
+            Assert.Equal(new DateTime(2026, 2, 10).ToShortDateString(), due);
+        }
+
+        [Fact]
+        public void DocumentNumber_TypedWithAnotherPrefix_IsRefusedAndKeptAsTyped()
+        {
+            GlobalVeriables.ModuleType = "IN";
+            GlobalVeriables.FormName = "Invoice";
+            GlobalVeriables.curDocType = "INV";
+            GlobalVeriables.UserID = "SYSTEM";
+            DataTable list = new DataTable();
+            list.Columns.Add("Doc No");
+            List<string> shown = new List<string>();
+            using (DomesticInvoiceAdding form = new DomesticInvoiceAdding { curLayoutCode = 5, dtDocumentList = list })
+            {
+                shown.AddRange(Company.AnsweringDialogs(() => form.Show()));
+                TextEdit txtDocumentNo = Company.Field<TextEdit>(form, "txtDocumentNo");
+                Assert.False(txtDocumentNo.Text.StartsWith("XYZ"));
+                txtDocumentNo.Text = "XYZ42";
+                shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "txtDocumentNo_Leave", txtDocumentNo, EventArgs.Empty)));
+
+                Assert.Contains(shown, text => text.Contains("Please enter valid document prefix."));
+                Assert.Equal("XYZ42", txtDocumentNo.Text);
+            }
+        }
+
         [Fact]
         public void InvoiceLine_OnACostPriceCustomer_IsPricedAtTheProductsCost()
         {
@@ -347,6 +425,57 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void CashInvoice_WithAHalfCentSettlementDiscount_PostsTheBankTheGrossLessTheRoundedDiscount()
+        {
+            // Zero-rated, so the gross is the price: 8.20 at 2.5 % is a discount of 0.205, booked
+            // as 0.21, which leaves 7.99 for the bank.
+            AddCustomerAndProduct("TSC35", "TSP35");
+            Company.Execute("update tblCustomerMaster set strVATCode = 'Z', curSetlDisc = 2.5 where strCustCode = 'TSC35'");
+            Company.Execute("update tblStockMst set strVatCode = 'Z', curUdSalePrice1 = 8.20 where strDorrevikCode = 'TSP35'");
+            Func<string, decimal> bank = sql => SalesPurchaseTests.Value(sql + " where strNlAccCode = '1200'");
+            string[] ledgers = { "select coalesce(sum(curDr), 0) from tblNlTran", "select coalesce(sum(curYTDDr), 0) from tblAccountSummary", "select coalesce(sum(curDr), 0) from tblPeriodSummary" };
+            decimal[] before = ledgers.Select(bank).ToArray();
+            List<string> shown = new List<string>();
+
+            string docNo = EnterDocument("Cash Invoice", "CSN", 7, "TSC35", null, "TSP35", "1", shown, form =>
+            {
+                Company.Field<TextEdit>(form, "txtNLBankAccount").Text = "1200";
+                Company.Field<TextEdit>(form, "txtFolioNo").Text = "TSF15";
+            });
+
+            Assert.DoesNotContain(shown, text => text.Contains("error"));
+            Assert.Equal(8.20m, SalesPurchaseTests.Value("select curDocValue from tblHeaderTran where strSopDocNo = @No", new SqlParameter("@No", docNo)));
+            // The nominal journal, the account summary and the period summary each take 7.99.
+            Assert.Equal(new[] { 7.99m, 7.99m, 7.99m }, ledgers.Select(bank).Zip(before, (after, was) => after - was).ToArray());
+            // Deleted from the form it was opened in from the list, it takes the 7.99 out again.
+            DataTable list = new DataTable();
+            list.Columns.Add("Doc No");
+            list.Rows.Add(docNo);
+            using (DomesticInvoiceAdding form = new DomesticInvoiceAdding(true) { curLayoutCode = 7, dtDocumentList = list, originalDocCode = docNo })
+            {
+                shown.AddRange(Company.AnsweringDialogs(() => form.Show()));
+                shown.AddRange(Company.Answering("Yes", () => Company.Call(form, "btnCancel_Click", form, EventArgs.Empty)));
+            }
+            Assert.Contains(shown, text => text.Contains("Document deleted successfully"));
+            Assert.Equal(before, ledgers.Select(bank).ToArray());
+        }
+
+        [Fact]
+        public void InvoiceLine_OfAProductSoldInParts_CostsEachPartAtItsShareOfTheUnitCost()
+        {
+            AddCustomerAndProduct("TSC15", "TSP15");
+            Company.Execute("update tblStockMst set lngPartsPerUnit = 12 where strDorrevikCode = 'TSP15'");
+            List<string> shown = new List<string>();
+
+            // 2 units and 6 parts of 12 at a cost of 6.00 a unit: 12.00 + 3.00.
+            string docNo = EnterDocument("Invoice", "INV", 5, "TSC15", null, "TSP15", "2/06", shown);
+
+            Assert.DoesNotContain(shown, text => text.Contains("error"));
+            Assert.Equal(30m, SalesPurchaseTests.Value("select curDocQty from tblDetailTran where strSopDocNo = @No", new SqlParameter("@No", docNo)));
+            Assert.Equal(15m, SalesPurchaseTests.Value("select curCOGS from tblDetailTran where strSopDocNo = @No", new SqlParameter("@No", docNo)));
+        }
+
+        [Fact]
         public void InvoiceLine_UnitPriceTypedInTheLineDialog_IsSavedAtThatPrice()
         {
             AddCustomerAndProduct("TSC10", "TSP10");
@@ -356,6 +485,20 @@ namespace ZalmeNia.Tests
 
             Assert.DoesNotContain(shown, text => text.Contains("error"));
             Assert.Equal(20m, SalesPurchaseTests.Value("select curUnitPrice from tblDetailTran where strSopDocNo = @No", new SqlParameter("@No", docNo)));
+        }
+
+        [Fact]
+        public void InvoiceLine_UnitPriceTypedForACustomerWithAValidSpecialPrice_IsSavedAtTheSpecialPrice()
+        {
+            AddCustomerAndProduct("X11C2", "X11P2");
+            // 4.50 instead of the sale price 10.00 from one unit on, valid for another month.
+            Company.Execute("insert into tblSplCustPriceMaster (strCustCode, strDorrevikCode, curSplCustPrice, curMinQty, datExpiryDate, fIsSupplier) values ('X11C2', 'X11P2', 4.5, 1, @Expiry, 0)", new SqlParameter("@Expiry", DateTime.Today.AddMonths(1)));
+            List<string> shown = new List<string>();
+
+            string docNo = EnterDocument("Invoice", "INV", 5, "X11C2", null, "X11P2", "3", shown, price: "10");
+
+            Assert.DoesNotContain(shown, text => text.Contains("error"));
+            Assert.Equal(4.5m, SalesPurchaseTests.Value("select curUnitPrice from tblDetailTran where strSopDocNo = @No", new SqlParameter("@No", docNo)));
         }
 
         [Fact]
@@ -373,6 +516,44 @@ namespace ZalmeNia.Tests
 
             Assert.DoesNotContain(shown, text => text.Contains("error"));
             Assert.Equal("Gift wrapped", Company.Query(Company.Conn, "select strExtraProdDesc from tblDetailTran where strSopDocNo = @No", new SqlParameter("@No", docNo)).Rows[0][0]);
+        }
+
+        [Fact]
+        public void DeleteLine_OfTheOnlyLineWithAnExtraDescription_RemovesThatLine()
+        {
+            AddCustomerAndProduct("TSC27", "TSP27");
+            AddCustomerAndProduct("TSC28", "TSP28");
+            List<string> shown = new List<string>();
+
+            string docNo = EnterDocument("Invoice", "INV", 5, "TSC27", null, "TSP27", "1", shown, form =>
+            {
+                // Moving to the second line opens its line details, left with Finish; F10 there
+                // gives it the document's only extra description.
+                using (Timer finish = new Timer { Interval = 200 })
+                {
+                    finish.Tick += (sender, e) =>
+                    {
+                        foreach (frmStockLineDetails line in Application.OpenForms.OfType<frmStockLineDetails>().Where(line => line.Visible && line.Modal && line.Tag == null).ToList())
+                        {
+                            line.Tag = "answered";
+                            Company.Call(line, "btnFinish_Click", line, EventArgs.Empty);
+                        }
+                    };
+                    finish.Start();
+                    shown.AddRange(PressingLineKey<frmExtraDescription>(form, Keys.F10, dialog =>
+                    {
+                        Company.Field<TextEdit>(dialog, "memExtraDesc").Text = "Gift wrapped";
+                        Company.Call(dialog, "btnOk_Click", dialog, EventArgs.Empty);
+                    }, 1));
+                }
+                // Delete Line on the second line, answered Yes.
+                Company.Field<GridView>(form, "grdViewDomesticInvoice").FocusedRowHandle = 1;
+                shown.AddRange(Company.Answering("Yes", () => Company.Call(form, "btnDeleteLine_Click", form, EventArgs.Empty)));
+            }, secondLine: new[] { "TSP28", "2" });
+
+            Assert.DoesNotContain(shown, text => text.Contains("error"));
+            DataTable lines = Company.Query(Company.Conn, "select strDorrevikCode from tblDetailTran where strSopDocNo = @No", new SqlParameter("@No", docNo));
+            Assert.Equal(new[] { "TSP27" }, lines.Rows.Cast<DataRow>().Select(row => row[0].ToString().Trim()).ToArray());
         }
 
         [Fact]
@@ -444,6 +625,43 @@ namespace ZalmeNia.Tests
             Assert.Equal(new[] { 2m, 98m, 98m }, raised.ItemArray.Select(Convert.ToDecimal).ToArray());
             DataRow lowered = Company.Query(Company.Conn, "select curQtyIssued, curPhysicalQty, curFreeQty from tblDorrevikSummary where strDorrevikCode = 'TSP12'").Rows[0];
             Assert.Equal(new[] { 1m, 99m, 99m }, lowered.ItemArray.Select(Convert.ToDecimal).ToArray());
+        }
+
+        [Theory]
+        [InlineData("TSM", 80)]
+        [InlineData("TSD", 20)]
+        public void ForeignCurrencyInvoiceEdit_SavedUnchanged_KeepsTheCustomersTurnoverAndBalance(string currency, int turnover)
+        {
+            // Invoiced 4 at 10.00 (48.00 with VAT) at a rate of 2: currency TSM converts the
+            // turnover by multiplying (80.00), TSD by dividing (20.00).
+            string customer = "TSC" + currency.Substring(2);
+            AddCustomerAndProduct(customer, "TSP" + currency.Substring(2));
+            Company.Execute("insert into tblCurrencyMaster (strCurCode, StrCurDesc, strCurSymbl, curLastUprate, curRateForAgeing, curCustomFCRate, strConvMethod) values (@Code, 'Edited', 'E', 2, 2, 2, @Method)",
+                new SqlParameter("@Code", currency), new SqlParameter("@Method", currency.Substring(2)));
+            Company.Execute("update tblCustomerMaster set strCurCode = @Code where strCustCode = @Customer", new SqlParameter("@Code", currency), new SqlParameter("@Customer", customer));
+            List<string> shown = new List<string>();
+            string docNo = EnterDocument("Invoice", "INV", 5, customer, null, "TSP" + currency.Substring(2), "4", shown, form => Company.Field<TextEdit>(form, "txtExchRate").Text = "2.00000");
+            string totals = "select s.curTurnOver, s.curFCTurnOver, c.curCustBal from tblCustomerSummary s join tblCustomerMaster c on c.strCustCode = s.strCustCode where s.strCustCode = '" + customer + "'";
+            decimal[] entered = Company.Query(Company.Conn, totals).Rows[0].ItemArray.Select(Convert.ToDecimal).ToArray();
+            // The sales, VAT and control accounts' summaries, which the edit reverses and posts again.
+            string accounts = "select 'A' + strNlAccCode, sum(curYTDDr) - sum(curYTDCr) from tblAccountSummary where strNlAccCode in ('4000', '2200', '1100') group by strNlAccCode"
+                + " union all select 'P' + strNlAccCode, sum(curDr) - sum(curCr) from tblPeriodSummary where strNlAccCode in ('4000', '2200', '1100') group by strNlAccCode order by 1";
+            string[] posted = Company.Query(Company.Conn, accounts).Rows.Cast<DataRow>().Select(row => row[0] + " " + Convert.ToDecimal(row[1]).ToString("0.00")).ToArray();
+            // Opened from the invoice list, Edit, and Save with nothing changed.
+            DataTable list = new DataTable();
+            list.Columns.Add("Doc No");
+            list.Rows.Add(docNo);
+            using (DomesticInvoiceAdding form = new DomesticInvoiceAdding(true) { curLayoutCode = 5, dtDocumentList = list, originalDocCode = docNo })
+            {
+                shown.AddRange(Company.AnsweringDialogs(() => form.Show()));
+                shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty)));
+                shown.AddRange(Company.AnsweringDialogs(() => ClosingPrintDialogs(shown, () => Company.Call(form, "btnSave_Click", form, EventArgs.Empty))));
+            }
+
+            Assert.DoesNotContain(shown, text => text.Contains("error"));
+            Assert.Equal(new[] { turnover, 40m, 48m }, entered);
+            Assert.Equal(entered, Company.Query(Company.Conn, totals).Rows[0].ItemArray.Select(Convert.ToDecimal).ToArray());
+            Assert.Equal(posted, Company.Query(Company.Conn, accounts).Rows.Cast<DataRow>().Select(row => row[0] + " " + Convert.ToDecimal(row[1]).ToString("0.00")).ToArray());
         }
 
         [Fact]
@@ -527,6 +745,290 @@ namespace ZalmeNia.Tests
             Assert.Equal("TSPS1", Company.Query(Company.Conn, "select strInvAccCode from tblPOPHeaderTran where strSopDocNo = @DocNo and strDocType = 'ORD'", new SqlParameter("@DocNo", docNo)).Rows[0][0].ToString().Trim());
             Assert.Equal(7m, SalesPurchaseTests.Value("select curPendingQty from tblPOPDetailTran where strSopDocNo = @DocNo and strDorrevikCode = 'TSPP1'", new SqlParameter("@DocNo", docNo)));
             Assert.Equal(7m, SalesPurchaseTests.Value("select curQtyOnOrder from tblDorrevikSummary where strDorrevikCode = 'TSPP1'"));
+        }
+
+        [Fact]
+        public void PurchaseOrderEntry_InTheGrid_KeepsTheSuppliersSpecialPriceWithAMinimumQuantity()
+        {
+            AddCustomerAndProduct("TSC22", "TSPP9");
+            // 4.50 instead of the cost price 6.00 from one unit on, valid for another month.
+            Company.Execute("insert into tblSplCustPriceMaster (strCustCode, strDorrevikCode, curSplCustPrice, curMinQty, datExpiryDate, fIsSupplier) values ('TSPS9', 'TSPP9', 4.5, 1, @Expiry, 1)", new SqlParameter("@Expiry", DateTime.Today.AddMonths(1)));
+            List<string> shown = new List<string>();
+            string docNo = EnterPurchaseOrderInTheGrid("TSPS9", "TSPP9", null, shown);
+
+            Assert.DoesNotContain(shown, text => text.StartsWith("An error"));
+            Assert.Equal(4.5m, SalesPurchaseTests.Value("select curUnitPrice from tblPOPDetailTran where strSopDocNo = @DocNo and strDorrevikCode = 'TSPP9'", new SqlParameter("@DocNo", docNo)));
+        }
+
+        [Fact]
+        public void PurchaseOrderEntry_InTheGrid_ReadsAShortPartsFieldAsParts()
+        {
+            AddCustomerAndProduct("TSC23", "TSPP8");
+            Company.Execute("update tblStockMst set lngPartsPerUnit = 12, strUnitSeperator = '.' where strDorrevikCode = 'TSPP8'");
+            List<string> shown = new List<string>();
+            string docNo = EnterPurchaseOrderInTheGrid("TSPS8", "TSPP8", "5.3", shown);
+
+            Assert.DoesNotContain(shown, text => text.StartsWith("An error"));
+            // 5 units and 3 parts at 12 parts per unit.
+            Assert.Equal(63m, SalesPurchaseTests.Value("select curDocQty from tblPOPDetailTran where strSopDocNo = @DocNo and strDorrevikCode = 'TSPP8'", new SqlParameter("@DocNo", docNo)));
+        }
+
+        [Fact]
+        public void PurchaseOrderEntry_TheQuickEntryList_LoadsAWholeUnitQuantityOfAProductSoldInParts()
+        {
+            AddCustomerAndProduct("X9C1", "X9PP1");
+            Company.Execute("update tblStockMst set lngPartsPerUnit = 12, strUnitSeperator = '.' where strDorrevikCode = 'X9PP1'");
+            List<string> shown = new List<string>();
+            // An earlier order puts the product on the supplier's quick-entry list.
+            EnterPurchaseOrderInTheGrid("X9PS1", "X9PP1", "1.00", shown);
+            DataTable list = new DataTable();
+            list.Columns.Add("Doc No");
+            string docNo;
+            bool opened;
+            Company.Execute("update tblPOPDocMaster set fIsTableEntryMode = 1 where strLayoutCode = '3'");
+            try
+            {
+                using (EnterPOP form = new EnterPOP { curLayoutCode = 3, dtDocumentList = list })
+                {
+                    shown.AddRange(Company.AnsweringDialogs(() => form.Show()));
+                    docNo = Company.Field<TextEdit>(form, "txtDocumentNo").Text;
+                    TextEdit txtDeliveryAcc = Company.Field<TextEdit>(form, "txtDeliveryAcc");
+                    shown.AddRange(Company.AnsweringDialogs(() =>
+                    {
+                        txtDeliveryAcc.Text = "X9PS1";
+                        Company.Call(form, "txtDeliveryAcc_Validating", txtDeliveryAcc, new CancelEventArgs());
+                    }));
+                    opened = false;
+                    // 5 whole units typed with a leading zero, which the list keeps as "5", then Add.
+                    using (Timer timer = new Timer { Interval = 300 })
+                    {
+                        timer.Tick += (sender, e) =>
+                        {
+                            frmSmartEntry smartEntry = Application.OpenForms.OfType<frmSmartEntry>().FirstOrDefault(f => f.Visible);
+                            if (smartEntry == null || opened)
+                                return;
+                            opened = true;
+                            GridView entry = Company.Field<GridView>(smartEntry, "grdvwSmartEntry");
+                            for (int row = 0; row < entry.DataRowCount; row++)
+                            {
+                                if (entry.GetRowCellValue(row, "Product").ToString().Trim() != "X9PP1")
+                                    continue;
+                                entry.FocusedRowHandle = row;
+                                entry.FocusedColumn = entry.Columns["Quantity"];
+                                entry.SetRowCellValue(row, "Quantity", "05");
+                            }
+                            Company.Call(smartEntry, "btnAdd_Click", smartEntry, EventArgs.Empty);
+                        };
+                        timer.Start();
+                        shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "btnSmartEntry_Click", form, EventArgs.Empty)));
+                    }
+                    shown.AddRange(Company.AnsweringDialogs(() => ClosingPrintDialogs(shown, () => Company.Call(form, "btnSave_Click", form, EventArgs.Empty))));
+                }
+            }
+            finally
+            {
+                Company.Execute("update tblPOPDocMaster set fIsTableEntryMode = 0 where strLayoutCode = '3'");
+            }
+
+            Assert.True(opened);
+            Assert.DoesNotContain(shown, text => text.StartsWith("An error"));
+            // 5 units at 12 parts per unit.
+            Assert.Equal(60m, SalesPurchaseTests.Value("select curDocQty from tblPOPDetailTran where strSopDocNo = @DocNo and strDorrevikCode = 'X9PP1'", new SqlParameter("@DocNo", docNo)));
+        }
+
+        /// <summary>
+        /// Enters and saves a purchase order for a new supplier with the layout in table entry mode,
+        /// as a user types a line straight into the grid: the product, then, where given, the
+        /// quantity. Returns the document number.
+        /// </summary>
+        private static string EnterPurchaseOrderInTheGrid(string supplier, string product, string quantity, List<string> shown)
+        {
+            Company.Execute("insert into tblPLCustomerMaster (strCustCode, strCustName, strAddress1, strCurCode, strVATCode, strCountryCode, strCustControlAccCode, strDefaWHCode, intCrDays, curCustBal, fIsOnHold, curCustDisc, curSetlDisc) values (@Code, 'Order test supplier', '1 Mill Lane', 'GBP', 'S', 'GB', '2100', 'WHOUSE', 30, 0, 0, 0, 0)", new SqlParameter("@Code", supplier));
+            GlobalVeriables.ModuleType = "PO";
+            GlobalVeriables.FormName = "Purchase Order";
+            GlobalVeriables.curDocType = "ORD";
+            GlobalVeriables.UserID = "SYSTEM";
+            DataTable list = new DataTable();
+            list.Columns.Add("Doc No");
+            Company.Execute("update tblPOPDocMaster set fIsTableEntryMode = 1 where strLayoutCode = '3'");
+            try
+            {
+                using (EnterPOP form = new EnterPOP { curLayoutCode = 3, dtDocumentList = list })
+                {
+                    shown.AddRange(Company.AnsweringDialogs(() => form.Show()));
+                    string docNo = Company.Field<TextEdit>(form, "txtDocumentNo").Text;
+                    TextEdit txtDeliveryAcc = Company.Field<TextEdit>(form, "txtDeliveryAcc");
+                    shown.AddRange(Company.AnsweringDialogs(() =>
+                    {
+                        txtDeliveryAcc.Text = supplier;
+                        Company.Call(form, "txtDeliveryAcc_Validating", txtDeliveryAcc, new CancelEventArgs());
+                    }));
+                    GridView grid = Company.Field<GridView>(form, "grdvwPOP");
+                    shown.AddRange(Company.AnsweringDialogs(() =>
+                    {
+                        grid.FocusedRowHandle = 0;
+                        grid.FocusedColumn = grid.Columns["Product"];
+                        grid.SetRowCellValue(0, "Product", product);
+                        if (quantity != null)
+                        {
+                            grid.FocusedColumn = grid.Columns["Quantity"];
+                            grid.SetRowCellValue(0, "Quantity", quantity);
+                        }
+                    }));
+                    shown.AddRange(Company.AnsweringDialogs(() => ClosingPrintDialogs(shown, () => Company.Call(form, "btnSave_Click", form, EventArgs.Empty))));
+                    return docNo;
+                }
+            }
+            finally
+            {
+                Company.Execute("update tblPOPDocMaster set fIsTableEntryMode = 0 where strLayoutCode = '3'");
+            }
+        }
+
+        [Fact]
+        public void PurchaseOrderEntry_CopyingATwoLineOrder_ValuesEachLineAtItsOwnQuantity()
+        {
+            Company.Execute("insert into tblPLCustomerMaster (strCustCode, strCustName, strAddress1, strCurCode, strVATCode, strCountryCode, strCustControlAccCode, strDefaWHCode, intCrDays, curCustBal, fIsOnHold, curCustDisc, curSetlDisc) values ('TSPS4', 'Copy test supplier', '1 Mill Lane', 'GBP', 'S', 'GB', '2100', 'WHOUSE', 30, 0, 0, 0, 0)");
+            AddCustomerAndProduct("TSC16", "TSPP4");
+            AddCustomerAndProduct("TSC17", "TSPP5");
+            GlobalVeriables.ModuleType = "PO";
+            GlobalVeriables.FormName = "Purchase Order";
+            GlobalVeriables.curDocType = "ORD";
+            GlobalVeriables.UserID = "SYSTEM";
+            DataTable list = new DataTable();
+            list.Columns.Add("Doc No");
+            List<string> shown = new List<string>();
+            string source;
+            // An order of 5 of one product and 2 of another, both at the cost price of 6.00.
+            using (EnterPOP form = new EnterPOP { curLayoutCode = 3, dtDocumentList = list })
+            {
+                shown.AddRange(Company.AnsweringDialogs(() => form.Show()));
+                source = Company.Field<TextEdit>(form, "txtDocumentNo").Text;
+                TextEdit txtDeliveryAcc = Company.Field<TextEdit>(form, "txtDeliveryAcc");
+                shown.AddRange(Company.AnsweringDialogs(() =>
+                {
+                    txtDeliveryAcc.Text = "TSPS4";
+                    Company.Call(form, "txtDeliveryAcc_Validating", txtDeliveryAcc, new CancelEventArgs());
+                }));
+                GridView grid = Company.Field<GridView>(form, "grdvwPOP");
+                shown.AddRange(Company.AnsweringDialogs(() => EnteringLines("TSPP4", "5", null, () =>
+                {
+                    grid.FocusedRowHandle = 0;
+                    grid.FocusedColumn = grid.Columns["Product"];
+                    Company.Call(form, "grdvwPOP_ShowingEditor", grid, new CancelEventArgs());
+                }, new[] { "TSPP5", "2" })));
+                shown.AddRange(Company.AnsweringDialogs(() => ClosingPrintDialogs(shown, () => Company.Call(form, "btnSave_Click", form, EventArgs.Empty))));
+            }
+            // A new order copied from it (a source of the same module is copied, not progressed).
+            decimal[] values = new decimal[2];
+            using (EnterPOP form = new EnterPOP { curLayoutCode = 3, dtDocumentList = list })
+            {
+                shown.AddRange(Company.AnsweringDialogs(() => form.Show()));
+                TextEdit txtSourceDoc = Company.Field<TextEdit>(form, "txtSourceDoc");
+                shown.AddRange(Company.Answering("Yes", () =>
+                {
+                    txtSourceDoc.Focus();
+                    txtSourceDoc.Text = source;
+                    Company.Call(form, "txtSourceDoc_Leave", txtSourceDoc, EventArgs.Empty);
+                }));
+                GridView grid = Company.Field<GridView>(form, "grdvwPOP");
+                for (int row = 0; row < 2; row++)
+                    values[row] = Convert.ToDecimal(grid.GetRowCellValue(row, "Total value excl. VAT"));
+            }
+
+            Assert.DoesNotContain(shown, text => text.StartsWith("An error"));
+            Assert.Equal(new[] { 30m, 12m }, values);
+        }
+
+        [Fact]
+        public void GoodsReceiptEdit_RemovingALineOfFractionalValue_TakesBackWhatItAddedToTheAverageCost()
+        {
+            Company.Execute("insert into tblPLCustomerMaster (strCustCode, strCustName, strAddress1, strCurCode, strVATCode, strCountryCode, strCustControlAccCode, strDefaWHCode, intCrDays, curCustBal, fIsOnHold, curCustDisc, curSetlDisc) values ('TSPS5', 'Receipt test supplier', '1 Mill Lane', 'GBP', 'S', 'GB', '2100', 'WHOUSE', 30, 0, 0, 0, 0)");
+            AddCustomerAndProduct("TSC18", "TSPP6");
+            AddCustomerAndProduct("TSC19", "TSPP7");
+            // 100 in stock at an average of 6.00; this one is bought at 2.50.
+            Company.Execute("update tblStockMst set curUdCostPrice = 2.5 where strDorrevikCode = 'TSPP7'");
+            GlobalVeriables.ModuleType = "PO";
+            GlobalVeriables.FormName = "Goods Receipt";
+            GlobalVeriables.curDocType = "DES";
+            GlobalVeriables.UserID = "SYSTEM";
+            DataTable list = new DataTable();
+            list.Columns.Add("Doc No");
+            List<string> shown = new List<string>();
+            string docNo;
+            // A receipt of 1 of one product and 3 of the other, worth 7.50.
+            using (EnterPOP form = new EnterPOP { curLayoutCode = 4, dtDocumentList = list })
+            {
+                shown.AddRange(Company.AnsweringDialogs(() => form.Show()));
+                docNo = Company.Field<TextEdit>(form, "txtDocumentNo").Text;
+                TextEdit txtDeliveryAcc = Company.Field<TextEdit>(form, "txtDeliveryAcc");
+                shown.AddRange(Company.AnsweringDialogs(() =>
+                {
+                    txtDeliveryAcc.Text = "TSPS5";
+                    Company.Call(form, "txtDeliveryAcc_Validating", txtDeliveryAcc, new CancelEventArgs());
+                }));
+                GridView grid = Company.Field<GridView>(form, "grdvwPOP");
+                shown.AddRange(Company.AnsweringDialogs(() => EnteringLines("TSPP6", "1", null, () =>
+                {
+                    grid.FocusedRowHandle = 0;
+                    grid.FocusedColumn = grid.Columns["Product"];
+                    Company.Call(form, "grdvwPOP_ShowingEditor", grid, new CancelEventArgs());
+                }, new[] { "TSPP7", "3" })));
+                shown.AddRange(Company.Answering("No", () => ClosingPrintDialogs(shown, () => Company.Call(form, "btnSave_Click", form, EventArgs.Empty))));
+            }
+            decimal average = SalesPurchaseTests.Value("select curAvgCostPrice from tblStockMst where strDorrevikCode = 'TSPP7'");
+            // Opened again, Edit, the second line deleted (Delete Line), Save.
+            list.Rows.Add(docNo);
+            using (EnterPOP form = new EnterPOP(true) { curLayoutCode = 4, dtDocumentList = list, originalDocCode = docNo })
+            {
+                shown.AddRange(Company.AnsweringDialogs(() => form.Show()));
+                shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty)));
+                GridView grid = Company.Field<GridView>(form, "grdvwPOP");
+                grid.FocusedRowHandle = 1;
+                shown.AddRange(Company.Answering("Yes", () => Company.Call(form, "btnDeleteLine_Click", form, EventArgs.Empty)));
+                shown.AddRange(Company.Answering("No", () => ClosingPrintDialogs(shown, () => Company.Call(form, "btnSave_Click", form, EventArgs.Empty))));
+            }
+
+            Assert.DoesNotContain(shown, text => text.StartsWith("An error"));
+            Assert.Equal(100m, SalesPurchaseTests.Value("select curPhysicalQty from tblDorrevikSummary where strDorrevikCode = 'TSPP7'"));
+            // Back from (600.00 + 7.50) / 103 to 6.00, not to (607.50 - 8.00) / 100.
+            Assert.True(average < 5.9m);
+            Assert.Equal(6m, Math.Round(SalesPurchaseTests.Value("select curAvgCostPrice from tblStockMst where strDorrevikCode = 'TSPP7'"), 3));
+        }
+
+        [Fact]
+        public void PurchaseOrderEntry_SupplierOnEndOfMonthTerms_IsDueThatManyDaysAfterTheMonthEnd()
+        {
+            Company.Execute("insert into tblPLCustomerMaster (strCustCode, strCustName, strAddress1, strCurCode, strVATCode, strCountryCode, strCustControlAccCode, strDefaWHCode, intCrDays, curCustBal, fIsOnHold, curCustDisc, curSetlDisc, PayDays, PayMonths) values ('TSPS3', 'Month end supplier', '1 Mill Lane', 'GBP', 'S', 'GB', '2100', 'WHOUSE', 30, 0, 0, 0, 0, 10, 'End of Month')");
+            GlobalVeriables.ModuleType = "PO";
+            GlobalVeriables.FormName = "Purchase Order";
+            GlobalVeriables.curDocType = "ORD";
+            GlobalVeriables.UserID = "SYSTEM";
+            DataTable list = new DataTable();
+            list.Columns.Add("Doc No");
+            List<string> shown = new List<string>();
+            string[] due = new string[2];
+            using (EnterPOP form = new EnterPOP { curLayoutCode = 3, dtDocumentList = list })
+            {
+                shown.AddRange(Company.AnsweringDialogs(() => form.Show()));
+                TextEdit txtDeliveryAcc = Company.Field<TextEdit>(form, "txtDeliveryAcc");
+                // Dated on the 31st of a month followed by a shorter one, and on the 15th.
+                string[] dates = { new DateTime(2026, 1, 31).ToShortDateString(), new DateTime(2026, 3, 15).ToShortDateString() };
+                for (int i = 0; i < 2; i++)
+                {
+                    Company.Field<DateEdit>(form, "dateEditDate").Text = dates[i];
+                    shown.AddRange(Company.AnsweringDialogs(() =>
+                    {
+                        txtDeliveryAcc.Text = "";
+                        txtDeliveryAcc.Text = "TSPS3";
+                        Company.Call(form, "txtDeliveryAcc_Validating", txtDeliveryAcc, new CancelEventArgs());
+                    }));
+                    due[i] = Company.Field<DateEdit>(form, "datPytDue").Text;
+                }
+            }
+
+            Assert.DoesNotContain(shown, text => text.StartsWith("An error"));
+            Assert.Equal(new[] { new DateTime(2026, 2, 10).ToShortDateString(), new DateTime(2026, 4, 10).ToShortDateString() }, due);
         }
 
         [Fact]

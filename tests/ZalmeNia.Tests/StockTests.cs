@@ -102,6 +102,40 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void StockTransfer_SavesTheLinesBelowALineInsertedBetweenThem()
+        {
+            Product("TRG1", 2m);
+            Product("TRG2", 3m);
+            Company.Execute("insert into tblWhMst (strWhCode, strWhDesc) values ('TRWH3', 'Gap store')");
+            Company.Execute("insert into tblDorrevikSummary (strDorrevikCode, strWhCode, curQtyReceived, curPhysicalQty, curFreeQty) values ('TRG1', 'WHOUSE', 20, 20, 20), ('TRG2', 'WHOUSE', 20, 20, 20)");
+
+            using (InternalStockTransfer form = new InternalStockTransfer())
+            {
+                form.Show();
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtDocNo").Text = "TRGAP1";
+                DevExpress.XtraGrid.Views.Grid.GridView lines = Company.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdvwDorrevikTransfer");
+                Assert.Empty(Company.AnsweringDialogs(() =>
+                {
+                    for (int i = 0; i < 2; i++)
+                    {
+                        lines.FocusedRowHandle = i;
+                        lines.SetRowCellValue(i, "Product", i == 0 ? "TRG1" : "TRG2");
+                        lines.SetRowCellValue(i, "From WH", "WHOUSE");
+                        lines.SetRowCellValue(i, "To WH", "TRWH3");
+                        lines.SetRowCellValue(i, "Quantity", i == 0 ? "5" : "4");
+                    }
+                    // Insert Line on the second line leaves a blank line between the two
+                    lines.FocusedRowHandle = 1;
+                    Company.Call(form, "btnInsertLine_Click", form, EventArgs.Empty);
+                    Company.Call(form, "btnSave_Click", form, EventArgs.Empty);
+                }));
+            }
+
+            Assert.Equal(16m, Convert.ToDecimal(Summary("TRG2", "WHOUSE").Rows[0]["curPhysicalQty"]));
+            Assert.Equal(2, Company.Query(Company.Conn, "select d.curMoveNo from tblDorrevikTranHd h join tblDorrevikTranDetl d on d.curMoveNo = h.curMoveNo where h.strMoveType = 'INM' and h.strDocRef = 'TRGAP1' and d.strDorrevikCode = 'TRG2'").Rows.Count);
+        }
+
+        [Fact]
         public void DeleteMovements_TakesTheAdjustmentBackOutOfTheStockSummary()
         {
             Product("DELW1", 2m);
@@ -404,6 +438,39 @@ namespace ZalmeNia.Tests
 
             Assert.Equal(4m, Convert.ToDecimal(Summary("SBFIN1", "WHOUSE").Rows[0]["curPhysicalQty"]));
             Assert.Equal(12m, Convert.ToDecimal(Summary("SBPART1", "WHOUSE").Rows[0]["curPhysicalQty"]));
+        }
+
+        [Fact]
+        public void IssueToProduction_ChangedToAProductWithNoBillOfMaterials_IssuesNoneOfTheFirstProductsComponents()
+        {
+            Product("CHPART1", 2m);
+            Product("CHPART2", 1m);
+            Product("CHFIN1", 0m);
+            Product("CHFIN2", 0m);
+            Company.Execute("insert into tblDorrevikSummary (strDorrevikCode, strWhCode, curQtyReceived, curPhysicalQty, curFreeQty) values ('CHPART1', 'WHOUSE', 20, 20, 20), ('CHPART2', 'WHOUSE', 20, 20, 20)");
+            Company.Execute("insert into tblDorrevikRelated (strRelationType, strDorrevikParentCode, strDorrevikChildCode, strDorrevikChildWhCode, curRate, curRelationQty, intLevel, fIsRequired) values ('B', 'CHFIN1', 'CHPART1', 'WHOUSE', 2, 2, 0, 1)");
+
+            Assert.Empty(Production("IssueToProduction", form =>
+            {
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtWorkOrderRef").Text = "906";
+                Company.Call(form, "txtWorkOrderRef_Leave", form, EventArgs.Empty);
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtProduct").Text = "CHFIN1";
+                Company.Call(form, "txtProduct_Leave", form, EventArgs.Empty);
+                // the user changes the product to one with no bill of materials and enters its one component
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtProduct").Text = "CHFIN2";
+                Company.Call(form, "txtProduct_Leave", form, EventArgs.Empty);
+                DevExpress.XtraGrid.Views.Grid.GridView lines = Company.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdvwIssueToProduction");
+                int row = Enumerable.Range(0, lines.DataRowCount).First(i => Convert.ToString(lines.GetRowCellValue(i, "Product")).Trim() == "");
+                lines.FocusedRowHandle = row;
+                lines.SetRowCellValue(row, "Product", "CHPART2");
+                lines.SetRowCellValue(row, "From WH", "WHOUSE");
+                lines.SetRowCellValue(row, "To WH", "WHOUSE");
+                lines.SetRowCellValue(row, "Quantity", "1");
+            }));
+
+            DataTable issued = Company.Query(Company.Conn, "select distinct d.strDorrevikCode from tblWorkOrders w join tblDorrevikTranDetl d on d.curMoveNo = w.curTranHeadNo where w.curWorkOrderNo = 906 and w.strMoveType = 'I'");
+            Assert.Equal(new[] { "CHPART2" }, issued.Rows.Cast<DataRow>().Select(row => row[0].ToString().Trim()).ToArray());
+            Assert.Equal(20m, Convert.ToDecimal(Summary("CHPART1", "WHOUSE").Rows[0]["curPhysicalQty"]));
         }
 
         [Fact]

@@ -83,10 +83,16 @@ namespace FastReport
             }
         }
 
+        /// <summary>How many characters of the report's font fit a cell of the given width.</summary>
+        public static int CharsFitting(float width)
+        {
+            return Math.Max(1, (int)((width - 4f) / (FontSize * 0.52f)));
+        }
+
         /// <summary>The lines of a cell cut to the characters that fit its width.</summary>
         public static string[] FitLines(Cell cell, float width)
         {
-            int max = Math.Max(1, (int)((width - 4f) / (FontSize * 0.52f)));
+            int max = CharsFitting(width);
             return cell.Text.Split('\n').Select(l => l.Length > max ? l.Substring(0, max) : l).ToArray();
         }
     }

@@ -19,16 +19,19 @@ namespace FastReport.Export.Text
                     float[] left, width;
                     prepared.Columns(placed.Row, out left, out width);
                     string[][] lines = new string[placed.Row.Cells.Count][];
+                    int[] chars = new int[lines.Length];
                     for (int i = 0; i < lines.Length; i++)
+                    {
                         lines[i] = PreparedReport.FitLines(placed.Row.Cells[i], width[i]);
+                        chars[i] = PreparedReport.CharsFitting(width[i]);
+                    }
                     for (int line = 0; line < placed.Row.LineCount; line++)
                     {
                         StringBuilder row = new StringBuilder();
                         for (int i = 0; i < lines.Length; i++)
                         {
-                            int chars = System.Math.Max(1, (int)((width[i] - 4f) / (PreparedReport.FontSize * 0.52f)));
                             string cell = line < lines[i].Length ? lines[i][line] : "";
-                            row.Append(placed.Row.Cells[i].Right ? cell.PadLeft(chars) : cell.PadRight(chars)).Append(' ');
+                            row.Append(placed.Row.Cells[i].Right ? cell.PadLeft(chars[i]) : cell.PadRight(chars[i])).Append(' ');
                         }
                         text.Append(row.ToString().TrimEnd()).Append("\r\n");
                     }

@@ -17,6 +17,7 @@ namespace ZalmeNia.Presentation_Layar
         private DataSet dsJrnlHeader = new DataSet();
         private DataSet dsJrnlDetails = new DataSet();
         private DataSet dsNLSettings;
+        private bool periodInvalid;
 
         public JournalReversal()
         {
@@ -104,6 +105,8 @@ namespace ZalmeNia.Presentation_Layar
                 // This runs before the saves so that a two-digit year in the period text is
                 // widened to four digits before the saves split it on '/'.
                 txtPeriod_Leave(sender, e);
+                if (periodInvalid)
+                    return;
                 if (txtReason.Text == "")
                 {
                     XtraMessageBox.Show("Reason should not be blank.",
@@ -422,6 +425,7 @@ namespace ZalmeNia.Presentation_Layar
         {
             try
             {
+                periodInvalid = false;
                 if (txtPeriod.Text != "")
                 {
                     int period = Convert.ToInt32(txtPeriod.Text.Split('/')[0]);
@@ -432,6 +436,7 @@ namespace ZalmeNia.Presentation_Layar
                     if (period > AddJrnlEntr_1.getNoOfPeriods() || period <= 0)
                     {
                         MessageBox.Show("Period should be between 1 and " + AddJrnlEntr_1.getNoOfPeriods().ToString(), GlobalVeriables.CompanyName);
+                        periodInvalid = true;
                         txtPeriod.Focus();
                     }
                     if (txtPeriod.Text != "" && txtPeriod.Text != null && txtPeriod.Text.Substring(txtPeriod.Text.IndexOf("/") + 1).Length == 2)
@@ -463,11 +468,13 @@ namespace ZalmeNia.Presentation_Layar
                     // is rejected.
                     if ((YearToCheck < Year))
                     {
+                        periodInvalid = true;
                         XtraMessageBox.Show("Reversing journal period cannot be before the original transaction period.",
                                       GlobalVeriables.CompanyName);
                     }
                     if ((YearToCheck == Year) && PeriodToCheck < Period)
                     {
+                        periodInvalid = true;
                         XtraMessageBox.Show("Reversing journal period cannot be before the original transaction period.",
                                   GlobalVeriables.CompanyName);
 
@@ -483,6 +490,7 @@ namespace ZalmeNia.Presentation_Layar
             }
             catch (Exception err)
             {
+                periodInvalid = true;
                 XtraMessageBox.Show("An error occurred while validating period.",
                                     GlobalVeriables.CompanyName);
             }

@@ -1133,6 +1133,7 @@ namespace ZalmeNia.Presentation_Layar
                 btnCancel.Enabled = true;
                 btnCancel.Text = "Cancel";
                 btnDeleteLine.Enabled = true;
+                isEdit = false;
                 // Add mode starts after the last record, so only Prev and First stay enabled.
                 btnAdd.Enabled = false;
                 navButtons(false);
@@ -1585,6 +1586,10 @@ namespace ZalmeNia.Presentation_Layar
                         {
                             objJournalEntry.Amount = objJournalEntry.CurCredit;
                         }
+                        else
+                        {
+                            objJournalEntry.Amount = 0.00M;
+                        }
 
                         objJournalEntry.Narration = Convert.ToString(grdvwJournal.GetRowCellValue(i, grdvwJournal.Columns["Description/Payee"]));
 
@@ -1668,6 +1673,7 @@ namespace ZalmeNia.Presentation_Layar
             catch (Exception ex)
             {
                 XtraMessageBox.Show("An error occurred while saving details.", GlobalVeriables.CompanyName);
+                throw;
             }
         }
 
@@ -1768,6 +1774,7 @@ namespace ZalmeNia.Presentation_Layar
                         // of rows.
                         grdvwJournal.AddNewRow();
                         addNewRow();
+                        RecalcDifference();
                         grdvwJournal.FocusedRowHandle = 0;
                         grdvwJournal.FocusedColumn = grdvwJournal.VisibleColumns[0];
                     }
@@ -1783,6 +1790,28 @@ namespace ZalmeNia.Presentation_Layar
             {
                 this.Cursor = System.Windows.Forms.Cursors.Default;
             }
+        }
+
+        private void RecalcDifference()
+        {
+            GridColumnSummaryItem item = new GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, strDebit, "{0:0.00}");
+            GridColumnSummaryItem item2 = new GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, strCredit, "{0:0.00}");
+            this.grdvwJournal.Columns[strDebit].Summary.Clear();
+            this.grdvwJournal.Columns[strCredit].Summary.Clear();
+            this.grdvwJournal.Columns[strDebit].Summary.Add(item);
+            this.grdvwJournal.Columns[strCredit].Summary.Add(item2);
+
+            r1 = Math.Round(Convert.ToDecimal(item.SummaryValue), 2, MidpointRounding.AwayFromZero);
+            r2 = Math.Round(Convert.ToDecimal(item2.SummaryValue), 2, MidpointRounding.AwayFromZero);
+
+            CostDifference = Convert.ToDecimal(Math.Abs(r1 - r2));
+
+            if (r1 > r2)
+                lblDifference.Text = "Difference:  " + Math.Abs(r1 - r2).ToString() + " Dr";
+            else if (r2 > r1)
+                lblDifference.Text = "Difference:  " + Math.Abs(r1 - r2).ToString() + " Cr";
+            else
+                lblDifference.Text = "Difference:  " + Math.Abs(r1 - r2).ToString();
         }
 
         private void Update_CurrencyManager()

@@ -230,7 +230,13 @@ namespace ZalmeNia.Presentation_Layar
                 }
                 new Thread(() =>
                 {
-                    Uninstall_Updatr();
+                    try
+                    {
+                        Uninstall_Updatr();
+                    }
+                    catch (Exception)
+                    {
+                    }
                 }).Start();
 
                 InstallModuleXT objXT = new InstallModuleXT();

@@ -538,7 +538,7 @@ namespace ZalmeNia.Presentation_Layar
                     catch (Exception)
                     {
 
-                        smtpClient.EnableSsl = false;
+                        smtpClient.EnableSsl = (cmbProtocols.SelectedIndex == 0 || cmbProtocols.SelectedIndex == 1);
                         smtpClient.DeliveryMethod = SmtpDeliveryMethod.Network;
                         smtpClient.Credentials = new NetworkCredential(fromAddress.Address, MailPassword);
                         Message.Attachments.Dispose();

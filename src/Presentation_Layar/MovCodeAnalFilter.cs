@@ -831,7 +831,7 @@ namespace ZalmeNia.Presentation_Layar
                     }
                     else
                     {
-                        strNonDorrevikCon = strNonDorrevikCon + " and  (intPeriod >=" + intFromPeriod.ToString() + " and intYearNo>=" + intFromYear.ToString() + ") and (intPeriod<=" + (intToPeriod).ToString() + " and intYearNo<=" + intToYear.ToString() + ")";
+                        strNonDorrevikCon = strNonDorrevikCon + " and  ((intPeriod >=" + intFromPeriod.ToString() + " and intYearNo=" + intFromYear.ToString() + ") or (intYearNo>" + intFromYear.ToString() + " and intYearNo<" + intToYear.ToString() + ") or (intPeriod<=" + (intToPeriod).ToString() + " and intYearNo=" + intToYear.ToString() + "))";
                     }
 
                     ReportStatus = ReportStatus + " Period From " + txtFromDate.Text + " To " + txtToDate.Text + ",";

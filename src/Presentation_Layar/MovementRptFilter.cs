@@ -719,7 +719,12 @@ namespace ZalmeNia.Presentation_Layar
                                                                 // parts per unit, so the price is per full unit.
                                                                 // Example: price 6.00 and 30 parts at 12 per unit
                                                                 // give 15.00.
-                                                                dtr["Stock Value"] = (Convert.ToDecimal(dr["Price"]) * (Convert.ToInt32(Convert.ToDecimal(dr["Quantity"])))) / Ppu;
+                                                                decimal valQty = Convert.ToDecimal(dr["Quantity"]);
+                                                                if (dr["Type"].ToString() == "ADJ" && dr["Adj.Type"].ToString() != "" && dorrevikProp.getAdjustCodeType(dr["Adj.Type"].ToString()) == "N" && valQty > 0)
+                                                                {
+                                                                    valQty = -valQty;
+                                                                }
+                                                                dtr["Stock Value"] = (Convert.ToDecimal(dr["Price"]) * (Convert.ToInt32(valQty))) / Ppu;
                                                             }
                                                             else
                                                             {
@@ -942,6 +947,14 @@ namespace ZalmeNia.Presentation_Layar
                                 dtRpt.Rows.Add(dtr);
                                 dtRpt.AcceptChanges();
                             }
+                            if (cnt > 0)
+                            {
+                                DataRow dttr = dtRpt.NewRow();
+                                dttr["Comment"] = "Period Total";
+                                dttr["Quantity"] = totQty;
+                                dtRpt.Rows.Add(dttr);
+                                dtRpt.AcceptChanges();
+                            }
                 }
                 return dtRpt;
 	        }
@@ -973,7 +986,7 @@ namespace ZalmeNia.Presentation_Layar
                     // Integer division truncates toward zero and the remainder is taken as
                     // absolute. So -25 parts at 12 per unit gives "-2" and "1", which is later
                     // padded to "-2.01".
-                    qtyInParts = (qty / partsPrUnit).ToString().Trim() + seperator + Math.Abs(qty % partsPrUnit).ToString().Trim();
+                    qtyInParts = (qty < 0 ? "-" : "") + Math.Abs(qty / partsPrUnit).ToString().Trim() + seperator + Math.Abs(qty % partsPrUnit).ToString().Trim();
                     string QtyStr = qtyInParts.Trim();
                     string fillerStr = "0";
                     int QtyLen = QtyStr.Length;

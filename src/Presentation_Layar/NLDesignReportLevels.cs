@@ -81,8 +81,8 @@ namespace ZalmeNia.Presentation_Layar
         {
             try
             {
-                // This is set before the writes below. If one of them throws, the flag stays true
-                // while the form stays open.
+                // This is set before the writes below. If one of them throws, the flag is reset
+                // to false below while the form stays open.
                 this.isUpdateData = true;  //values are entered
 
                 // The text is assigned as a string, and the DataTable converts it to the column's
@@ -125,6 +125,7 @@ namespace ZalmeNia.Presentation_Layar
             }
             catch (Exception ex)
             {
+                this.isUpdateData = false;
                 XtraMessageBox.Show("An error occurred while setting layout levels.", GlobalVeriables.CompanyName);
             }
             finally

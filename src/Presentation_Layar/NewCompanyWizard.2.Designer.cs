@@ -445,7 +445,7 @@ namespace ZalmeNia.Presentation_Layar
             this.txtFax.Properties.Mask.EditMask = "[^\\\'\\\"]+";
             this.txtFax.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.txtFax.Properties.Mask.ShowPlaceHolders = false;
-            this.txtFax.Properties.MaxLength = 5;
+            this.txtFax.Properties.MaxLength = 25;
             this.txtFax.Size = new System.Drawing.Size(199, 23);
             this.txtFax.TabIndex = 9;
             // 

@@ -294,17 +294,17 @@ namespace ZalmeNia.Presentation_Layar
                 string sql = "select intCompId from tblCompHeader";
                 DataSet dsCheck = SqlHelper.ExecuteDataset(Connection.connXT, CommandType.Text, sql);
                 string sCompId = "";
-                if (dsCheck != null && dsCheck.Tables[0].Rows.Count > 0)
+                if (txtCompanyNo.Text != "" && dsCheck != null && dsCheck.Tables[0].Rows.Count > 0)
                 {
                     foreach (DataRow row in dsCheck.Tables[0].Rows)
                     {
 
-                        // Stored ids are compared in three-digit zero-padded form. A duplicate is
-                        // caught only when txtCompanyNo holds that same padded text. The loop runs
+                        // Stored ids are compared in three-digit zero-padded form. The typed
+                        // number is padded the same way before comparing. The loop runs
                         // over every row without stopping.
                         sCompId = row["intCompId"].ToString().Trim().PadLeft(3, '0');
 
-                        if (txtCompanyNo.Text == sCompId)
+                        if (txtCompanyNo.Text.Trim().PadLeft(3, '0') == sCompId)
                         {
                             XtraMessageBox.Show("Company already exists!", "New Company");
                             isValid = false;
@@ -313,7 +313,7 @@ namespace ZalmeNia.Presentation_Layar
                 }
                 else
                 {
-                    // The empty-number check runs only when tblCompHeader has no rows.
+                    // The empty-number check runs when the number is empty or tblCompHeader has no rows.
                     if (txtCompanyNo.Text == "")
                     {
                         XtraMessageBox.Show("Please enter valid company number!", "New Company");
@@ -742,9 +742,9 @@ namespace ZalmeNia.Presentation_Layar
 
                 // txtCurPeriod must be "number/number". "01/" followed by a year gives iPrd 1 and
                 // that year, and text without a slash makes arrayPeriods[1] throw.
-                // defaultPeriodValues fills it and nothing here clears it, so after auto-map is
-                // turned back on it still takes precedence over cmbPeriodYr.
-                if (txtCurPeriod.Text != "")
+                // defaultPeriodValues fills it, and it is read only while auto-map is off;
+                // otherwise cmbPeriodYr is used.
+                if (!chkAutoMap.Checked && txtCurPeriod.Text != "")
                 {
                     string[] arrayPeriods = txtCurPeriod.Text.Split(new char[] { '/' });
                     iPrd = Convert.ToInt32(arrayPeriods[0]);

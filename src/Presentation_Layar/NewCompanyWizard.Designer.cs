@@ -54,7 +54,7 @@ namespace ZalmeNia.Presentation_Layar
                             create_cmd.CommandTimeout = 0;
                             create_cmd.ExecuteNonQuery();
                         }
-                        catch (Exception) { }
+                        catch (Exception) { throw; }
                     }
                     if (chkListSuppliers.Checked)
                     {
@@ -71,7 +71,7 @@ namespace ZalmeNia.Presentation_Layar
                             create_cmd.CommandTimeout = 0;
                             create_cmd.ExecuteNonQuery();
                         }
-                        catch (Exception) { }
+                        catch (Exception) { throw; }
                     }
                     try
                     {
@@ -158,7 +158,7 @@ namespace ZalmeNia.Presentation_Layar
                             }
                         }
                     }
-                    catch (Exception) { }
+                    catch (Exception) { throw; }
 
                     if (chkNLSetup.Checked)
                     {

@@ -395,11 +395,13 @@ namespace ZalmeNia.Presentation_Layar
                     this.checkedListBox1.Items.Add(strConcat);
                 }
                 DataSet dsCompany = objMainProp.getCompanyList();
-                // Rows[0] throws IndexOutOfRangeException when getCompanyList returns no rows, so
-                // at least one company must already exist. The first company is preselected, and
-                // it is also added to the list again by the loop below.
-                DataRow dr = dsCompany.Tables[0].Rows[0];
-                cmbCompanyLst.Text = dr["strCompName"].ToString().Trim();
+                // When getCompanyList returns rows, the first company is preselected, and it is
+                // also added to the list again by the loop below.
+                if (dsCompany.Tables[0].Rows.Count > 0)
+                {
+                    DataRow dr = dsCompany.Tables[0].Rows[0];
+                    cmbCompanyLst.Text = dr["strCompName"].ToString().Trim();
+                }
                 foreach (DataRow row in dsCompany.Tables[0].Rows)
                 {
                     this.cmbCompanyLst.Properties.Items.Add( row["strCompName"].ToString().Trim());
@@ -462,7 +464,7 @@ namespace ZalmeNia.Presentation_Layar
                     case 3:
                         if (validateAccount() == false)
                         {
-                            this.xtraTabControl2.SelectedTabPageIndex = 4;
+                            this.btnCurrency_Click(sender, e);
                             this.btnNext_Click(sender, e);
                         }
                         else

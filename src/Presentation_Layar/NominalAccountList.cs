@@ -71,9 +71,8 @@ namespace ZalmeNia.Presentation_Layar
               DataTable dtp = Utility.getTable("Select * from tblnloptions");
               if (dtp.Columns.Contains("fIsAllowPaging") == true && dtp.Columns.Contains("PageSize") == true)
               {
-                  // Only the first options row is read. An empty table throws here, and the load
-                  // stops with its error message before sizing or binding.
-                  if (dtp.Rows[0]["fIsAllowPaging"].ToString() != "" && dtp.Rows[0]["PageSize"].ToString() != "")
+                  // Only the first options row is read. An empty table leaves paging off.
+                  if (dtp.Rows.Count > 0 && dtp.Rows[0]["fIsAllowPaging"].ToString() != "" && dtp.Rows[0]["PageSize"].ToString() != "")
                   {
                       GlobalVeriables.StartIndex = 0;
                       GlobalVeriables.fIsPaging = Convert.ToBoolean(dtp.Rows[0]["fIsAllowPaging"]);
@@ -1123,7 +1122,9 @@ namespace ZalmeNia.Presentation_Layar
                 lblPagingCount.Text = "Page Index = " + count;
                 GlobalVeriables.StartIndex = GlobalVeriables.StartIndex + GlobalVeriables.PageSize;
             
+                saveLayouts();//to save form layout
                 BindAccSummary();
+                reloadLayout(false);//reload grid layout
                
             }
         }
@@ -1142,8 +1143,10 @@ namespace ZalmeNia.Presentation_Layar
                     GlobalVeriables.StartIndex = 0;
                 }
                 
+                saveLayouts();//to save form layout
                 BindAccSummary();
                 
+                reloadLayout(false);//reload grid layout
                 if (count <= 0)
                 {
                     count = 0;

@@ -467,7 +467,7 @@ namespace ZalmeNia.Presentation_Layar
                     this.dateAsDate.SelectAll();
                     return false;
                 }
-                if (chkUseMultCurrency.Checked)
+                if (!chkUseMultCurrency.Checked)
                 {
                     if (this.txtHostCurrency.Text == "")
                     {

@@ -414,6 +414,7 @@ namespace ZalmeNia.Presentation_Layar
                         else
                         { txtForeignFluAccDesc.Text = ""; }
 
+                        txtGCAccount.Text = dt.Rows[0]["strGCNlAccCode"].ToString();
                         dr = dtAccMaster.Select("strNLAccCode='" + txtGCAccount.Text + "'");
                         if (dr != null && dr.Length != 0)
                         {

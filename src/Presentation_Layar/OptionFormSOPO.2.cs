@@ -498,7 +498,8 @@ namespace ZalmeNia.Presentation_Layar
         {
             // Only values above 30 trigger the message. Focus is sent back and the text selected
             // so the user can correct the size straight away.
-            if (Convert.ToInt32(txtUdfSize1.Text) > 30)
+            int size;
+            if (int.TryParse(txtUdfSize1.Text, out size) && size > 30)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show("Size should be between 0 and 30.", GlobalVeriables.CompanyName);
                 txtUdfSize1.Focus();
@@ -508,7 +509,8 @@ namespace ZalmeNia.Presentation_Layar
 
         private void txtUdfSize2_Leave(object sender, EventArgs e)
         {
-            if (Convert.ToInt32(txtUdfSize2.Text) > 30)
+            int size;
+            if (int.TryParse(txtUdfSize2.Text, out size) && size > 30)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show("Size should be between 0 and 30.", GlobalVeriables.CompanyName);
                 txtUdfSize2.Focus();
@@ -518,7 +520,8 @@ namespace ZalmeNia.Presentation_Layar
 
         private void txtUdfSize3_Leave(object sender, EventArgs e)
         {
-            if (Convert.ToInt32(txtUdfSize3.Text) > 30)
+            int size;
+            if (int.TryParse(txtUdfSize3.Text, out size) && size > 30)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show("Size should be between 0 and 30.", GlobalVeriables.CompanyName);
                 txtUdfSize3.Focus();
@@ -528,7 +531,8 @@ namespace ZalmeNia.Presentation_Layar
 
         private void txtUdfSize4_Leave(object sender, EventArgs e)
         {
-            if (Convert.ToInt32(txtUdfSize4.Text) > 30)
+            int size;
+            if (int.TryParse(txtUdfSize4.Text, out size) && size > 30)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show("Size should be between 0 and 30.", GlobalVeriables.CompanyName);
                 txtUdfSize4.Focus();
@@ -538,7 +542,8 @@ namespace ZalmeNia.Presentation_Layar
 
         private void txtUdfSize5_Leave(object sender, EventArgs e)
         {
-            if (Convert.ToInt32(txtUdfSize5.Text) > 30)
+            int size;
+            if (int.TryParse(txtUdfSize5.Text, out size) && size > 30)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show("Size should be between 0 and 30.", GlobalVeriables.CompanyName);
                 txtUdfSize5.Focus();
@@ -548,7 +553,8 @@ namespace ZalmeNia.Presentation_Layar
 
         private void txtUdfSize6_Leave(object sender, EventArgs e)
         {
-            if (Convert.ToInt32(txtUdfSize6.Text) > 30)
+            int size;
+            if (int.TryParse(txtUdfSize6.Text, out size) && size > 30)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show("Size should be between 0 and 30.", GlobalVeriables.CompanyName);
                 txtUdfSize6.Focus();
@@ -627,7 +633,8 @@ namespace ZalmeNia.Presentation_Layar
                                     // Equal is allowed. With a stored "150", entering 150 passes
                                     // and 120 shows the message. The message only warns, and the
                                     // entered value is kept.
-                                    if (Convert.ToDecimal(txtLastDevLabelNo.Text) < Convert.ToDecimal(sop.strLastLableNo))
+                                    decimal enteredNo;
+                                    if (decimal.TryParse(txtLastDevLabelNo.Text, out enteredNo) && enteredNo < Convert.ToDecimal(sop.strLastLableNo))
                                     {
                                         DevExpress.XtraEditors.XtraMessageBox.Show("Last label no. can not be less than " + sop.strLastLableNo + ".", GlobalVeriables.CompanyName);
                                     }

@@ -499,13 +499,14 @@ namespace ZalmeNia.Presentation_Layar
 
         /// <summary>
         /// Only the upper bound of 30 is enforced when the box loses focus. Zero or negative sizes
-        /// are left to Validation, and a size box that does not parse throws here. After the
-        /// message, focus is put back and the text is selected so the user can retype it. Sizes 7
-        /// to 12 use identical handlers.
+        /// are left to Validation, and a size box that does not parse gets the same message here.
+        /// After the message, focus is put back and the text is selected so the user can retype
+        /// it. Sizes 8 to 12 use the same upper bound.
         /// </summary>
         private void txtUdfSize7_Leave(object sender, EventArgs e)
         {
-            if (Convert.ToInt32(txtUdfSize7.Text) > 30)
+            int size7;
+            if (!int.TryParse(txtUdfSize7.Text, out size7) || size7 > 30)
             {
                 XtraMessageBox.Show("Size should be between 0 and 30.", DataAccess.GlobalVeriables.CompanyName);
                 txtUdfSize7.Focus();

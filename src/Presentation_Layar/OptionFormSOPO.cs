@@ -255,7 +255,7 @@ namespace ZalmeNia.Presentation_Layar
                             }
                             // An empty consolidation code leaves the combo at its current
                             // selection.
-                            if (sop.strInvConsolMethod.ToString().Trim() != "")
+                            if (Convert.ToString(sop.strInvConsolMethod).Trim() != "")
                             {
                                 // The stored consolidation code is trimmed before matching, and it
                                 // maps to combo positions O=0, N=1, C=2. The item order in

@@ -1492,6 +1492,16 @@ namespace ZalmeNia.Presentation_Layar
                                 row["Invoice Date"] = Convert.ToDateTime(row["InvoiceDate"]).ToShortDateString();
                                 row["Invoice Ref."] = row["InvoiceRef"];
 
+                                if (row["InvoiceAmt"].ToString() == null || row["InvoiceAmt"].ToString().Trim() == "")
+                                {
+                                    row["InvoiceAmt"] = "0.00";
+                                }
+
+                                if (row["PrevAllocation"].ToString() == null || row["PrevAllocation"].ToString().Trim() == "")
+                                {
+                                    row["PrevAllocation"] = "0.00";
+                                }
+
                                 row[InvoiceAmount] = Math.Abs(Math.Round(Convert.ToDecimal(row["InvoiceAmt"]), 2, MidpointRounding.AwayFromZero)).ToString().Trim();
                                 row[PreviousAllocation] = Math.Abs(Math.Round(Convert.ToDecimal(row["PrevAllocation"]), 2, MidpointRounding.AwayFromZero)).ToString().Trim();
                                 row[InvoiceOutstanding] = Math.Abs(Math.Round(Convert.ToDecimal(row["InvoiceDue"]), 2, MidpointRounding.AwayFromZero)).ToString().Trim();
@@ -1566,7 +1576,8 @@ namespace ZalmeNia.Presentation_Layar
                             }
                             else if (counter <= 0)
                             {
-                                for (int i = 0; i < grdvwReallocate.RowCount + 10; i++)
+                                int extraRows = grdvwReallocate.RowCount + 10;
+                                for (int i = 0; i < extraRows; i++)
                                 {
                                     grdvwReallocate.AddNewRow();
                                 }
@@ -1815,13 +1826,13 @@ namespace ZalmeNia.Presentation_Layar
 
                                     if (isConvMethod)
                                     {
-                                        ForCurAmt = Math.Round((NewAllocationAmt - PreviousAllocationAmt) / NetBankCalcValue, 2, MidpointRounding.AwayFromZero);
-                                        HostCurAmt = Math.Round((PreviousAllocationAmt - NewAllocationAmt) / NetBankCalcValue, 2, MidpointRounding.AwayFromZero);
+                                        ForCurAmt = Math.Round((NewAllocationAmt / NetBankCalcValue - PreviousAllocationAmt) / NetBankCalcValue, 2, MidpointRounding.AwayFromZero);
+                                        HostCurAmt = Math.Round((PreviousAllocationAmt - NewAllocationAmt / NetBankCalcValue) / NetBankCalcValue, 2, MidpointRounding.AwayFromZero);
                                     }
                                     else
                                     {
-                                        ForCurAmt = Math.Round((NewAllocationAmt - PreviousAllocationAmt) * NetBankCalcValue, 2, MidpointRounding.AwayFromZero);
-                                        HostCurAmt = Math.Round((PreviousAllocationAmt - NewAllocationAmt) * NetBankCalcValue, 2, MidpointRounding.AwayFromZero);
+                                        ForCurAmt = Math.Round((NewAllocationAmt / NetBankCalcValue - PreviousAllocationAmt) * NetBankCalcValue, 2, MidpointRounding.AwayFromZero);
+                                        HostCurAmt = Math.Round((PreviousAllocationAmt - NewAllocationAmt / NetBankCalcValue) * NetBankCalcValue, 2, MidpointRounding.AwayFromZero);
                                     }
                                     
                                     PL.update_TranHeaderForINV(ForCurAmt, HostCurAmt, acc, InvJrnNo,sqltrn, isForeignCurrAcc, isConvMethod);

@@ -224,6 +224,7 @@ namespace ZalmeNia.Presentation_Layar
                 // Discount
                 if (DiscountTotalValue > 0.00M)
                 {
+                    objDatePeriod.NlAccCode = "";
                     if (dsCustInfo.Tables[0].Rows.Count > 0 && dsCustInfo.Tables[0].Rows[0]["strCustDiscAccCode"].ToString().Trim() != "")
                     {
                         objDatePeriod.NlAccCode = dsCustInfo.Tables[0].Rows[0]["strCustDiscAccCode"].ToString().Trim();
@@ -231,6 +232,7 @@ namespace ZalmeNia.Presentation_Layar
                     else if (dsSLOptions.Tables[0].Rows.Count > 0 && dsSLOptions.Tables[0].Rows[0]["strNLSetlDiscCode"].ToString().Trim() != "" && dsSLOptions.Tables[0].Rows[0]["strNLSetlDiscCode"].ToString().Trim() != null)
                     {
                         objDatePeriod.NlAccCode = dsSLOptions.Tables[0].Rows[0]["strNLSetlDiscCode"].ToString().Trim();
+                    }
                         
                         if (objDatePeriod.NlAccCode.Trim() != "")
                         {
@@ -240,7 +242,6 @@ namespace ZalmeNia.Presentation_Layar
                                 objDatePeriod.NlAccCode = dsMirAccInfo.Tables[0].Rows[0]["strMAccCode"].ToString();
                             }
                         }
-                    }
                     if (objDatePeriod.NlAccCode.Trim() != "")
                     {
 

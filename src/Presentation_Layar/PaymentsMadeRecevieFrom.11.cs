@@ -383,11 +383,11 @@ namespace ZalmeNia.Presentation_Layar
                             objAccountSummary.YTDDr = 0.00M;
                             if (isConvMethod)
                             {
-                                objAccountSummary.YTDCr = Math.Abs(Math.Round((Convert.ToDecimal(this.txtPaytAmt.Text) + dblDiscountAmt) / exchvar, 2, MidpointRounding.AwayFromZero));
+                                objAccountSummary.YTDCr = Math.Abs(Math.Round((Convert.ToDecimal(this.txtPaytAmt.Text) - dblDiscountAmt) / exchvar, 2, MidpointRounding.AwayFromZero));
                             }
                             else
                             {
-                                objAccountSummary.YTDCr = Math.Abs(Math.Round((Convert.ToDecimal(this.txtPaytAmt.Text) + dblDiscountAmt) * exchvar, 2, MidpointRounding.AwayFromZero));
+                                objAccountSummary.YTDCr = Math.Abs(Math.Round((Convert.ToDecimal(this.txtPaytAmt.Text) - dblDiscountAmt) * exchvar, 2, MidpointRounding.AwayFromZero));
 
                             }
                         }
@@ -411,11 +411,11 @@ namespace ZalmeNia.Presentation_Layar
                         {
                             if (isConvMethod)
                             {
-                                objAccountSummary.YTDDr = Math.Abs(Math.Round((Convert.ToDecimal(this.txtPaytAmt.Text) + dblDiscountAmt) / exchvar, 2, MidpointRounding.AwayFromZero));
+                                objAccountSummary.YTDDr = Math.Abs(Math.Round((Convert.ToDecimal(this.txtPaytAmt.Text) - dblDiscountAmt) / exchvar, 2, MidpointRounding.AwayFromZero));
                             }
                             else
                             {
-                                objAccountSummary.YTDDr = Math.Abs(Math.Round((Convert.ToDecimal(this.txtPaytAmt.Text) + dblDiscountAmt) * exchvar, 2, MidpointRounding.AwayFromZero));
+                                objAccountSummary.YTDDr = Math.Abs(Math.Round((Convert.ToDecimal(this.txtPaytAmt.Text) - dblDiscountAmt) * exchvar, 2, MidpointRounding.AwayFromZero));
 
                             }
                             objAccountSummary.YTDCr = 0.00M;

@@ -248,9 +248,17 @@ namespace ZalmeNia.Presentation_Layar
                 else
                 {
                     // The first summary row for a period starts from zero. It stores the negated
-                    // payment and discount unconverted, and zero invoice and VAT totals.
-                    InvSumAmt = Math.Round(InvSumAmt - Convert.ToDecimal(txtPaytAmt.Text), 2, MidpointRounding.AwayFromZero);
-                    SetlSumDisc = Math.Round(SetlSumDisc - SLSetlDiscAmt, 2, MidpointRounding.AwayFromZero);
+                    // payment and discount, converted by the rate as above, and zero invoice and VAT totals.
+                    if (isConvMethod)
+                    {
+                        InvSumAmt = Math.Round(InvSumAmt - (Convert.ToDecimal(txtPaytAmt.Text) / ExchRate), 2, MidpointRounding.AwayFromZero);
+                        SetlSumDisc = Math.Round(SetlSumDisc - (SLSetlDiscAmt / ExchRate), 2, MidpointRounding.AwayFromZero);
+                    }
+                    else
+                    {
+                        InvSumAmt = Math.Round(InvSumAmt - (Convert.ToDecimal(txtPaytAmt.Text) * ExchRate), 2, MidpointRounding.AwayFromZero);
+                        SetlSumDisc = Math.Round(SetlSumDisc - (SLSetlDiscAmt * ExchRate), 2, MidpointRounding.AwayFromZero);
+                    }
 
                     // Insert acount summary
                     if (GlobalVeriables.ModuleType == "PL")

@@ -224,7 +224,7 @@ namespace ZalmeNia.Presentation_Layar
                                             // This value goes straight to the DataRow, not through
                                             // the view.
                                             currentRow[Outstand] = preGridOutstand - (preGridPayment + PreGridDiscount);
-                                            if (Convert.ToDecimal(currentRow[Payment]) + Convert.ToDecimal(currentRow[Discount]) > Math.Abs(Convert.ToDecimal(currentRow[Outstand])))
+                                            if (Convert.ToDecimal(currentRow[Payment]) + Convert.ToDecimal(currentRow[Discount]) < Math.Abs(Convert.ToDecimal(currentRow[Outstand])))
                                             {
                                                 // On a negative-Amount row, adding the allocation
                                                 // moves the balance toward zero: -100 + (40 + 0) =
@@ -274,12 +274,12 @@ namespace ZalmeNia.Presentation_Layar
 
                                                                         grdvwPayment.SetRowCellValue(grdvwPayment.FocusedRowHandle, Outstand, CurOutstand);
 
-                                                                        // The payment total and the analysis total each grow
-                                                                        // by this row's full payment: a payment total of 300
-                                                                        // with a payment of 40 gives 340.
-                                                                        txtPaytAmt.Text = (PaymentAmt + Convert.ToDecimal(currentRow[Payment])).ToString().Trim();
+                                                                        // The payment total and the analysis total each fall
+                                                                        // by the change in this credit row's payment: a
+                                                                        // payment total of 300 with a payment of 40 gives 260.
+                                                                        txtPaytAmt.Text = (PaymentAmt - (Convert.ToDecimal(currentRow[Payment]) - preGridPayment)).ToString().Trim();
                                                                         txtAmttoAlloc.Text = "0.00";
-                                                                        txtAnalysisTotal.Text = (AnalPaytAmt + Convert.ToDecimal(currentRow[Payment])).ToString().Trim();
+                                                                        txtAnalysisTotal.Text = (AnalPaytAmt - (Convert.ToDecimal(currentRow[Payment]) - preGridPayment)).ToString().Trim();
                                                                     }
                                                                 }
                                                             }
@@ -840,7 +840,10 @@ namespace ZalmeNia.Presentation_Layar
                                         decimal gridTotalDisc = 0.00M;
                                         XtraMessageBox.Show("Payment adjustment can only be allocated after posting entry.", GlobalVeriables.CompanyName);
                                         grdvwPayment.FocusedColumn = grdvwPayment.VisibleColumns[6];
-                                        grdvwPayment.SetRowCellValue(grdvwPayment.FocusedRowHandle, Discount, gridTotalDisc);
+                                        if (Convert.ToDecimal(currentRow[Discount]) != 0.00M)
+                                        {
+                                            grdvwPayment.SetRowCellValue(grdvwPayment.FocusedRowHandle, Discount, gridTotalDisc);
+                                        }
                                         return;
                                     }
                                     else if (Convert.ToDecimal(currentRow[Discount]) != 0.00M)
@@ -1229,7 +1232,7 @@ namespace ZalmeNia.Presentation_Layar
                                                                 txtPaytAmt.Text = "0.00";
                                                                 if (preGridPayment > Convert.ToDecimal(currentRow[Payment]))
                                                                 {
-                                                                    txtAmttoAlloc.Text = (Convert.ToDecimal(txtAmttoAlloc.Text) + (preGridPayment - Convert.ToDecimal(currentRow[Payment]))).ToString().Trim();
+                                                                    txtAmttoAlloc.Text = (Convert.ToDecimal(txtAmttoAlloc.Text) - (preGridPayment - Convert.ToDecimal(currentRow[Payment]))).ToString().Trim();
                                                                 }
                                                                 else
                                                                 {
@@ -1807,7 +1810,10 @@ namespace ZalmeNia.Presentation_Layar
                                         {
                                             XtraMessageBox.Show("Payment adjustment can only be allocated after posting entry.", GlobalVeriables.CompanyName);
                                             grdvwPayment.FocusedColumn = grdvwPayment.VisibleColumns[6];
-                                            grdvwPayment.SetRowCellValue(grdvwPayment.FocusedRowHandle, Discount, PreGridDiscount);
+                                            if (Convert.ToDecimal(currentRow[Discount]) != PreGridDiscount)
+                                            {
+                                                grdvwPayment.SetRowCellValue(grdvwPayment.FocusedRowHandle, Discount, PreGridDiscount);
+                                            }
                                             return;
                                         }
                                         decimal ReminStd = 0.00M;

@@ -194,13 +194,14 @@ namespace ZalmeNia.Presentation_Layar
                     decimal AnalysisTotal = Convert.ToDecimal(txtAnalysisTotal.Text);
                     DataView dvRow = (DataView)grdvwPayment.DataSource;
                     DataTable dtRow = null;
-                    dvRow.Table.AcceptChanges();
                     if (dvRow != null)
                     {
+                        dvRow.Table.AcceptChanges();
                         // Totals come from a copy, so filling blank cells with zero below never
                         // alters the rows bound to the grid.
                         dtRow = dvRow.Table.Copy();
                     }
+                    if (dtRow != null)
                     foreach (DataRow IntRow in dtRow.Rows)
                     {
                         if (IntRow[Payment].ToString().Trim() == "")

@@ -234,7 +234,7 @@ namespace ZalmeNia.Presentation_Layar
                                                 grdvwPayment.SetRowCellValue(grdvwPayment.FocusedRowHandle, Discount, 0.00m);
 
                                                 txtPaytAmt.Text = TempPayAmt.ToString().Trim();
-                                                txtAmttoAlloc.Text = TempPayAmt.ToString().Trim();
+                                                txtAmttoAlloc.Text = (TempPayAmt - Temp).ToString().Trim();
                                                 txtAnalysisTotal.Text = Temp.ToString().Trim();
 
                                                 grdvwPayment.FocusedRowHandle = grdvwPayment.FocusedRowHandle + 1;
@@ -364,7 +364,7 @@ namespace ZalmeNia.Presentation_Layar
                                                     if (Temp < 0)
                                                     {
                                                         Temp = focusedRowOutstand;
-                                                        decPayAmt = focusedRowPayment;
+                                                        decPayAmt = focusedRowPayment + decTotalApplyAmount;
                                                     }
                                                 }
                                                 else

@@ -48,6 +48,7 @@ namespace ZalmeNia.Presentation_Layar
 							break;
 						}
 						DataRow dataRow = grdvwPayment.GetDataRow(i);
+						allocatedTotal = default(decimal);
 						decimal rowAmount = default(decimal);
 						decimal rowOutstand = default(decimal);
 						decimal newDiscount = default(decimal);
@@ -105,8 +106,8 @@ namespace ZalmeNia.Presentation_Layar
 						{
 							return;
 						}
-						// Stop once the allocated payments already equal what is left to place.
-						if (allocatedTotal == remaining)
+						// Stop once the allocated payments already equal the entered amount.
+						if (allocatedTotal == enteredAmount)
 						{
 							return;
 						}
@@ -255,8 +256,8 @@ namespace ZalmeNia.Presentation_Layar
 								grdvwPayment.SetRowCellValue(i, Payment, remaining);
 								grdvwPayment.SetRowCellValue(i, Discount, default(decimal));
 								grdvwPayment.SetRowCellValue(i, Outstand, default(decimal));
-								txtAmttoAlloc.Text = (amountToAllocate - rowDue).ToString();
-								txtAnalysisTotal.Text = (analysisTotal + rowDue).ToString();
+								txtAmttoAlloc.Text = (Convert.ToDecimal(txtAmttoAlloc.Text) - rowDue).ToString();
+								txtAnalysisTotal.Text = (Convert.ToDecimal(txtAnalysisTotal.Text) + rowDue).ToString();
 								remaining = default(decimal);
 								isPayfull = false;
 							}

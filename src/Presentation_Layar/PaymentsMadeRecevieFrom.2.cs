@@ -61,6 +61,7 @@ namespace ZalmeNia.Presentation_Layar
                     datDate.Text = System.DateTime.Today.ToShortDateString();
                 AddJournalEntry ajEntry = new AddJournalEntry();
                 DataSet dsjentry = ajEntry.getPeriodMappingDetl();
+                txtPeriod.Text = "";
                 if (dsjentry.Tables[0].Rows.Count > 0)
                 {
                     for (int i = 0; i < dsjentry.Tables[0].Rows.Count; i++)
@@ -152,6 +153,7 @@ namespace ZalmeNia.Presentation_Layar
                             txtBankAcc.Text = dsCustDetla.Tables[0].Rows[0]["strCustBankAccCode"].ToString();
                             if (NlAccList.isValidBankAcc(txtBankAcc.Text).Trim() == "") { txtBankAcc.Text = ""; txtBankDesc.Text = ""; }
                         }
+                        else { txtBankAcc.Text = ""; txtBankDesc.Text = ""; }
                     }
                     if (txtBankAcc.Text == "" && dsPLOption != null && dsPLOption.Tables[0].Rows.Count > 0)
                     {
@@ -229,6 +231,7 @@ namespace ZalmeNia.Presentation_Layar
                 // Reset before the currency checks. It is only set back to true when
                 // multi-currency is on and the host currency differs from the account currency.
                 isForeignCurrAcc = false;
+                FCCurrency = "";
                 DataSet dsCurr = new DataSet();
                 dsCustDetla = null;
                 if (GlobalVeriables.ModuleType == "SL")
@@ -247,6 +250,7 @@ namespace ZalmeNia.Presentation_Layar
                     {
                         txtCurrency.Text = dsCustDetla.Tables[0].Rows[0]["strCurCode"].ToString();
                     }
+                    else { txtCurrency.Text = ""; }
                     if (txtCurrency.Text.Trim() != "")
                     {
                         // Single quotes are doubled because the code is concatenated into an SQL
@@ -288,9 +292,9 @@ namespace ZalmeNia.Presentation_Layar
                             lblExchRate.Visible = true;
                             txtExchRate.Visible = true;
                             // FCCurrency is only assigned when the account has a currency code.
-                            // With no code, this compares the host currency against whatever
-                            // FCCurrency already holds.
-                            if (HostCurrency.Trim() != FCCurrency.Trim())
+                            // With no code, it is empty and the account is treated as host
+                            // currency.
+                            if (FCCurrency.Trim() != "" && HostCurrency.Trim() != FCCurrency.Trim())
                             {
                                 lblPaymentAmtFC.Visible = true;
                                 txtPaytAmtFC.Visible = true;

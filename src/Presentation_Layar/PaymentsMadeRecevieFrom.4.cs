@@ -316,7 +316,7 @@ namespace ZalmeNia.Presentation_Layar
                     }
                 }
 
-                if (chkSettDisc.Checked)
+                if (chkSettDisc.Checked && dt != null)
                 {
                     TotalAmount = 0.00m;
                     TotalOutstand = 0.00m;
@@ -372,11 +372,11 @@ namespace ZalmeNia.Presentation_Layar
                             decimal AnalysisAmt = Convert.ToDecimal(txtAnalysisTotal.Text);
                             txtPaytAmt.Text = TotalPayment.ToString().Trim();
                             txtAmttoAlloc.Text = TotalOutstand.ToString().Trim();
-                            txtAnalysisTotal.Text = Math.Round(Convert.ToDecimal(txtPaytAmt.Text) - Convert.ToDecimal(txtPaytAmt.Text) + TotalDiscount, 2, MidpointRounding.AwayFromZero).ToString().Trim();
+                            txtAnalysisTotal.Text = Math.Round(Convert.ToDecimal(txtPaytAmt.Text) - Convert.ToDecimal(txtAmttoAlloc.Text) + TotalDiscount, 2, MidpointRounding.AwayFromZero).ToString().Trim();
                         }
                     }
                 }
-                else if (!chkSettDisc.Checked)
+                else if (!chkSettDisc.Checked && dt != null)
                 {
                     TotalAmount = 0.00m;
                     TotalOutstand = 0.00m;
@@ -422,7 +422,7 @@ namespace ZalmeNia.Presentation_Layar
                             decimal AnalysisAmt = Convert.ToDecimal(txtAnalysisTotal.Text);
                             txtPaytAmt.Text = TotalPayment.ToString().Trim();
                             txtAmttoAlloc.Text = today.ToString().Trim();
-                            txtAnalysisTotal.Text = Math.Round(Convert.ToDecimal(txtPaytAmt.Text) - Convert.ToDecimal(txtPaytAmt.Text) + TotalDiscount, 2, MidpointRounding.AwayFromZero).ToString().Trim();
+                            txtAnalysisTotal.Text = Math.Round(Convert.ToDecimal(txtPaytAmt.Text) - Convert.ToDecimal(txtAmttoAlloc.Text) + TotalDiscount, 2, MidpointRounding.AwayFromZero).ToString().Trim();
                         }
                     }
                 }

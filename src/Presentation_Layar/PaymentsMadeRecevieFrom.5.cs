@@ -217,7 +217,7 @@ namespace ZalmeNia.Presentation_Layar
                     bool fIsLinkedWithNL = false;
                     if (dsSLOption.Tables[0].Rows.Count > 0)
                     {
-                        if (dsSLOption.Tables[0].Rows[0]["strNLControlCode"].ToString().Trim() == "" && dsSLOption.Tables[0].Rows[0]["strNLControlCode"].ToString().Trim() == null)
+                        if (dsSLOption.Tables[0].Rows[0]["strNLControlCode"].ToString().Trim() == "")
                         {
                             XtraMessageBox.Show("NL control account is blank. Go to setting", GlobalVeriables.CompanyName);
                             return;

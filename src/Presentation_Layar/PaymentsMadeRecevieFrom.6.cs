@@ -227,10 +227,8 @@ namespace ZalmeNia.Presentation_Layar
                 addJrnlEntryObj.CurrencyCode = txtCurrency.Text;
                 if (txtExchRate.Visible == true)
                 {
-                    // This reads the text box again rather than Exrate. A rate of 0 is stored here
-                    // as 0 even though the amounts above used 1, and a visible but blank box
-                    // throws at this conversion.
-                    addJrnlEntryObj.ExchangeRate = Math.Round(Convert.ToDecimal(txtExchRate.Text), 9, MidpointRounding.AwayFromZero);
+                    // This stores the same rate that the amounts above used.
+                    addJrnlEntryObj.ExchangeRate = Exrate;
                 }
                 else
                 {
@@ -722,13 +720,13 @@ namespace ZalmeNia.Presentation_Layar
                                     }
 
                                     // If the form's journal number is below one less than the
-                                    // current maximum, the whole allocation stops without
-                                    // throwing. Later invoices and the reprint number below are
+                                    // current maximum, the whole allocation stops with an
+                                    // exception. Later invoices and the reprint number below are
                                     // then left unprocessed.
                                     if (SLJrnlNo < maxPltjul)
                                     {
                                         XtraMessageBox.Show("Error occurred while saving details.", GlobalVeriables.CompanyName);
-                                        return;
+                                        throw new InvalidOperationException("Error occurred while saving details.");
                                     }
 
                                     // Foreign-currency accounts post against the header's FC

@@ -172,10 +172,11 @@ namespace ZalmeNia.Presentation_Layar
                         }
                         else if (yr == 0 || yr > 2999)
                         {
-                            // A year of 0 or above 2999 is not rejected. It takes yearno, which
-                            // still holds its starting value here because the options are read
-                            // further down.
-                            yr = yearno;
+                            // A year of 0 or above 2999 is rejected.
+                            XtraMessageBox.Show("Period number is invalid.", GlobalVeriables.CompanyName);
+                            txtPeriod.Focus();
+                            txtPeriod.SelectAll();
+                            return true;
                         }
                         else if (yr != 0 && yr.ToString().Trim().Length < 4)
                         {
@@ -512,7 +513,7 @@ namespace ZalmeNia.Presentation_Layar
                             {
                                 if (row[Payment].ToString().Trim() != "" || row[Discount].ToString().Trim() != "")
                                 {
-                                    if (Convert.ToDecimal(row[Payment]) > 0.00m || Convert.ToDecimal(row[Discount]) > 0.00m)
+                                    if ((row[Payment].ToString().Trim() != "" && Convert.ToDecimal(row[Payment]) > 0.00m) || (row[Discount].ToString().Trim() != "" && Convert.ToDecimal(row[Discount]) > 0.00m))
                                     {
                                         isPaymentAllocated = true;
                                         break;

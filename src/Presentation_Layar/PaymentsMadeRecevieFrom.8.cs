@@ -540,6 +540,7 @@ namespace ZalmeNia.Presentation_Layar
                 if (TH.AllocAmount == 0.00M && TH.UnAdjustAmount == 0.00M)
                 {
                     TH.UnAdjustAmount = TH.TotalTranAmount;
+                    TH.FCUnAdjustAmount = TH.FCTotalTranAmount;
                 }
                 TH.AddPaymentTranHeader(tran);
             }

@@ -475,7 +475,7 @@ namespace ZalmeNia.Presentation_Layar
 
                 dt.Columns.Add("Date", typeof(DateTime));
                 dt.Columns.Add("Type", typeof(string));
-                dt.Columns.Add("Description", typeof(decimal));
+                dt.Columns.Add("Description", typeof(string));
                 dt.Columns.Add(Amount, typeof(decimal));
                 dt.Columns.Add(Outstand, typeof(decimal));
                 dt.Columns.Add(Payment, typeof(decimal));

@@ -207,9 +207,9 @@ namespace ZalmeNia.Presentation_Layar
                 objJournal.FIsSpareField = 0;
                 for (int i = 0; i < dsDetails.Tables[0].Rows.Count; i++)
                 {
-                    // Lines are read in stored order. The loop stops at the first line that has no
-                    // account code, or whose debit and credit text both read exactly "0.00", so
-                    // lines after it are not posted. saveAccountdetails and SaveDatePeriod use the
+                    // Lines are read in stored order. The loop skips any line that has no
+                    // account code, or whose debit and credit text both read exactly "0.00", and
+                    // goes on with the lines after it. saveAccountdetails and SaveDatePeriod use the
                     // same test, which keeps all three writes over the same set of lines.
                     if (Convert.ToString(dsDetails.Tables[0].Rows[i]["strNlAccCode"]) != null && Convert.ToString(dsDetails.Tables[0].Rows[i]["strNlAccCode"]) != "" && (Convert.ToString(dsDetails.Tables[0].Rows[i]["curDr"]) != "0.00" || Convert.ToString(dsDetails.Tables[0].Rows[i]["curCr"]) != "0.00"))
                     {
@@ -318,7 +318,7 @@ namespace ZalmeNia.Presentation_Layar
                     }
                     else
                     {
-                        break;
+                        continue;
                     }
 
                 }
@@ -392,7 +392,7 @@ namespace ZalmeNia.Presentation_Layar
                     }
                     else
                     {
-                        break;
+                        continue;
                     }
                 }
 
@@ -513,7 +513,7 @@ namespace ZalmeNia.Presentation_Layar
                     }
                     else
                     {
-                        break;
+                        continue;
                     }
                 }
 
@@ -664,6 +664,7 @@ namespace ZalmeNia.Presentation_Layar
             }
             catch (Exception)
             {
+                dtNotPostedtemp.Rows.Add(TempHeaderNo);
                 XtraMessageBox.Show("An error occurred while posting template.", DataAccess.GlobalVeriables.CompanyName);
             }
         }
@@ -696,9 +697,10 @@ namespace ZalmeNia.Presentation_Layar
                 DataTable dtCheckedRecord = new DataTable();
                 dtCheckedRecord.Columns.Add("TemplateName", typeof(string));
 
-                // callPostTemplate adds unbalanced template codes to dtNotPostedtemp as one-value
-                // rows, so this column must exist before any template is posted.
-                dtNotPostedtemp.Columns.Add("TemplateName", typeof(string));
+                // callPostTemplate adds unbalanced or failed template codes to dtNotPostedtemp as
+                // one-value rows, so this column must exist before any template is posted.
+                if (!dtNotPostedtemp.Columns.Contains("TemplateName"))
+                    dtNotPostedtemp.Columns.Add("TemplateName", typeof(string));
                 dtNotPostedtemp.AcceptChanges();
 
                 DataTable dt = ((DataView)grdvwReportGrid.DataSource).ToTable();
@@ -706,6 +708,10 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     foreach (DataRow dr in dt.Rows)
                     {
+                        if (dr["Check?"] == DBNull.Value || !Convert.ToBoolean(dr["Check?"]))
+                        {
+                            continue;
+                        }
                         DataRow drNew = dtCheckedRecord.NewRow();
                         drNew["TemplateName"] = dr["TemplateName"].ToString();
                         dtCheckedRecord.Rows.Add(drNew);
@@ -724,7 +730,19 @@ namespace ZalmeNia.Presentation_Layar
                             callPostTemplate(dr["TemplateName"].ToString());
                         }
                     }
-                    XtraMessageBox.Show("Template posted successfully.", DataAccess.GlobalVeriables.CompanyName);
+                    if (dtNotPostedtemp.Rows.Count > 0)
+                    {
+                        string notPosted = string.Empty;
+                        foreach (DataRow drNot in dtNotPostedtemp.Rows)
+                        {
+                            notPosted = notPosted + Environment.NewLine + drNot["TemplateName"].ToString();
+                        }
+                        XtraMessageBox.Show("The following template(s) were not posted:" + notPosted, DataAccess.GlobalVeriables.CompanyName);
+                    }
+                    else
+                    {
+                        XtraMessageBox.Show("Template posted successfully.", DataAccess.GlobalVeriables.CompanyName);
+                    }
                     this.Close();
                     this.Dispose();
 
@@ -748,7 +766,8 @@ namespace ZalmeNia.Presentation_Layar
             {
                 // ToTable works on a copy. The check values are set on the copy, which then
                 // becomes the new data source. Because PopulateColumns builds the columns again,
-                // the view is made non-editable in both branches.
+                // the view is made non-editable when all are checked; otherwise only the check
+                // column stays editable.
                 DataTable dt = ((DataView)grdvwReportGrid.DataSource).ToTable();
                 if (chkSelectALL.Checked == true)
                 {
@@ -781,9 +800,12 @@ namespace ZalmeNia.Presentation_Layar
 
                     grdReportGrid.BeginUpdate();
                     grdReportGrid.DataSource = dt.DefaultView;
-                    grdvwReportGrid.OptionsBehavior.Editable = false;
+                    grdvwReportGrid.OptionsBehavior.Editable = true;
                     grdvwReportGrid.OptionsView.ShowFooter = true;
                     grdReportGrid.MainView.PopulateColumns();
+                    grdvwReportGrid.Columns["TemplateName"].OptionsColumn.AllowEdit = false;
+                    grdvwReportGrid.Columns["Credit"].OptionsColumn.AllowEdit = false;
+                    grdvwReportGrid.Columns["Debit"].OptionsColumn.AllowEdit = false;
 
                     grdReportGrid.EndUpdate();
                 }

@@ -307,6 +307,7 @@ namespace ZalmeNia.Presentation_Layar
                                         txtAccount.Visible = false;
                                         lblAcount.Visible = false;
                                         datDate.Text = Date;
+                                        setPeriod();
 
                                         if (ds.Tables[0].Rows[0]["strTranFrom"].ToString() != "")
                                         {
@@ -384,6 +385,7 @@ namespace ZalmeNia.Presentation_Layar
                                     txtAccount.Visible = false;
                                     lblAcount.Visible = false;
                                     datDate.Text = Date;
+                                    setPeriod();
 
                                     if (ds.Tables[0].Rows[0]["strTranFrom"].ToString() != "")
                                     {
@@ -421,6 +423,7 @@ namespace ZalmeNia.Presentation_Layar
                                 txtAccount.Visible = false;
                                 lblAcount.Visible = false;
                                 datDate.Text = Date;
+                                setPeriod();
 
                                 if (ds.Tables[0].Rows[0]["strTranFrom"].ToString() != "")
                                 {
@@ -628,7 +631,7 @@ namespace ZalmeNia.Presentation_Layar
                         {
                             ModuleType = "NL";
                             strSql = "select * from tblJournalDescHead where curNlJrnlNo = " + curNLJrnlNo;
-                            ds = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, strSql);
+                            ds = curNLJrnlNo != "" ? SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, strSql) : null;
                             if (ds != null && ds.Tables[0].Rows.Count > 0)
                             {
                                 txtAccount.Text = "";

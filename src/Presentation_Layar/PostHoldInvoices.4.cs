@@ -568,6 +568,7 @@ namespace ZalmeNia.Presentation_Layar
                             // row here, not from the batch's first row.
                             foreach (DataRow dtrDrJournal in dsMst.Tables[0].Rows)
                             {
+                                strForeignCurCode = string.Empty;
                                 if ((dtrDrJournal["strCurrency"].ToString().Trim() != ""))
                                 {
                                     strForeignCurCode = dtrDrJournal["strCurrency"].ToString().Trim();

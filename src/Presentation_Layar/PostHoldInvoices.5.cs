@@ -98,9 +98,8 @@ namespace ZalmeNia.Presentation_Layar
                         if (invData.Tables[0].Rows.Count > 0)
                         {
                             #region Variables Declaration
-                            // Both objects are reused for every row of the batch. When
-                            // strSecDocType is not CSN, INV or CRN, the amount fields keep the
-                            // values from the previous row.
+                            // Both objects are reused for every row of the batch. Rows whose
+                            // strSecDocType is not CSN, INV or CRN are skipped.
                             POPProperties objVat = new POPProperties();
                             VatSummaryProperty objVatSummary = new VatSummaryProperty();
                             #endregion
@@ -178,6 +177,10 @@ namespace ZalmeNia.Presentation_Layar
                                     objVatSummary.VATSummAmount = -Math.Round(Convert.ToDecimal(drInv["curVatAmt"]), 2, MidpointRounding.AwayFromZero);
                                     objVatSummary.PaytSummAmount = 0.00M;
                                     objVatSummary.SetlDiscSummAmount = 0.00M;
+                                }
+                                else
+                                {
+                                    continue;
                                 }
 
                                 // Conversion multiplies the already rounded document amounts by

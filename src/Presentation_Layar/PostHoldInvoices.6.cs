@@ -655,6 +655,11 @@ namespace ZalmeNia.Presentation_Layar
                                     vaidatemsg += "Invalid Supplier Code,";
                                 }
                             }
+                            else
+                            {
+                                thd.CustCode = "";
+                                vaidatemsg += "Supplier Code not exist,";
+                            }
                         }
                         else if (GlobalVeriables.ModuleType == "SL")
                         {
@@ -666,6 +671,11 @@ namespace ZalmeNia.Presentation_Layar
                                 {
                                     vaidatemsg += "Invalid Customer Code,";
                                 }
+                            }
+                            else
+                            {
+                                thd.CustCode = "";
+                                vaidatemsg += "Customer Code not exist,";
                             }
                         }
 
@@ -891,6 +901,10 @@ namespace ZalmeNia.Presentation_Layar
                                     validmsg += "Invalid Customer Code,";
                                 }
                             }
+                            else
+                            {
+                                validmsg += "Customer Code not exist,";
+                            }
                         }
                         else if (GlobalVeriables.ModuleType == "PL")
                         {
@@ -901,6 +915,10 @@ namespace ZalmeNia.Presentation_Layar
                                 {
                                     validmsg += "Invalid Supplier Code,";
                                 }
+                            }
+                            else
+                            {
+                                validmsg += "Supplier Code not exist,";
                             }
                         }
                         if (dr["Transaction Date"]==null || dr["Transaction Date"].ToString()=="")

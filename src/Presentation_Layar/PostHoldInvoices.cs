@@ -497,6 +497,8 @@ namespace ZalmeNia.Presentation_Layar
                     {
                         // Detail lines are numbered 1, 2, 3… in row order under the one SLJrnlNo.
                         tranHNInvD.SubSLJrnlNo = ++rN;
+                        // For a foreign account the running total is carried in FC and converted after each line.
+                        if (isForeignAcc) tranHNInvD.TotalTranAmount = tranHNInvD.FCTotalTranAmount;
                         if (drIn["strSecDocType"].ToString().TrimEnd() == "INV" || drIn["strSecDocType"].ToString().TrimEnd() == "CSN")
                         {
                             tranHNInvD.BasicInvAmount = Math.Round(Convert.ToDecimal(drIn["curNetAmt"]), 2, MidpointRounding.AwayFromZero);

@@ -150,6 +150,7 @@ namespace ZalmeNia.Presentation_Layar
                     }
 
                     //*** RESTORE DATABASE
+                    bool restoreFailed = false;
                     //******************************************
                     try
                     {
@@ -164,6 +165,7 @@ namespace ZalmeNia.Presentation_Layar
                     }
                     catch (Exception xt)
                     {
+                        restoreFailed = true;
                         MessageBox.Show("Test" + xt);
                     }
                     finally
@@ -193,6 +195,10 @@ namespace ZalmeNia.Presentation_Layar
                     }
 
                     Cursor.Current = Cursors.Default;
+                    if (restoreFailed)
+                    {
+                        return;
+                    }
                     DevExpress.XtraEditors.XtraMessageBox.Show("Database restored successfully.", "Database Restore", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
 
                     DevExpress.XtraEditors.XtraMessageBox.Show("User: " + GlobalVeriables.UserID +" going to logged out." , GlobalVeriables.CompanyName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);

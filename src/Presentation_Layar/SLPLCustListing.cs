@@ -156,14 +156,14 @@ namespace ZalmeNia.Presentation_Layar
                     }
                 }
 
+                dsSorted = dsCustList.Tables[0];
                 if (fIsSort == true)
                 {
                     getSortedData();
 
                 }
-                // Only dsSorted feeds the grid. It starts as an empty table and only getSortedData
-                // fills it. When fIsSort is false this branch is skipped and the no-information
-                // message is shown.
+                // Only dsSorted feeds the grid. It holds the fetched rows in their original order
+                // unless getSortedData replaces it with a sorted copy.
                 if ((dsSorted != null) && dsSorted.Rows.Count > 0)
                 {
                     if (GlobalVeriables.ModuleType == "PL" || GlobalVeriables.ModuleType == "PO")

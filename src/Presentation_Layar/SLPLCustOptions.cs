@@ -78,7 +78,7 @@ namespace ZalmeNia.Presentation_Layar
                 GlobalVeriables.dorrevikAttachmentCode = string.Empty;
                 GlobalVeriables.dorrevikAttachmentDesc = "";
                 SearchProduct.IsSupplierCode = false;
-                SearchProduct.isCustomerCode = true;
+                SearchProduct.isCustomerCode = false;
             }
             catch (Exception ex)
             {
@@ -124,6 +124,7 @@ namespace ZalmeNia.Presentation_Layar
                 GlobalVeriables.dorrevikAttachmentCode = string.Empty;
                 GlobalVeriables.dorrevikAttachmentDesc = "";
                 SearchProduct.IsSupplierCode = false;
+                SearchProduct.isCustomerCode = false;
             }
             catch (Exception ex)
             {
@@ -454,11 +455,11 @@ namespace ZalmeNia.Presentation_Layar
                 SLCustListProperties custProperties = new SLCustListProperties();
                 if (fIsClassCode)
                 {
-                    if (GlobalVeriables.ModuleType == "PL")
+                    if (GlobalVeriables.ModuleType == "PL" || GlobalVeriables.ModuleType == "PO")
                     {
                         tablename = "tblPLAnalMaster";
                     }
-                    else if (GlobalVeriables.ModuleType == "SL")
+                    else if (GlobalVeriables.ModuleType == "SL" || GlobalVeriables.ModuleType == "SO" || GlobalVeriables.ModuleType == "IN")
                     {
                         tablename = "tblSLAnalMaster";
                     }
@@ -496,11 +497,11 @@ namespace ZalmeNia.Presentation_Layar
                 SLCustListProperties custProperties = new SLCustListProperties();
                 if (fIsCustCode)
                 {
-                    if (GlobalVeriables.ModuleType == "PL")
+                    if (GlobalVeriables.ModuleType == "PL" || GlobalVeriables.ModuleType == "PO")
                     {
                         tablename = "tblPLCustomerMaster";
                     }
-                    else if (GlobalVeriables.ModuleType == "SL")
+                    else if (GlobalVeriables.ModuleType == "SL" || GlobalVeriables.ModuleType == "SO" || GlobalVeriables.ModuleType == "IN")
                     {
                         tablename = "tblCustomerMaster";
                     }
@@ -627,11 +628,11 @@ namespace ZalmeNia.Presentation_Layar
                 bool retValue = true;
                 string strSQL = string.Empty;
                 string tablename = "";
-                if (GlobalVeriables.ModuleType == "PL")
+                if (GlobalVeriables.ModuleType == "PL" || GlobalVeriables.ModuleType == "PO")
                 {
                     tablename = "tblPLCustomerMaster";
                 }
-                else if (GlobalVeriables.ModuleType == "SL")
+                else if (GlobalVeriables.ModuleType == "SL" || GlobalVeriables.ModuleType == "SO" || GlobalVeriables.ModuleType == "IN")
                 {
                     tablename = "tblCustomerMaster";
                 }

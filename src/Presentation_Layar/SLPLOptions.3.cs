@@ -145,7 +145,7 @@ namespace ZalmeNia.Presentation_Layar
             btnCancel.Enabled = flg;
             if (flg == true)
             {
-                panelControl11.Visible = checkIntegrateNominalLedger.Checked;
+                panelControl12.Visible = checkIntegrateNominalLedger.Checked;
                 groupControl7.Enabled = checkIntegrateNominalLedger.Checked;
                 txtComCountryCode.Enabled = btnCountry.Enabled = chkUseECVATFacilities.Checked;
                 ckbboth.Enabled = ckbprimary.Enabled = ckbsecondary.Enabled = ckbderivefrompgr.Enabled = ckbreqanal.Checked;

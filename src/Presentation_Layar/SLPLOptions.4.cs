@@ -331,7 +331,7 @@ namespace ZalmeNia.Presentation_Layar
                             {
                                 // Only the last character of strGroupSubType is compared. The bank
                                 // account needs B, and the cash account below accepts P or B.
-                                if (result[0]["strGroupSubType"].ToString().Trim().Substring(result[0]["strGroupSubType"].ToString().Trim().Length - 1, 1) != "B")
+                                if (!result[0]["strGroupSubType"].ToString().Trim().EndsWith("B", StringComparison.Ordinal))
                                 {
                                     if (XtraMessageBox.Show("Default bank account must be a bank account.\nDo you wish to Proceed?", GlobalVeriables.CompanyName, MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.No)
                                     {
@@ -349,8 +349,8 @@ namespace ZalmeNia.Presentation_Layar
                             DataRow[] result = dtAccMaster.Select("strNLAccCode='" +txtDefaultCashAcc.Text.Replace("'", "''") +"'");
                             if (result != null && result.Length > 0)
                             {
-                                if (result[0]["strGroupSubType"].ToString().Trim().Substring(result[0]["strGroupSubType"].ToString().Trim().Length - 1, 1) != "P"
-                                    && result[0]["strGroupSubType"].ToString().Trim().Substring(result[0]["strGroupSubType"].ToString().Trim().Length - 1, 1) != "B")
+                                if (!result[0]["strGroupSubType"].ToString().Trim().EndsWith("P", StringComparison.Ordinal)
+                                    && !result[0]["strGroupSubType"].ToString().Trim().EndsWith("B", StringComparison.Ordinal))
                                 {
                                     if (XtraMessageBox.Show("Default cash account must be a cash/bank account.\nDo you wish to Proceed?", GlobalVeriables.CompanyName, MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.No)
                                     {

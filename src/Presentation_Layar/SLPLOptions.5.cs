@@ -140,28 +140,28 @@ namespace ZalmeNia.Presentation_Layar
                         return false;
                     }
                     //Checking ageing period 
-                    if (ageingPeriod1 > ageingPeriod2 || ageingPeriod1 > ageingPeriod3 || ageingPeriod1 > ageingPeriod4 || ageingPeriod1 > ageingPeriod5)
+                    if (ageingPeriod1 > ageingPeriod2 || ageingPeriod1 > ageingPeriod3 || ((ageingPeriod4 != 0 || ageingPeriod5 != 0) && ageingPeriod1 > ageingPeriod4) || (ageingPeriod5 != 0 && ageingPeriod1 > ageingPeriod5))
                     {
                         XtraMessageBox.Show(("Ageing period must be greator than " + ageingPeriod1.ToString()) + ".", GlobalVeriables.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         txtAgeingPeriod2.SelectAll();
                         xtraTabControl1.SelectedTabPageIndex = 4;
                         return false;
                     }
-                    if (ageingPeriod2 > ageingPeriod3 || ageingPeriod2 > ageingPeriod4 || ageingPeriod2 > ageingPeriod5)
+                    if (ageingPeriod2 > ageingPeriod3 || ((ageingPeriod4 != 0 || ageingPeriod5 != 0) && ageingPeriod2 > ageingPeriod4) || (ageingPeriod5 != 0 && ageingPeriod2 > ageingPeriod5))
                     {
                         XtraMessageBox.Show(("Ageing period must be greator than " + ageingPeriod2.ToString()) + ".", GlobalVeriables.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         txtAgeingPeriod3.SelectAll();
                         xtraTabControl1.SelectedTabPageIndex = 4;
                         return false;
                     }
-                    if (ageingPeriod3 > ageingPeriod4 || ageingPeriod3 > ageingPeriod5)
+                    if (((ageingPeriod4 != 0 || ageingPeriod5 != 0) && ageingPeriod3 > ageingPeriod4) || (ageingPeriod5 != 0 && ageingPeriod3 > ageingPeriod5))
                     {
                         XtraMessageBox.Show(("Ageing period must be greator than " + ageingPeriod3.ToString()) + ".", GlobalVeriables.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         txtAgeingPeriod4.SelectAll();
                         xtraTabControl1.SelectedTabPageIndex = 4;
                         return false;
                     }
-                    if (ageingPeriod4 > ageingPeriod5)
+                    if (ageingPeriod5 != 0 && ageingPeriod4 > ageingPeriod5)
                     {
                         XtraMessageBox.Show(("Ageing period must be greator than " + ageingPeriod4.ToString()) + ".", GlobalVeriables.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         txtAgeingPeriod5.SelectAll();

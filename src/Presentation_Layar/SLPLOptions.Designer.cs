@@ -482,7 +482,7 @@ namespace ZalmeNia.Presentation_Layar
             this.txtAccNum.Properties.AppearanceDisabled.Options.UseForeColor = true;
             this.txtAccNum.Properties.Mask.EditMask = "[0-9]*";
             this.txtAccNum.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
-            this.txtAccNum.Properties.MaxLength = 6;
+            this.txtAccNum.Properties.MaxLength = 8;
             this.txtAccNum.Size = new System.Drawing.Size(255, 23);
             this.txtAccNum.TabIndex = 43;
             // 

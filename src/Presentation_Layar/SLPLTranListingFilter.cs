@@ -770,13 +770,13 @@ namespace ZalmeNia.Presentation_Layar
                 }
                 // The date clause uses the DateEdit values, not their text, and BETWEEN includes
                 // both end dates.
-                if (cmbReportType.SelectedIndex == 2 && InvIndex != 2)
+                if (cmbReportType.SelectedIndex == 2 && !(tranIndex == 1 && InvIndex == 2))
                 {
                     cond = cond + " and " + MasterTable + ".datTranDate BETWEEN '" + datFromPeriod.DateTime.ToString("yyyy/MM/dd") + "' and '" + datToPeriod.DateTime.ToString("yyyy/MM/dd") + "'";
                     ReportStatus = ReportStatus + "Date from " + datFromPeriod.Text + " To" + datToPeriod.Text;
                     ReportStatus = ReportStatus + ",";
                 }
-                else if (InvIndex == 2)
+                else if (tranIndex == 1 && InvIndex == 2)
                 {
                     ReportStatus = ReportStatus + "DueDate from " + datFromPeriod.Text + " To" + datToPeriod.Text;
                     ReportStatus = ReportStatus + ",";

@@ -143,10 +143,14 @@ namespace ZalmeNia.Presentation_Layar
             {
                 if (this.listBoxSelectedFields.Items != null)
                 {
+                    foreach (object obj2 in this.listBoxSelectedFields.Items)
+                    {
+                        this.listBoxAvailFields.Items.Add(obj2);
+                    }
                     this.listBoxSelectedFields.Items.Clear();
                     this.listBoxSelectedFields.Items.Add("Customer A/C");
                     this.listBoxSelectedFields.Items.Add("Cutsomer Name");
-                    this.listBoxSelectedFields.Items.Add("Tel No");
+                    this.listBoxSelectedFields.Items.Add("Telephone No");
                     this.listBoxSelectedFields.Items.Add("Currency");
                     this.listBoxSelectedFields.Items.Add("Credit Limits");
                     this.listBoxSelectedFields.Items.Add("Balance");

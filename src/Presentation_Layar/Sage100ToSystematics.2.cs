@@ -87,9 +87,9 @@ namespace ZalmeNia.Presentation_Layar
                                                     // The target code is checked before any update. If
                                                     // an account already holds NewCode plus this suffix,
                                                     // the row is reported and no second account is moved
-                                                    // onto that code. NewCode has '/' removed for this
-                                                    // check.
-                                                    sql = "Select * from tblAccountMaster where strNLAccCode = '" + selectRow[i]["NewCode"].ToString().Replace("/", "").Replace("'", "''") + cnt.ToString() + "'";
+                                                    // onto that code. NewCode is checked exactly as it
+                                                    // is written.
+                                                    sql = "Select * from tblAccountMaster where strNLAccCode = '" + selectRow[i]["NewCode"].ToString().Replace("'", "''") + cnt.ToString() + "'";
                                                     DataSet ds1 = SqlHelper.ExecuteDataset(tran, CommandType.Text, sql);
                                                     if (ds1 != null && ds1.Tables[0].Rows.Count > 0)
                                                     {
@@ -502,7 +502,7 @@ namespace ZalmeNia.Presentation_Layar
                                         {
                                             // Existence check without a suffix. If the new code is
                                             // already taken, the row is reported.
-                                            sql = "Select * from tblAccountMaster where strNLAccCode = '" + selectRow[0]["NewCode"].ToString().Replace("/", "").Replace("'", "''") + "'";
+                                            sql = "Select * from tblAccountMaster where strNLAccCode = '" + selectRow[0]["NewCode"].ToString().Replace("'", "''") + "'";
                                             DataSet ds1 = SqlHelper.ExecuteDataset(tran, CommandType.Text, sql);
                                             if (ds1 != null && ds1.Tables[0].Rows.Count > 0)
                                             {

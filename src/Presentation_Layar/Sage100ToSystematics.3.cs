@@ -150,8 +150,8 @@ namespace ZalmeNia.Presentation_Layar
                                 int code = 1;
                                 char accountcode2 = 'A';
                                 // With more than two rows for one code, each row whose number is
-                                // under 7 characters is added, and a code already present gets "A"
-                                // appended, so "4000" becomes "4000A".
+                                // under 7 characters is added, and a code already present gets the
+                                // next suffix letter from "A", so "4000" becomes "4000A", then "4000B".
                                 if (accounts.Length > 2)
                                 {
                                     for (int i = 0; i < accounts.Length; i++)
@@ -167,6 +167,7 @@ namespace ZalmeNia.Presentation_Layar
                                                 {
                                                     dr["AccountCode"] = accounts[i]["AccountCode"].ToString() + accountcode2.ToString();
                                                     code++;
+                                                    accountcode2++;
                                                 }
                                             }
                                             // Codes over 6 characters after the suffix are
@@ -441,7 +442,7 @@ namespace ZalmeNia.Presentation_Layar
                                     break;
                                 }
                             }
-                            for (int k = 0; k < line2; k++)
+                            for (int k = 0; k < line2 && k < L.Length; k++)
                             {
                                 if (L[k].ToString() != "")
                                 {
@@ -686,13 +687,14 @@ namespace ZalmeNia.Presentation_Layar
                         {
                             // Matching falls through three queries: account name containing the
                             // parsed number, then account name containing the description, then
-                            // account code containing the number. Only the first row returned is
-                            // used. With no ORDER BY, which of several matches comes first is left
-                            // to the server. Quotes are doubled so they stay inside the literal. A
-                            // % or _ in the value still acts as a LIKE wildcard.
+                            // account code containing the number. The first two queries count as
+                            // a match only when they return exactly one row. The third uses the
+                            // first row returned, and with no ORDER BY, which of several matches
+                            // comes first is left to the server. Quotes are doubled so they stay
+                            // inside the literal. A % or _ in the value still acts as a LIKE wildcard.
                             string query = "select *,strnlacccode as AccCode,strNLAccName as Name  from tblaccountmaster where strNLAccName like '%" + drr["AccountNumber"].ToString().Replace("'", "''") + "%'";
                             DataSet dsacc = SqlHelper.ExecuteDataset(tran, CommandType.Text, query);
-                            if (dsacc != null && dsacc.Tables[0].Rows.Count > 0)
+                            if (dsacc != null && dsacc.Tables[0].Rows.Count == 1)
                             {
                                 // Only TotalCredit and TotalDebit are posted. A zero side adds no
                                 // line, and an account with both sides adds two lines. lngNo
@@ -725,12 +727,12 @@ namespace ZalmeNia.Presentation_Layar
                             else
                             {
                                 // An empty description gives the pattern '%%', which matches every
-                                // account name, so such a row never reaches the unmatched report.
+                                // account name, so such a row matches here only when a single account exists.
                                 query = "select *,strnlacccode as AccCode,strNLAccName as Name from tblaccountmaster where strNLAccName like '%" + drr["AccountDescription"].ToString().Replace("'", "''") + "%'";
 
                                 dsacc = SqlHelper.ExecuteDataset(tran, CommandType.Text, query);
 
-                                if (dsacc != null && dsacc.Tables[0].Rows.Count > 0)
+                                if (dsacc != null && dsacc.Tables[0].Rows.Count == 1)
                                 {
                                     if (Convert.ToDecimal(drr["TotalCredit"]) != 0)
                                     {
@@ -857,7 +859,6 @@ namespace ZalmeNia.Presentation_Layar
             try
             {
                 string line = string.Empty;
-                System.IO.StreamReader sr = new System.IO.StreamReader(@"D:\Sage\NLTrialBalace_C1.txt");
 
                 DataTable dt = new DataTable();
                 dt.Columns.Add("AccountNumber");
@@ -907,10 +908,9 @@ namespace ZalmeNia.Presentation_Layar
                         dr["AccountDesc"] = drrr["strNLAccName"].ToString();
                         dr["lngNo"] = drrr["lngJrnlSlNo"];
                         // Amounts come from the CSV unchecked. An empty curcr or curdr is DBNull
-                        // after LoadCSV, and the conversion throws, so the whole import returns
-                        // false before anything is posted.
-                        dr["Credit"] = Convert.ToDecimal(drrr["curcr"]);
-                        dr["Debit"] = Convert.ToDecimal(drrr["curdr"]);
+                        // after LoadCSV and is taken as zero.
+                        dr["Credit"] = drrr["curcr"] == DBNull.Value ? 0m : Convert.ToDecimal(drrr["curcr"]);
+                        dr["Debit"] = drrr["curdr"] == DBNull.Value ? 0m : Convert.ToDecimal(drrr["curdr"]);
                         dtImport.Rows.Add(dr);
                     }
                 }

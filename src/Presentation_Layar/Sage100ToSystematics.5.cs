@@ -458,9 +458,10 @@ namespace ZalmeNia.Presentation_Layar
                             DataRow dr = sl.NewRow();
                             dr["INV Number"] = m = m + 1;
                             dr["Account Code"] = dddd["AccountCode"].ToString();
-                            // tit is not reset per row. A row whose type is empty, is 12 or more
-                            // characters long, or is not listed keeps the code from the previous
-                            // row. Before any match it is "", which falls to the invoice branch.
+                            // tit is reset per row. A row whose type is empty, is 12 or more
+                            // characters long, or is not listed keeps "", which falls to the
+                            // invoice branch.
+                            tit = "";
                             if (dddd["TranType"].ToString() != "" && dddd["TranType"].ToString().Length < 12)
                             {
                                 if (dddd["TranType"].ToString() == "PAYMENT")
@@ -561,6 +562,7 @@ namespace ZalmeNia.Presentation_Layar
                             else
                             {
                                 dr["Basic Payment Amount"] = "0.00";
+                                dr["Basic Invoice Amount"] = "0.00";
                             }
                             if (dddd["VATAmount"].ToString() != "")
                             {

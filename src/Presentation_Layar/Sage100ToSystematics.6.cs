@@ -110,7 +110,7 @@ namespace ZalmeNia.Presentation_Layar
                         string thirdline = line.Substring(88, 42);
                         // A header line starts a new block in this column and restarts the line
                         // counter.
-                        if (firstline.Contains("Account"))
+                        if (firstline.Split(new char[] { ' ' })[0] == "Account")
                         {
                             c = 0;
                             isaccount = 1;

@@ -228,13 +228,16 @@ namespace ZalmeNia.Presentation_Layar
                 if (SLTransaction != null && SLTransaction.Rows.Count > 0)
                 {
                     int invCount = 0;
-                    // These are cleared once, not for every row. A row with an unmapped type, or
-                    // an empty or odd-length date, keeps the value from the row before it.
+                    // These are cleared again for every row, so a row with an unmapped type, or
+                    // an empty or odd-length date, leaves the value empty.
                     TranType = "";
                     TranDate = "";
                     DueDate = "";
                     foreach (DataRow dr in SLTransaction.Rows)
                     {
+                        TranType = "";
+                        TranDate = "";
+                        DueDate = "";
                         // Rows without a URN or an account code are skipped. invCount numbers only
                         // the rows that are kept, starting at 1.
                         if (dr["URNNumber"].ToString() != "" && dr["AccountCode"].ToString() != "")
@@ -243,8 +246,8 @@ namespace ZalmeNia.Presentation_Layar
                             drNew["INV Number"] = ++invCount;
                             drNew["Account Code"] = dr["AccountCode"].ToString();
                             // Only these 10-character types are mapped, and a void cheque is
-                            // treated as a payment. Any other type keeps the previous row's code,
-                            // or an empty one on the first row, and goes down the invoice branch.
+                            // treated as a payment. Any other type leaves the code empty and goes
+                            // down the invoice branch.
                             if (dr["TranType"].ToString() != "" && dr["TranType"].ToString().Length==10)
                             {
 
@@ -334,6 +337,7 @@ namespace ZalmeNia.Presentation_Layar
                             else
                             {
                                 drNew["Basic Payment Amount"] = "0.00";
+                                drNew["Basic Invoice Amount"] = "0.00";
                             }
                             if (dr["VATAmount"].ToString() != "")
                             {
@@ -385,10 +389,9 @@ namespace ZalmeNia.Presentation_Layar
                         }
                         dt.AcceptChanges();
                     }
-                    // The import runs inside the caller's transaction. An exception from it ends
-                    // up in the catch below and returns false.
-                    SalesLedgerImport(tran,dt,"SL");
-                    return true;
+                    // The import runs inside the caller's transaction. Its result is returned, so a
+                    // row it cannot write, such as one left without a date, rolls back the file.
+                    return SalesLedgerImport(tran,dt,"SL");
                 }
                 else
                     return false;

@@ -79,11 +79,16 @@ namespace ZalmeNia.Presentation_Layar
                             }
                             else
                             {
-                                DataRow newRow = non_Existing_Records.NewRow();
-                                newRow["Code"] = dr["Code"].ToString();
-                                newRow["Name"] = dr["Name"].ToString();
-                                newRow["NewCode"] = dr["NewCode"].ToString();
-                                non_Existing_Records.Rows.Add(newRow);
+                                foreach (DataRow src in csv_dt.Rows)
+                                {
+                                    if (!Equals(src["NewCode"], dr["NewCode"]))
+                                        continue;
+                                    DataRow newRow = non_Existing_Records.NewRow();
+                                    newRow["Code"] = src["Code"].ToString();
+                                    newRow["Name"] = src["Name"].ToString();
+                                    newRow["NewCode"] = src["NewCode"].ToString();
+                                    non_Existing_Records.Rows.Add(newRow);
+                                }
                             }
                         }
                     }

@@ -950,12 +950,10 @@ namespace ZalmeNia.Presentation_Layar
                     int queryType = 0;
                     dtSales = dorrevik.getPeriodProductValueData(isShowVerticalLine, isShowMargin, this.txtFromPeriod.Text, this.txtToPeriod.Text, productCodeFrom, productCodeTo, dorrevikCatCodeFrom, dorrevikCatCodeTo, custCodeFrom, custCodeTo, custClassCodeFrom, custClassCodeTo, cmbProdCat.SelectedIndex, cmbCustAcc.SelectedIndex, cmbCustClass.SelectedIndex, out queryType);
 
-                    // The IsMargin column exists only when margins are requested.
-                    if (isShowMargin)
-                    {
-                        dsdtReport.Tables[0].Columns.Add("IsMargin", typeof(int));
-                        dsdtReport.AcceptChanges();
-                    }
+                    // IsMargin tells the sales rows (0) from the margin rows (1), which exist
+                    // only when margins are requested; the subtotals filter on it either way.
+                    dsdtReport.Tables[0].Columns.Add("IsMargin", typeof(int));
+                    dsdtReport.AcceptChanges();
 
                     if (dtSales != null && dtSales.Tables[0].Rows.Count > 0)
                     {
@@ -1227,7 +1225,7 @@ namespace ZalmeNia.Presentation_Layar
                     {
                         // Margin rows keep their label columns but show no product text, so the
                         // name appears only on the sales row above.
-                        if (Convert.ToInt32(dr["IsMargin"]) == 1)
+                        if (dr["IsMargin"] != DBNull.Value && Convert.ToInt32(dr["IsMargin"]) == 1)
                         {
                             dr["Products"] = "";
                         }
@@ -1270,7 +1268,6 @@ namespace ZalmeNia.Presentation_Layar
                                 // rows inserted for earlier groups never set IsMargin, so neither
                                 // filter counts them in these sums.
                                 decimal totalSales = Convert.ToDecimal(dtReport.Compute("SUM(Total)", groupByField1.ToString() + "='" + groupByValue1 + "' and  IsMargin=0"));
-                                decimal totalMargin = Convert.ToDecimal(dtReport.Compute("SUM(Total)", groupByField1.ToString() + "='" + groupByValue1 + "' and  IsMargin=1"));
 
                                 System.Data.DataRow rowSales = dtReport.NewRow();
                                 rowSales["Products"] = "Total Sales";
@@ -1295,24 +1292,28 @@ namespace ZalmeNia.Presentation_Layar
                                 dtReport.Rows.InsertAt(rowSales, a);
 
 
-                                rowSales = dtReport.NewRow();
-                                rowSales["Products"] = "Total Margin";
-                                rowSales[groupByField1.ToString()] = groupByValue1.Replace("''", "'");
-                                rowSales["Total"] = totalMargin;
-                                rowSales["IsTotal"] = 1;
-                                if (dtA.Rows.Count > 0)
+                                if (isShowMargin)
                                 {
-                                    foreach (DataRow dRow in dtA.Rows)
+                                    decimal totalMargin = Convert.ToDecimal(dtReport.Compute("SUM(Total)", groupByField1.ToString() + "='" + groupByValue1 + "' and  IsMargin=1"));
+                                    rowSales = dtReport.NewRow();
+                                    rowSales["Products"] = "Total Margin";
+                                    rowSales[groupByField1.ToString()] = groupByValue1.Replace("''", "'");
+                                    rowSales["Total"] = totalMargin;
+                                    rowSales["IsTotal"] = 1;
+                                    if (dtA.Rows.Count > 0)
                                     {
-                                        string periodCol = dRow["Periods"].ToString().Trim();
-                                        decimal totalPeriodSales = Convert.ToDecimal(dtReport.Compute("SUM([" + periodCol + "])", groupByField1.ToString() + "='" + groupByValue1 + "' and  IsMargin=1"));
-                                        rowSales[periodCol] = totalPeriodSales;
+                                        foreach (DataRow dRow in dtA.Rows)
+                                        {
+                                            string periodCol = dRow["Periods"].ToString().Trim();
+                                            decimal totalPeriodSales = Convert.ToDecimal(dtReport.Compute("SUM([" + periodCol + "])", groupByField1.ToString() + "='" + groupByValue1 + "' and  IsMargin=1"));
+                                            rowSales[periodCol] = totalPeriodSales;
+                                        }
                                     }
+                                    dtReport.Rows.InsertAt(rowSales, a + 1);
                                 }
-                                dtReport.Rows.InsertAt(rowSales, a + 1);
                             }
 
-                            pCount = pCount + 2;
+                            pCount = pCount + (isShowMargin ? 2 : 1);
                         }
                         dtReport.AcceptChanges();
                     }
@@ -1348,7 +1349,6 @@ namespace ZalmeNia.Presentation_Layar
                                 // groupByField1 but differ on groupByField2 get their own Total
                                 // Sales and Total Margin.
                                 decimal totalSales = Convert.ToDecimal(dtReport.Compute("SUM(Total)", groupByField1.ToString() + "='" + groupByValue1 + "' and " + groupByField2.ToString() + "='" + groupByValue2 + "' and  IsMargin=0"));
-                                decimal totalMargin = Convert.ToDecimal(dtReport.Compute("SUM(Total)", groupByField1.ToString() + "='" + groupByValue1 + "' and " + groupByField2.ToString() + "='" + groupByValue2 + "'  and  IsMargin=1"));
 
 
                                 System.Data.DataRow rowSales = dtReport.NewRow();
@@ -1372,26 +1372,30 @@ namespace ZalmeNia.Presentation_Layar
                                 dtReport.Rows.InsertAt(rowSales, a);
 
 
-                                rowSales = dtReport.NewRow();
-                                rowSales["Products"] = "Total Margin";
-                                rowSales[groupByField1.ToString()] = groupByValue1.Replace("''", "'");
-                                rowSales[groupByField2.ToString()] = groupByValue2.Replace("''", "'");
-                                rowSales["Total"] = totalMargin;
-                                rowSales["IsTotal"] = 1;
-
-                                if (dtA.Rows.Count > 0)
+                                if (isShowMargin)
                                 {
-                                    foreach (DataRow dRow in dtA.Rows)
+                                    decimal totalMargin = Convert.ToDecimal(dtReport.Compute("SUM(Total)", groupByField1.ToString() + "='" + groupByValue1 + "' and " + groupByField2.ToString() + "='" + groupByValue2 + "'  and  IsMargin=1"));
+                                    rowSales = dtReport.NewRow();
+                                    rowSales["Products"] = "Total Margin";
+                                    rowSales[groupByField1.ToString()] = groupByValue1.Replace("''", "'");
+                                    rowSales[groupByField2.ToString()] = groupByValue2.Replace("''", "'");
+                                    rowSales["Total"] = totalMargin;
+                                    rowSales["IsTotal"] = 1;
+
+                                    if (dtA.Rows.Count > 0)
                                     {
-                                        string periodCol = dRow["Periods"].ToString().Trim();
-                                        decimal totalPeriodSales = Convert.ToDecimal(dtReport.Compute("SUM([" + periodCol + "])", groupByField1.ToString() + "='" + groupByValue1 + "' and " + groupByField2.ToString() + "='" + groupByValue2 + "' and  IsMargin=1"));
-                                        rowSales[periodCol] = totalPeriodSales;
+                                        foreach (DataRow dRow in dtA.Rows)
+                                        {
+                                            string periodCol = dRow["Periods"].ToString().Trim();
+                                            decimal totalPeriodSales = Convert.ToDecimal(dtReport.Compute("SUM([" + periodCol + "])", groupByField1.ToString() + "='" + groupByValue1 + "' and " + groupByField2.ToString() + "='" + groupByValue2 + "' and  IsMargin=1"));
+                                            rowSales[periodCol] = totalPeriodSales;
+                                        }
                                     }
+                                    dtReport.Rows.InsertAt(rowSales, a + 1);
                                 }
-                                dtReport.Rows.InsertAt(rowSales, a + 1);
                             }
 
-                            pCount = pCount + 2;
+                            pCount = pCount + (isShowMargin ? 2 : 1);
                         }
                         dtReport.AcceptChanges();
                     }
@@ -1503,14 +1507,14 @@ namespace ZalmeNia.Presentation_Layar
                         while (newYear != currYear + 1)
                         {
                             currYear++;
-                            for (int i = currMonth; i <= maxNofPeriod; i++)
+                            for (int i = 1; i <= maxNofPeriod; i++)
                             {
                                 newPeriod = i.ToString() + "/" + currYear.ToString();
                                 dsPeriod.Tables[0].Rows.Add(new object[] { newPeriod });
                             }
                         }
 
-                        for (int i = newMonth; i >= 1; i--)
+                        for (int i = 1; i <= newMonth; i++)
                         {
                             newPeriod = i.ToString() + "/" + newYear.ToString();
                             dsPeriod.Tables[0].Rows.Add(new object[] { newPeriod });
@@ -1529,14 +1533,14 @@ namespace ZalmeNia.Presentation_Layar
                         while (newYear != currYear + 1)
                         {
                             currYear++;
-                            for (int i = currMonth; i <= maxNofPeriod; i++)
+                            for (int i = 1; i <= maxNofPeriod; i++)
                             {
                                 newPeriod = i.ToString() + "/" + currYear.ToString();
                                 dsPeriod.Tables[0].Rows.Add(new object[] { newPeriod });
                             }
                         }
 
-                        for (int i = newMonth; i >= 1; i--)
+                        for (int i = 1; i <= newMonth; i++)
                         {
                             newPeriod = i.ToString() + "/" + newYear.ToString();
                             dsPeriod.Tables[0].Rows.Add(new object[] { newPeriod });

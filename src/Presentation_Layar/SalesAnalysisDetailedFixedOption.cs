@@ -607,7 +607,7 @@ namespace ZalmeNia.Presentation_Layar
 
                 if (GlobalVeriables.dorrevikAttachmentDesc != "" && GlobalVeriables.dorrevikAttachmentDesc != null)
                 {
-                    txtNominalAccount.Text = GlobalVeriables.dorrevikAttachmentDesc;
+                    txtNominalAccount.ToolTip = GlobalVeriables.dorrevikAttachmentDesc;
                 }
 
                 // Clears all three shared result fields and then the flag, so a later lookup
@@ -639,7 +639,7 @@ namespace ZalmeNia.Presentation_Layar
                 }
                 if (GlobalVeriables.dorrevikAttachmentDesc != "" && GlobalVeriables.dorrevikAttachmentDesc != null)
                 {
-                    txtNominalAccountTo.Text = GlobalVeriables.dorrevikAttachmentDesc;
+                    txtNominalAccountTo.ToolTip = GlobalVeriables.dorrevikAttachmentDesc;
                 }
                 GlobalVeriables.searchItem = string.Empty;
                 GlobalVeriables.dorrevikAttachmentCode = string.Empty;

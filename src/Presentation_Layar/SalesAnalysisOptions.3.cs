@@ -24,9 +24,10 @@ namespace ZalmeNia.Presentation_Layar
             // below returns early.
             DataAccess.GlobalVeriables.ChildReportName = "";
             DataAccess.GlobalVeriables.ReportPart = "";
+            SqlConnection con = null;
             try
             {
-                SqlConnection con = new SqlConnection(DataAccess.Connection.conn);
+                con = new SqlConnection(DataAccess.Connection.conn);
                 con.Open();
                 // "Rollback" is only the transaction's name. The transaction goes into the data
                 // load and is committed once that load returns.
@@ -269,7 +270,7 @@ namespace ZalmeNia.Presentation_Layar
                             return;
                         }
                     }
-                    else if (cmbLocalAnalysis.SelectedIndex > 0)
+                    if (cmbLocalAnalysis.SelectedIndex > 0)
                     {
                         if (cmbLocalAnalysis.SelectedIndex == this.cmbProductGroup.SelectedIndex)
                         {
@@ -292,7 +293,7 @@ namespace ZalmeNia.Presentation_Layar
                             return;
                         }
                     }
-                    else if (cmbCustAccount.SelectedIndex > 0)
+                    if (cmbCustAccount.SelectedIndex > 0)
                     {
                         if (cmbCustAccount.SelectedIndex == this.cmbProductGroup.SelectedIndex)
                         {
@@ -315,7 +316,7 @@ namespace ZalmeNia.Presentation_Layar
                             return;
                         }
                     }
-                    else if (cmbCustAnalysis.SelectedIndex > 0)
+                    if (cmbCustAnalysis.SelectedIndex > 0)
                     {
                         if (cmbCustAnalysis.SelectedIndex == this.cmbProductGroup.SelectedIndex)
                         {
@@ -413,7 +414,7 @@ namespace ZalmeNia.Presentation_Layar
                             // classification and product group are unused, groupByFilter1 stays
                             // empty. The table then goes to the plain branch that only appends a
                             // grand total row.
-                            if (CustomerAccounts == 1 && LocalAnalysis == 0 && SalesClassification == 0 && ProductGroup == 0)
+                            if (CustomerAccounts == 1 && LocalAnalysis == 0 && SalesClassification == 0 && ProductGroup == 0 && NominalAccounts == 0)
                             {
                                 groupOneCaption += "1 / Customer Account ";
                                 groupByFilter1 = "";
@@ -426,7 +427,7 @@ namespace ZalmeNia.Presentation_Layar
                         }
                         else if (DataAccess.GlobalVeriables.ModuleType == "PL")
                         {
-                            if (CustomerAccounts == 1 && LocalAnalysis == 0 && SalesClassification == 0 && ProductGroup == 0)
+                            if (CustomerAccounts == 1 && LocalAnalysis == 0 && SalesClassification == 0 && ProductGroup == 0 && NominalAccounts == 0)
                             {
                                 groupOneCaption += "1 / Supplier Account ";
                                 groupByFilter1 = "";
@@ -633,9 +634,9 @@ namespace ZalmeNia.Presentation_Layar
                                         string nextLoopId = string.Empty;
                                         for (int i = 0; i < findRows.Length; i++)
                                         {
-                                            tAmt = tAmt + Convert.ToDecimal(findRows[i]["INVAmount"]);
-                                            vAmt = vAmt + Convert.ToDecimal(findRows[i]["VATAmount"]);
-                                            gAmt = gAmt + Convert.ToDecimal(findRows[i]["GrossAmount"]);
+                                            tAmt = tAmt + (findRows[i]["INVAmount"].ToString().Trim() != "" ? Convert.ToDecimal(findRows[i]["INVAmount"]) : 0.00m);
+                                            vAmt = vAmt + (findRows[i]["VATAmount"].ToString().Trim() != "" ? Convert.ToDecimal(findRows[i]["VATAmount"]) : 0.00m);
+                                            gAmt = gAmt + (findRows[i]["GrossAmount"].ToString().Trim() != "" ? Convert.ToDecimal(findRows[i]["GrossAmount"]) : 0.00m);
 
                                             DataRow drRow1 = SortDtTable.NewRow();
                                             // Detail rows leave the level-1 cell blank, so only
@@ -835,7 +836,7 @@ namespace ZalmeNia.Presentation_Layar
             }
             catch (Exception)
             {
-                con.Close(); con.Dispose();
+                if (con != null) { con.Close(); con.Dispose(); }
                 DevExpress.XtraEditors.XtraMessageBox.Show("An error occurred while loading report.", GlobalVeriables.CompanyName);
             }
             finally

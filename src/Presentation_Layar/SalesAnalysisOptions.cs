@@ -113,12 +113,16 @@ namespace ZalmeNia.Presentation_Layar
             labelControl3.Text = "printed in the last column.";
         
             object obj = null;
-            // Every control in the year range group is passed to checkControl with false. This
-            // handler does not enable anything.
+            // Every control in the year range group is passed to checkControl with false. The
+            // period range group is enabled again.
             foreach (object item in grpYearRange.Controls)
             {
                 obj = item;
                 checkControl(obj, false);
+            }
+            foreach (object item in grpPeriodRange.Controls)
+            {
+                checkControl(item, true);
             }
         }
 
@@ -134,6 +138,10 @@ namespace ZalmeNia.Presentation_Layar
             {
                 obj = item;
                 checkControl(obj, false);
+            }
+            foreach (object item in grpYearRange.Controls)
+            {
+                checkControl(item, true);
             }
 
         }
@@ -343,9 +351,9 @@ namespace ZalmeNia.Presentation_Layar
                     }
                     strQry = string.Empty;
                     dsData = null;
-                    // This query reads tblSlAnalMaster in both modules, and the classification
-                    // filter is enabled only when at least one 'CC' row exists.
-                    strQry = "Select strAnalCode,strAnalCode as Code, strAnalDesc as Description from tblSlAnalMaster where strAnalType = 'CC' order by strAnalCode";
+                    // This query reads the analysis master of the current module, and the
+                    // classification filter is enabled only when at least one 'CC' row exists.
+                    strQry = "Select strAnalCode,strAnalCode as Code, strAnalDesc as Description from " + custAnalType + " where strAnalType = 'CC' order by strAnalCode";
                     dsData = SqlHelper.ExecuteDataset(DataAccess.Connection.conn, CommandType.Text, strQry);
                     if (dsData != null && dsData.Tables[0].Rows.Count > 0)
                     {

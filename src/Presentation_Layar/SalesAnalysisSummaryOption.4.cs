@@ -146,7 +146,7 @@ namespace ZalmeNia.Presentation_Layar {
                 if (txtLocalAnalysis.Text.Trim() != "" && txtLocalAnalysisTo.Text.Trim() != "")
                 {
                     analysisDS = null;
-                    q = "SELECT strAnalCode as Code, strAnalDesc as Description From tblSLAnalMaster Where (strAnalType = 'LA') and strAnalCode between @RangeFrom and @RangeTo";
+                    q = "SELECT strAnalCode as Code, strAnalDesc as Description From " + r + " Where (strAnalType = 'LA') and strAnalCode between @RangeFrom and @RangeTo";
                     analysisDS = ExecuteRangeQuery(q, txtLocalAnalysis.Text, txtLocalAnalysisTo.Text);
                     if (analysisDS == null || analysisDS.Tables[0].Rows.Count <= 0)
                     {
@@ -230,7 +230,7 @@ namespace ZalmeNia.Presentation_Layar {
                     XtraMessageBox.Show("Selection is not logical of levels", GlobalVeriables.CompanyName);
                     return;
                 }
-                // Only the first combo with a non-zero level is compared with the other three. The
+                // Each combo with a non-zero level is compared with the others. The
                 // order is product group, local analysis, account, classification. Example:
                 // product group 1 against local analysis 1 is rejected here.
                 if (cmbProductGroup.SelectedIndex > 0)
@@ -251,7 +251,7 @@ namespace ZalmeNia.Presentation_Layar {
                         return;
                     }
                 }
-                else if (cmbLocalAnalysis.SelectedIndex > 0)
+                if (cmbLocalAnalysis.SelectedIndex > 0)
                 {
                     if (cmbLocalAnalysis.SelectedIndex == cmbProductGroup.SelectedIndex)
                     {
@@ -269,7 +269,7 @@ namespace ZalmeNia.Presentation_Layar {
                         return;
                     }
                 }
-                else if (cmbCustAccount.SelectedIndex > 0)
+                if (cmbCustAccount.SelectedIndex > 0)
                 {
                     if (cmbCustAccount.SelectedIndex == cmbProductGroup.SelectedIndex)
                     {
@@ -477,13 +477,16 @@ namespace ZalmeNia.Presentation_Layar {
                     // The text is read as period first and year second, separated by '/'. This
                     // matches the "period/year" labels built below, which must equal the result's
                     // period column names.
-                    string[] strFrmPrd = txtPeriodFrom.Text.Split(new char[] { '/' });
-                    prd_Frm = Convert.ToInt32(strFrmPrd[0]);
-                    yr_Frm = Convert.ToInt32(strFrmPrd[1]);
+                    if (chkRangeofPeriod.Checked)
+                    {
+                        string[] strFrmPrd = txtPeriodFrom.Text.Split(new char[] { '/' });
+                        prd_Frm = Convert.ToInt32(strFrmPrd[0]);
+                        yr_Frm = Convert.ToInt32(strFrmPrd[1]);
 
-                    string[] strtoPrd = txtPeriodTo.Text.Split(new char[] { '/' });
-                    prd_To = Convert.ToInt32(strtoPrd[0]);
-                    yr_To = Convert.ToInt32(strtoPrd[1]);
+                        string[] strtoPrd = txtPeriodTo.Text.Split(new char[] { '/' });
+                        prd_To = Convert.ToInt32(strtoPrd[0]);
+                        yr_To = Convert.ToInt32(strtoPrd[1]);
+                    }
 
                     if (chkRangeofPeriod.Checked)
                     {
@@ -522,7 +525,7 @@ namespace ZalmeNia.Presentation_Layar {
                                 while (yr_To != (yr_Frm + 1))
                                 {
                                     yr_Frm++;
-                                    for (int i_strFrmPrd = prd_Frm; i_strFrmPrd <= iNoOfPrd; i_strFrmPrd++)
+                                    for (int i_strFrmPrd = 1; i_strFrmPrd <= iNoOfPrd; i_strFrmPrd++)
                                     {
                                         strPrd = i_strFrmPrd.ToString() + "/" + yr_Frm.ToString();
                                         dsPeriods.Tables[0].Rows.Add(new object[] { strPrd });
@@ -547,7 +550,7 @@ namespace ZalmeNia.Presentation_Layar {
                                 while (yr_To != (yr_Frm + 1))
                                 {
                                     yr_Frm++;
-                                    for (int i_strFrmPrd = prd_Frm; i_strFrmPrd <= iNoOfPrd; i_strFrmPrd++)
+                                    for (int i_strFrmPrd = 1; i_strFrmPrd <= iNoOfPrd; i_strFrmPrd++)
                                     {
                                         strPrd = i_strFrmPrd.ToString() + "/" + yr_Frm.ToString();
                                         dsPeriods.Tables[0].Rows.Add(new object[] { strPrd });

@@ -244,9 +244,9 @@ namespace ZalmeNia.Presentation_Layar
 
                     strSQL = string.Empty;
                     ds = null;
-                    // The classification filters are enabled only when tblSlAnalMaster holds at
+                    // The classification filters are enabled only when the module's master holds at
                     // least one 'CC' row.
-                    strSQL = "Select strAnalCode,strAnalCode as Code, strAnalDesc as Description from tblSlAnalMaster where strAnalType = 'CC' order by strAnalCode";
+                    strSQL = "Select strAnalCode,strAnalCode as Code, strAnalDesc as Description from " + TableName + " where strAnalType = 'CC' order by strAnalCode";
                     ds = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, strSQL);
                     if (ds != null && ds.Tables[0].Rows.Count > 0)
                     {
@@ -391,6 +391,10 @@ namespace ZalmeNia.Presentation_Layar
         /// </summary>
         private void chkRangeofPeriod_Click(object sender, EventArgs e)
         {
+            foreach (Control c in grpPeriodRange.Controls)
+            {
+                checkControl(c, true);
+            }
             this.labelControl1.Text = "This option will report the total figures for selected range of periods in a spread sheet style";
             this.labelControl2.Text = "screen, with each period in one column. In addition, the totals for all selected periods will be";
             this.labelControl3.Text = "printed in the last column.";          
@@ -406,11 +410,15 @@ namespace ZalmeNia.Presentation_Layar
         }
 
         /// <summary>
-        /// Disables the editors in the period-range and summary groups. The year group is not
-        /// touched here.
+        /// Disables the editors in the period-range and summary groups. The year group is
+        /// enabled here.
         /// </summary>
         private void chkRangeofYears_Click(object sender, EventArgs e)
         {
+            foreach (Control c in grpYearRange.Controls)
+            {
+                checkControl(c, true);
+            }
             this.labelControl1.Text = "This option will report the total figures for selected range of years in a spread sheet style";
             this.labelControl2.Text = "screen, with each year in one column. In addition, the totals for all selected years will be";
             this.labelControl3.Text = "printed in the last column.";
@@ -425,11 +433,15 @@ namespace ZalmeNia.Presentation_Layar
         }
 
         /// <summary>
-        /// Disables the editors in the period-range and year groups. The summary group is not
-        /// touched here.
+        /// Disables the editors in the period-range and year groups. The summary group is
+        /// enabled here.
         /// </summary>
         private void chkPeriodSummary_Click(object sender, EventArgs e)
         {
+            foreach (Control c in grpPeriodSummary.Controls)
+            {
+                checkControl(c, true);
+            }
             this.labelControl1.Text = "This option will report the total for selected period (or) range of periods in one column.";
             this.labelControl2.Text = "In addition, you can select two more columns to show values for Year to Date, Same";
             this.labelControl3.Text = "Period of previous Year, Previous Year YTD. etc.";
@@ -461,7 +473,7 @@ namespace ZalmeNia.Presentation_Layar
                 else if (ctrl is TextEdit)
                     ((TextEdit)ctrl).Enabled = blnFlag;
 
-                else if (ctrl is Button)
+                else if (ctrl is SimpleButton)
                     ((SimpleButton)ctrl).Enabled = blnFlag;
 
                 else if (ctrl is ComboBoxEdit)

@@ -215,7 +215,7 @@ namespace ZalmeNia.Presentation_Layar
                     // Here the flag is set after the dialog is constructed but before ShowDialog.
                     SearchProduct.IsCustClassificationCode = true;
                     frm.ShowDialog();
-                    if (GlobalVeriables.dorrevikAttachmentCode.Trim() != "" && GlobalVeriables.dorrevikAttachmentCode != null)
+                    if (GlobalVeriables.dorrevikAttachmentCode != null && GlobalVeriables.dorrevikAttachmentCode.Trim() != "")
                     {
                         txtFromCustClass.Text = GlobalVeriables.dorrevikAttachmentCode;
                     }
@@ -237,7 +237,7 @@ namespace ZalmeNia.Presentation_Layar
                     SearchProduct frm = new SearchProduct();
                     SearchProduct.IsSuppClassification = true;
                     frm.ShowDialog();
-                    if (GlobalVeriables.dorrevikAttachmentCode.Trim() != "" && GlobalVeriables.dorrevikAttachmentCode != null)
+                    if (GlobalVeriables.dorrevikAttachmentCode != null && GlobalVeriables.dorrevikAttachmentCode.Trim() != "")
                     {
                         txtFromCustClass.Text = GlobalVeriables.dorrevikAttachmentCode;
                     }
@@ -333,7 +333,7 @@ namespace ZalmeNia.Presentation_Layar
                     SearchProduct frm = new SearchProduct();
                     SearchProduct.IsCustClassificationCode = true;
                     frm.ShowDialog();
-                    if (GlobalVeriables.dorrevikAttachmentCode.Trim() != "" && GlobalVeriables.dorrevikAttachmentCode != null)
+                    if (GlobalVeriables.dorrevikAttachmentCode != null && GlobalVeriables.dorrevikAttachmentCode.Trim() != "")
                     {
                         txtToCustClass.Text = GlobalVeriables.dorrevikAttachmentCode;
                     }
@@ -351,7 +351,7 @@ namespace ZalmeNia.Presentation_Layar
                     SearchProduct frm = new SearchProduct();
                     SearchProduct.IsSuppClassification = true;
                     frm.ShowDialog();
-                    if (GlobalVeriables.dorrevikAttachmentCode.Trim() != "" && GlobalVeriables.dorrevikAttachmentCode != null)
+                    if (GlobalVeriables.dorrevikAttachmentCode != null && GlobalVeriables.dorrevikAttachmentCode.Trim() != "")
                     {
                         txtToCustClass.Text = GlobalVeriables.dorrevikAttachmentCode;
                     }

@@ -19,7 +19,7 @@ namespace ZalmeNia.Presentation_Layar {
 				if (txtStockCatTo.Text.Trim() != "" && objDorrevik.getRowProductCatNumber(txtStockCatTo.Text) == 0) {
 					DevExpress.XtraEditors.XtraMessageBox.Show("Product category  is invalid.", GlobalVeriables.CompanyName);
 					txtStockCatTo.Text = "";
-					btnStockCatFrom_Click(sender, e);
+					btnStockCatTo_Click(sender, e);
 				}
 			} catch (Exception) {
 				DevExpress.XtraEditors.XtraMessageBox.Show("An error occurred while validating product category.", GlobalVeriables.CompanyName);

@@ -174,6 +174,7 @@ namespace ZalmeNia.Presentation_Layar
 					txtReportCode.DataBindings.Add("Text", dtDocListDesign, "Code");
 					objCurMng = (CurrencyManager)txtReportCode.BindingContext[dtDocListDesign];
 				}
+				if (dtDocListDesign == null || dtDocListDesign.Rows.Count == 0) return;
 				// Moves to the last design. The check below then holds, which leaves Last and Next
 				// disabled.
 				objCurMng.Position = dtDocListDesign.Rows.Count - 1;
@@ -604,12 +605,12 @@ namespace ZalmeNia.Presentation_Layar
         {
             try
             {
-                if (cboShowValue1.SelectedItem.ToString() == "Blank Column" || cboShowValue2.SelectedItem.ToString() != "Blank Column")
+                if (cboShowValue1.SelectedItem.ToString() == "Blank Column" || cboShowValue2.SelectedItem.ToString() == "Blank Column")
                 {
                     if (cboShowValue3.SelectedItem.ToString() == "Variance")
                     {
                         XtraMessageBox.Show("A variance must follow two non blank columns.", GlobalVeriables.CompanyName);
-                        cboShowValue1.SelectedIndex = 0;
+                        cboShowValue3.SelectedIndex = 0;
                     }
                 }
             }
@@ -626,17 +627,17 @@ namespace ZalmeNia.Presentation_Layar
                     if (cboShowValue1.SelectedItem.ToString() == "Blank Column" && cboShowValue2.SelectedItem.ToString() != "Blank Column" && cboShowValue4.SelectedItem.ToString() == "Variance")
                     {
                         XtraMessageBox.Show("A variance must follow two non blank columns.", GlobalVeriables.CompanyName);
-                        cboShowValue1.SelectedIndex = 0;
+                        cboShowValue4.SelectedIndex = 0;
                     }
                     else if (cboShowValue2.SelectedItem.ToString() == "Blank Column" && cboShowValue3.SelectedItem.ToString() != "Blank Column" && cboShowValue4.SelectedItem.ToString() == "Variance")
                     {
                         XtraMessageBox.Show("A variance must follow two non blank columns.", GlobalVeriables.CompanyName);
-                        cboShowValue1.SelectedIndex = 0;
+                        cboShowValue4.SelectedIndex = 0;
                     }
                     else if (cboShowValue1.SelectedItem.ToString() == "Blank Column" && cboShowValue3.SelectedItem.ToString() != "Blank Column" && cboShowValue4.SelectedItem.ToString() == "Variance")
                     {
                         XtraMessageBox.Show("A variance must follow two non blank columns.", GlobalVeriables.CompanyName);
-                        cboShowValue1.SelectedIndex = 0;
+                        cboShowValue4.SelectedIndex = 0;
                     }                
             }
             catch (Exception)

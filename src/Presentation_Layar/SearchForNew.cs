@@ -36,13 +36,12 @@ namespace ZalmeNia.Presentation_Layar
                     DataSet ds = SqlHelper.ExecuteDataset(Connection.connXT, CommandType.Text, strfill);
                     IsCurrency = false;
                     codeForAddNew = "IsCurrency";
-                    // With no rows the dialog closes, shows the message and skips the grid setup
+                    // With no rows the dialog shows the message, closes and skips the grid setup
                     // below.
                     if (ds.Tables[0].Rows.Count <= 0)
                     {
-                        this.Close(); this.Dispose();                        
-                        
                             XtraMessageBox.Show("Record not found.", GlobalVeriables.CompanyName);
+                        this.BeginInvoke(new MethodInvoker(() => { this.Close(); this.Dispose(); }));
                         return;
                     }
                     grdSearchProduct.BeginUpdate();
@@ -60,9 +59,9 @@ namespace ZalmeNia.Presentation_Layar
                     codeForAddNew = "IsCountry";
                     if (ds.Tables[0].Rows.Count <= 0)
                     {
-                        this.Close(); this.Dispose();
                         XtraMessageBox.Show("Record not found.",                            
                         GlobalVeriables.CompanyName);
+                        this.BeginInvoke(new MethodInvoker(() => { this.Close(); this.Dispose(); }));
                         return;
                     }
                     grdSearchProduct.BeginUpdate();

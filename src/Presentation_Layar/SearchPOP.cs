@@ -122,7 +122,7 @@ namespace ZalmeNia.Presentation_Layar {
                     if (GlobalVeriables.ModuleType == "PO") {
                         GlobalVeriables.searchItem = drRowview["Code"].ToString().Trim();                   
                     }
-                    else if (GlobalVeriables.ModuleType == "SO" || GlobalVeriables.ModuleType == "IN") {
+                    else if (GlobalVeriables.ModuleType == "SO" || GlobalVeriables.ModuleType == "IN" || GlobalVeriables.ModuleType == "SL") {
                         GlobalVeriables.searchItem = drRowview["Code"].ToString().Trim();                      
                     }
                     else if (GlobalVeriables.ModuleType == "PL") {

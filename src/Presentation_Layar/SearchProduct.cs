@@ -264,6 +264,7 @@ namespace ZalmeNia.Presentation_Layar
                 else if (IsFCNLAccount)
                 {
                     this.FormBorderStyle = FormBorderStyle.FixedDialog;
+                    IsFCNLAccount = false;
                     IsNLAccount = false;
                     codeForAddNew = "IsNLAccount";
                     // Shows mirror accounts (fIsMirrorAcc = 1) keyed by strMAccCode. codeForAddNew
@@ -897,12 +898,12 @@ namespace ZalmeNia.Presentation_Layar
                     IsBatchReference = false;
                     codeForAddNew = "IsBatchReference";
                     this.FormBorderStyle = FormBorderStyle.FixedDialog;
-                    // Builds tblBatchTrack as a real table from three parts. The first is sales
+                    // Builds a session-local temporary table from three parts. The first is sales
                     // invoice moves of type SAI at document order 4. The second is purchase
                     // document moves at order 4. The third is PRR and SAR moves, which are given
                     // order 4 directly. UNION rather than UNION ALL means a row identical in every
                     // column across the parts is stored once.
-                    string strQueryTemp = @"SELECT * INTO tblBatchTrack FROM ( SELECT tblDorrevikTranDetl.curMoveNo, tblDorrevikTranHd.strDocRef, tblDorrevikTranDetl.strDorrevikCode AS code,tblDorrevikTranDetl.strBatchRef AS btc, sum(tblDorrevikTranDetl.curMoveQty) as curMoveQty, 
+                    string strQueryTemp = @"IF OBJECT_ID('tempdb..#tblBatchTrack') IS NOT NULL DROP TABLE #tblBatchTrack; SELECT * INTO #tblBatchTrack FROM ( SELECT tblDorrevikTranDetl.curMoveNo, tblDorrevikTranHd.strDocRef, tblDorrevikTranDetl.strDorrevikCode AS code,tblDorrevikTranDetl.strBatchRef AS btc, sum(tblDorrevikTranDetl.curMoveQty) as curMoveQty, 
                                             tblDorrevikTranDetl.curAllocQty,tblDorrevikTranDetl.curReceiptQty, tblDorrevikTranDetl.curReturnQty, 
                                             tblDorrevikTranDetl.curClearedQty,  tblDorrevikTranDetl.curPendingQty, tblDocHierarchy.intDocOrder, tblDorrevikTranDetl.datExpDate,tblDorrevikTranHd.strMoveType
                                             FROM ((tblHeaderTran INNER JOIN 
@@ -936,26 +937,21 @@ namespace ZalmeNia.Presentation_Layar
                                             Group By  tblDorrevikTranDetl.curMoveNo,tblDorrevikTranHd.strDocRef, tblDorrevikTranDetl.strDorrevikCode, tblDorrevikTranDetl.strBatchRef, 
                                             tblDorrevikTranDetl.curMoveQty, tblDorrevikTranDetl.curAllocQty, tblDorrevikTranDetl.curReceiptQty, tblDorrevikTranDetl.curReturnQty, 
                                             tblDorrevikTranDetl.curClearedQty, tblDorrevikTranDetl.curPendingQty, tblDorrevikTranDetl.datExpDate,tblDorrevikTranHd.strMoveType) As BatchTrack";
-                        int i = Convert.ToInt32(SqlHelper.ExecuteNonQuery(Connection.conn,
-                                                                        CommandType.Text, strQueryTemp));
                     // Sums move quantities per product, batch and expiry date, and keeps only
                     // batches of ProductCode that have a non-empty reference and a positive total.
                     // For example, moves of 10 and -4 on one batch and expiry give StockQty 6.
                     // Moves of 5 and -5 net to 0, and that batch is left out. The same batch with
                     // two expiry dates appears as two rows.
                     string strQueryBatch = "SELECT tblBatchTrack.code As Code, tblBatchTrack.btc AS Batch, tblBatchTrack.datExpDate As ExpiryDate" +
-                           " , Sum( tblBatchTrack.curMoveQty) AS StockQty, '' AS Description FROM tblBatchTrack " +
+                           " , Sum( tblBatchTrack.curMoveQty) AS StockQty, '' AS Description FROM #tblBatchTrack tblBatchTrack " +
                            " GROUP BY  tblBatchTrack.btc, tblBatchTrack.code, tblBatchTrack.datExpDate" +
                            " HAVING tblBatchTrack.code = @ProductCode AND tblBatchTrack.btc<>'' and Sum( tblBatchTrack.curMoveQty)  >0";
+                    // The temporary table belongs to this session only. The create, the query and
+                    // this drop run as one batch, so the grid no longer needs the table afterwards.
+                    string strDropQueryTemp = @"drop TABLE #tblBatchTrack";
                     DataSet dsBatcht = SqlHelper.ExecuteDataset(Connection.conn,
-                                                                        CommandType.Text, strQueryBatch,
+                                                                        CommandType.Text, strQueryTemp + "; " + strQueryBatch + "; " + strDropQueryTemp,
                                                                         new SqlParameter("@ProductCode", this.ProductCode ?? string.Empty));
-                    // SELECT INTO fails while a table named tblBatchTrack exists, so this drop has
-                    // to follow every create. It runs after the query has filled dsBatcht, so the
-                    // grid no longer needs the table.
-                    string strDropQueryTemp = @"drop TABLE tblBatchTrack";
-                    int j = Convert.ToInt32(SqlHelper.ExecuteNonQuery(Connection.conn,
-                                                                        CommandType.Text, strDropQueryTemp));
                     if (dsBatcht.Tables[0].Rows.Count > 0)
                     {
                         grdSearchProduct.BeginUpdate();
@@ -2199,6 +2195,7 @@ namespace ZalmeNia.Presentation_Layar
                 else if (IsBudgetCode)
                 {
                     this.FormBorderStyle = FormBorderStyle.FixedDialog;
+                    IsBudgetCode = false;
                     codeForAddNew = "IsBudgetCode";
                     string strQueryCurrency = @"select strBudgetCode as Code, strNlAccCode as [Account Code] from tblBudgetHeader order by strBudgetCode";
                     DataSet dsCurrency = SqlHelper.ExecuteDataset(Connection.conn,
@@ -2493,7 +2490,7 @@ namespace ZalmeNia.Presentation_Layar
                     // isStockDocRef are set by SearchProduct_Load. The static flags tested further
                     // down, from isMovAnalMaster to IsImportRule, are left set by the load so this
                     // method can still tell which column set to read. They are cleared here once a
-                    // row is confirmed.
+                    // row is confirmed. The budget-code list is recognised by codeForAddNew instead.
                     if (isInvoice)
                     {
                         GlobalVeriables.dorrevikAttachmentCode = rw["Transaction No."].ToString();
@@ -2551,7 +2548,7 @@ namespace ZalmeNia.Presentation_Layar
                         GlobalVeriables.searchItem = rw["Movement_No"].ToString();
                         isStockAdjList = false;
                     }
-                    else if (IsBudgetCode)
+                    else if (codeForAddNew == "IsBudgetCode")
                     {
                         GlobalVeriables.dorrevikAttachmentCode = rw["Code"].ToString();
                         GlobalVeriables.dorrevikAttachmentDesc = rw["Account Code"].ToString();

@@ -60,6 +60,7 @@ namespace ZalmeNia.Presentation_Layar
                     // date and balance with the bank record's values.
                     isFromBankRecon = true;
                     txtAcc.Text= ds.Tables[0].Rows[0]["strNLAccount"].ToString();
+                    isFromBankRecon = false;
                 }
                 else
                 {

@@ -132,7 +132,7 @@ namespace ZalmeNia.Presentation_Layar
                 if (dtCustList != null && dtCustList.Rows.Count > 0)
                 {
                     txtCustAcc.DataBindings.Clear();
-                    txtCustAcc.DataBindings.Add("Text", dtCustList, "AccCode");
+                    txtCustAcc.DataBindings.Add("Text", dtCustList, "AccCode", false, DataSourceUpdateMode.Never);
                     objCurManager = (CurrencyManager)BindingContext[dtCustList];
                     // Starts on the last account in the list. This is why Next and Last are
                     // disabled below.
@@ -228,9 +228,14 @@ namespace ZalmeNia.Presentation_Layar
 
                     // For an unknown code, the search dialog opens preloaded with the typed text
                     // through GlobalVeriables.searchItem. That value is cleared afterwards so
-                    // later searches start empty.
+                    // later searches start empty. A code still being typed is searched for
+                    // when the box is left.
                     if (!(validateAccCode(txtCustAcc.Text, txtCustAcc)))
                     {
+                        if (ctrlCustAcc.ContainsFocus)
+                        {
+                            return;
+                        }
                         GlobalVeriables.searchItem = strCustAc;
                         btnSearchAcc_Click(sender, e);
                         txtCustAcc.SelectAll();
@@ -265,6 +270,12 @@ namespace ZalmeNia.Presentation_Layar
 
         private void txtCustAcc_Leave(object sender, EventArgs e)
         {
+            if (txtCustAcc.Text != "" && !(validateAccCode(txtCustAcc.Text, txtCustAcc)))
+            {
+                GlobalVeriables.searchItem = txtCustAcc.Text.Trim();
+                btnSearchAcc_Click(sender, e);
+                GlobalVeriables.searchItem = "";
+            }
         }
 
         public bool validateAccCode(string CustAccCode, DevExpress.XtraEditors.TextEdit txt)
@@ -563,7 +574,7 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     dtCustList = dsCustList.Tables[0];
                     txtCustAcc.DataBindings.Clear();
-                    txtCustAcc.DataBindings.Add("Text", dtCustList, "AccCode");
+                    txtCustAcc.DataBindings.Add("Text", dtCustList, "AccCode", false, DataSourceUpdateMode.Never);
                     objCurManager = (CurrencyManager)BindingContext[dtCustList];
                     setNavButtons(true);
                 }  
@@ -632,6 +643,13 @@ namespace ZalmeNia.Presentation_Layar
                             // so no edit made since the last save survives.
                             IsOnEdit = false;
                             IsAdding = false;
+
+                            grdvwSplCustPrices.OptionsBehavior.Editable = false;
+                            btnEdit.Text = "Edit";
+                            btnAdd.Enabled = true;
+                            btnDelete.Text = "Delete";
+                            btnExit.Enabled = true;
+                            btnExit.Text = "Exit";
 
                             bindData();
                         }

@@ -62,8 +62,8 @@ namespace ZalmeNia.Presentation_Layar
                     if (txtFromPeriod.Text != "")
                     {
                         string[] arrPerfrom = txtFromPeriod.Text.Split('/');
-                        fmMonth = Convert.ToInt32(arrPerfrom[0]);
-                        fmYear = Convert.ToInt32(arrPerfrom[1]);
+                        fmMonth = arrPerfrom.Length > 2 ? Convert.ToInt32(arrPerfrom[1]) * 100 + Convert.ToInt32(arrPerfrom[0]) : Convert.ToInt32(arrPerfrom[0]);
+                        fmYear = Convert.ToInt32(arrPerfrom[arrPerfrom.Length > 2 ? 2 : 1]);
                     }
 
                     string strToPeriod = txtToPeriod.Text;
@@ -72,12 +72,13 @@ namespace ZalmeNia.Presentation_Layar
                     if (txtToPeriod.Text != "")
                     {
                         string[] arrPerto = txtToPeriod.Text.Split('/');
-                        toMonth = Convert.ToInt32(arrPerto[0]);
-                        toYear = Convert.ToInt32(arrPerto[1]);
+                        toMonth = arrPerto.Length > 2 ? Convert.ToInt32(arrPerto[1]) * 100 + Convert.ToInt32(arrPerto[0]) : Convert.ToInt32(arrPerto[0]);
+                        toYear = Convert.ToInt32(arrPerto[arrPerto.Length > 2 ? 2 : 1]);
                     }
 
-                    // This reads the first part of each value as the month and the second as the
-                    // year, which matches the "MM/yyyy" mask set by cmbSelectBy. Example: 11/5 to
+                    // A period ("MM/yyyy") gives the month and then the year; a date ("dd/MM/yyyy",
+                    // By Date, unless loadPeriod filled in a period) combines month and day and reads
+                    // the third part as the year. Example: 11/5 to
                     // 2/5 fails (same year, 11 > 2), while 11/4 to 2/5 passes.
                     if ((fmYear == toYear) && (fmMonth > toMonth))
                     {
@@ -102,12 +103,12 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     if (GlobalVeriables.ModuleType == "SL")
                     {
-                        strQuery = "select ROW_NUMBER() over (order by strCustCode) AS Number from tblcustomerMaster where strCustCode = @strCustCode";
+                        strQuery = "select Number from (select strCustCode, ROW_NUMBER() over (order by strCustCode) AS Number from tblcustomerMaster) t where strCustCode = @strCustCode";
                         // A code with no matching row gives 0, because Convert.ToInt32 turns a
                         // null scalar into 0. The comparison below then works on 0 for that side.
                         int cCodeFrm = Convert.ToInt32(SqlHelper.ExecuteScalar(Connection.conn, CommandType.Text, strQuery, new SqlParameter("@strCustCode", txtCodeFrom.Text)));
 
-                        strQuery = "select ROW_NUMBER() over (order by strCustCode) AS Number from tblcustomerMaster where strCustCode = @strCustCode";
+                        strQuery = "select Number from (select strCustCode, ROW_NUMBER() over (order by strCustCode) AS Number from tblcustomerMaster) t where strCustCode = @strCustCode";
                         cCodeTo = Convert.ToInt32(SqlHelper.ExecuteScalar(Connection.conn, CommandType.Text, strQuery, new SqlParameter("@strCustCode", txtCodeTo.Text)));
 
                         if (cCodeFrm > cCodeTo)
@@ -121,10 +122,10 @@ namespace ZalmeNia.Presentation_Layar
                     }
                     else if (GlobalVeriables.ModuleType == "PL")
                     {
-                        strQuery = "select ROW_NUMBER() over (order by strCustCode) AS Number from tblPLcustomerMaster where strCustCode = @strCustCode";
+                        strQuery = "select Number from (select strCustCode, ROW_NUMBER() over (order by strCustCode) AS Number from tblPLcustomerMaster) t where strCustCode = @strCustCode";
                         int cCodeFrm = Convert.ToInt32(SqlHelper.ExecuteScalar(Connection.conn, CommandType.Text, strQuery, new SqlParameter("@strCustCode", txtCodeFrom.Text)));
 
-                        strQuery = "select ROW_NUMBER() over (order by strCustCode) AS Number from tblPLcustomerMaster where strCustCode = @strCustCode";
+                        strQuery = "select Number from (select strCustCode, ROW_NUMBER() over (order by strCustCode) AS Number from tblPLcustomerMaster) t where strCustCode = @strCustCode";
                         cCodeTo = Convert.ToInt32(SqlHelper.ExecuteScalar(Connection.conn, CommandType.Text, strQuery, new SqlParameter("@strCustCode", txtCodeTo.Text)));
 
                         if (cCodeFrm > cCodeTo)
@@ -170,10 +171,10 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     if (GlobalVeriables.ModuleType == "SL")
                     {
-                        strQuery = "select ROW_NUMBER() over (order by strAnalCode) from tblSlAnalMaster where strAnalType = 'CC' and strAnalCode = @strAnalCode";
+                        strQuery = "select Number from (select strAnalCode, ROW_NUMBER() over (order by strAnalCode) AS Number from tblSlAnalMaster where strAnalType = 'CC') t where strAnalCode = @strAnalCode";
                         int cClassFrm = Convert.ToInt32(SqlHelper.ExecuteScalar(Connection.conn, CommandType.Text, strQuery, new SqlParameter("@strAnalCode", txtClassFrom.Text)));
 
-                        strQuery = "select ROW_NUMBER() over (order by strAnalCode) from tblSlAnalMaster where strAnalType = 'CC' and strAnalCode = @strAnalCode";
+                        strQuery = "select Number from (select strAnalCode, ROW_NUMBER() over (order by strAnalCode) AS Number from tblSlAnalMaster where strAnalType = 'CC') t where strAnalCode = @strAnalCode";
                         cClassTo = Convert.ToInt32(SqlHelper.ExecuteScalar(Connection.conn, CommandType.Text, strQuery, new SqlParameter("@strAnalCode", txtClassTo.Text)));
 
                         if (cClassFrm > cClassTo)
@@ -187,10 +188,10 @@ namespace ZalmeNia.Presentation_Layar
                     }
                     else if (GlobalVeriables.ModuleType == "PL")
                     {
-                        strQuery = "select ROW_NUMBER() over (order by strAnalCode) from tblPlAnalMaster where strAnalType = 'CC' and strAnalCode = @strAnalCode";
+                        strQuery = "select Number from (select strAnalCode, ROW_NUMBER() over (order by strAnalCode) AS Number from tblPlAnalMaster where strAnalType = 'CC') t where strAnalCode = @strAnalCode";
                         int cClassFrm = Convert.ToInt32(SqlHelper.ExecuteScalar(Connection.conn, CommandType.Text, strQuery, new SqlParameter("@strAnalCode", txtClassFrom.Text)));
 
-                        strQuery = "select ROW_NUMBER() over (order by strAnalCode) from tblPlAnalMaster where strAnalType = 'CC' and strAnalCode = @strAnalCode";
+                        strQuery = "select Number from (select strAnalCode, ROW_NUMBER() over (order by strAnalCode) AS Number from tblPlAnalMaster where strAnalType = 'CC') t where strAnalCode = @strAnalCode";
                         cClassTo = Convert.ToInt32(SqlHelper.ExecuteScalar(Connection.conn, CommandType.Text, strQuery, new SqlParameter("@strAnalCode", txtClassTo.Text)));
 
                         if (cClassFrm > cClassTo)

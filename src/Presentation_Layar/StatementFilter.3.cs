@@ -569,6 +569,8 @@ namespace ZalmeNia.Presentation_Layar
                     }
 
                     dtCopyData.AcceptChanges();
+                    if (drOpBalance.Length > 0)
+                        itemp = -1;
                 }
 
                 dtReportData.AcceptChanges();

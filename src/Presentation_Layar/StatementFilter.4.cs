@@ -25,6 +25,7 @@ namespace ZalmeNia.Presentation_Layar
         /// </summary>
         private void sendEmail(string custId, DataRow[] dr)
         {
+            FileStream file = null;
             try
             {
                 Cursor.Current = Cursors.WaitCursor;
@@ -90,7 +91,7 @@ namespace ZalmeNia.Presentation_Layar
                     // The fixed name means every call writes and reads the same StatementReport
                     // file in the application folder. Statements must be sent one at a time, and
                     // the process needs write access there.
-                    FileStream file = File.OpenRead(Application.StartupPath + "\\" + reportname + fileext);
+                    file = File.OpenRead(Application.StartupPath + "\\" + reportname + fileext);
                     Attachment attachment = new Attachment(file, Path.GetFileName(Application.StartupPath + "\\" + reportname + fileext));
                     MailAddress from = null;
                     MailMessage message = null;
@@ -195,11 +196,11 @@ namespace ZalmeNia.Presentation_Layar
                         }
                         catch (Exception ex)
                         {
-                            // Fallback: the same message is sent once more without SSL. This
+                            // Fallback: the same message is sent once more over SSL. This
                             // happens only when the client's TargetName is non-empty. When
                             // TargetName is empty, the failure goes straight to cleanup with no
                             // message shown.
-                            smtpClient.EnableSsl = false;
+                            smtpClient.EnableSsl = true;
                             smtpClient.DeliveryMethod = SmtpDeliveryMethod.Network;
                             smtpClient.Credentials = new NetworkCredential(from.Address, pwd);
                             if (!string.IsNullOrEmpty(smtpClient.TargetName))
@@ -235,6 +236,7 @@ namespace ZalmeNia.Presentation_Layar
                     {
                         if (istls)
                         {
+                            MailMessage mail = null;
                             try
                             {
                                 // ServicePointManager.SecurityProtocol is process-wide, and the
@@ -246,7 +248,7 @@ namespace ZalmeNia.Presentation_Layar
                                 string un = "";
                                 string frm = dtOptions.Rows[0]["strReplyAddress"].ToString().Trim();
                                 string pw = dtOptions.Rows[0]["strSMTPPWD"].ToString().Trim();
-                                MailMessage mail = new MailMessage();
+                                mail = new MailMessage();
                                 string[] to = null;
                                 if (dr[0]["strEmail"].ToString().Trim().Contains(";"))
                                 {
@@ -368,6 +370,7 @@ namespace ZalmeNia.Presentation_Layar
                             catch (Exception ex)
                             {
                                 file.Close();
+                                if (mail != null) mail.Dispose();
                                 // The full exception text is shown. The temporary file is then
                                 // removed so a failed export does not linger.
                                 XtraMessageBox.Show(ex.ToString() ?? "", GlobalVeriables.CompanyName);
@@ -381,12 +384,13 @@ namespace ZalmeNia.Presentation_Layar
                         }
                         else
                         {
+                            MailMessage mail = null;
                             try
                             {
                                 string un = "";
                                 string frm = dtOptions.Rows[0]["strReplyAddress"].ToString().Trim();
                                 string pw = dtOptions.Rows[0]["strSMTPPWD"].ToString().Trim();
-                                MailMessage mail = new MailMessage();
+                                mail = new MailMessage();
                                 string[] to = null;
                                 if (dr[0]["strEmail"].ToString().Trim().Contains(";"))
                                 {
@@ -475,6 +479,7 @@ namespace ZalmeNia.Presentation_Layar
                             catch (Exception ex)
                             {
                                 file.Close();
+                                if (mail != null) mail.Dispose();
                                 XtraMessageBox.Show(ex.ToString() ?? "", GlobalVeriables.CompanyName);
                                 if (File.Exists(Application.StartupPath + "\\" + reportname + fileext))
                                 {
@@ -500,6 +505,7 @@ namespace ZalmeNia.Presentation_Layar
             }
             finally
             {
+                if (file != null) file.Close();
                 Cursor.Current = Cursors.Default;
             }
 

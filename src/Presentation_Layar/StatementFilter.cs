@@ -253,15 +253,17 @@ namespace ZalmeNia.Presentation_Layar
                     btnOk_Click(sender, e);
                     this.Close();
                     this.Dispose();
+                    return;
                 }
 
                 // These events belong to FastReport's process-wide designer settings, not to this
-                // form. The handlers apply to any report designer opened after this point.
+                // form. The handlers apply to any report designer opened while this form is open.
                 FastReport.Utils.Config.DesignerSettings.CustomOpenDialog += new FastReport.Design.OpenSaveDialogEventHandler(DesignerSettings_CustomOpenDialog);
                 FastReport.Utils.Config.DesignerSettings.CustomOpenReport += new FastReport.Design.OpenSaveReportEventHandler(DesignerSettings_CustomOpenReport);
 
                 FastReport.Utils.Config.DesignerSettings.CustomSaveDialog += new FastReport.Design.OpenSaveDialogEventHandler(DesignerSettings_CustomSaveDialog);
                 FastReport.Utils.Config.DesignerSettings.CustomSaveReport += new FastReport.Design.OpenSaveReportEventHandler(DesignerSettings_CustomSaveReport);
+                this.FormClosed += StatementFilter_DesignerEventsClosed;
 
                 
             }
@@ -273,6 +275,15 @@ namespace ZalmeNia.Presentation_Layar
             {
                 Cursor.Current = Cursors.Default;
             }
+        }
+
+        private void StatementFilter_DesignerEventsClosed(object sender, FormClosedEventArgs e)
+        {
+            FastReport.Utils.Config.DesignerSettings.CustomOpenDialog -= DesignerSettings_CustomOpenDialog;
+            FastReport.Utils.Config.DesignerSettings.CustomOpenReport -= DesignerSettings_CustomOpenReport;
+            FastReport.Utils.Config.DesignerSettings.CustomSaveDialog -= DesignerSettings_CustomSaveDialog;
+            FastReport.Utils.Config.DesignerSettings.CustomSaveReport -= DesignerSettings_CustomSaveReport;
+            this.FormClosed -= StatementFilter_DesignerEventsClosed;
         }
 
         private void loadPeriod()
@@ -308,6 +319,7 @@ namespace ZalmeNia.Presentation_Layar
                     }
                 }
 
+                tempSQLSearch = string.Empty;
                 if (GlobalVeriables.ModuleType == "SL")
                 {
                     // The period and year minimums are computed as separate columns. The resulting
@@ -319,7 +331,7 @@ namespace ZalmeNia.Presentation_Layar
                     tempSQLSearch = "select MIN(sngPeriod) as MinPeriod,MIN(intYearNo) as MinYear from tblPLTranHeader";
                 }
 
-                ds = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, tempSQLSearch);
+                ds = tempSQLSearch == string.Empty ? null : SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, tempSQLSearch);
                 // An aggregate query with no GROUP BY always returns one row, even on an empty
                 // table. In that case both columns are NULL, render as "", and the starting values
                 // above are kept.
@@ -355,7 +367,7 @@ namespace ZalmeNia.Presentation_Layar
                     tempSQLSearch = "select MAX(sngPeriod) as MaxPeriod,MAX(intYearNo) as MaxYear from tblPLTranHeader";
                 }
 
-                ds = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, tempSQLSearch);
+                ds = tempSQLSearch == string.Empty ? null : SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, tempSQLSearch);
                 if (ds != null && ds.Tables[0].Rows.Count > 0 && ds.Tables[0].Rows[0].ToString().Trim() != "")
                 {
                     if (ds.Tables[0].Rows[0]["MaxPeriod"].ToString().Trim() != "")

@@ -139,11 +139,11 @@ namespace ZalmeNia.Presentation_Layar
                     btnCancel.Enabled = true;
                     txtMoveNo.Enabled = false;
                     btnMoveNo.Enabled = false;
-                    btnSearch.Enabled = true;
-                    btnFirst.Enabled = true;
-                    btnPrev.Enabled = true;
-                    btnNext.Enabled = true;
-                    btnLast.Enabled = true;
+                    btnSearch.Enabled = false;
+                    btnFirst.Enabled = false;
+                    btnPrev.Enabled = false;
+                    btnNext.Enabled = false;
+                    btnLast.Enabled = false;
                     
                     grdvwDorrevikBatchRef.OptionsBehavior.Editable = true;
                     grdvwDorrevikBatchRef.FocusedRowHandle = 0;
@@ -179,6 +179,7 @@ namespace ZalmeNia.Presentation_Layar
                     btnCancel.Enabled = false;
                     txtMoveNo.Enabled = true;
                     btnMoveNo.Enabled = true;
+                    btnSearch.Enabled = true;
                     // Reloading the list moves the screen to the last movement, not to the one
                     // just saved.
                     updatecurrMngr();
@@ -208,6 +209,7 @@ namespace ZalmeNia.Presentation_Layar
                     btnSave.Text = "Edit";
                     txtMoveNo.Enabled = true;
                     btnMoveNo.Enabled = true;
+                    btnSearch.Enabled = true;
 
                     updatecurrMngr();
                 }
@@ -363,8 +365,7 @@ namespace ZalmeNia.Presentation_Layar
 
         /// <summary>
         /// Fills the header fields from the first returned row and builds the grid from all
-        /// returned rows. When nothing is returned, the fields and grid keep what they showed
-        /// before.
+        /// returned rows. When nothing is returned, the fields and grid are cleared.
         /// </summary>
         private void bindMoveDetails(string moveNo)
         {
@@ -414,6 +415,12 @@ namespace ZalmeNia.Presentation_Layar
                     dataRowCount = dtNewRow.Rows.Count;
                     grdvwDorrevikBatchRef.OptionsBehavior.Editable = false;
 
+                }
+                else
+                {
+                    clearFields();
+                    dataRowCount = 0;
+                    grdvwDorrevikBatchRef.OptionsBehavior.Editable = false;
                 }
 
 

@@ -125,7 +125,7 @@ namespace ZalmeNia.Presentation_Layar
                                             // This uses the first matching consolidated row only.
                                             // Its quantities are changed in memory first, and the
                                             // update statement then writes them back.
-                                            DataRow[] drn = ds2.Tables[0].Select("strDorrevikCode= '" + drS["strDorrevikCode"].ToString().Trim() + "' and  strWhCode = '" + drS["strWhCode"].ToString().Trim() + "'");
+                                            DataRow[] drn = ds2.Tables[0].Select("strDorrevikCode= '" + drS["strDorrevikCode"].ToString().Trim().Replace("'", "''") + "' and  strWhCode = '" + drS["strWhCode"].ToString().Trim().Replace("'", "''") + "'");
                                             // The new sums are added to the existing consolidated
                                             // quantities. For example, a consolidated PO quantity
                                             // of 10 plus a grouped quantity of 5 gives 15, and the

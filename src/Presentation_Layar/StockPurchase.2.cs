@@ -24,10 +24,9 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     if (Convert.ToString(grdvwPOP.GetRowCellValue(inti, grdvwPOP.Columns["Product"])) == null || Convert.ToString(grdvwPOP.GetRowCellValue(inti, grdvwPOP.Columns["Product"])) == "")
                     {
-                        // This stops at the first row with no product. Any filled rows after a
-                        // blank one are not written as detail lines, although SaveDorrevikSummary still
-                        // processes them.
-                        break;
+                        // Rows with no product are skipped. Filled rows after a blank one are
+                        // still written as detail lines, as SaveDorrevikSummary processes them.
+                        continue;
                     }
                     string qry = "select * from tblstockmst where strstkcode=@DorrevikCode ";
                     DataSet ds = SqlHelper.ExecuteDataset(tran, CommandType.Text, qry, new SqlParameter("@DorrevikCode", grdvwPOP.GetRowCellValue(inti, grdvwPOP.Columns["Product"]).ToString().Trim()));
@@ -218,7 +217,7 @@ namespace ZalmeNia.Presentation_Layar
                 objsop.curTotalCost = 0;
                 for (int inti = 0; inti < grdvwPOP.RowCount; inti++)
                 {
-                    // Unlike the detail loop, this loop skips blank product rows and carries on,
+                    // Like the detail loop, this loop skips blank product rows and carries on,
                     // so totals are written for rows past a blank one.
                     if (Convert.ToString(grdvwPOP.GetRowCellValue(inti, grdvwPOP.Columns["Product"])) != null && Convert.ToString(grdvwPOP.GetRowCellValue(inti, grdvwPOP.Columns["Product"])) != "")
                     {

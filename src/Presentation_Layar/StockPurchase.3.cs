@@ -133,7 +133,7 @@ namespace ZalmeNia.Presentation_Layar
                                                 '0'
                                             }) : ("0" + separator + zeros));
                                         }
-                                        if (fractionLength < fractionDigits)
+                                        if (fractionLength < fractionDigits && quantity.Contains(separator))
                                         {
                                             quantity = quantity.PadRight(quantityLength - fractionLength + fractionDigits, '0');
                                             this.grdvwPOP.SetRowCellValue(this.grdvwPOP.FocusedRowHandle, "Quantity", quantity);
@@ -387,11 +387,11 @@ namespace ZalmeNia.Presentation_Layar
                                 {
                                     DataSet specialPriceDetails = stockProperties.getSpecialPriceDetails(stockCode, this.txtSupplier1.Text);
                                     bool specialPriceApplied = false;
-                                    // The minimum quantity is compared with whole units plus the
-                                    // raw part count, not a fraction of a unit, so 3/05 counts as
-                                    // 8 here. Only the first special-price row for this product
-                                    // and supplier is looked at.
-                                    if (specialPriceDetails.Tables[0].Rows.Count > 0 && wholeUnits + parts >= Convert.ToInt32(specialPriceDetails.Tables[0].Rows[0]["curMinQty"]))
+                                    // The minimum quantity is held in parts, so it is compared
+                                    // with the quantity in parts: 3/05 with 12 parts per unit
+                                    // counts as 41 here. Only the first special-price row for
+                                    // this product and supplier is looked at.
+                                    if (specialPriceDetails.Tables[0].Rows.Count > 0 && wholeUnits * partsPerUnit + parts >= Convert.ToInt32(specialPriceDetails.Tables[0].Rows[0]["curMinQty"]))
                                     {
                                         // An empty expiry date means the offer never lapses.
                                         // Otherwise it holds through the whole expiry day, because
@@ -409,7 +409,7 @@ namespace ZalmeNia.Presentation_Layar
                                     // value calculation and never re-checks the offer.
                                     if (!specialPriceApplied)
                                     {
-                                        decimal costPrice = Convert.ToDecimal(stockData.Tables[0].Rows[0]["curUdCostPrice"]);
+                                        decimal costPrice = stockData.Tables[0].Rows[0]["curUdCostPrice"].ToString() != "" ? Convert.ToDecimal(stockData.Tables[0].Rows[0]["curUdCostPrice"]) : 0m;
                                         if (dataRow["Price"].ToString().Trim() != "")
                                         {
                                             costPrice = Convert.ToDecimal(dataRow["Price"]);

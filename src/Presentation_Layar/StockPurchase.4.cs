@@ -360,7 +360,8 @@ namespace ZalmeNia.Presentation_Layar
                         grdvwPOP.SetRowCellValue(grdvwPOP.FocusedRowHandle, "Quantity", dr1["Quantity"]);
                         grdvwPOP.SetRowCellValue(grdvwPOP.FocusedRowHandle, "Price", dr1["Price"]);
                         grdvwPOP.SetRowCellValue(grdvwPOP.FocusedRowHandle, "Value", dr1["Value"]);
-                        grdvwPOP.SetRowCellValue(grdvwPOP.FocusedRowHandle, "SrNo", dr1["SrNo"]);
+                        // SrNo keys this line's batch records, so the line keeps its own value.
+                        grdvwPOP.SetRowCellValue(grdvwPOP.FocusedRowHandle, "SrNo", grdvwPOP.GetRowCellValue(grdvwPOP.FocusedRowHandle, "SrNo"));
                     }
                     else if ((int)e.KeyCode == Int32.Parse(GlobalVeriables.RepeatPrevCell))
                     {

@@ -650,11 +650,11 @@ namespace ZalmeNia.Presentation_Layar
             {
                 for (int i = 0; i < grdvwPOP.RowCount; i++)
                 {
-                    // The loop stops at the first line with no product. Lines after a blank line
-                    // do not get their cost price updated.
+                    // Lines with no product are skipped. Lines after a blank line still get their
+                    // cost price updated.
                     if ((grdvwPOP.GetRowCellValue(i, grdvwPOP.Columns["Product"]) + "") == null || (grdvwPOP.GetRowCellValue(i, grdvwPOP.Columns["Product"]) + "") == "")
                     { 
-                        return; 
+                        continue; 
                     }
                     SOPProperties objSOP = new SOPProperties();
                     string strDorrevikCode = (grdvwPOP.GetRowCellValue(i, grdvwPOP.Columns["Product"])).ToString();

@@ -924,7 +924,7 @@ namespace ZalmeNia.Presentation_Layar
                         if (ActiveControl.Parent.Name == "txtSLProdGrTo")
                             return;
                         DataTable dat = new DataTable();
-                        if (_stockProp.getData("strAnalCode", txtSLProdGrFrom.Text, txtSLProdGrTo.Text).Tables[0].Rows.Count == 0)
+                        if (_stockProp.getData("strSLAnalCode", txtSLProdGrFrom.Text, txtSLProdGrTo.Text).Tables[0].Rows.Count == 0)
                         {
                             XtraMessageBox.Show("Invalid SL product group range.", GlobalVeriables.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             txtSLProdGrFrom.SelectAll();

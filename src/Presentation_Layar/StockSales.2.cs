@@ -79,7 +79,7 @@ namespace ZalmeNia.Presentation_Layar
                             grdViewDomesticInvoice.ShowEditor();
                             return;
                         }
-                        bool blnQtyCheck = false;
+                        bool blnQtyCheck = grdViewDomesticInvoice.GetRowCellValue(iRow, grdViewDomesticInvoice.Columns["Quantity"]).ToString().Trim() == "";
                         if (grdViewDomesticInvoice.GetRowCellValue(iRow, grdViewDomesticInvoice.Columns["Quantity"]).ToString().Trim() != "")
                         {
                             DataSet dsTbl = objStockProperties.get_StockDetail(grdViewDomesticInvoice.GetRowCellValue(iRow, grdViewDomesticInvoice.Columns["Product"]).ToString());
@@ -278,15 +278,14 @@ namespace ZalmeNia.Presentation_Layar
                         // that column to hold int values.
                         if (dsBatchTrackRef.Rows.Count > 0 && dsBatchTrackRef.Select().ToList().Exists(row0 => (int)row0["SrNo"] == Convert.ToInt32(strTempNo)))
                         {
-                            foreach (DataRow dRow in dsBatchTrackRef.Rows)
+                            foreach (DataRow dRow in dsBatchTrackRef.Select())
                             {
                                 if (Convert.ToInt32(dRow["SrNo"]) == Convert.ToInt32(strTempNo))
                                 {
                                     dsBatchTrackRef.Rows.Remove(dRow);
-                                    // The break is required because the loop removes a row from
-                                    // the collection it is enumerating. Continuing the loop would
-                                    // throw, so only the first row with this SrNo is removed.
-                                    break;
+                                    // The loop enumerates a copy of the rows, so every row with
+                                    // this SrNo is removed.
+                                    continue;
                                 }
                             }
                             dsBatchTrackRef.AcceptChanges();

@@ -285,7 +285,7 @@ namespace ZalmeNia.Presentation_Layar
                                     {
                                         DateTime ExpiryDate = Convert.ToDateTime(ds.Tables[0].Rows[0]["datExpiryDate"]);
                                         DateTime dtnow = DateTime.Now;
-                                        UseSpecialPrice = ExpiryDate <= dtnow.Date;
+                                        UseSpecialPrice = ExpiryDate >= dtnow.Date;
                                     }
                                     if (UseSpecialPrice)
                                     {

@@ -36,7 +36,9 @@ namespace ZalmeNia.Presentation_Layar
                     // Cost method "A" takes curAvgCostPrice; any other value takes curUdCostPrice.
                     string isItemCostMethod = objStockProperties.getCostMethod(trans);
                     decimal decDorrevikAvgCostPrice = decimal.Zero;
-                    if (isItemCostMethod == "A")
+                    if (dsStockRow.Tables[0].Rows.Count == 0)
+                        decDorrevikAvgCostPrice = decimal.Zero;
+                    else if (isItemCostMethod == "A")
                         decDorrevikAvgCostPrice = Convert.ToDecimal(dsStockRow.Tables[0].Rows[0]["curAvgCostPrice"]);
                     else
                         decDorrevikAvgCostPrice = Convert.ToDecimal(dsStockRow.Tables[0].Rows[0]["curUdCostPrice"]);
@@ -65,10 +67,10 @@ namespace ZalmeNia.Presentation_Layar
                         // quantity cell is read as units, then the stock item's separator, then
                         // extra parts.
                         ExtraWhileExp = Convert.ToInt32(dsStockRow.Tables[0].Rows[0]["lngPartsPerUnit"]);
-                        if (ExtraWhileExp > 1)
+                        if (ExtraWhileExp > 1 && grdViewDomesticInvoice.GetRowCellValue(count, grdViewDomesticInvoice.Columns["Quantity"]).ToString().Trim().IndexOf(dsStockRow.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim()) >= 0)
                         {
                             // The units are the text before the first separator. A quantity with
-                            // no separator makes IndexOf return -1, and Substring then throws.
+                            // no separator is read below as whole units.
                             NoOfUnitMeasure = Convert.ToInt32(grdViewDomesticInvoice.GetRowCellValue(count, grdViewDomesticInvoice.Columns["Quantity"]).ToString().Trim().Substring(0, grdViewDomesticInvoice.GetRowCellValue(count, grdViewDomesticInvoice.Columns["Quantity"]).ToString().Trim().IndexOf(dsStockRow.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim())));
                             // The extra parts are the text after the separator. The +1 skips
                             // exactly one character, so a longer separator would leave its
@@ -145,7 +147,7 @@ namespace ZalmeNia.Presentation_Layar
                             // CumQty always carries the opposite sign of MoveQty.
                             objSOP.CumQty = -Convert.ToInt32(objSOP.MoveQty);
                             objSOP.CumAmount = decimal.Zero;
-                            objSOP.CumTransAvg = (objSOP.CumAmount / objSOP.CumQty == decimal.Zero ? 1 : objSOP.CumQty);
+                            objSOP.CumTransAvg = (objSOP.CumQty == 0 || objSOP.CumAmount / objSOP.CumQty == decimal.Zero ? 1 : objSOP.CumQty);
                         }
 
                         // The round trip through the short date string drops the time of day. It

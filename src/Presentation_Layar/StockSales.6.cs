@@ -75,7 +75,7 @@ namespace ZalmeNia.Presentation_Layar
                         if (txtSaleman1.Text != "")
                         {
                             string strDescription = "Select strAnalDesc from tblslAnalMaster where strAnalCode=@AnalCode";
-                            txtSalesman2.Text = SqlHelper.ExecuteScalar(Connection.conn, CommandType.Text, strDescription, new SqlParameter("@AnalCode", txtSaleman1.Text)).ToString().Trim();
+                            txtSalesman2.Text = Convert.ToString(SqlHelper.ExecuteScalar(Connection.conn, CommandType.Text, strDescription, new SqlParameter("@AnalCode", txtSaleman1.Text))).Trim();
                         }
                         else
                         {
@@ -388,6 +388,7 @@ namespace ZalmeNia.Presentation_Layar
                         grdViewDomesticInvoice.FocusedColumn = grdViewDomesticInvoice.VisibleColumns[0];
                         grdViewDomesticInvoice.ShowEditor();
                         grdViewDomesticInvoice.ClearSelection();
+                        return;
                     }
                     else if (grdViewDomesticInvoice.FocusedColumn == grdViewDomesticInvoice.Columns["Warehouse"])
                     {

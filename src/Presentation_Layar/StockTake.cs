@@ -430,6 +430,11 @@ namespace ZalmeNia.Presentation_Layar
         {
             try
             {
+                // Lines cannot be deleted from a reloaded draft.
+                if (isOldEntry)
+                {
+                    return;
+                }
                 Cursor.Current = Cursors.WaitCursor;
                 DataRow dr = grdvwStockTake.GetDataRow(grdvwStockTake.FocusedRowHandle);
 
@@ -833,7 +838,7 @@ namespace ZalmeNia.Presentation_Layar
                             // gives -2 and -6.
                             DorrevikQtyOne = Convert.ToInt32(dr["Adj. Qty"].ToString().Trim().Substring(0, dr["Adj. Qty"].ToString().Trim().IndexOf(ds.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim())));
                             DorrevikQtyTwo = Convert.ToInt32(dr["Adj. Qty"].ToString().Trim().Substring(dr["Adj. Qty"].ToString().Trim().IndexOf(ds.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim()) + 1));
-                            if (DorrevikQtyOne < 0)
+                            if (DorrevikQtyOne < 0 || dr["Adj. Qty"].ToString().Trim().StartsWith("-"))
                             {
                                 DorrevikQtyTwo = DorrevikQtyTwo * -1;
                             }
@@ -924,7 +929,7 @@ namespace ZalmeNia.Presentation_Layar
 
         /// <summary>
         /// Posts the adjustment of every filled line to the stock summary, in parts, inside the
-        /// caller's transaction. Blank rows are skipped rather than ending the loop.
+        /// caller's transaction. The loop ends at the first row without a product, as in saveDetails.
         /// </summary>
         private void SaveDorrevikSummary(SqlTransaction tran)
         {
@@ -940,6 +945,10 @@ namespace ZalmeNia.Presentation_Layar
 
                 for (int i = 0; i < grdvwStockTake.RowCount; i++)
                 {
+                    if (Convert.ToString(grdvwStockTake.GetRowCellValue(i, grdvwStockTake.Columns["Product"])) == null || Convert.ToString(grdvwStockTake.GetRowCellValue(i, grdvwStockTake.Columns["Product"])) == "")
+                    {
+                        break;
+                    }
                     if (Convert.ToString(grdvwStockTake.GetRowCellValue(i, grdvwStockTake.Columns["Product"])) != null && Convert.ToString(grdvwStockTake.GetRowCellValue(i, grdvwStockTake.Columns["Product"])) != "")
                     {
                         string Query = "select * from tblstockmst where strstkcode=@DorrevikCode ";
@@ -963,7 +972,7 @@ namespace ZalmeNia.Presentation_Layar
                                     // separator, and a negative unit part also negates the parts.
                                     DorrevikQtyOne = Convert.ToInt32(((object)grdvwStockTake.GetRowCellValue(i, grdvwStockTake.Columns["Adj. Qty"])).ToString().Trim().Substring(0, ((object)grdvwStockTake.GetRowCellValue(i, grdvwStockTake.Columns["Adj. Qty"])).ToString().Trim().IndexOf(ds.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim())));
                                     DorrevikQtyTwo = Convert.ToInt32(((object)grdvwStockTake.GetRowCellValue(i, grdvwStockTake.Columns["Adj. Qty"])).ToString().Trim().Substring(((object)grdvwStockTake.GetRowCellValue(i, grdvwStockTake.Columns["Adj. Qty"])).ToString().Trim().IndexOf(ds.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim()) + 1));
-                                    if (DorrevikQtyOne < 0)
+                                    if (DorrevikQtyOne < 0 || ((object)grdvwStockTake.GetRowCellValue(i, grdvwStockTake.Columns["Adj. Qty"])).ToString().Trim().StartsWith("-"))
                                     {
                                         DorrevikQtyTwo = DorrevikQtyTwo * -1;
                                     }
@@ -1145,7 +1154,7 @@ namespace ZalmeNia.Presentation_Layar
                             DorrevikQtyOne = Convert.ToInt32(dr["Adj. Qty"].ToString().Trim().Substring(0, dr["Adj. Qty"].ToString().Trim().IndexOf(ds.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim())));
                            
                             DorrevikQtyTwo = Convert.ToInt32(dr["Adj. Qty"].ToString().Trim().Substring(dr["Adj. Qty"].ToString().Trim().IndexOf(ds.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim()) + 1));
-                            if (DorrevikQtyOne < 0)
+                            if (DorrevikQtyOne < 0 || dr["Adj. Qty"].ToString().Trim().StartsWith("-"))
                             {
                                 DorrevikQtyTwo = DorrevikQtyTwo * -1;
                             }
@@ -1561,15 +1570,15 @@ namespace ZalmeNia.Presentation_Layar
                                 }
                                 else
                                 {
-                                    // For a reloaded draft, Period, Date and In Stock for a newly
-                                    // typed line are taken from the first stored line of the
-                                    // reference.
+                                    // For a reloaded draft, Period and Date for a newly typed
+                                    // line are taken from the first stored line of the
+                                    // reference; In Stock comes from the product's warehouse stock.
                                     ds = dorrevik.getStoredStockTakeList(moveType, txtRefNo.Text);
                                     grdvwStockTake.SetRowCellValue(grdvwStockTake.FocusedRowHandle, "Details", dsDetail.Tables[0].Rows[0]["strDorrevikDesc"]);
                                     grdvwStockTake.SetRowCellValue(grdvwStockTake.FocusedRowHandle, "Period", ds.Tables[0].Rows[0]["intPeriod"]?.ToString() + "/" + ds.Tables[0].Rows[0]["intYearNo"]?.ToString());
                                     grdvwStockTake.SetRowCellValue(grdvwStockTake.FocusedRowHandle, "Date", Convert.ToDateTime(ds.Tables[0].Rows[0]["datMoveDate"]).ToShortDateString());
                                     grdvwStockTake.SetRowCellValue(grdvwStockTake.FocusedRowHandle, "Cost Price", Convert.ToDecimal(dsDetail.Tables[0].Rows[0]["curUdCostPrice"]));
-                                    grdvwStockTake.SetRowCellValue(grdvwStockTake.FocusedRowHandle, "In Stock", Convert.ToInt32(ds.Tables[0].Rows[0]["curPhysicalQty"]));
+                                    grdvwStockTake.SetRowCellValue(grdvwStockTake.FocusedRowHandle, "In Stock", Convert.ToInt32(dorrevik.getInStockDetails("", txtWarehouse.Text, Product).Tables[0].Rows[0]["PhysicQty"]));
                                 }
                                 // TranMoveNo is the line key that batch rows use. A new line takes
                                 // 1 on the first row, otherwise the previous row's number plus 1.
@@ -2015,12 +2024,14 @@ namespace ZalmeNia.Presentation_Layar
                 if (isBatchRef)
                 {
 
+                    bool isNewBatchRow = false;
                     if (!dsBatchTrackRef.Select().ToList().Exists(row => (int)row["LineNo"] == Convert.ToInt32(((object)grdvwStockTake.GetRowCellValue(gridRowNo, grdvwStockTake.Columns["TranMoveNo"])))))
                     {
                         DataRow dr = dsBatchTrackRef.NewRow();
-                        // The new row's LineNo is the row handle + 1. Everything after this looks
-                        // it up by TranMoveNo, so dr1[0] below needs the two to be equal.
-                        dr["LineNo"] = (grdvwStockTake.FocusedRowHandle + 1);
+                        isNewBatchRow = true;
+                        // The new row's LineNo is the line's TranMoveNo, the key everything after
+                        // this looks it up by.
+                        dr["LineNo"] = Convert.ToInt32(((object)grdvwStockTake.GetRowCellValue(gridRowNo, grdvwStockTake.Columns["TranMoveNo"])));
                         dr["ProdCode"] = ((object)grdvwStockTake.GetRowCellValue(gridRowNo, grdvwStockTake.Columns["Product"])).ToString().Trim();
                         dr["DocNo"] = txtRefNo.Text;
                         dsBatchTrackRef.Rows.Add(dr);
@@ -2054,6 +2065,12 @@ namespace ZalmeNia.Presentation_Layar
 
                         });
 
+                        dsBatchTrackRef.AcceptChanges();
+                    }
+                    else if (isNewBatchRow)
+                    {
+                        // A row added for this call is removed again when there is no update.
+                        dsBatchTrackRef.Rows.Remove(dr1[0]);
                         dsBatchTrackRef.AcceptChanges();
                     }
                 }

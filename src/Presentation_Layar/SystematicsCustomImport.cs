@@ -494,7 +494,7 @@ namespace ZalmeNia.Presentation_Layar
             try
             {
                 Cursor.Current = Cursors.WaitCursor;
-                if ((txtBoxCSVPath.Text != "") && (listBoxAvailFields.SelectedItem != "") && (listBoxSelectedFields.SelectedItem != "") && grdvwImport.RowCount > 0)
+                if ((txtBoxCSVPath.Text != "") && (listBoxAvailFields.SelectedItem != null) && (listBoxAvailFields.SelectedItem != "") && (listBoxSelectedFields.SelectedItem != null) && (listBoxSelectedFields.SelectedItem != "") && grdvwImport.RowCount > 0)
                 {
                     // The grid is always bound to a DataTable's DefaultView, set in
                     // InitializeComponents and btnRefresh_Click, so this cast holds.
@@ -842,7 +842,9 @@ namespace ZalmeNia.Presentation_Layar
                 throw;
             }
             finally
-            { }
+            {
+                con.Close();
+            }
         }
     }
 }

@@ -177,11 +177,15 @@ namespace ZalmeNia.Presentation_Layar
                             SOP.SourceDocNo = row["strSourceDocNo"].ToString().Trim();
                             SOP.DocType = row["strDocType"].ToString().Trim();
                             // DBNull.ToString() returns an empty string, so a cell loaded as
-                            // DBNull counts as blank. When the date is blank, DocDate is not
-                            // assigned and keeps whatever the reused instance already holds.
+                            // DBNull counts as blank. When the date is blank, DocDate defaults
+                            // to DateTime.Today.
                             if (row["datDocDate"].ToString() != null && row["datDocDate"].ToString() != "")
                             {
                                 SOP.DocDate = Convert.ToDateTime(row["datDocDate"]);
+                            }
+                            else
+                            {
+                                SOP.DocDate = DateTime.Today;
                             }
                             if (row["strDocGenType"].ToString() != "")
                             {
@@ -563,7 +567,7 @@ namespace ZalmeNia.Presentation_Layar
                         string SQry = "Select * from tblHeaderTran where strSopDocNo = @SopDocNo";
                         DataSet DS = null;
                         DS = SqlHelper.ExecuteDataset(tran, CommandType.Text, SQry, new SqlParameter("@SopDocNo", SOP.SopDocNo));
-                        if (DS == null || DS.Tables[0].Rows.Count <= 0)
+                        if (DS != null && DS.Tables[0].Rows.Count > 0)
                         {
                             SOP.DocType = row["strDocType"].ToString().Trim();
                             if (row["lngRecSlNo"].ToString() != null && row["lngRecSlNo"].ToString() != "")

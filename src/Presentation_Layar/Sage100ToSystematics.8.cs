@@ -155,10 +155,10 @@ namespace ZalmeNia.Presentation_Layar
                                     add1.SecondDocType = dr["Type of Secondary Document"].ToString().Trim();
                                 }
 
-                                // A secondary type other than INV, CSN, CRN, PYT, PAP or PAN
-                                // leaves FormName as the previous row, or earlier code, set it.
-                                // That row is then handled as that earlier kind.
-                                if (add1.SecondDocType == "INV")
+                                // An invoice row with no secondary type is an invoice. Any other
+                                // type than INV, CSN, CRN, PYT, PAP or PAN leaves FormName as the
+                                // previous row, or earlier code, set it.
+                                if (add1.SecondDocType == "INV" || (add1.SecondDocType == "" && add1.PrimaryDocType == "I"))
                                 {
                                     GlobalVeriables.FormName = "DetailInvoice";
                                 }

@@ -325,7 +325,7 @@ namespace ZalmeNia.Presentation_Layar
                         // therefore only read when the first column has also had a header since
                         // the last separator. All three columns share one counter, so their blocks
                         // must line up row for row.
-                        if (secondline.Contains("Account"))
+                        if (secondline.Split(new char[] { ' ' })[0] == "Account")
                         {
                             c = 0;
                             linAry=secondline.Split(new char[]{' '});
@@ -511,7 +511,7 @@ namespace ZalmeNia.Presentation_Layar
                         }
                         // The third column follows the same layout and the same shared counter as
                         // the other two.
-                        if (thirdline.Contains("Account"))
+                        if (thirdline.TrimStart().Split(new char[] { ' ' })[0] == "Account")
                         {
                             c = 0;
                             linAry=thirdline.Split(new char[]{' '});

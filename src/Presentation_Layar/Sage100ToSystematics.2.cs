@@ -312,7 +312,7 @@ namespace ZalmeNia.Presentation_Layar
                                                 {
                                                     // Existence check with the letter suffix. A clash
                                                     // sends the row to the report.
-                                                    sql = "Select * from tblAccountMaster where strNLAccCode = '" + selectRow[i]["NewCode"].ToString().Replace("/", "").Replace("'", "''") + abcCnt.ToString() + "'";
+                                                    sql = "Select * from tblAccountMaster where strNLAccCode = '" + selectRow[i]["NewCode"].ToString().Replace("'", "''") + abcCnt.ToString() + "'";
                                                     DataSet ds1 = SqlHelper.ExecuteDataset(tran, CommandType.Text, sql);
                                                     if (ds1 != null && ds1.Tables[0].Rows.Count > 0)
                                                     {

@@ -67,6 +67,10 @@ namespace ZalmeNia.Presentation_Layar
                                 // machine running the import.
                                 pOPProperties.DocDate = Convert.ToDateTime(dr["datDocDate"]);
                             }
+                            else
+                            {
+                                pOPProperties.DocDate = System.DateTime.Today;
+                            }
 
                             pOPProperties.DocGenType = dr["strDocGenType"].ToString().Trim();
                             pOPProperties.RefDocType = dr["strRefDocType"].ToString().Trim();

@@ -407,10 +407,9 @@ namespace ZalmeNia.Presentation_Layar
                         ds = SqlHelper.ExecuteDataset(tran, CommandType.Text, strQ.ToString(), new SqlParameter("@SopDocNo", pOPProperties.SopDocNo));
 
 
-                        // The duplicate test looks at tblPOPHeaderTran, not at lines. A line is
-                        // saved only when no header exists for its strSopDocNo, as seen through
-                        // tran.
-                        if (ds == null || ds.Tables[0].Rows.Count <= 0)
+                        // A line is saved only when the header of its strSopDocNo exists in
+                        // tblPOPHeaderTran, as seen through tran.
+                        if (ds != null && ds.Tables[0].Rows.Count > 0)
                         {
 
 

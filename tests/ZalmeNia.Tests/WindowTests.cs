@@ -407,6 +407,26 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void Sage100NominalAccounts_ThreeAccountsOfOneCodeAreEachSavedUnderTheirOwnCode()
+        {
+            // the program's E:\Sage\NLAccounts_C1.txt, as Mono reads it
+            string file = Path.Combine(Directory.CreateDirectory(Path.Combine("E:", "Sage")).FullName, "NLAccounts_C1.txt");
+            File.WriteAllText(file, "X6N 1/1 Xsix Alpha Posting\nX6N 1/2 Xsix Beta Posting\nX6N 1/3 Xsix Gamma Posting\n");
+            try
+            {
+                using (Sage100ToSystematics form = new Sage100ToSystematics())
+                {
+                    form.Show();
+                    Company.Field<System.Windows.Forms.ComboBox>(form, "cmbDataType").SelectedItem = "Accounts";
+                    Assert.Contains("Entries are imported successfully.", Assert.Single(Company.AnsweringDialogs(() => Company.Call(form, "btnImport_Click", form, EventArgs.Empty))));
+                }
+            }
+            finally { File.Delete(file); }
+            DataTable accounts = Company.Query(Company.Conn, "select strNLAccCode, strNLAccName from tblAccountMaster where strNLAccCode like 'X6N%' order by strNLAccCode");
+            Assert.Equal(new[] { "X6N Xsix Alpha", "X6NA Xsix Beta", "X6NB Xsix Gamma" }, accounts.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
+        }
+
+        [Fact]
         public void Import_ExitLeavesTheDashboardEnabled()
         {
             bool opened = false;

@@ -427,6 +427,27 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void ImportSopDocumentDetails_AddsTheLinesOfADocumentWhoseHeaderIsImported()
+        {
+            Company.Execute("insert into tblHeaderTran (strSopDocNo, strDocType) values ('X6SO1', 'ORD')");
+            string[] columns = ("strSopDocNo strDocType strDorrevikCode curDocQty lngRecSlNo strDorrevikUnit strDorrevikDesc lngPartsPerUnit strUnitSeparator strOtherRef strWhCode strbatchRef " +
+                "curUnitPrice curPriceForStock curValueForStock curInvoiceAmt curVatAmount curTotalTranAmt curCOGS curHCUnitPrice curHCDiscPrice curHCInvoiceAmt curHCVatAmount curHCTotalTranAmt curHCCOGS " +
+                "strProdVatCode curServicedQty curReturnedQty curClearedQty curPendingQty strProdGroupCode strNLAccountCode strNLAnalCode strBinNo strDiscCateg sngVatPer curSourceDocQty " +
+                "curSourceDocPendingQty strExtraProdDesc strSuppDorrevikDesc strSuppExtraProdDesc fAllocateStock fIsEditable markupValue").Split(' ');
+            string file = Path.Combine(Path.GetTempPath(), "zalmenia-import-" + Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllText(file, string.Join(",", columns) + "\nX6SO1,ORD,X6P1,3" + new string(',', columns.Length - 4) + "\n");
+            using (SystematicsImport import = new SystematicsImport())
+            {
+                import.Show();
+                Company.Field<System.Windows.Forms.ComboBox>(import, "cmbLedgerName").SelectedItem = "Sales Ledger";
+                Company.Field<System.Windows.Forms.ComboBox>(import, "cmbDataType").SelectedItem = "Add SOP Documents Details";
+                Company.Field<System.Windows.Forms.TextBox>(import, "txtBoxCSVPath").Text = file;
+                Assert.Contains("Entries are imported successfully.", Assert.Single(Company.AnsweringDialogs(() => Company.Call(import, "BtnImport_Click", import, EventArgs.Empty))));
+            }
+            Assert.Equal(3m, Convert.ToDecimal(Assert.Single(Company.Query(Company.Conn, "select curDocQty from tblDetailTran where strSopDocNo = 'X6SO1'").Rows.Cast<DataRow>())[0]));
+        }
+
+        [Fact]
         public void Import_ExitLeavesTheDashboardEnabled()
         {
             bool opened = false;

@@ -528,7 +528,7 @@ namespace ZalmeNia.Presentation_Layar
                                             }
                                             // This pads the part field to the full width. Example:
                                             // "3.5" with width 2 is written back as "3.50".
-                                            if (actlenafterseperator < Len)
+                                            if (actlenafterseperator < Len && strInputQty.Contains(strseperator))
                                             {
                                                 strInputQty = strInputQty.PadRight(ActLen - actlenafterseperator + Len, '0');
                                                 grdViewDomesticInvoice.SetRowCellValue(grdViewDomesticInvoice.FocusedRowHandle, "Quantity", strInputQty);

@@ -273,10 +273,10 @@ namespace ZalmeNia.Presentation_Layar
                                 // changes, never on a price edit. An edited price is therefore not
                                 // replaced by the special price.
                                 DataSet ds = stockProperties.getSpecialPriceDetails(ProductCode, txtCust1.Text);
-                                // The minimum quantity is compared with the whole count plus the
-                                // part count added as plain numbers. Example: "2.06" gives 2 + 6 =
-                                // 8.
-                                if ((ds.Tables[0].Rows.Count > 0) && (Quantity + PartQuantity) >= Convert.ToInt32(ds.Tables[0].Rows[0]["curMinQty"]))
+                                // The minimum quantity is held in parts, so it is compared with
+                                // the quantity in parts. Example: "2.06" at 12 parts per unit
+                                // gives 2 * 12 + 6 = 30.
+                                if ((ds.Tables[0].Rows.Count > 0) && (Quantity * Multiplier + PartQuantity) >= Convert.ToInt32(ds.Tables[0].Rows[0]["curMinQty"]))
                                 {
                                     bool UseSpecialPrice = true;
                                     // When the special price row has no expiry date, the special

@@ -122,7 +122,7 @@ namespace ZalmeNia.Presentation_Layar
                                                 qty.TrimStart('0').Length > 0 ? qty.TrimStart('0') : "0" + dsProducts.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim() + zReqd);
                                         }
 
-                                    if (_lenAfterSep < _maxLen)
+                                    if (_lenAfterSep < _maxLen && qty.Contains(separator))
                                     {
                                         // Pads with zeros up to _maxLen digits after the
                                         // separator. "5.1" has qtyLen 3 and _lenAfterSep 1, so

@@ -485,7 +485,7 @@ namespace ZalmeNia.Presentation_Layar
                     txtProductTo.Focus();
                     return false;
                 }
-                if (!string.IsNullOrEmpty(txtSLProdGrFrom.Text) && !string.IsNullOrEmpty(txtSLProdGrTo.Text) && StockProp.getData("strAnalCode", txtSLProdGrFrom.Text, txtSLProdGrTo.Text).Tables[0].Rows.Count <= 0)
+                if (!string.IsNullOrEmpty(txtSLProdGrFrom.Text) && !string.IsNullOrEmpty(txtSLProdGrTo.Text) && StockProp.getData("strSLAnalCode", txtSLProdGrFrom.Text, txtSLProdGrTo.Text).Tables[0].Rows.Count <= 0)
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show("Invalid SL product group range.", GlobalVeriables.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     txtSLProdGrTo.SelectAll();

@@ -376,6 +376,7 @@ namespace ZalmeNia.Presentation_Layar
             grdvwPOP.FocusedColumn = grdvwPOP.VisibleColumns[0];
             grdvwPOP.ShowEditor();
             grdvwPOP.ClearSelection();
+            return;
           }
           else
             if (grdvwPOP.FocusedColumn == grdvwPOP.Columns["Warehouse"])

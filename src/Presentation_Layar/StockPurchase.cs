@@ -483,9 +483,8 @@ namespace ZalmeNia.Presentation_Layar
                         }
                         else if ((grdvwPOP.GetRowCellValue(i, grdvwPOP.Columns["Product"])).ToString() != "")
                         {
-                            bool isQuantity = false;
-                            // A blank quantity is not flagged by this check; only a quantity that
-                            // parses to zero stops the save.
+                            // A blank quantity, like one that parses to zero, stops the save.
+                            bool isQuantity = (grdvwPOP.GetRowCellValue(i, grdvwPOP.Columns["Quantity"])).ToString().Trim() == "";
                             if ((grdvwPOP.GetRowCellValue(i, grdvwPOP.Columns["Quantity"])).ToString().Trim() != "")
                             {
                                 DataSet ds = objDorrevik.get_StockDetail((grdvwPOP.GetRowCellValue(i, grdvwPOP.Columns["Product"])).ToString());

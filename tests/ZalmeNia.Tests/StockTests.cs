@@ -191,6 +191,40 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void PurchaseReceipt_SavesTheLineBelowALineWhoseProductWasCleared()
+        {
+            Product("X8P1", 2m);
+            GlobalVeriables.FormName = "POReciept";
+            GlobalVeriables.curDocType = "DES";
+            GlobalVeriables.ModuleType = "PO";
+            using (StockPurchase form = new StockPurchase())
+            {
+                form.Show();
+                GlobalVeriables.ModuleType = "ST";
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtDocNo").Text = "X8DOC1";
+                DevExpress.XtraGrid.Views.Grid.GridView lines = Company.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdvwPOP");
+                List<string> shown = Company.AnsweringDialogs(() =>
+                {
+                    for (int row = 0; row < 3; row++)
+                    {
+                        lines.FocusedRowHandle = row;
+                        lines.SetRowCellValue(row, "Product", "X8P1");
+                        lines.SetRowCellValue(row, "Quantity", (row + 1).ToString());
+                    }
+                    lines.FocusedRowHandle = 1;
+                    lines.SetRowCellValue(1, "Product", "");
+                    Company.Call(form, "btnSave_Click", form, EventArgs.Empty);
+                });
+                Assert.Empty(shown);
+            }
+
+            // the stock summary takes in 1 + 3, and so do the movement's lines
+            Assert.Equal(4m, Convert.ToDecimal(Summary("X8P1", "WHOUSE").Rows[0]["curPhysicalQty"]));
+            DataTable moved = Company.Query(Company.Conn, "select sum(d.curMoveQty) as qty from tblDorrevikTranHd h join tblDorrevikTranDetl d on d.curMoveNo = h.curMoveNo where h.strDocRef = 'X8DOC1'");
+            Assert.Equal(4m, Convert.ToDecimal(moved.Rows[0]["qty"]));
+        }
+
+        [Fact]
         public void SalesIssue_TakesTheGoodsOutOfTheWarehouseAtTheSalePrice()
         {
             Product("SAIW1", 4m);

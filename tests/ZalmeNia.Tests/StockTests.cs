@@ -257,6 +257,36 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void SalesIssue_UsesTheCustomersSpecialPriceBeforeItExpires()
+        {
+            Product("X8P2", 4m);
+            Company.Execute("insert into tblDorrevikSummary (strDorrevikCode, strWhCode, curQtyReceived, curPhysicalQty, curFreeQty) values ('X8P2', 'WHOUSE', 10, 10, 10)");
+            Company.Execute("insert into tblSplCustPriceMaster (strCustCode, strDorrevikCode, curSplCustPrice, curMinQty, datExpiryDate, fIsSupplier) values ('X8C1', 'X8P2', 2.5, 1, @Expiry, 0)", new System.Data.SqlClient.SqlParameter("@Expiry", DateTime.Today.AddMonths(1)));
+            GlobalVeriables.FormName = "SOIssue";
+            GlobalVeriables.curDocType = "DES";
+            GlobalVeriables.ModuleType = "SO";
+            using (StockSales form = new StockSales())
+            {
+                form.Show();
+                GlobalVeriables.ModuleType = "ST";
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtDocNo").Text = "X8DOC2";
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtCust1").Text = "X8C1";
+                DevExpress.XtraGrid.Views.Grid.GridView lines = Company.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdViewDomesticInvoice");
+                List<string> shown = Company.AnsweringDialogs(() =>
+                {
+                    lines.FocusedRowHandle = 0;
+                    lines.SetRowCellValue(0, "Product", "X8P2");
+                    lines.SetRowCellValue(0, "Quantity", "3");
+                    Company.Call(form, "btnSave_Click", form, EventArgs.Empty);
+                });
+                Assert.Empty(shown);
+            }
+
+            DataTable line = Company.Query(Company.Conn, "select d.curTransValue from tblDorrevikTranHd h join tblDorrevikTranDetl d on d.curMoveNo = h.curMoveNo where h.strMoveType = 'SAI' and h.strDocRef = 'X8DOC2'");
+            Assert.Equal(-7.5m, Convert.ToDecimal(line.Rows[0]["curTransValue"]));
+        }
+
+        [Fact]
         public void SalesReturn_BringsTheGoodsBackIntoTheWarehouse()
         {
             Product("SARW1", 4m);

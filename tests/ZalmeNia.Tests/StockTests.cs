@@ -667,6 +667,26 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void MovementListByPeriod_EndsWithTheTotalOfTheLastPeriod()
+        {
+            Product("X8P3", 1.5m);
+            Company.Execute("insert into tblAdjustmentMaster (strAdjCode, strAdjDesc, strAdjType) values ('X8PLUS', 'Found', 'P')");
+            Assert.Empty(Adjust("X8DOC3", "X8PLUS", "X8P3", "8"));
+
+            DataTable report = null;
+            using (MovementRptFilter form = new MovementRptFilter { Text = "Movement List By Period" })
+            {
+                form.Show();
+                Assert.Empty(Company.AnsweringDialogs(() => report = ReportShown<rptgrdMovmntListReport>(() => Company.Call(form, "btnOk_Click", form, EventArgs.Empty), r => r.dtRpt)));
+            }
+
+            // one total closes each period listed, the last one included
+            List<DataRow> rows = report.Rows.Cast<DataRow>().ToList();
+            Assert.Equal("Period Total", rows.Last()["Comment"].ToString());
+            Assert.Equal(rows.Where(r => r["Comment"].ToString() != "Period Total").Select(r => r["Period"].ToString()).Distinct().Count(), rows.Count(r => r["Comment"].ToString() == "Period Total"));
+        }
+
+        [Fact]
         public void StockOptions_SaveWithTheSeededPriceNames()
         {
             using (StockOptions form = new StockOptions())

@@ -594,7 +594,7 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     // Integer division truncates toward zero and the remainder is made positive.
                     // For -25 parts at 12 per unit this gives "-2" and "1".
-                    returnValue = ((int)(iDorrevikQty / partsPrUnit)).ToString().Trim() + seperator + (Math.Abs(iDorrevikQty % partsPrUnit)).ToString().Trim();
+                    returnValue = (iDorrevikQty < 0 ? "-" : "") + Math.Abs(iDorrevikQty / partsPrUnit).ToString().Trim() + seperator + (Math.Abs(iDorrevikQty % partsPrUnit)).ToString().Trim();
                     string dorrevikQty1 = returnValue.Trim();
                     string maxValue = "0"; 
                     int tot = dorrevikQty1.Length;

@@ -36,8 +36,7 @@ namespace ZalmeNia.Presentation_Layar
                 #region Variables Declaration
                 DataSet dsNL = null;
                 string selectNLOpn;
-                // Declared outside the row loop on purpose: a row with a blank strCurrency keeps
-                // the currency of the previous row processed, not the host currency.
+                // Reset for every row: a row with a blank strCurrency counts as host currency.
                 string custCurrency = string.Empty;
                 string hostCurrency = string.Empty;
                 // Overwritten for every row before use; a stored rate of zero falls back to 1, so
@@ -108,6 +107,7 @@ namespace ZalmeNia.Presentation_Layar
                             {
 
 
+                                custCurrency = string.Empty;
                                 if (drInv["strCurrency"].ToString().Trim() != "")
                                 {
                                     custCurrency = drInv["strCurrency"].ToString().Trim();

@@ -118,6 +118,7 @@ namespace ZalmeNia.Presentation_Layar
 
                             DataSet dsOption = SqlHelper.ExecuteDataset(tran, CommandType.Text, optionTable);
 
+                            strForeignCurCode = string.Empty;
                             if ((dsMst != null) && (dsMst.Tables[0].Rows.Count > 0) && (dsMst.Tables[0].Rows[0]["strCurrency"].ToString().Trim() != ""))
                             {
                                 strForeignCurCode = dsMst.Tables[0].Rows[0]["strCurrency"].ToString().Trim();

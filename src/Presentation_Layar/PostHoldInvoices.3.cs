@@ -99,6 +99,7 @@ namespace ZalmeNia.Presentation_Layar
                             // unset keeps the previous posting's value.
                             foreach (DataRow Dr in Dst.Tables[0].Rows)
                             {
+                                strCur = string.Empty;
                                 if (Dst != null && Dst.Tables[0].Rows.Count > 0)
                                     if (Dst.Tables[0].Rows[0]["strCurrency"].ToString().Trim() != "")
                                         strCur = Dst.Tables[0].Rows[0]["strCurrency"].ToString().Trim();

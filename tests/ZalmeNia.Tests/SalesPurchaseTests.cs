@@ -587,6 +587,45 @@ namespace ZalmeNia.Tests
             Assert.Equal(36m, Math.Abs(Value("select curCustBal from tblPLCustomerMaster where strCustCode = 'THP01'")));
             Assert.Equal(0m, Value("select count(*) from tblTempStoreInv where strCustCode = 'THP01' and FIsPosted <> 1"));
         }
+
+        /// <summary>Holds one purchase invoice line (net plus 20% VAT) as a stored batch line.</summary>
+        private static void X4HeldLine(int batch, int line, string supplier, string currency, decimal rate, decimal net, string invType)
+        {
+            Company.Execute("insert into tblTempStoreInv (CurBatchNo, intSrNo, strDocType, strSecDocType, strTranType, strCustCode, DatTranDate, sngPeriod, intYearNo, strDocRef, strCurrency, curExtRate, intCrDay, datDueDate, strProdGroup, strNLAcc, curNetAmt, strVATType, curVatAmt, curGrossAmt, strDesc, strLineNarration, StrInvType, strNLAnal, strSecAnal, FIsPosted, strOptionalRef, datStoredDate) " +
+                "values (" + batch + ", " + line + ", 'I', 'INV', 'PL', '" + supplier + "', '12/01/2026', 12, 2026, 'X4REF', '" + currency + "', " + rate + ", 0, '12/01/2026', '', '5000', " + net + ", 'S', " + net / 5 + ", " + net * 1.2m + ", '', '', '" + invType + "', '', '', 0, '', '12/01/2026')");
+        }
+
+        /// <summary>Ticks the first held line of each supplier on Post Hold Invoice and posts them.</summary>
+        private static void X4PostHeld(params string[] suppliers)
+        {
+            GlobalVeriables.ModuleType = "PL";
+            GlobalVeriables.FormName = "PostHoldInvoice";
+            GlobalVeriables.curDocType = "INV";
+            using (PostHoldInvoices form = new PostHoldInvoices())
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                Company.AnsweringDialogs(() => Company.Call(form, "btnLoadInv_Click", form, EventArgs.Empty));
+                GridView grid = Company.Field<GridView>(form, "grdvwPostHoldInv");
+                foreach (string supplier in suppliers)
+                    for (int i = 0; i < grid.RowCount; i++)
+                        if (grid.GetRowCellValue(i, "Account").ToString().Trim() == supplier) { grid.SetRowCellValue(i, "Select", true); break; }
+                Company.Answering("Yes", () => Company.Call(form, "btnPost_Click", form, EventArgs.Empty));
+            }
+        }
+
+        [Fact]
+        public void PostHoldInvoices_ForeignBatchOfTwoLinesConvertsItsTotalOnce()
+        {
+            AddAccount("PL", "X4HP1", "X4 euro held supplier", currency: "EUR");
+            // one held batch of two lines, 12.00 and 24.00 gross in EUR at a rate of 2
+            X4HeldLine(94001, 1, "X4HP1", "EUR", 2m, 10m, "D");
+            X4HeldLine(94001, 2, "X4HP1", "EUR", 2m, 20m, "D");
+
+            X4PostHeld("X4HP1");
+
+            Assert.Equal(72m, Math.Abs(Value("select curTotalTranAmount from tblPLTranHeader where strCustCode = 'X4HP1'")));
+            Assert.Equal(36m, Math.Abs(Value("select curFCTotalTranAmount from tblPLTranHeader where strCustCode = 'X4HP1'")));
+        }
         /// <summary>Enters existing and new codes on the first line of Change Supplier (or Customer) Code and presses OK.</summary>
         private static List<string> ChangeSupplierCode(string existing, string newCode, string module = "PL")
         {

@@ -626,6 +626,20 @@ namespace ZalmeNia.Tests
             Assert.Equal(72m, Math.Abs(Value("select curTotalTranAmount from tblPLTranHeader where strCustCode = 'X4HP1'")));
             Assert.Equal(36m, Math.Abs(Value("select curFCTotalTranAmount from tblPLTranHeader where strCustCode = 'X4HP1'")));
         }
+
+        [Fact]
+        public void PostHoldInvoices_LineWithoutCurrencyAfterAForeignOneIsNotTakenAsForeign()
+        {
+            AddAccount("PL", "X4HF1", "X4 euro held supplier", currency: "EUR");
+            AddAccount("PL", "X4HB1", "X4 home held supplier");
+            X4HeldLine(94002, 1, "X4HF1", "EUR", 2m, 10m, "B");
+            X4HeldLine(94003, 1, "X4HB1", "", 1m, 10m, "B");
+
+            X4PostHeld("X4HF1", "X4HB1");
+
+            Assert.Equal(10m, Value("select curTurnOver from tblPLCustomerSummary where strCustCode = 'X4HB1'"));
+            Assert.Equal(0m, Value("select curFCTurnOver from tblPLCustomerSummary where strCustCode = 'X4HB1'"));
+        }
         /// <summary>Enters existing and new codes on the first line of Change Supplier (or Customer) Code and presses OK.</summary>
         private static List<string> ChangeSupplierCode(string existing, string newCode, string module = "PL")
         {

@@ -179,7 +179,7 @@ namespace ZalmeNia.Presentation_Layar
                         // Both values must be present; a blank in either leaves paging off and the
                         // Next and Prev buttons untouched. PageSize is the step that btnNext and
                         // btnPrev add to or subtract from StartIndex.
-                        if (dtNLoption.Rows[0]["fIsAllowPaging"].ToString() != "" && dtNLoption.Rows[0]["PageSize"].ToString() != "")
+                        if (dtNLoption.Rows.Count > 0 && dtNLoption.Rows[0]["fIsAllowPaging"].ToString() != "" && dtNLoption.Rows[0]["PageSize"].ToString() != "")
                         {
                             GlobalVeriables.StartIndex = 0;
                             GlobalVeriables.fIsPaging = Convert.ToBoolean(dtNLoption.Rows[0]["fIsAllowPaging"]);

@@ -1453,5 +1453,25 @@ namespace ZalmeNia.Tests
             Assert.Equal(500m, Convert.ToDecimal(listed.Select("Jrnl like 'Currency Total%'")[0]["Debit"]));
             Assert.Equal(500m, Convert.ToDecimal(debit));
         }
+
+        [Fact]
+        public void JournalReversal_RefusesAPeriodBeforeTheOriginalAndPostsNothing()
+        {
+            PostJournal("X1REV early", new object[] { "0030", 21m, 0m }, new object[] { "4900", 0m, 21m });
+            decimal journal = SalesPurchaseTests.Value("select max(curNlJrnlNo) from tblJournalDescHead where strNlJrnlDesc = 'X1REV early'");
+            DataSet lines, header;
+            new AddJournalEntry().getJournalDetails(journal, out lines, out header);
+            List<string> shown;
+            using (JournalReversal form = new JournalReversal(header, lines))
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                Company.Field<TextEdit>(form, "txtPeriod").Text = "01/" + (Convert.ToInt32(header.Tables[0].Rows[0]["intTranYear"]) - 1);
+                Company.Field<TextEdit>(form, "txtReason").Text = "X1REV reason";
+                shown = Company.AnsweringDialogs(() => Company.Call(form, "btnOk_Click", form, EventArgs.Empty));
+            }
+
+            Assert.Contains(shown, text => text.Contains("cannot be before the original transaction period"));
+            Assert.Equal(0m, SalesPurchaseTests.Value("select count(*) from tblJournalDescHead where strNlJrnlDesc = 'X1REV reason'"));
+        }
     }
 }

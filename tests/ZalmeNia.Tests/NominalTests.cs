@@ -1473,5 +1473,38 @@ namespace ZalmeNia.Tests
             Assert.Contains(shown, text => text.Contains("cannot be before the original transaction period"));
             Assert.Equal(0m, SalesPurchaseTests.Value("select count(*) from tblJournalDescHead where strNlJrnlDesc = 'X1REV reason'"));
         }
+
+        /// <summary>Opens the pending templates list of ClosePeriod on the given periodic templates, ticks those named in ticked and presses Post.</summary>
+        private static List<string> PostPendingTemplates(string codes, params string[] ticked)
+        {
+            GlobalVeriables.UserID = "SYSTEM";
+            DataTable period = Company.Query(Company.Conn, "select intCrntPeriod, intCrntYear from tblNlOptions");
+            using (PendingTemplates form = new PendingTemplates())
+            {
+                form.dtTemplates = Company.Query(Company.Conn, "select * from tblTemplHeader where strTemplCode in (" + codes + ") order by strTemplCode");
+                form.CurrentPeriod = period.Rows[0][0].ToString().PadLeft(2, '0') + "/" + period.Rows[0][1];
+                Company.AnsweringDialogs(() => form.Show());
+                GridView grid = Company.Field<GridView>(form, "grdvwReportGrid");
+                Company.AnsweringDialogs(() =>
+                {
+                    for (int i = 0; i < grid.RowCount; i++)
+                        if (ticked.Contains(grid.GetRowCellValue(i, "TemplateName").ToString()))
+                            grid.SetRowCellValue(i, "Check?", true);
+                });
+                return Company.AnsweringDialogs(() => Company.Call(form, "btnPost_Click", form, EventArgs.Empty));
+            }
+        }
+
+        [Fact]
+        public void PendingTemplates_PostsOnlyTheTickedTemplates()
+        {
+            Company.Execute("insert into tblTemplHeader (strTemplCode, strTemplName, intStartPeriod, intStartYear, intEndPeriod, intEndYear, fIsPeriodic, fIsReversing, fIsStoredJrnl) values ('X1PT1', 'X1 ticked', 1, 2000, 12, 2099, 1, 0, 0), ('X1PT2', 'X1 unticked', 1, 2000, 12, 2099, 1, 0, 0)");
+            Company.Execute("insert into tblTemplDetail (strTemplCode, lngSerialNo, strNLAccCode, curDr, curCr, strNarration) values ('X1PT1', 1, '0030', 9, 0, 'X1'), ('X1PT1', 2, '4900', 0, 9, 'X1'), ('X1PT2', 1, '0030', 8, 0, 'X1'), ('X1PT2', 2, '4900', 0, 8, 'X1')");
+
+            PostPendingTemplates("'X1PT1', 'X1PT2'", "X1PT1");
+
+            Assert.Equal(1m, SalesPurchaseTests.Value("select count(*) from tblJournalDescHead where strNlJrnlDesc = 'Template - X1PT1'"));
+            Assert.Equal(0m, SalesPurchaseTests.Value("select count(*) from tblJournalDescHead where strNlJrnlDesc = 'Template - X1PT2'"));
+        }
     }
 }

@@ -1506,5 +1506,18 @@ namespace ZalmeNia.Tests
             Assert.Equal(1m, SalesPurchaseTests.Value("select count(*) from tblJournalDescHead where strNlJrnlDesc = 'Template - X1PT1'"));
             Assert.Equal(0m, SalesPurchaseTests.Value("select count(*) from tblJournalDescHead where strNlJrnlDesc = 'Template - X1PT2'"));
         }
+
+        [Fact]
+        public void PendingTemplates_PostsTheLinesAfterALineWithNoAccount()
+        {
+            Company.Execute("insert into tblTemplHeader (strTemplCode, strTemplName, intStartPeriod, intStartYear, intEndPeriod, intEndYear, fIsPeriodic, fIsReversing, fIsStoredJrnl) values ('X1PT3', 'X1 gap', 1, 2000, 12, 2099, 1, 0, 0)");
+            Company.Execute("insert into tblTemplDetail (strTemplCode, lngSerialNo, strNLAccCode, curDr, curCr, strNarration) values ('X1PT3', 1, '0030', 7, 0, 'X1'), ('X1PT3', 2, '', 0, 0, 'X1'), ('X1PT3', 3, '4900', 0, 7, 'X1')");
+
+            PostPendingTemplates("'X1PT3'", "X1PT3");
+
+            DataTable lines = Company.Query(Company.Conn, "select sum(t.curDr), sum(t.curCr) from tblNlTran t join tblJournalDescHead h on h.curNlJrnlNo = t.curNlJrnlNo where h.strNlJrnlDesc = 'Template - X1PT3'");
+            Assert.Equal(7m, Convert.ToDecimal(lines.Rows[0][0]));
+            Assert.Equal(7m, Convert.ToDecimal(lines.Rows[0][1]));
+        }
     }
 }

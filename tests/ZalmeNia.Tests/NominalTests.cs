@@ -1519,5 +1519,53 @@ namespace ZalmeNia.Tests
             Assert.Equal(7m, Convert.ToDecimal(lines.Rows[0][0]));
             Assert.Equal(7m, Convert.ToDecimal(lines.Rows[0][1]));
         }
+
+        [Fact]
+        public void JournalTemplate_ANewTemplateAddedAfterEditingAnotherKeepsItsLines()
+        {
+            GlobalVeriables.UserID = "SYSTEM";
+            Company.Execute("insert into tblTemplHeader (strTemplCode, strTemplName, fIsPeriodic, fIsReversing, fIsStoredJrnl) values ('X1TA', 'X1 edited', 0, 0, 0)");
+            Company.Execute("insert into tblTemplDetail (strTemplCode, lngSerialNo, strNLAccCode, strAnalCode, curDr, curCr, strNarration) values ('X1TA', 1, '0030', '', 30, 0, 'X1'), ('X1TA', 2, '4900', '', 0, 30, 'X1')");
+            using (JournalTemplate form = new JournalTemplate())
+            using (Timer search = new Timer { Interval = 100 })
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                // the user picks X1TA in the template search, then presses Edit, Save and Add
+                search.Tick += (sender, e) =>
+                {
+                    SearchProduct dialog = Application.OpenForms.OfType<SearchProduct>().FirstOrDefault(f => f.Visible);
+                    if (dialog == null)
+                        return;
+                    GridView found = Company.Field<GridView>(dialog, "grdvwSearchProduct");
+                    for (int i = 0; i < found.RowCount; i++)
+                        if (found.GetRowCellValue(i, "Name").ToString().Trim() == "X1TA")
+                            found.FocusedRowHandle = i;
+                    Company.Call(dialog, "btnOk_Click", dialog, EventArgs.Empty);
+                };
+                search.Start();
+                Company.AnsweringDialogs(() => Company.Call(form, "btnSearchTemplate_Click", form, EventArgs.Empty));
+                search.Stop();
+                Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+                Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+                Company.AnsweringDialogs(() => Company.Call(form, "btnAdd_Click", form, EventArgs.Empty));
+                Company.Field<TextEdit>(form, "txtName").Text = "X1TB";
+                Company.Field<TextEdit>(form, "txtDescription").Text = "X1 added";
+                GridView grid = Company.Field<GridView>(form, "grdvwJournal");
+                Company.AnsweringDialogs(() =>
+                {
+                    grid.FocusedRowHandle = 0;
+                    grid.SetRowCellValue(0, "A/C", "0030");
+                    grid.SetRowCellValue(0, Company.Field<string>(form, "strDebit"), 40m);
+                    grid.FocusedRowHandle = 1;
+                    grid.SetRowCellValue(1, "A/C", "4900");
+                    grid.SetRowCellValue(1, Company.Field<string>(form, "strCredit"), 40m);
+                });
+                Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+            }
+
+            Assert.Equal(1m, SalesPurchaseTests.Value("select count(*) from tblTemplHeader where strTemplCode = 'X1TB'"));
+            Assert.Equal(40m, SalesPurchaseTests.Value("select sum(curDr) from tblTemplDetail where strTemplCode = 'X1TB' and strNLAccCode = '0030'"));
+            Assert.Equal(40m, SalesPurchaseTests.Value("select sum(curCr) from tblTemplDetail where strTemplCode = 'X1TB' and strNLAccCode = '4900'"));
+        }
     }
 }

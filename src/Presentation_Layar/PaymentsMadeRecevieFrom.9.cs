@@ -458,13 +458,13 @@ namespace ZalmeNia.Presentation_Layar
                         else
                         {
                             if (isConvMethod)
-                                JEntry.CurCredit = Math.Abs(Math.Round((Convert.ToDecimal(txtPaytAmt.Text) + Dis) / exRate, 2, MidpointRounding.AwayFromZero));
+                                JEntry.CurCredit = Math.Abs(Math.Round((Convert.ToDecimal(txtPaytAmt.Text) - Dis) / exRate, 2, MidpointRounding.AwayFromZero));
                             else
-                                JEntry.CurCredit = Math.Abs(Math.Round((Convert.ToDecimal(txtPaytAmt.Text) + Dis) * exRate, 2, MidpointRounding.AwayFromZero));
+                                JEntry.CurCredit = Math.Abs(Math.Round((Convert.ToDecimal(txtPaytAmt.Text) - Dis) * exRate, 2, MidpointRounding.AwayFromZero));
                             JEntry.CurDebit = 0.00M;
                             if (isForeignCurrAcc)
                             {
-                                JEntry.FCCredit = Math.Abs(Math.Round(Convert.ToDecimal(txtPaytAmt.Text) + Dis, 2, MidpointRounding.AwayFromZero));
+                                JEntry.FCCredit = Math.Abs(Math.Round(Convert.ToDecimal(txtPaytAmt.Text) - Dis, 2, MidpointRounding.AwayFromZero));
                                 JEntry.FCDebit = 0.00M;
                             }
                         }
@@ -494,16 +494,16 @@ namespace ZalmeNia.Presentation_Layar
                             JEntry.CurCredit = 0.00M;
                             if (isConvMethod)
                             {
-                                JEntry.CurDebit = Math.Abs(Math.Round((Convert.ToDecimal(txtPaytAmt.Text) + Dis) / exRate, 2, MidpointRounding.AwayFromZero));
+                                JEntry.CurDebit = Math.Abs(Math.Round((Convert.ToDecimal(txtPaytAmt.Text) - Dis) / exRate, 2, MidpointRounding.AwayFromZero));
                             }
                             else
-                                JEntry.CurDebit = Math.Abs(Math.Round((Convert.ToDecimal(txtPaytAmt.Text) + Dis) * exRate, 2, MidpointRounding.AwayFromZero));
+                                JEntry.CurDebit = Math.Abs(Math.Round((Convert.ToDecimal(txtPaytAmt.Text) - Dis) * exRate, 2, MidpointRounding.AwayFromZero));
 
                             JEntry.CurCredit = 0.0M;
                             if (isForeignCurrAcc)
                             {
                                 JEntry.FCCredit = 0.00M;
-                                JEntry.FCDebit = Math.Abs(Math.Round(Convert.ToDecimal(txtPaytAmt.Text) + Dis, 2, MidpointRounding.AwayFromZero));
+                                JEntry.FCDebit = Math.Abs(Math.Round(Convert.ToDecimal(txtPaytAmt.Text) - Dis, 2, MidpointRounding.AwayFromZero));
                             }
                         }
                     }

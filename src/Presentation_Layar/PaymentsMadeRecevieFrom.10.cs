@@ -363,11 +363,11 @@ namespace ZalmeNia.Presentation_Layar
                             objDatePeriod.CurDebit = 0.00M;
                             if (isConvMethod)
                             {
-                                objDatePeriod.CurCredit = Math.Abs(Math.Round((Convert.ToDecimal(this.txtPaytAmt.Text) + DiscountTotalValue) / Exchrate, 2, MidpointRounding.AwayFromZero));
+                                objDatePeriod.CurCredit = Math.Abs(Math.Round((Convert.ToDecimal(this.txtPaytAmt.Text) - DiscountTotalValue) / Exchrate, 2, MidpointRounding.AwayFromZero));
                             }
                             else
                             {
-                                objDatePeriod.CurCredit = Math.Abs(Math.Round((Convert.ToDecimal(this.txtPaytAmt.Text) + DiscountTotalValue) * Exchrate, 2, MidpointRounding.AwayFromZero));
+                                objDatePeriod.CurCredit = Math.Abs(Math.Round((Convert.ToDecimal(this.txtPaytAmt.Text) - DiscountTotalValue) * Exchrate, 2, MidpointRounding.AwayFromZero));
                             }
                         }
                     }
@@ -389,11 +389,11 @@ namespace ZalmeNia.Presentation_Layar
                         {
                             if (isConvMethod)
                             {
-                                objDatePeriod.CurDebit = Math.Abs(Math.Round((Convert.ToDecimal(this.txtPaytAmt.Text) + DiscountTotalValue) / Exchrate, 2, MidpointRounding.AwayFromZero));
+                                objDatePeriod.CurDebit = Math.Abs(Math.Round((Convert.ToDecimal(this.txtPaytAmt.Text) - DiscountTotalValue) / Exchrate, 2, MidpointRounding.AwayFromZero));
                             }
                             else
                             {
-                                objDatePeriod.CurDebit = Math.Abs(Math.Round((Convert.ToDecimal(this.txtPaytAmt.Text) + DiscountTotalValue) * Exchrate, 2, MidpointRounding.AwayFromZero));
+                                objDatePeriod.CurDebit = Math.Abs(Math.Round((Convert.ToDecimal(this.txtPaytAmt.Text) - DiscountTotalValue) * Exchrate, 2, MidpointRounding.AwayFromZero));
                             }
                             objDatePeriod.CurCredit =0.00M;
                         }

@@ -488,6 +488,7 @@ namespace ZalmeNia.Presentation_Layar
         /// </summary>
         private void sendEmail(string DocumentFileName, string fileExtension, string supplierCode, int RemittanceType)
         {
+            System.IO.FileStream fs = null;
             try
             {
                 Cursor.Current = Cursors.WaitCursor;
@@ -501,7 +502,7 @@ namespace ZalmeNia.Presentation_Layar
 
                 // The stream is opened before the settings are checked, so it is closed on every
                 // normal path, including when no message is sent.
-                System.IO.FileStream fs = System.IO.File.OpenRead(Application.StartupPath + "\\"+ DocumentFileName + ".pdf");
+                fs = System.IO.File.OpenRead(Application.StartupPath + "\\"+ DocumentFileName + ".pdf");
                 Attachment attachment = new Attachment(fs, System.IO.Path.GetFileName(Application.StartupPath + "\\" + DocumentFileName + ".pdf"));
 
                 System.Net.Mail.MailAddress mail = null;
@@ -839,6 +840,10 @@ namespace ZalmeNia.Presentation_Layar
             }
             catch (System.Exception ex)
             {
+                if (fs != null)
+                {
+                    fs.Close();
+                }
                 if (XtraMessageBox.Show("An error occurred while sending an email. Do you want to check Email Settings?", GlobalVeriables.CompanyName, MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                       MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.Yes)
                 {

@@ -472,6 +472,18 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void SupplierPayment_OfTwiceTheFirstInvoice_IsAllocatedAutomaticallyToTheSecondToo()
+        {
+            AddAccount("PL", "X3SUP1", "Twice paid supplier");
+            PostBatchPurchaseInvoice("X3SUP1", "X3INV1", 50m);
+            PostBatchPurchaseInvoice("X3SUP1", "X3INV2", 50m);
+            PostSupplierPayment("X3SUP1", "X3CHQ1", "120");
+
+            Assert.Equal(0m, Value("select sum(curUnAdjustAmount) from tblPLTranHeader where strCustCode = 'X3SUP1' and strSecondDocType <> 'PYT'"));
+            Assert.Equal(120m, Value("select sum(curAmount) from tblPLInvPaytLink where strCustCode = 'X3SUP1'"));
+        }
+
+        [Fact]
         public void SupplierPayment_ToAHomeCurrencySupplier_JournalsThePaymentItself()
         {
             AddAccount("PL", "TPJ01", "Journalled supplier");

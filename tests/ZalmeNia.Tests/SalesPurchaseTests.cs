@@ -484,6 +484,24 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void SupplierPayment_SwitchedFromASupplierWithItsOwnBank_TakesTheLedgersBank()
+        {
+            AddAccount("PL", "X3SUP3", "Own bank supplier");
+            AddAccount("PL", "X3SUP4", "Ledger bank supplier");
+            Company.Execute("update tblPLCustomerMaster set strCustBankAccCode = '1210' where strCustCode = 'X3SUP3'");
+            GlobalVeriables.ModuleType = "PL";
+            PaymentsMadeRecevieFrom.selectedAccount = "X3SUP3";
+            PaymentsMadeRecevieFrom.formName = "Payments";
+            using (PaymentsMadeRecevieFrom form = new PaymentsMadeRecevieFrom())
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                Assert.Equal("1210", Company.Field<TextEdit>(form, "txtBankAcc").Text.Trim());
+                Company.AnsweringDialogs(() => Company.Field<TextEdit>(form, "txtAccount").Text = "X3SUP4");
+                Assert.Equal("1200", Company.Field<TextEdit>(form, "txtBankAcc").Text.Trim());
+            }
+        }
+
+        [Fact]
         public void SupplierPayment_ToAHomeCurrencySupplier_JournalsThePaymentItself()
         {
             AddAccount("PL", "TPJ01", "Journalled supplier");

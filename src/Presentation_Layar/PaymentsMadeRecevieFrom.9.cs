@@ -168,7 +168,7 @@ namespace ZalmeNia.Presentation_Layar
                 JEntry.CurrencyCode = txtCurrency.Text;
                 // The stored rate is taken from the box only when it is visible. Otherwise it is
                 // stored as zero, while exRate above still drives the conversion.
-                if (txtExchRate.Visible) JEntry.ExchangeRate = Math.Round(Convert.ToDecimal(txtExchRate.Text), 9, MidpointRounding.AwayFromZero);
+                if (txtExchRate.Visible) JEntry.ExchangeRate = exRate;
                 else JEntry.ExchangeRate = 0.00M;
                 JEntry.AnalCode = string.Empty;
                 JEntry.Anal1Code = string.Empty;

@@ -496,6 +496,10 @@ namespace ZalmeNia.Presentation_Layar
                 if (txtExchRate.Visible)
                 {
                     TH.ExchangeRate = Math.Round(Convert.ToDecimal(txtExchRate.Text), 9, MidpointRounding.AwayFromZero);
+                    if (TH.ExchangeRate == 0)
+                    {
+                        TH.ExchangeRate = 1.00M;
+                    }
                 }
                 else
                 {

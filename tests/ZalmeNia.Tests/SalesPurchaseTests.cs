@@ -912,6 +912,31 @@ namespace ZalmeNia.Tests
             Assert.True(previewed);
         }
         [Fact]
+        public void SupplierStatementSummary_GivesEverySupplierOfTheRangeItsRunningBalance()
+        {
+            foreach (string code in new[] { "X5ST1", "X5ST2", "X5ST3" })
+            {
+                AddAccount("PL", code, "Summary statement supplier " + code);
+                PostBatchPurchaseInvoice(code, code + "REF", 10m);
+            }
+            GlobalVeriables.gstrHostCurCode = Company.Query(Company.Conn, "select strHostCurCode from tblNLOptions").Rows[0][0].ToString().Trim();
+            GlobalVeriables.CompanyId = 1;
+            GlobalVeriables.ModuleType = "PL";
+            DataTable lines = null;
+            using (StatementFilter filter = new StatementFilter())
+            {
+                Company.AnsweringDialogs(() => filter.Show());
+                Company.Field<TextEdit>(filter, "txtCodeFrom").Text = "X5ST1";
+                Company.Field<TextEdit>(filter, "txtCodeTo").Text = "X5ST3";
+                Company.Field<ComboBoxEdit>(filter, "cmbRportType").SelectedIndex = 1;
+                ClosingDialogs(form => form is CustomiseStatementReport, () => Company.Call(filter, "btnOk_Click", filter, EventArgs.Empty),
+                    report => lines = ((CustomiseStatementReport)report).dtGridData);
+            }
+
+            Assert.Equal(3, lines.Rows.Count);
+            Assert.All(lines.Rows.Cast<DataRow>(), row => Assert.Equal(12m, Math.Abs(Convert.ToDecimal(row["Balance"]))));
+        }
+        [Fact]
         public void PurchaseTransactionListing_ListsTheSuppliersInvoice()
         {
             AddAccount("PL", "TTL01", "Listed supplier");

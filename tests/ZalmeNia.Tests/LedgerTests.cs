@@ -545,6 +545,29 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void PurchaseLedgerOptions_SavesAnExpenseAccountKeptAsTheDefaultCashAccount()
+        {
+            GlobalVeriables.ModuleType = "PL";
+            GlobalVeriables.UserID = "SYSTEM";
+            string was = Company.Query(Company.Conn, "select strNLCashCode from tblPLOptions").Rows[0][0].ToString();
+            try
+            {
+                using (SLPLOptions form = new SLPLOptions())
+                {
+                    Company.AnsweringDialogs(() => form.Show());
+                    Company.Answering("Yes", () => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+                    Company.Field<TextEdit>(form, "txtDefaultCashAcc").Text = "5000";
+                    Company.Answering("Yes", () => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+                }
+                Assert.Equal("5000", Company.Query(Company.Conn, "select strNLCashCode from tblPLOptions").Rows[0][0].ToString().Trim());
+            }
+            finally
+            {
+                Company.Execute("update tblPLOptions set strNLCashCode = @Code", new SqlParameter("@Code", was));
+            }
+        }
+
+        [Fact]
         public void SupplierRefund_PostsTheRefundOfTheCreditNoteIntoTheBank()
         {
             SalesPurchaseTests.AddAccount("PL", "TRF01", "Refunding supplier");

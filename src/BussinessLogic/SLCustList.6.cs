@@ -601,11 +601,11 @@ namespace ZalmeNia.BussinessLogic
             {
                 string strSql = "";
                 string strTable = "";
-                if (GlobalVeriables.ModuleType == "PL")
+                if (GlobalVeriables.ModuleType == "PL" || GlobalVeriables.ModuleType == "PO")
                 {
                     strTable = "tblPLCustomerMaster";
                 }
-                else if (GlobalVeriables.ModuleType == "SL")
+                else if (GlobalVeriables.ModuleType == "SL" || GlobalVeriables.ModuleType == "SO" || GlobalVeriables.ModuleType == "IN")
                 {
                     strTable = "tblCustomerMaster";
                 }
@@ -695,14 +695,14 @@ namespace ZalmeNia.BussinessLogic
                 string strTable = "";
                 string strTable1 = "";
                 string strTable2 = "";
-                if (GlobalVeriables.ModuleType == "PL")
+                if (GlobalVeriables.ModuleType == "PL" || GlobalVeriables.ModuleType == "PO")
                 {
                     strTable = "tblPLCustomerMaster";
                     strTable1 = "tblPLCustomerSummary";
                     // Both module types read the year list from tblPLOptions.
                     strTable2 = "tblPLOptions";
                 }
-                else if (GlobalVeriables.ModuleType == "SL")
+                else if (GlobalVeriables.ModuleType == "SL" || GlobalVeriables.ModuleType == "SO" || GlobalVeriables.ModuleType == "IN")
                 {
                     strTable = "tblCustomerMaster";
                     strTable1 = "tblCustomerSummary";
@@ -814,11 +814,11 @@ namespace ZalmeNia.BussinessLogic
             try
             {
                 string tbl = "";
-                if (GlobalVeriables.ModuleType == "PL")
+                if (GlobalVeriables.ModuleType == "PL" || GlobalVeriables.ModuleType == "PO")
                 {
                     tbl = "tblPLOptions";
                 }
-                else if (GlobalVeriables.ModuleType == "SL")
+                else if (GlobalVeriables.ModuleType == "SL" || GlobalVeriables.ModuleType == "SO" || GlobalVeriables.ModuleType == "IN")
                 {
                     tbl = "tblSLOptions";
                 }

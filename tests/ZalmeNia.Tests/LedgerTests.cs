@@ -471,6 +471,24 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void SupplierListPrint_FromThePurchaseOrderModuleListsTheSupplierOfTheRange()
+        {
+            SalesPurchaseTests.AddAccount("PL", "X5PO1", "Order listed supplier");
+            GlobalVeriables.CompanyId = 1;
+            GlobalVeriables.ModuleType = "PO";
+            DataTable listing = null;
+            using (SLPLCustOptions options = new SLPLCustOptions { frmCust = "X5PO1", toCust = "X5PO1" })
+            {
+                Company.AnsweringDialogs(() => options.Show());
+                ClosingDialogs(form => form is SLPLCustListing, () => Company.Call(options, "btnOk_Click", options, EventArgs.Empty),
+                    form => listing = ((DataView)Company.Field<DevExpress.XtraGrid.GridControl>(form, "grdCustList").DataSource).ToTable());
+            }
+
+            Assert.NotNull(listing);
+            Assert.Contains(listing.AsEnumerable(), row => row["Supplier"].ToString().Trim() == "X5PO1");
+        }
+
+        [Fact]
         public void SupplierListExport_WritesTheSuppliersToTheWorkbookChosen()
         {
             SalesPurchaseTests.AddAccount("PL", "TEX01", "Exported supplier");

@@ -451,6 +451,7 @@ namespace ZalmeNia.Presentation_Layar
                         else
                         {
                            
+                            MailMessage objMsg = new MailMessage();
                             try
                             {
                                 string strRplyUserName="";
@@ -466,7 +467,6 @@ namespace ZalmeNia.Presentation_Layar
                                 {
                                     strRplyUserName = strReciverEmailID;
                                 }
-                                MailMessage objMsg = new MailMessage();
 
 
                                 #region multipule sendMAIL
@@ -536,6 +536,9 @@ namespace ZalmeNia.Presentation_Layar
                             }
                             catch (Exception ex)
                             {
+                                // Both handles on the PDF are released before it is deleted.
+                                objMsg.Dispose();
+                                fs.Close();
                                 if (File.Exists(Application.StartupPath + "\\" + strFilePath + ".pdf"))
                                     File.Delete(Application.StartupPath + "\\" + strFilePath + ".pdf");
                                 throw;

@@ -233,7 +233,7 @@ namespace ZalmeNia.Presentation_Layar
                 // The current period follows the same precedence as addCompanyDetlToXT.
                 int iPrd;
                 int iYr;
-                if (txtCurPeriod.Text.Trim() != "" && txtCurPeriod.Text.Contains("/"))
+                if (!chkAutoMap.Checked && txtCurPeriod.Text.Trim() != "" && txtCurPeriod.Text.Contains("/"))
                 {
                     string[] arrayPeriods = txtCurPeriod.Text.Split(new char[] { '/' });
                     iPrd = Convert.ToInt32(arrayPeriods[0]);

@@ -518,7 +518,8 @@ namespace ZalmeNia.Presentation_Layar
         /// </summary>
         private void txtUdfSize8_Leave(object sender, EventArgs e)
         {
-            if (Convert.ToInt32(txtUdfSize8.Text) > 30)
+            int size8;
+            if (!int.TryParse(txtUdfSize8.Text, out size8) || size8 > 30)
             {
                 XtraMessageBox.Show("Size should be between 0 and 30.", DataAccess.GlobalVeriables.CompanyName);
                 txtUdfSize8.Focus();
@@ -530,7 +531,8 @@ namespace ZalmeNia.Presentation_Layar
         /// </summary>
         private void txtUdfSize9_Leave(object sender, EventArgs e)
         {
-            if (Convert.ToInt32(txtUdfSize9.Text) > 30)
+            int size9;
+            if (!int.TryParse(txtUdfSize9.Text, out size9) || size9 > 30)
             {
                 XtraMessageBox.Show("Size should be between 0 and 30.", DataAccess.GlobalVeriables.CompanyName);
                 txtUdfSize9.Focus();
@@ -543,7 +545,8 @@ namespace ZalmeNia.Presentation_Layar
         /// </summary>
         private void txtUdfSize10_Leave(object sender, EventArgs e)
         {
-            if (Convert.ToInt32(txtUdfSize10.Text) > 30)
+            int size10;
+            if (!int.TryParse(txtUdfSize10.Text, out size10) || size10 > 30)
             {
                 XtraMessageBox.Show("Size should be between 0 and 30.", DataAccess.GlobalVeriables.CompanyName);
                 txtUdfSize10.Focus();
@@ -556,7 +559,8 @@ namespace ZalmeNia.Presentation_Layar
         /// </summary>
         private void txtUdfSize11_Leave(object sender, EventArgs e)
         {
-            if (Convert.ToInt32(txtUdfSize11.Text) > 30)
+            int size11;
+            if (!int.TryParse(txtUdfSize11.Text, out size11) || size11 > 30)
             {
                 XtraMessageBox.Show("Size should be between 0 and 30.", DataAccess.GlobalVeriables.CompanyName);
                 txtUdfSize11.Focus();
@@ -569,7 +573,8 @@ namespace ZalmeNia.Presentation_Layar
         /// </summary>
         private void txtUdfSize12_Leave(object sender, EventArgs e)
         {
-            if (Convert.ToInt32(txtUdfSize12.Text) > 30)
+            int size12;
+            if (!int.TryParse(txtUdfSize12.Text, out size12) || size12 > 30)
             {
                 XtraMessageBox.Show("Size should be between 0 and 30.", DataAccess.GlobalVeriables.CompanyName);
                 txtUdfSize12.Focus();

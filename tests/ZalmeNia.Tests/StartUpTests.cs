@@ -167,6 +167,28 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void NewCompany_NextFromTheTransactionListWithTheStandardChartGoesOnThroughTheCurrencyPage()
+        {
+            GlobalVeriables.UserID = "SYSTEM";
+            List<string> shown;
+            try
+            {
+                using (NewCompanyWizard wizard = new NewCompanyWizard())
+                {
+                    wizard.Show();
+                    Company.Call(wizard, "simpleButton1_Click", wizard, EventArgs.Empty);
+                    shown = Company.AnsweringDialogs(() => Company.Call(wizard, "btnNext_Click", wizard, EventArgs.Empty));
+                    Assert.Equal("Financial Year", Company.Field<DevExpress.XtraTab.XtraTabControl>(wizard, "xtraTabControl2").SelectedTabPage.Text);
+                }
+            }
+            finally
+            {
+                StartUp.BackToFirstCompany();
+            }
+            Assert.Empty(shown);
+        }
+
+        [Fact]
         public void NewCompany_FinishRefusesACompanyNumberInUse()
         {
             GlobalVeriables.UserID = "SYSTEM";

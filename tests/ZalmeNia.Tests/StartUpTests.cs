@@ -107,6 +107,41 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void NewCompany_AutoMapTurnedOffAndOnAgainSavesTheMappedYear()
+        {
+            GlobalVeriables.UserID = "SYSTEM";
+            string number = "";
+            try
+            {
+                using (NewCompanyWizard wizard = new NewCompanyWizard())
+                {
+                    wizard.Show();
+                    number = Company.Field<DevExpress.XtraEditors.TextEdit>(wizard, "txtCompanyNo").Text;
+                    Company.Field<DevExpress.XtraEditors.TextEdit>(wizard, "txtCompanyName").Text = "X2 Year Company Ltd";
+                    Company.Field<DevExpress.XtraEditors.CheckEdit>(wizard, "chkAutoMap").Checked = false;
+                    Company.Field<DevExpress.XtraEditors.CheckEdit>(wizard, "chkAutoMap").Checked = true;
+                    Company.Field<DevExpress.XtraEditors.DateEdit>(wizard, "dateEditStrt").Text = "01/04/2029";
+                    Company.Call(wizard, "dateEditStrt_Leave", wizard, EventArgs.Empty);
+                    int threads = Process.GetCurrentProcess().Threads.Count;
+                    StartUp.Closing<Login>(() => Company.AnsweringDialogs(() => Company.Call(wizard, "btnFinish_Click", wizard, EventArgs.Empty)), form => form.Close());
+                    Stopwatch waited = Stopwatch.StartNew();
+                    while (Process.GetCurrentProcess().Threads.Count > threads && waited.Elapsed < TimeSpan.FromSeconds(30))
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(50);
+                    }
+                }
+            }
+            finally
+            {
+                StartUp.BackToFirstCompany();
+            }
+            Assert.Equal(2029, Convert.ToInt32(Company.Query(Company.XT, "select intYearNo from tblCompDefaults where intCompId = @Id", new SqlParameter("@Id", Convert.ToInt32(number))).Rows[0][0]));
+            string database = new SqlConnectionStringBuilder(Company.Conn) { InitialCatalog = number + "N0101" }.ConnectionString;
+            Assert.Equal(2029, Convert.ToInt32(Company.Query(database, "select intCrntYear from tblNLOptions").Rows[0][0]));
+        }
+
+        [Fact]
         public void NewCompany_NextWalksThePagesInOrderAndRefusesABadDateOnTheFinancialYear()
         {
             GlobalVeriables.UserID = "SYSTEM";

@@ -290,6 +290,36 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void RestoreDatabase_OfAFileThatIsNoBackupIsNotReportedAsRestored()
+        {
+            GlobalVeriables.CompanyName = "Demo Company Ltd";
+            GlobalVeriables.DBName = "X2N0101";
+            GlobalVeriables.UserID = "SYSTEM";
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "zalmenia-x2-" + Guid.NewGuid().ToString("N"))).FullName;
+            string shared = Directory.CreateDirectory(folder + "-shared").FullName;
+            File.WriteAllText(Path.Combine(folder, "X2N0101.bak"), "not a backup");
+            string before = Company.Query(Company.XT, "select ServerNetworkPath from TblPrdtSrno").Rows[0][0].ToString();
+            Company.Query(Company.XT, "update TblPrdtSrno set ServerNetworkPath = @Path; select 1", new SqlParameter("@Path", shared));
+            try
+            {
+                List<string> shown;
+                using (RestoreDatabase restore = new RestoreDatabase())
+                {
+                    restore.Show();
+                    Company.Field<TextEdit>(restore, "txtRestoreFileLocation").Text = Path.Combine(folder, "X2N0101.bak");
+                    shown = Company.AnsweringDialogs(() => Company.Call(restore, "btnRetore_Click", restore, EventArgs.Empty));
+                }
+                Assert.DoesNotContain(shown, text => text.Contains("Database restored successfully."));
+            }
+            finally
+            {
+                GlobalVeriables.DBName = "001N0101";
+                SqlConnection.ClearAllPools();
+                Company.Query(Company.XT, "update TblPrdtSrno set ServerNetworkPath = @Path; drop database if exists X2N0101; select 1", new SqlParameter("@Path", before));
+            }
+        }
+
+        [Fact]
         public void BackupThenRestore_BringsTheCompanyBackAsItWasBackedUp()
         {
             GlobalVeriables.CompanyId = 1;

@@ -197,6 +197,19 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void SopOptions_LeavingAClearedSizeBoxRaisesNoError()
+        {
+            GlobalVeriables.ModuleType = "SO";
+            GlobalVeriables.UserID = "SYSTEM";
+            using (OptionFormSOPO form = new OptionFormSOPO())
+            {
+                form.Show();
+                Company.Field<TextEdit>(form, "txtUdfSize1").Text = "";
+                Assert.Empty(Company.AnsweringDialogs(() => Company.Call(form, "txtUdfSize1_Leave", form, EventArgs.Empty)));
+            }
+        }
+
+        [Fact]
         public void InvoiceEntry_SavesTheDocumentAndPostsItToTheLedgersAndStock()
         {
             AddCustomerAndProduct("TSC01", "TSP01");

@@ -720,6 +720,28 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void SalesAnalysisByValue_WithoutMargins_ReportsTheInvoicedValue()
+        {
+            AddCustomerAndProduct("X7C1", "X7P1");
+            EnterDocument("Invoice", "INV", 5, "X7C1", null, "X7P1", "4", new List<string>());
+            GlobalVeriables.ModuleType = "SO";
+            DataTable report = null;
+            using (SalesAnalysisByValue options = new SalesAnalysisByValue())
+            {
+                Company.AnsweringDialogs(() =>
+                {
+                    options.Show();
+                    Company.Field<CheckEdit>(options, "chkMargin").Checked = false;
+                    Company.Field<TextEdit>(options, "txtProductFrom").Text = "X7P1";
+                    Company.Field<TextEdit>(options, "txtProductTo").Text = "X7P1";
+                    Assert.True(Company.Opens<SLPLAnalysisByQtyReport>(() => Company.Call(options, "btnOk_Click", null, EventArgs.Empty), grid => report = grid.dtReport));
+                });
+            }
+
+            Assert.Equal(40m, Convert.ToDecimal(report.AsEnumerable().Single(row => row["Products"].ToString().StartsWith("X7P1"))["Total"]));
+        }
+
+        [Fact]
         public void PurchaseOrderEntry_SavesTheOrderAndPutsItsQuantityOnOrder()
         {
             Company.Execute("insert into tblPLCustomerMaster (strCustCode, strCustName, strAddress1, strCurCode, strVATCode, strCountryCode, strCustControlAccCode, strDefaWHCode, intCrDays, curCustBal, fIsOnHold, curCustDisc, curSetlDisc) values ('TSPS1', 'Order test supplier', '1 Mill Lane', 'GBP', 'S', 'GB', '2100', 'WHOUSE', 30, 0, 0, 0, 0)");

@@ -742,6 +742,33 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void SalesAnalysisByValue_OverThreeYears_HasEveryPeriodInOrder()
+        {
+            AddCustomerAndProduct("X7C2", "X7P2");
+            string docNo = EnterDocument("Invoice", "INV", 5, "X7C2", null, "X7P2", "4", new List<string>());
+            DataRow when = Company.Query(Company.Conn, "select intPeriod, intYearNo from tblHeaderTran where strSopDocNo = '" + docNo + "'").Rows[0];
+            int period = Convert.ToInt32(when[0]), year = Convert.ToInt32(when[1]);
+            GlobalVeriables.ModuleType = "SO";
+            DataSet periods = null;
+            using (SalesAnalysisByValue options = new SalesAnalysisByValue())
+            {
+                Company.AnsweringDialogs(() =>
+                {
+                    options.Show();
+                    Company.Field<TextEdit>(options, "txtFromPeriod").Text = "11/" + (year - 2);
+                    Company.Field<TextEdit>(options, "txtToPeriod").Text = period + "/" + year;
+                    Company.Field<TextEdit>(options, "txtProductFrom").Text = "X7P2";
+                    Company.Field<TextEdit>(options, "txtProductTo").Text = "X7P2";
+                    Assert.True(Company.Opens<SLPLAnalysisByQtyReport>(() => Company.Call(options, "btnOk_Click", null, EventArgs.Empty), grid => periods = grid.dsPeriods));
+                });
+            }
+
+            // From 11 of the first year: 11 and 12, all twelve of the next year, then 1 up to period.
+            string[] expected = Enumerable.Range(10, 14 + period).Select(i => (i % 12 + 1) + "/" + (year - 2 + i / 12)).ToArray();
+            Assert.Equal(expected, periods.Tables[0].AsEnumerable().Select(row => row["Periods"].ToString()).ToArray());
+        }
+
+        [Fact]
         public void PurchaseOrderEntry_SavesTheOrderAndPutsItsQuantityOnOrder()
         {
             Company.Execute("insert into tblPLCustomerMaster (strCustCode, strCustName, strAddress1, strCurCode, strVATCode, strCountryCode, strCustControlAccCode, strDefaWHCode, intCrDays, curCustBal, fIsOnHold, curCustDisc, curSetlDisc) values ('TSPS1', 'Order test supplier', '1 Mill Lane', 'GBP', 'S', 'GB', '2100', 'WHOUSE', 30, 0, 0, 0, 0)");

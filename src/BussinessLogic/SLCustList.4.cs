@@ -75,17 +75,19 @@ namespace ZalmeNia.BussinessLogic
                 FromCustClass = EscapeSqlLiteral(FromCustClass);
                 ToCustClass = EscapeSqlLiteral(ToCustClass);
 
-                // FromPeriod and ToPeriod are parsed in both modes, so they must be "period/year"
-                // text such as "3/2016" even when YearRange is used. Fewer than two parts throws
-                // IndexOutOfRangeException, and non-numeric parts throw FormatException.
-                string[] strFromPeriodDisplay = FromPeriod.Split('/');
-                NLFromPeriod = Convert.ToInt32(strFromPeriodDisplay[0]);
-                NLFromYear = Convert.ToInt32(strFromPeriodDisplay[1]);
+                // FromPeriod and ToPeriod are "period/year" text such as "3/2016"; they are read
+                // only for PeriodRange, as YearRange takes its years from FromDate and ToDate.
+                if (PeriodRange)
+                {
+                    string[] strFromPeriodDisplay = FromPeriod.Split('/');
+                    NLFromPeriod = Convert.ToInt32(strFromPeriodDisplay[0]);
+                    NLFromYear = Convert.ToInt32(strFromPeriodDisplay[1]);
 
 
-                string[] strToPeriodDisplay = ToPeriod.Split('/');
-                NLToPeriod = Convert.ToInt32(strToPeriodDisplay[0]);
-                NLToYear = Convert.ToInt32(strToPeriodDisplay[1]);
+                    string[] strToPeriodDisplay = ToPeriod.Split('/');
+                    NLToPeriod = Convert.ToInt32(strToPeriodDisplay[0]);
+                    NLToYear = Convert.ToInt32(strToPeriodDisplay[1]);
+                }
 
 
                 #region Select String

@@ -365,10 +365,10 @@ namespace ZalmeNia.BussinessLogic
                                 }
 
                             }
-                            // End-year columns are added from NLToPeriod down to 1, so they appear
-                            // in descending order. For example, 10/2015 to 3/2016 with 12 periods
-                            // gives 10/2015, 11/2015, 12/2015, 3/2016, 2/2016, 1/2016.
-                            for (int a = NLToPeriod; a >= 1; a--)
+                            // End-year columns run from 1 up to NLToPeriod. For example, 10/2015 to
+                            // 3/2016 with 12 periods gives 10/2015, 11/2015, 12/2015, 1/2016,
+                            // 2/2016, 3/2016.
+                            for (int a = 1; a <= NLToPeriod; a++)
                             {
                                 strPeriod = a.ToString() + "/" + NLToYear.ToString();
                                 dstPeriods.Tables[0].Rows.Add(strPeriod);
@@ -393,7 +393,7 @@ namespace ZalmeNia.BussinessLogic
 
                             }
 
-                            for (int c = NLToPeriod; c >= 1; c--)
+                            for (int c = 1; c <= NLToPeriod; c++)
                             {
                                 strPeriod = c.ToString() + "/" + NLToYear.ToString();
                                 dstPeriods.Tables[0].Rows.Add(strPeriod);

@@ -515,8 +515,8 @@ namespace ZalmeNia.Presentation_Layar {
                             {
                                 // When the years differ, the first year runs from the From period
                                 // up to intNoOfPeriods. Example with 12 periods, From 10/2020 To
-                                // 2/2021: the labels are 10/2020, 11/2020, 12/2020, 2/2021,
-                                // 1/2021.
+                                // 2/2021: the labels are 10/2020, 11/2020, 12/2020, 1/2021,
+                                // 2/2021.
                                 for (int i_strFrmPrd = prd_Frm; i_strFrmPrd <= iNoOfPrd; i_strFrmPrd++)
                                 {
                                     strPrd = i_strFrmPrd.ToString() + "/" + yr_Frm.ToString();
@@ -531,10 +531,10 @@ namespace ZalmeNia.Presentation_Layar {
                                         dsPeriods.Tables[0].Rows.Add(new object[] { strPrd });
                                     }
                                 }
-                                // The last year is filled from prd_To down to 1, so its labels
-                                // come out in descending order. Label order becomes column order
-                                // for perTotal and for the dsPeriods table handed to the viewer.
-                                for (int i_strFrmPrd = prd_To; i_strFrmPrd >= 1; i_strFrmPrd--)
+                                // The last year is filled from 1 up to prd_To. Label order becomes
+                                // column order for perTotal and for the dsPeriods table handed to
+                                // the viewer.
+                                for (int i_strFrmPrd = 1; i_strFrmPrd <= prd_To; i_strFrmPrd++)
                                 {
                                     strPrd = i_strFrmPrd.ToString() + "/" + yr_To.ToString();
                                     dsPeriods.Tables[0].Rows.Add(new object[] { strPrd });
@@ -556,7 +556,7 @@ namespace ZalmeNia.Presentation_Layar {
                                         dsPeriods.Tables[0].Rows.Add(new object[] { strPrd });
                                     }
                                 }
-                                for (int i_strFrmPrd = prd_To; i_strFrmPrd >= 1; i_strFrmPrd--)
+                                for (int i_strFrmPrd = 1; i_strFrmPrd <= prd_To; i_strFrmPrd++)
                                 {
                                     strPrd = i_strFrmPrd.ToString() + "/" + yr_To.ToString();
                                     dsPeriods.Tables[0].Rows.Add(new object[] { strPrd });

@@ -75,17 +75,19 @@ namespace ZalmeNia.BussinessLogic
                 FromCustClass = EscapeSqlLiteral(FromCustClass);
                 ToCustClass = EscapeSqlLiteral(ToCustClass);
 
-                // FromPeriod and ToPeriod are parsed in both modes, so they must be "period/year"
-                // text such as "3/2016" even when YearRange is used. Fewer than two parts throws
-                // IndexOutOfRangeException, and non-numeric parts throw FormatException.
-                string[] strFromPeriodDisplay = FromPeriod.Split('/');
-                NLFromPeriod = Convert.ToInt32(strFromPeriodDisplay[0]);
-                NLFromYear = Convert.ToInt32(strFromPeriodDisplay[1]);
+                // FromPeriod and ToPeriod are "period/year" text such as "3/2016"; they are read
+                // only for PeriodRange, as YearRange takes its years from FromDate and ToDate.
+                if (PeriodRange)
+                {
+                    string[] strFromPeriodDisplay = FromPeriod.Split('/');
+                    NLFromPeriod = Convert.ToInt32(strFromPeriodDisplay[0]);
+                    NLFromYear = Convert.ToInt32(strFromPeriodDisplay[1]);
 
 
-                string[] strToPeriodDisplay = ToPeriod.Split('/');
-                NLToPeriod = Convert.ToInt32(strToPeriodDisplay[0]);
-                NLToYear = Convert.ToInt32(strToPeriodDisplay[1]);
+                    string[] strToPeriodDisplay = ToPeriod.Split('/');
+                    NLToPeriod = Convert.ToInt32(strToPeriodDisplay[0]);
+                    NLToYear = Convert.ToInt32(strToPeriodDisplay[1]);
+                }
 
 
                 #region Select String
@@ -363,10 +365,10 @@ namespace ZalmeNia.BussinessLogic
                                 }
 
                             }
-                            // End-year columns are added from NLToPeriod down to 1, so they appear
-                            // in descending order. For example, 10/2015 to 3/2016 with 12 periods
-                            // gives 10/2015, 11/2015, 12/2015, 3/2016, 2/2016, 1/2016.
-                            for (int a = NLToPeriod; a >= 1; a--)
+                            // End-year columns run from 1 up to NLToPeriod. For example, 10/2015 to
+                            // 3/2016 with 12 periods gives 10/2015, 11/2015, 12/2015, 1/2016,
+                            // 2/2016, 3/2016.
+                            for (int a = 1; a <= NLToPeriod; a++)
                             {
                                 strPeriod = a.ToString() + "/" + NLToYear.ToString();
                                 dstPeriods.Tables[0].Rows.Add(strPeriod);
@@ -391,7 +393,7 @@ namespace ZalmeNia.BussinessLogic
 
                             }
 
-                            for (int c = NLToPeriod; c >= 1; c--)
+                            for (int c = 1; c <= NLToPeriod; c++)
                             {
                                 strPeriod = c.ToString() + "/" + NLToYear.ToString();
                                 dstPeriods.Tables[0].Rows.Add(strPeriod);

@@ -496,6 +496,10 @@ namespace ZalmeNia.Presentation_Layar
                 if (txtExchRate.Visible)
                 {
                     TH.ExchangeRate = Math.Round(Convert.ToDecimal(txtExchRate.Text), 9, MidpointRounding.AwayFromZero);
+                    if (TH.ExchangeRate == 0)
+                    {
+                        TH.ExchangeRate = 1.00M;
+                    }
                 }
                 else
                 {
@@ -540,6 +544,7 @@ namespace ZalmeNia.Presentation_Layar
                 if (TH.AllocAmount == 0.00M && TH.UnAdjustAmount == 0.00M)
                 {
                     TH.UnAdjustAmount = TH.TotalTranAmount;
+                    TH.FCUnAdjustAmount = TH.FCTotalTranAmount;
                 }
                 TH.AddPaymentTranHeader(tran);
             }

@@ -168,7 +168,7 @@ namespace ZalmeNia.Presentation_Layar
                 JEntry.CurrencyCode = txtCurrency.Text;
                 // The stored rate is taken from the box only when it is visible. Otherwise it is
                 // stored as zero, while exRate above still drives the conversion.
-                if (txtExchRate.Visible) JEntry.ExchangeRate = Math.Round(Convert.ToDecimal(txtExchRate.Text), 9, MidpointRounding.AwayFromZero);
+                if (txtExchRate.Visible) JEntry.ExchangeRate = exRate;
                 else JEntry.ExchangeRate = 0.00M;
                 JEntry.AnalCode = string.Empty;
                 JEntry.Anal1Code = string.Empty;
@@ -458,13 +458,13 @@ namespace ZalmeNia.Presentation_Layar
                         else
                         {
                             if (isConvMethod)
-                                JEntry.CurCredit = Math.Abs(Math.Round((Convert.ToDecimal(txtPaytAmt.Text) + Dis) / exRate, 2, MidpointRounding.AwayFromZero));
+                                JEntry.CurCredit = Math.Abs(Math.Round((Convert.ToDecimal(txtPaytAmt.Text) - Dis) / exRate, 2, MidpointRounding.AwayFromZero));
                             else
-                                JEntry.CurCredit = Math.Abs(Math.Round((Convert.ToDecimal(txtPaytAmt.Text) + Dis) * exRate, 2, MidpointRounding.AwayFromZero));
+                                JEntry.CurCredit = Math.Abs(Math.Round((Convert.ToDecimal(txtPaytAmt.Text) - Dis) * exRate, 2, MidpointRounding.AwayFromZero));
                             JEntry.CurDebit = 0.00M;
                             if (isForeignCurrAcc)
                             {
-                                JEntry.FCCredit = Math.Abs(Math.Round(Convert.ToDecimal(txtPaytAmt.Text) + Dis, 2, MidpointRounding.AwayFromZero));
+                                JEntry.FCCredit = Math.Abs(Math.Round(Convert.ToDecimal(txtPaytAmt.Text) - Dis, 2, MidpointRounding.AwayFromZero));
                                 JEntry.FCDebit = 0.00M;
                             }
                         }
@@ -494,16 +494,16 @@ namespace ZalmeNia.Presentation_Layar
                             JEntry.CurCredit = 0.00M;
                             if (isConvMethod)
                             {
-                                JEntry.CurDebit = Math.Abs(Math.Round((Convert.ToDecimal(txtPaytAmt.Text) + Dis) / exRate, 2, MidpointRounding.AwayFromZero));
+                                JEntry.CurDebit = Math.Abs(Math.Round((Convert.ToDecimal(txtPaytAmt.Text) - Dis) / exRate, 2, MidpointRounding.AwayFromZero));
                             }
                             else
-                                JEntry.CurDebit = Math.Abs(Math.Round((Convert.ToDecimal(txtPaytAmt.Text) + Dis) * exRate, 2, MidpointRounding.AwayFromZero));
+                                JEntry.CurDebit = Math.Abs(Math.Round((Convert.ToDecimal(txtPaytAmt.Text) - Dis) * exRate, 2, MidpointRounding.AwayFromZero));
 
                             JEntry.CurCredit = 0.0M;
                             if (isForeignCurrAcc)
                             {
                                 JEntry.FCCredit = 0.00M;
-                                JEntry.FCDebit = Math.Abs(Math.Round(Convert.ToDecimal(txtPaytAmt.Text) + Dis, 2, MidpointRounding.AwayFromZero));
+                                JEntry.FCDebit = Math.Abs(Math.Round(Convert.ToDecimal(txtPaytAmt.Text) - Dis, 2, MidpointRounding.AwayFromZero));
                             }
                         }
                     }

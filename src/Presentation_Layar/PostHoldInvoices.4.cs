@@ -118,6 +118,7 @@ namespace ZalmeNia.Presentation_Layar
 
                             DataSet dsOption = SqlHelper.ExecuteDataset(tran, CommandType.Text, optionTable);
 
+                            strForeignCurCode = string.Empty;
                             if ((dsMst != null) && (dsMst.Tables[0].Rows.Count > 0) && (dsMst.Tables[0].Rows[0]["strCurrency"].ToString().Trim() != ""))
                             {
                                 strForeignCurCode = dsMst.Tables[0].Rows[0]["strCurrency"].ToString().Trim();
@@ -568,6 +569,7 @@ namespace ZalmeNia.Presentation_Layar
                             // row here, not from the batch's first row.
                             foreach (DataRow dtrDrJournal in dsMst.Tables[0].Rows)
                             {
+                                strForeignCurCode = string.Empty;
                                 if ((dtrDrJournal["strCurrency"].ToString().Trim() != ""))
                                 {
                                     strForeignCurCode = dtrDrJournal["strCurrency"].ToString().Trim();

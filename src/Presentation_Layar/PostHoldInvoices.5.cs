@@ -36,8 +36,7 @@ namespace ZalmeNia.Presentation_Layar
                 #region Variables Declaration
                 DataSet dsNL = null;
                 string selectNLOpn;
-                // Declared outside the row loop on purpose: a row with a blank strCurrency keeps
-                // the currency of the previous row processed, not the host currency.
+                // Reset for every row: a row with a blank strCurrency counts as host currency.
                 string custCurrency = string.Empty;
                 string hostCurrency = string.Empty;
                 // Overwritten for every row before use; a stored rate of zero falls back to 1, so
@@ -98,9 +97,8 @@ namespace ZalmeNia.Presentation_Layar
                         if (invData.Tables[0].Rows.Count > 0)
                         {
                             #region Variables Declaration
-                            // Both objects are reused for every row of the batch. When
-                            // strSecDocType is not CSN, INV or CRN, the amount fields keep the
-                            // values from the previous row.
+                            // Both objects are reused for every row of the batch. Rows whose
+                            // strSecDocType is not CSN, INV or CRN are skipped.
                             POPProperties objVat = new POPProperties();
                             VatSummaryProperty objVatSummary = new VatSummaryProperty();
                             #endregion
@@ -109,6 +107,7 @@ namespace ZalmeNia.Presentation_Layar
                             {
 
 
+                                custCurrency = string.Empty;
                                 if (drInv["strCurrency"].ToString().Trim() != "")
                                 {
                                     custCurrency = drInv["strCurrency"].ToString().Trim();
@@ -178,6 +177,10 @@ namespace ZalmeNia.Presentation_Layar
                                     objVatSummary.VATSummAmount = -Math.Round(Convert.ToDecimal(drInv["curVatAmt"]), 2, MidpointRounding.AwayFromZero);
                                     objVatSummary.PaytSummAmount = 0.00M;
                                     objVatSummary.SetlDiscSummAmount = 0.00M;
+                                }
+                                else
+                                {
+                                    continue;
                                 }
 
                                 // Conversion multiplies the already rounded document amounts by

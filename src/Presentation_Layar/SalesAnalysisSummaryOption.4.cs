@@ -146,7 +146,7 @@ namespace ZalmeNia.Presentation_Layar {
                 if (txtLocalAnalysis.Text.Trim() != "" && txtLocalAnalysisTo.Text.Trim() != "")
                 {
                     analysisDS = null;
-                    q = "SELECT strAnalCode as Code, strAnalDesc as Description From tblSLAnalMaster Where (strAnalType = 'LA') and strAnalCode between @RangeFrom and @RangeTo";
+                    q = "SELECT strAnalCode as Code, strAnalDesc as Description From " + r + " Where (strAnalType = 'LA') and strAnalCode between @RangeFrom and @RangeTo";
                     analysisDS = ExecuteRangeQuery(q, txtLocalAnalysis.Text, txtLocalAnalysisTo.Text);
                     if (analysisDS == null || analysisDS.Tables[0].Rows.Count <= 0)
                     {
@@ -230,7 +230,7 @@ namespace ZalmeNia.Presentation_Layar {
                     XtraMessageBox.Show("Selection is not logical of levels", GlobalVeriables.CompanyName);
                     return;
                 }
-                // Only the first combo with a non-zero level is compared with the other three. The
+                // Each combo with a non-zero level is compared with the others. The
                 // order is product group, local analysis, account, classification. Example:
                 // product group 1 against local analysis 1 is rejected here.
                 if (cmbProductGroup.SelectedIndex > 0)
@@ -251,7 +251,7 @@ namespace ZalmeNia.Presentation_Layar {
                         return;
                     }
                 }
-                else if (cmbLocalAnalysis.SelectedIndex > 0)
+                if (cmbLocalAnalysis.SelectedIndex > 0)
                 {
                     if (cmbLocalAnalysis.SelectedIndex == cmbProductGroup.SelectedIndex)
                     {
@@ -269,7 +269,7 @@ namespace ZalmeNia.Presentation_Layar {
                         return;
                     }
                 }
-                else if (cmbCustAccount.SelectedIndex > 0)
+                if (cmbCustAccount.SelectedIndex > 0)
                 {
                     if (cmbCustAccount.SelectedIndex == cmbProductGroup.SelectedIndex)
                     {
@@ -477,13 +477,16 @@ namespace ZalmeNia.Presentation_Layar {
                     // The text is read as period first and year second, separated by '/'. This
                     // matches the "period/year" labels built below, which must equal the result's
                     // period column names.
-                    string[] strFrmPrd = txtPeriodFrom.Text.Split(new char[] { '/' });
-                    prd_Frm = Convert.ToInt32(strFrmPrd[0]);
-                    yr_Frm = Convert.ToInt32(strFrmPrd[1]);
+                    if (chkRangeofPeriod.Checked)
+                    {
+                        string[] strFrmPrd = txtPeriodFrom.Text.Split(new char[] { '/' });
+                        prd_Frm = Convert.ToInt32(strFrmPrd[0]);
+                        yr_Frm = Convert.ToInt32(strFrmPrd[1]);
 
-                    string[] strtoPrd = txtPeriodTo.Text.Split(new char[] { '/' });
-                    prd_To = Convert.ToInt32(strtoPrd[0]);
-                    yr_To = Convert.ToInt32(strtoPrd[1]);
+                        string[] strtoPrd = txtPeriodTo.Text.Split(new char[] { '/' });
+                        prd_To = Convert.ToInt32(strtoPrd[0]);
+                        yr_To = Convert.ToInt32(strtoPrd[1]);
+                    }
 
                     if (chkRangeofPeriod.Checked)
                     {
@@ -512,8 +515,8 @@ namespace ZalmeNia.Presentation_Layar {
                             {
                                 // When the years differ, the first year runs from the From period
                                 // up to intNoOfPeriods. Example with 12 periods, From 10/2020 To
-                                // 2/2021: the labels are 10/2020, 11/2020, 12/2020, 2/2021,
-                                // 1/2021.
+                                // 2/2021: the labels are 10/2020, 11/2020, 12/2020, 1/2021,
+                                // 2/2021.
                                 for (int i_strFrmPrd = prd_Frm; i_strFrmPrd <= iNoOfPrd; i_strFrmPrd++)
                                 {
                                     strPrd = i_strFrmPrd.ToString() + "/" + yr_Frm.ToString();
@@ -522,16 +525,16 @@ namespace ZalmeNia.Presentation_Layar {
                                 while (yr_To != (yr_Frm + 1))
                                 {
                                     yr_Frm++;
-                                    for (int i_strFrmPrd = prd_Frm; i_strFrmPrd <= iNoOfPrd; i_strFrmPrd++)
+                                    for (int i_strFrmPrd = 1; i_strFrmPrd <= iNoOfPrd; i_strFrmPrd++)
                                     {
                                         strPrd = i_strFrmPrd.ToString() + "/" + yr_Frm.ToString();
                                         dsPeriods.Tables[0].Rows.Add(new object[] { strPrd });
                                     }
                                 }
-                                // The last year is filled from prd_To down to 1, so its labels
-                                // come out in descending order. Label order becomes column order
-                                // for perTotal and for the dsPeriods table handed to the viewer.
-                                for (int i_strFrmPrd = prd_To; i_strFrmPrd >= 1; i_strFrmPrd--)
+                                // The last year is filled from 1 up to prd_To. Label order becomes
+                                // column order for perTotal and for the dsPeriods table handed to
+                                // the viewer.
+                                for (int i_strFrmPrd = 1; i_strFrmPrd <= prd_To; i_strFrmPrd++)
                                 {
                                     strPrd = i_strFrmPrd.ToString() + "/" + yr_To.ToString();
                                     dsPeriods.Tables[0].Rows.Add(new object[] { strPrd });
@@ -547,13 +550,13 @@ namespace ZalmeNia.Presentation_Layar {
                                 while (yr_To != (yr_Frm + 1))
                                 {
                                     yr_Frm++;
-                                    for (int i_strFrmPrd = prd_Frm; i_strFrmPrd <= iNoOfPrd; i_strFrmPrd++)
+                                    for (int i_strFrmPrd = 1; i_strFrmPrd <= iNoOfPrd; i_strFrmPrd++)
                                     {
                                         strPrd = i_strFrmPrd.ToString() + "/" + yr_Frm.ToString();
                                         dsPeriods.Tables[0].Rows.Add(new object[] { strPrd });
                                     }
                                 }
-                                for (int i_strFrmPrd = prd_To; i_strFrmPrd >= 1; i_strFrmPrd--)
+                                for (int i_strFrmPrd = 1; i_strFrmPrd <= prd_To; i_strFrmPrd++)
                                 {
                                     strPrd = i_strFrmPrd.ToString() + "/" + yr_To.ToString();
                                     dsPeriods.Tables[0].Rows.Add(new object[] { strPrd });

@@ -483,9 +483,8 @@ namespace ZalmeNia.Presentation_Layar
                         }
                         else if ((grdvwPOP.GetRowCellValue(i, grdvwPOP.Columns["Product"])).ToString() != "")
                         {
-                            bool isQuantity = false;
-                            // A blank quantity is not flagged by this check; only a quantity that
-                            // parses to zero stops the save.
+                            // A blank quantity, like one that parses to zero, stops the save.
+                            bool isQuantity = (grdvwPOP.GetRowCellValue(i, grdvwPOP.Columns["Quantity"])).ToString().Trim() == "";
                             if ((grdvwPOP.GetRowCellValue(i, grdvwPOP.Columns["Quantity"])).ToString().Trim() != "")
                             {
                                 DataSet ds = objDorrevik.get_StockDetail((grdvwPOP.GetRowCellValue(i, grdvwPOP.Columns["Product"])).ToString());
@@ -650,11 +649,11 @@ namespace ZalmeNia.Presentation_Layar
             {
                 for (int i = 0; i < grdvwPOP.RowCount; i++)
                 {
-                    // The loop stops at the first line with no product. Lines after a blank line
-                    // do not get their cost price updated.
+                    // Lines with no product are skipped. Lines after a blank line still get their
+                    // cost price updated.
                     if ((grdvwPOP.GetRowCellValue(i, grdvwPOP.Columns["Product"]) + "") == null || (grdvwPOP.GetRowCellValue(i, grdvwPOP.Columns["Product"]) + "") == "")
                     { 
-                        return; 
+                        continue; 
                     }
                     SOPProperties objSOP = new SOPProperties();
                     string strDorrevikCode = (grdvwPOP.GetRowCellValue(i, grdvwPOP.Columns["Product"])).ToString();

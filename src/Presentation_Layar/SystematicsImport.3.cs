@@ -67,6 +67,10 @@ namespace ZalmeNia.Presentation_Layar
                                 // machine running the import.
                                 pOPProperties.DocDate = Convert.ToDateTime(dr["datDocDate"]);
                             }
+                            else
+                            {
+                                pOPProperties.DocDate = System.DateTime.Today;
+                            }
 
                             pOPProperties.DocGenType = dr["strDocGenType"].ToString().Trim();
                             pOPProperties.RefDocType = dr["strRefDocType"].ToString().Trim();
@@ -403,10 +407,9 @@ namespace ZalmeNia.Presentation_Layar
                         ds = SqlHelper.ExecuteDataset(tran, CommandType.Text, strQ.ToString(), new SqlParameter("@SopDocNo", pOPProperties.SopDocNo));
 
 
-                        // The duplicate test looks at tblPOPHeaderTran, not at lines. A line is
-                        // saved only when no header exists for its strSopDocNo, as seen through
-                        // tran.
-                        if (ds == null || ds.Tables[0].Rows.Count <= 0)
+                        // A line is saved only when the header of its strSopDocNo exists in
+                        // tblPOPHeaderTran, as seen through tran.
+                        if (ds != null && ds.Tables[0].Rows.Count > 0)
                         {
 
 

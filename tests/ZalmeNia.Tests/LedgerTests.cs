@@ -471,6 +471,24 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void SupplierListPrint_FromThePurchaseOrderModuleListsTheSupplierOfTheRange()
+        {
+            SalesPurchaseTests.AddAccount("PL", "X5PO1", "Order listed supplier");
+            GlobalVeriables.CompanyId = 1;
+            GlobalVeriables.ModuleType = "PO";
+            DataTable listing = null;
+            using (SLPLCustOptions options = new SLPLCustOptions { frmCust = "X5PO1", toCust = "X5PO1" })
+            {
+                Company.AnsweringDialogs(() => options.Show());
+                ClosingDialogs(form => form is SLPLCustListing, () => Company.Call(options, "btnOk_Click", options, EventArgs.Empty),
+                    form => listing = ((DataView)Company.Field<DevExpress.XtraGrid.GridControl>(form, "grdCustList").DataSource).ToTable());
+            }
+
+            Assert.NotNull(listing);
+            Assert.Contains(listing.AsEnumerable(), row => row["Supplier"].ToString().Trim() == "X5PO1");
+        }
+
+        [Fact]
         public void SupplierListExport_WritesTheSuppliersToTheWorkbookChosen()
         {
             SalesPurchaseTests.AddAccount("PL", "TEX01", "Exported supplier");
@@ -542,6 +560,29 @@ namespace ZalmeNia.Tests
                     options => forex = Company.Field<TextEdit>(options, "txtForexFlucAcc").Text.Trim()));
 
             Assert.Equal(Company.Query(Company.Conn, "select strNLForexFluctCode from tblPLOptions").Rows[0][0].ToString().Trim(), forex);
+        }
+
+        [Fact]
+        public void PurchaseLedgerOptions_SavesAnExpenseAccountKeptAsTheDefaultCashAccount()
+        {
+            GlobalVeriables.ModuleType = "PL";
+            GlobalVeriables.UserID = "SYSTEM";
+            string was = Company.Query(Company.Conn, "select strNLCashCode from tblPLOptions").Rows[0][0].ToString();
+            try
+            {
+                using (SLPLOptions form = new SLPLOptions())
+                {
+                    Company.AnsweringDialogs(() => form.Show());
+                    Company.Answering("Yes", () => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+                    Company.Field<TextEdit>(form, "txtDefaultCashAcc").Text = "5000";
+                    Company.Answering("Yes", () => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+                }
+                Assert.Equal("5000", Company.Query(Company.Conn, "select strNLCashCode from tblPLOptions").Rows[0][0].ToString().Trim());
+            }
+            finally
+            {
+                Company.Execute("update tblPLOptions set strNLCashCode = @Code", new SqlParameter("@Code", was));
+            }
         }
 
         [Fact]

@@ -1453,5 +1453,119 @@ namespace ZalmeNia.Tests
             Assert.Equal(500m, Convert.ToDecimal(listed.Select("Jrnl like 'Currency Total%'")[0]["Debit"]));
             Assert.Equal(500m, Convert.ToDecimal(debit));
         }
+
+        [Fact]
+        public void JournalReversal_RefusesAPeriodBeforeTheOriginalAndPostsNothing()
+        {
+            PostJournal("X1REV early", new object[] { "0030", 21m, 0m }, new object[] { "4900", 0m, 21m });
+            decimal journal = SalesPurchaseTests.Value("select max(curNlJrnlNo) from tblJournalDescHead where strNlJrnlDesc = 'X1REV early'");
+            DataSet lines, header;
+            new AddJournalEntry().getJournalDetails(journal, out lines, out header);
+            List<string> shown;
+            using (JournalReversal form = new JournalReversal(header, lines))
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                Company.Field<TextEdit>(form, "txtPeriod").Text = "01/" + (Convert.ToInt32(header.Tables[0].Rows[0]["intTranYear"]) - 1);
+                Company.Field<TextEdit>(form, "txtReason").Text = "X1REV reason";
+                shown = Company.AnsweringDialogs(() => Company.Call(form, "btnOk_Click", form, EventArgs.Empty));
+            }
+
+            Assert.Contains(shown, text => text.Contains("cannot be before the original transaction period"));
+            Assert.Equal(0m, SalesPurchaseTests.Value("select count(*) from tblJournalDescHead where strNlJrnlDesc = 'X1REV reason'"));
+        }
+
+        /// <summary>Opens the pending templates list of ClosePeriod on the given periodic templates, ticks those named in ticked and presses Post.</summary>
+        private static List<string> PostPendingTemplates(string codes, params string[] ticked)
+        {
+            GlobalVeriables.UserID = "SYSTEM";
+            DataTable period = Company.Query(Company.Conn, "select intCrntPeriod, intCrntYear from tblNlOptions");
+            using (PendingTemplates form = new PendingTemplates())
+            {
+                form.dtTemplates = Company.Query(Company.Conn, "select * from tblTemplHeader where strTemplCode in (" + codes + ") order by strTemplCode");
+                form.CurrentPeriod = period.Rows[0][0].ToString().PadLeft(2, '0') + "/" + period.Rows[0][1];
+                Company.AnsweringDialogs(() => form.Show());
+                GridView grid = Company.Field<GridView>(form, "grdvwReportGrid");
+                Company.AnsweringDialogs(() =>
+                {
+                    for (int i = 0; i < grid.RowCount; i++)
+                        if (ticked.Contains(grid.GetRowCellValue(i, "TemplateName").ToString()))
+                            grid.SetRowCellValue(i, "Check?", true);
+                });
+                return Company.AnsweringDialogs(() => Company.Call(form, "btnPost_Click", form, EventArgs.Empty));
+            }
+        }
+
+        [Fact]
+        public void PendingTemplates_PostsOnlyTheTickedTemplates()
+        {
+            Company.Execute("insert into tblTemplHeader (strTemplCode, strTemplName, intStartPeriod, intStartYear, intEndPeriod, intEndYear, fIsPeriodic, fIsReversing, fIsStoredJrnl) values ('X1PT1', 'X1 ticked', 1, 2000, 12, 2099, 1, 0, 0), ('X1PT2', 'X1 unticked', 1, 2000, 12, 2099, 1, 0, 0)");
+            Company.Execute("insert into tblTemplDetail (strTemplCode, lngSerialNo, strNLAccCode, curDr, curCr, strNarration) values ('X1PT1', 1, '0030', 9, 0, 'X1'), ('X1PT1', 2, '4900', 0, 9, 'X1'), ('X1PT2', 1, '0030', 8, 0, 'X1'), ('X1PT2', 2, '4900', 0, 8, 'X1')");
+
+            PostPendingTemplates("'X1PT1', 'X1PT2'", "X1PT1");
+
+            Assert.Equal(1m, SalesPurchaseTests.Value("select count(*) from tblJournalDescHead where strNlJrnlDesc = 'Template - X1PT1'"));
+            Assert.Equal(0m, SalesPurchaseTests.Value("select count(*) from tblJournalDescHead where strNlJrnlDesc = 'Template - X1PT2'"));
+        }
+
+        [Fact]
+        public void PendingTemplates_PostsTheLinesAfterALineWithNoAccount()
+        {
+            Company.Execute("insert into tblTemplHeader (strTemplCode, strTemplName, intStartPeriod, intStartYear, intEndPeriod, intEndYear, fIsPeriodic, fIsReversing, fIsStoredJrnl) values ('X1PT3', 'X1 gap', 1, 2000, 12, 2099, 1, 0, 0)");
+            Company.Execute("insert into tblTemplDetail (strTemplCode, lngSerialNo, strNLAccCode, curDr, curCr, strNarration) values ('X1PT3', 1, '0030', 7, 0, 'X1'), ('X1PT3', 2, '', 0, 0, 'X1'), ('X1PT3', 3, '4900', 0, 7, 'X1')");
+
+            PostPendingTemplates("'X1PT3'", "X1PT3");
+
+            DataTable lines = Company.Query(Company.Conn, "select sum(t.curDr), sum(t.curCr) from tblNlTran t join tblJournalDescHead h on h.curNlJrnlNo = t.curNlJrnlNo where h.strNlJrnlDesc = 'Template - X1PT3'");
+            Assert.Equal(7m, Convert.ToDecimal(lines.Rows[0][0]));
+            Assert.Equal(7m, Convert.ToDecimal(lines.Rows[0][1]));
+        }
+
+        [Fact]
+        public void JournalTemplate_ANewTemplateAddedAfterEditingAnotherKeepsItsLines()
+        {
+            GlobalVeriables.UserID = "SYSTEM";
+            Company.Execute("insert into tblTemplHeader (strTemplCode, strTemplName, fIsPeriodic, fIsReversing, fIsStoredJrnl) values ('X1TA', 'X1 edited', 0, 0, 0)");
+            Company.Execute("insert into tblTemplDetail (strTemplCode, lngSerialNo, strNLAccCode, strAnalCode, curDr, curCr, strNarration) values ('X1TA', 1, '0030', '', 30, 0, 'X1'), ('X1TA', 2, '4900', '', 0, 30, 'X1')");
+            using (JournalTemplate form = new JournalTemplate())
+            using (Timer search = new Timer { Interval = 100 })
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                // the user picks X1TA in the template search, then presses Edit, Save and Add
+                search.Tick += (sender, e) =>
+                {
+                    SearchProduct dialog = Application.OpenForms.OfType<SearchProduct>().FirstOrDefault(f => f.Visible);
+                    if (dialog == null)
+                        return;
+                    GridView found = Company.Field<GridView>(dialog, "grdvwSearchProduct");
+                    for (int i = 0; i < found.RowCount; i++)
+                        if (found.GetRowCellValue(i, "Name").ToString().Trim() == "X1TA")
+                            found.FocusedRowHandle = i;
+                    Company.Call(dialog, "btnOk_Click", dialog, EventArgs.Empty);
+                };
+                search.Start();
+                Company.AnsweringDialogs(() => Company.Call(form, "btnSearchTemplate_Click", form, EventArgs.Empty));
+                search.Stop();
+                Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+                Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+                Company.AnsweringDialogs(() => Company.Call(form, "btnAdd_Click", form, EventArgs.Empty));
+                Company.Field<TextEdit>(form, "txtName").Text = "X1TB";
+                Company.Field<TextEdit>(form, "txtDescription").Text = "X1 added";
+                GridView grid = Company.Field<GridView>(form, "grdvwJournal");
+                Company.AnsweringDialogs(() =>
+                {
+                    grid.FocusedRowHandle = 0;
+                    grid.SetRowCellValue(0, "A/C", "0030");
+                    grid.SetRowCellValue(0, Company.Field<string>(form, "strDebit"), 40m);
+                    grid.FocusedRowHandle = 1;
+                    grid.SetRowCellValue(1, "A/C", "4900");
+                    grid.SetRowCellValue(1, Company.Field<string>(form, "strCredit"), 40m);
+                });
+                Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+            }
+
+            Assert.Equal(1m, SalesPurchaseTests.Value("select count(*) from tblTemplHeader where strTemplCode = 'X1TB'"));
+            Assert.Equal(40m, SalesPurchaseTests.Value("select sum(curDr) from tblTemplDetail where strTemplCode = 'X1TB' and strNLAccCode = '0030'"));
+            Assert.Equal(40m, SalesPurchaseTests.Value("select sum(curCr) from tblTemplDetail where strTemplCode = 'X1TB' and strNLAccCode = '4900'"));
+        }
     }
 }

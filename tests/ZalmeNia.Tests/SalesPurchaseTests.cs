@@ -472,6 +472,36 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void SupplierPayment_OfTwiceTheFirstInvoice_IsAllocatedAutomaticallyToTheSecondToo()
+        {
+            AddAccount("PL", "X3SUP1", "Twice paid supplier");
+            PostBatchPurchaseInvoice("X3SUP1", "X3INV1", 50m);
+            PostBatchPurchaseInvoice("X3SUP1", "X3INV2", 50m);
+            PostSupplierPayment("X3SUP1", "X3CHQ1", "120");
+
+            Assert.Equal(0m, Value("select sum(curUnAdjustAmount) from tblPLTranHeader where strCustCode = 'X3SUP1' and strSecondDocType <> 'PYT'"));
+            Assert.Equal(120m, Value("select sum(curAmount) from tblPLInvPaytLink where strCustCode = 'X3SUP1'"));
+        }
+
+        [Fact]
+        public void SupplierPayment_SwitchedFromASupplierWithItsOwnBank_TakesTheLedgersBank()
+        {
+            AddAccount("PL", "X3SUP3", "Own bank supplier");
+            AddAccount("PL", "X3SUP4", "Ledger bank supplier");
+            Company.Execute("update tblPLCustomerMaster set strCustBankAccCode = '1210' where strCustCode = 'X3SUP3'");
+            GlobalVeriables.ModuleType = "PL";
+            PaymentsMadeRecevieFrom.selectedAccount = "X3SUP3";
+            PaymentsMadeRecevieFrom.formName = "Payments";
+            using (PaymentsMadeRecevieFrom form = new PaymentsMadeRecevieFrom())
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                Assert.Equal("1210", Company.Field<TextEdit>(form, "txtBankAcc").Text.Trim());
+                Company.AnsweringDialogs(() => Company.Field<TextEdit>(form, "txtAccount").Text = "X3SUP4");
+                Assert.Equal("1200", Company.Field<TextEdit>(form, "txtBankAcc").Text.Trim());
+            }
+        }
+
+        [Fact]
         public void SupplierPayment_ToAHomeCurrencySupplier_JournalsThePaymentItself()
         {
             AddAccount("PL", "TPJ01", "Journalled supplier");
@@ -586,6 +616,59 @@ namespace ZalmeNia.Tests
             Assert.Equal(36m, Math.Abs(Value("select curTotalTranAmount from tblPLTranHeader where strCustCode = 'THP01'")));
             Assert.Equal(36m, Math.Abs(Value("select curCustBal from tblPLCustomerMaster where strCustCode = 'THP01'")));
             Assert.Equal(0m, Value("select count(*) from tblTempStoreInv where strCustCode = 'THP01' and FIsPosted <> 1"));
+        }
+
+        /// <summary>Holds one purchase invoice line (net plus 20% VAT) as a stored batch line.</summary>
+        private static void X4HeldLine(int batch, int line, string supplier, string currency, decimal rate, decimal net, string invType)
+        {
+            Company.Execute("insert into tblTempStoreInv (CurBatchNo, intSrNo, strDocType, strSecDocType, strTranType, strCustCode, DatTranDate, sngPeriod, intYearNo, strDocRef, strCurrency, curExtRate, intCrDay, datDueDate, strProdGroup, strNLAcc, curNetAmt, strVATType, curVatAmt, curGrossAmt, strDesc, strLineNarration, StrInvType, strNLAnal, strSecAnal, FIsPosted, strOptionalRef, datStoredDate) " +
+                "values (" + batch + ", " + line + ", 'I', 'INV', 'PL', '" + supplier + "', '12/01/2026', 12, 2026, 'X4REF', '" + currency + "', " + rate + ", 0, '12/01/2026', '', '5000', " + net + ", 'S', " + net / 5 + ", " + net * 1.2m + ", '', '', '" + invType + "', '', '', 0, '', '12/01/2026')");
+        }
+
+        /// <summary>Ticks the first held line of each supplier on Post Hold Invoice and posts them.</summary>
+        private static void X4PostHeld(params string[] suppliers)
+        {
+            GlobalVeriables.ModuleType = "PL";
+            GlobalVeriables.FormName = "PostHoldInvoice";
+            GlobalVeriables.curDocType = "INV";
+            using (PostHoldInvoices form = new PostHoldInvoices())
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                Company.AnsweringDialogs(() => Company.Call(form, "btnLoadInv_Click", form, EventArgs.Empty));
+                GridView grid = Company.Field<GridView>(form, "grdvwPostHoldInv");
+                foreach (string supplier in suppliers)
+                    for (int i = 0; i < grid.RowCount; i++)
+                        if (grid.GetRowCellValue(i, "Account").ToString().Trim() == supplier) { grid.SetRowCellValue(i, "Select", true); break; }
+                Company.Answering("Yes", () => Company.Call(form, "btnPost_Click", form, EventArgs.Empty));
+            }
+        }
+
+        [Fact]
+        public void PostHoldInvoices_ForeignBatchOfTwoLinesConvertsItsTotalOnce()
+        {
+            AddAccount("PL", "X4HP1", "X4 euro held supplier", currency: "EUR");
+            // one held batch of two lines, 12.00 and 24.00 gross in EUR at a rate of 2
+            X4HeldLine(94001, 1, "X4HP1", "EUR", 2m, 10m, "D");
+            X4HeldLine(94001, 2, "X4HP1", "EUR", 2m, 20m, "D");
+
+            X4PostHeld("X4HP1");
+
+            Assert.Equal(72m, Math.Abs(Value("select curTotalTranAmount from tblPLTranHeader where strCustCode = 'X4HP1'")));
+            Assert.Equal(36m, Math.Abs(Value("select curFCTotalTranAmount from tblPLTranHeader where strCustCode = 'X4HP1'")));
+        }
+
+        [Fact]
+        public void PostHoldInvoices_LineWithoutCurrencyAfterAForeignOneIsNotTakenAsForeign()
+        {
+            AddAccount("PL", "X4HF1", "X4 euro held supplier", currency: "EUR");
+            AddAccount("PL", "X4HB1", "X4 home held supplier");
+            X4HeldLine(94002, 1, "X4HF1", "EUR", 2m, 10m, "B");
+            X4HeldLine(94003, 1, "X4HB1", "", 1m, 10m, "B");
+
+            X4PostHeld("X4HF1", "X4HB1");
+
+            Assert.Equal(10m, Value("select curTurnOver from tblPLCustomerSummary where strCustCode = 'X4HB1'"));
+            Assert.Equal(0m, Value("select curFCTurnOver from tblPLCustomerSummary where strCustCode = 'X4HB1'"));
         }
         /// <summary>Enters existing and new codes on the first line of Change Supplier (or Customer) Code and presses OK.</summary>
         private static List<string> ChangeSupplierCode(string existing, string newCode, string module = "PL")
@@ -827,6 +910,31 @@ namespace ZalmeNia.Tests
 
             Assert.Empty(shown);
             Assert.True(previewed);
+        }
+        [Fact]
+        public void SupplierStatementSummary_GivesEverySupplierOfTheRangeItsRunningBalance()
+        {
+            foreach (string code in new[] { "X5ST1", "X5ST2", "X5ST3" })
+            {
+                AddAccount("PL", code, "Summary statement supplier " + code);
+                PostBatchPurchaseInvoice(code, code + "REF", 10m);
+            }
+            GlobalVeriables.gstrHostCurCode = Company.Query(Company.Conn, "select strHostCurCode from tblNLOptions").Rows[0][0].ToString().Trim();
+            GlobalVeriables.CompanyId = 1;
+            GlobalVeriables.ModuleType = "PL";
+            DataTable lines = null;
+            using (StatementFilter filter = new StatementFilter())
+            {
+                Company.AnsweringDialogs(() => filter.Show());
+                Company.Field<TextEdit>(filter, "txtCodeFrom").Text = "X5ST1";
+                Company.Field<TextEdit>(filter, "txtCodeTo").Text = "X5ST3";
+                Company.Field<ComboBoxEdit>(filter, "cmbRportType").SelectedIndex = 1;
+                ClosingDialogs(form => form is CustomiseStatementReport, () => Company.Call(filter, "btnOk_Click", filter, EventArgs.Empty),
+                    report => lines = ((CustomiseStatementReport)report).dtGridData);
+            }
+
+            Assert.Equal(3, lines.Rows.Count);
+            Assert.All(lines.Rows.Cast<DataRow>(), row => Assert.Equal(12m, Math.Abs(Convert.ToDecimal(row["Balance"]))));
         }
         [Fact]
         public void PurchaseTransactionListing_ListsTheSuppliersInvoice()

@@ -197,6 +197,19 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void SopOptions_LeavingAClearedSizeBoxRaisesNoError()
+        {
+            GlobalVeriables.ModuleType = "SO";
+            GlobalVeriables.UserID = "SYSTEM";
+            using (OptionFormSOPO form = new OptionFormSOPO())
+            {
+                form.Show();
+                Company.Field<TextEdit>(form, "txtUdfSize1").Text = "";
+                Assert.Empty(Company.AnsweringDialogs(() => Company.Call(form, "txtUdfSize1_Leave", form, EventArgs.Empty)));
+            }
+        }
+
+        [Fact]
         public void InvoiceEntry_SavesTheDocumentAndPostsItToTheLedgersAndStock()
         {
             AddCustomerAndProduct("TSC01", "TSP01");
@@ -704,6 +717,55 @@ namespace ZalmeNia.Tests
 
             DataRow sales = report.AsEnumerable().Single(row => row["Products"].ToString().StartsWith("TSP07") && Convert.ToInt32(row["IsMargin"]) == 0);
             Assert.Equal(40m, Convert.ToDecimal(sales["Total"]));
+        }
+
+        [Fact]
+        public void SalesAnalysisByValue_WithoutMargins_ReportsTheInvoicedValue()
+        {
+            AddCustomerAndProduct("X7C1", "X7P1");
+            EnterDocument("Invoice", "INV", 5, "X7C1", null, "X7P1", "4", new List<string>());
+            GlobalVeriables.ModuleType = "SO";
+            DataTable report = null;
+            using (SalesAnalysisByValue options = new SalesAnalysisByValue())
+            {
+                Company.AnsweringDialogs(() =>
+                {
+                    options.Show();
+                    Company.Field<CheckEdit>(options, "chkMargin").Checked = false;
+                    Company.Field<TextEdit>(options, "txtProductFrom").Text = "X7P1";
+                    Company.Field<TextEdit>(options, "txtProductTo").Text = "X7P1";
+                    Assert.True(Company.Opens<SLPLAnalysisByQtyReport>(() => Company.Call(options, "btnOk_Click", null, EventArgs.Empty), grid => report = grid.dtReport));
+                });
+            }
+
+            Assert.Equal(40m, Convert.ToDecimal(report.AsEnumerable().Single(row => row["Products"].ToString().StartsWith("X7P1"))["Total"]));
+        }
+
+        [Fact]
+        public void SalesAnalysisByValue_OverThreeYears_HasEveryPeriodInOrder()
+        {
+            AddCustomerAndProduct("X7C2", "X7P2");
+            string docNo = EnterDocument("Invoice", "INV", 5, "X7C2", null, "X7P2", "4", new List<string>());
+            DataRow when = Company.Query(Company.Conn, "select intPeriod, intYearNo from tblHeaderTran where strSopDocNo = '" + docNo + "'").Rows[0];
+            int period = Convert.ToInt32(when[0]), year = Convert.ToInt32(when[1]);
+            GlobalVeriables.ModuleType = "SO";
+            DataSet periods = null;
+            using (SalesAnalysisByValue options = new SalesAnalysisByValue())
+            {
+                Company.AnsweringDialogs(() =>
+                {
+                    options.Show();
+                    Company.Field<TextEdit>(options, "txtFromPeriod").Text = "11/" + (year - 2);
+                    Company.Field<TextEdit>(options, "txtToPeriod").Text = period + "/" + year;
+                    Company.Field<TextEdit>(options, "txtProductFrom").Text = "X7P2";
+                    Company.Field<TextEdit>(options, "txtProductTo").Text = "X7P2";
+                    Assert.True(Company.Opens<SLPLAnalysisByQtyReport>(() => Company.Call(options, "btnOk_Click", null, EventArgs.Empty), grid => periods = grid.dsPeriods));
+                });
+            }
+
+            // From 11 of the first year: 11 and 12, all twelve of the next year, then 1 up to period.
+            string[] expected = Enumerable.Range(10, 14 + period).Select(i => (i % 12 + 1) + "/" + (year - 2 + i / 12)).ToArray();
+            Assert.Equal(expected, periods.Tables[0].AsEnumerable().Select(row => row["Periods"].ToString()).ToArray());
         }
 
         [Fact]

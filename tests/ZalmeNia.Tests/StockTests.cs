@@ -191,6 +191,40 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void PurchaseReceipt_SavesTheLineBelowALineWhoseProductWasCleared()
+        {
+            Product("X8P1", 2m);
+            GlobalVeriables.FormName = "POReciept";
+            GlobalVeriables.curDocType = "DES";
+            GlobalVeriables.ModuleType = "PO";
+            using (StockPurchase form = new StockPurchase())
+            {
+                form.Show();
+                GlobalVeriables.ModuleType = "ST";
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtDocNo").Text = "X8DOC1";
+                DevExpress.XtraGrid.Views.Grid.GridView lines = Company.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdvwPOP");
+                List<string> shown = Company.AnsweringDialogs(() =>
+                {
+                    for (int row = 0; row < 3; row++)
+                    {
+                        lines.FocusedRowHandle = row;
+                        lines.SetRowCellValue(row, "Product", "X8P1");
+                        lines.SetRowCellValue(row, "Quantity", (row + 1).ToString());
+                    }
+                    lines.FocusedRowHandle = 1;
+                    lines.SetRowCellValue(1, "Product", "");
+                    Company.Call(form, "btnSave_Click", form, EventArgs.Empty);
+                });
+                Assert.Empty(shown);
+            }
+
+            // the stock summary takes in 1 + 3, and so do the movement's lines
+            Assert.Equal(4m, Convert.ToDecimal(Summary("X8P1", "WHOUSE").Rows[0]["curPhysicalQty"]));
+            DataTable moved = Company.Query(Company.Conn, "select sum(d.curMoveQty) as qty from tblDorrevikTranHd h join tblDorrevikTranDetl d on d.curMoveNo = h.curMoveNo where h.strDocRef = 'X8DOC1'");
+            Assert.Equal(4m, Convert.ToDecimal(moved.Rows[0]["qty"]));
+        }
+
+        [Fact]
         public void SalesIssue_TakesTheGoodsOutOfTheWarehouseAtTheSalePrice()
         {
             Product("SAIW1", 4m);
@@ -220,6 +254,36 @@ namespace ZalmeNia.Tests
             DataTable line = Company.Query(Company.Conn, "select d.curMoveQty, d.curTransValue from tblDorrevikTranHd h join tblDorrevikTranDetl d on d.curMoveNo = h.curMoveNo where h.strMoveType = 'SAI' and h.strDocRef = 'SAIDOC1'");
             Assert.Equal(-3m, Convert.ToDecimal(line.Rows[0]["curMoveQty"]));
             Assert.Equal(-12m, Convert.ToDecimal(line.Rows[0]["curTransValue"]));
+        }
+
+        [Fact]
+        public void SalesIssue_UsesTheCustomersSpecialPriceBeforeItExpires()
+        {
+            Product("X8P2", 4m);
+            Company.Execute("insert into tblDorrevikSummary (strDorrevikCode, strWhCode, curQtyReceived, curPhysicalQty, curFreeQty) values ('X8P2', 'WHOUSE', 10, 10, 10)");
+            Company.Execute("insert into tblSplCustPriceMaster (strCustCode, strDorrevikCode, curSplCustPrice, curMinQty, datExpiryDate, fIsSupplier) values ('X8C1', 'X8P2', 2.5, 1, @Expiry, 0)", new System.Data.SqlClient.SqlParameter("@Expiry", DateTime.Today.AddMonths(1)));
+            GlobalVeriables.FormName = "SOIssue";
+            GlobalVeriables.curDocType = "DES";
+            GlobalVeriables.ModuleType = "SO";
+            using (StockSales form = new StockSales())
+            {
+                form.Show();
+                GlobalVeriables.ModuleType = "ST";
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtDocNo").Text = "X8DOC2";
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtCust1").Text = "X8C1";
+                DevExpress.XtraGrid.Views.Grid.GridView lines = Company.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdViewDomesticInvoice");
+                List<string> shown = Company.AnsweringDialogs(() =>
+                {
+                    lines.FocusedRowHandle = 0;
+                    lines.SetRowCellValue(0, "Product", "X8P2");
+                    lines.SetRowCellValue(0, "Quantity", "3");
+                    Company.Call(form, "btnSave_Click", form, EventArgs.Empty);
+                });
+                Assert.Empty(shown);
+            }
+
+            DataTable line = Company.Query(Company.Conn, "select d.curTransValue from tblDorrevikTranHd h join tblDorrevikTranDetl d on d.curMoveNo = h.curMoveNo where h.strMoveType = 'SAI' and h.strDocRef = 'X8DOC2'");
+            Assert.Equal(-7.5m, Convert.ToDecimal(line.Rows[0]["curTransValue"]));
         }
 
         [Fact]
@@ -600,6 +664,26 @@ namespace ZalmeNia.Tests
             Assert.Equal("MLW1", report.Rows[0]["Product Code"].ToString());
             Assert.Equal("ADJ", report.Rows[0]["Type"].ToString());
             Assert.Equal("8", report.Rows[0]["Quantity"].ToString());
+        }
+
+        [Fact]
+        public void MovementListByPeriod_EndsWithTheTotalOfTheLastPeriod()
+        {
+            Product("X8P3", 1.5m);
+            Company.Execute("insert into tblAdjustmentMaster (strAdjCode, strAdjDesc, strAdjType) values ('X8PLUS', 'Found', 'P')");
+            Assert.Empty(Adjust("X8DOC3", "X8PLUS", "X8P3", "8"));
+
+            DataTable report = null;
+            using (MovementRptFilter form = new MovementRptFilter { Text = "Movement List By Period" })
+            {
+                form.Show();
+                Assert.Empty(Company.AnsweringDialogs(() => report = ReportShown<rptgrdMovmntListReport>(() => Company.Call(form, "btnOk_Click", form, EventArgs.Empty), r => r.dtRpt)));
+            }
+
+            // one total closes each period listed, the last one included
+            List<DataRow> rows = report.Rows.Cast<DataRow>().ToList();
+            Assert.Equal("Period Total", rows.Last()["Comment"].ToString());
+            Assert.Equal(rows.Where(r => r["Comment"].ToString() != "Period Total").Select(r => r["Period"].ToString()).Distinct().Count(), rows.Count(r => r["Comment"].ToString() == "Period Total"));
         }
 
         [Fact]

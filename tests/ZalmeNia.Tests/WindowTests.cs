@@ -407,6 +407,47 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void Sage100NominalAccounts_ThreeAccountsOfOneCodeAreEachSavedUnderTheirOwnCode()
+        {
+            // the program's E:\Sage\NLAccounts_C1.txt, as Mono reads it
+            string file = Path.Combine(Directory.CreateDirectory(Path.Combine("E:", "Sage")).FullName, "NLAccounts_C1.txt");
+            File.WriteAllText(file, "X6N 1/1 Xsix Alpha Posting\nX6N 1/2 Xsix Beta Posting\nX6N 1/3 Xsix Gamma Posting\n");
+            try
+            {
+                using (Sage100ToSystematics form = new Sage100ToSystematics())
+                {
+                    form.Show();
+                    Company.Field<System.Windows.Forms.ComboBox>(form, "cmbDataType").SelectedItem = "Accounts";
+                    Assert.Contains("Entries are imported successfully.", Assert.Single(Company.AnsweringDialogs(() => Company.Call(form, "btnImport_Click", form, EventArgs.Empty))));
+                }
+            }
+            finally { File.Delete(file); }
+            DataTable accounts = Company.Query(Company.Conn, "select strNLAccCode, strNLAccName from tblAccountMaster where strNLAccCode like 'X6N%' order by strNLAccCode");
+            Assert.Equal(new[] { "X6N Xsix Alpha", "X6NA Xsix Beta", "X6NB Xsix Gamma" }, accounts.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
+        }
+
+        [Fact]
+        public void ImportSopDocumentDetails_AddsTheLinesOfADocumentWhoseHeaderIsImported()
+        {
+            Company.Execute("insert into tblHeaderTran (strSopDocNo, strDocType) values ('X6SO1', 'ORD')");
+            string[] columns = ("strSopDocNo strDocType strDorrevikCode curDocQty lngRecSlNo strDorrevikUnit strDorrevikDesc lngPartsPerUnit strUnitSeparator strOtherRef strWhCode strbatchRef " +
+                "curUnitPrice curPriceForStock curValueForStock curInvoiceAmt curVatAmount curTotalTranAmt curCOGS curHCUnitPrice curHCDiscPrice curHCInvoiceAmt curHCVatAmount curHCTotalTranAmt curHCCOGS " +
+                "strProdVatCode curServicedQty curReturnedQty curClearedQty curPendingQty strProdGroupCode strNLAccountCode strNLAnalCode strBinNo strDiscCateg sngVatPer curSourceDocQty " +
+                "curSourceDocPendingQty strExtraProdDesc strSuppDorrevikDesc strSuppExtraProdDesc fAllocateStock fIsEditable markupValue").Split(' ');
+            string file = Path.Combine(Path.GetTempPath(), "zalmenia-import-" + Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllText(file, string.Join(",", columns) + "\nX6SO1,ORD,X6P1,3" + new string(',', columns.Length - 4) + "\n");
+            using (SystematicsImport import = new SystematicsImport())
+            {
+                import.Show();
+                Company.Field<System.Windows.Forms.ComboBox>(import, "cmbLedgerName").SelectedItem = "Sales Ledger";
+                Company.Field<System.Windows.Forms.ComboBox>(import, "cmbDataType").SelectedItem = "Add SOP Documents Details";
+                Company.Field<System.Windows.Forms.TextBox>(import, "txtBoxCSVPath").Text = file;
+                Assert.Contains("Entries are imported successfully.", Assert.Single(Company.AnsweringDialogs(() => Company.Call(import, "BtnImport_Click", import, EventArgs.Empty))));
+            }
+            Assert.Equal(3m, Convert.ToDecimal(Assert.Single(Company.Query(Company.Conn, "select curDocQty from tblDetailTran where strSopDocNo = 'X6SO1'").Rows.Cast<DataRow>())[0]));
+        }
+
+        [Fact]
         public void Import_ExitLeavesTheDashboardEnabled()
         {
             bool opened = false;

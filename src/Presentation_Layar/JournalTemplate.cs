@@ -744,15 +744,6 @@ namespace ZalmeNia.Presentation_Layar
 
                         loadGridRows();
 
-                        // The footer sums are rebuilt after each rebind so they refer to the
-                        // columns currently in the grid.
-                        GridColumnSummaryItem item = new GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, strDebit, "{0:0.00}");
-                        GridColumnSummaryItem item2 = new GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, strCredit, "{0:0.00}");
-                        this.grdvwJournal.Columns[strDebit].Summary.Clear();
-                        this.grdvwJournal.Columns[strCredit].Summary.Clear();
-                        this.grdvwJournal.Columns[strDebit].Summary.Add(item);
-                        this.grdvwJournal.Columns[strCredit].Summary.Add(item2);
-
                         TraverseControls(this, false);
                         lblDifference.Visible = true;
                         grdvwJournal.OptionsBehavior.Editable = false;
@@ -765,25 +756,9 @@ namespace ZalmeNia.Presentation_Layar
                         btnSave.Enabled = true;
                         btnSave.Text = "Edit";
 
-                        // Rounding to 2 places with midpoints away from zero matches the rounding
-                        // used in the save checks.
-                        r1 = Math.Round(Convert.ToDecimal(item.SummaryValue), 2, MidpointRounding.AwayFromZero);
-                        r2 = Math.Round(Convert.ToDecimal(item2.SummaryValue), 2, MidpointRounding.AwayFromZero);
-
-                        CostDifference = Convert.ToDecimal(Math.Abs(r1 - r2));
-
-                        if (r1 > r2)
-                        {
-                            lblDifference.Text = "Difference:  " + Convert.ToDecimal((Math.Abs(r1 - r2)).ToString().Trim()).ToString() + " Dr";
-                        }
-                        else if (r2 > r1)
-                        {
-                            lblDifference.Text = "Difference:  " + Convert.ToDecimal((Math.Abs(r1 - r2)).ToString().Trim()).ToString() + " Cr";
-                        }
-                        else
-                        {
-                            lblDifference.Text = "Difference:  " + Convert.ToDecimal((Math.Abs(r1 - r2)).ToString().Trim()).ToString();
-                        }
+                        // The footer sums are rebuilt after each rebind so they refer to the
+                        // columns currently in the grid.
+                        RecalcDifference();
                     }
                 }
                 this.Cursor = System.Windows.Forms.Cursors.Default;
@@ -927,34 +902,7 @@ namespace ZalmeNia.Presentation_Layar
                     }
                 }
 
-                // The footer sums are rebuilt on every change, then rounded to 2 places into r1
-                // and r2. For example, a debit of 150.00 and a credit of 100.00 show "Difference:
-                // 50.00 Dr".
-                GridColumnSummaryItem item = new GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, strDebit, "{0:0.00}");
-
-                GridColumnSummaryItem item2 = new GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, strCredit, "{0:0.00}");
-                this.grdvwJournal.Columns[strDebit].Summary.Clear();
-                this.grdvwJournal.Columns[strCredit].Summary.Clear();
-                this.grdvwJournal.Columns[strDebit].Summary.Add(item);
-                this.grdvwJournal.Columns[strCredit].Summary.Add(item2);
-
-                r1 = Math.Round(Convert.ToDecimal(item.SummaryValue), 2, MidpointRounding.AwayFromZero);
-                r2 = Math.Round(Convert.ToDecimal(item2.SummaryValue), 2, MidpointRounding.AwayFromZero);
-
-                CostDifference = Convert.ToDecimal(Math.Abs(r1 - r2));
-
-                if (r1 > r2)
-                {
-                    lblDifference.Text = "Difference:  " + Convert.ToDecimal((Math.Abs(r1 - r2)).ToString().Trim()).ToString() + " Dr";
-                }
-                else if (r2 > r1)
-                {
-                    lblDifference.Text = "Difference:  " + Convert.ToDecimal((Math.Abs(r1 - r2)).ToString().Trim()).ToString() + " Cr";
-                }
-                else
-                {
-                    lblDifference.Text = "Difference:  " + Convert.ToDecimal((Math.Abs(r1 - r2)).ToString().Trim()).ToString();
-                }
+                RecalcDifference();
             }
             catch (Exception ex)
             {
@@ -1792,6 +1740,11 @@ namespace ZalmeNia.Presentation_Layar
             }
         }
 
+        /// <summary>
+        /// Rebuilds the debit and credit footer sums, rounds them to 2 places with midpoints away
+        /// from zero (as the save checks do) into r1 and r2, and shows the difference: a debit of
+        /// 150.00 and a credit of 100.00 show "Difference:  50.00 Dr".
+        /// </summary>
         private void RecalcDifference()
         {
             GridColumnSummaryItem item = new GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, strDebit, "{0:0.00}");

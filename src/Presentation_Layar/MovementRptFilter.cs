@@ -915,11 +915,7 @@ namespace ZalmeNia.Presentation_Layar
                                 {
                                     if (cnt > 0)
                                     {
-                                        DataRow dttr = dtRpt.NewRow();
-                                        dttr["Comment"] = "Period Total";
-                                        dttr["Quantity"] = totQty;
-                                        dtRpt.Rows.Add(dttr);
-                                        dtRpt.AcceptChanges();
+                                        addPeriodTotal(dtRpt, totQty);
                                         totQty = 0;
                                     }
                                     // cnt only marks that a group has started, so no total is
@@ -949,11 +945,7 @@ namespace ZalmeNia.Presentation_Layar
                             }
                             if (cnt > 0)
                             {
-                                DataRow dttr = dtRpt.NewRow();
-                                dttr["Comment"] = "Period Total";
-                                dttr["Quantity"] = totQty;
-                                dtRpt.Rows.Add(dttr);
-                                dtRpt.AcceptChanges();
+                                addPeriodTotal(dtRpt, totQty);
                             }
                 }
                 return dtRpt;
@@ -962,6 +954,17 @@ namespace ZalmeNia.Presentation_Layar
 	        {
 		        throw;
 	        }
+        }
+        /// <summary>
+        /// Adds a "Period Total" row carrying the period's quantity in parts.
+        /// </summary>
+        private static void addPeriodTotal(DataTable dtRpt, int totQty)
+        {
+            DataRow dttr = dtRpt.NewRow();
+            dttr["Comment"] = "Period Total";
+            dttr["Quantity"] = totQty;
+            dtRpt.Rows.Add(dttr);
+            dtRpt.AcceptChanges();
         }
         /// <summary>
         /// get Quntity and parts per unit and seperator

@@ -197,6 +197,12 @@ namespace ZalmeNia.Presentation_Layar
                 strSql = string.Empty;
                 decimal InvSumAmt = 0m;
                 decimal SetlSumDisc = 0m;
+                // With isConvMethod the payment and discount are divided by the rate,
+                // otherwise multiplied. For example, a payment of 100 at rate 1.25 takes 80.00
+                // off the summary in the first case and 125.00 in the second, rounded to 2
+                // places.
+                decimal paytConv = isConvMethod ? Convert.ToDecimal(txtPaytAmt.Text) / ExchRate : Convert.ToDecimal(txtPaytAmt.Text) * ExchRate;
+                decimal discConv = isConvMethod ? SLSetlDiscAmt / ExchRate : SLSetlDiscAmt * ExchRate;
                 // An existing summary row for the period is adjusted in place. Otherwise a new row
                 // is inserted, so each period and year gets at most one row from this method.
                 if ((dsCtrlAcc != null) && (dsCtrlAcc.Tables[0].Rows.Count > 0))
@@ -211,20 +217,8 @@ namespace ZalmeNia.Presentation_Layar
                         SetlSumDisc = Math.Round(Convert.ToDecimal(dsCtrlAcc.Tables[0].Rows[0]["curSetlDiscSummAmount"]), 2, MidpointRounding.AwayFromZero);
                     }
 
-                    // With isConvMethod the payment and discount are divided by the rate,
-                    // otherwise multiplied. For example, a payment of 100 at rate 1.25 takes 80.00
-                    // off the summary in the first case and 125.00 in the second, rounded to 2
-                    // places.
-                    if (isConvMethod)
-                    {
-                        InvSumAmt = Math.Round(InvSumAmt - (Convert.ToDecimal(txtPaytAmt.Text) / ExchRate), 2, MidpointRounding.AwayFromZero);
-                        SetlSumDisc = Math.Round(SetlSumDisc - (SLSetlDiscAmt / ExchRate), 2, MidpointRounding.AwayFromZero);
-                    }
-                    else
-                    {
-                        InvSumAmt = Math.Round(InvSumAmt - (Convert.ToDecimal(txtPaytAmt.Text) * ExchRate), 2, MidpointRounding.AwayFromZero);
-                        SetlSumDisc = Math.Round(SetlSumDisc - (SLSetlDiscAmt * ExchRate), 2, MidpointRounding.AwayFromZero);
-                    }
+                    InvSumAmt = Math.Round(InvSumAmt - paytConv, 2, MidpointRounding.AwayFromZero);
+                    SetlSumDisc = Math.Round(SetlSumDisc - discConv, 2, MidpointRounding.AwayFromZero);
 
                     if (GlobalVeriables.ModuleType == "PL")
                     {
@@ -249,16 +243,8 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     // The first summary row for a period starts from zero. It stores the negated
                     // payment and discount, converted by the rate as above, and zero invoice and VAT totals.
-                    if (isConvMethod)
-                    {
-                        InvSumAmt = Math.Round(InvSumAmt - (Convert.ToDecimal(txtPaytAmt.Text) / ExchRate), 2, MidpointRounding.AwayFromZero);
-                        SetlSumDisc = Math.Round(SetlSumDisc - (SLSetlDiscAmt / ExchRate), 2, MidpointRounding.AwayFromZero);
-                    }
-                    else
-                    {
-                        InvSumAmt = Math.Round(InvSumAmt - (Convert.ToDecimal(txtPaytAmt.Text) * ExchRate), 2, MidpointRounding.AwayFromZero);
-                        SetlSumDisc = Math.Round(SetlSumDisc - (SLSetlDiscAmt * ExchRate), 2, MidpointRounding.AwayFromZero);
-                    }
+                    InvSumAmt = Math.Round(InvSumAmt - paytConv, 2, MidpointRounding.AwayFromZero);
+                    SetlSumDisc = Math.Round(SetlSumDisc - discConv, 2, MidpointRounding.AwayFromZero);
 
                     // Insert acount summary
                     if (GlobalVeriables.ModuleType == "PL")

@@ -68,6 +68,7 @@ namespace ZalmeNia.Presentation_Layar
                             txtExchangeRate.Text = dsJournalTrans.Tables[0].Rows[0]["curExchangeRate"].ToString().Trim();
                             txtDescription.Text = dsJournaHD.Tables[0].Rows[0]["strNLJrnlDesc"].ToString().Trim();
 
+                            isForeignAcc = false;
                             if (txtCurrency.Text.Trim() != "")
                             {
                                 strForeignCurCode = txtCurrency.Text.Trim();

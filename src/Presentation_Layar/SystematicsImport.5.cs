@@ -171,6 +171,10 @@ namespace ZalmeNia.Presentation_Layar
 							{
 								objAddJournalEntry.AnalCode = analysisCode;
 							}
+							else
+							{
+								objAddJournalEntry.AnalCode = string.Empty;
+							}
 							DataSet dsNlOptionsData = objAddJournalEntry.GetJournalInfoToBind(tran);
 							if (objAddJournalEntry.AnalCode != "" && objAddJournalEntry.AnalCode != null)
 							{
@@ -273,6 +277,10 @@ namespace ZalmeNia.Presentation_Layar
 									{
 										flg = true;
 									}
+								}
+								else
+								{
+									flg = true;
 								}
 							}
 							else if (dr["VAT_Description"] != null && dr["VAT_Description"].ToString() != "")

@@ -352,6 +352,8 @@ namespace ZalmeNia.Presentation_Layar
                                     }
                                     objcls_bank_import.ExchangeRate = Convert.ToDecimal(exch_rate);
                                     objcls_bank_import.AddBankImportEntries(tran);
+                                    decimal posted_debit = objcls_bank_import.CurDebit;
+                                    decimal posted_credit = objcls_bank_import.CurCredit;
                                     string x = "select * from tblNlOptions ";
                                     DataSet ds_option = SqlHelper.ExecuteDataset(tran, CommandType.Text, x);
                                     // Cleared so the VAT line starts from zero rather than from
@@ -421,8 +423,8 @@ namespace ZalmeNia.Presentation_Layar
                                             return false;
                                         }
                                     }
-                                    nlac.YTDDr = Math.Round(Convert.ToDecimal(dr1["Debit"]), 2, MidpointRounding.AwayFromZero);
-                                    nlac.YTDCr = Math.Round(Convert.ToDecimal(dr1["Credit"]), 2, MidpointRounding.AwayFromZero);
+                                    nlac.YTDDr = posted_debit;
+                                    nlac.YTDCr = posted_credit;
                                     nlac.AddAccountSummary(tran);
                                     // Reset so the VAT summary entry below starts from zero on
                                     // both sides.
@@ -515,8 +517,8 @@ namespace ZalmeNia.Presentation_Layar
                                     // MEndDate.
                                     dp.MonthEndDate = new DateTime(tran_dt.Year, tran_dt.Month, 1).AddMonths(1).AddDays(-1);
                                     dp.NlAccCode = dr1["Account Code"].ToString().Trim();
-                                    dp.CurDebit = Math.Round(Convert.ToDecimal(dr1["Debit"]), 2, MidpointRounding.AwayFromZero);
-                                    dp.CurCredit = Math.Round(Convert.ToDecimal(dr1["Credit"]), 2, MidpointRounding.AwayFromZero);
+                                    dp.CurDebit = posted_debit;
+                                    dp.CurCredit = posted_credit;
                                     dp.SavePeriodDateSummary(tran);
                                     dp.CurDebit = 0.00M;
                                     dp.CurCredit = 0.00M;

@@ -58,7 +58,7 @@ namespace ZalmeNia.Presentation_Layar
                             dsst = null;
                             // Whether this code already exists in tblStockMst decides between
                             // insert (AddStockMst) and update (Entity Framework) below.
-                            dsst = SqlHelper.ExecuteDataset(tran, CommandType.Text, strQyery, new SqlParameter("@DorrevikCode", dr["Product Code"].ToString()));
+                            dsst = SqlHelper.ExecuteDataset(tran, CommandType.Text, strQyery, new SqlParameter("@DorrevikCode", dr["Product Code"].ToString().Trim().ToUpper()));
                             if (dsst != null && dsst.Tables[0].Rows.Count > 0)
                                 Editmode = true;
                             else

@@ -272,6 +272,7 @@ namespace ZalmeNia.Presentation_Layar
                         DevExpress.XtraEditors.XtraMessageBox.Show("Template name is not available.", GlobalVeriables.CompanyName);
                         txtTempNameFrom.Focus();
                         txtTempNameFrom.SelectAll();
+                        return;
                     }
                     else
                     {
@@ -290,6 +291,7 @@ namespace ZalmeNia.Presentation_Layar
                         DevExpress.XtraEditors.XtraMessageBox.Show("Template name is not available.", GlobalVeriables.CompanyName);
                         txtTempNameTo.Focus();
                         txtTempNameTo.SelectAll();
+                        return;
                     }
                     else
                     {

@@ -71,7 +71,7 @@ namespace ZalmeNia.Presentation_Layar
                     // that row's code into txtCode, TextChanged then calls BindData, and BindData
                     // fills the other fields.
                     txtCode.DataBindings.Clear();
-                    txtCode.DataBindings.Add("Text", dtList, "strVATCode");
+                    txtCode.DataBindings.Add("Text", dtList, "strVATCode", false, DataSourceUpdateMode.Never);
                     objCurMng = (CurrencyManager)txtCode.BindingContext[dtList];
 
                     EnableDisable(false);
@@ -121,7 +121,7 @@ namespace ZalmeNia.Presentation_Layar
             else btnCancel.Text = "Cancel";
             if (flg)
             {
-                if (btnCancel.Text == "Cancel")
+                if (btnCancel.Text == "Cancel" && fisEC != 0)
                 {
                     cobType.Enabled = true;
                     txtSalesListIndicator.Enabled = true;
@@ -191,6 +191,7 @@ namespace ZalmeNia.Presentation_Layar
                   txtKenyaVAT3Box.Text = ""; txtDes.Text = "";txtCode.Text = "";
                   // Setting index 0 resets ckbExFromVAT and txtECVatRate through
                   // cobType_SelectedIndexChanged, but only when the index actually changes.
+                  ckbExFromVAT.Checked = false; txtECVatRate.Text = "0.00";
                   cobType.SelectedIndex = 0;daterate2EffFrom.Text = "";
             }
             catch (Exception ex)
@@ -212,7 +213,7 @@ namespace ZalmeNia.Presentation_Layar
                     txtDes.Text = dt.Rows[0]["strVATDesc"].ToString();
                     txtRate1.Text = dt.Rows[0]["curVATRate1"].ToString();
                     txtRate2.Text = dt.Rows[0]["curVATRate2"].ToString();
-                    txtECVatRate.Text = dt.Rows[0]["ECVATRate"].ToString();
+                    daterate2EffFrom.Text = "";
                     if (!Information.IsDBNull(dt.Rows[0]["datVATRate2Date"]))
                         if (dt.Rows[0]["datVATRate2Date"].ToString() != "")
                             daterate2EffFrom.DateTime = Convert.ToDateTime(dt.Rows[0]["datVATRate2Date"]);
@@ -256,6 +257,7 @@ namespace ZalmeNia.Presentation_Layar
                         cobType.SelectedIndex = 0;
                     txtSalesListIndicator.Text = dt.Rows[0]["strSaleListIndicator"].ToString();
                     txtKenyaVAT3Box.Text = dt.Rows[0]["strKenyaVAT3Box"].ToString();
+                    txtECVatRate.Text = dt.Rows[0]["ECVATRate"].ToString();
                     // Convert.ToBoolean throws on a NULL fIsExclude; the exception is rethrown to
                     // the caller.
                     ckbExFromVAT.Checked = Convert.ToBoolean(dt.Rows[0]["fIsExclude"]);
@@ -527,7 +529,7 @@ namespace ZalmeNia.Presentation_Layar
                 if (dtList != null && dtList.Rows.Count > 0)
                 {
                     txtCode.DataBindings.Clear();
-                    txtCode.DataBindings.Add("Text", dtList, "strVATCode");
+                    txtCode.DataBindings.Add("Text", dtList, "strVATCode", false, DataSourceUpdateMode.Never);
                     objCurMng = (CurrencyManager)txtCode.BindingContext[dtList];
                     if (IsOnAdding)
                     {

@@ -99,7 +99,7 @@ namespace ZalmeNia.Presentation_Layar
                 else
                 {
                     sv.ExchangeRate = 1;
-                    ForeignRateFourDecimal = (decimal)0.0001;
+                    ForeignRateFourDecimal = 1;
                 }
 
                 // A zero factor is replaced so that the "D" method, which divides by it, can never

@@ -361,7 +361,7 @@ namespace ZalmeNia.Presentation_Layar
                         if (startPrd > 0 && startyr > 0 && prdEnd > 0 && yrend > 0)
                         {
                             // When the range lies within one year, the year must match. The period
-                            // itself is checked only when the start and end periods are the same.
+                            // itself must lie between the start and end periods.
                             if (startyr == yrend)
                             {
                                 if (CurYr > startyr || CurYr < startyr)
@@ -371,7 +371,7 @@ namespace ZalmeNia.Presentation_Layar
                                     txtPeriod.SelectAll();
                                     return;
                                 }
-                                if ((startPrd == prdEnd) && (ff > startPrd || ff < startPrd))
+                                if (ff > prdEnd || ff < startPrd)
                                 {
                                     XtraMessageBox.Show("Periodic journal can not be posted to a period outside the specified range.\nPlease amend the template.", GlobalVeriables.CompanyName);
                                     txtPeriod.Focus();
@@ -381,7 +381,7 @@ namespace ZalmeNia.Presentation_Layar
                             }
                             else if (startyr != yrend)
                             {
-                                if (CurYr < startyr || CurYr > yrend)
+                                if (CurYr < startyr || CurYr > yrend || (CurYr == startyr && ff < startPrd) || (CurYr == yrend && ff > prdEnd))
                                 {
                                     XtraMessageBox.Show("Periodic journal can not be posted to a period outside the specified range.\nPlease amend the template.", GlobalVeriables.CompanyName);
                                     txtPeriod.Focus();

@@ -82,8 +82,9 @@ namespace ZalmeNia.Presentation_Layar
                         txtExchangeRate.Text = dsJournalDetail.Tables[0].Rows[0]["curExchangeRate"].ToString().Trim();
                         txtDescription.Text = dsJournal.Tables[0].Rows[0]["strNLJrnlDesc"].ToString().Trim();
 
-                        // When the entry has no currency code, isForeignAcc is not assigned here
-                        // and keeps its value from the previous load.
+                        // When the entry has no currency code, isForeignAcc stays false and home
+                        // amounts are shown.
+                        isForeignAcc = false;
                         if (txtCurrency.Text.Trim() != "")
                         {
                             voucherNo = txtCurrency.Text.Trim();
@@ -257,11 +258,11 @@ namespace ZalmeNia.Presentation_Layar
                                 {
                                     if (Convert.ToDecimal(dr["curVatAmount"]) == Convert.ToDecimal(dr01["curDr"]) && (dr["Analysis"].ToString().Trim() == dr01["strAnalCode"].ToString().Trim()))
                                     {
-                                        dr[strDrVAT] = Convert.ToDecimal(dr01["curDr"]);
+                                        dr[strDrVAT] = isForeignAcc ? Convert.ToDecimal(dr01["curFCDr"]) : Convert.ToDecimal(dr01["curDr"]);
                                     }
                                     else if (Convert.ToDecimal(dr["curVatAmount"]) == Convert.ToDecimal(dr01["curCr"]) && (dr["Analysis"].ToString().Trim() == dr01["strAnalCode"].ToString().Trim()))
                                     {
-                                        dr[strCrVAT] = Convert.ToDecimal(dr01["curCr"]);
+                                        dr[strCrVAT] = isForeignAcc ? Convert.ToDecimal(dr01["curFCCr"]) : Convert.ToDecimal(dr01["curCr"]);
                                     }
                                 }
                             }

@@ -521,9 +521,11 @@ namespace ZalmeNia.Presentation_Layar
                                     }
                                 }
                                 // These amounts come from the copy, whose blanks were already
-                                // replaced with "0.00".
-                                drChild[5] = dr[strDebit].ToString();
-                                drChild[6] = dr[strCredit].ToString();
+                                // replaced with "0.00". A line on the payments or receipts VAT
+                                // account holds its amount in the VAT column, as a loaded template
+                                // shows it, so that amount is stored as its debit or credit.
+                                drChild[5] = dr["A/C"].ToString() == dsNLSettings.Tables[0].Rows[0]["strPaytVatAccCode"].ToString() ? (Convert.ToDecimal(dr[strDebit]) + Convert.ToDecimal(dr[strDrVAT])).ToString() : dr[strDebit].ToString();
+                                drChild[6] = dr["A/C"].ToString() == dsNLSettings.Tables[0].Rows[0]["strRcptVatAccCode"].ToString() ? (Convert.ToDecimal(dr[strCredit]) + Convert.ToDecimal(dr[strCrVAT])).ToString() : dr[strCredit].ToString();
                                 drChild[7] = dr["VATCode"].ToString();
                                 drChild[8] = dr["Folio/Cheque"].ToString();
                                 drChild[9] = dr["Description/Payee"].ToString();

@@ -218,7 +218,7 @@ namespace ZalmeNia.Presentation_Layar
                 }
                 else if (Index == 4 && fieldname == "curCR")
                 {
-                    SQlStrnew += " and (strVATType = 'EC' or strVATType <> 'ES') group by tblnltran.strvatcode";
+                    SQlStrnew += " and (strVATType = 'EC' or strVATType = 'ES') group by tblnltran.strvatcode";
                 }
                 else if (Index == 4 && fieldname == "curDR")
                 {
@@ -664,11 +664,17 @@ namespace ZalmeNia.Presentation_Layar
                 strCommandTextForNl = strCommandTextForNl + " SET fIsVATReconciled = 1 ,DateOfReconsile = '" + ReconcileDate + "'";
                 strCommandTextForNl += " WHERE tblNlTran.curNlJrnlNo IN ";
                 strCommandTextForNl += " (Select curNlJrnlNo FROM tblJournalDescHead WHERE intTranPeriod <> 0 and (strTranFrom = 'JE'  or strTranFrom = 'BBP' or strTranFrom ='BBR') ";
-                // Ledger lines are stamped only for the from-year between the from and to periods.
+                // Ledger lines are stamped for the range from the from-period to the to-period,
+                // split across years as in calECNLVat when the range spans years.
                 // Earlier lines are handled only by the PrevVatPN and PrevVatSN updates below. The
                 // fIsVATReconciled = 0 check keeps the first stamp on lines already reconciled.
-                strCommandTextForNl = strCommandTextForNl + " AND (intTranPeriod >= " + ToNumberText(strFromPeriod)
+                if (strFromYear == strToYear)
+                    strCommandTextForNl = strCommandTextForNl + " AND (intTranPeriod >= " + ToNumberText(strFromPeriod)
                                         + " AND intTranPeriod <= " + ToNumberText(strToPeriod) + " AND intTranYear =" + ToNumberText(strFromYear) + ")) and fIsVATReconciled = 0";
+                else
+                    strCommandTextForNl = strCommandTextForNl + " AND ((intTranPeriod >= " + ToNumberText(strFromPeriod) + " AND intTranPeriod <= 12 AND intTranYear =" + ToNumberText(strFromYear) + ") OR (intTranYear < "
+                                        + ToNumberText(strToYear) + " AND intTranYear > " + ToNumberText(strFromYear) + ") OR (intTranPeriod <= "
+                                        + ToNumberText(strToPeriod) + " AND intTranYear = " + ToNumberText(strToYear) + "))) and fIsVATReconciled = 0";
                 #endregion
 
                 string strConditionTextPer;

@@ -342,7 +342,10 @@ namespace ZalmeNia.Presentation_Layar
                         }
                         catch (Exception ex)
                         {
+                            ClearText();
+                            dtGetData.Clear();
                             XtraMessageBox.Show("An error occurred while Merge VAT100." + ex, "VAT100 Merge");
+                            return;
                         }
                     }
                 }

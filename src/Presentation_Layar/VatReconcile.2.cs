@@ -36,9 +36,12 @@ namespace ZalmeNia.Presentation_Layar
             decimal curECTotal = 0.00M;
             decimal curECBasic = 0.00M;
             decimal curBasicAmt = 0.00M;
+            SqlConnection conn = DataAccess.Connection.getDbConn();
+            try
+            {
             // Period text is split at the first '/' into period and year, so "3/2015" gives period
-            // "3" and year "2015". This runs before the try block, so text without a '/' throws
-            // from Substring instead of showing the error message. An empty box leaves the period
+            // "3" and year "2015". This runs inside the try block, so text without a '/' throws
+            // from Substring and shows the error message. An empty box leaves the period
             // from the previous run in place.
             if (txtFromPeriod.Text != "" && txtFromPeriod.Text != null)
             {
@@ -50,9 +53,6 @@ namespace ZalmeNia.Presentation_Layar
                 strToPeriod = txtToPeriod.Text.Substring(0, txtToPeriod.Text.IndexOf('/'));
                 strToYear = txtToPeriod.Text.Substring(txtToPeriod.Text.IndexOf('/') + 1);
             }
-            SqlConnection conn = DataAccess.Connection.getDbConn();
-            try
-            {
 
                 this.Cursor = Cursors.WaitCursor;
                 this.btnOnline.Enabled = true;
@@ -536,7 +536,7 @@ namespace ZalmeNia.Presentation_Layar
                     VATCoulmonName = "curcr";
                 }
                 // The column name is always one of two fixed strings, never user text.
-                string Sqlstr = "SELECT tblNlTran.curNlJrnlNo as TranNo,datTranDate as TranDate, strVATCode as VATCode, " + VATCoulmonName + " as BasicAmount, curVatAmount as VATAmount ,(curdr + curVatAmount) as TotalAmount "
+                string Sqlstr = "SELECT tblNlTran.curNlJrnlNo as TranNo,datTranDate as TranDate, strVATCode as VATCode, " + VATCoulmonName + " as BasicAmount, curVatAmount as VATAmount ,(" + VATCoulmonName + " + curVatAmount) as TotalAmount "
                                 + " FROM tblNlTran,tblJournalDescHead WHERE tblNlTran.curNlJrnlNo = tblJournalDescHead.curNlJrnlNo AND ";
                 if (prmstrModuleType == "SL")
                 {

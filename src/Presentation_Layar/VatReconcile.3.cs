@@ -50,9 +50,9 @@ namespace ZalmeNia.Presentation_Layar
 
                 query = "SELECT strNlAccCode,curDr,curCr,curAmount,strVATCode,curVatAmount ";
                 query += " FROM tbljournaldeschead INNER JOIN tblNlTran ON tbljournaldeschead.curNlJrnlNo = tblNlTran.curNlJrnlNo";
-                query = query + " WHERE (((tbljournaldeschead.intTranPeriod)>=@FromPeriod) AND ((tbljournaldeschead.intTranPeriod)<=@ToPeriod) AND " +
+                query = query + " WHERE (((tbljournaldeschead.intTranYear)>@FromYear OR ((tbljournaldeschead.intTranYear)=@FromYear AND (tbljournaldeschead.intTranPeriod)>=@FromPeriod)) AND " +
                     "((tbljournaldeschead.strTranFrom)='NL') AND ";
-                query = query + "  ((tbljournaldeschead.intTranYear)>=@FromYear) AND ((tbljournaldeschead.intTranYear)<=@ToYear))" +
+                query = query + "  ((tbljournaldeschead.intTranYear)<@ToYear OR ((tbljournaldeschead.intTranYear)=@ToYear AND (tbljournaldeschead.intTranPeriod)<=@ToPeriod)))" +
                     " AND tbljournaldeschead.strTranType='RJ'  AND "+ strCondition +"<>0";
 
                 // sqlDa is shared by every method here. Each query replaces its SelectCommand, so
@@ -123,9 +123,9 @@ namespace ZalmeNia.Presentation_Layar
                 
                 query = "SELECT strNlAccCode,curDr,curCr,curAmount,strVATCode,curVatAmount ";
                 query += " FROM tbljournaldeschead INNER JOIN tblNlTran ON tbljournaldeschead.curNlJrnlNo = tblNlTran.curNlJrnlNo";
-                query = query + " WHERE (((tbljournaldeschead.intTranPeriod)>=@FromPeriod) AND ((tbljournaldeschead.intTranPeriod)<=@ToPeriod) AND " +
+                query = query + " WHERE (((tbljournaldeschead.intTranYear)>@FromYear OR ((tbljournaldeschead.intTranYear)=@FromYear AND (tbljournaldeschead.intTranPeriod)>=@FromPeriod)) AND " +
                     "((tbljournaldeschead.strTranFrom)='JE') AND ";
-                query = query + "((tblNLTran.strVATCode)<>'') AND ((tbljournaldeschead.intTranYear)>=@FromYear) AND ((tbljournaldeschead.intTranYear)<=@ToYear))" +
+                query = query + "((tblNLTran.strVATCode)<>'') AND ((tbljournaldeschead.intTranYear)<@ToYear OR ((tbljournaldeschead.intTranYear)=@ToYear AND (tbljournaldeschead.intTranPeriod)<=@ToPeriod)))" +
                     " AND "+ strCondition +"<>0";
 
                 sqlDa.SelectCommand = new SqlCommand(query, curConn);
@@ -593,10 +593,7 @@ namespace ZalmeNia.Presentation_Layar
                         // would throw on DBNull.
                         if (ldr["Amount"].ToString().Trim() != "")
                         {
-                            if (!(Convert.ToDecimal(ldr["curNLJrnlNo"]) == 13042 && Index == 7))
-                            {
-                                rVAT = rVAT + Convert.ToDecimal(ldr["Amount"]);
-                            }
+                            rVAT = rVAT + Convert.ToDecimal(ldr["Amount"]);
                         }
                     }
                 }

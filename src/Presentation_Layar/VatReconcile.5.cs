@@ -90,7 +90,7 @@ namespace ZalmeNia.Presentation_Layar
                 dttemp.Rows[0]["RecTrans"] = lngRecTrans.ToString().Trim();
                 dttemp.Rows[0]["UnRecTranIn"] = lngUnRecTranIn.ToString().Trim();
                 dttemp.Rows[0]["UNRecTranEx"] = lngUnRecTranEx.ToString().Trim();
-                dttemp.Rows[0]["TotalNoTran"] = lngUnRecTranEx.ToString().Trim();
+                dttemp.Rows[0]["TotalNoTran"] = (lngRecTrans + lngUnRecTranIn).ToString().Trim();
 
                 // dtCompDetail must already hold at least one row, or this throws.
                 dttemp.Rows[0]["CompanyName"] = dtCompDetail.Rows[0]["strCompName"].ToString().Trim();
@@ -396,7 +396,7 @@ namespace ZalmeNia.Presentation_Layar
 
 
                 // Is earlier unreconcile VAT
-                prmblnIsIncEarlierReconTran = false;
+                prmblnIsIncEarlierReconTran = isSLVATUnreconcile || isPLVATUnreconcile;
 
                 if (isSLVATUnreconcile)
                     prmlngPriorUnReconciledTran = mCheckUnReconcileVATAmounts("SL");

@@ -349,7 +349,7 @@ namespace ZalmeNia.Presentation_Layar
                         dr["LastAdjustment"] = txtLastAdj.Text;
                         break;
                     }
-                    else if (dr["Warehouse"].ToString().Trim() == "")
+                    else if (!IsEdit && dr["Warehouse"].ToString().Trim() == "")
                     {
                         dr["Warehouse"] = txtWarehouseCode.Text;
                         dr["OpeningStock"] = txtOpeningStock.Text;

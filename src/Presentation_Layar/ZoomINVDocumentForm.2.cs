@@ -253,7 +253,8 @@ namespace ZalmeNia.Presentation_Layar
                             // parts, 12 parts per unit and a unit weight of 2.4, this is 2 * 2.4 +
                             // 3 * 2.4 / 12 = 4.8 + 0.6 = 5.4. When parts per unit is 1, it reduces
                             // to quantity times weight.
-                            tmpWeight = ((decimal) (myDocQty/PartsPerUnitLocal)*EachProdWeight) +
+                            tmpWeight = PartsPerUnitLocal == 0 ? myDocQty*EachProdWeight :
+                                        ((decimal) (myDocQty/PartsPerUnitLocal)*EachProdWeight) +
                                         ((decimal) (myDocQty%PartsPerUnitLocal)*EachProdWeight)/PartsPerUnitLocal;
                             dr1["Weight"] = tmpWeight;
                         }

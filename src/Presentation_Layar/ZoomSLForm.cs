@@ -645,6 +645,8 @@ namespace ZalmeNia.Presentation_Layar
                     dtblSalesActivityRow["Description"] = dr["strFolioDesc"];
 
  string sqlSelect = string.Empty;
+                    vatAmount = 0;
+                    basicAmount = 0;
                     // Entry No. is an int column, so the concatenated value is digits only.
                     // tblName2 is one of two fixed table names.
                     sqlSelect = "Select sum(curVATAmount) as VATAmount , sum(curBasicInvAmount) as BasicAmount from " + tblName2 +

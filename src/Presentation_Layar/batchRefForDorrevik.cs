@@ -87,9 +87,8 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     txtBatchRef.Text = dsLineDetails["BatchRef"].ToString().Trim();
                 }
-                // Narration is filled only when a batch ref was loaded; a narration with no batch
-                // ref is not shown.
-                if (txtBatchRef.Text != "" && dsLineDetails["Narration"].ToString().Trim() != "")
+                // Narration is filled whenever the line has one, with or without a batch ref.
+                if (dsLineDetails["Narration"].ToString().Trim() != "")
                 {
                     txtLineNarration.Text = dsLineDetails["Narration"].ToString().Trim();
                 }

@@ -452,7 +452,8 @@ namespace ZalmeNia.Presentation_Layar
                                     if (dr["IsSpecPrice"].ToString() != null && dr["IsSpecPrice"].ToString() != "")
                                     {
                                         discountRate = 0.00M;
-                                        discountRate = Convert.ToDecimal(DiscountAmount);
+                                        if (DiscountAmount.Trim() != "")
+                                            discountRate = Convert.ToDecimal(DiscountAmount);
                                         // DiscountAmount is a percentage. A rate of 20 with a
                                         // discount of 10 gives 20 - 2 = 18.
                                         newRate = Convert.ToDecimal(dr["Rate"]) - ((Convert.ToDecimal(dr["Rate"]) * discountRate) / 100);
@@ -558,6 +559,7 @@ namespace ZalmeNia.Presentation_Layar
             }
             catch (Exception ex)
             {
+                fIsFirstLoad = false;
                 XtraMessageBox.Show("An error occurred while changing grid value.", GlobalVeriables.CompanyName);
             }
             finally

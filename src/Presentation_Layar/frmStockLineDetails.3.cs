@@ -381,7 +381,7 @@ namespace ZalmeNia.Presentation_Layar
                                 this.txtQty.Text = quantity + "0";
                             }
 
-                            if (quantity.IndexOf('0') == 0 && quantity.IndexOf('/') - quantity.IndexOf('0') != 1)
+                            if (unitSeperator == "/" && quantity.IndexOf('0') == 0 && quantity.IndexOf('/') - quantity.IndexOf('0') != 1)
                             {
                                 this.txtQty.Text = quantity.TrimStart('0').Length > 0 ? quantity.TrimStart('0') : "0" + "/" + "0";
                             }
@@ -471,7 +471,7 @@ namespace ZalmeNia.Presentation_Layar
                             this.txtWareHouse.Text = dsLineDetails["WhCode"].ToString();
                             // The warehouse description is read fresh from the warehouse master
                             // for the restored warehouse code.
-                            this.txtWareHouseDesc.Text = SqlHelper.ExecuteScalar(ZalmeNia.DataAccess.Connection.conn, CommandType.Text, "select strWhDesc from tblWhMst where strWhCode=@WhCode", new SqlParameter("@WhCode", this.txtWareHouse.Text)).ToString();
+                            this.txtWareHouseDesc.Text = Convert.ToString(SqlHelper.ExecuteScalar(ZalmeNia.DataAccess.Connection.conn, CommandType.Text, "select strWhDesc from tblWhMst where strWhCode=@WhCode", new SqlParameter("@WhCode", this.txtWareHouse.Text)));
                             isLinkedToSOP = EnterPOP.isFromSOP;
 
                             // A purchase line raised from a sales order always gets a zero
@@ -551,7 +551,7 @@ namespace ZalmeNia.Presentation_Layar
                         else
                         {
                             this.txtWareHouse.Text = dsLineDetails["WhCode"].ToString();
-                            this.txtWareHouseDesc.Text = SqlHelper.ExecuteScalar(ZalmeNia.DataAccess.Connection.conn, CommandType.Text, "select strWhDesc from tblWhMst where strWhCode=@WhCode", new SqlParameter("@WhCode", this.txtWareHouse.Text)).ToString();
+                            this.txtWareHouseDesc.Text = Convert.ToString(SqlHelper.ExecuteScalar(ZalmeNia.DataAccess.Connection.conn, CommandType.Text, "select strWhDesc from tblWhMst where strWhCode=@WhCode", new SqlParameter("@WhCode", this.txtWareHouse.Text)));
                             this.txtDiscount.Text = dsLineDetails["Discount"].ToString();
                             this.txtVatCode.Text = dsLineDetails["VatCode"].ToString();
                             this.txtMoveRef.Text = dsLineDetails["MovementRef"].ToString();

@@ -233,11 +233,11 @@ namespace ZalmeNia.Presentation_Layar
                             NlAnal = NlAnal.Length >= Convert.ToInt32(dsJournalInfo.Tables[0].Rows[0]["intNlAnalCode1Size"]) ? NlAnal.Substring(0, Convert.ToInt32(dsJournalInfo.Tables[0].Rows[0]["intNlAnalCode1Size"])) : NlAnal;
                             string strAnalZeros = "";
                             
-                            // This test runs on the text after the cut above. strAnalZeros is kept
-                            // only when that text is long enough to hold the first two segments.
-                            if (NlAnal.Length >= (Convert.ToInt32(dsJournalInfo.Tables[0].Rows[0]["intNlAnalCode2Size"]) + Convert.ToInt32(dsJournalInfo.Tables[0].Rows[0]["intNlAnalCode1Size"])))
+                            // This test runs on the box text before the cut above. strAnalZeros is
+                            // kept only when that text is long enough to hold the first two segments.
+                            if (txtNLAnal.Text.Length >= (Convert.ToInt32(dsJournalInfo.Tables[0].Rows[0]["intNlAnalCode2Size"]) + Convert.ToInt32(dsJournalInfo.Tables[0].Rows[0]["intNlAnalCode1Size"])))
                             {
-                                strAnalZeros = NlAnal.Substring((Convert.ToInt32(dsJournalInfo.Tables[0].Rows[0]["intNlAnalCode2Size"]) + Convert.ToInt32(dsJournalInfo.Tables[0].Rows[0]["intNlAnalCode1Size"])), Convert.ToInt32(dsJournalInfo.Tables[0].Rows[0]["intNlAnalCode3Size"]));
+                                strAnalZeros = txtNLAnal.Text.Substring((Convert.ToInt32(dsJournalInfo.Tables[0].Rows[0]["intNlAnalCode2Size"]) + Convert.ToInt32(dsJournalInfo.Tables[0].Rows[0]["intNlAnalCode1Size"])), Math.Min(Convert.ToInt32(dsJournalInfo.Tables[0].Rows[0]["intNlAnalCode3Size"]), txtNLAnal.Text.Length - (Convert.ToInt32(dsJournalInfo.Tables[0].Rows[0]["intNlAnalCode2Size"]) + Convert.ToInt32(dsJournalInfo.Tables[0].Rows[0]["intNlAnalCode1Size"]))));
                             }
                             NlAnal = NlAnal + getAnalDetl.Tables[0].Rows[0]["strAnal2Code"].ToString() + strAnalZeros;
                             txtNLAnal.Text = NlAnal;

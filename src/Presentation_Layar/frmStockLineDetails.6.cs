@@ -209,6 +209,7 @@ namespace ZalmeNia.Presentation_Layar
                 GlobalVeriables.dorrevikAttachmentCode = string.Empty;
                 GlobalVeriables.dorrevikAttachmentDesc = "";
                 SearchProduct.IsDiscountMatrix = false;
+                SearchProduct.IsProdDiscMatrix = false;
             }
             catch (Exception ex)
             {DevExpress.XtraEditors.XtraMessageBox.Show("An error occurred while searching analysis code.", GlobalVeriables.CompanyName);}

@@ -517,7 +517,7 @@ private void GetLineDetails()
                 sQuery = "select * from tblplCustomerMaster where strCustCode=@CustCode";
                 if (analCode == "" && dsLineDetails["ProdCode"].ToString()!="")
                 {
-                prodGroup = SqlHelper.ExecuteScalar(Connection.conn, CommandType.Text, " select strDorrevikCategCode from tblStockMst where strDorrevikCode= @DorrevikCode", new SqlParameter("@DorrevikCode", dsLineDetails["ProdCode"].ToString())).ToString();
+                prodGroup = Convert.ToString(SqlHelper.ExecuteScalar(Connection.conn, CommandType.Text, " select strDorrevikCategCode from tblStockMst where strDorrevikCode= @DorrevikCode", new SqlParameter("@DorrevikCode", dsLineDetails["ProdCode"].ToString())));
                 }
 
                 if (analCode != "")
@@ -559,7 +559,7 @@ private void GetLineDetails()
             // already in txtNLAcc is replaced only when a non-empty code is found.
             if (analCode != "" && sQLAccQuery!="")
             {
-                nlAccCode = SqlHelper.ExecuteScalar(Connection.conn, CommandType.Text, sQLAccQuery, new SqlParameter("@AnalCode", analCode)).ToString();
+                nlAccCode = Convert.ToString(SqlHelper.ExecuteScalar(Connection.conn, CommandType.Text, sQLAccQuery, new SqlParameter("@AnalCode", analCode)));
             }
             if (nlAccCode != "")
             {
@@ -712,7 +712,7 @@ void txtUnitPrice_TextChanged(object sender, EventArgs e)
 {
     try
     {
-        txtUnitPrice.Text = Math.Round(Convert.ToDecimal(txtUnitPrice.Text), roundingValue, MidpointRounding.AwayFromZero).ToString();
+        txtUnitPrice.Text = Math.Round(Convert.ToDecimal(txtUnitPrice.Text, CurrCulture), roundingValue, MidpointRounding.AwayFromZero).ToString(CurrCulture);
     }
     catch (Exception e1)
     {

@@ -1264,11 +1264,11 @@ namespace ZalmeNia.Presentation_Layar
                 // built by getReportResult.
                 strQuery = "";
 
-                // Only the Stock Value list reads the stage combo. Its indexes follow the
+                // The Stock Value list and the Stock Summary read the stage combo. Its indexes follow the
                 // designer's item order: 1 Raw Materials, 2 Components, 3 Sub-Assembly, 4 Finished
                 // Goods, 5 Work-in-progress and 6 Services. Index 0, All, adds no filter.
                 // Reordering the items means changing these codes to match.
-                if (ReportHeader == "Stock Value List-Options")
+                if (ReportHeader == "Stock Value List-Options" || ReportHeader == "Stock Summary")
                 {
                     if (cmbStage.SelectedIndex == 1)
                     {
@@ -1294,6 +1294,10 @@ namespace ZalmeNia.Presentation_Layar
                     {
                         strQuery = " and strWhStage='V'";
                     }
+                    // The Stock Summary query has no warehouse table, so there the stage picks
+                    // the warehouses of that stage.
+                    if (ReportHeader == "Stock Summary" && strQuery != "")
+                        strQuery = " and tblDorrevikSummary.strWhCode in (select strWhCode from tblWhMst where 1=1" + strQuery + ")";
                 }
                 else
                 {

@@ -1132,9 +1132,9 @@ namespace ZalmeNia.Presentation_Layar
                 if (intYearNo == 0 && dsNLOptions.Tables[0].Rows[0]["intCrntYear"].ToString() != "")
                     Convert.ToInt32(dsNLOptions.Tables[0].Rows[0]["intCrntYear"]);
 
-                // Only the period numbers are compared here; the years in the two boxes play no
-                // part. For example, 03/Y to 06/Y gives 3.
-                var yearDiff = inttoPeriod - intfromPeriod;
+                // The periods between the two boxes are counted, each year of difference adding
+                // intNoOfPeriods. For example, 03/Y to 06/Y gives 3.
+                var yearDiff = inttoPeriod - intfromPeriod + (Convert.ToInt32(txtPeriodTo.Text.Substring(txtPeriodTo.Text.IndexOf('/') + 1)) - Convert.ToInt32(txtPeriodFrom.Text.Substring(txtPeriodFrom.Text.IndexOf('/') + 1))) * Convert.ToInt32(dsNLOptions.Tables[0].Rows[0]["intNoOfPeriods"]);
                 string mode = "";
                 // Each selected column name chooses a mode, a header in colList and a period range
                 // in strFromPeriodNo/strToPeriodNo. After the switch, the range is split back into
@@ -1144,9 +1144,14 @@ namespace ZalmeNia.Presentation_Layar
 
                     // Blank Column and Variance set neither mode nor the period strings. The code
                     // after the switch therefore reuses whatever range the previous column left in
-                    // the fields, and mode stays empty.
+                    // the fields (a leading Blank Column takes the boxes' range), and mode stays empty.
                     case "Blank Column":
                         colList[colNo - 1] = "(" + curCode + ")";
+                        if (strFromPeriodNo == "" || strToPeriodNo == "")
+                        {
+                            strFromPeriodNo = txtPeriodFrom.Text;
+                            strToPeriodNo = txtPeriodTo.Text;
+                        }
                         break;
                     case "This Period Actual":
                         mode = "NORMAL";
@@ -1188,20 +1193,19 @@ namespace ZalmeNia.Presentation_Layar
                         colList[colNo - 1] = "This YTD Budget (" + curCode + ")" + "\n" + strFromPeriodNo + " - " + strToPeriodNo;
                         break;
                     // The end comes from CalcPeriodForThisYTD and the start is reset to period 1.
-                    // The year is cut from the from box at the '/' position found in
-                    // strToPeriodNo. Both strings are "MM/YYYY", so the positions agree.
+                    // The year is taken from strToPeriodNo, so both ends fall in the same year.
                     case "Last Period YTD Actual":
                         mode = "NORMAL";
                         CalcPeriodForThisYTD(yearDiff);
                         intfromPeriod = 1;
-                        strFromPeriodNo = "01/" + txtPeriodFrom.Text.Substring(strToPeriodNo.IndexOf('/') + 1);
+                        strFromPeriodNo = "01/" + strToPeriodNo.Substring(strToPeriodNo.IndexOf('/') + 1);
                         colList[colNo - 1] = "Last Prd YTD Actual (" + curCode + ")" + "\n" + strFromPeriodNo + " - " + strToPeriodNo;
                         break;
                     case "Last Period YTD Budget":
                         mode = "BUDGET";
                         CalcPeriodForThisYTD(yearDiff);
                         intfromPeriod = 1;
-                        strFromPeriodNo = "01/" + txtPeriodFrom.Text.Substring(strToPeriodNo.IndexOf('/') + 1);
+                        strFromPeriodNo = "01/" + strToPeriodNo.Substring(strToPeriodNo.IndexOf('/') + 1);
                         strToPeriodNo = strToPeriodNo;
                         colList[colNo - 1] = "Last Prd YTD Budget (" + curCode + ")" + "\n" + strFromPeriodNo + " - " + strToPeriodNo;
                         break;
@@ -1283,8 +1287,8 @@ namespace ZalmeNia.Presentation_Layar
 
         /// <summary>
         /// Moves the period window back so that it ends just before the chosen from period and
-        /// covers the same number of periods. yearDiff is the to period number minus the from
-        /// period number, not a count of years. The method reads intfromPeriod and intYearNo as
+        /// covers the same number of periods. yearDiff is the number of periods from the from
+        /// period to the to period, not a count of years. The method reads intfromPeriod and intYearNo as
         /// parsed from the from box. It leaves strFromPeriodNo, strToPeriodNo, intfromPeriod and
         /// inttoPeriod describing the shifted window.
         /// </summary>

@@ -631,7 +631,7 @@ namespace ZalmeNia.Presentation_Layar
                                 }
                             }
 
-                            dtAccDetails.Columns.Add("JournalNo", typeof(string));
+                            dtAccDetails.Columns.Add("JournalNo", typeof(int));
                             dtAccDetails.Columns.Add("Date", typeof(string));
                             dtAccDetails.Columns.Add("Type", typeof(string));
                             dtAccDetails.Columns.Add("Period", typeof(string));
@@ -715,8 +715,6 @@ namespace ZalmeNia.Presentation_Layar
                                         DataRow accRow = dtAccDetails.NewRow();
                                         accRow["AccCode"] = branch["strNLAccCode"].ToString();
                                         accRow["AccName"] = branch["strNLAccName"].ToString();
-                                        // JournalNo is a string column, so the int is stored as
-                                        // its text.
                                         accRow["JournalNo"] = Convert.ToInt32(acc["JrnlNo"]);
                                         accRow["Date"] = acc["Date"].ToString();
                                         accRow["Type"] = acc["Type"].ToString();
@@ -872,9 +870,9 @@ namespace ZalmeNia.Presentation_Layar
                 switch (cboSortBy.SelectedIndex)
                 {
                     case 0:
-                        // JournalNo, Date and Period are string columns in dtAccDetails, so each
-                        // sort here compares text. In the other three cases the journal number is
-                        // the second key, for ties.
+                        // Date and Period are string columns in dtAccDetails, so their sorts
+                        // compare text; JournalNo is a number column, so 9 comes before 10. In the
+                        // other three cases the journal number is the second key, for ties.
                         GroupHeaderband.Sort.Add(new Sort("[dtAccDetails.JournalNo]", false));
                         break;
                     case 1:

@@ -906,8 +906,9 @@ namespace ZalmeNia.Presentation_Layar
                     Report.isSummaryReport = Convert.ToBoolean(cboReportType.SelectedIndex);
                     Report.addSubTotal = false;
                     // Any sort index other than 0 converts to true. Under PO and SO both Document
-                    // (1) and Product (2) set isSortByDoc, while under IN only Product (1) does.
-                    Report.isSortByDoc = Convert.ToBoolean(cboSortBy.SelectedIndex);
+                    // (1) and Product (2) set isSortByDoc; under IN, which has no account sort,
+                    // Document (0) and Product (1) both set it.
+                    Report.isSortByDoc = GlobalVeriables.ModuleType == "IN" || Convert.ToBoolean(cboSortBy.SelectedIndex);
                     Report.isPendingRpt = true;
                     // Built after the data is fetched. Product, warehouse and document ranges go
                     // into Ranges; account and period ranges go out through otherRange.

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using ZalmeNia;
@@ -31,12 +32,17 @@ namespace ZalmeNia.Presentation_Layar
                 #region CreateTemptblPeriodSummary
 
                 // The drop throws when no table is left from an earlier run; the empty catch
-                // swallows it, and on that pass the four updates below do not run.
+                // swallows it, and the four updates below still run in their own block.
                 try
                 {
                     strSQL = "drop table TemptblPeriodSummary ";
                     SqlHelper.ExecuteNonQuery(DataAccess.Connection.conn, CommandType.Text, strSQL);
-
+                }
+                catch (Exception)
+                {
+                }
+                try
+                {
                     // Turns null analysis codes into empty strings so the summary groups and
                     // compares them as '' rather than NULL.
                     strSQL = "update tblNlTran set strAnal1Code='' where strAnal1Code is null";
@@ -259,7 +265,7 @@ namespace ZalmeNia.Presentation_Layar
                                         // whatever the culture; an empty box is passed as an empty
                                         // string. The scaling factor is parsed from the combo's
                                         // text.
-                                        decIYTD = Math.Round(decIYTD + NLRptQueris.getTranAmount((DataAccess.GlobalVeriables.FormName == "rptBalanceSheet" ? true : false), rw["strCode"].ToString(), (rw["strCodeType"].ToString() == "G" ? true : false), false, true, false, period, day, strExcelDateFormat, (cboSelectBy.SelectedIndex == 1), (datFromDate.Text != "") ? Convert.ToDateTime(datFromDate.Text).ToString("MM/dd/yyyy") : "", (datToDate.Text != "") ? Convert.ToDateTime(datToDate.Text).ToString("MM/dd/yyyy") : "", periodFilterCondition, analysisFilterCondition, Convert.ToInt32(cboScalingFactor.SelectedItem.ToString()), (cboReportName.SelectedIndex == 2) ? true : false), 2, MidpointRounding.AwayFromZero);
+                                        decIYTD = Math.Round(decIYTD + NLRptQueris.getTranAmount((DataAccess.GlobalVeriables.FormName == "rptBalanceSheet" ? true : false), rw["strCode"].ToString(), (rw["strCodeType"].ToString() == "G" ? true : false), false, true, false, period, day, strExcelDateFormat, (cboSelectBy.SelectedIndex == 1), (datFromDate.Text != "") ? Convert.ToDateTime(datFromDate.Text).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) : "", (datToDate.Text != "") ? Convert.ToDateTime(datToDate.Text).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) : "", periodFilterCondition, analysisFilterCondition, Convert.ToInt32(cboScalingFactor.SelectedItem.ToString()), (cboReportName.SelectedIndex == 2) ? true : false), 2, MidpointRounding.AwayFromZero);
 
                                         #endregion
                                     }
@@ -268,7 +274,7 @@ namespace ZalmeNia.Presentation_Layar
                                         #region getExpenditureTotal
 
                                         decEPeriod = Math.Round(decEPeriod + getTranAmount(rw["strCode"].ToString(), (rw["strCodeType"].ToString() == "G" ? true : false), true, false, day), 2, MidpointRounding.AwayFromZero);
-                                        decEYTD = Math.Round(decEYTD + NLRptQueris.getTranAmount((DataAccess.GlobalVeriables.FormName == "rptBalanceSheet" ? true : false), rw["strCode"].ToString(), (rw["strCodeType"].ToString() == "G" ? true : false), true, true, false, period, day, strExcelDateFormat, (cboSelectBy.SelectedIndex == 1), (datFromDate.Text != "") ? Convert.ToDateTime(datFromDate.Text).ToString("MM/dd/yyyy") : "", (datToDate.Text != "") ? Convert.ToDateTime(datToDate.Text).ToString("MM/dd/yyyy") : "", periodFilterCondition, analysisFilterCondition, Convert.ToInt32(cboScalingFactor.SelectedItem.ToString()), (cboReportName.SelectedIndex == 2) ? true : false), 2, MidpointRounding.AwayFromZero);
+                                        decEYTD = Math.Round(decEYTD + NLRptQueris.getTranAmount((DataAccess.GlobalVeriables.FormName == "rptBalanceSheet" ? true : false), rw["strCode"].ToString(), (rw["strCodeType"].ToString() == "G" ? true : false), true, true, false, period, day, strExcelDateFormat, (cboSelectBy.SelectedIndex == 1), (datFromDate.Text != "") ? Convert.ToDateTime(datFromDate.Text).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) : "", (datToDate.Text != "") ? Convert.ToDateTime(datToDate.Text).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) : "", periodFilterCondition, analysisFilterCondition, Convert.ToInt32(cboScalingFactor.SelectedItem.ToString()), (cboReportName.SelectedIndex == 2) ? true : false), 2, MidpointRounding.AwayFromZero);
 
                                         #endregion
                                     }

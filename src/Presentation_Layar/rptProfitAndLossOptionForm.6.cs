@@ -142,9 +142,10 @@ namespace ZalmeNia.Presentation_Layar
                                 decFinalAmt = decArrTotal[Convert.ToInt32(currRow["numLevel"]), colCntr] * signChange;
                                 dtMainRowForPnLCustomRptRow[dtCustomGridPnLRpt.Columns["Col" + (colCntr + 1).ToString()]] = Math.Round(decFinalAmt, 2, MidpointRounding.AwayFromZero);
                                 // The level's sum is carried up one level before it is cleared, so
-                                // a later Total at L-1 includes it. This needs L of at least 1; a
-                                // Total at level 0 would index row -1.
-                                decArrTotal[Convert.ToInt32(currRow["numLevel"]) - 1, colCntr] = decArrTotal[Convert.ToInt32(currRow["numLevel"]) - 1, colCntr] + decArrTotal[Convert.ToInt32(currRow["numLevel"]), colCntr];
+                                // a later Total at L-1 includes it. A Total at level 0 has no level
+                                // above it, so nothing is carried.
+                                if (Convert.ToInt32(currRow["numLevel"]) - 1 >= 0)
+                                    decArrTotal[Convert.ToInt32(currRow["numLevel"]) - 1, colCntr] = decArrTotal[Convert.ToInt32(currRow["numLevel"]) - 1, colCntr] + decArrTotal[Convert.ToInt32(currRow["numLevel"]), colCntr];
                                 // Clearing L and every deeper row starts the next block at zero,
                                 // so an amount is not counted again by a following Total at the
                                 // same level.
@@ -490,7 +491,8 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     blnIsPrevBlankColumn = true;
                 }
-                // Each cell read here must hold a number; Convert.ToDecimal cannot convert DBNull.
+                // An empty Col(N-1) or Col(N-2) cell counts as 0; other cells read here must hold
+                // a number, since Convert.ToDecimal cannot convert DBNull.
                 if (dr.Table.Columns.Contains("Col" + (curColIndex - 1).ToString()))
                 {
                     if (blnIsPrevBlankColumn)
@@ -514,7 +516,7 @@ namespace ZalmeNia.Presentation_Layar
                             prevVal = Convert.ToDecimal(dr["Col" + (curColIndex - 1).ToString()]);
                     }
                     else
-                        prevVal = Convert.ToDecimal(dr["Col" + (curColIndex - 1).ToString()]);
+                        prevVal = dr["Col" + (curColIndex - 1).ToString()] == DBNull.Value ? 0 : Convert.ToDecimal(dr["Col" + (curColIndex - 1).ToString()]);
                 }
                 if (dr.Table.Columns.Contains("Col" + (curColIndex - 2).ToString()))
                 {
@@ -532,7 +534,7 @@ namespace ZalmeNia.Presentation_Layar
                         }
                     }
                     else
-                        curVal = Convert.ToDecimal(dr["Col" + (curColIndex - 2).ToString()]);
+                        curVal = dr["Col" + (curColIndex - 2).ToString()] == DBNull.Value ? 0 : Convert.ToDecimal(dr["Col" + (curColIndex - 2).ToString()]);
                 }
                 // Example: Col1 1000 and Col2 800 give a variance of 200 and a percentage of 200 /
                 // 1000 * 100 = 20.

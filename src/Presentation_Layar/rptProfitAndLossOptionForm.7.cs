@@ -167,7 +167,7 @@ namespace ZalmeNia.Presentation_Layar
                                 // summed.
                                 for (int i = beginRowCount; i < dtCustomGridPnLRpt.Rows.Count; i++)
                                 {
-                                    if (Convert.ToInt32(drLayoutRow["numLevel"]) <= Convert.ToInt32(dtCustomGridPnLRpt.Rows[i]["Level"]) && (dtCustomGridPnLRpt.Rows[i]["Type"].ToString().ToUpper() == "ITEM"))
+                                    if (Convert.ToInt32(drLayoutRow["numLevel"]) <= Convert.ToInt32(dtCustomGridPnLRpt.Rows[i]["Level"]) && (dtCustomGridPnLRpt.Rows[i]["Type"].ToString().ToUpper() == "ITEM") && dtCustomGridPnLRpt.Rows[i][colcnt + 3] != DBNull.Value)
                                     {
                                         // Stored item amounts already carry the sign in force when
                                         // they were added, so multiplying by their SignChange
@@ -182,7 +182,7 @@ namespace ZalmeNia.Presentation_Layar
                                 // earlier blocks are left out.
                                 for (int i = 0; i < beginRowCount; i++)
                                 {
-                                    if (Convert.ToInt32(drLayoutRow["numLevel"]) < Convert.ToInt32(dtCustomGridPnLRpt.Rows[i]["Level"]) && (dtCustomGridPnLRpt.Rows[i]["Type"].ToString().ToUpper() == "ITEM"))
+                                    if (Convert.ToInt32(drLayoutRow["numLevel"]) < Convert.ToInt32(dtCustomGridPnLRpt.Rows[i]["Level"]) && (dtCustomGridPnLRpt.Rows[i]["Type"].ToString().ToUpper() == "ITEM") && dtCustomGridPnLRpt.Rows[i][colcnt + 3] != DBNull.Value)
                                     {
                                         amout = amout + Convert.ToDecimal(dtCustomGridPnLRpt.Rows[i][colcnt + 3]) * (Convert.ToDecimal(dtCustomGridPnLRpt.Rows[i]["SignChange"]));
                                     }

@@ -699,7 +699,7 @@ namespace ZalmeNia.Presentation_Layar
                                 // A blank flag counts as 0. A value of 1 marks the row as
                                 // disputed, and "***" is appended to its reference.
                                 newRow["fIsDisputed"] = drCust["fIsDisputed"].ToString().Trim() == "" ? 0 : Convert.ToInt32(drCust["fIsDisputed"]);
-                                if (Convert.ToInt32(drCust["fIsDisputed"]) == 1)
+                                if (Convert.ToInt32(newRow["fIsDisputed"]) == 1)
                                 {
                                     newRow["Reference"] = newRow["Reference"]?.ToString() +"***";
                                 }
@@ -962,7 +962,7 @@ namespace ZalmeNia.Presentation_Layar
                                 newRow["Type"] = drCust["Type"].ToString().Trim();
                                 newRow["Reference"] = drCust["Ref"].ToString().Trim();
                                 newRow["fIsDisputed"] = drCust["fIsDisputed"].ToString().Trim() == "" ? 0 : Convert.ToInt32(drCust["fIsDisputed"]);
-                                if (Convert.ToInt32(drCust["fIsDisputed"]) == 1)
+                                if (Convert.ToInt32(newRow["fIsDisputed"]) == 1)
                                 {
                                     newRow["Reference"] = newRow["Reference"]?.ToString() + "***";
                                 }
@@ -1236,13 +1236,25 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     lblCrLimitVal.Visible = false;
                 }
+                else
+                {
+                    lblCrLimitVal.Visible = true;
+                }
                 if (lblthisPerTurnOverVal.Text == "" || Convert.ToDecimal(lblthisPerTurnOverVal.Text) == 0)
                 {
                     lblthisPerTurnOverVal.Visible = false;
                 }
+                else
+                {
+                    lblthisPerTurnOverVal.Visible = true;
+                }
                 if (lblLastPerTurnOverVal.Text == "" || Convert.ToDecimal(lblLastPerTurnOverVal.Text) == 0)
                 {
                     lblLastPerTurnOverVal.Visible = false;
+                }
+                else
+                {
+                    lblLastPerTurnOverVal.Visible = true;
                 }
                 if (fIsShowAddress)
                 {
@@ -1335,7 +1347,7 @@ namespace ZalmeNia.Presentation_Layar
                 }
                 this.Close();
                 this.Dispose();
-                frmLedgerCardFilter.Activate();
+                frmLedgerCardFilter.Show();
             }
             catch (Exception)
             {
@@ -2051,12 +2063,9 @@ namespace ZalmeNia.Presentation_Layar
         {
             try
             {
-                for (int i = 0; i < grdvwLedgerCard.DataRowCount; i++)
+                if(Convert.ToBoolean(grdvwLedgerCard.GetRowCellValue(e.RowHandle, "fIsDeleted")) && Convert.ToBoolean(grdvwLedgerCard.GetRowCellValue(e.RowHandle, "fIsReversed")))
                 {
-                    if(Convert.ToBoolean(grdvwLedgerCard.GetRowCellValue(i, "fIsDeleted")) && Convert.ToBoolean(grdvwLedgerCard.GetRowCellValue(i, "fIsReversed")))
-                    {
-                        e.Appearance.ForeColor = Color.Red;
-                    }
+                    e.Appearance.ForeColor = Color.Red;
                 }
             }
             catch (Exception)
@@ -2365,7 +2374,7 @@ namespace ZalmeNia.Presentation_Layar
                         //To check the Payment Section with NL and SL filter
                         string fiterStr = string.Empty;
                         string filterStr = string.Empty;
-                        string Q = "select strCustCode from tblTranHeader where curSLJrnlNo=" + intSLJrnl + "";
+                        string Q = "select strCustCode from " + tblHeader + " where curSLJrnlNo=" + intSLJrnl + "";
                         DataTable dtTable = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, Q).Tables[0];
                         string strCust = dtTable.Rows[0]["strCustCode"].ToString();
                         if ((strCust != "") && (strCust != null))
@@ -2382,7 +2391,7 @@ namespace ZalmeNia.Presentation_Layar
 
                         #region To check Advance Payment Journal Entry
 
-                        string strSQLCust = "select * from tblTranHeader where curSLJrnlNo=" + intSLJrnl + "";
+                        string strSQLCust = "select * from " + tblHeader + " where curSLJrnlNo=" + intSLJrnl + "";
                         DataSet dsSQLCust = null;
                         dsSQLCust = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, strSQLCust);
 

@@ -290,9 +290,9 @@ namespace ZalmeNia.Presentation_Layar
                         decPer60Days = Math.Round(Convert.ToDecimal(dtTemp.Compute("Count(DiffDays)", "DiffDays >= 31 and DiffDays <= 60")) / t * 100, 2);
                     }
 
-                    if (dtTemp.Compute("Count(DiffDays)", " DiffDays > 61").ToString() != "" && Convert.ToDecimal(dtTemp.Compute("Count(DiffDays)", " DiffDays > 61 ")) > 0)
+                    if (dtTemp.Compute("Count(DiffDays)", " DiffDays > 60").ToString() != "" && Convert.ToDecimal(dtTemp.Compute("Count(DiffDays)", " DiffDays > 60 ")) > 0)
                     {
-                        decPer61Days = Math.Round(Convert.ToDecimal(dtTemp.Compute("Count(DiffDays)", " DiffDays > 61")) / t * 100, 2);
+                        decPer61Days = Math.Round(Convert.ToDecimal(dtTemp.Compute("Count(DiffDays)", " DiffDays > 60")) / t * 100, 2);
                     }
 
                     if (dtTemp.Compute("count(DueDiff)", " DiffDays > 0").ToString() != "" && Convert.ToDecimal(dtTemp.Compute("Count(DueDiff)", " DueDiff > 0")) > 0)
@@ -349,6 +349,7 @@ namespace ZalmeNia.Presentation_Layar
                 // The finally below sets the default cursor again before loadReport builds and
                 // shows the report.
                 Cursor.Current = Cursors.WaitCursor;
+                dtReport = new DataTable();
 
                 #region Declaration
 
@@ -634,7 +635,7 @@ namespace ZalmeNia.Presentation_Layar
                         }
 
                         //For Multi Currency are alowed and If the FC Amount is not Null Then consider the FC amount column or else consider the Local Currency column values
-                        if (blnMultiCurrency && dsView.Tables[0].Rows[0]["curFCTotalTranAmount"].ToString() != "" && Convert.ToDecimal(dsView.Tables[0].Rows[0]["curFCTotalTranAmount"].ToString()) != 0)
+                        if (blnMultiCurrency && dr["curFCTotalTranAmount"].ToString() != "" && Convert.ToDecimal(dr["curFCTotalTranAmount"].ToString()) != 0)
                         {
                             //Amounts
                             if (dr["curTotalTranAmount"].ToString() != "")
@@ -811,7 +812,7 @@ namespace ZalmeNia.Presentation_Layar
                                     drowLinkRec["Description"] = drl["strFolioDesc"].ToString();
                                 }
 
-                                if (blnMultiCurrency && dsView.Tables[0].Rows[0]["curFCTotalTranAmount"].ToString() != "" && Convert.ToDecimal(dsView.Tables[0].Rows[0]["curFCTotalTranAmount"].ToString()) != 0)
+                                if (blnMultiCurrency && dr["curFCTotalTranAmount"].ToString() != "" && Convert.ToDecimal(dr["curFCTotalTranAmount"].ToString()) != 0)
                                 {
                                     //Forign Currency
                                     //Amounts

@@ -766,7 +766,6 @@ namespace ZalmeNia.Presentation_Layar
             catch (Exception ex)
             {
                 XtraMessageBox.Show("An error occurred while printing report.", GlobalVeriables.CompanyName);
-                throw;
             }
             finally
             {

@@ -442,7 +442,7 @@ namespace ZalmeNia.Presentation_Layar
 
                 // Accounts are read in code order, so grid rows follow account code order except
                 // where the sub total layout regroups them.
-                Str = "Select strNLAccCode,strNLAccName,strGroupcode,strCurCode,curStatBalance from tblAccountMaster where fIsMirrorAcc is not NULL OR fIsMirrorAcc <> 1 ORDER by strNLAccCode ";
+                Str = "Select strNLAccCode,strNLAccName,strGroupcode,strCurCode,curStatBalance from tblAccountMaster where fIsMirrorAcc is NULL OR fIsMirrorAcc <> 1 ORDER by strNLAccCode ";
                 dsExisting = SqlHelper.ExecuteDataset(DataAccess.Connection.conn, CommandType.Text, Str);
 
                 #region Customized & Fixed
@@ -767,7 +767,7 @@ namespace ZalmeNia.Presentation_Layar
                                 Str = "Select tblAccountMaster.strNlAccCode,tblAccountMaster.strNlAccName, sum(tblDateSummary.curDr) as openbaldr, sum(tblDateSummary.curCr) as openbalcr,  0 as ThisDebit, 0 as ThisCredit  FROM tblDateSummary,tblAccountMaster  where  tblDateSummary.strNlAccCode = tblAccountMaster.strNlAccCode   and tblAccountMaster.strNlAccCode = '" + dw["strNLAccCode"].ToString().Replace("'", "''") + "'  AND (  tblDateSummary.datMonthEndDate >= '" + CurrEndDneMonth + "' and tblDateSummary.datMonthEndDate <= '" + CurrStartMonth + "' )   group by tblAccountMaster.strNlAccCode,tblAccountMaster.strNlAccName  ";
                                 Masterds = SqlHelper.ExecuteDataset(DataAccess.Connection.conn, CommandType.Text, Str);
 
-                                Str = "Select tblAccountMaster.strNlAccCode,tblAccountMaster.strNlAccName,0 as openbaldr,0 as openbalcr, sum(tblNlTran.curDr) as ThisDebit,sum(tblNlTran.curCr) As ThisCredit  FROM tblNlTran,tblJournalDescHead,tblAccountMaster  where  tblNlTran.curNlJrnlNo = tblJournalDescHead.curNlJrnlNo and tblNlTran.strNlAccCode = tblAccountMaster.strNlAccCode  and tblAccountMaster.strNlAccCode = '" + dw["strNLAccCode"].ToString().Replace("'", "''") + "'  and datTranDate >= '" + CTranStartDate + "' and datTranDate <= '" + CTranEndDate + "'  Group by tblAccountMaster.strNlAccCode,tblAccountMaster.strNlAccName";
+                                Str = "Select tblAccountMaster.strNlAccCode,tblAccountMaster.strNlAccName,0 as openbaldr,0 as openbalcr, sum(tblNlTran.curDr) as ThisDebit,sum(tblNlTran.curCr) As ThisCredit  FROM tblNlTran,tblJournalDescHead,tblAccountMaster  where  tblNlTran.curNlJrnlNo = tblJournalDescHead.curNlJrnlNo and tblNlTran.strNlAccCode = tblAccountMaster.strNlAccCode  and tblAccountMaster.strNlAccCode = '" + dw["strNLAccCode"].ToString().Replace("'", "''") + "'  and fIsDeleted = 0 and datTranDate >= '" + CTranStartDate + "' and datTranDate <= '" + CTranEndDate + "'  Group by tblAccountMaster.strNlAccCode,tblAccountMaster.strNlAccName";
                                 CurrentDs = SqlHelper.ExecuteDataset(DataAccess.Connection.conn, CommandType.Text, Str);
 
                                 if (Masterds != null && Masterds.Tables[0].Rows.Count > 0)
@@ -930,7 +930,7 @@ namespace ZalmeNia.Presentation_Layar
                             else
                             {
                                 Str = "SELECT  sum(curCr - curDr) as Vals  FROM tblDateSummary,tblAccountMaster,tblGroupMaster  where  tblDateSummary.strNlAccCode = tblAccountMaster.strNlAccCode and tblGroupMaster.strGroupCode = tblAccountMaster.strGroupCode   and tblGroupMaster.strGroupType in ('I','E') " +
-                                    " and tblDateSummary.datMonthEndDate <= '" + CTranEndDate + "'";
+                                    " and tblDateSummary.datMonthEndDate <= '" + YearEndDate + "'";
                             }
                             DataSet totalds = SqlHelper.ExecuteDataset(DataAccess.Connection.conn, CommandType.Text, Str);
 

@@ -177,7 +177,7 @@ namespace ZalmeNia.Presentation_Layar
                 this.dsBatchTrackRef.Columns.Add("BatchRef", typeof(string));
                 // Changes are accepted after the columns are rebuilt, so the table starts with no
                 // pending changes.
-                this.dsBatchTrackRef.Columns.Add("Narration", typeof(DateTime));
+                this.dsBatchTrackRef.Columns.Add("Narration", typeof(string));
                 this.dsBatchTrackRef.AcceptChanges();
             }
             catch (Exception ex)

@@ -215,9 +215,8 @@ namespace ZalmeNia.Presentation_Layar
                     if (Convert.ToString(grdvwDorrevikAdjustments.GetRowCellValue(intI, "Product")) == null ||
                         Convert.ToString(grdvwDorrevikAdjustments.GetRowCellValue(intI, "Product")) == "")
                     {
-                        // Processing stops at the first row with a blank product, so no rows after
-                        // it are written.
-                        break;
+                        // A row with a blank product is skipped, and later rows are still written.
+                        continue;
                     }
 
                     strSql = "select * from tblstockmst where strstkcode=@DorrevikCode ";

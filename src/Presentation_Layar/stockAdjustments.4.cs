@@ -341,12 +341,12 @@ namespace ZalmeNia.Presentation_Layar
                                     }
 
                                     // A parts section shorter than the pad width is padded on the
-                                    // right. "5.3" with width 2 becomes "5.30", a length of 3 - 1
+                                    // left. "5.3" with width 2 becomes "5.03", a length of 3 - 1
                                     // + 2 = 4.
                                     if (len2 < len1)
                                         if (sQty.Contains(dsStockDetails.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim()))
                                         {
-                                            sQty = sQty.PadRight(len - len2 + len1, '0');
+                                            sQty = sQty.Substring(0, len - len2) + sQty.Substring(len - len2).PadLeft(len1, '0');
                                             grdvwDorrevikAdjustments.SetRowCellValue(grdvwDorrevikAdjustments.FocusedRowHandle, "Quantity", sQty);
                                         }
                                 }
@@ -381,7 +381,7 @@ namespace ZalmeNia.Presentation_Layar
                                 // The row's own price wins. The stock cost price is used only
                                 // while Price is empty. Writing Price back raises the colPrice
                                 // branch for this row.
-                                decimal numNewPrice = Convert.ToDecimal(dsStockDetails.Tables[0].Rows[0]["curUdCostPrice"]);  //COST
+                                decimal numNewPrice = dsStockDetails.Tables[0].Rows[0]["curUdCostPrice"].ToString().Trim() != "" ? Convert.ToDecimal(dsStockDetails.Tables[0].Rows[0]["curUdCostPrice"]) : 0;  //COST
                                 if (dr["Price"].ToString().Trim() != "" && dr["Price"].ToString().Trim() != null)
                                 {
                                     numNewPrice = Convert.ToDecimal(dr["Price"]);

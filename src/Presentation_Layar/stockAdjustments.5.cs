@@ -593,11 +593,10 @@ namespace ZalmeNia.Presentation_Layar
 
                     else
                     {
-                        // A new entry's LineNo is FocusedRowHandle + 1, while the lookups here use
-                        // TranMoveNo. The Select below therefore finds it only when TranMoveNo
-                        // equals the handle plus one, and drBatch[0] needs at least one match.
+                        // A new entry's LineNo is the row's TranMoveNo, the same key the lookups
+                        // here use, so the Select below finds it for drBatch[0].
                         DataRow BatchRow = dsBatchTrackRef.NewRow();
-                        BatchRow["LineNo"] = grdvwDorrevikAdjustments.FocusedRowHandle + 1;
+                        BatchRow["LineNo"] = Convert.ToInt32(grdvwDorrevikAdjustments.GetRowCellValue(gridRowNo, grdvwDorrevikAdjustments.Columns["TranMoveNo"]));
                         BatchRow["ProdCode"] = grdvwDorrevikAdjustments.GetRowCellValue(gridRowNo, grdvwDorrevikAdjustments.Columns["Product"]).ToString().Trim();
                         BatchRow["DocNo"] = txtDocNo.Text;
                         dsBatchTrackRef.Rows.Add(BatchRow);

@@ -212,8 +212,15 @@ namespace ZalmeNia.Presentation_Layar
                                 // unit separator, then parts. Only the whole-unit number before
                                 // the separator becomes intPartsQty; for example, "5.3" with
                                 // separator "." gives 5.
-                                intPartsQty = Convert.ToInt32(newRow["Quantity"].ToString().Trim().Substring(0, newRow["Quantity"].ToString().Trim().IndexOf(lclCurstockQty1.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim())));
-                                int thisMonthParts = Convert.ToInt32(newRow["Quantity"].ToString().Trim().Substring(newRow["Quantity"].ToString().Trim().IndexOf(lclCurstockQty1.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim()) + 1));
+                                if (strQuantity.IndexOf(lclCurstockQty1.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim()) < 0)
+                                {
+                                    intPartsQty = Convert.ToInt32(strQuantity);
+                                }
+                                else
+                                {
+                                    intPartsQty = Convert.ToInt32(newRow["Quantity"].ToString().Trim().Substring(0, newRow["Quantity"].ToString().Trim().IndexOf(lclCurstockQty1.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim())));
+                                    int thisMonthParts = Convert.ToInt32(newRow["Quantity"].ToString().Trim().Substring(newRow["Quantity"].ToString().Trim().IndexOf(lclCurstockQty1.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim()) + 1));
+                                }
                             }
                         }
                         if (newRow["Warehouse"].ToString() != "" && newRow["Warehouse"].ToString() != null)

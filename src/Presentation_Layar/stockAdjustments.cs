@@ -476,7 +476,7 @@ namespace ZalmeNia.Presentation_Layar
                         }
                         if (dtDocumentList.Rows.Count - 1 == objCurMng.Position)
                         {
-                            txtMoveTranNo.Text = "";
+                            txtMoveTranNo.Text = dtDocumentList.Rows[objCurMng.Position]["curMoveNo"].ToString().Trim();
                         }
 
                         objCurMng.Position = dtDocumentList.Rows.Count - 1;

@@ -98,7 +98,7 @@ namespace ZalmeNia.Presentation_Layar
                             // The substring check below then requires the last space-separated
                             // word to also start with it.
                             string strSQLqry = "select * from tblNlTran where strNarration like '%' + @OldCode";
-                            DataSet dsNlTran = SqlHelper.ExecuteDataset(DataAccess.Connection.conn, CommandType.Text, strSQLqry, new SqlParameter("@OldCode", strOldCode));
+                            DataSet dsNlTran = SqlHelper.ExecuteDataset(tran, CommandType.Text, strSQLqry, new SqlParameter("@OldCode", strOldCode));
 
                             if (dsNlTran.Tables[0].Rows.Count > 0)
                             {
@@ -136,7 +136,7 @@ namespace ZalmeNia.Presentation_Layar
 
                             strSQL = "";
                             string strSQLqry1 = "select * from tblJournalDescHead where strNlJrnlDesc like '%' + @OldCode";
-                            DataSet dsJournalDescHead = SqlHelper.ExecuteDataset(DataAccess.Connection.conn, CommandType.Text, strSQLqry1, new SqlParameter("@OldCode", strOldCode));
+                            DataSet dsJournalDescHead = SqlHelper.ExecuteDataset(tran, CommandType.Text, strSQLqry1, new SqlParameter("@OldCode", strOldCode));
                             if (dsJournalDescHead.Tables[0].Rows.Count > 0)
                             {
                                 for (int i = 0; i < dsJournalDescHead.Tables[0].Rows.Count; i++)
@@ -267,9 +267,9 @@ namespace ZalmeNia.Presentation_Layar
                             insertParams.Add(new SqlParameter("@IsSupplier", dr["fIsSupplier"]?.ToString()));
                             insertParams.Add(new SqlParameter("@DorrevikDesc", dr["strDorrevikDesc"]?.ToString()));
 
-                            // The literal text "NULL" in the expiry cell means no expiry. The
+                            // The literal text "NULL" or a blank expiry cell means no expiry. The
                             // column is then left out of the insert rather than given a value.
-                            if (dr["datExpiryDate"].ToString() == "NULL")
+                            if (dr["datExpiryDate"].ToString() == "NULL" || string.IsNullOrWhiteSpace(dr["datExpiryDate"].ToString()))
                             {
                                 strInsertQry = "insert into tblSplCustPriceMaster(strCustCode,strDorrevikCode,curSplCustPrice,curMinQty,intLeadTime,strReference,intRecSource,strUserID,datModifiedOn,fIsSupplier,strDorrevikDesc) values(@CustCode,@DorrevikCode,@SplCustPrice,@MinQty,@LeadTime,@Reference,@RecSource,@UserID,@ModifiedOn,@IsSupplier,@DorrevikDesc)";
                             }

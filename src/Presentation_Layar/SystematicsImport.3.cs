@@ -781,10 +781,9 @@ namespace ZalmeNia.Presentation_Layar
                             // _ in the old code acts as a LIKE wildcard here, not as a literal
                             // character.
                             string str4 = "select * from tblNlTran where strNarration like '%' + @OldCode";
-                            // This read uses Connection.conn rather than tran, so it runs outside
-                            // the import transaction. The narration updates below go back through
-                            // tran.
-                            DataSet ds2 = SqlHelper.ExecuteDataset(ZalmeNia.DataAccess.Connection.conn, CommandType.Text, str4, new SqlParameter("@OldCode", OldCode));
+                            // This read runs on tran, inside the import transaction, like the
+                            // narration updates below.
+                            DataSet ds2 = SqlHelper.ExecuteDataset(tran, CommandType.Text, str4, new SqlParameter("@OldCode", OldCode));
 
                             if (ds2.Tables[0].Rows.Count > 0)
                             {
@@ -821,10 +820,10 @@ namespace ZalmeNia.Presentation_Layar
                                 }
                             }
                             strQ = "";
-                            // This uses the same suffix match and the same non-transactional read
+                            // This uses the same suffix match and the same transactional read
                             // as the narration search above, this time over journal descriptions.
                             string str3 = "select * from tblJournalDescHead where strNlJrnlDesc like '%' + @OldCode";
-                            DataSet ds3 = SqlHelper.ExecuteDataset(ZalmeNia.DataAccess.Connection.conn, CommandType.Text, str3, new SqlParameter("@OldCode", OldCode));
+                            DataSet ds3 = SqlHelper.ExecuteDataset(tran, CommandType.Text, str3, new SqlParameter("@OldCode", OldCode));
                             if (ds3.Tables[0].Rows.Count > 0)
                             {
                                 for (int j = 0; j < ds3.Tables[0].Rows.Count; j++)

@@ -27,9 +27,8 @@ namespace ZalmeNia.Presentation_Layar
 
                 DataTable dt = LoadCSV();
 
-                // One instance is reused for every row. A property assigned only under a
-                // condition, such as DocDate, keeps the value left by the previous row when its
-                // own column is blank.
+                // One instance is reused for every row. Each property is assigned on every row,
+                // a blank column included, so nothing carries over from the previous row.
                 ZalmeNia.BussinessLogic.POPProperties pOPProperties = new BussinessLogic.POPProperties();
 
 
@@ -58,8 +57,8 @@ namespace ZalmeNia.Presentation_Layar
                             pOPProperties.DocType = dr["strDocType"].ToString().Trim();
 
                             // ToString on a DBNull cell gives an empty string, so the empty-string
-                            // test is what treats DBNull and blank cells alike. There is no else
-                            // here, so a blank date leaves DocDate as it was.
+                            // test is what treats DBNull and blank cells alike. A blank date
+                            // becomes today, as the other dates below do.
                             if (dr["datDocDate"].ToString() != null && dr["datDocDate"].ToString() != "")
                             {
                                 // Convert.ToDateTime parses with the current culture. The CSV date

@@ -278,6 +278,17 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void Import_StopsOnALineWhoseVatCodeIsUnknownRatherThanTakingThePreviousLinesRate()
+        {
+            Company.Execute("insert into tblRulesMaster (RuleId, Description) values (7380, 'WRULE Vat')");
+            Company.Execute("insert into tblRulesDetails (RuleId, SrNo, ColumnName, Value) values (7380, 1, 'Debit Account', 'W1238'), (7380, 2, 'Credit Account', 'W4038')");
+
+            // K is no VAT code; the first line's S (20%) must not price the second line
+            Assert.False(Import("VT,05/12/2026,S,WRULE Vat,100,,\nVT,06/12/2026,K,WRULE Vat,50,,"));
+            Assert.Equal(new[] { 120m }, Company.Query(Company.Conn, "select curDr from tblNlTran where strNlAccCode = 'W1238'").Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["curDr"])));
+        }
+
+        [Fact]
         public void CountryCodes_AddedCodeIsSavedAndListed()
         {
             using (CountryCodes form = new CountryCodes())

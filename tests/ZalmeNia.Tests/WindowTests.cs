@@ -418,6 +418,26 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void BankImport_AddsTheBankLineWithItsVatToTheAccountSummaryAsTheLedgerHoldsIt()
+        {
+            Company.Execute("insert into tblAccountMaster (strNlAccCode, strNlAccName, strGroupCode, strCurCode, fIsMirrorAcc, strMAccCode) values ('W1250', 'Window import bank', 'BANK', 'GBP', 0, ''), ('W5050', 'Window import costs', 'OVH', 'GBP', 0, '')");
+            string file = Path.Combine(Path.GetTempPath(), "zalmenia-import-" + Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllText(file, "Nl Journal Number,Transaction Date,Transaction Period,Transaction Year,Journal Description,SourceofTransaction,Type of Transaction,Account Code,Debit,Credit,Analysis Code,Narration,Is Forex,Folio No,Is Cleared,VAT,VAT Amount,Currency,Exchange Rate\n" +
+                "1,05/03/2032,3,2032,Window bank import,BBP,NT,W1250,0,100,,Window bank import,,,,S,,,\n1,05/03/2032,3,2032,Window bank import,BBP,NT,W5050,100,0,,Window bank import,,,,S,,,\n");
+            using (SystematicsImport import = new SystematicsImport())
+            {
+                import.Show();
+                Company.Field<System.Windows.Forms.ComboBox>(import, "cmbLedgerName").SelectedItem = "Bank";
+                Company.Field<System.Windows.Forms.ComboBox>(import, "cmbDataType").SelectedItem = "Transaction";
+                Company.Field<System.Windows.Forms.TextBox>(import, "txtBoxCSVPath").Text = file;
+                Assert.Contains("Entries are imported successfully.", Assert.Single(Company.AnsweringDialogs(() => Company.Call(import, "BtnImport_Click", import, EventArgs.Empty))));
+            }
+            // the bank line is paid gross: 100 and its 20 of VAT at S
+            Assert.Equal(120m, SalesPurchaseTests.Value("select sum(curCr) from tblNlTran where strNlAccCode = 'W1250'"));
+            Assert.Equal(120m, SalesPurchaseTests.Value("select sum(curYTDCr) from tblAccountSummary where strNlAccCode = 'W1250' and intYearNo = 2032"));
+        }
+
+        [Fact]
         public void Sage100NominalAccounts_ThreeAccountsOfOneCodeAreEachSavedUnderTheirOwnCode()
         {
             // the program's E:\Sage\NLAccounts_C1.txt, as Mono reads it

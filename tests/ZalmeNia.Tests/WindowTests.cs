@@ -458,6 +458,28 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void SpecialPricesImport_AnEmptyExpiryCellGivesAPriceWithoutExpiry()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "zalmenia-import-" + Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllText(file, "strCustCode,strDorrevikCode,curSplCustPrice,curMinQty,intLeadTime,strReference,intRecSource,strUserID,fIsSupplier,strDorrevikDesc,datExpiryDate\nWSPC1,WSPP1,9.5,1,0,Window,0,SYSTEM,0,Window special price,\n");
+            // the program's D:\Ledger Data\NewSpecialPrices.xlsx, as Mono writes it
+            string folder = Directory.CreateDirectory(Path.Combine("D:", "Ledger Data")).FullName;
+            try
+            {
+                using (SystematicsImport import = new SystematicsImport())
+                {
+                    import.Show();
+                    Company.Field<System.Windows.Forms.ComboBox>(import, "cmbLedgerName").SelectedItem = "Stock Control";
+                    Company.Field<System.Windows.Forms.ComboBox>(import, "cmbDataType").SelectedItem = "Special Prices";
+                    Company.Field<System.Windows.Forms.TextBox>(import, "txtBoxCSVPath").Text = file;
+                    Assert.Contains("Entries are imported successfully.", Assert.Single(Company.AnsweringDialogs(() => Company.Call(import, "BtnImport_Click", import, EventArgs.Empty))));
+                }
+            }
+            finally { File.Delete(Path.Combine(folder, "NewSpecialPrices.xlsx")); }
+            Assert.Equal(DBNull.Value, Assert.Single(Company.Query(Company.Conn, "select datExpiryDate from tblSplCustPriceMaster where strCustCode = 'WSPC1'").Rows.Cast<DataRow>())[0]);
+        }
+
+        [Fact]
         public void ImportSopDocumentDetails_AddsTheLinesOfADocumentWhoseHeaderIsImported()
         {
             Company.Execute("insert into tblHeaderTran (strSopDocNo, strDocType) values ('X6SO1', 'ORD')");

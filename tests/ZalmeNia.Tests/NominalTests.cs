@@ -1111,6 +1111,22 @@ namespace ZalmeNia.Tests
             VatMerge.IsMergerVAT = false;
         }
 
+        [Fact]
+        public void Vat100Calculate_APeriodWithoutASlashShowsTheErrorMessage()
+        {
+            VatMerge.IsMergerVAT = false;
+            VatMerge.isVATM = false;
+            using (VatReconcile form = new VatReconcile())
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                Company.Field<TextEdit>(form, "txtFromPeriod").Text = "102026";
+
+                List<string> shown = Company.AnsweringDialogs(() => Company.Call(form, "btnCalculate_Click", form, EventArgs.Empty));
+
+                Assert.Contains(shown, text => text.Contains("An error occurred while calculation VAT return."));
+            }
+        }
+
         /// <summary>Adds a nominal account of this file's own in the group given.</summary>
         private static void AddAccount(string code, string group)
         {

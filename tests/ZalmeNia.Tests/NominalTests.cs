@@ -1127,6 +1127,30 @@ namespace ZalmeNia.Tests
             }
         }
 
+        [Fact]
+        public void Vat100EarlierUnreconciledSalesJournals_TotalIsTheNetCreditPlusItsVat()
+        {
+            PostVatJournal("TNU vat journal", new object[] { "1210", "Z", 36m, 0m }, new object[] { "4000", "S", 0m, 30m });
+            DataRow posted = Company.Query(Company.Conn, "select curNlJrnlNo, intTranPeriod, intTranYear from tblJournalDescHead where strNlJrnlDesc = 'TNU vat journal'").Rows[0];
+            int period = Convert.ToInt32(posted["intTranPeriod"]), year = Convert.ToInt32(posted["intTranYear"]);
+            VatMerge.IsMergerVAT = false;
+            VatMerge.isVATM = false;
+            using (VatReconcile form = new VatReconcile())
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                // the return starts with the period after the journal's
+                string from = period < 12 ? (period + 1) + "/" + year : "1/" + (year + 1);
+                Company.Field<TextEdit>(form, "txtFromPeriod").Text = from;
+                Company.Field<TextEdit>(form, "txtToPeriod").Text = from;
+
+                DataTable earlier = ((DataSet)Company.Call(form, "mCheckNLUnReconcileVATRec", "SL")).Tables[0];
+
+                DataRow line = earlier.Select("TranNo = " + Convert.ToInt64(posted["curNlJrnlNo"]))[0];
+                Assert.Equal(30m, Convert.ToDecimal(line["BasicAmount"]));
+                Assert.Equal(36m, Convert.ToDecimal(line["TotalAmount"]));
+            }
+        }
+
         /// <summary>Adds a nominal account of this file's own in the group given.</summary>
         private static void AddAccount(string code, string group)
         {

@@ -1151,6 +1151,40 @@ namespace ZalmeNia.Tests
             }
         }
 
+        [Fact]
+        public void Vat100Reconcile_ARangeCrossingTheYearEndMarksTheJournalsOfItsPeriodsReconciled()
+        {
+            PostVatJournal("TNK vat journal", new object[] { "8000", "S", 20m, 0m }, new object[] { "1210", "Z", 0m, 24m });
+            DataRow posted = Company.Query(Company.Conn, "select intTranPeriod, intTranYear from tblJournalDescHead where strNlJrnlDesc = 'TNK vat journal'").Rows[0];
+            int period = Convert.ToInt32(posted["intTranPeriod"]), year = Convert.ToInt32(posted["intTranYear"]);
+            int fromYear = period > 1 ? year : year - 1;
+            DataRow last = Company.Query(Company.Conn, "select strLastVATRecStPrd, strLastVATRecEndPrd from tblNlOptions").Rows[0];
+            // the stamp the reconcile writes ("yyyy/MM/dd HH: mm") may be read back without its minutes
+            DateTime started = DateTime.Today;
+            VatMerge.IsMergerVAT = false;
+            VatMerge.isVATM = false;
+            try
+            {
+                using (VatReconcile form = new VatReconcile())
+                {
+                    Company.AnsweringDialogs(() => form.Show());
+                    // from the journal's period (or the last of the year before) to the first period of the next year
+                    Company.Field<TextEdit>(form, "txtFromPeriod").Text = (period > 1 ? period : 12) + "/" + fromYear;
+                    Company.Field<TextEdit>(form, "txtToPeriod").Text = "1/" + (fromYear + 1);
+                    Company.AnsweringDialogs(() => Company.Call(form, "btnReconcile_Click", form, EventArgs.Empty));
+                }
+
+                Assert.Equal(0m, SalesPurchaseTests.Value("select count(*) from tblNlTran t join tblJournalDescHead h on h.curNlJrnlNo = t.curNlJrnlNo where h.strNlJrnlDesc = 'TNK vat journal' and t.strVATCode <> '' and t.fIsVATReconciled = 0"));
+            }
+            finally
+            {
+                // the other tests' returns stay unreconciled and open on the periods after the seeded last return
+                foreach (string table in new[] { "tblNlTran", "tblInvoiceDetail", "tblPLInvoiceDetail" })
+                    Company.Execute("update " + table + " set fIsVATReconciled = 0, DateOfReconsile = null where DateOfReconsile >= @started", new SqlParameter("@started", started));
+                Company.Execute("update tblNlOptions set strLastVATRecStPrd = @st, strLastVATRecEndPrd = @end", new SqlParameter("@st", last["strLastVATRecStPrd"]), new SqlParameter("@end", last["strLastVATRecEndPrd"]));
+            }
+        }
+
         /// <summary>Adds a nominal account of this file's own in the group given.</summary>
         private static void AddAccount(string code, string group)
         {

@@ -139,6 +139,7 @@ namespace ZalmeNia.Presentation_Layar
                             // adding the new one. The other lines' costs stay included.
                             costGrandTotal = Math.Round(costGrandTotal - costTotal, roundingValue, MidpointRounding.AwayFromZero);
                             costGrandTotal = Math.Round(costGrandTotal + docCostPrice, roundingValue, MidpointRounding.AwayFromZero);
+                            costTotal = docCostPrice;
 
                             txtVATTotal.Text = Math.Round(docCostPrice, roundingValue, MidpointRounding.AwayFromZero).ToString();
                             txtVATGrandTotal.Text = Math.Round(costGrandTotal, roundingValue, MidpointRounding.AwayFromZero).ToString();
@@ -271,6 +272,7 @@ namespace ZalmeNia.Presentation_Layar
                         {
                             costGrandTotal = Math.Round(costGrandTotal - costTotal, roundingValue, MidpointRounding.AwayFromZero);
                             costGrandTotal = Math.Round(costGrandTotal + docCostPrice, roundingValue, MidpointRounding.AwayFromZero);
+                            costTotal = docCostPrice;
 
                             txtVATTotal.Text = Math.Round(docCostPrice, roundingValue, MidpointRounding.AwayFromZero).ToString();
                             txtVATGrandTotal.Text = Math.Round(costGrandTotal, roundingValue, MidpointRounding.AwayFromZero).ToString();

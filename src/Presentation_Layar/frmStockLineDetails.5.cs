@@ -288,9 +288,9 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     if (Convert.ToInt32(dsPriceCode.Tables[0].Rows[0]["lngPartsPerUnit"]) > 1)
                     {
-                        // The quantity used to pick the markup band is the sum of the two numbers
-                        // on either side of the separator.
-                        DocQty = Convert.ToInt32(txtQty.Text.Substring(0, txtQty.Text.IndexOf(dsPriceCode.Tables[0].Rows[0]["strUnitseperator"].ToString()))) + Convert.ToInt32(txtQty.Text.Substring(txtQty.Text.IndexOf(dsPriceCode.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1));
+                        // The quantity used to pick the markup band is counted in parts: units
+                        // times parts per unit plus the parts after the separator.
+                        DocQty = Convert.ToInt32(txtQty.Text.Substring(0, txtQty.Text.IndexOf(dsPriceCode.Tables[0].Rows[0]["strUnitseperator"].ToString()))) * Convert.ToInt32(dsPriceCode.Tables[0].Rows[0]["lngPartsPerUnit"]) + Convert.ToInt32(txtQty.Text.Substring(txtQty.Text.IndexOf(dsPriceCode.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1));
                     }
                     else
                     {

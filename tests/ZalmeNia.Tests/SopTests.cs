@@ -515,6 +515,27 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void InvoiceLine_PriceCodeChangedOnAProductSoldInPartsWithMarkup_TakesTheBandOfTheQuantityInParts()
+        {
+            AddCustomerAndProduct("X50C6", "X50P6");
+            // Sold in twelves, priced by a markup on the price code's price: 150 up to 20 parts, 120 above.
+            Company.Execute("update tblStockMst set lngPartsPerUnit = 12, fIsUseMarkup = 1, fIsBasedOn = 1 where strDorrevikCode = 'X50P6'");
+            Company.Execute("insert into tblDorrevikMarkupValues (strDorrevikCode, fromQty, toQty, markupValue) values ('X50P6', 1, 20, 150), ('X50P6', 21, 1000, 120)");
+            List<string> shown = new List<string>();
+            List<string> changing = new List<string>();
+
+            // 3 units and 6 parts (42 parts), then price code 2 (9.00) in the line dialog: 9.00 at 120.
+            string docNo = EnterDocument("Invoice", "INV", 5, "X50C6", null, "X50P6", "3/06", shown, form => changing.AddRange(PressingLineKey<frmStockLineDetails>(form, Keys.F3, dialog =>
+            {
+                Company.Field<ComboBoxEdit>(dialog, "cboPriceCode").SelectedIndex = 2;
+                Company.Call(dialog, "btnOk_Click", dialog, EventArgs.Empty);
+            })));
+
+            Assert.DoesNotContain(changing, text => text.Contains("error"));
+            Assert.Equal(10.8m, SalesPurchaseTests.Value("select curUnitPrice from tblDetailTran where strSopDocNo = @No", new SqlParameter("@No", docNo)));
+        }
+
+        [Fact]
         public void ExtraDescription_EnteredWithF10_IsSavedWithTheLine()
         {
             AddCustomerAndProduct("TSC05", "TSP05");

@@ -63,7 +63,7 @@ namespace ZalmeNia.Presentation_Layar
                     {
                         txtQty.Text = str1 + "0";
                     }
-                    if (str1.IndexOf('0') == 0 && str1.IndexOf('/') - str1.IndexOf('0') != 1)
+                    if (sep == "/" && str1.IndexOf('0') == 0 && str1.IndexOf('/') - str1.IndexOf('0') != 1)
                     {
                         txtQty.Text = str1.TrimStart(new Char[] { '0' }).Length > 0 ? str1.TrimStart(new Char[] { '0' }) : "0" + "/" + "0";
                     }

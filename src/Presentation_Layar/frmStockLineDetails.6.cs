@@ -75,7 +75,7 @@ namespace ZalmeNia.Presentation_Layar
                             else if (length - 1 == quantity.IndexOf('/'))
                                 txtQty.Text = quantity + "0";
 
-                            if (quantity.IndexOf('0') == 0)
+                            if (unitSeperator == "/" && quantity.IndexOf('0') == 0)
                             {
                                 if ((quantity.IndexOf('/') - quantity.IndexOf('0')) != 1)
                                     txtQty.Text = quantity.TrimStart('0').Length > 0 ? quantity.TrimStart('0') : "0/0";

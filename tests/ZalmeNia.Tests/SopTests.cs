@@ -489,6 +489,20 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void InvoiceLine_OfPartsOnlyOfAProductSoldInPartsWithADotSeparator_IsSavedAsThoseParts()
+        {
+            AddCustomerAndProduct("X50C7", "X50P7");
+            Company.Execute("update tblStockMst set lngPartsPerUnit = 12, strUnitSeperator = '.' where strDorrevikCode = 'X50P7'");
+            List<string> shown = new List<string>();
+
+            // No whole unit and 6 parts of 12.
+            string docNo = EnterDocument("Invoice", "INV", 5, "X50C7", null, "X50P7", "0.06", shown);
+
+            Assert.DoesNotContain(shown, text => text.Contains("error"));
+            Assert.Equal(6m, SalesPurchaseTests.Value("select curDocQty from tblDetailTran where strSopDocNo = @No", new SqlParameter("@No", docNo)));
+        }
+
+        [Fact]
         public void InvoiceLine_UnitPriceTypedInTheLineDialog_IsSavedAtThatPrice()
         {
             AddCustomerAndProduct("TSC10", "TSP10");

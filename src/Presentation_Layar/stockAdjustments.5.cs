@@ -124,10 +124,10 @@ namespace ZalmeNia.Presentation_Layar
 
                                     if (_lenAfterSep < _maxLen && qty.Contains(separator))
                                     {
-                                        // Pads with zeros up to _maxLen digits after the
-                                        // separator. "5.1" has qtyLen 3 and _lenAfterSep 1, so
-                                        // with _maxLen 2 it pads to length 4 and writes "5.10".
-                                        qty = qty.PadRight(qtyLen - _lenAfterSep + _maxLen, '0');
+                                        // Pads with zeros just after the separator up to _maxLen
+                                        // digits. "5.1" has _lenAfterSep 1, so with _maxLen 2 it
+                                        // writes "5.01", 5 units and 1 part.
+                                        qty = qty.Insert(qty.IndexOf(separator) + 1, new string('0', _maxLen - _lenAfterSep));
                                         grdvwDorrevikAdjustments.SetRowCellValue(grdvwDorrevikAdjustments.FocusedRowHandle, "Quantity", qty);
                                     }
 

@@ -650,9 +650,9 @@ namespace ZalmeNia.Presentation_Layar
 
                                     if ((rlen < dLen) && (fstr.Contains(ds.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim())))
                                     {
-                                        // Pads the part digits on the right up to the fixed width.
-                                        // For example, with a width of 2, "3.5" becomes "3.50".
-                                        fstr = fstr.PadRight((tlen - rlen) + dLen, '0');
+                                        // Pads the part digits on the left up to the fixed width.
+                                        // For example, with a width of 2, "3.5" becomes "3.05".
+                                        fstr = fstr.Insert(tlen - rlen, new string('0', dLen - rlen));
                                         grdvwDorrevikTransfer.SetRowCellValue(grdvwDorrevikTransfer.FocusedRowHandle, "Quantity", fstr);
                                     }
                                 }

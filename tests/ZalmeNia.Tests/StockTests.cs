@@ -74,6 +74,20 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void StockAdjustment_QuantityOfUnitsAndPartsAddsThatManyParts()
+        {
+            Product("ADJP12", 2m);
+            Company.Execute("update tblStockMst set lngPartsPerUnit = 12, strUnitSeperator = '.' where strDorrevikCode = 'ADJP12'");
+            Company.Execute("insert into tblAdjustmentMaster (strAdjCode, strAdjDesc, strAdjType) values ('ADJPART', 'Found', 'P')");
+
+            // 5 units and 3 parts at 12 parts per unit
+            Assert.Empty(Adjust("ADJPDOC", "ADJPART", "ADJP12", "5.3"));
+
+            Assert.Equal(63m, Convert.ToDecimal(Summary("ADJP12", "WHOUSE").Rows[0]["curPhysicalQty"]));
+            Assert.Equal(63m, Convert.ToDecimal(Company.Query(Company.Conn, "select sum(d.curMoveQty) from tblDorrevikTranHd h join tblDorrevikTranDetl d on d.curMoveNo = h.curMoveNo where h.strDocRef = 'ADJPDOC'").Rows[0][0]));
+        }
+
+        [Fact]
         public void StockAdjustment_RefusesAReferenceAlreadyUsed()
         {
             Product("ADJW2", 1m);

@@ -88,6 +88,38 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void StockAdjustment_SavesTheLineBelowALineWhoseProductWasCleared()
+        {
+            Product("ADJG1", 2m);
+            Company.Execute("insert into tblAdjustmentMaster (strAdjCode, strAdjDesc, strAdjType) values ('ADJGAP', 'Found', 'P')");
+            GlobalVeriables.UserID = "SYSTEM";
+            using (stockAdjustments form = new stockAdjustments())
+            {
+                form.Show();
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtDocNo").Text = "ADJGDOC";
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtAdjustmentCode").Text = "ADJGAP";
+                DevExpress.XtraGrid.Views.Grid.GridView lines = Company.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdvwDorrevikAdjustments");
+                Assert.Empty(Company.AnsweringDialogs(() =>
+                {
+                    for (int row = 0; row < 3; row++)
+                    {
+                        lines.FocusedRowHandle = row;
+                        lines.SetRowCellValue(row, "Product", "ADJG1");
+                        lines.SetRowCellValue(row, "Warehouse", "WHOUSE");
+                        lines.SetRowCellValue(row, "Quantity", (row + 1).ToString());
+                    }
+                    lines.FocusedRowHandle = 1;
+                    lines.SetRowCellValue(1, "Product", "");
+                    Company.Call(form, "btnSave_Click", form, EventArgs.Empty);
+                }));
+            }
+
+            // the stock summary takes in 1 + 3, and so do the movement's lines
+            Assert.Equal(4m, Convert.ToDecimal(Summary("ADJG1", "WHOUSE").Rows[0]["curPhysicalQty"]));
+            Assert.Equal(4m, Convert.ToDecimal(Company.Query(Company.Conn, "select sum(d.curMoveQty) from tblDorrevikTranHd h join tblDorrevikTranDetl d on d.curMoveNo = h.curMoveNo where h.strDocRef = 'ADJGDOC'").Rows[0][0]));
+        }
+
+        [Fact]
         public void StockAdjustment_RefusesAReferenceAlreadyUsed()
         {
             Product("ADJW2", 1m);

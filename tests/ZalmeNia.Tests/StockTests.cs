@@ -120,6 +120,42 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void StockAdjustment_BatchReferenceAndNarrationEnteredWithF4AreSavedOnTheLine()
+        {
+            Product("ADJB1", 2m);
+            Company.Execute("update tblStockMst set fIsBatchRef = 1 where strDorrevikCode = 'ADJB1'");
+            Company.Execute("insert into tblAdjustmentMaster (strAdjCode, strAdjDesc, strAdjType) values ('ADJBAT', 'Found', 'P')");
+            GlobalVeriables.UserID = "SYSTEM";
+            List<string> shown;
+            using (stockAdjustments form = new stockAdjustments())
+            {
+                form.Show();
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtDocNo").Text = "ADJBDOC";
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtAdjustmentCode").Text = "ADJBAT";
+                DevExpress.XtraGrid.Views.Grid.GridView lines = Company.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdvwDorrevikAdjustments");
+                shown = Company.AnsweringDialogs(() =>
+                {
+                    lines.FocusedRowHandle = 0;
+                    lines.SetRowCellValue(0, "Product", "ADJB1");
+                    lines.SetRowCellValue(0, "Warehouse", "WHOUSE");
+                    lines.SetRowCellValue(0, "Quantity", "4");
+                    Assert.True(Company.Opens<batchRefForDorrevik>(() => Company.Call(form, "grdDorrevikAdjustments_ProcessGridKey", lines.GridControl, new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.F4)), dialog =>
+                    {
+                        Company.Field<DevExpress.XtraEditors.TextEdit>(dialog, "txtBatchRef").Text = "ADJBR1";
+                        Company.Field<DevExpress.XtraEditors.TextEdit>(dialog, "txtLineNarration").Text = "Found on the top shelf";
+                        Company.Call(dialog, "btnOk_Click", dialog, EventArgs.Empty);
+                    }));
+                    Company.Call(form, "btnSave_Click", form, EventArgs.Empty);
+                });
+            }
+
+            Assert.DoesNotContain(shown, text => text.Contains("batch reference"));
+            DataTable line = Company.Query(Company.Conn, "select d.strBatchRef, d.strNarration from tblDorrevikTranHd h join tblDorrevikTranDetl d on d.curMoveNo = h.curMoveNo where h.strDocRef = 'ADJBDOC'");
+            Assert.Equal("ADJBR1", line.Rows[0]["strBatchRef"].ToString().Trim());
+            Assert.Equal("Found on the top shelf", line.Rows[0]["strNarration"].ToString().Trim());
+        }
+
+        [Fact]
         public void StockAdjustment_RefusesAReferenceAlreadyUsed()
         {
             Product("ADJW2", 1m);

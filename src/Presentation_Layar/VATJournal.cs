@@ -259,9 +259,8 @@ namespace ZalmeNia.Presentation_Layar
                             if (stPrd > 0 && stYr > 0 && edPrd > 0 && edYr > 0)
                             {
                                 // When the template starts and ends in the same year, the year
-                                // must match. The period is checked only when the start and end
-                                // periods are also equal, so 03/2024 to 03/2024 accepts only
-                                // 03/2024, and 01/2024 to 06/2024 accepts any period in 2024.
+                                // must match. The period must lie between the start and end
+                                // periods, so 01/2024 to 06/2024 accepts 01/2024 to 06/2024 only.
                                 if (stYr == edYr)
                                 {
                                     if (intYear > stYr || intYear < stYr)
@@ -271,20 +270,17 @@ namespace ZalmeNia.Presentation_Layar
                                         txtPeriod.SelectAll();
                                         return;
                                     }
-                                    if (stPrd == edPrd)
+                                    if (iValue > edPrd || iValue < stPrd)
                                     {
-                                        if (iValue > stPrd || iValue < stPrd)
-                                        {
-                                            XtraMessageBox.Show("Periodic journal can not be posted to a period outside the specified range.\nPlease amend the template.", GlobalVeriables.CompanyName);
-                                            txtPeriod.Focus();
-                                            txtPeriod.SelectAll();
-                                            return;
-                                        }
+                                        XtraMessageBox.Show("Periodic journal can not be posted to a period outside the specified range.\nPlease amend the template.", GlobalVeriables.CompanyName);
+                                        txtPeriod.Focus();
+                                        txtPeriod.SelectAll();
+                                        return;
                                     }
                                 }
                                 else if (!(stYr == edYr))
                                 {
-                                    if (intYear < stYr || intYear > edYr)
+                                    if (intYear < stYr || intYear > edYr || (intYear == stYr && iValue < stPrd) || (intYear == edYr && iValue > edPrd))
                                     {
                                         XtraMessageBox.Show("Periodic journal can not be posted to a period outside the specified range.\nPlease amend the template.", GlobalVeriables.CompanyName);
                                         txtPeriod.Focus();

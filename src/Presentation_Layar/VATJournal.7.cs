@@ -428,6 +428,7 @@ namespace ZalmeNia.Presentation_Layar
                         txtExchangeRate.Text = dsJournalDetail.Tables[0].Rows[0]["curExchangeRate"].ToString().Trim();
                         txtDescription.Text = dsJournal.Tables[0].Rows[0]["strNLJrnlDesc"].ToString().Trim();
 
+                        isForeignAcc = false;
                         if (txtCurrency.Text.Trim() != "")
                         {
                             voucherNo = txtCurrency.Text.Trim();

@@ -323,6 +323,21 @@ namespace ZalmeNia.Tests
             Assert.Equal(12.5m, Convert.ToDecimal(vat.Rows[0]["curVATRate1"]));
         }
 
+        [Fact]
+        public void VATCodes_EditingAnECCodeReachedFromANormalCodeKeepsItsStoredECRate()
+        {
+            Company.Execute("insert into tblVatMaster (strVATCode, strVATDesc, curVATRate1, curVATRate2, strVATType, intRecSource, strUserID, strVerNo, fIsUsed, fIsExclude, ECVATRate) values ('Q', 'Window EC goods', 0, 0, 'EC', 0, 'SYSTEM', '2023 A', 0, 0, 15)");
+            using (VATCodes form = new VATCodes())
+            {
+                form.Show();
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtCode").Text = "S";
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtCode").Text = "Q";
+                Company.AnsweringDialogs(() => Company.Call(form, "btnEdit_Click", form, EventArgs.Empty));
+                Company.AnsweringDialogs(() => Company.Call(form, "btnEdit_Click", form, EventArgs.Empty));
+            }
+            Assert.Equal(15m, Convert.ToDecimal(Company.Query(Company.Conn, "select ECVATRate from tblVatMaster where strVATCode = 'Q'").Rows[0][0]));
+        }
+
         /// <summary>Runs use on the currency codes form with multi-currency on, after Add (clicked)
         /// and the code typed into the code box; the keys read by the form's handlers are those the
         /// Dashboard sets where no preferences are saved.</summary>

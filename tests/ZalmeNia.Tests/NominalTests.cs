@@ -299,6 +299,52 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void VatJournal_ForeignJournalWithTheRateClearedPostsItsAmountsAtRateOne()
+        {
+            Company.Execute("insert into tblCurrencyMaster (strCurCode, StrCurDesc, strCurSymbl, curLastUprate, curRateForAgeing, curCustomFCRate, strConvMethod) values ('TNF', 'VAT journal', 'F', 2, 2, 2, 'M')");
+            Company.Execute("insert into tblAccountMaster (strNlAccCode, strNlAccName, strGroupCode, strCurCode, fIsMirrorAcc, strMAccCode) values ('TNF8', 'TNF master', '', 'GBP', 0, ''), ('TNF8M', 'TNF mirror', '', 'TNF', 1, 'TNF8')");
+            object multiCurrency = Company.Query(Company.Conn, "select fIsReqMultiCur from tblNlOptions").Rows[0][0];
+            GlobalVeriables.ModuleType = "NL";
+            GlobalVeriables.UserID = "SYSTEM";
+            GlobalVeriables.DefaultDateinLoginScreen = "S";
+            List<string> shown = new List<string>();
+            try
+            {
+                Company.Execute("update tblNlOptions set fIsReqMultiCur = 1");
+                using (VATJournal form = new VATJournal())
+                {
+                    Company.AnsweringDialogs(() => form.Show());
+                    Company.Field<TextEdit>(form, "txtCurrency").Text = "TNF";
+                    Company.AnsweringDialogs(() => Company.Call(form, "txtCurrency_Leave", form, EventArgs.Empty));
+                    Company.Field<TextEdit>(form, "txtExchangeRate").Text = "";
+                    Company.Field<TextEdit>(form, "txtDescription").Text = "TNF blank rate";
+                    GridView grid = Company.Field<GridView>(form, "grdvwJournal");
+                    shown.AddRange(Company.AnsweringDialogs(() =>
+                    {
+                        grid.FocusedRowHandle = 0;
+                        grid.SetRowCellValue(0, "A/C", "TNF8");
+                        grid.SetRowCellValue(0, "VATCode", "Z");
+                        grid.SetRowCellValue(0, "Debit", 50m);
+                        grid.FocusedRowHandle = 1;
+                        grid.SetRowCellValue(1, "A/C", "4900");
+                        grid.SetRowCellValue(1, "VATCode", "Z");
+                        grid.SetRowCellValue(1, "Credit", 50m);
+                    }));
+                    shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty)));
+                }
+            }
+            finally
+            {
+                Company.Execute("update tblNlOptions set fIsReqMultiCur = @m", new SqlParameter("@m", multiCurrency));
+            }
+
+            Assert.Equal(new List<string>(), shown);
+            DataTable line = Company.Query(Company.Conn, "select t.curDr, t.curFCDr from tblNlTran t join tblJournalDescHead h on h.curNlJrnlNo = t.curNlJrnlNo where h.strNlJrnlDesc = 'TNF blank rate' and t.strNlAccCode = 'TNF8'");
+            Assert.Equal(50m, Convert.ToDecimal(line.Rows[0]["curFCDr"]));
+            Assert.Equal(50m, Convert.ToDecimal(line.Rows[0]["curDr"]));
+        }
+
+        [Fact]
         public void VatJournal_FinishLeavesTheDashboardEnabled()
         {
             GlobalVeriables.ModuleType = "NL";

@@ -345,6 +345,46 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void VatJournalSaveAsTemplate_KeepsTheAmountOfALineOnTheVatAccount()
+        {
+            Company.Execute("insert into tblTemplHeader (strTemplCode, strTemplName, intStartPeriod, intStartYear, intEndPeriod, intEndYear, fIsPeriodic, fIsReversing, fIsStoredJrnl) values ('TNV1', 'TNV vat', 1, 2026, 12, 2026, 0, 0, 0)");
+            Company.Execute("insert into tblTemplDetail (strTemplCode, lngSerialNo, strNLAccCode, curDr, curCr, strNarration) values ('TNV1', 1, '8000', 100, 0, 'TNV vat'), ('TNV1', 2, '2201', 20, 0, 'TNV vat'), ('TNV1', 3, '1210', 0, 120, 'TNV vat')");
+            GlobalVeriables.ModuleType = "NL";
+            GlobalVeriables.UserID = "SYSTEM";
+            GlobalVeriables.DefaultDateinLoginScreen = "S";
+            List<string> shown = new List<string>();
+            using (VATJournal form = new VATJournal())
+            using (Timer popup = new Timer { Interval = 100 })
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                Company.AnsweringDialogs(() => Company.Field<TextEdit>(form, "txtTemplate").Text = "TNV1");
+                // the user names the template in the dialog the handler opens and presses OK
+                popup.Tick += (sender, e) =>
+                {
+                    foreach (Form open in Application.OpenForms)
+                    {
+                        JournalReversalPopupForm dialog = open as JournalReversalPopupForm;
+                        if (dialog != null && dialog.Visible && Company.Field<TextEdit>(dialog, "txtName").Text == "")
+                        {
+                            Company.Field<TextEdit>(dialog, "txtName").Text = "TNV2";
+                            Company.Call(dialog, "btnOk_Click", dialog, EventArgs.Empty);
+                            return;
+                        }
+                    }
+                };
+                popup.Start();
+                shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "btnSaveAsTemp_Click", form, EventArgs.Empty)));
+            }
+
+            Assert.Contains(shown, text => text.Contains("Template TNV2 saved successfully."));
+            DataTable lines = Company.Query(Company.Conn, "select strNlAccCode, curDr, curCr from tblTemplDetail where strTemplCode = 'TNV2' order by strNlAccCode");
+            Assert.Equal(3, lines.Rows.Count);
+            Assert.Equal(120m, Convert.ToDecimal(lines.Rows[0]["curCr"]));
+            Assert.Equal(20m, Convert.ToDecimal(lines.Rows[1]["curDr"]));
+            Assert.Equal(100m, Convert.ToDecimal(lines.Rows[2]["curDr"]));
+        }
+
+        [Fact]
         public void VatJournal_FinishLeavesTheDashboardEnabled()
         {
             GlobalVeriables.ModuleType = "NL";

@@ -385,6 +385,27 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void VatJournal_FromAPeriodicTemplateRefusesAPeriodOutsideItsRangeInTheSameYear()
+        {
+            Company.Execute("insert into tblTemplHeader (strTemplCode, strTemplName, intStartPeriod, intStartYear, intEndPeriod, intEndYear, fIsPeriodic, fIsReversing, fIsStoredJrnl) values ('TNVP', 'TNV quarter', 1, 2026, 3, 2026, 1, 0, 0)");
+            Company.Execute("insert into tblTemplDetail (strTemplCode, lngSerialNo, strNLAccCode, curDr, curCr, strNarration) values ('TNVP', 1, '0030', 12, 0, 'TNV quarter'), ('TNVP', 2, '4900', 0, 12, 'TNV quarter')");
+            GlobalVeriables.ModuleType = "NL";
+            GlobalVeriables.UserID = "SYSTEM";
+            GlobalVeriables.DefaultDateinLoginScreen = "S";
+            List<string> shown = new List<string>();
+            using (VATJournal form = new VATJournal())
+            {
+                shown.AddRange(Company.AnsweringDialogs(() => form.Show()));
+                shown.AddRange(Company.AnsweringDialogs(() => Company.Field<TextEdit>(form, "txtTemplate").Text = "TNVP"));
+                Company.Field<TextEdit>(form, "txtPeriod").Text = "12/2026";
+                shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty)));
+            }
+
+            Assert.Contains(shown, text => text.Contains("outside the specified range"));
+            Assert.Equal(0m, SalesPurchaseTests.Value("select count(*) from tblJournalDescHead where strNlJrnlDesc = 'TNV quarter'"));
+        }
+
+        [Fact]
         public void VatJournal_FinishLeavesTheDashboardEnabled()
         {
             GlobalVeriables.ModuleType = "NL";

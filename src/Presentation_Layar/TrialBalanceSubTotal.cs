@@ -423,7 +423,7 @@ namespace ZalmeNia.Presentation_Layar
             {
                 buttonFirst.Enabled = buttonLast.Enabled = buttonNext.Enabled = buttonPrev.Enabled = brBtnFind.Enabled = false;
             }
-            if (objCurMng != null)
+            if (objCurMng != null && !flg)
             {
                 // At the first row First and Prev are turned off; at the last row Next and Last
                 // are.
@@ -600,7 +600,7 @@ namespace ZalmeNia.Presentation_Layar
             }
             catch (Exception)
             {
-                XtraMessageBox.Show("An error occurred while saving Sub-Total.", GlobalVeriables.CompanyName);
+                throw;
             }
         }
 

@@ -380,6 +380,31 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void LedgerCard_ShowsAnInvoiceWhoseDisputedFlagIsEmpty()
+        {
+            AddAccount("SL", "TLC05", "Empty dispute flag customer");
+            PostDetailedInvoice("SL", "TLC05", "TLC05A", "4000", 50m, "S");
+            Company.Execute("update tblTranHeader set fIsDisputed = NULL where strCustCode = 'TLC05'");
+            GlobalVeriables.CompanyId = 1;
+            GlobalVeriables.ModuleType = "SL";
+            GlobalVeriables.ReportType = "SL";
+            GlobalVeriables.subReportName = "LedgerCard";
+            DataTable card = null;
+            List<string> shown;
+            using (LedgerCardFilterForm filter = new LedgerCardFilterForm())
+            {
+                shown = Company.AnsweringDialogs(() => filter.Show());
+                Company.Field<TextEdit>(filter, "txtFromCust").Text = "TLC05";
+                Company.Field<TextEdit>(filter, "txtToCust").Text = "TLC05";
+                shown.AddRange(ClosingDialogs(form => form is rptgrdLedgerCard, () => Company.Call(filter, "btnOk_Click", filter, EventArgs.Empty),
+                    ledgerCard => card = ((DataView)Company.Field<DevExpress.XtraGrid.GridControl>(ledgerCard, "grdLedgerCard").DataSource).ToTable()));
+            }
+
+            Assert.Empty(shown);
+            Assert.Contains(card.AsEnumerable(), row => row.ItemArray.Any(value => value.ToString().Trim() == "TLC05A"));
+        }
+
+        [Fact]
         public void LedgerCardOpeningBalance_WithNoStartToThePeriodFilter_IsZero()
         {
             AddAccount("SL", "TLC02", "Opening balance customer");

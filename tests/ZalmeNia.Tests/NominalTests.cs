@@ -1435,6 +1435,26 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void TrialBalance_PrintsAnAccountWhoseMirrorFlagIsEmpty()
+        {
+            Company.Execute("if not exists (select 1 from tblAccountMaster where strNlAccCode = 'N5M1') insert into tblAccountMaster (strNlAccCode, strNlAccName, strGroupCode, strCurCode, fIsMirrorAcc, strMAccCode) values ('N5M1', 'N5M1 account', 'CA', 'GBP', NULL, '')");
+            PostJournal("N5M mirror", new object[] { "N5M1", 30m, 0m }, new object[] { "4900", 0m, 30m });
+            GlobalVeriables.ModuleType = "NL";
+            string html = Path.Combine(Path.GetTempPath(), "zalmenia-tb-" + Guid.NewGuid().ToString("N") + ".html");
+            List<string> shown;
+            using (rptgrdTrailBalanceOptionForm options = new rptgrdTrailBalanceOptionForm())
+            {
+                Company.AnsweringDialogs(() => options.Show());
+                object report = Company.Field<object>(options, "report");
+                shown = SalesPurchaseTests.ClosingDialogs(form => form.GetType().Name == "PreviewForm", () => Company.Call(options, "btnOk_Click", options, EventArgs.Empty),
+                    preview => Company.Call(report, "Export", Activator.CreateInstance(report.GetType().Assembly.GetType("FastReport.Export.Html.HTMLExport")), html));
+            }
+
+            Assert.Empty(shown);
+            Assert.Contains("N5M1 - N5M1 account", File.ReadAllText(html));
+        }
+
+        [Fact]
         public void NominalAccountsReportByDate_PrintsTheRetainedProfitAccount()
         {
             PostJournal("N3O retained", new object[] { "0030", 25m, 0m }, new object[] { "3200", 0m, 25m });

@@ -1455,6 +1455,34 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void TrialBalanceByDate_LeavesOutADeletedJournal()
+        {
+            AddAccount("N5D1", "CA");
+            AddAccount("N5D2", "CA");
+            PostJournal("N5D kept", new object[] { "N5D1", 30m, 0m }, new object[] { "4900", 0m, 30m });
+            PostJournal("N5D deleted", new object[] { "N5D2", 30m, 0m }, new object[] { "4900", 0m, 30m });
+            Company.Execute("update tblNlTran set fIsDeleted = 1 where curNlJrnlNo in (select curNlJrnlNo from tblNlTran where strNlAccCode = 'N5D2')");
+            GlobalVeriables.CompanyId = 1;
+            GlobalVeriables.ModuleType = "NL";
+            DataTable rows = null;
+            List<string> shown;
+            using (rptgrdTrailBalanceOptionForm options = new rptgrdTrailBalanceOptionForm())
+            {
+                Company.AnsweringDialogs(() => options.Show());
+                // the date range belongs to the customisable report
+                Company.Field<CheckEdit>(options, "chkCustomisableReport").Checked = true;
+                Company.Field<CheckEdit>(options, "chkDate").Checked = true;
+                Company.Field<DateEdit>(options, "datTransDateForm").DateTime = DateTime.Today;
+                shown = SalesPurchaseTests.ClosingDialogs(form => form is rptgrdTrailBalanceReport, () => Company.Call(options, "btnOk_Click", options, EventArgs.Empty),
+                    report => rows = ((rptgrdTrailBalanceReport)report).dtReport.Copy());
+            }
+
+            Assert.Empty(shown);
+            Assert.Equal(30m, Convert.ToDecimal(rows.Select("Code = 'N5D1'").Single()["CurrentDr"]));
+            Assert.Empty(rows.Select("Code = 'N5D2'"));
+        }
+
+        [Fact]
         public void NominalAccountsReportByDate_PrintsTheRetainedProfitAccount()
         {
             PostJournal("N3O retained", new object[] { "0030", 25m, 0m }, new object[] { "3200", 0m, 25m });

@@ -448,14 +448,18 @@ namespace ZalmeNia.Presentation_Layar
                 #region Customized & Fixed
                 try
                 {
-                    Utils objUtils1 = new Utils();
                     // SELECT INTO below fails if TemptblPeriodSummary already exists, so any table
                     // left by an earlier run is dropped first. The drop fails when there is no
-                    // such table, so errors in this block are ignored, including errors from the
-                    // updates.
+                    // such table, so its error is ignored, and the updates run in their own block.
                     Str = "drop table TemptblPeriodSummary ";
                     SqlHelper.ExecuteNonQuery(DataAccess.Connection.conn, CommandType.Text, Str);
-
+                }
+                catch (Exception)
+                {
+                }
+                try
+                {
+                    Utils objUtils1 = new Utils();
                     // These updates replace null analysis codes with empty strings in tblNlTran
                     // before the summary is built, so the grouped summary rows carry empty strings
                     // rather than NULL.

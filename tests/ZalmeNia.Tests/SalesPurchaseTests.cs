@@ -598,6 +598,37 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void PaymentStatistics_CountsAnInvoicePaid61DaysLaterAsPaidAfter60Days()
+        {
+            AddAccount("PL", "TPS61", "Late statistics supplier", payByBacs: true);
+            // paid on a day of its own, 61 days after the invoice
+            DateTime day = DateTime.Today.AddDays(-2);
+            ReportTests.PostBatchInvoice("PL", "TPS61", "TPS61R", day.AddDays(-61), 10m);
+            Company.Execute("update tblPLTranHeader set fIsSelected = 1, curSelectedForPayment = curUnAdjustAmount, curAmendedDisc = 0 where strCustCode = 'TPS61'");
+            GlobalVeriables.gstrHostCurCode = Company.Query(Company.Conn, "select strCurCode from tblPLCustomerMaster where strCustCode = 'TPS61'").Rows[0][0].ToString().Trim();
+            using (PaymentFilterForm filter = new PaymentFilterForm { ReportFilterType = "BACSTranfer" })
+            {
+                Company.AnsweringDialogs(() => filter.Show());
+                Company.Field<TextEdit>(filter, "txtFromSupp").Text = "TPS61";
+                Company.Field<TextEdit>(filter, "txtToSupp").Text = "TPS61";
+                Company.Field<DateEdit>(filter, "dtPaymentDate").DateTime = day;
+                ClosingDialogs(form => form is RemittanceAdviceOptionForm, () => Company.Call(filter, "btnOk_Click", filter, EventArgs.Empty));
+            }
+            GlobalVeriables.ModuleType = "PL";
+            string after60 = null;
+            using (rptgrdPaymentStatisticsOptionForm options = new rptgrdPaymentStatisticsOptionForm())
+            {
+                Company.AnsweringDialogs(() => options.Show());
+                Company.Field<DateEdit>(options, "datFromPeriod").DateTime = day;
+                Company.Field<DateEdit>(options, "datToPeriod").DateTime = day;
+                ClosingDialogs(form => form is rptgrdPaymentStatistics, () => Company.Call(options, "btnOk_Click", options, EventArgs.Empty),
+                    report => after60 = ((rptgrdPaymentStatistics)report).lbl61Days.Text);
+            }
+
+            Assert.Equal("100 %", after60.Trim());
+        }
+
+        [Fact]
         public void PaymentStatistics_ReportExitAndOptionsCancelLeaveTheDashboardEnabled()
         {
             AddAccount("PL", "TPE01", "Statistics exit supplier");

@@ -40,6 +40,27 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void StockSummary_CountsOnlyTheWarehousesOfTheChosenStage()
+        {
+            StockTests.Product("SRS1", 1m);
+            Company.Execute("insert into tblWhMst (strWhCode, strWhDesc, strWhType, strWhStage) values ('SRWH3', 'Raw store', 'I', 'R')");
+            Company.Execute("insert into tblDorrevikSummary (strDorrevikCode, strWhCode, curPhysicalQty) values ('SRS1', 'WHOUSE', 6), ('SRS1', 'SRWH3', 4)");
+
+            using (rptFilterStock form = new rptFilterStock { Text = "Stock Summary" })
+            {
+                form.Show();
+                Company.Field<TextEdit>(form, "txtProductFrom").Text = "SRS1";
+                Company.Field<TextEdit>(form, "txtProductTo").Text = "SRS1";
+                Company.Field<ComboBoxEdit>(form, "cmbStage").SelectedIndex = 1;
+                // The steps of the form's StockRecordReport before it fills the FastReport template.
+                Company.Call(form, "getQuery");
+                DataSet[] found = Company.Field<ZalmeNia.BussinessLogic.StockProperties>(form, "StockProp").getStockReord(rptFilterStock.ReportHeader, Company.Field<string>(form, "strQuery"));
+
+                Assert.Equal(4m, Convert.ToDecimal(found[0].Tables[0].Select("strDorrevikCode = 'SRS1'")[0]["curPhysicalQty"]));
+            }
+        }
+
+        [Fact]
         public void AdditionalIssues_PostsTheLineAddedBelowTheWorkOrdersIssue()
         {
             StockTests.Product("SRAPART", 2m);

@@ -1511,6 +1511,26 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void FinancialSummary_WithABlankFirstColumnOpensTheReport()
+        {
+            GlobalVeriables.ModuleType = "NL";
+            bool opened = false;
+            List<string> shown;
+            using (rptFinancialSummaryOption options = new rptFinancialSummaryOption())
+            {
+                Company.AnsweringDialogs(() => options.Show());
+                ListBoxControl selected = Company.Field<ListBoxControl>(options, "listBoxSelected");
+                selected.Items.Clear();
+                selected.Items.Add("Blank Column");
+                selected.Items.Add("This Period Actual");
+                shown = SalesPurchaseTests.ClosingDialogs(form => form is rptgrdFinancialSummary, () => Company.Call(options, "btnOk_Click", options, EventArgs.Empty), form => opened = true);
+            }
+
+            Assert.Empty(shown);
+            Assert.True(opened);
+        }
+
+        [Fact]
         public void BankReconciliationReport_PrintsTheScreensFiguresAndWhichLinesAreTicked()
         {
             Transfer("1200", "1210", "21.00", "N3R1");

@@ -1511,6 +1511,42 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void NominalAccountsReportByJournal_PrintsJournal99Before100()
+        {
+            // the next journal numbers are 9..9 and 10..0, a digit more
+            decimal last = Math.Max(SalesPurchaseTests.Value("select isnull(max(curNlJrnlNo), 0) from tblNlTran"), SalesPurchaseTests.Value("select isnull(max(curNlJrnlNo), 0) from tblJournalDescHead"));
+            decimal nine = 9;
+            while (nine <= last)
+                nine = nine * 10 + 9;
+            Company.Execute("update tblNLOptions set curLastJrnlNo = @n", new SqlParameter("@n", nine - 1));
+            AddAccount("N3J1", "CA");
+            PostJournal("N3J first", new object[] { "N3J1", 7m, 0m }, new object[] { "0030", 0m, 7m });
+            PostJournal("N3J second", new object[] { "N3J1", 8m, 0m }, new object[] { "0030", 0m, 8m });
+            GlobalVeriables.CompanyId = 1;
+            GlobalVeriables.ModuleType = "NL";
+            GlobalVeriables.subReportName = "AccountsDetails";
+            GlobalVeriables.ReportType = "NL";
+            string html = Path.Combine(Path.GetTempPath(), "zalmenia-nlj-" + Guid.NewGuid().ToString("N") + ".html");
+            using (rptNLAccountsFilterForm options = new rptNLAccountsFilterForm())
+            {
+                Company.AnsweringDialogs(() => options.Show());
+                Company.Field<ComboBoxEdit>(options, "cboSelectBy").SelectedIndex = 0;
+                Company.Field<ComboBoxEdit>(options, "cboSortBy").SelectedIndex = 0;
+                Company.Field<DateEdit>(options, "datFromDate").DateTime = DateTime.Today.AddDays(-1);
+                Company.Field<DateEdit>(options, "datToDate").DateTime = DateTime.Today.AddDays(1);
+                Company.Field<TextEdit>(options, "txtFromAccount").Text = "N3J1";
+                Company.Field<TextEdit>(options, "txtToAccount").Text = "N3J1";
+                object report = Company.Field<object>(options, "report");
+                Assert.Empty(SalesPurchaseTests.ClosingDialogs(form => form.GetType().Name == "PreviewForm", () => Company.Call(options, "btnOk_Click", options, EventArgs.Empty),
+                    preview => Company.Call(report, "Export", Activator.CreateInstance(report.GetType().Assembly.GetType("FastReport.Export.Html.HTMLExport")), html)));
+            }
+
+            string printed = File.ReadAllText(html);
+            int first = printed.IndexOf("\">" + nine.ToString("0") + "</td>"), second = printed.IndexOf("\">" + (nine + 1).ToString("0") + "</td>");
+            Assert.True(first >= 0 && second > first, printed);
+        }
+
+        [Fact]
         public void FinancialSummary_WithABlankFirstColumnOpensTheReport()
         {
             GlobalVeriables.ModuleType = "NL";

@@ -75,7 +75,7 @@ namespace ZalmeNia.Presentation_Layar
                             else if (length - 1 == quantity.IndexOf('/'))
                                 txtQty.Text = quantity + "0";
 
-                            if (quantity.IndexOf('0') == 0)
+                            if (unitSeperator == "/" && quantity.IndexOf('0') == 0)
                             {
                                 if ((quantity.IndexOf('/') - quantity.IndexOf('0')) != 1)
                                     txtQty.Text = quantity.TrimStart('0').Length > 0 ? quantity.TrimStart('0') : "0/0";
@@ -209,6 +209,7 @@ namespace ZalmeNia.Presentation_Layar
                 GlobalVeriables.dorrevikAttachmentCode = string.Empty;
                 GlobalVeriables.dorrevikAttachmentDesc = "";
                 SearchProduct.IsDiscountMatrix = false;
+                SearchProduct.IsProdDiscMatrix = false;
             }
             catch (Exception ex)
             {DevExpress.XtraEditors.XtraMessageBox.Show("An error occurred while searching analysis code.", GlobalVeriables.CompanyName);}

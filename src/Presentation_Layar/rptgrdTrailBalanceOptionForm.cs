@@ -442,20 +442,24 @@ namespace ZalmeNia.Presentation_Layar
 
                 // Accounts are read in code order, so grid rows follow account code order except
                 // where the sub total layout regroups them.
-                Str = "Select strNLAccCode,strNLAccName,strGroupcode,strCurCode,curStatBalance from tblAccountMaster where fIsMirrorAcc is not NULL OR fIsMirrorAcc <> 1 ORDER by strNLAccCode ";
+                Str = "Select strNLAccCode,strNLAccName,strGroupcode,strCurCode,curStatBalance from tblAccountMaster where fIsMirrorAcc is NULL OR fIsMirrorAcc <> 1 ORDER by strNLAccCode ";
                 dsExisting = SqlHelper.ExecuteDataset(DataAccess.Connection.conn, CommandType.Text, Str);
 
                 #region Customized & Fixed
                 try
                 {
-                    Utils objUtils1 = new Utils();
                     // SELECT INTO below fails if TemptblPeriodSummary already exists, so any table
                     // left by an earlier run is dropped first. The drop fails when there is no
-                    // such table, so errors in this block are ignored, including errors from the
-                    // updates.
+                    // such table, so its error is ignored, and the updates run in their own block.
                     Str = "drop table TemptblPeriodSummary ";
                     SqlHelper.ExecuteNonQuery(DataAccess.Connection.conn, CommandType.Text, Str);
-
+                }
+                catch (Exception)
+                {
+                }
+                try
+                {
+                    Utils objUtils1 = new Utils();
                     // These updates replace null analysis codes with empty strings in tblNlTran
                     // before the summary is built, so the grouped summary rows carry empty strings
                     // rather than NULL.
@@ -767,7 +771,7 @@ namespace ZalmeNia.Presentation_Layar
                                 Str = "Select tblAccountMaster.strNlAccCode,tblAccountMaster.strNlAccName, sum(tblDateSummary.curDr) as openbaldr, sum(tblDateSummary.curCr) as openbalcr,  0 as ThisDebit, 0 as ThisCredit  FROM tblDateSummary,tblAccountMaster  where  tblDateSummary.strNlAccCode = tblAccountMaster.strNlAccCode   and tblAccountMaster.strNlAccCode = '" + dw["strNLAccCode"].ToString().Replace("'", "''") + "'  AND (  tblDateSummary.datMonthEndDate >= '" + CurrEndDneMonth + "' and tblDateSummary.datMonthEndDate <= '" + CurrStartMonth + "' )   group by tblAccountMaster.strNlAccCode,tblAccountMaster.strNlAccName  ";
                                 Masterds = SqlHelper.ExecuteDataset(DataAccess.Connection.conn, CommandType.Text, Str);
 
-                                Str = "Select tblAccountMaster.strNlAccCode,tblAccountMaster.strNlAccName,0 as openbaldr,0 as openbalcr, sum(tblNlTran.curDr) as ThisDebit,sum(tblNlTran.curCr) As ThisCredit  FROM tblNlTran,tblJournalDescHead,tblAccountMaster  where  tblNlTran.curNlJrnlNo = tblJournalDescHead.curNlJrnlNo and tblNlTran.strNlAccCode = tblAccountMaster.strNlAccCode  and tblAccountMaster.strNlAccCode = '" + dw["strNLAccCode"].ToString().Replace("'", "''") + "'  and datTranDate >= '" + CTranStartDate + "' and datTranDate <= '" + CTranEndDate + "'  Group by tblAccountMaster.strNlAccCode,tblAccountMaster.strNlAccName";
+                                Str = "Select tblAccountMaster.strNlAccCode,tblAccountMaster.strNlAccName,0 as openbaldr,0 as openbalcr, sum(tblNlTran.curDr) as ThisDebit,sum(tblNlTran.curCr) As ThisCredit  FROM tblNlTran,tblJournalDescHead,tblAccountMaster  where  tblNlTran.curNlJrnlNo = tblJournalDescHead.curNlJrnlNo and tblNlTran.strNlAccCode = tblAccountMaster.strNlAccCode  and tblAccountMaster.strNlAccCode = '" + dw["strNLAccCode"].ToString().Replace("'", "''") + "'  and fIsDeleted = 0 and datTranDate >= '" + CTranStartDate + "' and datTranDate <= '" + CTranEndDate + "'  Group by tblAccountMaster.strNlAccCode,tblAccountMaster.strNlAccName";
                                 CurrentDs = SqlHelper.ExecuteDataset(DataAccess.Connection.conn, CommandType.Text, Str);
 
                                 if (Masterds != null && Masterds.Tables[0].Rows.Count > 0)
@@ -930,7 +934,7 @@ namespace ZalmeNia.Presentation_Layar
                             else
                             {
                                 Str = "SELECT  sum(curCr - curDr) as Vals  FROM tblDateSummary,tblAccountMaster,tblGroupMaster  where  tblDateSummary.strNlAccCode = tblAccountMaster.strNlAccCode and tblGroupMaster.strGroupCode = tblAccountMaster.strGroupCode   and tblGroupMaster.strGroupType in ('I','E') " +
-                                    " and tblDateSummary.datMonthEndDate <= '" + CTranEndDate + "'";
+                                    " and tblDateSummary.datMonthEndDate <= '" + YearEndDate + "'";
                             }
                             DataSet totalds = SqlHelper.ExecuteDataset(DataAccess.Connection.conn, CommandType.Text, Str);
 

@@ -124,10 +124,10 @@ namespace ZalmeNia.Presentation_Layar
 
                                     if (_lenAfterSep < _maxLen && qty.Contains(separator))
                                     {
-                                        // Pads with zeros up to _maxLen digits after the
-                                        // separator. "5.1" has qtyLen 3 and _lenAfterSep 1, so
-                                        // with _maxLen 2 it pads to length 4 and writes "5.10".
-                                        qty = qty.PadRight(qtyLen - _lenAfterSep + _maxLen, '0');
+                                        // Pads with zeros just after the separator up to _maxLen
+                                        // digits. "5.1" has _lenAfterSep 1, so with _maxLen 2 it
+                                        // writes "5.01", 5 units and 1 part.
+                                        qty = qty.Insert(qty.IndexOf(separator) + 1, new string('0', _maxLen - _lenAfterSep));
                                         grdvwDorrevikAdjustments.SetRowCellValue(grdvwDorrevikAdjustments.FocusedRowHandle, "Quantity", qty);
                                     }
 
@@ -593,11 +593,10 @@ namespace ZalmeNia.Presentation_Layar
 
                     else
                     {
-                        // A new entry's LineNo is FocusedRowHandle + 1, while the lookups here use
-                        // TranMoveNo. The Select below therefore finds it only when TranMoveNo
-                        // equals the handle plus one, and drBatch[0] needs at least one match.
+                        // A new entry's LineNo is the row's TranMoveNo, the same key the lookups
+                        // here use, so the Select below finds it for drBatch[0].
                         DataRow BatchRow = dsBatchTrackRef.NewRow();
-                        BatchRow["LineNo"] = grdvwDorrevikAdjustments.FocusedRowHandle + 1;
+                        BatchRow["LineNo"] = Convert.ToInt32(grdvwDorrevikAdjustments.GetRowCellValue(gridRowNo, grdvwDorrevikAdjustments.Columns["TranMoveNo"]));
                         BatchRow["ProdCode"] = grdvwDorrevikAdjustments.GetRowCellValue(gridRowNo, grdvwDorrevikAdjustments.Columns["Product"]).ToString().Trim();
                         BatchRow["DocNo"] = txtDocNo.Text;
                         dsBatchTrackRef.Rows.Add(BatchRow);

@@ -299,6 +299,113 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void VatJournal_ForeignJournalWithTheRateClearedPostsItsAmountsAtRateOne()
+        {
+            Company.Execute("insert into tblCurrencyMaster (strCurCode, StrCurDesc, strCurSymbl, curLastUprate, curRateForAgeing, curCustomFCRate, strConvMethod) values ('TNF', 'VAT journal', 'F', 2, 2, 2, 'M')");
+            Company.Execute("insert into tblAccountMaster (strNlAccCode, strNlAccName, strGroupCode, strCurCode, fIsMirrorAcc, strMAccCode) values ('TNF8', 'TNF master', '', 'GBP', 0, ''), ('TNF8M', 'TNF mirror', '', 'TNF', 1, 'TNF8')");
+            object multiCurrency = Company.Query(Company.Conn, "select fIsReqMultiCur from tblNlOptions").Rows[0][0];
+            GlobalVeriables.ModuleType = "NL";
+            GlobalVeriables.UserID = "SYSTEM";
+            GlobalVeriables.DefaultDateinLoginScreen = "S";
+            List<string> shown = new List<string>();
+            try
+            {
+                Company.Execute("update tblNlOptions set fIsReqMultiCur = 1");
+                using (VATJournal form = new VATJournal())
+                {
+                    Company.AnsweringDialogs(() => form.Show());
+                    Company.Field<TextEdit>(form, "txtCurrency").Text = "TNF";
+                    Company.AnsweringDialogs(() => Company.Call(form, "txtCurrency_Leave", form, EventArgs.Empty));
+                    Company.Field<TextEdit>(form, "txtExchangeRate").Text = "";
+                    Company.Field<TextEdit>(form, "txtDescription").Text = "TNF blank rate";
+                    GridView grid = Company.Field<GridView>(form, "grdvwJournal");
+                    shown.AddRange(Company.AnsweringDialogs(() =>
+                    {
+                        grid.FocusedRowHandle = 0;
+                        grid.SetRowCellValue(0, "A/C", "TNF8");
+                        grid.SetRowCellValue(0, "VATCode", "Z");
+                        grid.SetRowCellValue(0, "Debit", 50m);
+                        grid.FocusedRowHandle = 1;
+                        grid.SetRowCellValue(1, "A/C", "4900");
+                        grid.SetRowCellValue(1, "VATCode", "Z");
+                        grid.SetRowCellValue(1, "Credit", 50m);
+                    }));
+                    shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty)));
+                }
+            }
+            finally
+            {
+                Company.Execute("update tblNlOptions set fIsReqMultiCur = @m", new SqlParameter("@m", multiCurrency));
+            }
+
+            Assert.Equal(new List<string>(), shown);
+            DataTable line = Company.Query(Company.Conn, "select t.curDr, t.curFCDr from tblNlTran t join tblJournalDescHead h on h.curNlJrnlNo = t.curNlJrnlNo where h.strNlJrnlDesc = 'TNF blank rate' and t.strNlAccCode = 'TNF8'");
+            Assert.Equal(50m, Convert.ToDecimal(line.Rows[0]["curFCDr"]));
+            Assert.Equal(50m, Convert.ToDecimal(line.Rows[0]["curDr"]));
+        }
+
+        [Fact]
+        public void VatJournalSaveAsTemplate_KeepsTheAmountOfALineOnTheVatAccount()
+        {
+            Company.Execute("insert into tblTemplHeader (strTemplCode, strTemplName, intStartPeriod, intStartYear, intEndPeriod, intEndYear, fIsPeriodic, fIsReversing, fIsStoredJrnl) values ('TNV1', 'TNV vat', 1, 2026, 12, 2026, 0, 0, 0)");
+            Company.Execute("insert into tblTemplDetail (strTemplCode, lngSerialNo, strNLAccCode, curDr, curCr, strNarration) values ('TNV1', 1, '8000', 100, 0, 'TNV vat'), ('TNV1', 2, '2201', 20, 0, 'TNV vat'), ('TNV1', 3, '1210', 0, 120, 'TNV vat')");
+            GlobalVeriables.ModuleType = "NL";
+            GlobalVeriables.UserID = "SYSTEM";
+            GlobalVeriables.DefaultDateinLoginScreen = "S";
+            List<string> shown = new List<string>();
+            using (VATJournal form = new VATJournal())
+            using (Timer popup = new Timer { Interval = 100 })
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                Company.AnsweringDialogs(() => Company.Field<TextEdit>(form, "txtTemplate").Text = "TNV1");
+                // the user names the template in the dialog the handler opens and presses OK
+                popup.Tick += (sender, e) =>
+                {
+                    foreach (Form open in Application.OpenForms)
+                    {
+                        JournalReversalPopupForm dialog = open as JournalReversalPopupForm;
+                        if (dialog != null && dialog.Visible && Company.Field<TextEdit>(dialog, "txtName").Text == "")
+                        {
+                            Company.Field<TextEdit>(dialog, "txtName").Text = "TNV2";
+                            Company.Call(dialog, "btnOk_Click", dialog, EventArgs.Empty);
+                            return;
+                        }
+                    }
+                };
+                popup.Start();
+                shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "btnSaveAsTemp_Click", form, EventArgs.Empty)));
+            }
+
+            Assert.Contains(shown, text => text.Contains("Template TNV2 saved successfully."));
+            DataTable lines = Company.Query(Company.Conn, "select strNlAccCode, curDr, curCr from tblTemplDetail where strTemplCode = 'TNV2' order by strNlAccCode");
+            Assert.Equal(3, lines.Rows.Count);
+            Assert.Equal(120m, Convert.ToDecimal(lines.Rows[0]["curCr"]));
+            Assert.Equal(20m, Convert.ToDecimal(lines.Rows[1]["curDr"]));
+            Assert.Equal(100m, Convert.ToDecimal(lines.Rows[2]["curDr"]));
+        }
+
+        [Fact]
+        public void VatJournal_FromAPeriodicTemplateRefusesAPeriodOutsideItsRangeInTheSameYear()
+        {
+            Company.Execute("insert into tblTemplHeader (strTemplCode, strTemplName, intStartPeriod, intStartYear, intEndPeriod, intEndYear, fIsPeriodic, fIsReversing, fIsStoredJrnl) values ('TNVP', 'TNV quarter', 1, 2026, 3, 2026, 1, 0, 0)");
+            Company.Execute("insert into tblTemplDetail (strTemplCode, lngSerialNo, strNLAccCode, curDr, curCr, strNarration) values ('TNVP', 1, '0030', 12, 0, 'TNV quarter'), ('TNVP', 2, '4900', 0, 12, 'TNV quarter')");
+            GlobalVeriables.ModuleType = "NL";
+            GlobalVeriables.UserID = "SYSTEM";
+            GlobalVeriables.DefaultDateinLoginScreen = "S";
+            List<string> shown = new List<string>();
+            using (VATJournal form = new VATJournal())
+            {
+                shown.AddRange(Company.AnsweringDialogs(() => form.Show()));
+                shown.AddRange(Company.AnsweringDialogs(() => Company.Field<TextEdit>(form, "txtTemplate").Text = "TNVP"));
+                Company.Field<TextEdit>(form, "txtPeriod").Text = "12/2026";
+                shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty)));
+            }
+
+            Assert.Contains(shown, text => text.Contains("outside the specified range"));
+            Assert.Equal(0m, SalesPurchaseTests.Value("select count(*) from tblJournalDescHead where strNlJrnlDesc = 'TNV quarter'"));
+        }
+
+        [Fact]
         public void VatJournal_FinishLeavesTheDashboardEnabled()
         {
             GlobalVeriables.ModuleType = "NL";
@@ -1111,6 +1218,80 @@ namespace ZalmeNia.Tests
             VatMerge.IsMergerVAT = false;
         }
 
+        [Fact]
+        public void Vat100Calculate_APeriodWithoutASlashShowsTheErrorMessage()
+        {
+            VatMerge.IsMergerVAT = false;
+            VatMerge.isVATM = false;
+            using (VatReconcile form = new VatReconcile())
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                Company.Field<TextEdit>(form, "txtFromPeriod").Text = "102026";
+
+                List<string> shown = Company.AnsweringDialogs(() => Company.Call(form, "btnCalculate_Click", form, EventArgs.Empty));
+
+                Assert.Contains(shown, text => text.Contains("An error occurred while calculation VAT return."));
+            }
+        }
+
+        [Fact]
+        public void Vat100EarlierUnreconciledSalesJournals_TotalIsTheNetCreditPlusItsVat()
+        {
+            PostVatJournal("TNU vat journal", new object[] { "1210", "Z", 36m, 0m }, new object[] { "4000", "S", 0m, 30m });
+            DataRow posted = Company.Query(Company.Conn, "select curNlJrnlNo, intTranPeriod, intTranYear from tblJournalDescHead where strNlJrnlDesc = 'TNU vat journal'").Rows[0];
+            int period = Convert.ToInt32(posted["intTranPeriod"]), year = Convert.ToInt32(posted["intTranYear"]);
+            VatMerge.IsMergerVAT = false;
+            VatMerge.isVATM = false;
+            using (VatReconcile form = new VatReconcile())
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                // the return starts with the period after the journal's
+                string from = period < 12 ? (period + 1) + "/" + year : "1/" + (year + 1);
+                Company.Field<TextEdit>(form, "txtFromPeriod").Text = from;
+                Company.Field<TextEdit>(form, "txtToPeriod").Text = from;
+
+                DataTable earlier = ((DataSet)Company.Call(form, "mCheckNLUnReconcileVATRec", "SL")).Tables[0];
+
+                DataRow line = earlier.Select("TranNo = " + Convert.ToInt64(posted["curNlJrnlNo"]))[0];
+                Assert.Equal(30m, Convert.ToDecimal(line["BasicAmount"]));
+                Assert.Equal(36m, Convert.ToDecimal(line["TotalAmount"]));
+            }
+        }
+
+        [Fact]
+        public void Vat100Reconcile_ARangeCrossingTheYearEndMarksTheJournalsOfItsPeriodsReconciled()
+        {
+            PostVatJournal("TNK vat journal", new object[] { "8000", "S", 20m, 0m }, new object[] { "1210", "Z", 0m, 24m });
+            DataRow posted = Company.Query(Company.Conn, "select intTranPeriod, intTranYear from tblJournalDescHead where strNlJrnlDesc = 'TNK vat journal'").Rows[0];
+            int period = Convert.ToInt32(posted["intTranPeriod"]), year = Convert.ToInt32(posted["intTranYear"]);
+            int fromYear = period > 1 ? year : year - 1;
+            DataRow last = Company.Query(Company.Conn, "select strLastVATRecStPrd, strLastVATRecEndPrd from tblNlOptions").Rows[0];
+            // the stamp the reconcile writes ("yyyy/MM/dd HH: mm") may be read back without its minutes
+            DateTime started = DateTime.Today;
+            VatMerge.IsMergerVAT = false;
+            VatMerge.isVATM = false;
+            try
+            {
+                using (VatReconcile form = new VatReconcile())
+                {
+                    Company.AnsweringDialogs(() => form.Show());
+                    // from the journal's period (or the last of the year before) to the first period of the next year
+                    Company.Field<TextEdit>(form, "txtFromPeriod").Text = (period > 1 ? period : 12) + "/" + fromYear;
+                    Company.Field<TextEdit>(form, "txtToPeriod").Text = "1/" + (fromYear + 1);
+                    Company.AnsweringDialogs(() => Company.Call(form, "btnReconcile_Click", form, EventArgs.Empty));
+                }
+
+                Assert.Equal(0m, SalesPurchaseTests.Value("select count(*) from tblNlTran t join tblJournalDescHead h on h.curNlJrnlNo = t.curNlJrnlNo where h.strNlJrnlDesc = 'TNK vat journal' and t.strVATCode <> '' and t.fIsVATReconciled = 0"));
+            }
+            finally
+            {
+                // the other tests' returns stay unreconciled and open on the periods after the seeded last return
+                foreach (string table in new[] { "tblNlTran", "tblInvoiceDetail", "tblPLInvoiceDetail" })
+                    Company.Execute("update " + table + " set fIsVATReconciled = 0, DateOfReconsile = null where DateOfReconsile >= @started", new SqlParameter("@started", started));
+                Company.Execute("update tblNlOptions set strLastVATRecStPrd = @st, strLastVATRecEndPrd = @end", new SqlParameter("@st", last["strLastVATRecStPrd"]), new SqlParameter("@end", last["strLastVATRecEndPrd"]));
+            }
+        }
+
         /// <summary>Adds a nominal account of this file's own in the group given.</summary>
         private static void AddAccount(string code, string group)
         {
@@ -1254,6 +1435,54 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void TrialBalance_PrintsAnAccountWhoseMirrorFlagIsEmpty()
+        {
+            Company.Execute("if not exists (select 1 from tblAccountMaster where strNlAccCode = 'N5M1') insert into tblAccountMaster (strNlAccCode, strNlAccName, strGroupCode, strCurCode, fIsMirrorAcc, strMAccCode) values ('N5M1', 'N5M1 account', 'CA', 'GBP', NULL, '')");
+            PostJournal("N5M mirror", new object[] { "N5M1", 30m, 0m }, new object[] { "4900", 0m, 30m });
+            GlobalVeriables.ModuleType = "NL";
+            string html = Path.Combine(Path.GetTempPath(), "zalmenia-tb-" + Guid.NewGuid().ToString("N") + ".html");
+            List<string> shown;
+            using (rptgrdTrailBalanceOptionForm options = new rptgrdTrailBalanceOptionForm())
+            {
+                Company.AnsweringDialogs(() => options.Show());
+                object report = Company.Field<object>(options, "report");
+                shown = SalesPurchaseTests.ClosingDialogs(form => form.GetType().Name == "PreviewForm", () => Company.Call(options, "btnOk_Click", options, EventArgs.Empty),
+                    preview => Company.Call(report, "Export", Activator.CreateInstance(report.GetType().Assembly.GetType("FastReport.Export.Html.HTMLExport")), html));
+            }
+
+            Assert.Empty(shown);
+            Assert.Contains("N5M1 - N5M1 account", File.ReadAllText(html));
+        }
+
+        [Fact]
+        public void TrialBalanceByDate_LeavesOutADeletedJournal()
+        {
+            AddAccount("N5D1", "CA");
+            AddAccount("N5D2", "CA");
+            PostJournal("N5D kept", new object[] { "N5D1", 30m, 0m }, new object[] { "4900", 0m, 30m });
+            PostJournal("N5D deleted", new object[] { "N5D2", 30m, 0m }, new object[] { "4900", 0m, 30m });
+            Company.Execute("update tblNlTran set fIsDeleted = 1 where curNlJrnlNo in (select curNlJrnlNo from tblNlTran where strNlAccCode = 'N5D2')");
+            GlobalVeriables.CompanyId = 1;
+            GlobalVeriables.ModuleType = "NL";
+            DataTable rows = null;
+            List<string> shown;
+            using (rptgrdTrailBalanceOptionForm options = new rptgrdTrailBalanceOptionForm())
+            {
+                Company.AnsweringDialogs(() => options.Show());
+                // the date range belongs to the customisable report
+                Company.Field<CheckEdit>(options, "chkCustomisableReport").Checked = true;
+                Company.Field<CheckEdit>(options, "chkDate").Checked = true;
+                Company.Field<DateEdit>(options, "datTransDateForm").DateTime = DateTime.Today;
+                shown = SalesPurchaseTests.ClosingDialogs(form => form is rptgrdTrailBalanceReport, () => Company.Call(options, "btnOk_Click", options, EventArgs.Empty),
+                    report => rows = ((rptgrdTrailBalanceReport)report).dtReport.Copy());
+            }
+
+            Assert.Empty(shown);
+            Assert.Equal(30m, Convert.ToDecimal(rows.Select("Code = 'N5D1'").Single()["CurrentDr"]));
+            Assert.Empty(rows.Select("Code = 'N5D2'"));
+        }
+
+        [Fact]
         public void NominalAccountsReportByDate_PrintsTheRetainedProfitAccount()
         {
             PostJournal("N3O retained", new object[] { "0030", 25m, 0m }, new object[] { "3200", 0m, 25m });
@@ -1279,6 +1508,62 @@ namespace ZalmeNia.Tests
 
             Assert.Empty(shown);
             Assert.Contains("3200", File.ReadAllText(html));
+        }
+
+        [Fact]
+        public void NominalAccountsReportByJournal_PrintsJournal99Before100()
+        {
+            // the next journal numbers are 9..9 and 10..0, a digit more
+            decimal last = Math.Max(SalesPurchaseTests.Value("select isnull(max(curNlJrnlNo), 0) from tblNlTran"), SalesPurchaseTests.Value("select isnull(max(curNlJrnlNo), 0) from tblJournalDescHead"));
+            decimal nine = 9;
+            while (nine <= last)
+                nine = nine * 10 + 9;
+            Company.Execute("update tblNLOptions set curLastJrnlNo = @n", new SqlParameter("@n", nine - 1));
+            AddAccount("N3J1", "CA");
+            PostJournal("N3J first", new object[] { "N3J1", 7m, 0m }, new object[] { "0030", 0m, 7m });
+            PostJournal("N3J second", new object[] { "N3J1", 8m, 0m }, new object[] { "0030", 0m, 8m });
+            GlobalVeriables.CompanyId = 1;
+            GlobalVeriables.ModuleType = "NL";
+            GlobalVeriables.subReportName = "AccountsDetails";
+            GlobalVeriables.ReportType = "NL";
+            string html = Path.Combine(Path.GetTempPath(), "zalmenia-nlj-" + Guid.NewGuid().ToString("N") + ".html");
+            using (rptNLAccountsFilterForm options = new rptNLAccountsFilterForm())
+            {
+                Company.AnsweringDialogs(() => options.Show());
+                Company.Field<ComboBoxEdit>(options, "cboSelectBy").SelectedIndex = 0;
+                Company.Field<ComboBoxEdit>(options, "cboSortBy").SelectedIndex = 0;
+                Company.Field<DateEdit>(options, "datFromDate").DateTime = DateTime.Today.AddDays(-1);
+                Company.Field<DateEdit>(options, "datToDate").DateTime = DateTime.Today.AddDays(1);
+                Company.Field<TextEdit>(options, "txtFromAccount").Text = "N3J1";
+                Company.Field<TextEdit>(options, "txtToAccount").Text = "N3J1";
+                object report = Company.Field<object>(options, "report");
+                Assert.Empty(SalesPurchaseTests.ClosingDialogs(form => form.GetType().Name == "PreviewForm", () => Company.Call(options, "btnOk_Click", options, EventArgs.Empty),
+                    preview => Company.Call(report, "Export", Activator.CreateInstance(report.GetType().Assembly.GetType("FastReport.Export.Html.HTMLExport")), html)));
+            }
+
+            string printed = File.ReadAllText(html);
+            int first = printed.IndexOf("\">" + nine.ToString("0") + "</td>"), second = printed.IndexOf("\">" + (nine + 1).ToString("0") + "</td>");
+            Assert.True(first >= 0 && second > first, printed);
+        }
+
+        [Fact]
+        public void FinancialSummary_WithABlankFirstColumnOpensTheReport()
+        {
+            GlobalVeriables.ModuleType = "NL";
+            bool opened = false;
+            List<string> shown;
+            using (rptFinancialSummaryOption options = new rptFinancialSummaryOption())
+            {
+                Company.AnsweringDialogs(() => options.Show());
+                ListBoxControl selected = Company.Field<ListBoxControl>(options, "listBoxSelected");
+                selected.Items.Clear();
+                selected.Items.Add("Blank Column");
+                selected.Items.Add("This Period Actual");
+                shown = SalesPurchaseTests.ClosingDialogs(form => form is rptgrdFinancialSummary, () => Company.Call(options, "btnOk_Click", options, EventArgs.Empty), form => opened = true);
+            }
+
+            Assert.Empty(shown);
+            Assert.True(opened);
         }
 
         [Fact]

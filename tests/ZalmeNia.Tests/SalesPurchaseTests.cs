@@ -380,6 +380,31 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void LedgerCard_ShowsAnInvoiceWhoseDisputedFlagIsEmpty()
+        {
+            AddAccount("SL", "TLC05", "Empty dispute flag customer");
+            PostDetailedInvoice("SL", "TLC05", "TLC05A", "4000", 50m, "S");
+            Company.Execute("update tblTranHeader set fIsDisputed = NULL where strCustCode = 'TLC05'");
+            GlobalVeriables.CompanyId = 1;
+            GlobalVeriables.ModuleType = "SL";
+            GlobalVeriables.ReportType = "SL";
+            GlobalVeriables.subReportName = "LedgerCard";
+            DataTable card = null;
+            List<string> shown;
+            using (LedgerCardFilterForm filter = new LedgerCardFilterForm())
+            {
+                shown = Company.AnsweringDialogs(() => filter.Show());
+                Company.Field<TextEdit>(filter, "txtFromCust").Text = "TLC05";
+                Company.Field<TextEdit>(filter, "txtToCust").Text = "TLC05";
+                shown.AddRange(ClosingDialogs(form => form is rptgrdLedgerCard, () => Company.Call(filter, "btnOk_Click", filter, EventArgs.Empty),
+                    ledgerCard => card = ((DataView)Company.Field<DevExpress.XtraGrid.GridControl>(ledgerCard, "grdLedgerCard").DataSource).ToTable()));
+            }
+
+            Assert.Empty(shown);
+            Assert.Contains(card.AsEnumerable(), row => row.ItemArray.Any(value => value.ToString().Trim() == "TLC05A"));
+        }
+
+        [Fact]
         public void LedgerCardOpeningBalance_WithNoStartToThePeriodFilter_IsZero()
         {
             AddAccount("SL", "TLC02", "Opening balance customer");
@@ -570,6 +595,37 @@ namespace ZalmeNia.Tests
             }
 
             Assert.Equal("100 %", within30.Trim());
+        }
+
+        [Fact]
+        public void PaymentStatistics_CountsAnInvoicePaid61DaysLaterAsPaidAfter60Days()
+        {
+            AddAccount("PL", "TPS61", "Late statistics supplier", payByBacs: true);
+            // paid on a day of its own, 61 days after the invoice
+            DateTime day = DateTime.Today.AddDays(-2);
+            ReportTests.PostBatchInvoice("PL", "TPS61", "TPS61R", day.AddDays(-61), 10m);
+            Company.Execute("update tblPLTranHeader set fIsSelected = 1, curSelectedForPayment = curUnAdjustAmount, curAmendedDisc = 0 where strCustCode = 'TPS61'");
+            GlobalVeriables.gstrHostCurCode = Company.Query(Company.Conn, "select strCurCode from tblPLCustomerMaster where strCustCode = 'TPS61'").Rows[0][0].ToString().Trim();
+            using (PaymentFilterForm filter = new PaymentFilterForm { ReportFilterType = "BACSTranfer" })
+            {
+                Company.AnsweringDialogs(() => filter.Show());
+                Company.Field<TextEdit>(filter, "txtFromSupp").Text = "TPS61";
+                Company.Field<TextEdit>(filter, "txtToSupp").Text = "TPS61";
+                Company.Field<DateEdit>(filter, "dtPaymentDate").DateTime = day;
+                ClosingDialogs(form => form is RemittanceAdviceOptionForm, () => Company.Call(filter, "btnOk_Click", filter, EventArgs.Empty));
+            }
+            GlobalVeriables.ModuleType = "PL";
+            string after60 = null;
+            using (rptgrdPaymentStatisticsOptionForm options = new rptgrdPaymentStatisticsOptionForm())
+            {
+                Company.AnsweringDialogs(() => options.Show());
+                Company.Field<DateEdit>(options, "datFromPeriod").DateTime = day;
+                Company.Field<DateEdit>(options, "datToPeriod").DateTime = day;
+                ClosingDialogs(form => form is rptgrdPaymentStatistics, () => Company.Call(options, "btnOk_Click", options, EventArgs.Empty),
+                    report => after60 = ((rptgrdPaymentStatistics)report).lbl61Days.Text);
+            }
+
+            Assert.Equal("100 %", after60.Trim());
         }
 
         [Fact]

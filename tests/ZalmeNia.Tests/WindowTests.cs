@@ -278,6 +278,17 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void Import_StopsOnALineWhoseVatCodeIsUnknownRatherThanTakingThePreviousLinesRate()
+        {
+            Company.Execute("insert into tblRulesMaster (RuleId, Description) values (7380, 'WRULE Vat')");
+            Company.Execute("insert into tblRulesDetails (RuleId, SrNo, ColumnName, Value) values (7380, 1, 'Debit Account', 'W1238'), (7380, 2, 'Credit Account', 'W4038')");
+
+            // K is no VAT code; the first line's S (20%) must not price the second line
+            Assert.False(Import("VT,05/12/2026,S,WRULE Vat,100,,\nVT,06/12/2026,K,WRULE Vat,50,,"));
+            Assert.Equal(new[] { 120m }, Company.Query(Company.Conn, "select curDr from tblNlTran where strNlAccCode = 'W1238'").Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["curDr"])));
+        }
+
+        [Fact]
         public void CountryCodes_AddedCodeIsSavedAndListed()
         {
             using (CountryCodes form = new CountryCodes())
@@ -310,6 +321,21 @@ namespace ZalmeNia.Tests
             DataTable vat = Company.Query(Company.Conn, "select strVATDesc, curVATRate1 from tblVatMaster where strVATCode = 'W'");
             Assert.Equal("Window rate", vat.Rows[0]["strVATDesc"].ToString());
             Assert.Equal(12.5m, Convert.ToDecimal(vat.Rows[0]["curVATRate1"]));
+        }
+
+        [Fact]
+        public void VATCodes_EditingAnECCodeReachedFromANormalCodeKeepsItsStoredECRate()
+        {
+            Company.Execute("insert into tblVatMaster (strVATCode, strVATDesc, curVATRate1, curVATRate2, strVATType, intRecSource, strUserID, strVerNo, fIsUsed, fIsExclude, ECVATRate) values ('Q', 'Window EC goods', 0, 0, 'EC', 0, 'SYSTEM', '2023 A', 0, 0, 15)");
+            using (VATCodes form = new VATCodes())
+            {
+                form.Show();
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtCode").Text = "S";
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtCode").Text = "Q";
+                Company.AnsweringDialogs(() => Company.Call(form, "btnEdit_Click", form, EventArgs.Empty));
+                Company.AnsweringDialogs(() => Company.Call(form, "btnEdit_Click", form, EventArgs.Empty));
+            }
+            Assert.Equal(15m, Convert.ToDecimal(Company.Query(Company.Conn, "select ECVATRate from tblVatMaster where strVATCode = 'Q'").Rows[0][0]));
         }
 
         /// <summary>Runs use on the currency codes form with multi-currency on, after Add (clicked)
@@ -407,6 +433,26 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void BankImport_AddsTheBankLineWithItsVatToTheAccountSummaryAsTheLedgerHoldsIt()
+        {
+            Company.Execute("insert into tblAccountMaster (strNlAccCode, strNlAccName, strGroupCode, strCurCode, fIsMirrorAcc, strMAccCode) values ('W1250', 'Window import bank', 'BANK', 'GBP', 0, ''), ('W5050', 'Window import costs', 'OVH', 'GBP', 0, '')");
+            string file = Path.Combine(Path.GetTempPath(), "zalmenia-import-" + Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllText(file, "Nl Journal Number,Transaction Date,Transaction Period,Transaction Year,Journal Description,SourceofTransaction,Type of Transaction,Account Code,Debit,Credit,Analysis Code,Narration,Is Forex,Folio No,Is Cleared,VAT,VAT Amount,Currency,Exchange Rate\n" +
+                "1,05/03/2032,3,2032,Window bank import,BBP,NT,W1250,0,100,,Window bank import,,,,S,,,\n1,05/03/2032,3,2032,Window bank import,BBP,NT,W5050,100,0,,Window bank import,,,,S,,,\n");
+            using (SystematicsImport import = new SystematicsImport())
+            {
+                import.Show();
+                Company.Field<System.Windows.Forms.ComboBox>(import, "cmbLedgerName").SelectedItem = "Bank";
+                Company.Field<System.Windows.Forms.ComboBox>(import, "cmbDataType").SelectedItem = "Transaction";
+                Company.Field<System.Windows.Forms.TextBox>(import, "txtBoxCSVPath").Text = file;
+                Assert.Contains("Entries are imported successfully.", Assert.Single(Company.AnsweringDialogs(() => Company.Call(import, "BtnImport_Click", import, EventArgs.Empty))));
+            }
+            // the bank line is paid gross: 100 and its 20 of VAT at S
+            Assert.Equal(120m, SalesPurchaseTests.Value("select sum(curCr) from tblNlTran where strNlAccCode = 'W1250'"));
+            Assert.Equal(120m, SalesPurchaseTests.Value("select sum(curYTDCr) from tblAccountSummary where strNlAccCode = 'W1250' and intYearNo = 2032"));
+        }
+
+        [Fact]
         public void Sage100NominalAccounts_ThreeAccountsOfOneCodeAreEachSavedUnderTheirOwnCode()
         {
             // the program's E:\Sage\NLAccounts_C1.txt, as Mono reads it
@@ -424,6 +470,28 @@ namespace ZalmeNia.Tests
             finally { File.Delete(file); }
             DataTable accounts = Company.Query(Company.Conn, "select strNLAccCode, strNLAccName from tblAccountMaster where strNLAccCode like 'X6N%' order by strNLAccCode");
             Assert.Equal(new[] { "X6N Xsix Alpha", "X6NA Xsix Beta", "X6NB Xsix Gamma" }, accounts.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
+        }
+
+        [Fact]
+        public void SpecialPricesImport_AnEmptyExpiryCellGivesAPriceWithoutExpiry()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "zalmenia-import-" + Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllText(file, "strCustCode,strDorrevikCode,curSplCustPrice,curMinQty,intLeadTime,strReference,intRecSource,strUserID,fIsSupplier,strDorrevikDesc,datExpiryDate\nWSPC1,WSPP1,9.5,1,0,Window,0,SYSTEM,0,Window special price,\n");
+            // the program's D:\Ledger Data\NewSpecialPrices.xlsx, as Mono writes it
+            string folder = Directory.CreateDirectory(Path.Combine("D:", "Ledger Data")).FullName;
+            try
+            {
+                using (SystematicsImport import = new SystematicsImport())
+                {
+                    import.Show();
+                    Company.Field<System.Windows.Forms.ComboBox>(import, "cmbLedgerName").SelectedItem = "Stock Control";
+                    Company.Field<System.Windows.Forms.ComboBox>(import, "cmbDataType").SelectedItem = "Special Prices";
+                    Company.Field<System.Windows.Forms.TextBox>(import, "txtBoxCSVPath").Text = file;
+                    Assert.Contains("Entries are imported successfully.", Assert.Single(Company.AnsweringDialogs(() => Company.Call(import, "BtnImport_Click", import, EventArgs.Empty))));
+                }
+            }
+            finally { File.Delete(Path.Combine(folder, "NewSpecialPrices.xlsx")); }
+            Assert.Equal(DBNull.Value, Assert.Single(Company.Query(Company.Conn, "select datExpiryDate from tblSplCustPriceMaster where strCustCode = 'WSPC1'").Rows.Cast<DataRow>())[0]);
         }
 
         [Fact]

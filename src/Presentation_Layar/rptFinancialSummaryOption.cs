@@ -1134,7 +1134,7 @@ namespace ZalmeNia.Presentation_Layar
 
                 // The periods between the two boxes are counted, each year of difference adding
                 // intNoOfPeriods. For example, 03/Y to 06/Y gives 3.
-                var yearDiff = inttoPeriod - intfromPeriod + (Convert.ToInt32(txtPeriodTo.Text.Substring(txtPeriodTo.Text.IndexOf('/') + 1)) - Convert.ToInt32(txtPeriodFrom.Text.Substring(txtPeriodFrom.Text.IndexOf('/') + 1))) * Convert.ToInt32(dsNLOptions.Tables[0].Rows[0]["intNoOfPeriods"]);
+                var yearDiff = inttoPeriod - intfromPeriod + (Convert.ToInt32(txtPeriodTo.Text.Substring(txtPeriodTo.Text.IndexOf('/') + 1)) - intYearNo) * Convert.ToInt32(dsNLOptions.Tables[0].Rows[0]["intNoOfPeriods"]);
                 string mode = "";
                 // Each selected column name chooses a mode, a header in colList and a period range
                 // in strFromPeriodNo/strToPeriodNo. After the switch, the range is split back into

@@ -346,7 +346,7 @@ namespace ZalmeNia.Presentation_Layar
                                     if (len2 < len1)
                                         if (sQty.Contains(dsStockDetails.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim()))
                                         {
-                                            sQty = sQty.Substring(0, len - len2) + sQty.Substring(len - len2).PadLeft(len1, '0');
+                                            sQty = sQty.Insert(len - len2, new string('0', len1 - len2));
                                             grdvwDorrevikAdjustments.SetRowCellValue(grdvwDorrevikAdjustments.FocusedRowHandle, "Quantity", sQty);
                                         }
                                 }

@@ -134,7 +134,7 @@ namespace ZalmeNia.BussinessLogic
                 AddJournalEntry jc = new AddJournalEntry();
                 string strQry = string.Empty;
                 DataSet dsStock = null;
-                int num = 0;
+                int partsQty = 0;
 
                     //GET THE PARTS PER UNIT FOR UNIT CONVERSION....................START
                     strQry = "select * from tblStockMst where strDorrevikCode=@DorrevikCode";
@@ -167,94 +167,94 @@ namespace ZalmeNia.BussinessLogic
                                     // Each quantity is read as an int, converted, and written back
                                     // over itself. No column reads another, so the order of these
                                     // pairs does not matter.
-                                    if (dRow["OpeningStock"].ToString() != null && dRow["OpeningStock"].ToString().Trim() != "") { num = Convert.ToInt32(dRow["OpeningStock"]); } else { num = 0; }
+                                    if (dRow["OpeningStock"].ToString() != null && dRow["OpeningStock"].ToString().Trim() != "") { partsQty = Convert.ToInt32(dRow["OpeningStock"]); } else { partsQty = 0; }
 
-                                    dRow["OpeningStock"] = get_Quantity(num, PartsPerUnit, UnitSeperator);
-
-
-                                    if (dRow["Receipts"].ToString() != null && dRow["Receipts"].ToString().Trim() != "") { num = Convert.ToInt32(dRow["Receipts"]); } else { num = 0; }
-
-                                    dRow["Receipts"] = get_Quantity(num, PartsPerUnit, UnitSeperator);
+                                    dRow["OpeningStock"] = get_Quantity(partsQty, PartsPerUnit, UnitSeperator);
 
 
-                                    if (dRow["Issues"].ToString() != null && dRow["Issues"].ToString().Trim() != "") { num = Convert.ToInt32(dRow["Issues"]); } else { num = 0; }
+                                    if (dRow["Receipts"].ToString() != null && dRow["Receipts"].ToString().Trim() != "") { partsQty = Convert.ToInt32(dRow["Receipts"]); } else { partsQty = 0; }
 
-                                    dRow["Issues"] = get_Quantity(num, PartsPerUnit, UnitSeperator);
-
-
-                                    if (dRow["Adjustments"].ToString() != null && dRow["Adjustments"].ToString().Trim() != "") { num = Convert.ToInt32(dRow["Adjustments"]); } else { num = 0; }
-
-                                    dRow["Adjustments"] = get_Quantity(num, PartsPerUnit, UnitSeperator);
+                                    dRow["Receipts"] = get_Quantity(partsQty, PartsPerUnit, UnitSeperator);
 
 
-                                    if (dRow["CurrentStock"].ToString() != null && dRow["CurrentStock"].ToString().Trim() != "") { num = Convert.ToInt32(dRow["CurrentStock"]); } else { num = 0; }
+                                    if (dRow["Issues"].ToString() != null && dRow["Issues"].ToString().Trim() != "") { partsQty = Convert.ToInt32(dRow["Issues"]); } else { partsQty = 0; }
 
-                                    dRow["CurrentStock"] = get_Quantity(num, PartsPerUnit, UnitSeperator);
-
-
-                                    if (dRow["AllocatedQty"].ToString() != null && dRow["AllocatedQty"].ToString().Trim() != "") { num = Convert.ToInt32(dRow["AllocatedQty"]); } else { num = 0; }
-
-                                    dRow["AllocatedQty"] = get_Quantity(num, PartsPerUnit, UnitSeperator);
+                                    dRow["Issues"] = get_Quantity(partsQty, PartsPerUnit, UnitSeperator);
 
 
-                                    if (dRow["AllocatedBOM"].ToString() != null && dRow["AllocatedBOM"].ToString().Trim() != "") { num = Convert.ToInt32(dRow["AllocatedBOM"]); } else { num = 0; }
+                                    if (dRow["Adjustments"].ToString() != null && dRow["Adjustments"].ToString().Trim() != "") { partsQty = Convert.ToInt32(dRow["Adjustments"]); } else { partsQty = 0; }
 
-                                    dRow["AllocatedBOM"] = get_Quantity(num, PartsPerUnit, UnitSeperator);
-
-
-                                    if (dRow["FreeStock"].ToString() != null && dRow["FreeStock"].ToString().Trim() != "") { num = Convert.ToInt32(dRow["FreeStock"]); } else { num = 0; }
-
-                                    dRow["FreeStock"] = get_Quantity(num, PartsPerUnit, UnitSeperator);
+                                    dRow["Adjustments"] = get_Quantity(partsQty, PartsPerUnit, UnitSeperator);
 
 
-                                    if (dRow["OnOrder"].ToString() != null && dRow["OnOrder"].ToString().Trim() != "") { num = Convert.ToInt32(dRow["OnOrder"]); } else { num = 0; }
+                                    if (dRow["CurrentStock"].ToString() != null && dRow["CurrentStock"].ToString().Trim() != "") { partsQty = Convert.ToInt32(dRow["CurrentStock"]); } else { partsQty = 0; }
 
-                                    dRow["OnOrder"] = get_Quantity(num, PartsPerUnit, UnitSeperator);
-
-
-                                    if (dRow["StdWeeklyUsage"].ToString() != null && dRow["StdWeeklyUsage"].ToString().Trim() != "") { num = Convert.ToInt32(dRow["StdWeeklyUsage"]); } else { num = 0; }
-
-                                    dRow["StdWeeklyUsage"] = get_Quantity(num, PartsPerUnit, UnitSeperator);
+                                    dRow["CurrentStock"] = get_Quantity(partsQty, PartsPerUnit, UnitSeperator);
 
 
-                                    if (dRow["PeriodDemand"].ToString() != null && dRow["PeriodDemand"].ToString().Trim() != "") { num = Convert.ToInt32(dRow["PeriodDemand"]); } else { num = 0; }
+                                    if (dRow["AllocatedQty"].ToString() != null && dRow["AllocatedQty"].ToString().Trim() != "") { partsQty = Convert.ToInt32(dRow["AllocatedQty"]); } else { partsQty = 0; }
 
-                                    dRow["PeriodDemand"] = get_Quantity(num, PartsPerUnit, UnitSeperator);
-
-
-                                    if (dRow["TotalDemand"].ToString() != null && dRow["TotalDemand"].ToString().Trim() != "") { num = Convert.ToInt32(dRow["TotalDemand"]); } else { num = 0; }
-
-                                    dRow["TotalDemand"] = get_Quantity(num, PartsPerUnit, UnitSeperator);
+                                    dRow["AllocatedQty"] = get_Quantity(partsQty, PartsPerUnit, UnitSeperator);
 
 
-                                    if (dRow["CurYearDemand"].ToString() != null && dRow["CurYearDemand"].ToString().Trim() != "") { num = Convert.ToInt32(dRow["CurYearDemand"]); } else { num = 0; }
+                                    if (dRow["AllocatedBOM"].ToString() != null && dRow["AllocatedBOM"].ToString().Trim() != "") { partsQty = Convert.ToInt32(dRow["AllocatedBOM"]); } else { partsQty = 0; }
 
-                                    dRow["CurYearDemand"] = get_Quantity(num, PartsPerUnit, UnitSeperator);
-
-
-                                    if (dRow["PrevYearDemand"].ToString() != null && dRow["PrevYearDemand"].ToString().Trim() != "") { num = Convert.ToInt32(dRow["PrevYearDemand"]); } else { num = 0; }
-
-                                    dRow["PrevYearDemand"] = get_Quantity(num, PartsPerUnit, UnitSeperator);
+                                    dRow["AllocatedBOM"] = get_Quantity(partsQty, PartsPerUnit, UnitSeperator);
 
 
-                                    if (dRow["MinDorrevikLevel"].ToString() != null && dRow["MinDorrevikLevel"].ToString().Trim() != "") { num = Convert.ToInt32(dRow["MinDorrevikLevel"]); } else { num = 0; }
+                                    if (dRow["FreeStock"].ToString() != null && dRow["FreeStock"].ToString().Trim() != "") { partsQty = Convert.ToInt32(dRow["FreeStock"]); } else { partsQty = 0; }
 
-                                    dRow["MinDorrevikLevel"] = get_Quantity(num, PartsPerUnit, UnitSeperator);
-
-
-                                    if (dRow["MaxDorrevikLevel"].ToString() != null && dRow["MaxDorrevikLevel"].ToString().Trim() != "") { num = Convert.ToInt32(dRow["MaxDorrevikLevel"]); } else { num = 0; }
-
-                                    dRow["MaxDorrevikLevel"] = get_Quantity(num, PartsPerUnit, UnitSeperator);
+                                    dRow["FreeStock"] = get_Quantity(partsQty, PartsPerUnit, UnitSeperator);
 
 
-                                    if (dRow["LastQuantity"].ToString() != null && dRow["LastQuantity"].ToString().Trim() != "") { num = Convert.ToInt32(dRow["LastQuantity"]); } else { num = 0; }
+                                    if (dRow["OnOrder"].ToString() != null && dRow["OnOrder"].ToString().Trim() != "") { partsQty = Convert.ToInt32(dRow["OnOrder"]); } else { partsQty = 0; }
 
-                                    dRow["LastQuantity"] = get_Quantity(num, PartsPerUnit, UnitSeperator);
+                                    dRow["OnOrder"] = get_Quantity(partsQty, PartsPerUnit, UnitSeperator);
 
 
-                                    if (dRow["LastAdjustment"].ToString() != null && dRow["LastAdjustment"].ToString().Trim() != "") { num = Convert.ToInt32(dRow["LastAdjustment"]); } else { num = 0; }
+                                    if (dRow["StdWeeklyUsage"].ToString() != null && dRow["StdWeeklyUsage"].ToString().Trim() != "") { partsQty = Convert.ToInt32(dRow["StdWeeklyUsage"]); } else { partsQty = 0; }
 
-                                    dRow["LastAdjustment"] = get_Quantity(num, PartsPerUnit, UnitSeperator);
+                                    dRow["StdWeeklyUsage"] = get_Quantity(partsQty, PartsPerUnit, UnitSeperator);
+
+
+                                    if (dRow["PeriodDemand"].ToString() != null && dRow["PeriodDemand"].ToString().Trim() != "") { partsQty = Convert.ToInt32(dRow["PeriodDemand"]); } else { partsQty = 0; }
+
+                                    dRow["PeriodDemand"] = get_Quantity(partsQty, PartsPerUnit, UnitSeperator);
+
+
+                                    if (dRow["TotalDemand"].ToString() != null && dRow["TotalDemand"].ToString().Trim() != "") { partsQty = Convert.ToInt32(dRow["TotalDemand"]); } else { partsQty = 0; }
+
+                                    dRow["TotalDemand"] = get_Quantity(partsQty, PartsPerUnit, UnitSeperator);
+
+
+                                    if (dRow["CurYearDemand"].ToString() != null && dRow["CurYearDemand"].ToString().Trim() != "") { partsQty = Convert.ToInt32(dRow["CurYearDemand"]); } else { partsQty = 0; }
+
+                                    dRow["CurYearDemand"] = get_Quantity(partsQty, PartsPerUnit, UnitSeperator);
+
+
+                                    if (dRow["PrevYearDemand"].ToString() != null && dRow["PrevYearDemand"].ToString().Trim() != "") { partsQty = Convert.ToInt32(dRow["PrevYearDemand"]); } else { partsQty = 0; }
+
+                                    dRow["PrevYearDemand"] = get_Quantity(partsQty, PartsPerUnit, UnitSeperator);
+
+
+                                    if (dRow["MinDorrevikLevel"].ToString() != null && dRow["MinDorrevikLevel"].ToString().Trim() != "") { partsQty = Convert.ToInt32(dRow["MinDorrevikLevel"]); } else { partsQty = 0; }
+
+                                    dRow["MinDorrevikLevel"] = get_Quantity(partsQty, PartsPerUnit, UnitSeperator);
+
+
+                                    if (dRow["MaxDorrevikLevel"].ToString() != null && dRow["MaxDorrevikLevel"].ToString().Trim() != "") { partsQty = Convert.ToInt32(dRow["MaxDorrevikLevel"]); } else { partsQty = 0; }
+
+                                    dRow["MaxDorrevikLevel"] = get_Quantity(partsQty, PartsPerUnit, UnitSeperator);
+
+
+                                    if (dRow["LastQuantity"].ToString() != null && dRow["LastQuantity"].ToString().Trim() != "") { partsQty = Convert.ToInt32(dRow["LastQuantity"]); } else { partsQty = 0; }
+
+                                    dRow["LastQuantity"] = get_Quantity(partsQty, PartsPerUnit, UnitSeperator);
+
+
+                                    if (dRow["LastAdjustment"].ToString() != null && dRow["LastAdjustment"].ToString().Trim() != "") { partsQty = Convert.ToInt32(dRow["LastAdjustment"]); } else { partsQty = 0; }
+
+                                    dRow["LastAdjustment"] = get_Quantity(partsQty, PartsPerUnit, UnitSeperator);
 
 
                                 }

@@ -304,7 +304,7 @@ namespace ZalmeNia.BussinessLogic
                // The count is whatever row count the procedure reports; it is -1 if the procedure
                // reports none. A null string property leaves its parameter without a value, which
                // ADO.NET treats as not supplied rather than as SQL NULL.
-               return (Int32)SqlHelper.ExecuteNonQuery(trans, CommandType.StoredProcedure, "spAddHeaderTran", sqlParam);
+               return SqlHelper.ExecuteNonQuery(trans, CommandType.StoredProcedure, "spAddHeaderTran", sqlParam);
             }
             catch (Exception)
             {
@@ -386,7 +386,7 @@ namespace ZalmeNia.BussinessLogic
                 sqlParam[56] = new SqlParameter("@markupValue", markupValue);
 
 
-                return (Int32)SqlHelper.ExecuteNonQuery(trans, CommandType.StoredProcedure, "spAddDetailTran", sqlParam);
+                return SqlHelper.ExecuteNonQuery(trans, CommandType.StoredProcedure, "spAddDetailTran", sqlParam);
             }
             catch (Exception)
             {

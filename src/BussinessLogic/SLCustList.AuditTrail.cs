@@ -32,10 +32,10 @@ namespace ZalmeNia.BussinessLogic
             {
                 DataSet ds = null;
                 string SQLCmd = string.Empty;
-                string strA = string.Empty;
-                string strB = string.Empty;
-                string strC = string.Empty;
-                string strD = string.Empty;
+                string amountColumns = string.Empty;
+                string entryFilter = string.Empty;
+                string paymentEntryFilter = string.Empty;
+                string part7Filter = string.Empty;
                 if (TransactionType != "")
                 {
                     if (cboReportType == 0 || (cboReportType == 1 && (TransType != 0)))
@@ -53,14 +53,14 @@ namespace ZalmeNia.BussinessLogic
                             // Total, and no FC-prefixed columns are selected.
                             if (isFCReport)
                             {
-                                strA = @"I.curFCBasicInvAmount AS Net,I.curFCVATAmount AS Vat,
+                                amountColumns = @"I.curFCBasicInvAmount AS Net,I.curFCVATAmount AS Vat,
                                     I.curFCTotalInvAmount AS Total, T.strCurrencyCode AS [Currency],
                                     T.curExchangeRate as ExchangeRate,";
                             }
                             else
                              if (IsFCAmount)
                             {
-                                strA = @"I.curBasicInvAmount AS Net,I.curVATAmount AS Vat,
+                                amountColumns = @"I.curBasicInvAmount AS Net,I.curVATAmount AS Vat,
                                     I.curTotalInvAmount AS Total, T.strCurrencyCode AS [Currency], I.curFCBasicInvAmount AS FCNet,
                                      I.curFCVATAmount AS FCVat,I.curFCTotalInvAmount AS FCTotal,
                                     T.curExchangeRate as ExchangeRate,";
@@ -70,7 +70,7 @@ namespace ZalmeNia.BussinessLogic
                                 // The FC columns are selected even when IsFCAmount is false. They
                                 // are removed only after rounding, and only when the result has
                                 // rows.
-                                strA = @" I.curBasicInvAmount AS Net,I.curVATAmount AS Vat,
+                                amountColumns = @" I.curBasicInvAmount AS Net,I.curVATAmount AS Vat,
                                     I.curTotalInvAmount AS Total,T.strCurrencyCode AS [Currency],  
                                     I.curFCBasicInvAmount AS FCNet,I.curFCVATAmount AS FCVat,
                                     I.curFCTotalInvAmount AS FCTotal,T.curExchangeRate as ExchangeRate,";
@@ -78,7 +78,7 @@ namespace ZalmeNia.BussinessLogic
 
                             // NULL fails the <> '' test, so a NULL local analysis code comes back
                             // as an empty string, not NULL.
-                            SQLCmd = SQLCmd + strA +
+                            SQLCmd = SQLCmd + amountColumns +
                            @" (CASE WHEN I.strLocalAnalCode <> '' THEN I.strLocalAnalCode ELSE '' END) AS LocalAnalysis,
                             I.strProdGroupCode AS GroupId, V.strVATCode AS VatCode, 
                             I.strNLAnalCode AS NLAnalysis,I.strNLAccCode AS NLAccount,I.strDorrevikDesc AS LineDetail,";
@@ -144,12 +144,12 @@ namespace ZalmeNia.BussinessLogic
                                     // otherwise.
                                     SQLCmd = @"Select T.curSlJrNlNo as Entry,T.sngPeriod AS PeriodNo,T.intYearNo AS TranYear,T.datTranDate as TransactionDate, (CASE WHEN T.strPrimaryDocType = 'I' THEN T.strVouchRef ELSE T.strFolioRef END) as Reference," + OptionalRef + " T.curNlJrnlNo AS JournalNo,";
 
-                                    // strA is still empty here, so += starts the column list.
+                                    // amountColumns is still empty here, so += starts the column list.
                                     if (isFCReport)
                                     {
                                         // Payment, discount and total are negated, so a stored
                                         // payment of 150.00 is reported as -150.00.
-                                        strA += @" -(T.curFCBasicPaytAmount) as PaymentAmount, -(T.curFCSettleDiscAmount) as Discount,
+                                        amountColumns += @" -(T.curFCBasicPaytAmount) as PaymentAmount, -(T.curFCSettleDiscAmount) as Discount,
                                           -(T.curFCTotalTranAmount) as Total, T.strCurrencyCode AS [Currency],
                                           T.curExchangeRate as ExchangeRate,";
                                     }
@@ -157,20 +157,20 @@ namespace ZalmeNia.BussinessLogic
                                     if (IsFCAmount)
                                     {
                                         
-                                        strA += @" -(T.curBasicPaytAmount) as PaymentAmount, -(T.curSettleDiscAmount) as Discount,
+                                        amountColumns += @" -(T.curBasicPaytAmount) as PaymentAmount, -(T.curSettleDiscAmount) as Discount,
                                           -(T.curTotalTranAmount) as Total, T.strCurrencyCode AS [Currency],
                                           -(T.curFCBasicPaytAmount) as FCPaymentAmount,-(T.curFCSettleDiscAmount) as FCDiscount,
                                            -(T.curFCTotalTranAmount) as FCTotal,T.curExchangeRate as ExchangeRate,";
                                     }
                                     else
                                     {
-                                        strA += @" -(T.curBasicPaytAmount) as PaymentAmount, -(T.curSettleDiscAmount) as Discount,
+                                        amountColumns += @" -(T.curBasicPaytAmount) as PaymentAmount, -(T.curSettleDiscAmount) as Discount,
                                           -(T.curTotalTranAmount) as Total, T.strCurrencyCode AS [Currency],
                                           -(T.curFCBasicPaytAmount) as FCPaymentAmount, -(T.curFCSettleDiscAmount) as FCDiscount,
                                           -(T.curFCTotalTranAmount) as FCTotal,T.curExchangeRate as ExchangeRate,";
                                     }
 
-                                    SQLCmd = SQLCmd + strA +
+                                    SQLCmd = SQLCmd + amountColumns +
                                    @" T.strNLBankAccCode as NLAccount, C.strCustCode as Account,
                                     C.strCustName as Name,T.strSecondDocType as DocType,
                                     (CASE WHEN strPrimaryDocType = 'I' THEN T.strVouchDesc ELSE T.strFolioDesc END) as Description";
@@ -224,11 +224,11 @@ namespace ZalmeNia.BussinessLogic
                         {
                             if (TransNoFrom != "")
                             {
-                                strB = strB + " AND T.curSlJrNlNo >= @TransNoFrom ";
+                                entryFilter = entryFilter + " AND T.curSlJrNlNo >= @TransNoFrom ";
                             }
                             if (TransNoTo != "")
                             {
-                                strB = strB + " AND T.curSlJrNlNo <= @TransNoTo ";
+                                entryFilter = entryFilter + " AND T.curSlJrNlNo <= @TransNoTo ";
                             }
                         }
                         else if (TransactionPeriod)
@@ -251,13 +251,13 @@ namespace ZalmeNia.BussinessLogic
                             // together.
                             if (yrFrom == yrTo)
                             {
-                                strB = " AND  ( T.sngPeriod >= " + prdFrom.ToString() + " AND T.sngPeriod <= " + prdTo.ToString()
+                                entryFilter = " AND  ( T.sngPeriod >= " + prdFrom.ToString() + " AND T.sngPeriod <= " + prdTo.ToString()
                                   + " AND T.intYearNo = " + yrFrom.ToString() + ") ";
 
                             }
                             else
                             {
-                                strB = " AND  ( T.sngPeriod >= " + prdFrom.ToString() + " AND T.intYearNo = " + yrFrom.ToString()
+                                entryFilter = " AND  ( T.sngPeriod >= " + prdFrom.ToString() + " AND T.intYearNo = " + yrFrom.ToString()
                                   + " OR (T.intYearNo < " + yrTo.ToString() + " AND T.intYearNo > " + yrFrom.ToString() + ")  " +
                                   "OR (T.sngPeriod <= " + prdTo.ToString() + " AND T.intYearNo = " + yrTo.ToString() + "))";
                             }
@@ -271,16 +271,16 @@ namespace ZalmeNia.BussinessLogic
                             {
                                 DateTime auditFrom = Convert.ToDateTime(TransDateFrom);
                                 string auditFrom1 = auditFrom.ToString("yyyyMMdd");
-                                strB = strB + " AND T.datTranDate >= '" + auditFrom1 + "' ";
+                                entryFilter = entryFilter + " AND T.datTranDate >= '" + auditFrom1 + "' ";
                             }
                             if (TransDateTo.Trim() != "")
                             {
                                 DateTime auditTo = Convert.ToDateTime(TransDateTo);
                                 string auditTo1 = auditTo.ToString("yyyyMMdd");
-                                strB = strB + " AND T.datTranDate <= '" + auditTo1 + "' ";
+                                entryFilter = entryFilter + " AND T.datTranDate <= '" + auditTo1 + "' ";
                             }
                         }
-                        SQLCmd += strB;
+                        SQLCmd += entryFilter;
                         // Doc type filter for the single table. TransType 0 takes every listed
                         // type, but it still uses the invoice detail join above, so only entries
                         // with detail lines appear. 1 is INV/CSN/INX, 2 is PYT/PYC, 3 is CRN, 4 is
@@ -517,26 +517,26 @@ namespace ZalmeNia.BussinessLogic
 
                         if (isFCReport)
                         {
-                            strA = @" I.curFCBasicInvAmount AS Net,I.curFCVATAmount AS Vat,
+                            amountColumns = @" I.curFCBasicInvAmount AS Net,I.curFCVATAmount AS Vat,
                                     I.curFCTotalInvAmount AS Total,T.strCurrencyCode AS [Currency],
                                     T.curExchangeRate as ExchangeRate,";
                         }
                         else
                         if (IsFCAmount)
                         {
-                            strA = @" I.curBasicInvAmount AS Net,I.curVATAmount AS Vat,
+                            amountColumns = @" I.curBasicInvAmount AS Net,I.curVATAmount AS Vat,
                                     I.curTotalInvAmount AS Total,T.strCurrencyCode AS [Currency], I.curFCBasicInvAmount AS FCNet,
                                      I.curFCVATAmount AS FCVat,I.curFCTotalInvAmount AS FCTotal,
                                     T.curExchangeRate as ExchangeRate,";
                         }
                         else
                         {
-                            strA = @" I.curBasicInvAmount AS Net,I.curVATAmount AS Vat,
+                            amountColumns = @" I.curBasicInvAmount AS Net,I.curVATAmount AS Vat,
                                     I.curTotalInvAmount AS Total,T.strCurrencyCode AS [Currency],  
                                     I.curFCBasicInvAmount AS FCNet,I.curFCVATAmount AS FCVat,
                                     I.curFCTotalInvAmount AS FCTotal,T.curExchangeRate as ExchangeRate,";
                         }
-                        SQLCmd = SQLCmd + strA +
+                        SQLCmd = SQLCmd + amountColumns +
                            @" (CASE WHEN I.strLocalAnalCode <> '' THEN I.strLocalAnalCode ELSE '' END) AS LocalAnalysis,
                             I.strProdGroupCode AS GroupId, V.strVATCode AS VatCode, 
                             I.strNLAnalCode AS NLAnalysis,I.strNLAccCode AS NLAccount,I.strDorrevikDesc AS LineDetail,";
@@ -587,11 +587,11 @@ namespace ZalmeNia.BussinessLogic
                         {
                             if (TransNoFrom.Trim() != "")
                             {
-                                strB = strB + " AND T.curSlJrNlNo >= @TransNoFrom ";
+                                entryFilter = entryFilter + " AND T.curSlJrNlNo >= @TransNoFrom ";
                             }
                             if (TransNoTo.Trim() != "")
                             {
-                                strB = strB + " AND T.curSlJrNlNo <= @TransNoTo ";
+                                entryFilter = entryFilter + " AND T.curSlJrNlNo <= @TransNoTo ";
                             }
                         }
                         else if (TransactionPeriod)
@@ -605,13 +605,13 @@ namespace ZalmeNia.BussinessLogic
                             yrTo = Convert.ToInt32(val2[1]);
                             if (yrFrom == yrTo)
                             {
-                                strB = " AND  ( T.sngPeriod >= " + prdFrom.ToString() + " AND T.sngPeriod <= " + prdTo.ToString()
+                                entryFilter = " AND  ( T.sngPeriod >= " + prdFrom.ToString() + " AND T.sngPeriod <= " + prdTo.ToString()
                                   + " AND T.intYearNo = " + yrFrom.ToString() + ") ";
 
                             }
                             else
                             {
-                                strB = " AND  ( T.sngPeriod >= " + prdFrom.ToString() + " AND T.intYearNo = " + yrFrom.ToString()
+                                entryFilter = " AND  ( T.sngPeriod >= " + prdFrom.ToString() + " AND T.intYearNo = " + yrFrom.ToString()
                                   + " OR (T.intYearNo < " + yrTo.ToString() + " AND T.intYearNo > " + yrFrom.ToString() + ")  " +
                                   "OR (T.sngPeriod <= " + prdTo.ToString() + " AND T.intYearNo = " + yrTo.ToString() + "))";
                             }
@@ -622,16 +622,16 @@ namespace ZalmeNia.BussinessLogic
                             {
                                 DateTime auditFrom = Convert.ToDateTime(TransDateFrom);
                                 string auditFrom1 = auditFrom.ToString("yyyyMMdd");
-                                strB = strB + " AND T.datTranDate >= '" + auditFrom1 + "' ";
+                                entryFilter = entryFilter + " AND T.datTranDate >= '" + auditFrom1 + "' ";
                             }
                             if (TransDateTo.Trim() != "")
                             {
                                 DateTime auditTo = Convert.ToDateTime(TransDateTo);
                                 string auditTo1 = auditTo.ToString("yyyyMMdd");
-                                strB = strB + " AND T.datTranDate <= '" + auditTo1 + "' ";
+                                entryFilter = entryFilter + " AND T.datTranDate <= '" + auditTo1 + "' ";
                             }
                         }
-                        SQLCmd += strB;
+                        SQLCmd += entryFilter;
                         if (CustAccFrom.Trim() != "")
                         {
                             SQLCmd = SQLCmd + " AND (T.strCustCode >= @CustAccFrom) ";
@@ -661,34 +661,34 @@ namespace ZalmeNia.BussinessLogic
                         // the single-table payment query, it puts Account and Name before the
                         // amounts.
                         SQLCmd4 = @"Select T.curSlJrNlNo as Entry,T.sngPeriod AS PeriodNo,T.intYearNo AS TranYear, T.datTranDate as TransactionDate, (CASE WHEN strPrimaryDocType = 'I' THEN T.strVouchRef ELSE T.strFolioRef END) as Reference," + OptionalRef + " T.curNlJrnlNo AS JournalNo, C.strCustCode as Account, C.strCustName as Name,";
-                        // strA still holds the invoice column list and the branches below append
-                        // with +=, so it is cleared first. strC and strD collect the filters for
+                        // amountColumns still holds the invoice column list and the branches below append
+                        // with +=, so it is cleared first. paymentEntryFilter and part7Filter collect the filters for
                         // the payment-style statement.
-                        strA = string.Empty;
-                        strC = string.Empty;
-                        strD = string.Empty;
+                        amountColumns = string.Empty;
+                        paymentEntryFilter = string.Empty;
+                        part7Filter = string.Empty;
                         if (isFCReport)
                         {
-                            strA += @" -(T.curFCBasicPaytAmount) as PaymentAmount, -(T.curFCSettleDiscAmount) as Discount,
+                            amountColumns += @" -(T.curFCBasicPaytAmount) as PaymentAmount, -(T.curFCSettleDiscAmount) as Discount,
                                           -(T.curFCTotalTranAmount) as Total, T.strCurrencyCode AS [Currency],T.curExchangeRate as ExchangeRate,";
                         }
                         else
                         if (IsFCAmount)
                         {
-                            strA += @" -(T.curBasicPaytAmount) as PaymentAmount, -(T.curSettleDiscAmount) as Discount,
+                            amountColumns += @" -(T.curBasicPaytAmount) as PaymentAmount, -(T.curSettleDiscAmount) as Discount,
                                           -(T.curTotalTranAmount) as Total, T.strCurrencyCode AS [Currency],
                                           -(T.curFCBasicPaytAmount) as FCPaymentAmount,-(T.curFCSettleDiscAmount) as FCDiscount,
                                            -(T.curFCTotalTranAmount) as FCTotal,T.curExchangeRate as ExchangeRate,";
                         }
                         else
                         {
-                            strA += @" -(T.curBasicPaytAmount) as PaymentAmount, -(T.curSettleDiscAmount) as Discount,
+                            amountColumns += @" -(T.curBasicPaytAmount) as PaymentAmount, -(T.curSettleDiscAmount) as Discount,
                                           -(T.curTotalTranAmount) as Total, T.strCurrencyCode AS [Currency],
                                           -(T.curFCBasicPaytAmount) as FCPaymentAmount, -(T.curFCSettleDiscAmount) as FCDiscount,
                                           -(T.curFCTotalTranAmount) as FCTotal,T.curExchangeRate as ExchangeRate,";
                         }
 
-                        SQLCmd4 = SQLCmd4 + strA +
+                        SQLCmd4 = SQLCmd4 + amountColumns +
                        @" T.strNLBankAccCode as NLAccount,
                                    T.strSecondDocType as DocType,
                                     (CASE WHEN strPrimaryDocType = 'I' THEN T.strVouchDesc ELSE T.strFolioDesc END) as Description";
@@ -729,11 +729,11 @@ namespace ZalmeNia.BussinessLogic
                         {
                             if (TransNoFrom.Trim() != "")
                             {
-                                strC = strC + " AND T.curSlJrNlNo >= @TransNoFrom ";
+                                paymentEntryFilter = paymentEntryFilter + " AND T.curSlJrNlNo >= @TransNoFrom ";
                             }
                             if (TransNoTo.Trim() != "")
                             {
-                                strC = strC + " AND T.curSlJrNlNo <= @TransNoTo ";
+                                paymentEntryFilter = paymentEntryFilter + " AND T.curSlJrNlNo <= @TransNoTo ";
                             }
                         }
                         else if (TransactionPeriod)
@@ -747,13 +747,13 @@ namespace ZalmeNia.BussinessLogic
                             yrTo = Convert.ToInt32(val2[1]);
                             if (yrFrom == yrTo)
                             {
-                                strC = " AND  ( T.sngPeriod >= " + prdFrom.ToString() + " AND T.sngPeriod <= " + prdTo.ToString()
+                                paymentEntryFilter = " AND  ( T.sngPeriod >= " + prdFrom.ToString() + " AND T.sngPeriod <= " + prdTo.ToString()
                                   + " AND T.intYearNo = " + yrFrom.ToString() + ") ";
 
                             }
                             else
                             {
-                                strC = " AND  ( T.sngPeriod >= " + prdFrom.ToString() + "  AND T.intYearNo = " + yrFrom.ToString()
+                                paymentEntryFilter = " AND  ( T.sngPeriod >= " + prdFrom.ToString() + "  AND T.intYearNo = " + yrFrom.ToString()
                                   + " OR (T.intYearNo < " + yrTo.ToString() + " AND T.intYearNo > " + yrFrom.ToString() + ")  " +
                                   "OR (T.sngPeriod <= " + prdTo.ToString() + " AND T.intYearNo = " + yrTo.ToString() + "))";
                             }
@@ -764,28 +764,28 @@ namespace ZalmeNia.BussinessLogic
                             {
                                 DateTime auditFrom = Convert.ToDateTime(TransDateFrom);
                                 string auditFrom1 = auditFrom.ToString("yyyyMMdd");
-                                strC = strC + " AND T.datTranDate >= '" + auditFrom1 + "' ";
+                                paymentEntryFilter = paymentEntryFilter + " AND T.datTranDate >= '" + auditFrom1 + "' ";
                             }
                             if (TransDateTo.Trim() != "")
                             {
                                 DateTime auditTo = Convert.ToDateTime(TransDateTo);
                                 string auditTo1 = auditTo.ToString("yyyyMMdd");
-                                strC = strC + " AND T.datTranDate <= '" + auditTo1 + "' ";
+                                paymentEntryFilter = paymentEntryFilter + " AND T.datTranDate <= '" + auditTo1 + "' ";
                             }
                         }
-                        SQLCmd4 += strC;
-                        // strD repeats the entry and account filters for the Part7 query. It
+                        SQLCmd4 += paymentEntryFilter;
+                        // part7Filter repeats the entry and account filters for the Part7 query. It
                         // leaves out the host currency filter and any doc type filter.
-                        strD += strC;
+                        part7Filter += paymentEntryFilter;
                         if (CustAccFrom.Trim() != "")
                         {
                             SQLCmd4 = SQLCmd4 + " AND (T.strCustCode >= @CustAccFrom) ";
-                            strD = strD + " AND (T.strCustCode >= @CustAccFrom) ";
+                            part7Filter = part7Filter + " AND (T.strCustCode >= @CustAccFrom) ";
                         }
                         if (CustAccTo.Trim() != "")
                         {
                             SQLCmd4 = SQLCmd4 + " AND (T.strCustCode <= @CustAccTo) ";
-                            strD = strD + " AND (T.strCustCode <= @CustAccTo) ";
+                            part7Filter = part7Filter + " AND (T.strCustCode <= @CustAccTo) ";
                         }
                         // In the seven-table branch the nominal range always filters the bank
                         // account. That covers payment adjustments and post-dated cheques as well
@@ -793,12 +793,12 @@ namespace ZalmeNia.BussinessLogic
                         if (NomAccFrom.Trim() != "")
                         {
                             SQLCmd4 = SQLCmd4 + " AND (T.strNLBankAccCode >= @NomAccFrom) ";
-                            strD = strD + " AND (T.strNLBankAccCode >= @NomAccFrom) ";
+                            part7Filter = part7Filter + " AND (T.strNLBankAccCode >= @NomAccFrom) ";
                         }
                         if (NomAccTo.Trim() != "")
                         {
                             SQLCmd4 = SQLCmd4 + " AND (T.strNLBankAccCode <= @NomAccTo) ";
-                            strD = strD + " AND (T.strNLBankAccCode <= @NomAccTo) ";
+                            part7Filter = part7Filter + " AND (T.strNLBankAccCode <= @NomAccTo) ";
                         }
 
                         SQLCmd5 = SQLCmd4 + " AND (T.strSecondDocType = 'PAP' OR T.strSecondDocType = 'PAN') Order by T.curSlJrNlNo";
@@ -817,11 +817,11 @@ namespace ZalmeNia.BussinessLogic
                             // is the home currency total, not negated, and Outstand is
                             // curUnAdjustAmount. Outstand is not in the rounding list, so it keeps
                             // its stored precision.
-                            SQLCmd8 = @"Select T.curSlJrNlNo as Entry,T.sngPeriod AS PeriodNo,T.intYearNo AS TranYear, T.datTranDate as TransactionDate, (CASE WHEN strPrimaryDocType = 'I' THEN T.strVouchRef ELSE T.strFolioRef END) as Reference," + OptionalRef + " T.curNlJrnlNo AS JournalNo, C.strCustCode as Account, C.strCustName as Name,T.strNLBankAccCode as NLAccount,T.strSecondDocType as DocType,(CASE WHEN strPrimaryDocType = 'I' THEN T.strVouchDesc ELSE T.strFolioDesc END) as Description, T.curTotalTranAmount AS Total ,T.curUnAdjustAmount AS Outstand,T.fIsDeleted as IsDeleted, T.strUserId AS UserName , T.datModifiedOn AS DateOfModification FROM(tblTranHeader as T INNER JOIN tblCustomerMaster as C ON T.strCustCode = C.strCustCode) Where T.sngPeriod <> 0 AND(T.fIsHidden = 0 OR T.fIsHidden IS NULL )" + strD + " Order by T.curSlJrNlNo";
+                            SQLCmd8 = @"Select T.curSlJrNlNo as Entry,T.sngPeriod AS PeriodNo,T.intYearNo AS TranYear, T.datTranDate as TransactionDate, (CASE WHEN strPrimaryDocType = 'I' THEN T.strVouchRef ELSE T.strFolioRef END) as Reference," + OptionalRef + " T.curNlJrnlNo AS JournalNo, C.strCustCode as Account, C.strCustName as Name,T.strNLBankAccCode as NLAccount,T.strSecondDocType as DocType,(CASE WHEN strPrimaryDocType = 'I' THEN T.strVouchDesc ELSE T.strFolioDesc END) as Description, T.curTotalTranAmount AS Total ,T.curUnAdjustAmount AS Outstand,T.fIsDeleted as IsDeleted, T.strUserId AS UserName , T.datModifiedOn AS DateOfModification FROM(tblTranHeader as T INNER JOIN tblCustomerMaster as C ON T.strCustCode = C.strCustCode) Where T.sngPeriod <> 0 AND(T.fIsHidden = 0 OR T.fIsHidden IS NULL )" + part7Filter + " Order by T.curSlJrNlNo";
                         }
                         if (GlobalVeriables.ModuleType == "PL")
                         {
-                            SQLCmd8 = @"Select T.curSlJrNlNo as Entry,T.sngPeriod AS PeriodNo,T.intYearNo AS TranYear, T.datTranDate as TransactionDate, (CASE WHEN strPrimaryDocType = 'I' THEN T.strVouchRef ELSE T.strFolioRef END) as Reference," + OptionalRef + " T.curNlJrnlNo AS JournalNo, C.strCustCode as Account, C.strCustName as Name,T.strNLBankAccCode as NLAccount,T.strSecondDocType as DocType,(CASE WHEN strPrimaryDocType = 'I' THEN T.strVouchDesc ELSE T.strFolioDesc END) as Description ,T.curTotalTranAmount AS Total ,T.curUnAdjustAmount AS Outstand,T.fIsDeleted as IsDeleted, T.strUserId AS UserName , T.datModifiedOn AS DateOfModification FROM(tblPLTranHeader as T INNER JOIN tblPLCustomerMaster as C ON T.strCustCode = C.strCustCode)  Where T.sngPeriod <> 0 AND(T.fIsHidden = 0 OR T.fIsHidden IS NULL )" + strD + " Order by T.curSlJrNlNo";
+                            SQLCmd8 = @"Select T.curSlJrNlNo as Entry,T.sngPeriod AS PeriodNo,T.intYearNo AS TranYear, T.datTranDate as TransactionDate, (CASE WHEN strPrimaryDocType = 'I' THEN T.strVouchRef ELSE T.strFolioRef END) as Reference," + OptionalRef + " T.curNlJrnlNo AS JournalNo, C.strCustCode as Account, C.strCustName as Name,T.strNLBankAccCode as NLAccount,T.strSecondDocType as DocType,(CASE WHEN strPrimaryDocType = 'I' THEN T.strVouchDesc ELSE T.strFolioDesc END) as Description ,T.curTotalTranAmount AS Total ,T.curUnAdjustAmount AS Outstand,T.fIsDeleted as IsDeleted, T.strUserId AS UserName , T.datModifiedOn AS DateOfModification FROM(tblPLTranHeader as T INNER JOIN tblPLCustomerMaster as C ON T.strCustCode = C.strCustCode)  Where T.sngPeriod <> 0 AND(T.fIsHidden = 0 OR T.fIsHidden IS NULL )" + part7Filter + " Order by T.curSlJrNlNo";
                         }
 
                         // Query order differs from table order. ds5 holds payments and becomes

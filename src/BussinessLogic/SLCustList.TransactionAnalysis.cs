@@ -630,7 +630,7 @@ namespace ZalmeNia.BussinessLogic
             string strQry1 = string.Empty;
             string strQry2 = string.Empty;
             int prmintNumOfMonths = 0;
-            bool _blnFlag = false;
+            bool isVariance = false;
             switch (column)
             {
                 case "Previous Period":
@@ -682,14 +682,14 @@ namespace ZalmeNia.BussinessLogic
                     }
                     break;
                 case "Variance":
-                    _blnFlag = true;
+                    isVariance = true;
                     break;
             }
 
             // Every column query returns NetAmt1, NetAmt2 and NetAmt3. Only the one picked by
             // prmintCol holds the sum and the others are 0.00, so the results line up column by
             // column.
-            if (!_blnFlag)
+            if (!isVariance)
             {
                 // groupFields must end with a comma, because the amount columns follow it
                 // directly.

@@ -355,18 +355,18 @@ namespace ZalmeNia.BussinessLogic
                             // XYZ99 becomes "Sales invoice XYZ99".
                             if (Narration.Substring(idx + 1, oldCode.Length) == oldCode)
                             {
-                                string str = idx < 0 ? "" : Narration.Substring(0, idx) + " ";
-                                str = str + newCode;
+                                string newNarration = idx < 0 ? "" : Narration.Substring(0, idx) + " ";
+                                newNarration = newNarration + newCode;
                                 // Apostrophes are stripped from the whole rebuilt narration, not
                                 // only from the code part.
-                                str = str.Replace("'", "");
+                                newNarration = newNarration.Replace("'", "");
                                 // curNlJrnlNo and LngJrnlSlNo together select a single journal
                                 // line, so only the matched line changes.
                                 strSQL = "Update tblNLTran set strNarration=@strNarration where curNlJrnlNo=@curNlJrnlNo and LngJrnlSlNo=@LngJrnlSlNo";
                                 // This update runs through executeUpdate on its own connection,
                                 // not inside tran, so each narration edit commits on its own and
                                 // stays if the caller rolls tran back.
-                                executeUpdate(strSQL, new SqlParameter("@strNarration", str), new SqlParameter("@curNlJrnlNo", ds.Tables[0].Rows[i]["curNlJrnlNo"]), new SqlParameter("@LngJrnlSlNo", ds.Tables[0].Rows[i]["LngJrnlSlNo"]));
+                                executeUpdate(strSQL, new SqlParameter("@strNarration", newNarration), new SqlParameter("@curNlJrnlNo", ds.Tables[0].Rows[i]["curNlJrnlNo"]), new SqlParameter("@LngJrnlSlNo", ds.Tables[0].Rows[i]["LngJrnlSlNo"]));
                             }
                         }
                     }
@@ -386,12 +386,12 @@ namespace ZalmeNia.BussinessLogic
                             // keyed by curNlJrnlNo alone, and the update again runs outside tran.
                             if (Narration.Substring(idx + 1, oldCode.Length) == oldCode)
                             {
-                                string str = idx < 0 ? "" : Narration.Substring(0, idx) + " ";
-                                str = str + newCode;
-                                str = str.Replace("'", "");
+                                string newNarration = idx < 0 ? "" : Narration.Substring(0, idx) + " ";
+                                newNarration = newNarration + newCode;
+                                newNarration = newNarration.Replace("'", "");
                                 // The header row is matched on curNlJrnlNo only.
                                 strSQL = "Update tblJournalDescHead set strNlJrnlDesc=@strNlJrnlDesc where curNlJrnlNo=@curNlJrnlNo";
-                                executeUpdate(strSQL, new SqlParameter("@strNlJrnlDesc", str), new SqlParameter("@curNlJrnlNo", ds1.Tables[0].Rows[i]["curNlJrnlNo"]));
+                                executeUpdate(strSQL, new SqlParameter("@strNlJrnlDesc", newNarration), new SqlParameter("@curNlJrnlNo", ds1.Tables[0].Rows[i]["curNlJrnlNo"]));
                             }
                         }
                     }

@@ -395,16 +395,16 @@ namespace ZalmeNia.BussinessLogic
                 int strZeroLength = Zero.Length;
 
                 int substringLen = returnval.Substring(returnval.IndexOf(seperator) + 1).Length;
-                string myString = returnval.Substring(returnval.IndexOf(seperator) + 1);
+                string partsText = returnval.Substring(returnval.IndexOf(seperator) + 1);
 
                 string first = returnval.Substring(0, returnval.IndexOf(seperator) + 1);
 
                 if (substringLen < strZeroLength)
                 {
-                    if (myString != "0")
+                    if (partsText != "0")
                     {
-                        myString = myString.PadLeft(strZeroLength, '0');
-                        returnval = first + myString;
+                        partsText = partsText.PadLeft(strZeroLength, '0');
+                        returnval = first + partsText;
                     }
                     else
                     {

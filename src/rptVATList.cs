@@ -1165,7 +1165,7 @@ namespace ZalmeNia
                 Cursor.Current = Cursors.WaitCursor;
                 NLAccListProperties objPostNlAccList = new NLAccListProperties();
                 string filename = saveFileDialog1.FileName;
-                string fp = "VAT Report";
+                string reportTitle = "VAT Report";
                 DataView dv = new DataView();
                 // The view's DataSource is the DefaultView bound in Load. ToTable copies its rows
                 // in table order, not in the grid's grouped order.
@@ -1351,7 +1351,7 @@ namespace ZalmeNia
                 }
                 // ExportDataToExcel reports success through its return value. A false result shows
                 // the same message text as an exception.
-                if (objGlobal.ExportDataToExcel(dtPageHeaders, dtExcel, filename, fp, true, dtPageInfo))
+                if (objGlobal.ExportDataToExcel(dtPageHeaders, dtExcel, filename, reportTitle, true, dtPageInfo))
                 {
                     XtraMessageBox.Show("Repot exported to excel successfully.", GlobalVeriables.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }

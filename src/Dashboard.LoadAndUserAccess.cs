@@ -45,9 +45,9 @@ namespace ZalmeNia
                 // The server and database captions come from the connection string itself. Keys
                 // the string does not contain give empty text. A malformed string throws and ends
                 // in the load error message.
-                var p = new System.Data.SqlClient.SqlConnectionStringBuilder(Connection.conn); 
-                var dataSource = p.DataSource;
-                var dbName = p.InitialCatalog;
+                var connectionBuilder = new System.Data.SqlClient.SqlConnectionStringBuilder(Connection.conn); 
+                var dataSource = connectionBuilder.DataSource;
+                var dbName = connectionBuilder.InitialCatalog;
 
                 #region Restrict Access Level
                 RestrictAccessLevel();

@@ -896,7 +896,7 @@ namespace ZalmeNia.BussinessLogic
                                                 dstExcel.Tables[0].Rows[0][strSortField2] = dtrw[strSortField2].ToString();
                                                 if (dtrw["GOODS"].ToString().Trim() == "")
                                                     dtrw["GOODS"] = "0.00";
-                                                dstExcel.Tables[0].Rows[0][dtrw["intYearNo"].ToString().ToString()] = dtrw["GOODS"].ToString();
+                                                dstExcel.Tables[0].Rows[0][dtrw["intYearNo"].ToString()] = dtrw["GOODS"].ToString();
 
                                                 counter = counter + 1;
 
@@ -914,7 +914,7 @@ namespace ZalmeNia.BussinessLogic
                                                 {
                                                     if (dtrw["GOODS"].ToString().Trim() == "")
                                                         dtrw["GOODS"] = "0.00";
-                                                    dstExcel.Tables[0].Rows[counter - 1][dtrw["intYearNo"].ToString().ToString()] = dtrw["GOODS"].ToString();
+                                                    dstExcel.Tables[0].Rows[counter - 1][dtrw["intYearNo"].ToString()] = dtrw["GOODS"].ToString();
                                                 }
                                             }
                                             else
@@ -925,7 +925,7 @@ namespace ZalmeNia.BussinessLogic
                                                     dstExcel.Tables[0].Rows[counter][strSortField2] = dtrw[strSortField2].ToString();
                                                     if (dtrw["GOODS"].ToString().Trim() == "")
                                                         dtrw["GOODS"] = "0.00";
-                                                    dstExcel.Tables[0].Rows[counter][dtrw["intYearNo"].ToString().ToString()] = dtrw["GOODS"].ToString();
+                                                    dstExcel.Tables[0].Rows[counter][dtrw["intYearNo"].ToString()] = dtrw["GOODS"].ToString();
                                                     counter = counter + 1;
 
                                                 }
@@ -989,7 +989,7 @@ namespace ZalmeNia.BussinessLogic
                                                 dstExcel.Tables[0].Rows[0][strSortField1] = dtrw[strSortField1].ToString();
                                                 if (dtrw["GOODS"].ToString() == "")
                                                     dtrw["GOODS"] = "0.00";
-                                                dstExcel.Tables[0].Rows[0][dtrw["intYearNo"].ToString().ToString()] = dtrw["GOODS"].ToString();
+                                                dstExcel.Tables[0].Rows[0][dtrw["intYearNo"].ToString()] = dtrw["GOODS"].ToString();
                                                 counter = counter + 1;
                                             }
                                         }
@@ -1001,7 +1001,7 @@ namespace ZalmeNia.BussinessLogic
                                                 {
                                                     if (dtrw["GOODS"].ToString().Trim() == "")
                                                         dtrw["GOODS"] = "0.00";
-                                                    dstExcel.Tables[0].Rows[counter - 1][dtrw["intYearNo"].ToString().ToString()] = dtrw["GOODS"].ToString();
+                                                    dstExcel.Tables[0].Rows[counter - 1][dtrw["intYearNo"].ToString()] = dtrw["GOODS"].ToString();
                                                 }
                                             }
                                             else
@@ -1011,7 +1011,7 @@ namespace ZalmeNia.BussinessLogic
                                                     dstExcel.Tables[0].Rows[counter][strSortField1] = dtrw[strSortField1].ToString();
                                                     if (dtrw["GOODS"].ToString().Trim() == "")
                                                         dtrw["GOODS"] = "0.00";
-                                                    dstExcel.Tables[0].Rows[counter][dtrw["intYearNo"].ToString().ToString()] = dtrw["GOODS"].ToString();
+                                                    dstExcel.Tables[0].Rows[counter][dtrw["intYearNo"].ToString()] = dtrw["GOODS"].ToString();
                                                     counter = counter + 1;
                                                 }
                                             }

@@ -861,7 +861,7 @@ namespace ZalmeNia.BussinessLogic
             }
 
             // Period 3 of 2016 returns "03/2016".
-            return Convert.ToString(MinperiodString + "/" + Minyear.ToString());
+            return MinperiodString + "/" + Minyear.ToString();
 
         }
 
@@ -895,7 +895,7 @@ namespace ZalmeNia.BussinessLogic
             }
 
             // Period 6 of 2018 returns "06/2018".
-            return Convert.ToString(MaxperiodString + "/" + Maxyear.ToString());
+            return MaxperiodString + "/" + Maxyear.ToString();
         }
     }
 }

@@ -36,7 +36,6 @@ namespace ZalmeNia.Presentation_Layar
             {
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
                 Cursor.Current = Cursors.WaitCursor;
-                string text = GlobalVeriables.FormName;
                 this.SetFormSize();
                 this.txtInvoiceRecpt.Enabled = false;
                 this.lblDiscountAmt.Visible = false;
@@ -95,40 +94,40 @@ namespace ZalmeNia.Presentation_Layar
                         this.btnFindDiscountMatrix.Visible = true;
                     }
                 }
-                string commandText2 = "Select * from tblSOPOptions";
-                DataSet dataSet2 = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, commandText2);
-                if (dataSet2 != null && dataSet2.Tables[0].Rows.Count > 0)
+                string sopOptionsQuery = "Select * from tblSOPOptions";
+                DataSet dsSopOptions = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, sopOptionsQuery);
+                if (dsSopOptions != null && dsSopOptions.Tables[0].Rows.Count > 0)
                 {
                     // A NULL column reads as an empty string here, so the option counts as false.
                     // Any other value must convert to an integer, where nonzero means true;
                     // non-numeric text throws.
-                    if (dataSet2.Tables[0].Rows[0]["fIsDateRequired"].ToString() != null && dataSet2.Tables[0].Rows[0]["fIsDateRequired"].ToString() != "")
+                    if (dsSopOptions.Tables[0].Rows[0]["fIsDateRequired"].ToString() != null && dsSopOptions.Tables[0].Rows[0]["fIsDateRequired"].ToString() != "")
                     {
-                        this.fIsDateRequired = System.Convert.ToBoolean(System.Convert.ToInt32(dataSet2.Tables[0].Rows[0]["fIsDateRequired"]));
+                        this.fIsDateRequired = System.Convert.ToBoolean(System.Convert.ToInt32(dsSopOptions.Tables[0].Rows[0]["fIsDateRequired"]));
                     }
                     else
                     {
                         this.fIsDateRequired = false;
                     }
-                    if (dataSet2.Tables[0].Rows[0]["fIsAnalysisRequired"].ToString() != null && dataSet2.Tables[0].Rows[0]["fIsAnalysisRequired"].ToString() != "")
+                    if (dsSopOptions.Tables[0].Rows[0]["fIsAnalysisRequired"].ToString() != null && dsSopOptions.Tables[0].Rows[0]["fIsAnalysisRequired"].ToString() != "")
                     {
-                        this.fIsAnalysisRequired = System.Convert.ToBoolean(System.Convert.ToInt32(dataSet2.Tables[0].Rows[0]["fIsAnalysisRequired"]));
+                        this.fIsAnalysisRequired = System.Convert.ToBoolean(System.Convert.ToInt32(dsSopOptions.Tables[0].Rows[0]["fIsAnalysisRequired"]));
                     }
                     else
                     {
                         this.fIsAnalysisRequired = false;
                     }
-                    if (dataSet2.Tables[0].Rows[0]["fIsSuppRefRequired"].ToString() != null && dataSet2.Tables[0].Rows[0]["fIsSuppRefRequired"].ToString() != "")
+                    if (dsSopOptions.Tables[0].Rows[0]["fIsSuppRefRequired"].ToString() != null && dsSopOptions.Tables[0].Rows[0]["fIsSuppRefRequired"].ToString() != "")
                     {
-                        this.fIsSuppRefRequired = System.Convert.ToBoolean(System.Convert.ToInt32(dataSet2.Tables[0].Rows[0]["fIsSuppRefRequired"]));
+                        this.fIsSuppRefRequired = System.Convert.ToBoolean(System.Convert.ToInt32(dsSopOptions.Tables[0].Rows[0]["fIsSuppRefRequired"]));
                     }
                     else
                     {
                         this.fIsSuppRefRequired = false;
                     }
-                    if (dataSet2.Tables[0].Rows[0]["fIsLastRateRequired"].ToString() != null && dataSet2.Tables[0].Rows[0]["fIsLastRateRequired"].ToString() != "")
+                    if (dsSopOptions.Tables[0].Rows[0]["fIsLastRateRequired"].ToString() != null && dsSopOptions.Tables[0].Rows[0]["fIsLastRateRequired"].ToString() != "")
                     {
-                        this.fIsLastRateRequired = System.Convert.ToBoolean(System.Convert.ToInt32(dataSet2.Tables[0].Rows[0]["fIsLastRateRequired"]));
+                        this.fIsLastRateRequired = System.Convert.ToBoolean(System.Convert.ToInt32(dsSopOptions.Tables[0].Rows[0]["fIsLastRateRequired"]));
                     }
                     else
                     {
@@ -312,11 +311,11 @@ namespace ZalmeNia.Presentation_Layar
                         // The argument is only the transaction's name.
                         System.Data.SqlClient.SqlTransaction transaction = dbConn.BeginTransaction("Rollback");
                         string safeDocumentNo = (this.DocumentNoFromBank ?? string.Empty).Replace("'", "''");
-                        string commandText3 = "select * from tblHeaderTran where strSOPDocNo='" + safeDocumentNo + "'";
-                        this.dsFillDocHeader = SqlHelper.ExecuteDataset(transaction, CommandType.Text, commandText3);
+                        string headerQuery = "select * from tblHeaderTran where strSOPDocNo='" + safeDocumentNo + "'";
+                        this.dsFillDocHeader = SqlHelper.ExecuteDataset(transaction, CommandType.Text, headerQuery);
                         // Lines load in lngRecSlNo order, so they keep their recorded sequence.
-                        string commandText4 = "select * from tblDetailTran where strSOPDocNo='" + safeDocumentNo + "' order by lngRecSlNo";
-                        this.dsFillDocDetails = SqlHelper.ExecuteDataset(transaction, CommandType.Text, commandText4);
+                        string detailQuery = "select * from tblDetailTran where strSOPDocNo='" + safeDocumentNo + "' order by lngRecSlNo";
+                        this.dsFillDocDetails = SqlHelper.ExecuteDataset(transaction, CommandType.Text, detailQuery);
                         this.FillSOPDocDetails(this.dsFillDocHeader, this.dsFillDocDetails);
                         transaction.Commit();
                         dbConn.Close();
@@ -426,9 +425,9 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     this.length = 50;
                 }
-                int num = this.length - this.grdViewDomesticInvoice.RowCount;
-                num = ((num > 0) ? num : 50);
-                for (int i = 1; i < num; i++)
+                int rowsToAdd = this.length - this.grdViewDomesticInvoice.RowCount;
+                rowsToAdd = ((rowsToAdd > 0) ? rowsToAdd : 50);
+                for (int i = 1; i < rowsToAdd; i++)
                 {
                     this.grdViewDomesticInvoice.AddNewRow();
                 }
@@ -613,10 +612,10 @@ namespace ZalmeNia.Presentation_Layar
             {
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
                 Cursor.Current = Cursors.WaitCursor;
-                int num = 0;
-                string str = string.Empty;
+                int noOfDigits = 0;
+                string paddedNumber = string.Empty;
                 string strDocPrefix = string.Empty;
-                int num2 = 1;
+                int noAuto = 1;
                 string commandText = "select intNextDocNo,intNoofDigits,strDocPrefix,fNoAuto from tblDocMaster  inner join tblDocHierarchy on tblDocMaster.strDocType=tblDocHierarchy.strDocType  where tblDocMaster.strLayoutCode=" + this.curLayoutCode.ToString();
                 DataSet dataSet = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, commandText);
                 if (dataSet.Tables[0].Rows.Count > 0)
@@ -629,19 +628,19 @@ namespace ZalmeNia.Presentation_Layar
                     // A NULL digit count stays 0, so no padding is added.
                     if (!Information.IsDBNull(dataSet.Tables[0].Rows[0]["intNoofDigits"]))
                     {
-                        num = System.Convert.ToInt32(dataSet.Tables[0].Rows[0]["intNoofDigits"]);
+                        noOfDigits = System.Convert.ToInt32(dataSet.Tables[0].Rows[0]["intNoofDigits"]);
                     }
                     // For example, prefix "INV", next number 42 and 6 digits give "INV000042".
                     // PadLeft never truncates, so 1234567 stays seven digits.
-                    str = this.tempNo.ToString().PadLeft(num, '0');
+                    paddedNumber = this.tempNo.ToString().PadLeft(noOfDigits, '0');
                     strDocPrefix = dataSet.Tables[0].Rows[0]["strDocPrefix"].ToString();
                     // A NULL or blank fNoAuto throws here. A value of 0 means the number can be
                     // typed.
-                    num2 = System.Convert.ToInt32(dataSet.Tables[0].Rows[0]["fNoAuto"].ToString());
+                    noAuto = System.Convert.ToInt32(dataSet.Tables[0].Rows[0]["fNoAuto"].ToString());
                 }
 
                 // With no matching row, the number box is locked.
-                if (num2 == 0)
+                if (noAuto == 0)
                 {
                     this.txtDocumentNo.Enabled = true;
                 }
@@ -649,7 +648,7 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     this.txtDocumentNo.Enabled = false;
                 }
-                this.originalDocCode = strDocPrefix + str;
+                this.originalDocCode = strDocPrefix + paddedNumber;
                 this.txtDocumentNo.Text = this.originalDocCode;
                 // Periodic documents also keep the number to post under.
                 if (IsPeriodicDoc)

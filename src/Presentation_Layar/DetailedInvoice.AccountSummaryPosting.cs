@@ -35,7 +35,7 @@ namespace ZalmeNia.Presentation_Layar
 
                 // Get Currency exchange factor to convert Foreign Account to Local Account.
                 string sqlQuery = string.Empty;
-                string sqlQuery1 = string.Empty;
+                string optionsQuery = string.Empty;
                 decimal myExchangeFactor = 1.0000M;
                 if (txtExchangeRate.Text.Trim() != "")
                 {
@@ -54,20 +54,20 @@ namespace ZalmeNia.Presentation_Layar
                 // supplier master, and SL reads the sales ledger options and customer master.
                 if (GlobalVeriables.ModuleType == "PL")
                 {
-                    sqlQuery1 = "select * from tblPloptions";
+                    optionsQuery = "select * from tblPloptions";
                     sqlQuery = "select * from tblplcustomermaster where strcustcode=@CustCode";
 
                 }
                 else if (GlobalVeriables.ModuleType == "SL")
                 {
-                    sqlQuery1 = "select * from tblSloptions";
+                    optionsQuery = "select * from tblSloptions";
                     sqlQuery = "select * from tblCustomermaster where strcustcode=@CustCode";
                 }
                 // The customer row and the options row are read inside the same transaction as the
                 // postings. Both are indexed with Rows[0] further down, so each query must return
                 // at least one row.
                 DataSet ds = SqlHelper.ExecuteDataset(tran, CommandType.Text, sqlQuery, new SqlParameter("@CustCode", txtAccount.Text));
-                DataSet ds1 = SqlHelper.ExecuteDataset(tran, CommandType.Text, sqlQuery1);
+                DataSet dsOptions = SqlHelper.ExecuteDataset(tran, CommandType.Text, optionsQuery);
 
                 // The period is expected as "period/year", and only the part after the first '/'
                 // is used. "5/7" gives YearNo 7. Text without '/' throws IndexOutOfRangeException,
@@ -306,9 +306,9 @@ namespace ZalmeNia.Presentation_Layar
                 }
 
                 // Update the NL account of VAT
-                if (ds1.Tables[0].Rows.Count > 0 && ds1.Tables[0].Rows[0]["strNLVATCode"].ToString().Trim() != "" && ds1.Tables[0].Rows[0]["strNLVATCode"].ToString().Trim() != null)
+                if (dsOptions.Tables[0].Rows.Count > 0 && dsOptions.Tables[0].Rows[0]["strNLVATCode"].ToString().Trim() != "" && dsOptions.Tables[0].Rows[0]["strNLVATCode"].ToString().Trim() != null)
                 {
-                    objList.NLAccCode = ds1.Tables[0].Rows[0]["strNLVATCode"].ToString().Trim();
+                    objList.NLAccCode = dsOptions.Tables[0].Rows[0]["strNLVATCode"].ToString().Trim();
 
                     strMirrAcc = string.Empty;
                     dsNLInfo = null;
@@ -414,7 +414,7 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     // The options row is indexed directly here. An options table with no row
                     // throws before the control posting.
-                    objList.NLAccCode = ds1.Tables[0].Rows[0]["strNLControlCode"].ToString().Trim();
+                    objList.NLAccCode = dsOptions.Tables[0].Rows[0]["strNLControlCode"].ToString().Trim();
                     strMirrAcc = string.Empty;
                     dsNLInfo = null;
 

@@ -101,7 +101,7 @@ namespace ZalmeNia.Presentation_Layar
                     string focusedColumn = grdvwSalesInvoice.FocusedColumn.ToString();
 
 
-                    DataRow dr1 = grdvwSalesInvoice.GetDataRow(rowHandle);
+                    DataRow editedRow = grdvwSalesInvoice.GetDataRow(rowHandle);
 
                     decimal prodVATRate = 0;
 
@@ -111,7 +111,7 @@ namespace ZalmeNia.Presentation_Layar
                     if (GlobalVeriables.ModuleType == "PL") dsGlobalSettings = objPOP.getPLSettings();
                     if (GlobalVeriables.ModuleType == "SL") dsGlobalSettings = stockProp.getSLSettings();
 
-                    if (dr1 != null)
+                    if (editedRow != null)
                     {
                         // Raised for the rest of the work on this row. Every SetRowCellValue below
                         // fires CellValueChanged again. The check at the top makes those nested
@@ -140,7 +140,7 @@ namespace ZalmeNia.Presentation_Layar
                         }
                         if (e.Column.Name == "col" + AnalName || e.Column.Name == "colProductGroup")
                         {
-                            if (e.Column.Name == "colProductGroup" && dr1["Product Group"].ToString() != "" && dr1["Product Group"].ToString() != null)
+                            if (e.Column.Name == "colProductGroup" && editedRow["Product Group"].ToString() != "" && editedRow["Product Group"].ToString() != null)
                             {
                                 // Runs only when some setting takes its value from the product
                                 // group ("PG"): either the secondary analysis flag or one of the
@@ -159,7 +159,7 @@ namespace ZalmeNia.Presentation_Layar
                                         tableName = "tblSlAnalMaster";
                                         objPOP.getCustDetails(txtAccount.Text);
                                     }
-                                    DataSet dsAnalDetails = objSales.getAnalDetails(tableName, "PG", dr1["Product Group"].ToString());
+                                    DataSet dsAnalDetails = objSales.getAnalDetails(tableName, "PG", editedRow["Product Group"].ToString());
                                     if (dsAnalDetails != null && dsAnalDetails.Tables[0].Rows.Count > 0)
                                     {
                                         // The local analysis code is copied in upper case only
@@ -225,7 +225,7 @@ namespace ZalmeNia.Presentation_Layar
                                     }
                                 }
                             }
-                            else if (e.Column.Name == "col" + AnalName && dr1[AnalName].ToString() != "" && dr1[AnalName].ToString() != null)
+                            else if (e.Column.Name == "col" + AnalName && editedRow[AnalName].ToString() != "" && editedRow[AnalName].ToString() != null)
                             {
                                 // Same filling as the product group branch, but keyed on the local
                                 // analysis code ("LA"). It runs whenever any lookup uses "LA",
@@ -244,7 +244,7 @@ namespace ZalmeNia.Presentation_Layar
                                         tableName = "tblSlAnalMaster";
                                         objPOP.getCustDetails(txtAccount.Text);
                                     }
-                                    DataSet dsAnalDetails = objSales.getAnalDetails(tableName, "LA", dr1[AnalName].ToString());
+                                    DataSet dsAnalDetails = objSales.getAnalDetails(tableName, "LA", editedRow[AnalName].ToString());
                                     if (dsAnalDetails != null && dsAnalDetails.Tables[0].Rows.Count > 0)
                                     {
                                         if (isLinkedToNL && dsGlobalSettings.Tables[0].Rows[0]["strNLAccLookup"].ToString() == "LA" && dsAnalDetails.Tables[0].Rows[0]["strNLAccCode"].ToString() != "")
@@ -283,7 +283,7 @@ namespace ZalmeNia.Presentation_Layar
                             }
                         }
 
-                        if (e.Column.Name == "colNLA/C" && isLinkedToNL && dr1["NL A/C"].ToString() != "" && dr1["NL A/C"].ToString() != null)
+                        if (e.Column.Name == "colNLA/C" && isLinkedToNL && editedRow["NL A/C"].ToString() != "" && editedRow["NL A/C"].ToString() != null)
                         {
                             // The date cell gets the current date and time on every NL account
                             // change.
@@ -307,7 +307,7 @@ namespace ZalmeNia.Presentation_Layar
 
                             // Every NL account change overwrites the description with the
                             // account's own, replacing anything typed.
-                            string nlName = objGlobalData.getDescription(dr1["NL A/C"].ToString().Trim());
+                            string nlName = objGlobalData.getDescription(editedRow["NL A/C"].ToString().Trim());
                             grdvwSalesInvoice.SetRowCellValue(grdvwSalesInvoice.FocusedRowHandle, "Description/Payee", nlName);
 
                         }
@@ -317,7 +317,7 @@ namespace ZalmeNia.Presentation_Layar
                         // recalculates VAT and gross from that code's rate.
                         if (e.Column.Name == "col" + net.Replace(" ", "") || e.Column.Name == "colVAT")
                         {
-                            if (dr1[net].ToString() != "" && dr1["VAT"].ToString() != "")
+                            if (editedRow[net].ToString() != "" && editedRow["VAT"].ToString() != "")
                             {
                                 string vatAcc = grdvwSalesInvoice.GetRowCellValue(rowHandle, grdvwSalesInvoice.Columns["VAT"]).ToString();
                                 prodVATRate = objPOP.getVatRate(vatAcc);
@@ -342,21 +342,21 @@ namespace ZalmeNia.Presentation_Layar
                                 // gross takes the VAT amount, or 0 while that is still empty. An
                                 // empty code sets the VAT amount to 0 and gross to net. If both
                                 // are empty, both run and gross ends up equal to net.
-                                if (dr1[net].ToString() == "")
+                                if (editedRow[net].ToString() == "")
                                 {
                                     grdvwSalesInvoice.SetRowCellValue(grdvwSalesInvoice.FocusedRowHandle, net, 0.00m);
-                                    grdvwSalesInvoice.SetRowCellValue(grdvwSalesInvoice.FocusedRowHandle, gross, dr1[vat].ToString() == "" ? 0.00m : Convert.ToDecimal(dr1[vat]));
+                                    grdvwSalesInvoice.SetRowCellValue(grdvwSalesInvoice.FocusedRowHandle, gross, editedRow[vat].ToString() == "" ? 0.00m : Convert.ToDecimal(editedRow[vat]));
                                 }
-                                if (dr1["VAT"].ToString() == "")
+                                if (editedRow["VAT"].ToString() == "")
                                 {
                                     grdvwSalesInvoice.SetRowCellValue(grdvwSalesInvoice.FocusedRowHandle, vat, 0.00m);
-                                    grdvwSalesInvoice.SetRowCellValue(grdvwSalesInvoice.FocusedRowHandle, gross, Convert.ToDecimal(dr1[net]));
+                                    grdvwSalesInvoice.SetRowCellValue(grdvwSalesInvoice.FocusedRowHandle, gross, Convert.ToDecimal(editedRow[net]));
                                 }
                             }
                         }
                         if (e.Column.Name == "col" + vat.Replace(" ", ""))
                         {
-                            if (dr1[vat].ToString() == "")
+                            if (editedRow[vat].ToString() == "")
                             {
                                 // An empty VAT amount is stored as 0 before the sum below reads
                                 // it.
@@ -382,7 +382,7 @@ namespace ZalmeNia.Presentation_Layar
                         {
                             string acc = grdvwSalesInvoice.GetRowCellValue(rowHandle, grdvwSalesInvoice.Columns["VAT"]).ToString();
                             prodVATRate = objPOP.getVatRate(acc);
-                            if (dr1[gross].ToString() == "")
+                            if (editedRow[gross].ToString() == "")
                             {
                                 grdvwSalesInvoice.SetRowCellValue(grdvwSalesInvoice.FocusedRowHandle, gross, 0);
                             }
@@ -408,7 +408,7 @@ namespace ZalmeNia.Presentation_Layar
                             lblGridDesc.Text = string.Empty;
                             lastFocusedRow = rowHandle;
                         }
-                        if (dr1.Table.Columns.Contains("Product Group") && dr1["Product Group"].ToString() != "" || (dr1.Table.Columns.Contains(AnalName) && dr1[AnalName].ToString() != "" || (dr1["NL A/C"].ToString() != "" || dr1["NL Anal."].ToString() != "")))
+                        if (editedRow.Table.Columns.Contains("Product Group") && editedRow["Product Group"].ToString() != "" || (editedRow.Table.Columns.Contains(AnalName) && editedRow[AnalName].ToString() != "" || (editedRow["NL A/C"].ToString() != "" || editedRow["NL Anal."].ToString() != "")))
                         {
                             lblGridDesc.Text = string.Empty;
 
@@ -429,9 +429,9 @@ namespace ZalmeNia.Presentation_Layar
                             // uses both, product group first. Parts are joined with "; ".
                             if (analysisFlag == "P")
                             {
-                                if (dr1.Table.Columns.Contains("Product Group") && dr1["Product Group"].ToString() != "" && dr1["Product Group"].ToString() != null)
+                                if (editedRow.Table.Columns.Contains("Product Group") && editedRow["Product Group"].ToString() != "" && editedRow["Product Group"].ToString() != null)
                                 {
-                                    dsAnalDesc = objSales.getAnalDetails(tableName, "PG", dr1["Product Group"].ToString());
+                                    dsAnalDesc = objSales.getAnalDetails(tableName, "PG", editedRow["Product Group"].ToString());
                                     if (dsAnalDesc.Tables[0].Rows.Count > 0)
                                     {
                                         lblGridDesc.Text = dsAnalDesc.Tables[0].Rows[0]["strAnalDesc"] + "; ";
@@ -440,9 +440,9 @@ namespace ZalmeNia.Presentation_Layar
                             }
                             else if (analysisFlag == "S")
                             {
-                                if (dr1.Table.Columns.Contains(AnalName) && dr1[AnalName].ToString() != "" || dr1[AnalName].ToString() != null)
+                                if (editedRow.Table.Columns.Contains(AnalName) && editedRow[AnalName].ToString() != "" || editedRow[AnalName].ToString() != null)
                                 {
-                                    dsAnalDesc = objSales.getAnalDetails(tableName, "LA", dr1[AnalName].ToString());
+                                    dsAnalDesc = objSales.getAnalDetails(tableName, "LA", editedRow[AnalName].ToString());
                                     if (dsAnalDesc.Tables[0].Rows.Count > 0)
                                     {
                                         lblGridDesc.Text += dsAnalDesc.Tables[0].Rows[0]["strAnalDesc"] + "; ";
@@ -451,9 +451,9 @@ namespace ZalmeNia.Presentation_Layar
                             }
                             else
                             {
-                                if (dr1.Table.Columns.Contains("Product Group") && dr1["Product Group"].ToString() != "" && dr1["Product Group"].ToString() != null)
+                                if (editedRow.Table.Columns.Contains("Product Group") && editedRow["Product Group"].ToString() != "" && editedRow["Product Group"].ToString() != null)
                                 {
-                                    dsAnalDesc = objSales.getAnalDetails(tableName, "PG", dr1["Product Group"].ToString());
+                                    dsAnalDesc = objSales.getAnalDetails(tableName, "PG", editedRow["Product Group"].ToString());
                                     if (dsAnalDesc.Tables[0].Rows.Count > 0)
                                     {
                                         lblGridDesc.Text = dsAnalDesc.Tables[0].Rows[0]["strAnalDesc"] + "; ";
@@ -461,9 +461,9 @@ namespace ZalmeNia.Presentation_Layar
                                 }
                                 if (AnalName.ToString() != "")
                                 {
-                                    if (dr1.Table.Columns.Contains(AnalName) && dr1[AnalName].ToString() != "" || dr1[AnalName].ToString() != null)
+                                    if (editedRow.Table.Columns.Contains(AnalName) && editedRow[AnalName].ToString() != "" || editedRow[AnalName].ToString() != null)
                                     {
-                                        dsAnalDesc = objSales.getAnalDetails(tableName, "LA", dr1[AnalName].ToString());
+                                        dsAnalDesc = objSales.getAnalDetails(tableName, "LA", editedRow[AnalName].ToString());
                                         if (dsAnalDesc.Tables[0].Rows.Count > 0)
                                         {
                                             lblGridDesc.Text += dsAnalDesc.Tables[0].Rows[0]["strAnalDesc"] + "; ";
@@ -471,23 +471,23 @@ namespace ZalmeNia.Presentation_Layar
                                     }
                                 }
                             }
-                            if (dr1["NL A/C"].ToString() != "" && dr1["NL A/C"].ToString() != null)
+                            if (editedRow["NL A/C"].ToString() != "" && editedRow["NL A/C"].ToString() != null)
                             {
                                 sqlAccDesc = "select strNLAccName from tblAccountMaster where strNLAccCode = @accCode";
-                                string accountDesc = Convert.ToString(SqlHelper.ExecuteScalar(Connection.conn, CommandType.Text, sqlAccDesc, new SqlParameter("@accCode", dr1["NL A/C"].ToString())));
+                                string accountDesc = Convert.ToString(SqlHelper.ExecuteScalar(Connection.conn, CommandType.Text, sqlAccDesc, new SqlParameter("@accCode", editedRow["NL A/C"].ToString())));
                                 if (accountDesc != "" && accountDesc != null)
                                 {
                                     lblGridDesc.Text += accountDesc + "; ";
                                 }
                             }
-                            if (dr1["NL Anal."].ToString() != "" || dr1["NL Anal."].ToString() != null)
+                            if (editedRow["NL Anal."].ToString() != "" || editedRow["NL Anal."].ToString() != null)
                             {
                                 // In SQL Server, + on strings yields NULL if any of the three
                                 // descriptions is NULL, and a missing row returns null.
                                 // Convert.ToString turns both into an empty string, so nothing is
                                 // added to the label.
                                 sqlAnalCode = "select strAnal1Desc+strAnal2Desc+strAnal3Desc from tblNlAnalysisMaster where strAnalCode = @analCode";
-                                string analyCode = Convert.ToString(SqlHelper.ExecuteScalar(Connection.conn, CommandType.Text, sqlAnalCode, new SqlParameter("@analCode", dr1["NL Anal."].ToString())));
+                                string analyCode = Convert.ToString(SqlHelper.ExecuteScalar(Connection.conn, CommandType.Text, sqlAnalCode, new SqlParameter("@analCode", editedRow["NL Anal."].ToString())));
                                 if (analyCode != "" && analyCode != null)
                                 {
                                     lblGridDesc.Text += analyCode + "; ";

@@ -328,18 +328,18 @@ namespace ZalmeNia.Presentation_Layar
                         // and at i == 1.
                         if (focusedHandle > 0)
                         {
-                            DataRow dr1 = null;
+                            DataRow checkedRow = null;
                             if (i == 0)
                             {
-                                dr1 = grdvwSalesInvoice.GetDataRow(i);
+                                checkedRow = grdvwSalesInvoice.GetDataRow(i);
 
                             }
                             else if (i > 0)
                             {
-                                dr1 = grdvwSalesInvoice.GetDataRow(i - 1);
+                                checkedRow = grdvwSalesInvoice.GetDataRow(i - 1);
                             }
 
-                            if (isLinkedToNL == true && dr1["NL A/C"].ToString().Trim() == "")
+                            if (isLinkedToNL == true && checkedRow["NL A/C"].ToString().Trim() == "")
                             {
                                 int index = grdvwSalesInvoice.Columns["NL A/C"].AbsoluteIndex;
 
@@ -376,11 +376,11 @@ namespace ZalmeNia.Presentation_Layar
                             // When linked, an amount check is made only on rows that already have
                             // an NL account. When not linked, only on rows whose gross is blank or
                             // zero.
-                            if ((isLinkedToNL == true && dr1["NL A/C"].ToString().Trim() != "") || (isLinkedToNL == false && (dr1[gross].ToString().Trim() == "" || Convert.ToDecimal(dr1[gross]) == (decimal)0.00)))
+                            if ((isLinkedToNL == true && checkedRow["NL A/C"].ToString().Trim() != "") || (isLinkedToNL == false && (checkedRow[gross].ToString().Trim() == "" || Convert.ToDecimal(checkedRow[gross]) == (decimal)0.00)))
                             {
 
                                 int index = grdvwSalesInvoice.Columns[gross].AbsoluteIndex;
-                                if (dr1[gross].ToString() == "" || (dr1[gross].ToString() != "" ? Convert.ToDecimal(dr1[gross]) == 0.00M : false))
+                                if (checkedRow[gross].ToString() == "" || (checkedRow[gross].ToString() != "" ? Convert.ToDecimal(checkedRow[gross]) == 0.00M : false))
                                 {
                                     FisShowingFast = true;
                                     XtraMessageBox.Show("Invoice amount should be entered.", GlobalVeriables.CompanyName);

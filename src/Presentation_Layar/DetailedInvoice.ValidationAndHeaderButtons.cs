@@ -19,7 +19,7 @@ namespace ZalmeNia.Presentation_Layar
         //Save and Exit Keys
         private void DetailedInvoice_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            int flag = 0;
+            int exitKeyPressed = 0;
             try
             {
                 // The Exit and Save keys are stored as numeric key-code strings. A value that is
@@ -29,7 +29,7 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     // The flag is set before the prompt, so a failure while exiting is reported as
                     // a closing error rather than a save error.
-                    flag = 1;
+                    exitKeyPressed = 1;
                     // No is the default button, so pressing Enter at the prompt keeps the form
                     // open.
                     if (((DevExpress.XtraEditors.XtraMessageBox.Show("Do you want to exit?", DataAccess.GlobalVeriables.CompanyName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2)) == DialogResult.Yes))
@@ -41,7 +41,7 @@ namespace ZalmeNia.Presentation_Layar
             }
             catch (Exception)
             {
-                if (flag == 1)
+                if (exitKeyPressed == 1)
                 { DevExpress.XtraEditors.XtraMessageBox.Show("An error occurred while closing form.", DataAccess.GlobalVeriables.CompanyName); }
                 else
                 { DevExpress.XtraEditors.XtraMessageBox.Show("An error occurred while saving record.", DataAccess.GlobalVeriables.CompanyName); }
@@ -623,10 +623,10 @@ namespace ZalmeNia.Presentation_Layar
                         }
 
                         string sql = "Select * from tblNlOptions";
-                        DataSet ds1 = SqlHelper.ExecuteDataset(DataAccess.Connection.conn, CommandType.Text, sql);
+                        DataSet dsNlOptions = SqlHelper.ExecuteDataset(DataAccess.Connection.conn, CommandType.Text, sql);
                         // Period 0 is always invalid, even when tblNlOptions has no rows. Periods
                         // above intNoOfPeriods are invalid only when a row exists.
-                        if ((ds1.Tables[0].Rows.Count > 0 && pno > Convert.ToInt32(ds1.Tables[0].Rows[0]["intNoOfPeriods"])) || pno == 0)
+                        if ((dsNlOptions.Tables[0].Rows.Count > 0 && pno > Convert.ToInt32(dsNlOptions.Tables[0].Rows[0]["intNoOfPeriods"])) || pno == 0)
                         {
                             DevExpress.XtraEditors.XtraMessageBox.Show("Invalid period.", DataAccess.GlobalVeriables.CompanyName);
                             txtPeriod.SelectAll();

@@ -563,7 +563,7 @@ namespace ZalmeNia.Presentation_Layar
         {
             try
             {
-                DataView _dvGrd = (DataView)(object)grdvwSalesInvoice.DataSource;
+                DataView _dvGrd = (DataView)grdvwSalesInvoice.DataSource;
                 System.Data.DataTable dtTemp=null;
                 int _focusRow =grdvwSalesInvoice.FocusedRowHandle;
                 // After this and the AcceptChanges below, every row is Unchanged, so row state can

@@ -223,7 +223,7 @@ namespace ZalmeNia.Presentation_Layar
                         }
 
                         b.SLNarration =
-                            ((object)grdvwSalesInvoice.GetRowCellValue(i, grdvwSalesInvoice.Columns["Line Narration"])).
+                            grdvwSalesInvoice.GetRowCellValue(i, grdvwSalesInvoice.Columns["Line Narration"]).
                                 ToString();
                         b.AnalCode =
                             Convert.ToString(grdvwSalesInvoice.GetRowCellValue(i, grdvwSalesInvoice.Columns["NL Anal."]));

@@ -349,7 +349,7 @@ namespace ZalmeNia.Presentation_Layar
                                 // The periodic quantity is already in parts, so the value is
                                 // quantity*price/ppu. For example, 30 parts at 6.00 with ppu 12
                                 // give 15.00, negated here.
-                                stock.ValueForStock = -Math.Round(Convert.ToDecimal((Convert.ToInt32(drStock["Quantity"]) * stock.PriceForStock) / stock.PartsPerUnit), (Int32)2, MidpointRounding.AwayFromZero);
+                                stock.ValueForStock = -Math.Round(Convert.ToDecimal((Convert.ToInt32(drStock["Quantity"]) * stock.PriceForStock) / stock.PartsPerUnit), 2, MidpointRounding.AwayFromZero);
                             }
                             else
                             {
@@ -409,14 +409,14 @@ namespace ZalmeNia.Presentation_Layar
                             else
                             {
                                 stock.DocQty = Convert.ToInt32(((qtyOn * stock.PartsPerUnit) + qtyUn));
-                                stock.ValueForStock = Math.Round(Convert.ToDecimal((qtyOn*stock.PriceForStock) + ( qtyUn * stock.PriceForStock / stock.PartsPerUnit)), (Int32)2, MidpointRounding.AwayFromZero);
+                                stock.ValueForStock = Math.Round(Convert.ToDecimal((qtyOn*stock.PriceForStock) + ( qtyUn * stock.PriceForStock / stock.PartsPerUnit)), 2, MidpointRounding.AwayFromZero);
 
                             }
 
                             
                             stock.InvoiceAmt = stock.ValueForStock;
-                            stock.VatAmount = Math.Round(Convert.ToDecimal(drStock["VAT"]), (Int32)2, MidpointRounding.AwayFromZero);
-                            stock.TotalTranAmt = Math.Round(Convert.ToDecimal(drStock["Total Value"]), (Int32)2, MidpointRounding.AwayFromZero);
+                            stock.VatAmount = Math.Round(Convert.ToDecimal(drStock["VAT"]), 2, MidpointRounding.AwayFromZero);
+                            stock.TotalTranAmt = Math.Round(Convert.ToDecimal(drStock["Total Value"]), 2, MidpointRounding.AwayFromZero);
 
                             // Keeps TotalTranAmt equal to InvoiceAmt + VatAmount, as for credit
                             // notes.

@@ -71,7 +71,7 @@ namespace ZalmeNia.Presentation_Layar
                 // SaveLayoutToStream leaves the position at the end. Without rewinding, ReadToEnd
                 // would read nothing.
                 _reportStream.Seek(0, System.IO.SeekOrigin.Begin);
-                string b = new StreamReader(_reportStream).ReadToEnd();
+                string layoutXml = new StreamReader(_reportStream).ReadToEnd();
 
                 bool _ismax = false;
                 if (this.WindowState == FormWindowState.Maximized)
@@ -100,7 +100,7 @@ namespace ZalmeNia.Presentation_Layar
                 
                 // When the window is maximized, Width and Height are its maximized bounds, and
                 // those are what gets stored with the flag.
-                _Rep.saveLayout(b, _name,0,0,this.Width,this.Height,_ismax);
+                _Rep.saveLayout(layoutXml, _name,0,0,this.Width,this.Height,_ismax);
               
             }
             catch (Exception)

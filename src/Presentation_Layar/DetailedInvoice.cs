@@ -401,12 +401,12 @@ namespace ZalmeNia.Presentation_Layar
         }
 
         //Function to enable/disable nav bar
-        public void navButtons(bool flag)
+        public void navButtons(bool enabled)
         {
-            btnFirst.Enabled = flag;
-            btnNext.Enabled = flag;
-            btnPrev.Enabled = flag;
-            btnLast.Enabled = flag;
+            btnFirst.Enabled = enabled;
+            btnNext.Enabled = enabled;
+            btnPrev.Enabled = enabled;
+            btnLast.Enabled = enabled;
 
         }
         //Function to Bind Sales Inovoice List

@@ -244,10 +244,10 @@ namespace ZalmeNia.Presentation_Layar
                     // must be filled before this call.
                     if (GlobalVeriables.FormName == "Periodic Documents")
                     {
-                        string str = string.Empty;
-                        str = "select * from tblPeriodicDocument where strSOPDocNo=@DocNo";
+                        string periodicDocQuery = string.Empty;
+                        periodicDocQuery = "select * from tblPeriodicDocument where strSOPDocNo=@DocNo";
                         DataSet ds = new DataSet();
-                        ds = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, str, new SqlParameter("@DocNo", txtDocumentNo.Text));
+                        ds = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, periodicDocQuery, new SqlParameter("@DocNo", txtDocumentNo.Text));
                         if (ds.Tables[0].Rows.Count > 0)
                         {
                             txtDocTypeToGenerate.Text = ds.Tables[0].Rows[0]["strSOPDocName"].ToString();

@@ -272,8 +272,8 @@ namespace ZalmeNia.Presentation_Layar
                                 // Codes used on the document but missing from the active list, for
                                 // example obsolete or hidden products, are appended so that
                                 // existing lines still find their code.
-                                var temp = dsTempProduct.Tables[0].Select().ToList().Exists(row => (string)row["strDorrevikCode"] == dr["strDorrevikCode"].ToString());
-                                if (!temp)
+                                var isListed = dsTempProduct.Tables[0].Select().ToList().Exists(row => (string)row["strDorrevikCode"] == dr["strDorrevikCode"].ToString());
+                                if (!isListed)
                                 {
                                     // Only strDorrevikCode and Code are set on these rows.
                                     // Description is left empty.

@@ -483,22 +483,22 @@ namespace ZalmeNia.Presentation_Layar
             {
                 ReportLayoutsQueries query = new ReportLayoutsQueries();
 
-                System.IO.Stream str = new System.IO.MemoryStream();
-                grdViewDomesticInvoice.SaveLayoutToStream(str);
+                System.IO.Stream layoutStream = new System.IO.MemoryStream();
+                grdViewDomesticInvoice.SaveLayoutToStream(layoutStream);
                 // The stream must be rewound after writing, otherwise ReadToEnd starts at the end
                 // and reads nothing.
-                str.Seek(0, System.IO.SeekOrigin.Begin);
-                System.IO.StreamReader reader = new System.IO.StreamReader(str);
-                string text = reader.ReadToEnd();
-                bool maximundwitable = false;
+                layoutStream.Seek(0, System.IO.SeekOrigin.Begin);
+                System.IO.StreamReader reader = new System.IO.StreamReader(layoutStream);
+                string layoutXml = reader.ReadToEnd();
+                bool isMaximized = false;
 
                 if (this.WindowState == FormWindowState.Maximized)
                 {
-                    maximundwitable = true;
+                    isMaximized = true;
                 }
                 // Called on every column move, column resize and form close, so each of these
                 // writes the layout along with the form size and maximized state.
-                query.saveLayout(text, "DocumentDetail", 0, 0, this.Width, this.Height, maximundwitable);
+                query.saveLayout(layoutXml, "DocumentDetail", 0, 0, this.Width, this.Height, isMaximized);
 
 
             }

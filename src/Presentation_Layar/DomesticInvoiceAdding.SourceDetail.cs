@@ -843,7 +843,7 @@ namespace ZalmeNia.Presentation_Layar
                                     partPerUnit = Convert.ToInt32(prodDs.Tables[0].Rows[0]["lngPartsPerUnit"]);
                                 }
 
-                                string str = "0";
+                                string remainderFormat = "0";
                                 // Quantity is held as a count of parts and is rounded to a whole
                                 // number here. Convert.ToInt32 rounds halves to even, so 2.5
                                 // becomes 2.
@@ -860,26 +860,26 @@ namespace ZalmeNia.Presentation_Layar
                                     // Above 10000 it stays at one digit.
                                     if (partPerUnit >= 1 && partPerUnit <= 10)
                                     {
-                                        str = "0";
+                                        remainderFormat = "0";
                                     }
                                     else if (partPerUnit >= 11 && partPerUnit <= 100)
                                     {
-                                        str = "00";
+                                        remainderFormat = "00";
                                     }
                                     else if (partPerUnit >= 101 && partPerUnit <= 1000)
                                     {
-                                        str = "000";
+                                        remainderFormat = "000";
                                     }
                                     else if (partPerUnit >= 1001 && partPerUnit <= 10000)
                                     {
-                                        str = "0000";
+                                        remainderFormat = "0000";
                                     }
 
                                     // The remainder is zero-padded to the width of the largest
                                     // part count, so 30 parts at 12 per unit with separator "."
                                     // show as "2.06". Quantity becomes text from here on, which is
                                     // why the column is a string.
-                                    string dispBalPart2 = ((Convert.ToInt32(dispBalPart) % partPerUnit)).ToString(str);
+                                    string dispBalPart2 = ((Convert.ToInt32(dispBalPart) % partPerUnit)).ToString(remainderFormat);
                                     row["Quantity"] = ((Convert.ToInt32(dispBalPart) / partPerUnit)).ToString() + unitSeperator + dispBalPart2;
                                 }
                                 else

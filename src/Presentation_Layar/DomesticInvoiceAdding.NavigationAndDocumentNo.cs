@@ -498,8 +498,8 @@ namespace ZalmeNia.Presentation_Layar
                 }
                 if ((isEdit))
                 {
-                    string Str1 = "select * from tblPeriodicDocument where strSOPDocNo='" + txtDocumentNo.Text.Replace("'", "''") + "'";
-                    DataSet ds = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, Str1);
+                    string periodicDocQuery = "select * from tblPeriodicDocument where strSOPDocNo='" + txtDocumentNo.Text.Replace("'", "''") + "'";
+                    DataSet ds = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, periodicDocQuery);
                     // If no periodic row exists, txtDocTypeToGenerate keeps its earlier text and
                     // the lookup below uses that name.
                     if (ds.Tables[0].Rows.Count > 0)
@@ -508,17 +508,17 @@ namespace ZalmeNia.Presentation_Layar
                     }
                     // Template and periodic types and service invoices are excluded, so the type
                     // and prefix come from another document type.
-                    string str2 = "SELECT * From tblDocMaster  WHERE NOT (strDocType = 'TEM' OR strDocType = 'PER')  AND fIsServiceInvoice = 0 and strDocName='" + txtDocTypeToGenerate.Text.Replace("'", "''") + "' ";
+                    string docTypeQuery = "SELECT * From tblDocMaster  WHERE NOT (strDocType = 'TEM' OR strDocType = 'PER')  AND fIsServiceInvoice = 0 and strDocName='" + txtDocTypeToGenerate.Text.Replace("'", "''") + "' ";
 
-                    DataSet ds1 = null;
-                    ds1 = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, str2);
+                    DataSet dsDocType = null;
+                    dsDocType = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, docTypeQuery);
 
                     // With no match, lblDoctype and lblDocPrefix keep the values of the previous
                     // document.
-                    if (ds1 != null && ds1.Tables[0].Rows.Count > 0 && ds1.Tables[0].Rows[0]["strDocType"].ToString() != "")
+                    if (dsDocType != null && dsDocType.Tables[0].Rows.Count > 0 && dsDocType.Tables[0].Rows[0]["strDocType"].ToString() != "")
                     {
-                        lblDoctype.Text = ds1.Tables[0].Rows[0]["strDocType"].ToString();
-                        lblDocPrefix.Text = ds1.Tables[0].Rows[0]["strDocPrefix"].ToString();
+                        lblDoctype.Text = dsDocType.Tables[0].Rows[0]["strDocType"].ToString();
+                        lblDocPrefix.Text = dsDocType.Tables[0].Rows[0]["strDocPrefix"].ToString();
                     }
                     if (GlobalVeriables.FormName == "Periodic Documents")
                     {
@@ -560,9 +560,9 @@ namespace ZalmeNia.Presentation_Layar
                         string strPreDocNo = "";
                         // Only the first row is used. curLayoutCode is an int, so it is
                         // concatenated without quotes.
-                        string str1 = "select intNextDocNo,intNoofDigits,strDocPrefix,fNoAuto from tblDocMaster  inner join tblDocHierarchy on tblDocMaster.strDocType=tblDocHierarchy.strDocType where tblDocMaster.strLayoutCode=" + curLayoutCode.ToString() + "";
+                        string docNumberQuery = "select intNextDocNo,intNoofDigits,strDocPrefix,fNoAuto from tblDocMaster  inner join tblDocHierarchy on tblDocMaster.strDocType=tblDocHierarchy.strDocType where tblDocMaster.strLayoutCode=" + curLayoutCode.ToString() + "";
 
-                        DataSet ds = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, str1);
+                        DataSet ds = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, docNumberQuery);
                         if (ds != null && ds.Tables[0].Rows.Count > 0)
                         {
                             string strDocPrefix = ds.Tables[0].Rows[0]["strDocPrefix"].ToString();
@@ -635,26 +635,26 @@ namespace ZalmeNia.Presentation_Layar
                                 fIsFirstValidate = false;
                                 return;
                             }
-                        DataSet ds1 = null;
+                        DataSet dsLayoutDocType = null;
                         if (GlobalVeriables.FormName == "Periodic Documents" || GlobalVeriables.FormName == "Tamplates")
                         {
-                            string str = "select tblDocMaster.* from tblDocMaster  inner join tblDocHierarchy on tblDocMaster.strDocType=tblDocHierarchy.strDocType where strLayoutCode=" + curLayoutCode.ToString() + "";
+                            string layoutDocTypeQuery = "select tblDocMaster.* from tblDocMaster  inner join tblDocHierarchy on tblDocMaster.strDocType=tblDocHierarchy.strDocType where strLayoutCode=" + curLayoutCode.ToString() + "";
 
-                            ds1 = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, str);
+                            dsLayoutDocType = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, layoutDocTypeQuery);
                         }
                         else
                         {
 
-                            string str = "select tblDocMaster.* from tblDocMaster  inner join tblDocHierarchy on tblDocMaster.strDocType=tblDocHierarchy.strDocType where strLayoutCode=" + curLayoutCode.ToString() + "";
+                            string layoutDocTypeQuery = "select tblDocMaster.* from tblDocMaster  inner join tblDocHierarchy on tblDocMaster.strDocType=tblDocHierarchy.strDocType where strLayoutCode=" + curLayoutCode.ToString() + "";
 
-                           ds1 = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, str);
+                           dsLayoutDocType = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, layoutDocTypeQuery);
                         }
 
-                        if (ds1 != null && ds1.Tables[0].Rows.Count > 0)
+                        if (dsLayoutDocType != null && dsLayoutDocType.Tables[0].Rows.Count > 0)
                         {
                             // A number counts as a duplicate only within the same document type.
                             // The same number under another type is allowed.
-                            string strgetvalue = "SELECT * FROM tblHeaderTran WHERE strSopDocNo = '" + txtDocumentNo.Text.Replace("'", "''") + "' AND strDocType = '" + ds1.Tables[0].Rows[0]["strDocType"].ToString().Replace("'", "''") + "' ";
+                            string strgetvalue = "SELECT * FROM tblHeaderTran WHERE strSopDocNo = '" + txtDocumentNo.Text.Replace("'", "''") + "' AND strDocType = '" + dsLayoutDocType.Tables[0].Rows[0]["strDocType"].ToString().Replace("'", "''") + "' ";
                             DataSet dschk = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, strgetvalue);
                             // Blocks only in entry mode, when btnSave reads "Save".
                             if (dschk.Tables[0].Rows.Count > 0 && btnSave.Text == "Save")

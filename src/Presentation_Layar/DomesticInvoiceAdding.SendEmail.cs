@@ -45,8 +45,8 @@ namespace ZalmeNia.Presentation_Layar
                 DataSet dsCust = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, CustomerCode, new SqlParameter("@CustCode", txtInvoiceAcc.Text ?? ""));
                 strAttachFormat = dsCust.Tables[0].Rows[0]["strEmailAttachFormat"].ToString();
                 globalDataSet gb = new globalDataSet();
-                DataSet ds3 = null;
-                ds3 = gb.getEmailMasterSetting(); 
+                DataSet dsEmailSettings = null;
+                dsEmailSettings = gb.getEmailMasterSetting(); 
 
                 string fileName = "";
                 // A form name not listed leaves fileName empty, so the file is saved under its
@@ -129,7 +129,7 @@ namespace ZalmeNia.Presentation_Layar
                     XtraMessageBox.Show("Format not available.", GlobalVeriables.CompanyName);
                     return false;
                 }
-                string password1 = "";
+                string smtpPassword = "";
                 // This stream backs the attachment on the first path. It stays open until after
                 // sending and is closed before the file is deleted, because File.Delete can fail
                 // while the file is still open.
@@ -156,8 +156,8 @@ namespace ZalmeNia.Presentation_Layar
                 }
                 // The branch order sets precedence. A reply address on the layout wins over
                 // EmailSettingType. Type 1 and type 2 are checked only when that address is empty.
-                // The central settings in ds3 are used only when none of these match and ds3 has
-                // rows.
+                // The central settings in dsEmailSettings are used only when none of these match
+                // and dsEmailSettings has rows.
                 if (ds.Tables[0].Rows[0]["strReplyAddress"].ToString() != "")
                 {
                     EmailReplyAdd = new System.Net.Mail.MailAddress(ds.Tables[0].Rows[0]["strReplyAddress"].ToString());
@@ -186,7 +186,7 @@ namespace ZalmeNia.Presentation_Layar
                         Email = new System.Net.Mail.MailMessage(EmailReplyAdd, EmailTo);
                     }
                     SMTPSvr = ds.Tables[0].Rows[0]["strSMTPServer"].ToString();
-                    password1 = ds.Tables[0].Rows[0]["strSMTPPWD"].ToString();
+                    smtpPassword = ds.Tables[0].Rows[0]["strSMTPPWD"].ToString();
                     Email.Subject = ds.Tables[0].Rows[0]["strSubjectLine"].ToString();
                     Email.Body = ds.Tables[0].Rows[0]["strCoverNote"].ToString();
                 }
@@ -218,7 +218,7 @@ namespace ZalmeNia.Presentation_Layar
                         Email = new System.Net.Mail.MailMessage(EmailReplyAdd, EmailTo);
                     }
                     SMTPSvr = ds.Tables[0].Rows[0]["strSMTPServer"].ToString();
-                    password1 = ds.Tables[0].Rows[0]["strSMTPPWD"].ToString();
+                    smtpPassword = ds.Tables[0].Rows[0]["strSMTPPWD"].ToString();
                     Email.Subject = ds.Tables[0].Rows[0]["strSubjectLine"].ToString();
                     Email.Body = ds.Tables[0].Rows[0]["strCoverNote"].ToString();
                 }
@@ -253,7 +253,7 @@ namespace ZalmeNia.Presentation_Layar
                         Email = new System.Net.Mail.MailMessage(EmailReplyAdd, EmailTo);
                     }
                     
-                    password1 = "<SMTP_PASSWORD>" ;
+                    smtpPassword = "<SMTP_PASSWORD>" ;
                     SMTPSvr = "smtp.ionos.co.uk";
                     // Type 2 also sets a fixed Reply-To, uses the file name as the subject and
                     // sends an empty body.
@@ -261,9 +261,9 @@ namespace ZalmeNia.Presentation_Layar
                     Email.Subject = fileName;
                     Email.Body  = "";
                 }
-                else if (ds.Tables[0].Rows[0]["strReplyAddress"].ToString() == "" && ds3 != null && ds3.Tables[0].Rows.Count > 0)
+                else if (ds.Tables[0].Rows[0]["strReplyAddress"].ToString() == "" && dsEmailSettings != null && dsEmailSettings.Tables[0].Rows.Count > 0)
                 {
-                    EmailReplyAdd = new System.Net.Mail.MailAddress(ds3.Tables[0].Rows[0]["strReplyAddress"].ToString().Trim());
+                    EmailReplyAdd = new System.Net.Mail.MailAddress(dsEmailSettings.Tables[0].Rows[0]["strReplyAddress"].ToString().Trim());
                     string[] ToEMails = null;
                     if (dsCust.Tables[0].Rows[0]["strEMail"].ToString().Trim().Contains(";"))
                     {
@@ -288,10 +288,10 @@ namespace ZalmeNia.Presentation_Layar
                         System.Net.Mail.MailAddress EmailTo = new System.Net.Mail.MailAddress(dsCust.Tables[0].Rows[0]["strEMail"].ToString().Trim());
                         Email = new System.Net.Mail.MailMessage(EmailReplyAdd, EmailTo);
                     }
-                    SMTPSvr = ds3.Tables[0].Rows[0]["strSMTPServer"].ToString().Trim();
-                    password1 = ds3.Tables[0].Rows[0]["strSMTPPWD"].ToString().Trim();
-                    Email.Subject = ds3.Tables[0].Rows[0]["strSubjectLine"].ToString().Trim();
-                    Email.Body = ds3.Tables[0].Rows[0]["strCoverNote"].ToString().Trim();
+                    SMTPSvr = dsEmailSettings.Tables[0].Rows[0]["strSMTPServer"].ToString().Trim();
+                    smtpPassword = dsEmailSettings.Tables[0].Rows[0]["strSMTPPWD"].ToString().Trim();
+                    Email.Subject = dsEmailSettings.Tables[0].Rows[0]["strSubjectLine"].ToString().Trim();
+                    Email.Body = dsEmailSettings.Tables[0].Rows[0]["strCoverNote"].ToString().Trim();
                 }
 
                 // CC addresses follow the same splitting rules as the To addresses: ';' before
@@ -338,7 +338,7 @@ namespace ZalmeNia.Presentation_Layar
                     SmtpMail.EnableSsl = true;
                     SmtpMail.Port = 587;
                     SmtpMail.DeliveryMethod = System.Net.Mail.SmtpDeliveryMethod.Network;
-                    SmtpMail.Credentials = new System.Net.NetworkCredential(EmailReplyAdd.Address, password1);
+                    SmtpMail.Credentials = new System.Net.NetworkCredential(EmailReplyAdd.Address, smtpPassword);
                     // The timeout is in milliseconds: 2,000,000 / 60,000 is about 33 minutes.
                     SmtpMail.Timeout = 2000000;
                     try
@@ -375,13 +375,13 @@ namespace ZalmeNia.Presentation_Layar
                         string strPWD = "";
                         email = new MailMessage();
                         System.Net.Mail.SmtpClient mailClient=new System.Net.Mail.SmtpClient();
-                        if (ds.Tables[0].Rows[0]["strReplyAddress"].ToString() == "" && ds3 != null && ds3.Tables[0].Rows.Count > 0)
+                        if (ds.Tables[0].Rows[0]["strReplyAddress"].ToString() == "" && dsEmailSettings != null && dsEmailSettings.Tables[0].Rows.Count > 0)
                         {
-                            strFrom = ds3.Tables[0].Rows[0]["strReplyAddress"].ToString().Trim();
-                            mailClient.Host = ds3.Tables[0].Rows[0]["strSMTPServer"].ToString().Trim();
-                            strPWD = ds3.Tables[0].Rows[0]["strSMTPPWD"].ToString().Trim();
-                            email.Subject = ds3.Tables[0].Rows[0]["strSubjectLine"].ToString().Trim();
-                            email.Body = ds3.Tables[0].Rows[0]["strCoverNote"].ToString().Trim();
+                            strFrom = dsEmailSettings.Tables[0].Rows[0]["strReplyAddress"].ToString().Trim();
+                            mailClient.Host = dsEmailSettings.Tables[0].Rows[0]["strSMTPServer"].ToString().Trim();
+                            strPWD = dsEmailSettings.Tables[0].Rows[0]["strSMTPPWD"].ToString().Trim();
+                            email.Subject = dsEmailSettings.Tables[0].Rows[0]["strSubjectLine"].ToString().Trim();
+                            email.Body = dsEmailSettings.Tables[0].Rows[0]["strCoverNote"].ToString().Trim();
                         }
                         else if (Convert.ToInt32(ds.Tables[0].Rows[0]["EmailSettingType"]) == 1)
                         {

@@ -512,15 +512,15 @@ namespace ZalmeNia.Presentation_Layar
                             }
                             // After the delete, the navigation list is rebuilt from the parent
                             // grid's query when one is set. Otherwise every document is listed.
-                            DataSet ds1 = objGlobal.getDocuments("");
+                            DataSet dsDocumentList = objGlobal.getDocuments("");
                             // The list is refilled from the query after every delete, so the
                             // deleted document is no longer listed.
-                            if (ds1 != null)
+                            if (dsDocumentList != null)
                             {
                                 dtDocumentList.Rows.Clear();
-                                if (ds1.Tables[0].Rows.Count > 0)
+                                if (dsDocumentList.Tables[0].Rows.Count > 0)
                                 {
-                                    foreach (DataRow dr in ds1.Tables[0].Rows)
+                                    foreach (DataRow dr in dsDocumentList.Tables[0].Rows)
                                     {
                                         DataRow drow = dtDocumentList.NewRow();
                                         drow["Doc No"] = dr["Code"].ToString();

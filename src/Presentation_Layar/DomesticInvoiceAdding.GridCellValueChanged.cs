@@ -1211,14 +1211,14 @@ namespace ZalmeNia.Presentation_Layar
                                                                 drSLNoPG = ds.Tables[0].Select("lngRecSlNo=" + Convert.ToInt32(grdViewDomesticInvoice.GetRowCellValue(selectedRowIndex, grdViewDomesticInvoice.Columns["curDocSrNo"])).ToString());
                                                             }
 
-                                                            string strQuery2 = "select * from tblHeaderTran where strSOPDocNo = @DocNo";
-                                                            DataSet ds1 = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, strQuery2, new SqlParameter("@DocNo", txtDocumentNo.Text));
+                                                            string docHeaderQuery = "select * from tblHeaderTran where strSOPDocNo = @DocNo";
+                                                            DataSet dsDocHeader = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, docHeaderQuery, new SqlParameter("@DocNo", txtDocumentNo.Text));
                                                             if (txtSourceDoc.Text != "")
                                                             {
-                                                                string strQuery3 = "select * from tblHeaderTran where strSOPDocNo = @DocNo";
-                                                                DataSet ds2 = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, strQuery3, new SqlParameter("@DocNo", txtSourceDoc.Text));
-                                                                string strqueryyy = "select * from tblDetailTran where strSOPDocNo = @DocNo";
-                                                                dsTranDetail = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, strqueryyy, new SqlParameter("@DocNo", txtSourceDoc.Text));
+                                                                string sourceHeaderQuery = "select * from tblHeaderTran where strSOPDocNo = @DocNo";
+                                                                DataSet dsSourceHeader = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, sourceHeaderQuery, new SqlParameter("@DocNo", txtSourceDoc.Text));
+                                                                string sourceDetailQuery = "select * from tblDetailTran where strSOPDocNo = @DocNo";
+                                                                dsTranDetail = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, sourceDetailQuery, new SqlParameter("@DocNo", txtSourceDoc.Text));
                                                             }
 
                                                             // The warnings below run only when the quantity in
@@ -1333,7 +1333,7 @@ namespace ZalmeNia.Presentation_Layar
                                                                     // one. Otherwise the new quantity is added back.
                                                                     // Example: free 10, saved 24, new 30 gives 10 + 24 −
                                                                     // 30 = 4.
-                                                                    if (ds1.Tables[0].Rows.Count > 0 && ds1.Tables[0].Rows[0]["strDocStatus"].ToString() != "" && ds1.Tables[0].Rows[0]["strDocStatus"].ToString() == "H" && drSLNoPG != null && drSLNoPG.Length > 0)
+                                                                    if (dsDocHeader.Tables[0].Rows.Count > 0 && dsDocHeader.Tables[0].Rows[0]["strDocStatus"].ToString() != "" && dsDocHeader.Tables[0].Rows[0]["strDocStatus"].ToString() == "H" && drSLNoPG != null && drSLNoPG.Length > 0)
                                                                     {
                                                                         FreeQty = (FreeQty + (Convert.ToInt32(drSLNoPG[0]["curDocQty"]))) - qty;
                                                                     }

@@ -566,10 +566,10 @@ namespace ZalmeNia.Presentation_Layar
                             break;
                         }
                         string strProd = "Select * from tblStockMst where strDorrevikCode=@DorrevikCode";
-                        System.Data.DataSet ds1 = SqlHelper.ExecuteDataset(tran, CommandType.Text, strProd, new SqlParameter("@DorrevikCode", dr["Product"].ToString()));
+                        System.Data.DataSet dsStockItem = SqlHelper.ExecuteDataset(tran, CommandType.Text, strProd, new SqlParameter("@DorrevikCode", dr["Product"].ToString()));
                         // Every product on a line must exist in tblStockMst, otherwise Rows[0]
                         // throws.
-                        noParts = Convert.ToInt32(ds1.Tables[0].Rows[0]["lngPartsPerUnit"]);
+                        noParts = Convert.ToInt32(dsStockItem.Tables[0].Rows[0]["lngPartsPerUnit"]);
                         if (noParts > 1)
                         {
                             // Multi-part products hold Quantity as units, then a separator, then
@@ -578,8 +578,8 @@ namespace ZalmeNia.Presentation_Layar
                             // separator's position. A missing separator or a non-integer piece
                             // throws, and so does a Quantity with a fraction on single-part
                             // products.
-                            Qty = Convert.ToInt32(dr["Quantity"].ToString().Substring(0, dr["Quantity"].ToString().IndexOf(ds1.Tables[0].Rows[0]["strUnitseperator"].ToString())));
-                            FreeQty = Convert.ToInt32(dr["Quantity"].ToString().Substring(dr["Quantity"].ToString().IndexOf(ds1.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1));
+                            Qty = Convert.ToInt32(dr["Quantity"].ToString().Substring(0, dr["Quantity"].ToString().IndexOf(dsStockItem.Tables[0].Rows[0]["strUnitseperator"].ToString())));
+                            FreeQty = Convert.ToInt32(dr["Quantity"].ToString().Substring(dr["Quantity"].ToString().IndexOf(dsStockItem.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1));
                         }
                         else
                         {

@@ -569,16 +569,16 @@ namespace ZalmeNia.Presentation_Layar
 
         private void AuditTrailReport_KeyDown(object sender, KeyEventArgs e)
         {
-            int x = 0;
+            int closingForm = 0;
             try
             {
                 // GlobalVeriables.Exit holds the exit key as a numeric string that is compared
-                // with the KeyCode value. If int.Parse fails, x is still 0 and the error is
-                // ignored silently; x = 1 limits the message to failures after the key has
+                // with the KeyCode value. If int.Parse fails, closingForm is still 0 and the error is
+                // ignored silently; closingForm = 1 limits the message to failures after the key has
                 // matched.
                 if ((int)e.KeyCode == int.Parse(ZalmeNia.DataAccess.GlobalVeriables.Exit))
                 {
-                    x = 1;
+                    closingForm = 1;
                     if (XtraMessageBox.Show("Do you want to exit?", ZalmeNia.DataAccess.GlobalVeriables.CompanyName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                     {
                         this.Close();
@@ -588,7 +588,7 @@ namespace ZalmeNia.Presentation_Layar
             }
             catch (Exception Ex)
             {
-                if (x == 1)
+                if (closingForm == 1)
                 {
                 XtraMessageBox.Show("An error occurred while closing form.", ZalmeNia.DataAccess.GlobalVeriables.CompanyName);
                 }

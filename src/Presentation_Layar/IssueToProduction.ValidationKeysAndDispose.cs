@@ -195,7 +195,7 @@ namespace ZalmeNia.Presentation_Layar
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            int flag = 0;
+            int closingForm = 0;
             try
             {
                 // keyData carries modifier bits, so the configured Exit value must hold the whole
@@ -203,8 +203,8 @@ namespace ZalmeNia.Presentation_Layar
                 // caught below.
                 if ((int)keyData == Int32.Parse(GlobalVeriables.Exit))
                 {
-                    // The flag picks which error message the catch shows.
-                    flag = 1;
+                    // closingForm picks which error message the catch shows.
+                    closingForm = 1;
                     if (XtraMessageBox.Show("Do you want to exit?", GlobalVeriables.CompanyName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                     {
                         this.Close();
@@ -227,7 +227,7 @@ namespace ZalmeNia.Presentation_Layar
             }
             catch (Exception ex)
             {
-                if (flag == 1)
+                if (closingForm == 1)
                 {
                     XtraMessageBox.Show("An error occurred while closing form.", GlobalVeriables.CompanyName);
                 }

@@ -502,16 +502,16 @@ namespace ZalmeNia.Presentation_Layar
 
         private void PostHoldInvoices_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            // b records whether the exit key was being handled, so the catch can show the matching
+            // closingForm records whether the exit key was being handled, so the catch can show the matching
             // message.
-            int b = 0;
+            int closingForm = 0;
             try
             {
                 // The exit and save keys are stored as integer key codes in GlobalVeriables. A
                 // value that is not numeric makes int.Parse throw into the catch.
                 if (e.KeyCode == (Keys)(int.Parse(GlobalVeriables.Exit)))
                 {
-                    b = 1;
+                    closingForm = 1;
                     if (DevExpress.XtraEditors.XtraMessageBox.Show("Do you want to exit?", GlobalVeriables.CompanyName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                     {
                         btnExit_Click(sender, e);
@@ -524,9 +524,9 @@ namespace ZalmeNia.Presentation_Layar
             }
             catch (Exception)
             {
-                // b is 1 only if the exit branch was reached. Any other failure, including a
+                // closingForm is 1 only if the exit branch was reached. Any other failure, including a
                 // failed parse of the exit key, reports a save error.
-                if (b == 1)
+                if (closingForm == 1)
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show("An error occurred while closing form.", GlobalVeriables.CompanyName);
                 }

@@ -519,16 +519,16 @@ namespace ZalmeNia.Presentation_Layar
 
         protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData)
         {
-            int num = 0;
+            int closingForm = 0;
 
             try
             {
                 // GlobalVeriables.Exit holds the key code as an integer string and is parsed on
-                // every key press. A non-numeric value throws before num is set, so the "loading
+                // every key press. A non-numeric value throws before closingForm is set, so the "loading
                 // form" message is shown.
                 if (keyData == (Keys)int.Parse(GlobalVeriables.Exit))
                 {
-                    num = 1;
+                    closingForm = 1;
                     if (XtraMessageBox.Show("Do You Want To Exit?", GlobalVeriables.CompanyName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                     {
                         this.Close();
@@ -541,7 +541,7 @@ namespace ZalmeNia.Presentation_Layar
             }
             catch (Exception ex)
             {
-                if (num == 1)
+                if (closingForm == 1)
                     XtraMessageBox.Show("An error occurred while closing form.", GlobalVeriables.CompanyName);
                 else
                     XtraMessageBox.Show("An error occurred while loading form.", GlobalVeriables.CompanyName);

@@ -72,7 +72,7 @@ namespace ZalmeNia.Presentation_Layar
                             clsReportLayouts.UpdateLayout(selectedRptId, Convert.ToInt32(dlgLayout.isDefaultFlag), lyoutStore);
                             if (dlgLayout.isDefaultFlag == true)
                             {
-                                int flag = 0;
+                                int defaultFlag = 0;
                                 // Every listed layout is rewritten with flag 1 for the replaced
                                 // one and 0 for all others, so only this layout stays marked as
                                 // default.
@@ -80,14 +80,14 @@ namespace ZalmeNia.Presentation_Layar
                                 {
                                     if (Convert.ToInt32(dr["Id"]) == selectedRptId)
                                     {
-                                        flag = 1;
+                                        defaultFlag = 1;
                                     }
                                     else
                                     {
-                                        flag = 0;
+                                        defaultFlag = 0;
 
                                     }
-                                    clsReportLayouts.UpdateLayout(Convert.ToInt32(dr["Id"]), flag, string.Empty);
+                                    clsReportLayouts.UpdateLayout(Convert.ToInt32(dr["Id"]), defaultFlag, string.Empty);
                                 }
                             }
                         }

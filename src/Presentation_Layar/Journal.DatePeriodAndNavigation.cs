@@ -253,7 +253,7 @@ namespace ZalmeNia.Presentation_Layar
             try
             {
                 this.Cursor = Cursors.WaitCursor;
-                int flag = 0;
+                int periodFound = 0;
                 POPProperties poProp = new POPProperties();
                 StockProperties stockProp = new StockProperties();
                 AddJournalEntry obj = new AddJournalEntry();
@@ -270,7 +270,7 @@ namespace ZalmeNia.Presentation_Layar
                             // "03/" followed by the year. SaveDatePeriod later splits this text on
                             // the "/".
                             txtPeriod.Text = ds.Tables[0].Rows[i]["intPeriod"].ToString().Trim().PadLeft(2, '0') + "/" + ds.Tables[0].Rows[i]["intYearNo"].ToString().Trim();
-                            flag = 1;
+                            periodFound = 1;
                             break;
                         }
                     }
@@ -278,7 +278,7 @@ namespace ZalmeNia.Presentation_Layar
                 // If no mapping covers the date, the current period and year from the ledger
                 // settings are used. If the settings are empty too, txtPeriod keeps whatever it
                 // held before.
-                if (flag == 0)
+                if (periodFound == 0)
                 {
                     if (dsNLSettings.Tables[0].Rows.Count > 0)
                     {

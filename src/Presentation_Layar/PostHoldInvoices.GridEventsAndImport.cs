@@ -884,7 +884,7 @@ namespace ZalmeNia.Presentation_Layar
             {
                 SystematicsImport SImport = new SystematicsImport();
                 string query = "";
-                bool flag = false;
+                bool allImported = false;
                 string validmsg = "";
                 if (dtImport.Rows.Count > 0)
                 {
@@ -1006,7 +1006,7 @@ namespace ZalmeNia.Presentation_Layar
                     dr1 = dtImport.Select("[Status] <> 'Imported' ");
                     if (dr1 != null && dr1.Length != 0)
                     {
-                        flag = false;
+                        allImported = false;
                         StreamWriter objWriter = new StreamWriter(filepath, false);
 
                         for (var i = 0; i < dtImport.Columns.Count; i++)
@@ -1071,10 +1071,10 @@ namespace ZalmeNia.Presentation_Layar
                     }
                     else
                     {
-                        flag = true;
+                        allImported = true;
                     }
                 }
-                return flag;
+                return allImported;
             }
             catch (Exception)
             {

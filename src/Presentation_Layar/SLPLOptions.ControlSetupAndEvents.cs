@@ -77,16 +77,16 @@ namespace ZalmeNia.Presentation_Layar
                 // The first choice reads "Lookup " plus the local analysis name; for example, a
                 // name of "Area" gives "Lookup Area". Text in txtsecondary takes precedence over
                 // the stored name.
-                string str1 = dtSLPLOption.Rows[0]["strLocalAnalName"].ToString().Trim();
+                string localAnalName = dtSLPLOption.Rows[0]["strLocalAnalName"].ToString().Trim();
                 // The lists are cleared only when txtsecondary has text. Otherwise AddRange
                 // appends, so calling this twice without that text duplicates every entry.
-                if (txtsecondary.Text != "") { str1 = txtsecondary.Text.Trim(); comboNLAccount.Properties.Items.Clear(); cboPrimary.Properties.Items.Clear(); cboSec.Properties.Items.Clear(); cboTer.Properties.Items.Clear(); }
+                if (txtsecondary.Text != "") { localAnalName = txtsecondary.Text.Trim(); comboNLAccount.Properties.Items.Clear(); cboPrimary.Properties.Items.Clear(); cboSec.Properties.Items.Clear(); cboTer.Properties.Items.Clear(); }
                 // All four combos get the same list, so an index means the same choice in each.
                 // The purchase ledger gets four choices and the sales ledger adds a fifth. Any
                 // other ModuleType adds nothing.
                 if (GlobalVeriables.ModuleType == "PL")
                 {
-                    object[] objectArrayPL = new object[] { "Lookup " + str1, "Lookup Product Group", "Lookup Supplier Classification", "At Invoice Entry Time" };
+                    object[] objectArrayPL = new object[] { "Lookup " + localAnalName, "Lookup Product Group", "Lookup Supplier Classification", "At Invoice Entry Time" };
                     comboNLAccount.Properties.Items.AddRange(objectArrayPL);
                     cboPrimary.Properties.Items.AddRange(objectArrayPL);
                     cboSec.Properties.Items.AddRange(objectArrayPL);
@@ -94,7 +94,7 @@ namespace ZalmeNia.Presentation_Layar
                 }
                 else if (GlobalVeriables.ModuleType == "SL")
                 {
-                    object[] objectArraySL = new object[] { "Lookup " + str1, "Lookup Product Group", "Lookup Customer Classification", "At Invoice Entry Time", "NL Integration from Stock" };
+                    object[] objectArraySL = new object[] { "Lookup " + localAnalName, "Lookup Product Group", "Lookup Customer Classification", "At Invoice Entry Time", "NL Integration from Stock" };
                     comboNLAccount.Properties.Items.AddRange(objectArraySL);
                     cboPrimary.Properties.Items.AddRange(objectArraySL);
                     cboSec.Properties.Items.AddRange(objectArraySL);

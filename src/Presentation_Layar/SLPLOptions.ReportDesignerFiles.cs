@@ -55,13 +55,13 @@ namespace ZalmeNia.Presentation_Layar
                             getList.UpdateLayout(rptId, Convert.ToInt32(newSaveForm.isDefaultFlag), xmlData);
                             if (newSaveForm.isDefaultFlag)
                             {
-                                var flag = 0;
+                                var defaultFlag = 0;
                                 foreach (System.Data.DataRow row in dtLayoutList.Rows)
                                 {
                                     // Only the replaced layout gets 1 and every other listed
                                     // layout gets 0, with an empty string passed as the layout.
-                                    if (Convert.ToInt32(row["Id"]) == rptId) flag = 1; else flag = 0;
-                                    getList.UpdateLayout(Convert.ToInt32(row["Id"]), flag, string.Empty);
+                                    if (Convert.ToInt32(row["Id"]) == rptId) defaultFlag = 1; else defaultFlag = 0;
+                                    getList.UpdateLayout(Convert.ToInt32(row["Id"]), defaultFlag, string.Empty);
                                 }
                             }
                         }

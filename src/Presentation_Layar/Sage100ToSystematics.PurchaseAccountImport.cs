@@ -139,24 +139,24 @@ namespace ZalmeNia.Presentation_Layar
                         // Fixed column widths: characters 0-43, 44-87 and 88-129. Any line that
                         // gets this far must be at least 130 characters long. A shorter line makes
                         // Substring throw, and the whole import then returns false.
-                        string a = line.Substring(0, 44);
-                        string b = line.Substring(44, 44);
-                        string c = line.Substring(88, 42);
+                        string firstline = line.Substring(0, 44);
+                        string secondline = line.Substring(44, 44);
+                        string thirdline = line.Substring(88, 42);
 
                         // A header is any left-column text containing "Account". The number is the
                         // second space-separated token, so the header must read like "Account
                         // 4711" with exactly one space before the number. "Account  4711" gives an
                         // empty number, and a header with no second token throws.
-                        if (a.Contains("Account"))
+                        if (firstline.Contains("Account"))
                         {
                             linecount = 0;
                             yes = 1;
-                            numbers = a.Split(' ');
+                            numbers = firstline.Split(' ');
                             AccountNumber = numbers[1].ToString();
                         }
                         else
                         {
-                            string[] numbers1 = a.Split(' ');
+                            string[] numbers1 = firstline.Split(' ');
                             if (yes >= 1)
                             {
                                 // In effect the body runs at most once. Each branch breaks out
@@ -369,17 +369,17 @@ namespace ZalmeNia.Presentation_Layar
                         // A middle-column header resets the shared line counter but does not set
                         // yes. Its fields are only parsed while the left column is also inside a
                         // block.
-                        if (b.Contains("Account"))
+                        if (secondline.Contains("Account"))
                         {
                             linecount = 0;
-                            numbers = b.Split(' ');
+                            numbers = secondline.Split(' ');
                             AccountNumber1 = numbers[1].ToString();
                         }
                         else
                         {
                             // Same twelve-line layout as the left column, stored in the fields
                             // ending in 1.
-                            string[] numbers1 = b.Split(' ');
+                            string[] numbers1 = secondline.Split(' ');
                             if (yes >= 1)
                             {
                                 for (int x = linecount; x <= 12; x++)
@@ -565,16 +565,16 @@ namespace ZalmeNia.Presentation_Layar
 
                         // A right-column header behaves like the middle one: it resets the shared
                         // counter without setting yes.
-                        if (c.Contains("Account"))
+                        if (thirdline.Contains("Account"))
                         {
                             linecount = 0;
-                            numbers = c.Split(' ');
+                            numbers = thirdline.Split(' ');
                             AccountNumber2 = numbers[1].ToString();
                         }
                         else
                         {
                             // Same twelve-line layout again, stored in the fields ending in 2.
-                            string[] numbers1 = c.Split(' ');
+                            string[] numbers1 = thirdline.Split(' ');
                             if (yes >= 1)
                             {
                                 for (int x = linecount; x <= 12; x++)

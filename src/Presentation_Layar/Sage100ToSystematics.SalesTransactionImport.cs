@@ -171,17 +171,17 @@ namespace ZalmeNia.Presentation_Layar
                                         break;
                                     }
                                 }
-                                int y = 0;
-                                y = Trancount + 20;
-                                if (y >= w.Length)
+                                int allocatedSearchEnd = 0;
+                                allocatedSearchEnd = Trancount + 20;
+                                if (allocatedSearchEnd >= w.Length)
                                 {
                                     // The Allocated search stops two short of the end so that at
                                     // least the last piece is left for Outstanding. For example,
-                                    // with Trancount 30 and 40 pieces, y drops from 50 to 38,
+                                    // with Trancount 30 and 40 pieces, allocatedSearchEnd drops from 50 to 38,
                                     // leaving index 39.
-                                    y = w.Length - 2;
+                                    allocatedSearchEnd = w.Length - 2;
                                 }
-                                for (int j = Trancount + 1; j <= y; j++)
+                                for (int j = Trancount + 1; j <= allocatedSearchEnd; j++)
                                 {
                                     if (w[j].ToString() != "")
                                     {

@@ -126,9 +126,9 @@ namespace ZalmeNia.Presentation_Layar
                                 // so editing stays on this line.
                                 if (grdViewDomesticInvoice.FocusedRowHandle == grdViewDomesticInvoice.DataRowCount - 1)
                                 {
-                                    int a =grdViewDomesticInvoice.FocusedRowHandle;
+                                    int focusedRow =grdViewDomesticInvoice.FocusedRowHandle;
                                     AddGridRows();
-                                    grdViewDomesticInvoice.FocusedRowHandle = a;                                    
+                                    grdViewDomesticInvoice.FocusedRowHandle = focusedRow;                                    
                                     grdViewDomesticInvoice.FocusedColumn = grdViewDomesticInvoice.VisibleColumns[0];
                                 }
 
@@ -540,18 +540,18 @@ namespace ZalmeNia.Presentation_Layar
                                                 // The mask allows any whole digits, the separator
                                                 // and at most Len part digits. With separator "-"
                                                 // and width 2 it reads "[0-9]*-[0-9]{0,2}".
-                                                string s1 = "[0-9]{0," + Len + "}";
+                                                string partDigitsMask = "[0-9]{0," + Len + "}";
                                                 repositoryItemTextEdit3.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
                                                 // A backslash separator is escaped because a lone
                                                 // backslash would start an escape in the regex mask.
                                                 // It becomes "[0-9]*\\[0-9]{0,N}".
                                                 if (ds2.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim() == "\\")
                                                 {
-                                                    repositoryItemTextEdit3.Mask.EditMask = "[0-9]*" + "\\" + ds2.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim() + s1;
+                                                    repositoryItemTextEdit3.Mask.EditMask = "[0-9]*" + "\\" + ds2.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim() + partDigitsMask;
                                                 }
                                                 else
                                                 {
-                                                    repositoryItemTextEdit3.Mask.EditMask = "[0-9]*" + ds2.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim() + s1;
+                                                    repositoryItemTextEdit3.Mask.EditMask = "[0-9]*" + ds2.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim() + partDigitsMask;
                                                 }
                                                 repositoryItemTextEdit3.Mask.UseMaskAsDisplayFormat = true;
                                                 // Typing is capped at 9 characters, counting whole
@@ -562,15 +562,15 @@ namespace ZalmeNia.Presentation_Layar
                                         }
                                         else if (grdViewDomesticInvoice.Editable)
                                         {
-                                            string s1 = "[0-9]{0," + Len + "}";
+                                            string partDigitsMask = "[0-9]{0," + Len + "}";
                                             repositoryItemTextEdit3.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
                                             if (ds2.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim() == "\\")
                                             {
-                                                repositoryItemTextEdit3.Mask.EditMask = "[0-9]*" + "\\" + ds2.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim() + s1;
+                                                repositoryItemTextEdit3.Mask.EditMask = "[0-9]*" + "\\" + ds2.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim() + partDigitsMask;
                                             }
                                             else
                                             {
-                                                repositoryItemTextEdit3.Mask.EditMask = "[0-9]*" + ds2.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim() + s1;
+                                                repositoryItemTextEdit3.Mask.EditMask = "[0-9]*" + ds2.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim() + partDigitsMask;
                                             }
                                             repositoryItemTextEdit3.Mask.UseMaskAsDisplayFormat = true;
                                             repositoryItemTextEdit3.MaxLength = 9;

@@ -158,7 +158,7 @@ namespace ZalmeNia.Presentation_Layar
                                 // The stored quantity is rounded to a whole number and its sign is
                                 // dropped, so the grid shows a positive count whichever sign the
                                 // movement holds.
-                                int a = Convert.ToInt32(Convert.ToDecimal(dsMoveDesc.Tables[0].Rows[i]["curMoveQty"])) < 0 ? Math.Abs(Convert.ToInt32(Convert.ToDecimal(dsMoveDesc.Tables[0].Rows[i]["curMoveQty"]))) : Convert.ToInt32(Convert.ToDecimal(dsMoveDesc.Tables[0].Rows[i]["curMoveQty"]));
+                                int moveQty = Convert.ToInt32(Convert.ToDecimal(dsMoveDesc.Tables[0].Rows[i]["curMoveQty"])) < 0 ? Math.Abs(Convert.ToInt32(Convert.ToDecimal(dsMoveDesc.Tables[0].Rows[i]["curMoveQty"]))) : Convert.ToInt32(Convert.ToDecimal(dsMoveDesc.Tables[0].Rows[i]["curMoveQty"]));
 
                                 // With one part per unit or fewer, the quantity is shown as a
                                 // plain count with no separator.
@@ -167,7 +167,7 @@ namespace ZalmeNia.Presentation_Layar
                                     // Whole packs, then the separator, then the parts left over.
                                     // With 12 parts per unit and a quantity of 25 this gives "2" +
                                     // separator + "1".
-                                    row["Quantity"] = (a / lngPartPerUnit).ToString().Trim() + strUnitSepratotr + (a % lngPartPerUnit).ToString().Trim();
+                                    row["Quantity"] = (moveQty / lngPartPerUnit).ToString().Trim() + strUnitSepratotr + (moveQty % lngPartPerUnit).ToString().Trim();
                                     string strValue = row["Quantity"].ToString().Trim();
                                     string strLength = "0";
                                     int intLength = strValue.Length;
@@ -220,7 +220,7 @@ namespace ZalmeNia.Presentation_Layar
                                 }
                                 else
                                 {
-                                    row["Quantity"] = a;
+                                    row["Quantity"] = moveQty;
                                 }
                             }
                             dtGrid.Rows.Add(row);

@@ -354,8 +354,8 @@ namespace ZalmeNia.Presentation_Layar
                                     objcls_bank_import.AddBankImportEntries(tran);
                                     decimal posted_debit = objcls_bank_import.CurDebit;
                                     decimal posted_credit = objcls_bank_import.CurCredit;
-                                    string x = "select * from tblNlOptions ";
-                                    DataSet ds_option = SqlHelper.ExecuteDataset(tran, CommandType.Text, x);
+                                    string nlOptionsQuery = "select * from tblNlOptions ";
+                                    DataSet ds_option = SqlHelper.ExecuteDataset(tran, CommandType.Text, nlOptionsQuery);
                                     // Cleared so the VAT line starts from zero rather than from
                                     // the net amounts just posted.
                                     objcls_bank_import.CurDebit = 0.00M;

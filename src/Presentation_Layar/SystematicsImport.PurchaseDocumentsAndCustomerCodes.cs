@@ -755,34 +755,34 @@ namespace ZalmeNia.Presentation_Layar
                             // more than one row matches, SQL Server raises an error and the
                             // exception propagates.
                             strQ = "Update tblCustomerMaster set strMirrorAccCode =@NewCode where strCustCode= (select strCustCode from tblPLCustomerMaster where strMirrorAccCode = @OldCode)";
-                            bool b = Convert.ToBoolean(SqlHelper.ExecuteNonQuery(tran, CommandType.Text, strQ.ToString(), new SqlParameter("@NewCode", NewCode), new SqlParameter("@OldCode", OldCode)));
+                            bool updated = Convert.ToBoolean(SqlHelper.ExecuteNonQuery(tran, CommandType.Text, strQ.ToString(), new SqlParameter("@NewCode", NewCode), new SqlParameter("@OldCode", OldCode)));
                             strQ = "";
                             // From here on, every table that stores the customer code is rewritten
                             // from old to new. Because all of these statements go through tran, a
                             // failure partway leaves the caller free to roll back every table
                             // together.
                             strQ = "Update tblTranHeader set strCustCode =@NewCode where strCustCode = @OldCode";
-                            b = Convert.ToBoolean(SqlHelper.ExecuteNonQuery(tran, CommandType.Text, strQ.ToString(), new SqlParameter("@NewCode", NewCode), new SqlParameter("@OldCode", OldCode)));
+                            updated = Convert.ToBoolean(SqlHelper.ExecuteNonQuery(tran, CommandType.Text, strQ.ToString(), new SqlParameter("@NewCode", NewCode), new SqlParameter("@OldCode", OldCode)));
                             strQ = "";
                             strQ = "Update tblCustomerSummary set strCustCode =@NewCode where strCustCode = @OldCode";
-                            b = Convert.ToBoolean(SqlHelper.ExecuteNonQuery(tran, CommandType.Text, strQ.ToString(), new SqlParameter("@NewCode", NewCode), new SqlParameter("@OldCode", OldCode)));
+                            updated = Convert.ToBoolean(SqlHelper.ExecuteNonQuery(tran, CommandType.Text, strQ.ToString(), new SqlParameter("@NewCode", NewCode), new SqlParameter("@OldCode", OldCode)));
                             strQ = "";
                             strQ = "Update tblSplCustPriceMaster set strCustCode =@NewCode where strCustCode = @OldCode";
-                            b = Convert.ToBoolean(SqlHelper.ExecuteNonQuery(tran, CommandType.Text, strQ.ToString(), new SqlParameter("@NewCode", NewCode), new SqlParameter("@OldCode", OldCode)));
+                            updated = Convert.ToBoolean(SqlHelper.ExecuteNonQuery(tran, CommandType.Text, strQ.ToString(), new SqlParameter("@NewCode", NewCode), new SqlParameter("@OldCode", OldCode)));
                             strQ = "";
                             strQ = "Update TblSplCustPriceDesc set strCustCode =@NewCode where strCustCode = @OldCode";
-                            b = Convert.ToBoolean(SqlHelper.ExecuteNonQuery(tran, CommandType.Text, strQ.ToString(), new SqlParameter("@NewCode", NewCode), new SqlParameter("@OldCode", OldCode)));
+                            updated = Convert.ToBoolean(SqlHelper.ExecuteNonQuery(tran, CommandType.Text, strQ.ToString(), new SqlParameter("@NewCode", NewCode), new SqlParameter("@OldCode", OldCode)));
                             strQ = "";
                             strQ = "Update tblVatSumm set strCustCode =@NewCode where strCustCode = @OldCode";
-                            b = Convert.ToBoolean(SqlHelper.ExecuteNonQuery(tran, CommandType.Text, strQ.ToString(), new SqlParameter("@NewCode", NewCode), new SqlParameter("@OldCode", OldCode)));
+                            updated = Convert.ToBoolean(SqlHelper.ExecuteNonQuery(tran, CommandType.Text, strQ.ToString(), new SqlParameter("@NewCode", NewCode), new SqlParameter("@OldCode", OldCode)));
                             strQ = "";
                             // The pattern matches narrations that end with the old code. Any % or
                             // _ in the old code acts as a LIKE wildcard here, not as a literal
                             // character.
-                            string str4 = "select * from tblNlTran where strNarration like '%' + @OldCode";
+                            string narrationQuery = "select * from tblNlTran where strNarration like '%' + @OldCode";
                             // This read runs on tran, inside the import transaction, like the
                             // narration updates below.
-                            DataSet ds2 = SqlHelper.ExecuteDataset(tran, CommandType.Text, str4, new SqlParameter("@OldCode", OldCode));
+                            DataSet ds2 = SqlHelper.ExecuteDataset(tran, CommandType.Text, narrationQuery, new SqlParameter("@OldCode", OldCode));
 
                             if (ds2.Tables[0].Rows.Count > 0)
                             {
@@ -802,17 +802,17 @@ namespace ZalmeNia.Presentation_Layar
                                         // Everything before the last space is kept, and the new
                                         // code is appended after a single space. Any text that
                                         // followed the old code inside that last word is dropped.
-                                        string str2 = k < 0 ? "" : str.Substring(0, k) + " ";
-                                        str2 = str2 + NewCode;
+                                        string newText = k < 0 ? "" : str.Substring(0, k) + " ";
+                                        newText = newText + NewCode;
                                         // Apostrophes are stripped from the whole rebuilt
                                         // narration, not only from the new code.
-                                        str2 = str2.Replace("'", "");
+                                        newText = newText.Replace("'", "");
                                         strQ = "Update tblNLTran set strNarration=@Narration where curNlJrnlNo=@JrnlNo and LngJrnlSlNo=@JrnlSlNo";
                                         // The row is identified by journal number and journal line
                                         // serial number taken from the row that was read, so only
                                         // that one narration line changes.
-                                        b = Convert.ToBoolean(SqlHelper.ExecuteNonQuery(tran, CommandType.Text, strQ.ToString(),
-                                            new SqlParameter("@Narration", str2),
+                                        updated = Convert.ToBoolean(SqlHelper.ExecuteNonQuery(tran, CommandType.Text, strQ.ToString(),
+                                            new SqlParameter("@Narration", newText),
                                             new SqlParameter("@JrnlNo", ds2.Tables[0].Rows[j]["curNlJrnlNo"].ToString().Trim()),
                                             new SqlParameter("@JrnlSlNo", ds2.Tables[0].Rows[j]["LngJrnlSlNo"].ToString().Trim())));
                                     }
@@ -821,8 +821,8 @@ namespace ZalmeNia.Presentation_Layar
                             strQ = "";
                             // This uses the same suffix match and the same transactional read
                             // as the narration search above, this time over journal descriptions.
-                            string str3 = "select * from tblJournalDescHead where strNlJrnlDesc like '%' + @OldCode";
-                            DataSet ds3 = SqlHelper.ExecuteDataset(tran, CommandType.Text, str3, new SqlParameter("@OldCode", OldCode));
+                            string journalDescQuery = "select * from tblJournalDescHead where strNlJrnlDesc like '%' + @OldCode";
+                            DataSet ds3 = SqlHelper.ExecuteDataset(tran, CommandType.Text, journalDescQuery, new SqlParameter("@OldCode", OldCode));
                             if (ds3.Tables[0].Rows.Count > 0)
                             {
                                 for (int j = 0; j < ds3.Tables[0].Rows.Count; j++)
@@ -835,15 +835,15 @@ namespace ZalmeNia.Presentation_Layar
                                     // word must begin with the old code before it is replaced.
                                     if (str.Substring(k + 1, OldCode.Length) == OldCode)
                                     {
-                                        string str2 = k < 0 ? "" : str.Substring(0, k) + " ";
-                                        str2 = str2 + NewCode;
-                                        str2 = str2.Replace("'", "");
+                                        string newText = k < 0 ? "" : str.Substring(0, k) + " ";
+                                        newText = newText + NewCode;
+                                        newText = newText.Replace("'", "");
                                         // The update is keyed by journal number alone, so every
                                         // description row with that journal number receives the
                                         // rebuilt text.
                                         strQ = "Update tblJournalDescHead set strNlJrnlDesc=@JrnlDesc where curNlJrnlNo=@JrnlNo";
-                                        b = Convert.ToBoolean(SqlHelper.ExecuteNonQuery(tran, CommandType.Text, strQ.ToString(),
-                                            new SqlParameter("@JrnlDesc", str2),
+                                        updated = Convert.ToBoolean(SqlHelper.ExecuteNonQuery(tran, CommandType.Text, strQ.ToString(),
+                                            new SqlParameter("@JrnlDesc", newText),
                                             new SqlParameter("@JrnlNo", ds3.Tables[0].Rows[j]["curNlJrnlNo"].ToString().Trim())));
                                     }
                                 }
@@ -853,13 +853,13 @@ namespace ZalmeNia.Presentation_Layar
                             // statements. A document whose two codes differ then has each one
                             // matched on its own.
                             strQ = "Update tblHeaderTran set strInvAccCode =@NewCode where strInvAccCode = @OldCode";
-                            b = Convert.ToBoolean(SqlHelper.ExecuteNonQuery(tran, CommandType.Text, strQ.ToString(), new SqlParameter("@NewCode", NewCode), new SqlParameter("@OldCode", OldCode)));
+                            updated = Convert.ToBoolean(SqlHelper.ExecuteNonQuery(tran, CommandType.Text, strQ.ToString(), new SqlParameter("@NewCode", NewCode), new SqlParameter("@OldCode", OldCode)));
                             strQ = "";
                             strQ = "Update tblHeaderTran set strDelAccCode =@NewCode where strDelAccCode = @OldCode";
-                            b = Convert.ToBoolean(SqlHelper.ExecuteNonQuery(tran, CommandType.Text, strQ.ToString(), new SqlParameter("@NewCode", NewCode), new SqlParameter("@OldCode", OldCode)));
+                            updated = Convert.ToBoolean(SqlHelper.ExecuteNonQuery(tran, CommandType.Text, strQ.ToString(), new SqlParameter("@NewCode", NewCode), new SqlParameter("@OldCode", OldCode)));
                             strQ = "";
                             strQ = "Update tblDorrevikTranHd set strCustCode =@NewCode where strCustCode = @OldCode";
-                            b = Convert.ToBoolean(SqlHelper.ExecuteNonQuery(tran, CommandType.Text, strQ.ToString(), new SqlParameter("@NewCode", NewCode), new SqlParameter("@OldCode", OldCode)));
+                            updated = Convert.ToBoolean(SqlHelper.ExecuteNonQuery(tran, CommandType.Text, strQ.ToString(), new SqlParameter("@NewCode", NewCode), new SqlParameter("@OldCode", OldCode)));
 
 
 

@@ -219,7 +219,7 @@ namespace ZalmeNia.Presentation_Layar
                 // Clone copies only the column layout, so dt1 starts empty and receives just the
                 // newly inserted price rows.
                 DataTable dt1 = dt.Clone();
-                bool flag = false;
+                bool anyInserted = false;
 
                 string strSQL = "";
                 string strInsertQry = "";
@@ -248,7 +248,7 @@ namespace ZalmeNia.Presentation_Layar
                                     new SqlParameter("@DorrevikCode", dr["strDorrevikCode"].ToString()),
                                     new SqlParameter("@DorrevikDesc", dr["strDorrevikDesc"].ToString()),
                                     new SqlParameter("@CustCode", dr["strCustCode"].ToString()));
-                                flag = true;
+                                anyInserted = true;
                             }
                         }
                         else
@@ -286,7 +286,7 @@ namespace ZalmeNia.Presentation_Layar
                                 new SqlParameter("@DorrevikCode", dr["strDorrevikCode"].ToString()),
                                 new SqlParameter("@DorrevikDesc", dr["strDorrevikDesc"].ToString()),
                                 new SqlParameter("@CustCode", dr["strCustCode"].ToString()));
-                            flag = true;
+                            anyInserted = true;
 
                             // ImportRow copies the row into dt1 with the same columns.
                             // AcceptChanges marks the copied rows as unchanged.
@@ -325,13 +325,13 @@ namespace ZalmeNia.Presentation_Layar
                             new SqlParameter("@DorrevikCode", dr["strDorrevikCode"].ToString()),
                             new SqlParameter("@DorrevikDesc", dr["strDorrevikDesc"].ToString()),
                             new SqlParameter("@CustCode", dr["strCustCode"].ToString()));
-                        flag = true;
+                        anyInserted = true;
                     }
                 }
 
-                // The flag is true if any price or description was inserted, including rows added
+                // anyInserted is true if any price or description was inserted, including rows added
                 // by the backfill.
-                return flag;
+                return anyInserted;
             }
             catch (Exception)
             {

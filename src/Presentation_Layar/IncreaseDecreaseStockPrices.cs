@@ -98,8 +98,8 @@ namespace ZalmeNia.Presentation_Layar
             {
                 // Zero is the fallback when a box is blank. A blank percentage therefore becomes a
                 // 0 change, and a blank step becomes 0.
-                decimal num = 0.00m;
-                decimal num2 = 0.0000m;
+                decimal percentChange = 0.00m;
+                decimal roundingStep = 0.0000m;
                 Cursor.Current = Cursors.WaitCursor;
                 DataSet dsStockList = this.dorrevik.getStockList("");
                 if ((dsStockList == null) || (dsStockList.Tables[0].Rows.Count <= 0))
@@ -140,13 +140,13 @@ namespace ZalmeNia.Presentation_Layar
                                     // Percentage is cut to 2 decimals with halves rounded away
                                     // from zero, e.g. 12.345 becomes 12.35 and -12.345 becomes
                                     // -12.35.
-                                    num = Math.Round(Convert.ToDecimal(this.txtPercentageChange.Text), 2, MidpointRounding.AwayFromZero);
+                                    percentChange = Math.Round(Convert.ToDecimal(this.txtPercentageChange.Text), 2, MidpointRounding.AwayFromZero);
                                 }
                                 if (this.txtRoundNearTo.Text.Trim() != "")
                                 {
                                     // Rounding step is kept to 4 decimals, e.g. 0.12345 becomes
                                     // 0.1235.
-                                    num2 = Math.Round(Convert.ToDecimal(this.txtRoundNearTo.Text), 4, MidpointRounding.AwayFromZero);
+                                    roundingStep = Math.Round(Convert.ToDecimal(this.txtRoundNearTo.Text), 4, MidpointRounding.AwayFromZero);
                                 }
                                 // At least one of the eight price boxes must be ticked. Otherwise
                                 // control drops to the "Select atleast one price" message below.
@@ -164,35 +164,35 @@ namespace ZalmeNia.Presentation_Layar
                                         // differs.
                                         if (this.chkCostPrice.Checked)
                                         {
-                                            this.dorrevik.stockPricesUpdateQuery(transaction, "curUdCostPrice", this.chkRoundAfterChange.Checked, this.txtProductFrom.Text, this.txtProductTo.Text, num, num2);
+                                            this.dorrevik.stockPricesUpdateQuery(transaction, "curUdCostPrice", this.chkRoundAfterChange.Checked, this.txtProductFrom.Text, this.txtProductTo.Text, percentChange, roundingStep);
                                         }
                                         if (this.chkSalesPrice1.Checked)
                                         {
-                                            this.dorrevik.stockPricesUpdateQuery(transaction, "curUdSalePrice1", this.chkRoundAfterChange.Checked, this.txtProductFrom.Text, this.txtProductTo.Text, num, num2);
+                                            this.dorrevik.stockPricesUpdateQuery(transaction, "curUdSalePrice1", this.chkRoundAfterChange.Checked, this.txtProductFrom.Text, this.txtProductTo.Text, percentChange, roundingStep);
                                         }
                                         if (this.chkSalesPrice2.Checked)
                                         {
-                                            this.dorrevik.stockPricesUpdateQuery(transaction, "curUdSalePrice2", this.chkRoundAfterChange.Checked, this.txtProductFrom.Text, this.txtProductTo.Text, num, num2);
+                                            this.dorrevik.stockPricesUpdateQuery(transaction, "curUdSalePrice2", this.chkRoundAfterChange.Checked, this.txtProductFrom.Text, this.txtProductTo.Text, percentChange, roundingStep);
                                         }
                                         if (this.chkSalesPrice3.Checked)
                                         {
-                                            this.dorrevik.stockPricesUpdateQuery(transaction, "curUdSalePrice3", this.chkRoundAfterChange.Checked, this.txtProductFrom.Text, this.txtProductTo.Text, num, num2);
+                                            this.dorrevik.stockPricesUpdateQuery(transaction, "curUdSalePrice3", this.chkRoundAfterChange.Checked, this.txtProductFrom.Text, this.txtProductTo.Text, percentChange, roundingStep);
                                         }
                                         if (this.chkSalesPrice4.Checked)
                                         {
-                                            this.dorrevik.stockPricesUpdateQuery(transaction, "curUdSalePrice4", this.chkRoundAfterChange.Checked, this.txtProductFrom.Text, this.txtProductTo.Text, num, num2);
+                                            this.dorrevik.stockPricesUpdateQuery(transaction, "curUdSalePrice4", this.chkRoundAfterChange.Checked, this.txtProductFrom.Text, this.txtProductTo.Text, percentChange, roundingStep);
                                         }
                                         if (this.chkSalesPrice5.Checked)
                                         {
-                                            this.dorrevik.stockPricesUpdateQuery(transaction, "curUdSalePrice5", this.chkRoundAfterChange.Checked, this.txtProductFrom.Text, this.txtProductTo.Text, num, num2);
+                                            this.dorrevik.stockPricesUpdateQuery(transaction, "curUdSalePrice5", this.chkRoundAfterChange.Checked, this.txtProductFrom.Text, this.txtProductTo.Text, percentChange, roundingStep);
                                         }
                                         if (this.chkSalesPrice6.Checked)
                                         {
-                                            this.dorrevik.stockPricesUpdateQuery(transaction, "curUdSalePrice6", this.chkRoundAfterChange.Checked, this.txtProductFrom.Text, this.txtProductTo.Text, num, num2);
+                                            this.dorrevik.stockPricesUpdateQuery(transaction, "curUdSalePrice6", this.chkRoundAfterChange.Checked, this.txtProductFrom.Text, this.txtProductTo.Text, percentChange, roundingStep);
                                         }
                                         if (this.chkSalesPrice7.Checked)
                                         {
-                                            this.dorrevik.stockPricesUpdateQuery(transaction, "curUdSalePrice7", this.chkRoundAfterChange.Checked, this.txtProductFrom.Text, this.txtProductTo.Text, num, num2);
+                                            this.dorrevik.stockPricesUpdateQuery(transaction, "curUdSalePrice7", this.chkRoundAfterChange.Checked, this.txtProductFrom.Text, this.txtProductTo.Text, percentChange, roundingStep);
                                         }
                                         // If any update throws, Commit is never reached. Leaving
                                         // the using block then disposes the connection with the
@@ -912,7 +912,7 @@ namespace ZalmeNia.Presentation_Layar
         /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            int num = 0;
+            int exitStage = 0;
             try
             {
                 // keyData includes modifier flags, so the stored value must include them to match
@@ -921,7 +921,7 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     // Records that the exit prompt was reached, so a failure is reported as a
                     // closing error rather than a loading one.
-                    num = 1;
+                    exitStage = 1;
                     if (XtraMessageBox.Show("Do You Want To Exit?", GlobalVeriables.CompanyName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                     {
                         base.Close();
@@ -934,7 +934,7 @@ namespace ZalmeNia.Presentation_Layar
             }
             catch (Exception)
             {
-                if (num == 1)
+                if (exitStage == 1)
                 {
                     XtraMessageBox.Show("An error occurred while closing form.", GlobalVeriables.CompanyName);
                 }

@@ -85,17 +85,17 @@ namespace ZalmeNia.Presentation_Layar
                 // is the full catalog line, so the text after '@' always comes from the catalog. A
                 // selected name with no exact, case-sensitive catalog match is left out, and only
                 // the first catalog match is written.
-                foreach (object obj2 in this.listBoxSelectedFields.Items)
+                foreach (object selectedField in this.listBoxSelectedFields.Items)
                 {
-                    foreach (string str in this.lines)
+                    foreach (string catalogLine in this.lines)
                     {
                         // Each catalog line must contain '@'; a line without one makes Substring
                         // throw, and the text before the first '@' is the field name shown in the
                         // lists.
-                        string str2 = str.Substring(0, str.IndexOf('@'));
-                        if (obj2.ToString() == str2)
+                        string fieldName = catalogLine.Substring(0, catalogLine.IndexOf('@'));
+                        if (selectedField.ToString() == fieldName)
                         {
-                            this.SaveFile.WriteLine(str);
+                            this.SaveFile.WriteLine(catalogLine);
                             break;
                         }
                     }
@@ -143,9 +143,9 @@ namespace ZalmeNia.Presentation_Layar
             {
                 if (this.listBoxSelectedFields.Items != null)
                 {
-                    foreach (object obj2 in this.listBoxSelectedFields.Items)
+                    foreach (object selectedField in this.listBoxSelectedFields.Items)
                     {
-                        this.listBoxAvailFields.Items.Add(obj2);
+                        this.listBoxAvailFields.Items.Add(selectedField);
                     }
                     this.listBoxSelectedFields.Items.Clear();
                     this.listBoxSelectedFields.Items.Add("Customer A/C");
@@ -206,21 +206,21 @@ namespace ZalmeNia.Presentation_Layar
                 // The available list keeps catalog order and skips any name already selected.
                 // Example: catalog lines A@.., B@.., C@.. and a saved line B@.. give selected [B]
                 // and available [A, C].
-                foreach (string str2 in this.lines)
+                foreach (string catalogLine in this.lines)
                 {
-                    int num = 0;
-                    foreach (object obj2 in this.listBoxSelectedFields.Items)
+                    int matchFound = 0;
+                    foreach (object selectedField in this.listBoxSelectedFields.Items)
                     {
-                        string str3 = str2.Substring(0, str2.IndexOf('@'));
-                        if (obj2.ToString() == str3)
+                        string fieldName = catalogLine.Substring(0, catalogLine.IndexOf('@'));
+                        if (selectedField.ToString() == fieldName)
                         {
-                            num = 1;
+                            matchFound = 1;
                             break;
                         }
                     }
-                    if (num == 0)
+                    if (matchFound == 0)
                     {
-                        this.listBoxAvailFields.Items.Add(str2.Substring(0, str2.IndexOf('@')));
+                        this.listBoxAvailFields.Items.Add(catalogLine.Substring(0, catalogLine.IndexOf('@')));
                     }
                 }
             }

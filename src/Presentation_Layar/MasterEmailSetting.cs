@@ -164,24 +164,24 @@ namespace ZalmeNia.Presentation_Layar
         /// This toggles every editor except txtEnterPassword. That field follows chkPass, and
         /// callers disable it separately.
         /// </summary>
-        private void EnableDisableControl(bool flag)
+        private void EnableDisableControl(bool enabled)
         {
             try
             {
-                rdoEmailSetting.Enabled = flag;
-                txtReplyAddress.Enabled = flag;
-                txtReplyAddPWD.Enabled = flag;
-                txtSMTPServer.Enabled = flag;
-                txtSubLine.Enabled = flag;
-                memoCoveringNote.Enabled = flag;
-                chkApplyAll.Enabled = flag;
-                chkSOPPOP.Enabled = flag;
-                cmbProtocols.Enabled = flag; // SSL/TLS
-                txtPortNo.Enabled = flag;
-                btnTest.Enabled = flag;
-                chkPass.Enabled = flag;
-                chkSLPL.Enabled = flag;
-                txtUserName.Enabled = flag;
+                rdoEmailSetting.Enabled = enabled;
+                txtReplyAddress.Enabled = enabled;
+                txtReplyAddPWD.Enabled = enabled;
+                txtSMTPServer.Enabled = enabled;
+                txtSubLine.Enabled = enabled;
+                memoCoveringNote.Enabled = enabled;
+                chkApplyAll.Enabled = enabled;
+                chkSOPPOP.Enabled = enabled;
+                cmbProtocols.Enabled = enabled; // SSL/TLS
+                txtPortNo.Enabled = enabled;
+                btnTest.Enabled = enabled;
+                chkPass.Enabled = enabled;
+                chkSLPL.Enabled = enabled;
+                txtUserName.Enabled = enabled;
             }
             catch (Exception)
             {

@@ -2359,23 +2359,23 @@ namespace ZalmeNia.Presentation_Layar
         /// Locks or unlocks the grid columns. Actual and Adj. Code are not changed here, so they
         /// keep their current settings.
         /// </summary>
-        private void enableDisableGridCols(bool flag)
+        private void enableDisableGridCols(bool editable)
         {
             try
             {
-                grdvwStockTake.Columns["Product"].OptionsColumn.AllowEdit = flag;
-                grdvwStockTake.Columns["Details"].OptionsColumn.AllowEdit = flag;
-                grdvwStockTake.Columns["Period"].OptionsColumn.AllowEdit = flag;
-                grdvwStockTake.Columns["Date"].OptionsColumn.AllowEdit = flag;
-                grdvwStockTake.Columns["Cost Price"].OptionsColumn.AllowEdit = flag;
-                grdvwStockTake.Columns["In Stock"].OptionsColumn.AllowEdit = flag;
-                grdvwStockTake.Columns["Adj. Qty"].OptionsColumn.AllowEdit = flag;
-                grdvwStockTake.Columns["Details"].OptionsColumn.AllowFocus = flag;
-                grdvwStockTake.Columns["Period"].OptionsColumn.AllowFocus = flag;
-                grdvwStockTake.Columns["Date"].OptionsColumn.AllowFocus = flag;
-                grdvwStockTake.Columns["Cost Price"].OptionsColumn.AllowFocus = flag;
-                grdvwStockTake.Columns["In Stock"].OptionsColumn.AllowFocus = flag;
-                grdvwStockTake.Columns["Adj. Qty"].OptionsColumn.AllowFocus = flag;
+                grdvwStockTake.Columns["Product"].OptionsColumn.AllowEdit = editable;
+                grdvwStockTake.Columns["Details"].OptionsColumn.AllowEdit = editable;
+                grdvwStockTake.Columns["Period"].OptionsColumn.AllowEdit = editable;
+                grdvwStockTake.Columns["Date"].OptionsColumn.AllowEdit = editable;
+                grdvwStockTake.Columns["Cost Price"].OptionsColumn.AllowEdit = editable;
+                grdvwStockTake.Columns["In Stock"].OptionsColumn.AllowEdit = editable;
+                grdvwStockTake.Columns["Adj. Qty"].OptionsColumn.AllowEdit = editable;
+                grdvwStockTake.Columns["Details"].OptionsColumn.AllowFocus = editable;
+                grdvwStockTake.Columns["Period"].OptionsColumn.AllowFocus = editable;
+                grdvwStockTake.Columns["Date"].OptionsColumn.AllowFocus = editable;
+                grdvwStockTake.Columns["Cost Price"].OptionsColumn.AllowFocus = editable;
+                grdvwStockTake.Columns["In Stock"].OptionsColumn.AllowFocus = editable;
+                grdvwStockTake.Columns["Adj. Qty"].OptionsColumn.AllowFocus = editable;
             }
             catch (Exception Ex)
             {

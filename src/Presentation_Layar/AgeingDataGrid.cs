@@ -246,7 +246,7 @@ namespace ZalmeNia.Presentation_Layar
             {
                 Cursor.Current = Cursors.WaitCursor;
                 globalDataSet globalDataSet = new globalDataSet();
-                DataTable dataTable = new DataTable();
+                DataTable lastEntryTable = new DataTable();
                 this.lblPrintedOn.Text = "Report Date:" + DateTime.Now.ToShortDateString();
                 this.lblCompany.Text = GlobalVeriables.CompanyName;
                 this.SetAgeingLabels();
@@ -300,17 +300,17 @@ namespace ZalmeNia.Presentation_Layar
                 // and any other module type both show 0.
                 if (GlobalVeriables.ModuleType == "SL")
                 {
-                    dataTable = globalDataSet.getDataset("select MAX(curSLJrnlNo) as curSLJrnlNo from tblInvoiceDetail").Tables[0];
+                    lastEntryTable = globalDataSet.getDataset("select MAX(curSLJrnlNo) as curSLJrnlNo from tblInvoiceDetail").Tables[0];
                 }
                 else if (GlobalVeriables.ModuleType == "PL")
                 {
-                    dataTable = globalDataSet.getDataset("select MAX(curSLJrnlNo)  as curSLJrnlNo from tblPLInvoiceDetail").Tables[0];
+                    lastEntryTable = globalDataSet.getDataset("select MAX(curSLJrnlNo)  as curSLJrnlNo from tblPLInvoiceDetail").Tables[0];
                 }
-                if (dataTable.Rows.Count > 0)
+                if (lastEntryTable.Rows.Count > 0)
                 {
-                    if (dataTable.Rows[0]["curSLJrnlNo"].ToString() != "")
+                    if (lastEntryTable.Rows[0]["curSLJrnlNo"].ToString() != "")
                     {
-                        this.lblLastEntryNo.Text = "Last Entry No. Posted:" + Convert.ToInt32(dataTable.Rows[0]["curSLJrnlNo"]);
+                        this.lblLastEntryNo.Text = "Last Entry No. Posted:" + Convert.ToInt32(lastEntryTable.Rows[0]["curSLJrnlNo"]);
                     }
                     else
                     {
@@ -1204,167 +1204,167 @@ namespace ZalmeNia.Presentation_Layar
                 // The cast requires DataSource to be a DataView, which Load sets to
                 // dtReport.DefaultView. ToTable makes a copy in the view's current order, so the
                 // renaming and column removal below do not touch the grid.
-                DataTable dataTable = ((DataView)this.grdvwReportGrid1.DataSource).ToTable();
-                DataTable dataTable2 = new DataTable();
-                DataTable dataTable3 = new DataTable();
-                string text = "";
+                DataTable reportTable = ((DataView)this.grdvwReportGrid1.DataSource).ToTable();
+                DataTable headerTable = new DataTable();
+                DataTable footerTable = new DataTable();
+                string hiddenColumns = "";
                 for (int i = 0; i < this.grdvwReportGrid1.Columns.Count; i++)
                 {
                     // Data column i is renamed to grid column i's caption, or to its field name
                     // when the caption is empty. Captions such as "Turn\nover" keep their line
                     // break in the exported name.
-                    dataTable.Columns[i].ColumnName = ((this.grdvwReportGrid1.Columns[i].Caption == "") ? this.grdvwReportGrid1.Columns[i].FieldName : this.grdvwReportGrid1.Columns[i].Caption);
+                    reportTable.Columns[i].ColumnName = ((this.grdvwReportGrid1.Columns[i].Caption == "") ? this.grdvwReportGrid1.Columns[i].FieldName : this.grdvwReportGrid1.Columns[i].Caption);
                     // Hidden column names are collected as a comma-terminated list, for example
                     // "Last\nPosted,CurExcess,". They are removed after the loop so the index
                     // pairing above is not shifted mid-loop.
                     if (!this.grdvwReportGrid1.Columns[i].Visible)
                     {
-                        text = text + dataTable.Columns[i].ColumnName + ",";
+                        hiddenColumns = hiddenColumns + reportTable.Columns[i].ColumnName + ",";
                     }
                 }
-                dataTable.AcceptChanges();
+                reportTable.AcceptChanges();
                 // Each pass removes the name before the first comma and drops it from the list;
                 // the loop ends when the trailing comma has been consumed.
-                while (text != "")
+                while (hiddenColumns != "")
                 {
-                    text.IndexOf(',');
-                    string columnName = text.Substring(0, text.IndexOf(','));
-                    dataTable.Columns.Remove(columnName);
-                    text = text.Substring(text.IndexOf(',') + 1);
+                    hiddenColumns.IndexOf(',');
+                    string columnName = hiddenColumns.Substring(0, hiddenColumns.IndexOf(','));
+                    reportTable.Columns.Remove(columnName);
+                    hiddenColumns = hiddenColumns.Substring(hiddenColumns.IndexOf(',') + 1);
                 }
-                dataTable.AcceptChanges();
-                if (dataTable != null && dataTable.Rows.Count > 0)
+                reportTable.AcceptChanges();
+                if (reportTable != null && reportTable.Rows.Count > 0)
                 {
-                    foreach (DataRow dataRow in dataTable.Rows)
+                    foreach (DataRow reportRow in reportTable.Rows)
                     {
-                        if (dataTable.Columns.Contains("Date") && dataRow["Date"].ToString() != "")
+                        if (reportTable.Columns.Contains("Date") && reportRow["Date"].ToString() != "")
                         {
-                            dataRow["Date"] = Convert.ToDateTime(dataRow["Date"]).ToShortDateString();
+                            reportRow["Date"] = Convert.ToDateTime(reportRow["Date"]).ToShortDateString();
                         }
-                        if (dataTable.Columns.Contains("Due Date") && dataRow["Due Date"].ToString() != "")
+                        if (reportTable.Columns.Contains("Due Date") && reportRow["Due Date"].ToString() != "")
                         {
-                            dataRow["Due Date"] = Convert.ToDateTime(dataRow["Due Date"]).ToShortDateString();
+                            reportRow["Due Date"] = Convert.ToDateTime(reportRow["Due Date"]).ToShortDateString();
                         }
                     }
                 }
-                dataTable.AcceptChanges();
-                DataColumn dataColumn = new DataColumn();
-                dataColumn.DataType = Type.GetType("System.String");
-                dataColumn.ColumnName = "Company Name";
-                dataTable2.Columns.Add(dataColumn);
+                reportTable.AcceptChanges();
+                DataColumn headerColumn = new DataColumn();
+                headerColumn.DataType = Type.GetType("System.String");
+                headerColumn.ColumnName = "Company Name";
+                headerTable.Columns.Add(headerColumn);
                 // Five header rows in one "Company Name" column: company, report header,
                 // printed-on text, status, then report date and last entry number joined by two
                 // spaces.
                 for (int j = 0; j < 5; j++)
                 {
-                    DataRow dataRow2 = dataTable2.NewRow();
+                    DataRow headerRow = headerTable.NewRow();
                     switch (j)
                     {
                         case 0:
-                            dataRow2[0] = GlobalVeriables.CompanyName;
+                            headerRow[0] = GlobalVeriables.CompanyName;
                             break;
                         case 1:
-                            dataRow2[0] = this.lblReportHeader.Text;
+                            headerRow[0] = this.lblReportHeader.Text;
                             break;
                         case 2:
-                            dataRow2[0] = this.lblPrintedOn.Text;
+                            headerRow[0] = this.lblPrintedOn.Text;
                             break;
                         case 3:
-                            dataRow2[0] = this.lblStatus.Text;
+                            headerRow[0] = this.lblStatus.Text;
                             break;
                         case 4:
-                            dataRow2[0] = this.lblReportDate.Text + "  " + this.lblLastEntryNo.Text;
+                            headerRow[0] = this.lblReportDate.Text + "  " + this.lblLastEntryNo.Text;
                             break;
                     }
-                    dataTable2.Rows.Add(dataRow2);
+                    headerTable.Rows.Add(headerRow);
                 }
-                DataColumn dataColumn2 = new DataColumn();
-                dataColumn2.DataType = Type.GetType("System.String");
-                dataColumn2.ColumnName = "Company Name";
-                dataTable3.Columns.Add(dataColumn2);
-                int num;
+                DataColumn footerColumn = new DataColumn();
+                footerColumn.DataType = Type.GetType("System.String");
+                footerColumn.ColumnName = "Company Name";
+                footerTable.Columns.Add(footerColumn);
+                int footerRowCount;
                 // Summary with a nonzero FC gain/loss gives 4 rows: the gain/loss line, two
                 // explanatory lines, and one empty row for k=3. Every other case loops 13 times,
                 // but only detailed non-FC reports add rows. A summary with zero FC, or a detailed
                 // FC report, exports an empty footer.
                 if (this.IsAgeingSummary && this.FCRevalues != decimal.Zero)
                 {
-                    num = 4;
+                    footerRowCount = 4;
                 }
                 else
                 {
-                    num = 13;
+                    footerRowCount = 13;
                 }
-                for (int k = 0; k < num; k++)
+                for (int k = 0; k < footerRowCount; k++)
                 {
                     if (this.IsAgeingSummary && this.FCRevalues != decimal.Zero)
                     {
-                        DataRow dataRow3 = dataTable3.NewRow();
+                        DataRow fcNoteRow = footerTable.NewRow();
                         switch (k)
                         {
                             case 0:
-                                dataRow3[0] = this.labelControl27.Text + "\t" + this.lblForeignCurrGainLoss.Text;
+                                fcNoteRow[0] = this.labelControl27.Text + "\t" + this.lblForeignCurrGainLoss.Text;
                                 break;
                             case 1:
-                                dataRow3[0] = this.labelControl5.Text;
+                                fcNoteRow[0] = this.labelControl5.Text;
                                 break;
                             case 2:
-                                dataRow3[0] = this.labelControl7.Text;
+                                fcNoteRow[0] = this.labelControl7.Text;
                                 break;
                         }
-                        dataTable3.Rows.Add(dataRow3);
+                        footerTable.Rows.Add(fcNoteRow);
                     }
                     else if (!this.IsAgeingSummary && !this.isFCReport)
                     {
-                        DataRow dataRow4 = dataTable3.NewRow();
+                        DataRow totalsRow = footerTable.NewRow();
                         switch (k)
                         {
                             case 0:
-                                dataRow4[0] = this.lblFuture.Text + "     " + this.lblFutureValue.Text;
+                                totalsRow[0] = this.lblFuture.Text + "     " + this.lblFutureValue.Text;
                                 break;
                             case 1:
-                                dataRow4[0] = this.lblCurrent.Text + "     " + this.lblValueCurr.Text;
+                                totalsRow[0] = this.lblCurrent.Text + "     " + this.lblValueCurr.Text;
                                 break;
                             case 2:
-                                dataRow4[0] = this.lblAgeingPeriod1.Text + "     " + this.lblAG1Value.Text;
+                                totalsRow[0] = this.lblAgeingPeriod1.Text + "     " + this.lblAG1Value.Text;
                                 break;
                             case 3:
-                                dataRow4[0] = this.lblAgeingPeriod2.Text + "     " + this.lblAG2Value.Text;
+                                totalsRow[0] = this.lblAgeingPeriod2.Text + "     " + this.lblAG2Value.Text;
                                 break;
                             case 4:
-                                dataRow4[0] = this.lblAgeingPeriod3.Text + "     " + this.lblAG3Value.Text;
+                                totalsRow[0] = this.lblAgeingPeriod3.Text + "     " + this.lblAG3Value.Text;
                                 break;
                             case 5:
-                                dataRow4[0] = this.lblAgeingPeriod4.Text + "     " + this.lblAG4Value.Text;
+                                totalsRow[0] = this.lblAgeingPeriod4.Text + "     " + this.lblAG4Value.Text;
                                 break;
                             case 6:
-                                dataRow4[0] = this.lblAgeingPeriod5.Text + "     " + this.lblAG5Value.Text;
+                                totalsRow[0] = this.lblAgeingPeriod5.Text + "     " + this.lblAG5Value.Text;
                                 break;
                             case 7:
-                                dataRow4[0] = this.lblFCRevalue.Text + "     " + this.lblFCRevalueAmt.Text;
+                                totalsRow[0] = this.lblFCRevalue.Text + "     " + this.lblFCRevalueAmt.Text;
                                 break;
                             case 8:
-                                dataRow4[0] = this.lblExcess.Text + "     " + this.lblExcessAmt.Text;
+                                totalsRow[0] = this.lblExcess.Text + "     " + this.lblExcessAmt.Text;
                                 break;
                             case 9:
-                                dataRow4[0] = this.lblBalance.Text + "     " + this.lblBalanceAmt.Text;
+                                totalsRow[0] = this.lblBalance.Text + "     " + this.lblBalanceAmt.Text;
                                 break;
                             case 10:
-                                dataRow4[0] = this.lblLimit.Text + "     " + this.lblLimitAmt.Text;
+                                totalsRow[0] = this.lblLimit.Text + "     " + this.lblLimitAmt.Text;
                                 break;
                             case 11:
-                                dataRow4[0] = this.lblTurnover.Text + "     " + this.lblTurnoverAmt.Text;
+                                totalsRow[0] = this.lblTurnover.Text + "     " + this.lblTurnoverAmt.Text;
                                 break;
                             case 12:
-                                dataRow4[0] = this.lblUnAllocated.Text + "     " + this.lblUnAllocatedAmt.Text;
+                                totalsRow[0] = this.lblUnAllocated.Text + "     " + this.lblUnAllocatedAmt.Text;
                                 break;
                         }
-                        dataTable3.Rows.Add(dataRow4);
+                        footerTable.Rows.Add(totalsRow);
                     }
                 }
                 // ExportToExel reports failure by returning false, which shows the same message as
                 // an exception.
-                if (nLAccListProperties.ExportToExel(dataTable2, dataTable, dataTable3, fileName, expr))
+                if (nLAccListProperties.ExportToExel(headerTable, reportTable, footerTable, fileName, expr))
                 {
                     XtraMessageBox.Show("Report exported to excel successfully.", GlobalVeriables.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
@@ -1442,14 +1442,14 @@ namespace ZalmeNia.Presentation_Layar
                     }
                     else
                     {
-                        string text2 = gridView.GetRowCellValue(e.RowHandle, gridView.Columns["Accounts"]).ToString();
-                        string text3 = gridView.GetRowCellValue(e.RowHandle, gridView.Columns["Age Periods"]).ToString();
-                        string text4 = gridView.GetRowCellValue(e.RowHandle, gridView.Columns["Aged Balances"]).ToString();
-                        string text5 = gridView.GetRowCellValue(e.RowHandle, gridView.Columns["Amount"]).ToString();
-                        string text6 = gridView.GetRowCellValue(e.RowHandle, gridView.Columns["Outstanding"]).ToString();
+                        string accountsText = gridView.GetRowCellValue(e.RowHandle, gridView.Columns["Accounts"]).ToString();
+                        string agePeriodsText = gridView.GetRowCellValue(e.RowHandle, gridView.Columns["Age Periods"]).ToString();
+                        string agedBalancesText = gridView.GetRowCellValue(e.RowHandle, gridView.Columns["Aged Balances"]).ToString();
+                        string amountText = gridView.GetRowCellValue(e.RowHandle, gridView.Columns["Amount"]).ToString();
+                        string outstandingText = gridView.GetRowCellValue(e.RowHandle, gridView.Columns["Outstanding"]).ToString();
                         // In the FC detailed layout, a row whose five key cells are all empty is
                         // drawn with a bottom rule as a separator.
-                        if (text2 == "" && text3 == "" && text4 == "" && text5 == "" && text6 == "")
+                        if (accountsText == "" && agePeriodsText == "" && agedBalancesText == "" && amountText == "" && outstandingText == "")
                         {
                             e.Graphics.DrawLine(Pens.Black, bounds.Left - 1, bounds.Bottom, bounds.Right, bounds.Bottom);
                             e.Appearance.DrawString(e.Cache, e.DisplayText, bounds);
@@ -1459,7 +1459,7 @@ namespace ZalmeNia.Presentation_Layar
                         {
                             // In the Amount and Outstanding columns, a row whose Amount text
                             // contains "Amount" is boxed with top and bottom rules.
-                            if (text5.Contains("Amount"))
+                            if (amountText.Contains("Amount"))
                             {
                                 e.Graphics.DrawLine(Pens.Black, bounds.Left - 1, bounds.Bottom, bounds.Right, bounds.Bottom);
                                 e.Graphics.DrawLine(Pens.Black, bounds.Right, bounds.Top, bounds.X - 1, bounds.Y);

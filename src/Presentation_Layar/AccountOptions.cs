@@ -111,7 +111,7 @@ namespace ZalmeNia.Presentation_Layar
         {
             try
             {
-                bool flag = true;
+                bool codeFound = true;
                 string strsql = string.Empty;
                 // Doubles single quotes, so O'Neil is sent as O''Neil. Null is treated as an empty
                 // code.
@@ -123,11 +123,11 @@ namespace ZalmeNia.Presentation_Layar
 
                 if (Convert.ToString(SqlHelper.ExecuteScalar(DataAccess.Connection.conn, CommandType.Text, strsql)) == "")
                 {
-                    flag = false;
+                    codeFound = false;
 
                 }
 
-                return flag;
+                return codeFound;
             }
             catch (Exception ex)
             {
@@ -357,7 +357,7 @@ namespace ZalmeNia.Presentation_Layar
         {
             try
             {
-                bool flag = true;
+                bool rangeHasAccounts = true;
                 BussinessLogic.NLReportQueries objNLReport = new BussinessLogic.NLReportQueries();
                 string strsql = string.Empty;
                 if (fIsAccount)
@@ -365,10 +365,10 @@ namespace ZalmeNia.Presentation_Layar
 
                 if (!objNLReport.IsExist(strsql))
                 {
-                    flag = false;
+                    rangeHasAccounts = false;
                 }
 
-                return flag;
+                return rangeHasAccounts;
             }
             catch (Exception ex)
             {
@@ -453,12 +453,12 @@ namespace ZalmeNia.Presentation_Layar
         {
             // Tells a failure while closing (1) apart from a failure while parsing the Exit key
             // (0), so the right message is shown.
-            int flag = 0;
+            int exitStage = 0;
             try
             {
                 if ((int)keyData == int.Parse(ZalmeNia.DataAccess.GlobalVeriables.Exit))
                 {
-                    flag = 1;
+                    exitStage = 1;
                     this.Close();
                     this.Dispose();
 
@@ -467,7 +467,7 @@ namespace ZalmeNia.Presentation_Layar
             }
             catch (Exception ex)
             {
-                if (flag == 1)
+                if (exitStage == 1)
                 {
                     XtraMessageBox.Show("An error occurred while closing form.", ZalmeNia.DataAccess.GlobalVeriables.CompanyName);
                 }

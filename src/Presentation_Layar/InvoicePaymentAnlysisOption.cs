@@ -797,39 +797,39 @@ namespace ZalmeNia.Presentation_Layar
                         }
                         dtReport.Rows.Add(Dr_);
 
-                        string str1 = "";
+                        string childQuery = "";
                         DataSet dsChild = null;
                         // Child rows are the documents on the other side of each link to this main
                         // document. curAmount and curFCAmount come from the link row, so they are
                         // the part allocated between this pair only. The same account, date and
                         // period filters as the main query are repeated, so linked documents
                         // outside the chosen range are left out.
-                        str1 = "Select " + tableName + ".*, curAmount,curFCAmount FROM " + tableName + "," + lnkTable + " where " + tableName + ".curSlJrnlNo = " + lnkTable + "." + sort + " AND " +
+                        childQuery = "Select " + tableName + ".*, curAmount,curFCAmount FROM " + tableName + "," + lnkTable + " where " + tableName + ".curSlJrnlNo = " + lnkTable + "." + sort + " AND " +
                                 secondDoc + " = " + item["Sort1"].ToString() + " AND curSlJrnlNo IN " +
                                 "(Select " + sort + " AS Sort2 FROM " + lnkTable + " WHERE " + secondDoc + " = " + item["Sort1"].ToString() + ")";
                         if (txtCustAcc.Text.Trim() != "")
                         {
-                            str1 = str1 + " AND " + tableName + ".strCustCode >= '" + txtCustAcc.Text.Replace("'", "''") + "'";
+                            childQuery = childQuery + " AND " + tableName + ".strCustCode >= '" + txtCustAcc.Text.Replace("'", "''") + "'";
                         }
                         if (txtCustAccTo.Text.Trim() != "")
                         {
-                            str1 = str1 + "AND " + tableName + ".strCustCode <= '" + txtCustAccTo.Text.Replace("'", "''") + "'";
+                            childQuery = childQuery + "AND " + tableName + ".strCustCode <= '" + txtCustAccTo.Text.Replace("'", "''") + "'";
                         }
                         if (datTransDateForm.Text.Trim() != "")
                         {
                             string tranStrDate = Convert.ToDateTime(datTransDateForm.Text).ToString("MM/dd/yyyy");
-                            str1 = str1 + "AND datTranDate >= '" + tranStrDate + "' ";
+                            childQuery = childQuery + "AND datTranDate >= '" + tranStrDate + "' ";
                         }
                         if (datTransDateTo.Text.Trim() != "")
                         {
                             string tranEndDate = Convert.ToDateTime(datTransDateTo.Text).ToString("MM/dd/yyyy");
-                            str1 = str1 + "AND datTranDate <= '" + tranEndDate + "' ";
+                            childQuery = childQuery + "AND datTranDate <= '" + tranEndDate + "' ";
                         }
                         if ((txtFromPeriod.Text.Trim() != "" && txtToPeriod.Text.Trim() != ""))
                         {
-                            str1 = str1 + "AND  (( sngPeriod >= " + minSrtMonth.ToString() + " AND sngPeriod <= " + (minSrtDate == maxSrtDate ? maxSrtMonth : maxSrtYear).ToString() + " AND intYearNo = " + minSrtDate.ToString() + ") OR (intYearNo < " + maxSrtDate.ToString() + " AND intYearNo > " + minSrtDate.ToString() + ") OR (sngPeriod <= " + maxSrtMonth.ToString() + " AND intYearNo = " + maxSrtDate.ToString() + " AND intYearNo > " + minSrtDate.ToString() + "))";
+                            childQuery = childQuery + "AND  (( sngPeriod >= " + minSrtMonth.ToString() + " AND sngPeriod <= " + (minSrtDate == maxSrtDate ? maxSrtMonth : maxSrtYear).ToString() + " AND intYearNo = " + minSrtDate.ToString() + ") OR (intYearNo < " + maxSrtDate.ToString() + " AND intYearNo > " + minSrtDate.ToString() + ") OR (sngPeriod <= " + maxSrtMonth.ToString() + " AND intYearNo = " + maxSrtDate.ToString() + " AND intYearNo > " + minSrtDate.ToString() + "))";
                         }
-                        dsChild = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, str1);
+                        dsChild = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, childQuery);
                         if (dsChild != null && dsChild.Tables[0].Rows.Count > 0)
                         {
                             foreach (DataRow itemChild in dsChild.Tables[0].Rows)

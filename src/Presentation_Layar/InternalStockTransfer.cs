@@ -1971,12 +1971,12 @@ namespace ZalmeNia.Presentation_Layar
         /// <summary>
         /// Enables or disables all four navigation buttons together.
         /// </summary>
-        private void navButtons(bool flag)
+        private void navButtons(bool enabled)
         {
-            btnFirst.Enabled = flag;
-            btnNext.Enabled = flag;
-            btnPrev.Enabled = flag;
-            btnLast.Enabled = flag;
+            btnFirst.Enabled = enabled;
+            btnNext.Enabled = enabled;
+            btnPrev.Enabled = enabled;
+            btnLast.Enabled = enabled;
         }
 
         private void txtMoveTranNo_TextChanged(object sender, EventArgs e)
@@ -2629,12 +2629,12 @@ namespace ZalmeNia.Presentation_Layar
         /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            Int32 flag = 0;
+            Int32 exitStage = 0;
             try
             {
                 if (keyData == (Keys)(int.Parse(GlobalVeriables.Exit)))
                 {
-                    flag = 1;
+                    exitStage = 1;
                     if (XtraMessageBox.Show("Do you want to exit?", GlobalVeriables.CompanyName, MessageBoxButtons.YesNo,
                          MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                     {
@@ -2651,7 +2651,7 @@ namespace ZalmeNia.Presentation_Layar
             }
             catch (Exception ex)
             {
-                if (flag == 1)
+                if (exitStage == 1)
                 {
                     XtraMessageBox.Show("An error occurred while closing form.", GlobalVeriables.CompanyName);
                 }

@@ -165,12 +165,12 @@ namespace ZalmeNia.Presentation_Layar
             }
         }
 
-        private void navButtons(bool flag)
+        private void navButtons(bool enabled)
         {
-            btnFirst1.Enabled = flag;
-            btnNext1.Enabled = flag;
-            btnPrev1.Enabled = flag;
-            btnLast1.Enabled = flag;
+            btnFirst1.Enabled = enabled;
+            btnNext1.Enabled = enabled;
+            btnPrev1.Enabled = enabled;
+            btnLast1.Enabled = enabled;
         }
 
         /// <summary>
@@ -2454,9 +2454,9 @@ namespace ZalmeNia.Presentation_Layar
                 if (btnSave.Text == "Save" && txtName.Text.Trim() != "")
                 {
                     string strSql = "select * from tblTemplHeader where strTemplCode = @Value";
-                    bool flag = RecordExists(strSql, txtName.Text);
+                    bool nameTaken = RecordExists(strSql, txtName.Text);
 
-                    if (flag == true)
+                    if (nameTaken == true)
                     {
                         XtraMessageBox.Show("Template name is already available.", GlobalVeriables.CompanyName);
                         e.Cancel = true;

@@ -95,16 +95,16 @@ namespace ZalmeNia.Presentation_Layar
             }
         }
 
-        void EnableDisableControls(Boolean flag)
+        void EnableDisableControls(Boolean enabled)
         {
             try
             {
-                spLeftMargin.Enabled = flag;
-                spRightMargin.Enabled = flag;
-                spTopMargin.Enabled = flag;
-                spBottomMargin.Enabled = flag;
-                cmbOrientation.Enabled = flag;
-                chkShowVAT.Enabled = flag;
+                spLeftMargin.Enabled = enabled;
+                spRightMargin.Enabled = enabled;
+                spTopMargin.Enabled = enabled;
+                spBottomMargin.Enabled = enabled;
+                cmbOrientation.Enabled = enabled;
+                chkShowVAT.Enabled = enabled;
             }
             catch (System.Exception)
             {               

@@ -815,17 +815,17 @@ namespace ZalmeNia.BussinessLogic
                         // band to the next one.
                         try
                         {
-                            DataTable dt2012 = dtDatDateWiseTotals
+                            DataTable bandRows = dtDatDateWiseTotals
                                             .Select("Date<='" + gvntAgeDate5 + "'")
                                             .CopyToDataTable();
 
                             // Compute returns DBNull when no row matches its filter. DBNull's
                             // ToString is "", which is what this check tests before converting.
-                            decimal no1 = dt2012.Compute("Sum(Balance)", "Balance < 0").ToString() != "" ?
-                                  Convert.ToDecimal(dt2012.Compute("Sum(Balance)", "Balance < 0")) : 0;
+                            decimal no1 = bandRows.Compute("Sum(Balance)", "Balance < 0").ToString() != "" ?
+                                  Convert.ToDecimal(bandRows.Compute("Sum(Balance)", "Balance < 0")) : 0;
 
-                            decimal no2 = dt2012.Compute("Sum(Balance)", "Balance > 0").ToString() != "" ?
-                                Convert.ToDecimal(dt2012.Compute("Sum(Balance)", "Balance > 0")) : 0;
+                            decimal no2 = bandRows.Compute("Sum(Balance)", "Balance > 0").ToString() != "" ?
+                                Convert.ToDecimal(bandRows.Compute("Sum(Balance)", "Balance > 0")) : 0;
 
                             if (no1 < 0)
                             {
@@ -1733,7 +1733,7 @@ namespace ZalmeNia.BussinessLogic
             decimal curPrevTotalAlloc = 0.00M;
             bool blnContinue = true;
 
-            DataTable dt1 = new DataTable();
+            DataTable sortedTotals = new DataTable();
             try
             {
                 curAgeingSum = 0M;
@@ -1743,8 +1743,8 @@ namespace ZalmeNia.BussinessLogic
                 // oldest.
                 DataView dv = dtDatDateWiseTotals.DefaultView;
                 dv.Sort = "Date desc";
-                dt1 = dv.ToTable();
-                dtDatDateWiseTotals = dt1;
+                sortedTotals = dv.ToTable();
+                dtDatDateWiseTotals = sortedTotals;
                 curTotalAlloc = 0M;
                 blnContinue = true;
                 ischkChronicalOrder = true;
@@ -3543,18 +3543,16 @@ namespace ZalmeNia.BussinessLogic
                     }
                 }
 
-                int qq = DateTime.DaysInMonth(j, i);
+                int daysInMonth = DateTime.DaysInMonth(j, i);
 
-                string vv = qq.ToString() + "/" + i.ToString() + "/" + j.ToString();
+                string monthEndText = daysInMonth.ToString() + "/" + i.ToString() + "/" + j.ToString();
 
-                int i1 = DateTime.DaysInMonth(j, i);
+                int endDay = DateTime.DaysInMonth(j, i);
 
-                j = System.Convert.ToDateTime(vv).Year;
-                i = System.Convert.ToDateTime(vv).Month;
+                j = System.Convert.ToDateTime(monthEndText).Year;
+                i = System.Convert.ToDateTime(monthEndText).Month;
 
-                string str1 = i1.ToString() + "/" + i.ToString() + "/" + j.ToString();
-
-                return str1;
+                return endDay.ToString() + "/" + i.ToString() + "/" + j.ToString();
             }
             catch (Exception Ex)
             {

@@ -254,19 +254,19 @@ namespace ZalmeNia.BussinessLogic
         }
 
         /// <summary>
-        /// Sets IsDefault when flag is 0 or 1 and ReportBytes when reportBytes is non-empty; any
-        /// other flag leaves IsDefault as it is. At least one of the two must apply, otherwise the
+        /// Sets IsDefault when isDefault is 0 or 1 and ReportBytes when reportBytes is non-empty; any
+        /// other isDefault leaves IsDefault as it is. At least one of the two must apply, otherwise the
         /// text reads "set where" and the statement fails.
         /// </summary>
-        public int UpdateLayout(int rptId, int flag, string reportBytes)
+        public int UpdateLayout(int rptId, int isDefault, string reportBytes)
         {
             try
             {
                 string strupdate = "update ReportLayout set ";
 
-                if (flag == 1 || flag == 0)
+                if (isDefault == 1 || isDefault == 0)
                 {
-                    strupdate = strupdate + "IsDefault =" + flag.ToString() + ", ";
+                    strupdate = strupdate + "IsDefault =" + isDefault.ToString() + ", ";
                 }
 
                 if (reportBytes != "" && reportBytes != null)
@@ -322,9 +322,9 @@ namespace ZalmeNia.BussinessLogic
         /// <summary>
         /// The scope columns come from GlobalVeriables as they stand, so the values set by
         /// getReportlayoutsList decide where the new layout is listed. None of them may be null;
-        /// use "" for an unused child name or part. Passing flag 1 does not clear other defaults.
+        /// use "" for an unused child name or part. Passing isDefault 1 does not clear other defaults.
         /// </summary>
-        public int InsertNewLayout(string ReportName, string ReportString, int flag)
+        public int InsertNewLayout(string ReportName, string ReportString, int isDefault)
         {
             try
             {
@@ -341,7 +341,7 @@ namespace ZalmeNia.BussinessLogic
                                    new SqlParameter("@ChildReportName", GlobalVeriables.ChildReportName),
                                    new SqlParameter("@ReportByte", ReportString),
                                    new SqlParameter("@ReportPart", GlobalVeriables.ReportPart),
-                                   new SqlParameter("@IsDefault", flag)
+                                   new SqlParameter("@IsDefault", isDefault)
                       };
 
 
@@ -386,7 +386,7 @@ namespace ZalmeNia.BussinessLogic
         /// <summary>
         /// Clears IsDefault on every layout of the current ReportType and subReportName, narrowed
         /// by child name and part only when those are set. SQL Server converts the text 'False' to
-        /// bit 0. Call this before UpdateLayout with flag 1 if that layout is to be the only
+        /// bit 0. Call this before UpdateLayout with isDefault 1 if that layout is to be the only
         /// default in its scope.
         /// </summary>
         public int updateRestReport()

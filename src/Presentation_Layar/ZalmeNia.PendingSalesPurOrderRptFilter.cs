@@ -1051,16 +1051,16 @@ namespace ZalmeNia.Presentation_Layar
                 // Only a range with both ends is order-checked; a single end is accepted as typed.
                 if (!string.IsNullOrEmpty(this.txtNOFrom.Text) && !string.IsNullOrEmpty(this.txtNoTo.Text))
                 {
-                    string str1 = this.txtNOFrom.Text;
+                    string fromNumber = this.txtNOFrom.Text;
                     // Document numbers are compared by the value after their first three
                     // characters, read by Val, which stops at the first character that is not part
                     // of a number. "ABC120" to "ABC95" is rejected because 120 > 95. Text shorter
                     // than three characters makes Substring throw, and the exception reaches the
                     // caller's catch instead of this message.
-                    str1 = str1.Substring(3, str1.Length - 3);
-                    string str2 = this.txtNoTo.Text;
-                    str2 = str2.Substring(3, str2.Length - 3);
-                    if ((Microsoft.VisualBasic.Conversion.Val(str1)) > (Microsoft.VisualBasic.Conversion.Val(str2)))
+                    fromNumber = fromNumber.Substring(3, fromNumber.Length - 3);
+                    string toNumber = this.txtNoTo.Text;
+                    toNumber = toNumber.Substring(3, toNumber.Length - 3);
+                    if ((Microsoft.VisualBasic.Conversion.Val(fromNumber)) > (Microsoft.VisualBasic.Conversion.Val(toNumber)))
                     {
                         XtraMessageBox.Show("Invalid document range.", GlobalVeriables.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         this.txtNoTo.SelectAll();

@@ -542,18 +542,18 @@ namespace ZalmeNia.Presentation_Layar
                             // 0 except this one, which gets 1. Only one default remains.
                             if (objSave.isDefaultFlag == true)
                             {
-                                int flag = 0;
+                                int isDefault = 0;
                                 foreach (DataRow dr in savedRptlist.Rows)
                                 {
                                     if (Convert.ToInt32(dr["Id"]) == selectedRptId)
                                     {
-                                        flag = 1;
+                                        isDefault = 1;
                                     }
                                     else
                                     {
-                                        flag = 0;
+                                        isDefault = 0;
                                     }
-                                    rptlayoutMgmt.UpdateLayout(Convert.ToInt32(dr["Id"]), flag, string.Empty);
+                                    rptlayoutMgmt.UpdateLayout(Convert.ToInt32(dr["Id"]), isDefault, string.Empty);
                                 }
                             }
                         }

@@ -710,16 +710,16 @@ namespace ZalmeNia.Presentation_Layar
 				} else if (this.btnCancel.Text == "Delete") {
 					// Delete is refused while the code appears in stock transaction details or
 					// stock summary, or while it is the default warehouse in tblStockOptions.
-					bool flag = false;
+					bool codeInUse = false;
 					if (objAnalProp.CheckCodeInTransaction("strWhCode", "tblDorrevikTranDetl", this.txtCode.Text)) {
-						flag = true;
+						codeInUse = true;
 					} else if (objAnalProp.CheckCodeInTransaction("strWhCode", "tblDorrevikSummary", this.txtCode.Text)) {
-						flag = true;
+						codeInUse = true;
 					} else if (objUtils.ExecuteScalar("SELECT strDefaultWhCode from tblStockOptions").ToString() == this.txtCode.Text.Trim()) {
-						flag = true;
+						codeInUse = true;
 					}
 
-					if (flag) {
+					if (codeInUse) {
 						XtraMessageBox.Show("Cannot delete.", GlobalVeriables.CompanyName);
 					} else if ((XtraMessageBox.Show("Do you want to  delete the warehouse '" + this.txtCode.Text + "'?", GlobalVeriables.CompanyName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)) {
 						// isDelete is true only for this refresh, so the list steps back one

@@ -122,12 +122,12 @@ namespace ZalmeNia.Presentation_Layar
         }
 
         //***************Navigation button initializer**********//
-        public void navButtons(bool flag)
+        public void navButtons(bool enabled)
         {
-            btnFirst.Enabled = flag;
-            btnNext.Enabled = flag;
-            btnPrev.Enabled = flag;
-            btnLast.Enabled = flag;
+            btnFirst.Enabled = enabled;
+            btnNext.Enabled = enabled;
+            btnPrev.Enabled = enabled;
+            btnLast.Enabled = enabled;
         }
 
         //***************Add new record************//

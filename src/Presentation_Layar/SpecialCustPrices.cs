@@ -196,14 +196,14 @@ namespace ZalmeNia.Presentation_Layar
         /// This method is used to Set Navigation Buttoons.
         /// </summary>
         /// <param name="flag"></param>
-        private void setNavButtons(bool flag)
+        private void setNavButtons(bool enabled)
         {
             try
             {
-                buttonFirst.Enabled = flag;
-                buttonPrev.Enabled = flag;
-                buttonNext.Enabled = flag;
-                buttonLast.Enabled = flag;
+                buttonFirst.Enabled = enabled;
+                buttonPrev.Enabled = enabled;
+                buttonNext.Enabled = enabled;
+                buttonLast.Enabled = enabled;
             }
             catch (Exception ex)
             {

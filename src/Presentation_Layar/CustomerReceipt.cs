@@ -292,11 +292,11 @@ namespace ZalmeNia.Presentation_Layar
             try
             {
                 AddJournalEntry obj = new AddJournalEntry();
-                TranHeaderNInvoiceDetails obj1 = new TranHeaderNInvoiceDetails();
+                TranHeaderNInvoiceDetails invoiceDetails = new TranHeaderNInvoiceDetails();
                 obj.GetJournalInfoToBind(trans);
                 // The SL journal number is drawn inside trans. With 42 the narration reads "S42PYT
                 // " followed by the customer code.
-                int slJrnlNoAutoInc = Convert.ToInt32(obj1.SLJrnlAutoIncrement(trans));
+                int slJrnlNoAutoInc = Convert.ToInt32(invoiceDetails.SLJrnlAutoIncrement(trans));
                 obj.NlJrnlNo = obj.NlJrnlNoAutoIncreament(trans);
                 obj.NlJrnlDesc = "S" + slJrnlNoAutoInc.ToString() + "PYT " + txtAccount.Text;
                 DateTime tranDate = Convert.ToDateTime(txtDate.Text);
@@ -546,8 +546,8 @@ namespace ZalmeNia.Presentation_Layar
         {
             try
             {
-                AddJournalEntry obj1 = new AddJournalEntry();
-                obj1.GetJournalInfoToBind(tran);
+                AddJournalEntry journalEntry = new AddJournalEntry();
+                journalEntry.GetJournalInfoToBind(tran);
                 DatePeriodProperties obj = new DatePeriodProperties();
                 string[] pd = txtPeriod.Text.Split('/');
                 obj.TRanPeriod = Convert.ToInt32(pd[0]);

@@ -431,18 +431,18 @@ namespace ZalmeNia.Presentation_Layar
                     // A flag value of 1 means months; anything else means days. A null flag makes
                     // Convert.ToInt16 throw. With sngAgePeriod1 = 30 in days, the caption reads
                     // "Over 30" over " Days".
-                    string text = " Days";
+                    string periodUnit = " Days";
                     if (Convert.ToInt16(this.dtOptions.Rows[0]["fIsReqMonthlyAge"]) == 1)
                     {
-                        text = " Months";
+                        periodUnit = " Months";
                     }
                     this.grdvwReportGrid1.Columns["AgeingBalance1"].Caption = "Future";
                     this.grdvwReportGrid1.Columns["AgeingBalance2"].Caption = "Current";
-                    this.grdvwReportGrid1.Columns["AgeingBalance3"].Caption = "Over " + this.dtOptions.Rows[0]["sngAgePeriod1"] + "\n" + text;
-                    this.grdvwReportGrid1.Columns["AgeingBalance4"].Caption = "Over " + this.dtOptions.Rows[0]["sngAgePeriod2"] + "\n" + text;
-                    this.grdvwReportGrid1.Columns["AgeingBalance5"].Caption = "Over " + this.dtOptions.Rows[0]["sngAgePeriod3"] + "\n" + text;
-                    this.grdvwReportGrid1.Columns["AgeingBalance6"].Caption = "Over " + this.dtOptions.Rows[0]["sngAgePeriod4"] + "\n" + text;
-                    this.grdvwReportGrid1.Columns["AgeingBalance7"].Caption = "Over " + this.dtOptions.Rows[0]["sngAgePeriod5"] + "\n" + text;
+                    this.grdvwReportGrid1.Columns["AgeingBalance3"].Caption = "Over " + this.dtOptions.Rows[0]["sngAgePeriod1"] + "\n" + periodUnit;
+                    this.grdvwReportGrid1.Columns["AgeingBalance4"].Caption = "Over " + this.dtOptions.Rows[0]["sngAgePeriod2"] + "\n" + periodUnit;
+                    this.grdvwReportGrid1.Columns["AgeingBalance5"].Caption = "Over " + this.dtOptions.Rows[0]["sngAgePeriod3"] + "\n" + periodUnit;
+                    this.grdvwReportGrid1.Columns["AgeingBalance6"].Caption = "Over " + this.dtOptions.Rows[0]["sngAgePeriod4"] + "\n" + periodUnit;
+                    this.grdvwReportGrid1.Columns["AgeingBalance7"].Caption = "Over " + this.dtOptions.Rows[0]["sngAgePeriod5"] + "\n" + periodUnit;
                 }
                 else
                 {
@@ -1025,7 +1025,7 @@ namespace ZalmeNia.Presentation_Layar
             {
                 Cursor.Current = Cursors.WaitCursor;
                 int pLayoutId = 0;
-                string text = string.Empty;
+                string layoutText = string.Empty;
                 ReportLayoutsQueries reportLayoutsQueries = new ReportLayoutsQueries();
                 DataTable reportlayoutsList = reportLayoutsQueries.getReportlayoutsList(string.Empty);
                 if (reportlayoutsList != null && reportlayoutsList.Rows.Count > 0)
@@ -1036,10 +1036,10 @@ namespace ZalmeNia.Presentation_Layar
                     if (openDialogForm.isItemSelected)
                     {
                         pLayoutId = openDialogForm.rptid;
-                        text = reportLayoutsQueries.getReportBytes(pLayoutId);
-                        if (text != "" && text != null)
+                        layoutText = reportLayoutsQueries.getReportBytes(pLayoutId);
+                        if (layoutText != "" && layoutText != null)
                         {
-                            using (MemoryStream memoryStream = new MemoryStream(Encoding.UTF8.GetBytes(text)))
+                            using (MemoryStream memoryStream = new MemoryStream(Encoding.UTF8.GetBytes(layoutText)))
                             {
                                 this.grdvwReportGrid1.RestoreLayoutFromStream(memoryStream);
                             }
@@ -1082,14 +1082,14 @@ namespace ZalmeNia.Presentation_Layar
             try
             {
                 Cursor.Current = Cursors.WaitCursor;
-                string text = "";
+                string reportName = "";
                 if (this.IsAgeingSummary)
                 {
-                    text = "AgeingSummary";
+                    reportName = "AgeingSummary";
                 }
                 else
                 {
-                    text = "AgeingDetailed";
+                    reportName = "AgeingDetailed";
                 }
                 PrintingSystem printingSystem = new PrintingSystem();
                 PrintableComponentLink printableComponentLink = new PrintableComponentLink(printingSystem);
@@ -1126,7 +1126,7 @@ namespace ZalmeNia.Presentation_Layar
                     printableComponentLink.CreateReportFooterArea += new CreateAreaEventHandler(this.link_CreateReportFooterArea);
                 }
                 printableComponentLink.CreateDocument();
-                printableComponentLink.ExportToPdf(Application.StartupPath + "\\" + text + ".pdf");
+                printableComponentLink.ExportToPdf(Application.StartupPath + "\\" + reportName + ".pdf");
                 // Sending needs row 0 of dtOptions with both strSMTPPWD and strReplyAddress
                 // non-empty. An empty table gets the same message.
                 if (this.dtOptions.Rows.Count > 0)
@@ -1144,7 +1144,7 @@ namespace ZalmeNia.Presentation_Layar
                 }
                 SendMailDialogForm sendMailDialogForm = new SendMailDialogForm();
                 // SendMailDialogForm receives the PDF's base name, without folder or extension.
-                sendMailDialogForm.ReportName = text;
+                sendMailDialogForm.ReportName = reportName;
                 sendMailDialogForm.ShowDialog();
             }
             catch (Exception)
@@ -1165,16 +1165,16 @@ namespace ZalmeNia.Presentation_Layar
         {
             try
             {
-                string text = " Days";
+                string periodUnit = " Days";
                 if (Convert.ToInt16(this.dtOptions.Rows[0]["fIsReqMonthlyAge"]) == 1)
                 {
-                    text = " Months";
+                    periodUnit = " Months";
                 }
-                this.lblAgeingPeriod1.Text = "Over " + this.dtOptions.Rows[0]["sngAgePeriod1"] + text;
-                this.lblAgeingPeriod2.Text = "Over " + this.dtOptions.Rows[0]["sngAgePeriod2"] + text;
-                this.lblAgeingPeriod3.Text = "Over " + this.dtOptions.Rows[0]["sngAgePeriod3"] + text;
-                this.lblAgeingPeriod4.Text = "Over " + this.dtOptions.Rows[0]["sngAgePeriod4"] + text;
-                this.lblAgeingPeriod5.Text = "Over " + this.dtOptions.Rows[0]["sngAgePeriod5"] + text;
+                this.lblAgeingPeriod1.Text = "Over " + this.dtOptions.Rows[0]["sngAgePeriod1"] + periodUnit;
+                this.lblAgeingPeriod2.Text = "Over " + this.dtOptions.Rows[0]["sngAgePeriod2"] + periodUnit;
+                this.lblAgeingPeriod3.Text = "Over " + this.dtOptions.Rows[0]["sngAgePeriod3"] + periodUnit;
+                this.lblAgeingPeriod4.Text = "Over " + this.dtOptions.Rows[0]["sngAgePeriod4"] + periodUnit;
+                this.lblAgeingPeriod5.Text = "Over " + this.dtOptions.Rows[0]["sngAgePeriod5"] + periodUnit;
                 this.lblCurrent.Text = "Current";
             }
             catch (Exception)
@@ -1419,21 +1419,21 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     if (this.IsAgeingSummary)
                     {
-                        string text = gridView.GetRowCellValue(e.RowHandle, gridView.Columns["Code"]).ToString();
+                        string codeText = gridView.GetRowCellValue(e.RowHandle, gridView.Columns["Code"]).ToString();
                         // The tests use Contains and run in this order, so a code holding both
                         // "Currency" and "Total" is only drawn bold.
-                        if (text.Contains("Currency"))
+                        if (codeText.Contains("Currency"))
                         {
                             e.Appearance.DrawString(e.Cache, e.DisplayText, e.Bounds, new Font(e.Appearance.Font, FontStyle.Bold), e.Appearance.TextOptions.GetStringFormat());
                             e.Handled = true;
                         }
-                        else if (text.Contains("Total"))
+                        else if (codeText.Contains("Total"))
                         {
                             e.Graphics.DrawLine(Pens.Black, bounds.Right, bounds.Top, bounds.X - 1, bounds.Y);
                             e.Appearance.DrawString(e.Cache, e.DisplayText, bounds);
                             e.Handled = true;
                         }
-                        else if (text.Contains("Percentage"))
+                        else if (codeText.Contains("Percentage"))
                         {
                             e.Graphics.DrawLine(Pens.Black, bounds.Left - 1, bounds.Bottom, bounds.Right, bounds.Bottom);
                             e.Appearance.DrawString(e.Cache, e.DisplayText, bounds);

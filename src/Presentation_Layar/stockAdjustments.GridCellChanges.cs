@@ -34,9 +34,9 @@ namespace ZalmeNia.Presentation_Layar
                 DataRow dr = grdvwDorrevikAdjustments.GetDataRow(grdvwDorrevikAdjustments.FocusedRowHandle);
                 decimal numPrice = 0.00M;
                 string sCode = string.Empty;
-                int num = 0;
-                int num1 = 0;
-                int num2 = 1;
+                int wholeUnits = 0;
+                int partUnits = 0;
+                int partsPerUnit = 1;
                 string strPreceedChar = "0";
 
                 // Row 0 may not keep a product until a document reference exists. The product is
@@ -98,16 +98,16 @@ namespace ZalmeNia.Presentation_Layar
                                 // Parts per unit. When it is above 1, quantities are typed as
                                 // units, the unit separator, then parts. Stock is shown in units,
                                 // for example 250 parts at 12 per unit gives 20.8333.
-                                num2 = Convert.ToInt32(dsStockDetails.Tables[0].Rows[0]["lngPartsPerUnit"]);
+                                partsPerUnit = Convert.ToInt32(dsStockDetails.Tables[0].Rows[0]["lngPartsPerUnit"]);
                                 if (dr["Warehouse"].ToString().Trim() != "" && dr["Warehouse"].ToString().Trim() != null)
                                 {
                                     ds = objStock.getCurStockQty(sCode, dr["Warehouse"].ToString().Trim());
                                     if (ds != null && ds.Tables[0].Rows.Count > 0)
                                     {
                                         currentDorrevikQty = Math.Round(Convert.ToDecimal(ds.Tables[0].Rows[0]["curPhysicalQty"]), 2);
-                                        if (num2 > 1)
+                                        if (partsPerUnit > 1)
                                         {
-                                            currentDorrevikQty = currentDorrevikQty / num2;
+                                            currentDorrevikQty = currentDorrevikQty / partsPerUnit;
                                         }
                                     }
                                 }
@@ -174,29 +174,29 @@ namespace ZalmeNia.Presentation_Layar
 
 
                                 dsStockDetails = objStock.get_StockDetail(dr["Product"].ToString().Trim());
-                                num2 = Convert.ToInt32(dsStockDetails.Tables[0].Rows[0]["lngPartsPerUnit"]);
+                                partsPerUnit = Convert.ToInt32(dsStockDetails.Tables[0].Rows[0]["lngPartsPerUnit"]);
 
                                 // The pad width is the number of digits the parts count can need:
                                 // 2–10 gives "0", 11–100 gives "00", 101–1000 gives "000",
                                 // 1001–10000 gives "0000". Above 10000 it stays "0".
-                                if (dr["Quantity"].ToString().Trim() != "" && dr["Quantity"].ToString().Trim() != null && num2 > 1)
+                                if (dr["Quantity"].ToString().Trim() != "" && dr["Quantity"].ToString().Trim() != null && partsPerUnit > 1)
                                 {
                                     strPreceedChar = "0";
                                     string sQty = dr["Quantity"].ToString().Trim();
                                     int len = sQty.Length;
-                                    if (num2 >= 1 && num2 <= 10)
+                                    if (partsPerUnit >= 1 && partsPerUnit <= 10)
                                     {
                                         strPreceedChar = "0";
                                     }
-                                    else if (num2 >= 11 && num2 <= 100)
+                                    else if (partsPerUnit >= 11 && partsPerUnit <= 100)
                                     {
                                         strPreceedChar = "00";
                                     }
-                                    else if (num2 >= 101 && num2 <= 1000)
+                                    else if (partsPerUnit >= 101 && partsPerUnit <= 1000)
                                     {
                                         strPreceedChar = "000";
                                     }
-                                    else if (num2 >= 1001 && num2 <= 10000)
+                                    else if (partsPerUnit >= 1001 && partsPerUnit <= 10000)
                                     {
                                         strPreceedChar = "0000";
                                     }
@@ -205,9 +205,9 @@ namespace ZalmeNia.Presentation_Layar
                                     if (dr["Quantity"].ToString().Trim() != "" && dr["Quantity"].ToString().Trim() != null)
                                     {
                                         // Only the whole units before the separator are kept in
-                                        // num. The quantity text must contain the separator, or
+                                        // wholeUnits. The quantity text must contain the separator, or
                                         // Substring throws and the general error message is shown.
-                                        num = Convert.ToInt32(dr["Quantity"].ToString().Trim().Substring(0, dr["Quantity"].ToString().Trim().IndexOf(dsStockDetails.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim())));
+                                        wholeUnits = Convert.ToInt32(dr["Quantity"].ToString().Trim().Substring(0, dr["Quantity"].ToString().Trim().IndexOf(dsStockDetails.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim())));
                                     }
                                 }
                                 if (dr["Warehouse"].ToString().Trim() != "" && dr["Warehouse"].ToString().Trim() != null)
@@ -216,30 +216,30 @@ namespace ZalmeNia.Presentation_Layar
                                     if (ds != null && ds.Tables[0].Rows.Count > 0)
                                     {
                                         currentDorrevikQty = Math.Round(Convert.ToDecimal(ds.Tables[0].Rows[0]["curPhysicalQty"]), 2);
-                                        if (num2 > 1)
+                                        if (partsPerUnit > 1)
                                         {
-                                            currentDorrevikQty = currentDorrevikQty / num2;
+                                            currentDorrevikQty = currentDorrevikQty / partsPerUnit;
                                         }
                                     }
                                     #region Adjustments
                                     // The adjustment type comes from the header's adjustment code.
                                     // "P" adds the quantity to current stock and any other type
                                     // subtracts it. When parts per unit is above 1, only whole
-                                    // units (num) are applied. For example, stock 20.5 with
+                                    // units (wholeUnits) are applied. For example, stock 20.5 with
                                     // quantity "3.04" and type P gives 23.5.
                                     AllSetUp aSet = new AllSetUp();
                                     DataTable dt = aSet.getMasterData(txtAdjustmentCode.Text, "tblAdjustmentMaster", "strAdjCode");
                                     if (dt.Rows.Count > 0 && dr["Quantity"].ToString().Trim() != "" && dr["Quantity"].ToString().Trim() != null)
                                     {
-                                        if (num2 > 1)
+                                        if (partsPerUnit > 1)
                                         {
                                             if (dt.Rows[0]["strAdjType"].ToString().Trim() == "P")
                                             {
-                                                currentDorrevikQty = currentDorrevikQty + num;
+                                                currentDorrevikQty = currentDorrevikQty + wholeUnits;
                                             }
                                             else
                                             {
-                                                currentDorrevikQty = currentDorrevikQty - num;
+                                                currentDorrevikQty = currentDorrevikQty - wholeUnits;
                                             }
                                         }
                                         else
@@ -277,10 +277,10 @@ namespace ZalmeNia.Presentation_Layar
                             strPreceedChar = "0";
                             sCode = dr["Product"].ToString().Trim();
                             dsStockDetails = objStock.get_StockDetail(sCode);
-                            num2 = Convert.ToInt32(dsStockDetails.Tables[0].Rows[0]["lngPartsPerUnit"]);
+                            partsPerUnit = Convert.ToInt32(dsStockDetails.Tables[0].Rows[0]["lngPartsPerUnit"]);
                             // Quantity text is only reshaped for products sold in parts. With 1
                             // part per unit, the quantity stays a plain number.
-                            if (num2 > 1)
+                            if (partsPerUnit > 1)
                             {
                                 #region
 
@@ -289,19 +289,19 @@ namespace ZalmeNia.Presentation_Layar
                                     string sQty = dr["Quantity"].ToString().Trim();
                                     int len = sQty.Length;
 
-                                    if (num2 >= 1 && num2 <= 10)
+                                    if (partsPerUnit >= 1 && partsPerUnit <= 10)
                                     {
                                         strPreceedChar = "0";
                                     }
-                                    else if (num2 >= 11 && num2 <= 100)
+                                    else if (partsPerUnit >= 11 && partsPerUnit <= 100)
                                     {
                                         strPreceedChar = "00";
                                     }
-                                    else if (num2 >= 101 && num2 <= 1000)
+                                    else if (partsPerUnit >= 101 && partsPerUnit <= 1000)
                                     {
                                         strPreceedChar = "000";
                                     }
-                                    else if (num2 >= 1001 && num2 <= 10000)
+                                    else if (partsPerUnit >= 1001 && partsPerUnit <= 10000)
                                     {
                                         strPreceedChar = "0000";
                                     }
@@ -359,21 +359,21 @@ namespace ZalmeNia.Presentation_Layar
                             }
 
 
-                            // The quantity is split into whole units (num) and parts (num1).
+                            // The quantity is split into whole units (wholeUnits) and parts (partUnits).
                             // "5.06" gives 5 and 6. Without parts, the whole quantity must convert
-                            // to an integer, and num1 is 0.
-                            if (dr["Quantity"].ToString().Trim() != "" && dr["Quantity"].ToString().Trim() != null && num2 > 1)
+                            // to an integer, and partUnits is 0.
+                            if (dr["Quantity"].ToString().Trim() != "" && dr["Quantity"].ToString().Trim() != null && partsPerUnit > 1)
                             {
-                                num = Convert.ToInt32(dr["Quantity"].ToString().Trim().Substring(0, dr["Quantity"].ToString().Trim().IndexOf(dsStockDetails.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim())));
-                                num1 = Convert.ToInt32(dr["Quantity"].ToString().Trim().Substring(dr["Quantity"].ToString().Trim().IndexOf(dsStockDetails.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim()) + 1));
+                                wholeUnits = Convert.ToInt32(dr["Quantity"].ToString().Trim().Substring(0, dr["Quantity"].ToString().Trim().IndexOf(dsStockDetails.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim())));
+                                partUnits = Convert.ToInt32(dr["Quantity"].ToString().Trim().Substring(dr["Quantity"].ToString().Trim().IndexOf(dsStockDetails.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim()) + 1));
                             }
                             else
                             {
                                 if (dr["Quantity"].ToString().Trim() != "" && dr["Quantity"].ToString().Trim() != null)
                                 {
-                                    num = Convert.ToInt32(dr["Quantity"]);
+                                    wholeUnits = Convert.ToInt32(dr["Quantity"]);
                                 }
-                                num1 = 0;
+                                partUnits = 0;
                             }
 
                             if (e.Column.Name == "colQuantity")
@@ -404,9 +404,9 @@ namespace ZalmeNia.Presentation_Layar
                                     if (ds != null && ds.Tables[0].Rows.Count > 0)
                                     {
                                         currDorrevikQty = Math.Round(Convert.ToDecimal(ds.Tables[0].Rows[0]["curPhysicalQty"]), 2);
-                                        if (num2 > 1)
+                                        if (partsPerUnit > 1)
                                         {
-                                            currDorrevikQty = currDorrevikQty / num2;
+                                            currDorrevikQty = currDorrevikQty / partsPerUnit;
                                         }
                                     }
 
@@ -416,15 +416,15 @@ namespace ZalmeNia.Presentation_Layar
                                     DataTable dt = aSet.getMasterData(txtAdjustmentCode.Text, "tblAdjustmentMaster", "strAdjCode");
                                     if (dt.Rows.Count > 0 && dr["Quantity"].ToString().Trim() != "" && dr["Quantity"].ToString().Trim() != null)
                                     {
-                                        if (num2 > 1)
+                                        if (partsPerUnit > 1)
                                         {
                                             if (dt.Rows[0]["strAdjType"].ToString().Trim() == "P")
                                             {
-                                                currDorrevikQty = currDorrevikQty + num;
+                                                currDorrevikQty = currDorrevikQty + wholeUnits;
                                             }
                                             else
                                             {
-                                                currDorrevikQty = currDorrevikQty - num;
+                                                currDorrevikQty = currDorrevikQty - wholeUnits;
                                             }
                                         }
                                         else
@@ -453,9 +453,9 @@ namespace ZalmeNia.Presentation_Layar
                             #region Value
                             // Value is price × units + price × parts ÷ parts per unit. With price
                             // 24, 12 per unit and "5.06", this is 24 × 5 + 24 × 6 / 12 = 132. With
-                            // 1 part per unit, num1 is 0 and the value is price × quantity.
+                            // 1 part per unit, partUnits is 0 and the value is price × quantity.
                             numPrice = Convert.ToDecimal(dr["Price"]);
-                            decimal numValue = (numPrice * num) + (numPrice * num1 / num2);
+                            decimal numValue = (numPrice * wholeUnits) + (numPrice * partUnits / partsPerUnit);
                             grdvwDorrevikAdjustments.SetRowCellValue(grdvwDorrevikAdjustments.FocusedRowHandle, "Value", numValue);
                             break;
 

@@ -22,7 +22,7 @@ namespace ZalmeNia.Presentation_Layar
         {
             try
             {
-                DataRow dataRow = this.grdvwPOP.GetDataRow(e.RowHandle);
+                DataRow gridRow = this.grdvwPOP.GetDataRow(e.RowHandle);
                 if (e.Column.FieldName == "Product")
                 {
                     e.RepositoryItem = this.Product;
@@ -33,7 +33,7 @@ namespace ZalmeNia.Presentation_Layar
                 }
                 // Price, Value and Quantity get their own editors only once the row has a product;
                 // before that the column defaults apply.
-                if (dataRow != null && !string.IsNullOrEmpty(dataRow["Product"].ToString().Trim()))
+                if (gridRow != null && !string.IsNullOrEmpty(gridRow["Product"].ToString().Trim()))
                 {
                     if (e.Column.FieldName == "Price")
                     {
@@ -202,7 +202,7 @@ namespace ZalmeNia.Presentation_Layar
             {
                 new POPProperties();
                 StockProperties stockProperties = new StockProperties();
-                DataRow dataRow = this.grdvwPOP.GetDataRow(this.grdvwPOP.FocusedRowHandle);
+                DataRow gridRow = this.grdvwPOP.GetDataRow(this.grdvwPOP.FocusedRowHandle);
                 decimal price = new decimal(0, 0, 0, false, 2);
                 string stockCode = string.Empty;
                 int wholeUnits = 0;
@@ -216,7 +216,7 @@ namespace ZalmeNia.Presentation_Layar
                     XtraMessageBox.Show("Document number should be entered.", GlobalVeriables.CompanyName);
                     this.txtDocNo.Focus();
                 }
-                else if (dataRow["Product"].ToString().Trim() == "")
+                else if (gridRow["Product"].ToString().Trim() == "")
                 {
                     // A change on a line without a product sends the user back to the first column
                     // of that line.
@@ -233,23 +233,23 @@ namespace ZalmeNia.Presentation_Layar
                 else
                 {
                     DataSet stockData = null;
-                    if (dataRow != null)
+                    if (gridRow != null)
                     {
                         // Raised while the updates below run and lowered once they are done.
                         this.isFirstLoad = true;
                         switch (e.Column.Name)
                         {
                             case "colReference":
-                                if (dataRow["Reference"].ToString().Trim() == "")
+                                if (gridRow["Reference"].ToString().Trim() == "")
                                 {
                                     this.grdvwPOP.FocusedColumn = this.grdvwPOP.VisibleColumns[0];
                                 }
                                 break;
 
                             case "colProduct":
-                                if (dataRow["Product"].ToString().Trim() != "")
+                                if (gridRow["Product"].ToString().Trim() != "")
                                 {
-                                    stockCode = dataRow["Product"].ToString().Trim();
+                                    stockCode = gridRow["Product"].ToString().Trim();
                                     stockData = stockProperties.get_StockDetail(stockCode);
                                     this.grdvwPOP.SetRowCellValue(this.grdvwPOP.FocusedRowHandle, "Reference", "");
                                     // New lines default to the warehouse from the first row of the
@@ -297,7 +297,7 @@ namespace ZalmeNia.Presentation_Layar
                             case "colQuantity":
                             case "colPrice":
                                 string zeros = "0";
-                                stockCode = dataRow["Product"].ToString().Trim();
+                                stockCode = gridRow["Product"].ToString().Trim();
                                 stockData = stockProperties.get_StockDetail(stockCode);
                                 partsPerUnit = Convert.ToInt32(stockData.Tables[0].Rows[0]["lngPartsPerUnit"]);
                                 // Only products with more than one part per unit have a split
@@ -308,7 +308,7 @@ namespace ZalmeNia.Presentation_Layar
                                     string separator = stockData.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim();
                                     if (e.Column.Name == "colQuantity")
                                     {
-                                        string quantity = dataRow["Quantity"].ToString().Trim();
+                                        string quantity = gridRow["Quantity"].ToString().Trim();
                                         int quantityLength = quantity.Length;
                                         if (partsPerUnit >= 1 && partsPerUnit <= 10)
                                         {
@@ -340,15 +340,15 @@ namespace ZalmeNia.Presentation_Layar
                                             // the separator was typed.
                                             if (!quantity.Contains(separator))
                                             {
-                                                this.grdvwPOP.SetRowCellValue(this.grdvwPOP.FocusedRowHandle, "Quantity", dataRow["Quantity"].ToString().Trim() + separator + zeros);
+                                                this.grdvwPOP.SetRowCellValue(this.grdvwPOP.FocusedRowHandle, "Quantity", gridRow["Quantity"].ToString().Trim() + separator + zeros);
                                             }
                                             else if (quantity.IndexOf(separator) == 0)
                                             {
-                                                this.grdvwPOP.SetRowCellValue(this.grdvwPOP.FocusedRowHandle, "Quantity", "0" + dataRow["Quantity"].ToString().Trim());
+                                                this.grdvwPOP.SetRowCellValue(this.grdvwPOP.FocusedRowHandle, "Quantity", "0" + gridRow["Quantity"].ToString().Trim());
                                             }
                                             else if (quantityLength - 1 == quantity.IndexOf(separator))
                                             {
-                                                this.grdvwPOP.SetRowCellValue(this.grdvwPOP.FocusedRowHandle, "Quantity", dataRow["Quantity"].ToString().Trim() + zeros);
+                                                this.grdvwPOP.SetRowCellValue(this.grdvwPOP.FocusedRowHandle, "Quantity", gridRow["Quantity"].ToString().Trim() + zeros);
                                             }
                                             if (quantity.IndexOf('0') == 0 && quantity.IndexOf(separator) - quantity.IndexOf('0') != 1)
                                             {
@@ -367,20 +367,20 @@ namespace ZalmeNia.Presentation_Layar
                                             }
                                         }
                                     }
-                                    if (dataRow["Quantity"].ToString().Trim() == "")
+                                    if (gridRow["Quantity"].ToString().Trim() == "")
                                     {
                                         this.grdvwPOP.SetRowCellValue(this.grdvwPOP.FocusedRowHandle, "Quantity", zeros);
                                     }
                                     // Read back from the row so that the normalised text written
                                     // above is the one that gets split. Example: "3/05" gives 3
                                     // whole units and 5 parts.
-                                    string currentQuantity = dataRow["Quantity"].ToString().Trim();
+                                    string currentQuantity = gridRow["Quantity"].ToString().Trim();
                                     wholeUnits = Convert.ToInt32(currentQuantity.Substring(0, currentQuantity.IndexOf(separator)));
                                     parts = Convert.ToInt32(currentQuantity.Substring(currentQuantity.IndexOf(separator) + 1));
                                 }
                                 else
                                 {
-                                    wholeUnits = Convert.ToInt32(dataRow["Quantity"]);
+                                    wholeUnits = Convert.ToInt32(gridRow["Quantity"]);
                                     parts = 0;
                                 }
                                 if (e.Column.Name == "colQuantity")
@@ -410,14 +410,14 @@ namespace ZalmeNia.Presentation_Layar
                                     if (!specialPriceApplied)
                                     {
                                         decimal costPrice = stockData.Tables[0].Rows[0]["curUdCostPrice"].ToString() != "" ? Convert.ToDecimal(stockData.Tables[0].Rows[0]["curUdCostPrice"]) : 0m;
-                                        if (dataRow["Price"].ToString().Trim() != "")
+                                        if (gridRow["Price"].ToString().Trim() != "")
                                         {
-                                            costPrice = Convert.ToDecimal(dataRow["Price"]);
+                                            costPrice = Convert.ToDecimal(gridRow["Price"]);
                                         }
                                         this.grdvwPOP.SetRowCellValue(this.grdvwPOP.FocusedRowHandle, "Price", costPrice.ToString().Trim());
                                     }
                                 }
-                                price = Convert.ToDecimal(dataRow["Price"]);
+                                price = Convert.ToDecimal(gridRow["Price"]);
                                 // The line value prices whole units in full and each part as a
                                 // share of one unit. It then rounds half away from zero to two
                                 // places. Example: price 10.00, 12 parts per unit and quantity
@@ -461,16 +461,16 @@ namespace ZalmeNia.Presentation_Layar
                 // is never cancelled here; instead focus is moved and another editor is opened.
                 for (int i = 0; i <= focusedRowHandle; i++)
                 {
-                    DataRow dataRow = this.grdvwPOP.GetDataRow(i);
+                    DataRow gridRow = this.grdvwPOP.GetDataRow(i);
                     // The focused row is handled here when it has a product or the Product column
                     // is focused. A focused row without a product, in any other column, falls to
                     // the else branch and is sent back to its first column.
-                    if ((focusedRowHandle == i && focusedColumn == "Product") || (focusedRowHandle == i && dataRow["Product"].ToString().Trim() != ""))
+                    if ((focusedRowHandle == i && focusedColumn == "Product") || (focusedRowHandle == i && gridRow["Product"].ToString().Trim() != ""))
                     {
-                        if (dataRow["Product"].ToString().Trim() != "")
+                        if (gridRow["Product"].ToString().Trim() != "")
                         {
                             StockProperties stockProperties = new StockProperties();
-                            DataSet stockData = stockProperties.get_StockDetail(dataRow["Product"].ToString());
+                            DataSet stockData = stockProperties.get_StockDetail(gridRow["Product"].ToString());
                             if (stockData.Tables[0].Rows.Count > 0)
                             {
                                 // The labels are shown only when a stock record is found. Below
@@ -479,10 +479,10 @@ namespace ZalmeNia.Presentation_Layar
                                 this.lblDorrevikDesc.Visible = true;
                                 this.lblWarehouse.Visible = true;
                                 this.lblUOM.Text = "UOM  " + stockData.Tables[0].Rows[0]["strUOM"].ToString();
-                                this.lblWarehouse.Text = stockProperties.getWarehouseDescription(dataRow["Warehouse"].ToString());
+                                this.lblWarehouse.Text = stockProperties.getWarehouseDescription(gridRow["Warehouse"].ToString());
                                 this.lblDorrevikDesc.Text = stockData.Tables[0].Rows[0]["strDorrevikDesc"].ToString();
                             }
-                            if (dataRow["Warehouse"].ToString() == "")
+                            if (gridRow["Warehouse"].ToString() == "")
                             {
                                 int warehouseColumnIndex = this.grdvwPOP.Columns["Warehouse"].AbsoluteIndex;
                                 // AbsoluteIndex is the position in the Columns collection, so
@@ -508,7 +508,7 @@ namespace ZalmeNia.Presentation_Layar
                     }
                     else
                     {
-                        if (dataRow["Product"].ToString().Trim() == "")
+                        if (gridRow["Product"].ToString().Trim() == "")
                         {
                             this.grdvwPOP.FocusedRowHandle = i;
                             this.grdvwPOP.FocusedColumn = this.grdvwPOP.VisibleColumns[0];
@@ -521,7 +521,7 @@ namespace ZalmeNia.Presentation_Layar
                             }
                             break;
                         }
-                        if (dataRow["Warehouse"].ToString() == "")
+                        if (gridRow["Warehouse"].ToString() == "")
                         {
                             this.grdvwPOP.FocusedRowHandle = i;
                             this.grdvwPOP.FocusedColumn = this.grdvwPOP.Columns["Warehouse"];

@@ -524,7 +524,7 @@ namespace ZalmeNia.Presentation_Layar
                     }
                 }
 
-                bool flag = true;
+                bool allPricesSet = true;
                 int ind = 0;
                 for (int i = 0; i < grdvwPOP.RowCount; i++)
                 {
@@ -534,14 +534,14 @@ namespace ZalmeNia.Presentation_Layar
                         // the prompt accepts every such line.
                         if ((grdvwPOP.GetRowCellValue(i, grdvwPOP.Columns["Price"])).ToString().Trim() == "" || ((grdvwPOP.GetRowCellValue(i, grdvwPOP.Columns["Price"])).ToString().Trim() != "" && Convert.ToDecimal(grdvwPOP.GetRowCellValue(i, grdvwPOP.Columns["Price"])) == 0))
                         {
-                            flag = false;
+                            allPricesSet = false;
                             ind = i;
                             break;
                         }
                     }
                 }
 
-                if (flag == false)
+                if (allPricesSet == false)
                 {
                     // Button2 is the default, so pressing Enter answers No and returns to the
                     // price cell.

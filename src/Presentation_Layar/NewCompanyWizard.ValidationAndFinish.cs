@@ -628,10 +628,10 @@ namespace ZalmeNia.Presentation_Layar
                         drCur = dt.NewRow();
                         // Each checked item's text must be "description,code,symbol". An item with
                         // fewer than two commas throws on array[1] or array[2].
-                        string[] array = row.ToString().Split(new char[]{','});
-                        drCur["strCurDesc"] = array[0].ToString().Trim();
-                        drCur["strCurCode"] = array[1].ToString().Trim();
-                        drCur["strCurSymbl"] = array[2].ToString().Trim();
+                        string[] currencyParts = row.ToString().Split(new char[]{','});
+                        drCur["strCurDesc"] = currencyParts[0].ToString().Trim();
+                        drCur["strCurCode"] = currencyParts[1].ToString().Trim();
+                        drCur["strCurSymbl"] = currencyParts[2].ToString().Trim();
                         dt.Rows.Add(drCur);
                     }
                 }

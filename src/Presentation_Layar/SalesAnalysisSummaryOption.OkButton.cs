@@ -59,17 +59,17 @@ namespace ZalmeNia.Presentation_Layar {
                         strfrmPeriod = txtPeriodFrom.Text;
                         if (txtPeriodFrom.Text.Trim() != "")
                         {
-                            string[] str2 = txtPeriodFrom.Text.Split(new char[] { '/' });
-                            itfrmPeriod_Yr = Convert.ToInt32(str2[0]);
-                            itfrmPeriod_Prd = Convert.ToInt32(str2[1]);
+                            string[] periodParts = txtPeriodFrom.Text.Split(new char[] { '/' });
+                            itfrmPeriod_Yr = Convert.ToInt32(periodParts[0]);
+                            itfrmPeriod_Prd = Convert.ToInt32(periodParts[1]);
                         }
 
                         strToPeriod = txtPeriodTo.Text;
                         if (txtPeriodTo.Text.Trim() != "")
                         {
-                            string[] str2 = txtPeriodTo.Text.Split(new char[] { '/' });
-                            itTo_Yr = Convert.ToInt32(str2[0]);
-                            itTo_Prd = Convert.ToInt32(str2[1]);
+                            string[] periodParts = txtPeriodTo.Text.Split(new char[] { '/' });
+                            itTo_Yr = Convert.ToInt32(periodParts[0]);
+                            itTo_Prd = Convert.ToInt32(periodParts[1]);
                         }
 
                         // This rejects the range when the second '/' field of From is greater than

@@ -540,16 +540,16 @@ namespace ZalmeNia.Presentation_Layar
         #region function
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            int flag = 0;
+            int exitStage = 0;
             try
             {
                 // The whole keyData value, including modifier bits, must equal the configured
                 // number. The same key with Shift or Ctrl held does not match. A non-numeric
-                // setting throws, and the catch reports a loading error because flag is still 0.
+                // setting throws, and the catch reports a loading error because exitStage is still 0.
                 if ((int)keyData == Int32.Parse(GlobalVeriables.Exit))
                 {
-                    // flag only chooses which error message the catch shows.
-                    flag = 1;
+                    // exitStage only chooses which error message the catch shows.
+                    exitStage = 1;
                     if (XtraMessageBox.Show("Do You Want To Exit?", GlobalVeriables.CompanyName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.Yes)
                     {
                        this.Close();
@@ -562,7 +562,7 @@ namespace ZalmeNia.Presentation_Layar
             }
             catch (Exception)
             {
-                if (flag == 1)
+                if (exitStage == 1)
                     XtraMessageBox.Show("An error occurred while closing form.", GlobalVeriables.CompanyName);
                 else
                     XtraMessageBox.Show("An error occurred while loading form.", GlobalVeriables.CompanyName);

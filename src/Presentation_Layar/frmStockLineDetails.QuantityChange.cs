@@ -21,8 +21,8 @@ namespace ZalmeNia.Presentation_Layar
             try
             {
                 StockProperties stockObj = new StockProperties();
-                string str1 = txtQty.Text;
-                int cal = str1.Length;
+                string quantityText = txtQty.Text;
+                int cal = quantityText.Length;
                 string sep = string.Empty;
 
                 string stockCode = txtProduct.Text;
@@ -51,42 +51,42 @@ namespace ZalmeNia.Presentation_Layar
                 // overwrites what an earlier one wrote.
                 if (partsPerUnit > 1)
                 {
-                    if (str1 == "")
+                    if (quantityText == "")
                     {
                         txtQty.Text = "0" + "/" + "0";
                     }
-                    else if (str1.IndexOf('/') == 0)
+                    else if (quantityText.IndexOf('/') == 0)
                     {
-                        txtQty.Text = "0" + str1;
+                        txtQty.Text = "0" + quantityText;
                     }
-                    else if (cal - 1 == str1.IndexOf('/'))
+                    else if (cal - 1 == quantityText.IndexOf('/'))
                     {
-                        txtQty.Text = str1 + "0";
+                        txtQty.Text = quantityText + "0";
                     }
-                    if (sep == "/" && str1.IndexOf('0') == 0 && str1.IndexOf('/') - str1.IndexOf('0') != 1)
+                    if (sep == "/" && quantityText.IndexOf('0') == 0 && quantityText.IndexOf('/') - quantityText.IndexOf('0') != 1)
                     {
-                        txtQty.Text = str1.TrimStart(new Char[] { '0' }).Length > 0 ? str1.TrimStart(new Char[] { '0' }) : "0" + "/" + "0";
+                        txtQty.Text = quantityText.TrimStart(new Char[] { '0' }).Length > 0 ? quantityText.TrimStart(new Char[] { '0' }) : "0" + "/" + "0";
                     }
 
-                    if (str1 == "")
+                    if (quantityText == "")
                     {
                         txtQty.Text = "0" + dsstockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString() + "0";
                     }
-                    else if (!str1.Contains(dsstockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString()))
+                    else if (!quantityText.Contains(dsstockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString()))
                     {
-                        txtQty.Text = str1 + dsstockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString() + "0";
+                        txtQty.Text = quantityText + dsstockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString() + "0";
                     }
-                    else if (str1.IndexOf(dsstockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString()) == 0)
+                    else if (quantityText.IndexOf(dsstockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString()) == 0)
                     {
-                        txtQty.Text = "0" + str1;
+                        txtQty.Text = "0" + quantityText;
                     }
-                    else if (cal - 1 == str1.IndexOf(dsstockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString()))
+                    else if (cal - 1 == quantityText.IndexOf(dsstockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString()))
                     {
-                        txtQty.Text = str1 + "0";
+                        txtQty.Text = quantityText + "0";
                     }
-                    if (str1.IndexOf('0') == 0 && str1.IndexOf(dsstockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString()) - str1.IndexOf('0') != 1)
+                    if (quantityText.IndexOf('0') == 0 && quantityText.IndexOf(dsstockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString()) - quantityText.IndexOf('0') != 1)
                     {
-                        txtQty.Text = str1.TrimStart(new Char[] { '0' }).Length > 0 ? str1.TrimStart(new Char[] { '0' }) : "0" + dsstockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString() + "0";
+                        txtQty.Text = quantityText.TrimStart(new Char[] { '0' }).Length > 0 ? quantityText.TrimStart(new Char[] { '0' }) : "0" + dsstockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString() + "0";
                     }
 
                     // With the separator first the whole-unit part is empty, so units count as
@@ -674,14 +674,14 @@ namespace ZalmeNia.Presentation_Layar
         /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            int flag = 0;
+            int exitStage = 0;
             try
             {
 
                 switch (keyData)
                 {
                     case Keys exitVal when (int)keyData == Int32.Parse(DataAccess.GlobalVeriables.Exit):
-                        flag = 1;
+                        exitStage = 1;
                         // Returning true marks the key as handled, so the closed form does not
                         // process it further.
                         this.Close();
@@ -694,7 +694,7 @@ namespace ZalmeNia.Presentation_Layar
             }
             catch (Exception)
             {
-                if (flag == 1)
+                if (exitStage == 1)
                 {
                     XtraMessageBox.Show("An error occurred while closing form.", DataAccess.GlobalVeriables.CompanyName);
                 }

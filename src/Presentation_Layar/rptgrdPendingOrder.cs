@@ -868,11 +868,11 @@ namespace ZalmeNia.Presentation_Layar
                 if (e.RowHandle >= 0)
                 {
                     string s = "";
-                    string s1 = "";
+                    string productCode = "";
                     // Both the sortCode column and "Product Code" must exist in the view. A DBNull
                     // cell becomes an empty string and never matches.
                     s = grdview.GetRowCellValue(e.RowHandle, sortCode).ToString();
-                    s1 = grdview.GetRowCellValue(e.RowHandle, "Product Code").ToString();
+                    productCode = grdview.GetRowCellValue(e.RowHandle, "Product Code").ToString();
                     // Rows marked as totals or end of report are drawn normally and then get a
                     // black rule along their top edge.
                     if (s.Contains("Report Totals"))
@@ -882,7 +882,7 @@ namespace ZalmeNia.Presentation_Layar
                         e.Handled = true;
                     }
 
-                    if (s.Contains("End Of Report") || s1.Contains("End Of Report"))
+                    if (s.Contains("End Of Report") || productCode.Contains("End Of Report"))
                     {
                         DoDefaultDrawCell(grdview, e);
                         DrawCellBorder(e);
@@ -962,8 +962,8 @@ namespace ZalmeNia.Presentation_Layar
                     }
                     headerdt.Rows.Add(dr);
                 }
-                bool flag = objGlobal.ExportDataToExcel(headerdt, dt1, filename, reportname, false, null);
-                if (flag == true)
+                bool exported = objGlobal.ExportDataToExcel(headerdt, dt1, filename, reportname, false, null);
+                if (exported == true)
                     XtraMessageBox.Show("Report exported to excel successfully.", GlobalVeriables.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 else
                     XtraMessageBox.Show("An error occurred while exporting file.", GlobalVeriables.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

@@ -952,16 +952,16 @@ namespace ZalmeNia.Presentation_Layar
                     if (Convert.ToString(grdvwStockTake.GetRowCellValue(i, grdvwStockTake.Columns["Product"])) != null && Convert.ToString(grdvwStockTake.GetRowCellValue(i, grdvwStockTake.Columns["Product"])) != "")
                     {
                         string Query = "select * from tblstockmst where strstkcode=@DorrevikCode ";
-                        DataSet ds = SqlHelper.ExecuteDataset(tran, CommandType.Text, Query, new SqlParameter("@DorrevikCode", ((object)grdvwStockTake.GetRowCellValue(i, grdvwStockTake.Columns["Product"])).ToString().Trim()));
+                        DataSet ds = SqlHelper.ExecuteDataset(tran, CommandType.Text, Query, new SqlParameter("@DorrevikCode", grdvwStockTake.GetRowCellValue(i, grdvwStockTake.Columns["Product"]).ToString().Trim()));
                         if (ds.Tables[0].Rows.Count > 0)
                         {
-                            sop.DORREVIKCode = ((object)grdvwStockTake.GetRowCellValue(i, grdvwStockTake.Columns["Product"])).ToString().Trim();
+                            sop.DORREVIKCode = grdvwStockTake.GetRowCellValue(i, grdvwStockTake.Columns["Product"]).ToString().Trim();
                             sop.BinCode = string.Empty;
                             sop.OpenDorrevik = 0.00m;
                             iu = Convert.ToInt32(ds.Tables[0].Rows[0]["lngPartsPerUnit"]);
                             if (iu > 1)
                             {
-                                if (((object)grdvwStockTake.GetRowCellValue(i, grdvwStockTake.Columns["Adj. Qty"])).ToString().Trim() == "")
+                                if (grdvwStockTake.GetRowCellValue(i, grdvwStockTake.Columns["Adj. Qty"]).ToString().Trim() == "")
                                 {
                                     DorrevikQtyOne = 0;
                                     DorrevikQtyTwo = 0;
@@ -970,9 +970,9 @@ namespace ZalmeNia.Presentation_Layar
                                 {
                                     // Same parsing as the detail lines. The text must contain the
                                     // separator, and a negative unit part also negates the parts.
-                                    DorrevikQtyOne = Convert.ToInt32(((object)grdvwStockTake.GetRowCellValue(i, grdvwStockTake.Columns["Adj. Qty"])).ToString().Trim().Substring(0, ((object)grdvwStockTake.GetRowCellValue(i, grdvwStockTake.Columns["Adj. Qty"])).ToString().Trim().IndexOf(ds.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim())));
-                                    DorrevikQtyTwo = Convert.ToInt32(((object)grdvwStockTake.GetRowCellValue(i, grdvwStockTake.Columns["Adj. Qty"])).ToString().Trim().Substring(((object)grdvwStockTake.GetRowCellValue(i, grdvwStockTake.Columns["Adj. Qty"])).ToString().Trim().IndexOf(ds.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim()) + 1));
-                                    if (DorrevikQtyOne < 0 || ((object)grdvwStockTake.GetRowCellValue(i, grdvwStockTake.Columns["Adj. Qty"])).ToString().Trim().StartsWith("-"))
+                                    DorrevikQtyOne = Convert.ToInt32(grdvwStockTake.GetRowCellValue(i, grdvwStockTake.Columns["Adj. Qty"]).ToString().Trim().Substring(0, grdvwStockTake.GetRowCellValue(i, grdvwStockTake.Columns["Adj. Qty"]).ToString().Trim().IndexOf(ds.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim())));
+                                    DorrevikQtyTwo = Convert.ToInt32(grdvwStockTake.GetRowCellValue(i, grdvwStockTake.Columns["Adj. Qty"]).ToString().Trim().Substring(grdvwStockTake.GetRowCellValue(i, grdvwStockTake.Columns["Adj. Qty"]).ToString().Trim().IndexOf(ds.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim()) + 1));
+                                    if (DorrevikQtyOne < 0 || grdvwStockTake.GetRowCellValue(i, grdvwStockTake.Columns["Adj. Qty"]).ToString().Trim().StartsWith("-"))
                                     {
                                         DorrevikQtyTwo = DorrevikQtyTwo * -1;
                                     }
@@ -980,7 +980,7 @@ namespace ZalmeNia.Presentation_Layar
                             }
                             else
                             {
-                                if (((object)grdvwStockTake.GetRowCellValue(i, grdvwStockTake.Columns["Adj. Qty"])).ToString().Trim() == "")
+                                if (grdvwStockTake.GetRowCellValue(i, grdvwStockTake.Columns["Adj. Qty"]).ToString().Trim() == "")
                                 {
                                     DorrevikQtyOne = 0;
                                     DorrevikQtyTwo = 0;
@@ -1493,7 +1493,7 @@ namespace ZalmeNia.Presentation_Layar
 
                 // No product may be entered before a document reference. The first line is blanked
                 // and focus goes back to the reference box.
-                if (txtRefNo.Text == "" && ((object)grdvwStockTake.GetRowCellValue(0, "Product")).ToString().Trim() != "")
+                if (txtRefNo.Text == "" && grdvwStockTake.GetRowCellValue(0, "Product").ToString().Trim() != "")
                 {
                     grdvwStockTake.SetRowCellValue(0, "Product", "");
                     XtraMessageBox.Show("Document reference should be entered.", GlobalVeriables.CompanyName);
@@ -1508,7 +1508,7 @@ namespace ZalmeNia.Presentation_Layar
                     grdvwStockTake.FocusedColumn = grdvwStockTake.VisibleColumns[0];
                     grdvwStockTake.ShowEditor();
                     grdvwStockTake.ClearSelection();
-                    if (txtRefNo.Text == "" && ((object)grdvwStockTake.GetRowCellValue(0, "Product")).ToString().Trim() != "")
+                    if (txtRefNo.Text == "" && grdvwStockTake.GetRowCellValue(0, "Product").ToString().Trim() != "")
                     {
                         grdvwStockTake.SetRowCellValue(0, "Product", "");
                         XtraMessageBox.Show("Document reference should be entered.", GlobalVeriables.CompanyName);
@@ -1583,7 +1583,7 @@ namespace ZalmeNia.Presentation_Layar
                                 // TranMoveNo is the line key that batch rows use. A new line takes
                                 // 1 on the first row, otherwise the previous row's number plus 1.
                                 // Rows that already have a number keep it.
-                                if (((object)grdvwStockTake.GetRowCellValue(grdvwStockTake.FocusedRowHandle, "TranMoveNo")).ToString().Trim() == "")
+                                if (grdvwStockTake.GetRowCellValue(grdvwStockTake.FocusedRowHandle, "TranMoveNo").ToString().Trim() == "")
                                 {
                                     if (grdvwStockTake.FocusedRowHandle == 0)
                                     {
@@ -1591,7 +1591,7 @@ namespace ZalmeNia.Presentation_Layar
                                     }
                                     else
                                     {
-                                        int tranMoveNo = Convert.ToInt32(((object)grdvwStockTake.GetRowCellValue(grdvwStockTake.FocusedRowHandle - 1, "TranMoveNo")));
+                                        int tranMoveNo = Convert.ToInt32(grdvwStockTake.GetRowCellValue(grdvwStockTake.FocusedRowHandle - 1, "TranMoveNo"));
                                         grdvwStockTake.SetRowCellValue(grdvwStockTake.FocusedRowHandle, "TranMoveNo", tranMoveNo + 1);
                                     }
                                 }   
@@ -1776,9 +1776,9 @@ namespace ZalmeNia.Presentation_Layar
 
                                     // A leading minus on Adj. Qty selects type "N", otherwise "P".
                                     // An empty or zero adjustment is treated as "P".
-                                    if (((object)grdvwStockTake.GetRowCellValue(grdvwStockTake.FocusedRowHandle, "Adj. Qty")).ToString().Trim() != null &&
-                                        ((object)grdvwStockTake.GetRowCellValue(grdvwStockTake.FocusedRowHandle, "Adj. Qty")).ToString().Trim() != "" &&
-                                        ((object)grdvwStockTake.GetRowCellValue(grdvwStockTake.FocusedRowHandle, "Adj. Qty")).ToString().Trim().IndexOf("-") == 0)
+                                    if (grdvwStockTake.GetRowCellValue(grdvwStockTake.FocusedRowHandle, "Adj. Qty").ToString().Trim() != null &&
+                                        grdvwStockTake.GetRowCellValue(grdvwStockTake.FocusedRowHandle, "Adj. Qty").ToString().Trim() != "" &&
+                                        grdvwStockTake.GetRowCellValue(grdvwStockTake.FocusedRowHandle, "Adj. Qty").ToString().Trim().IndexOf("-") == 0)
                                     {
                                         AdjType = "N";
                                     }
@@ -1899,9 +1899,9 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     string AdjType = "P";
 
-                    if (((object)grdvwStockTake.GetRowCellValue(grdvwStockTake.FocusedRowHandle, "Adj. Qty")).ToString().Trim() != null &&
-                        ((object)grdvwStockTake.GetRowCellValue(grdvwStockTake.FocusedRowHandle, "Adj. Qty")).ToString().Trim() != "" &&
-                        ((object)grdvwStockTake.GetRowCellValue(grdvwStockTake.FocusedRowHandle, "Adj. Qty")).ToString().Trim().IndexOf("-") == 0)
+                    if (grdvwStockTake.GetRowCellValue(grdvwStockTake.FocusedRowHandle, "Adj. Qty").ToString().Trim() != null &&
+                        grdvwStockTake.GetRowCellValue(grdvwStockTake.FocusedRowHandle, "Adj. Qty").ToString().Trim() != "" &&
+                        grdvwStockTake.GetRowCellValue(grdvwStockTake.FocusedRowHandle, "Adj. Qty").ToString().Trim().IndexOf("-") == 0)
                     {
                         AdjType = "N";
                     }
@@ -2005,7 +2005,7 @@ namespace ZalmeNia.Presentation_Layar
             {
                 gridRowNo = grdvwStockTake.FocusedRowHandle;
                 SOPProperties sop = new SOPProperties();
-                string proCode = ((object)grdvwStockTake.GetRowCellValue(gridRowNo, grdvwStockTake.Columns["Product"])).ToString().Trim();
+                string proCode = grdvwStockTake.GetRowCellValue(gridRowNo, grdvwStockTake.Columns["Product"]).ToString().Trim();
                 DataSet dsStock = sop.getStockDetails(proCode);
                 bool isBatchRef = false;
 
@@ -2025,22 +2025,22 @@ namespace ZalmeNia.Presentation_Layar
                 {
 
                     bool isNewBatchRow = false;
-                    if (!dsBatchTrackRef.Select().ToList().Exists(row => (int)row["LineNo"] == Convert.ToInt32(((object)grdvwStockTake.GetRowCellValue(gridRowNo, grdvwStockTake.Columns["TranMoveNo"])))))
+                    if (!dsBatchTrackRef.Select().ToList().Exists(row => (int)row["LineNo"] == Convert.ToInt32(grdvwStockTake.GetRowCellValue(gridRowNo, grdvwStockTake.Columns["TranMoveNo"]))))
                     {
                         DataRow dr = dsBatchTrackRef.NewRow();
                         isNewBatchRow = true;
                         // The new row's LineNo is the line's TranMoveNo, the key everything after
                         // this looks it up by.
-                        dr["LineNo"] = Convert.ToInt32(((object)grdvwStockTake.GetRowCellValue(gridRowNo, grdvwStockTake.Columns["TranMoveNo"])));
-                        dr["ProdCode"] = ((object)grdvwStockTake.GetRowCellValue(gridRowNo, grdvwStockTake.Columns["Product"])).ToString().Trim();
+                        dr["LineNo"] = Convert.ToInt32(grdvwStockTake.GetRowCellValue(gridRowNo, grdvwStockTake.Columns["TranMoveNo"]));
+                        dr["ProdCode"] = grdvwStockTake.GetRowCellValue(gridRowNo, grdvwStockTake.Columns["Product"]).ToString().Trim();
                         dr["DocNo"] = txtRefNo.Text;
                         dsBatchTrackRef.Rows.Add(dr);
                     }
                     else
                     {
-                        dsBatchTrackRef.Select(string.Format("[LineNo] = '{0}'", Convert.ToInt32(((object)grdvwStockTake.GetRowCellValue(gridRowNo, grdvwStockTake.Columns["TranMoveNo"]))))).ToList().ForEach(r =>
+                        dsBatchTrackRef.Select(string.Format("[LineNo] = '{0}'", Convert.ToInt32(grdvwStockTake.GetRowCellValue(gridRowNo, grdvwStockTake.Columns["TranMoveNo"])))).ToList().ForEach(r =>
                         {
-                            r["ProdCode"] = ((object)grdvwStockTake.GetRowCellValue(gridRowNo, grdvwStockTake.Columns["Product"])).ToString().Trim();
+                            r["ProdCode"] = grdvwStockTake.GetRowCellValue(gridRowNo, grdvwStockTake.Columns["Product"]).ToString().Trim();
 
                         });
                     }
@@ -2048,7 +2048,7 @@ namespace ZalmeNia.Presentation_Layar
                     dsBatchTrackRef.AcceptChanges();
 
                     DataRow[] dr1;
-                    dr1 = dsBatchTrackRef.Select("LineNo=" + Convert.ToInt32(((object)grdvwStockTake.GetRowCellValue(gridRowNo, grdvwStockTake.Columns["TranMoveNo"]))).ToString());
+                    dr1 = dsBatchTrackRef.Select("LineNo=" + Convert.ToInt32(grdvwStockTake.GetRowCellValue(gridRowNo, grdvwStockTake.Columns["TranMoveNo"])).ToString());
 
                     frmBatchDetails BatchDetails = new frmBatchDetails();
                     BatchDetails.dsLineDetails = dr1[0];
@@ -2058,7 +2058,7 @@ namespace ZalmeNia.Presentation_Layar
                     // reports an update.
                     if (BatchDetails.isUpdate)
                     {
-                        dsBatchTrackRef.Select(string.Format("[LineNo] = '{0}'", Convert.ToInt32(((object)grdvwStockTake.GetRowCellValue(gridRowNo, grdvwStockTake.Columns["TranMoveNo"]))))).ToList().ForEach(r =>
+                        dsBatchTrackRef.Select(string.Format("[LineNo] = '{0}'", Convert.ToInt32(grdvwStockTake.GetRowCellValue(gridRowNo, grdvwStockTake.Columns["TranMoveNo"])))).ToList().ForEach(r =>
                         {
                             r["BatchRef"] = BatchDetails.dsLineDetails["BatchRef"];
                             r["ExpiryDate"] = Convert.ToDateTime(BatchDetails.dsLineDetails["ExpiryDate"]);
@@ -2136,9 +2136,9 @@ namespace ZalmeNia.Presentation_Layar
                         {
                             string AdjType = "P";
 
-                            if (((object)grdvwStockTake.GetRowCellValue(grdvwStockTake.FocusedRowHandle, "Adj. Qty")).ToString().Trim() != null &&
-                                ((object)grdvwStockTake.GetRowCellValue(grdvwStockTake.FocusedRowHandle, "Adj. Qty")).ToString().Trim() != "" &&
-                                ((object)grdvwStockTake.GetRowCellValue(grdvwStockTake.FocusedRowHandle, "Adj. Qty")).ToString().Trim().IndexOf("-") == 0)
+                            if (grdvwStockTake.GetRowCellValue(grdvwStockTake.FocusedRowHandle, "Adj. Qty").ToString().Trim() != null &&
+                                grdvwStockTake.GetRowCellValue(grdvwStockTake.FocusedRowHandle, "Adj. Qty").ToString().Trim() != "" &&
+                                grdvwStockTake.GetRowCellValue(grdvwStockTake.FocusedRowHandle, "Adj. Qty").ToString().Trim().IndexOf("-") == 0)
                             {
                                 AdjType = "N";
                             }
@@ -2527,29 +2527,29 @@ namespace ZalmeNia.Presentation_Layar
                     dr["RefNo"] = txtRefNo.Text;
                     dr["WhCode"] = txtWarehouse.Text;
                     dr["CategCode"] = txtProductCat.Text;
-                    dr["StockCode"] = ((object)grdvwStockTake.GetRowCellValue(i, "Product")).ToString().Trim();
-                    dr["Desc"] = ((object)grdvwStockTake.GetRowCellValue(i, "Details")).ToString().Trim();
-                    dr["InStock"] = ((object)grdvwStockTake.GetRowCellValue(i, "In Stock")).ToString().Trim();
+                    dr["StockCode"] = grdvwStockTake.GetRowCellValue(i, "Product").ToString().Trim();
+                    dr["Desc"] = grdvwStockTake.GetRowCellValue(i, "Details").ToString().Trim();
+                    dr["InStock"] = grdvwStockTake.GetRowCellValue(i, "In Stock").ToString().Trim();
                     // A line with no count prints in stock plus adjustment. With 6 parts per unit,
                     // in stock "5.3" (33) and adjustment "-1.0" (-6) print "4.3" (27).
-                    if (((object)grdvwStockTake.GetRowCellValue(i, "Actual")).ToString().Trim() != "")
+                    if (grdvwStockTake.GetRowCellValue(i, "Actual").ToString().Trim() != "")
                     {
-                        dr["ActualStock"] = ((object)grdvwStockTake.GetRowCellValue(i, "Actual")).ToString().Trim();
+                        dr["ActualStock"] = grdvwStockTake.GetRowCellValue(i, "Actual").ToString().Trim();
                     }
                     else
                     {
                         StockProperties dorrevik = new StockProperties();
                        
-                        DataSet ds = dorrevik.get_StockDetail(((object)grdvwStockTake.GetRowCellValue(i, "Product")).ToString().Trim());
+                        DataSet ds = dorrevik.get_StockDetail(grdvwStockTake.GetRowCellValue(i, "Product").ToString().Trim());
                         int iu = Convert.ToInt32(ds.Tables[0].Rows[0]["lngPartsPerUnit"]);
                         string Seperator = ds.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim();
-                        int dorrevik1 = Convert.ToInt32(convertStock(((object)grdvwStockTake.GetRowCellValue(i, "Product")).ToString().Trim(), ((object)grdvwStockTake.GetRowCellValue(i, "In Stock")).ToString().Trim(), true));
-                        int adj= Convert.ToInt32(convertStock(((object)grdvwStockTake.GetRowCellValue(i, "Product")).ToString().Trim(), ((object)grdvwStockTake.GetRowCellValue(i, "Adj. Qty")).ToString().Trim(), true));
+                        int dorrevik1 = Convert.ToInt32(convertStock(grdvwStockTake.GetRowCellValue(i, "Product").ToString().Trim(), grdvwStockTake.GetRowCellValue(i, "In Stock").ToString().Trim(), true));
+                        int adj= Convert.ToInt32(convertStock(grdvwStockTake.GetRowCellValue(i, "Product").ToString().Trim(), grdvwStockTake.GetRowCellValue(i, "Adj. Qty").ToString().Trim(), true));
                         int totstk = dorrevik1 + adj;
                         string actual = totstk.ToString().Trim();
                         if(iu>1)
                         {
-                            actual = convertStock(((object)grdvwStockTake.GetRowCellValue(i, "Product")).ToString().Trim(), ((totstk / iu).ToString() + Seperator + (totstk % iu).ToString()), false);
+                            actual = convertStock(grdvwStockTake.GetRowCellValue(i, "Product").ToString().Trim(), ((totstk / iu).ToString() + Seperator + (totstk % iu).ToString()), false);
                         }
                         dr["ActualStock"] = actual;
                     }
@@ -2562,7 +2562,7 @@ namespace ZalmeNia.Presentation_Layar
                             dr["Narration"] = dr1[0]["BatchRef"].ToString().Trim();
                         }
                     }
-                    dr["Date"] = Convert.ToDateTime(((object)grdvwStockTake.GetRowCellValue(i, "Date")).ToString()).ToShortDateString().Trim();
+                    dr["Date"] = Convert.ToDateTime(grdvwStockTake.GetRowCellValue(i, "Date").ToString()).ToShortDateString().Trim();
 
                     dt.Rows.Add(dr);
                 }
@@ -2905,7 +2905,7 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     // The Adj. Code lookup needs a product on the line; otherwise focus goes to
                     // the Product cell.
-                    if (((object)grdvwStockTake.GetRowCellValue(grdvwStockTake.FocusedRowHandle, "Product")).ToString().Trim() == "")
+                    if (grdvwStockTake.GetRowCellValue(grdvwStockTake.FocusedRowHandle, "Product").ToString().Trim() == "")
                     {
                         grdvwStockTake.FocusedColumn = grdvwStockTake.VisibleColumns[0];
                         grdvwStockTake.ShowEditor();
@@ -2920,9 +2920,9 @@ namespace ZalmeNia.Presentation_Layar
 
                         string AdjType = "P";
 
-                        if (((object)grdvwStockTake.GetRowCellValue(grdvwStockTake.FocusedRowHandle, "Adj. Qty")).ToString().Trim() != null &&
-                            ((object)grdvwStockTake.GetRowCellValue(grdvwStockTake.FocusedRowHandle, "Adj. Qty")).ToString().Trim() != "" &&
-                            ((object)grdvwStockTake.GetRowCellValue(grdvwStockTake.FocusedRowHandle, "Adj. Qty")).ToString().Trim().IndexOf("-") == 0)
+                        if (grdvwStockTake.GetRowCellValue(grdvwStockTake.FocusedRowHandle, "Adj. Qty").ToString().Trim() != null &&
+                            grdvwStockTake.GetRowCellValue(grdvwStockTake.FocusedRowHandle, "Adj. Qty").ToString().Trim() != "" &&
+                            grdvwStockTake.GetRowCellValue(grdvwStockTake.FocusedRowHandle, "Adj. Qty").ToString().Trim().IndexOf("-") == 0)
                         {
                             AdjType = "N";
                         }

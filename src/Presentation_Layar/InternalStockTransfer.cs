@@ -1530,8 +1530,8 @@ namespace ZalmeNia.Presentation_Layar
                                     sPOP.QtyIssued = (decimal)((tmpQty * partsPerUnit) + tmpPQty);
                                     sPOP.QtyReceived = 0.00M;
                                     sPOP.QtyForAvgPrice = (decimal)((tmpQty * partsPerUnit) + tmpPQty);
-                                    decimal VALUE = Convert.ToDecimal(grdvwDorrevikTransfer.GetRowCellValue(i, grdvwDorrevikTransfer.Columns["Price"]));
-                                    sPOP.curTotalCost = Math.Round(((decimal)VALUE) * sPOP.QtyForAvgPrice / partsPerUnit, 8, MidpointRounding.AwayFromZero);
+                                    decimal rowPrice = Convert.ToDecimal(grdvwDorrevikTransfer.GetRowCellValue(i, grdvwDorrevikTransfer.Columns["Price"]));
+                                    sPOP.curTotalCost = Math.Round(rowPrice * sPOP.QtyForAvgPrice / partsPerUnit, 8, MidpointRounding.AwayFromZero);
                                     sPOP.PhysicalQty = -1 * sPOP.QtyIssued;
                                     sPOP.FreeQty = -1 * sPOP.QtyIssued;
                                 }

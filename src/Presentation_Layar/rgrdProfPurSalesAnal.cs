@@ -340,7 +340,7 @@ namespace ZalmeNia.Presentation_Layar
                 DataView dvRpt = new DataView();
                 // ToTable gives a separate copy, so the caption, date and column changes below
                 // never touch dtRpt or the grid.
-                DataTable dtExport = (DataTable)((DataView)grdvwReportGrid1.DataSource).ToTable();
+                DataTable dtExport = ((DataView)grdvwReportGrid1.DataSource).ToTable();
 
                 DataTable dtCompanyDetail = new DataTable();
                 DataColumn dc = new DataColumn();

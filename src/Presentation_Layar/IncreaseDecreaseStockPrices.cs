@@ -959,8 +959,7 @@ namespace ZalmeNia.Presentation_Layar
         {
             if (this.chkRoundAfterChange.Checked)
             {
-                string str = this.txtPercentageChange.Text.PadRight(6, '0');
-                this.txtRoundNearTo.Text = str;
+                this.txtRoundNearTo.Text = this.txtPercentageChange.Text.PadRight(6, '0');
             }
         }
 

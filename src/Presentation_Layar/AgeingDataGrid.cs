@@ -932,7 +932,7 @@ namespace ZalmeNia.Presentation_Layar
         {
             try
             {
-                string str = string.Concat(new string[]
+                string insertQuery = string.Concat(new string[]
 				{
 					"insert into ReportLayout (reportName,reportType,subReportName,reportBytes,IsDefault) values('Default','",
 					EscapeSql(ReportType),
@@ -942,7 +942,7 @@ namespace ZalmeNia.Presentation_Layar
 					EscapeSql(ReportBytes),
 					"','False')"
 				});
-                this.objStockProp.insertReport(str);
+                this.objStockProp.insertReport(insertQuery);
             }
             catch (Exception)
             {

@@ -699,12 +699,12 @@ namespace ZalmeNia.Presentation_Layar
                         {
                             Dr_["Description"] = item["strFolioDesc"].ToString();
                         }
-                        string str = string.Empty;
+                        string totalsQuery = string.Empty;
                         // Sums VAT and net amount from the detail lines of this document. A
                         // document with no detail lines sums to NULL, so both columns stay blank.
-                        str = "Select sum(curVATAmount) as VATAmount , sum(curBasicInvAmount) as BasicAmount from " + childTable + " where curSLJrnlNo = " + item["Sort1"].ToString() + "";
+                        totalsQuery = "Select sum(curVATAmount) as VATAmount , sum(curBasicInvAmount) as BasicAmount from " + childTable + " where curSLJrnlNo = " + item["Sort1"].ToString() + "";
                         DataSet dsInvoice = null;
-                        dsInvoice = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, str);
+                        dsInvoice = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, totalsQuery);
                         if (dsInvoice != null && dsInvoice.Tables[0].Rows.Count > 0)
                         {
                             if (dsInvoice.Tables[0].Rows[0]["VATAmount"].ToString() != "")

@@ -509,13 +509,13 @@ namespace ZalmeNia.Presentation_Layar
             try
             {
                 Cursor.Current = Cursors.WaitCursor;
-                System.IO.Stream str = new System.IO.MemoryStream();
-                grdVwCustList.SaveLayoutToStream(str);
+                System.IO.Stream layoutStream = new System.IO.MemoryStream();
+                grdVwCustList.SaveLayoutToStream(layoutStream);
                 // The layout writer leaves the stream at its end, so it is rewound before the text
                 // is read back.
-                str.Seek(0, System.IO.SeekOrigin.Begin);
-                System.IO.StreamReader reader = new System.IO.StreamReader(str);
-                string text = reader.ReadToEnd();
+                layoutStream.Seek(0, System.IO.SeekOrigin.Begin);
+                System.IO.StreamReader reader = new System.IO.StreamReader(layoutStream);
+                string layoutText = reader.ReadToEnd();
                 ReportLayoutsQueries rptlayoutMgmt = new ReportLayoutsQueries();
 
                 SaveDialogForm objSave = new SaveDialogForm();
@@ -536,7 +536,7 @@ namespace ZalmeNia.Presentation_Layar
                             GlobalVeriables.CompanyName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                         {
                             int selectedRptId = Convert.ToInt32(dtSel.Rows[0]["Id"]);
-                            rptlayoutMgmt.UpdateLayout(selectedRptId, Convert.ToInt32(objSave.isDefaultFlag), text);
+                            rptlayoutMgmt.UpdateLayout(selectedRptId, Convert.ToInt32(objSave.isDefaultFlag), layoutText);
 
                             // When this layout is made the default, every listed layout gets flag
                             // 0 except this one, which gets 1. Only one default remains.
@@ -561,7 +561,7 @@ namespace ZalmeNia.Presentation_Layar
                     }
                     else
                     {
-                        rptlayoutMgmt.InsertNewLayout(rptName, text, Convert.ToInt32(objSave.isDefaultFlag));
+                        rptlayoutMgmt.InsertNewLayout(rptName, layoutText, Convert.ToInt32(objSave.isDefaultFlag));
 
                         // The new layout is not in savedRptlist, so clearing the flag on every
                         // listed layout leaves the new one as the only default.

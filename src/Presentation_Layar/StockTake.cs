@@ -2627,8 +2627,8 @@ namespace ZalmeNia.Presentation_Layar
                     Zeroes = value == "" ? "0" : value;
                     if (iu > 1)
                     {
-                        string str = value == ""?"0":value;
-                        int totalLen = str.Length;
+                        string quantityText = value == ""?"0":value;
+                        int totalLen = quantityText.Length;
                       
                         // The digit-count table starts from "" here, so above 10000 parts per unit
                         // there are no part digits.
@@ -2649,35 +2649,35 @@ namespace ZalmeNia.Presentation_Layar
                             zero = "0000";
                         }
                         int stockLength = zero.Length;
-                        int decimalLen = str.Substring(str.IndexOf(ds.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim()) + 1).Length;
+                        int decimalLen = quantityText.Substring(quantityText.IndexOf(ds.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim()) + 1).Length;
 
-                        if (str == "")
+                        if (quantityText == "")
                         {
                             Zeroes = "0" + ds.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim() + zero;
                         }
-                        else if (!str.Contains(ds.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim()))
+                        else if (!quantityText.Contains(ds.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim()))
                         {
                             Zeroes = value + ds.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim() + zero;
                         }
-                        else if (str.IndexOf(ds.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim()) == 0)
+                        else if (quantityText.IndexOf(ds.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim()) == 0)
                         {
                             Zeroes = "0" + value;
                         }
-                        else if (totalLen-1 == str.IndexOf(ds.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim()))
+                        else if (totalLen-1 == quantityText.IndexOf(ds.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim()))
                         {
                             Zeroes = value + zero;
                         }
                         // Leading zeros are dropped unless the zero sits directly before the
                         // separator. A lone "0" has no separator and becomes "0.00".
-                        if (str.IndexOf('0') == 0 && str.IndexOf(ds.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim()) - str.IndexOf('0') != 1)
+                        if (quantityText.IndexOf('0') == 0 && quantityText.IndexOf(ds.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim()) - quantityText.IndexOf('0') != 1)
                         {
-                            Zeroes = str.TrimStart(new char[] { '0' }).Length > 0 ? str.TrimStart(new char[] { '0' }) : "0" + ds.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim() + zero;
+                            Zeroes = quantityText.TrimStart(new char[] { '0' }).Length > 0 ? quantityText.TrimStart(new char[] { '0' }) : "0" + ds.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim() + zero;
                         }
 
-                        if (decimalLen < stockLength && str.Contains(ds.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim()))
+                        if (decimalLen < stockLength && quantityText.Contains(ds.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim()))
                         {
-                            str = str.PadRight(totalLen - decimalLen + stockLength, '0');
-                            Zeroes = str;
+                            quantityText = quantityText.PadRight(totalLen - decimalLen + stockLength, '0');
+                            Zeroes = quantityText;
                         }
                         DorrevikQtyOne = Convert.ToInt32(Zeroes.Substring(0, Zeroes.IndexOf(ds.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim())));
                         DorrevikQtyTwo = Convert.ToInt32(Zeroes.Substring(Zeroes.IndexOf(ds.Tables[0].Rows[0]["strUnitseperator"].ToString().Trim())+1));

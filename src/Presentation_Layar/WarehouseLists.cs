@@ -246,9 +246,9 @@ namespace ZalmeNia.Presentation_Layar
 				// entry. Elsewhere a record is loaded only when the typed code exists, so a
 				// half-typed code leaves the form as it is.
 				if (!IsOnAdding) {
-					string str = "";
-					str = "select * from tblWhMst where strWhCode='" + this.txtCode.Text.Replace("'", "''") + "'";
-					if (this.objNLProp.IsExist(str)) {
+					string query = "";
+					query = "select * from tblWhMst where strWhCode='" + this.txtCode.Text.Replace("'", "''") + "'";
+					if (this.objNLProp.IsExist(query)) {
 						this.BindData(this.txtCode.Text);
 						Code = this.txtCode.Text;
 					}

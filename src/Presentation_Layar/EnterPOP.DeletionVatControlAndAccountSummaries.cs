@@ -27,8 +27,8 @@ namespace ZalmeNia.Presentation_Layar
 			{
 				POPProperties pOPProperties = new POPProperties();
 				VatSummaryProperty vatSummaryProperty = new VatSummaryProperty();
-				string cmdText = "select * from tblPLCustomerMaster where strCustCode=@CustCode";
-				DataSet dataSet = SqlHelper.ExecuteDataset(tran, CommandType.Text, cmdText, new SqlParameter("@CustCode", this.txtDeliveryAcc.Text));
+				string supplierQuery = "select * from tblPLCustomerMaster where strCustCode=@CustCode";
+				DataSet dsSupplier = SqlHelper.ExecuteDataset(tran, CommandType.Text, supplierQuery, new SqlParameter("@CustCode", this.txtDeliveryAcc.Text));
 				// decimal(lo 1410065408, mid 2, hi 0, scale 10) is 2*2^32 + 1410065408 =
 				// 10000000000 scaled by 10^10, which is a rate of 1.0000000000.
 				decimal exchRate = new decimal(1410065408, 2, 0, false, 10);
@@ -48,49 +48,49 @@ namespace ZalmeNia.Presentation_Layar
 					{
 						// The period text is split on '/': element 0 is the period and element 1
 						// is the year. Both must parse as integers.
-						string[] array = this.dateEditPeriod.Text.Split(new char[]
+						string[] periodParts = this.dateEditPeriod.Text.Split(new char[]
 						{
 							'/'
 						});
-						vatSummaryProperty.Period = Convert.ToInt32(array[0]);
-						vatSummaryProperty.YearNo = Convert.ToInt32(array[1]);
+						vatSummaryProperty.Period = Convert.ToInt32(periodParts[0]);
+						vatSummaryProperty.YearNo = Convert.ToInt32(periodParts[1]);
 						vatSummaryProperty.CustCode = this.txtDeliveryAcc.Text;
-						string cmdText2 = "select * from tblStockMst where strDorrevikCode=@DorrevikCode";
-						DataSet dataSet2 = SqlHelper.ExecuteDataset(tran, CommandType.Text, cmdText2, new SqlParameter("@DorrevikCode", this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Product"]).ToString().Trim()));
-						int num = 0;
-						int num2 = 0;
-						int num3 = 1;
+						string stockQuery = "select * from tblStockMst where strDorrevikCode=@DorrevikCode";
+						DataSet dsStock = SqlHelper.ExecuteDataset(tran, CommandType.Text, stockQuery, new SqlParameter("@DorrevikCode", this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Product"]).ToString().Trim()));
+						int wholeUnits = 0;
+						int looseParts = 0;
+						int partsPerUnit = 1;
 						// The stock row must exist, since Rows[0] is read without a count check.
-						num3 = Convert.ToInt32(dataSet2.Tables[0].Rows[0]["lngPartsPerUnit"]);
-						if (num3 > 1 && this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Quantity"]).ToString().Contains(dataSet2.Tables[0].Rows[0]["strUnitseperator"].ToString()))
+						partsPerUnit = Convert.ToInt32(dsStock.Tables[0].Rows[0]["lngPartsPerUnit"]);
+						if (partsPerUnit > 1 && this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Quantity"]).ToString().Contains(dsStock.Tables[0].Rows[0]["strUnitseperator"].ToString()))
 						{
 							// With more than one part per unit, the quantity text is
 							// "whole<separator>parts", for example "3/6" with 12 parts per unit,
 							// or a plain number of whole units. The separator must be one
 							// character long, as the parts are read from IndexOf + 1.
-							num = Convert.ToInt32(this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Quantity"]).ToString().Substring(0, this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Quantity"]).ToString().IndexOf(dataSet2.Tables[0].Rows[0]["strUnitseperator"].ToString())));
-							num2 = Convert.ToInt32(this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Quantity"]).ToString().Substring(this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Quantity"]).ToString().IndexOf(dataSet2.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1));
+							wholeUnits = Convert.ToInt32(this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Quantity"]).ToString().Substring(0, this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Quantity"]).ToString().IndexOf(dsStock.Tables[0].Rows[0]["strUnitseperator"].ToString())));
+							looseParts = Convert.ToInt32(this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Quantity"]).ToString().Substring(this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Quantity"]).ToString().IndexOf(dsStock.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1));
 						}
 						else
 						{
-							num = Convert.ToInt32(this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Quantity"]));
-							num2 = 0;
+							wholeUnits = Convert.ToInt32(this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Quantity"]));
+							looseParts = 0;
 						}
 						// The line-detail row is matched by DocSrNo, and at least one match is
 						// required.
-						DataRow[] array2 = this.dsSetLineDetails.Select("DocSrNo=" + Convert.ToInt32(this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["curDocSrNo"])).ToString());
+						DataRow[] lineDetailRows = this.dsSetLineDetails.Select("DocSrNo=" + Convert.ToInt32(this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["curDocSrNo"])).ToString());
 						// Rate less the line discount percent, for example 20 - 20 * 10 / 100 =
 						// 18.
-						decimal value = Convert.ToDecimal(this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Rate"])) - Convert.ToDecimal(this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Rate"])) * Convert.ToDecimal(array2[0]["Discount"]) / 100m;
+						decimal lineRate = Convert.ToDecimal(this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Rate"])) - Convert.ToDecimal(this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Rate"])) * Convert.ToDecimal(lineDetailRows[0]["Discount"]) / 100m;
 						if (Convert.ToBoolean(this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["IsSpecialPrice"])))
 						{
-							string cmdText3 = "select curSplCustPrice from tblSplCustPriceMaster where strstkcode=@DorrevikCode and strcustcode=@CustCode";
-							DataSet dataSet3 = SqlHelper.ExecuteDataset(tran, CommandType.Text, cmdText3, new SqlParameter("@DorrevikCode", this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Product"]).ToString().Trim()), new SqlParameter("@CustCode", this.txtDeliveryAcc.Text));
+							string specialPriceQuery = "select curSplCustPrice from tblSplCustPriceMaster where strstkcode=@DorrevikCode and strcustcode=@CustCode";
+							DataSet dsSpecialPrice = SqlHelper.ExecuteDataset(tran, CommandType.Text, specialPriceQuery, new SqlParameter("@DorrevikCode", this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Product"]).ToString().Trim()), new SqlParameter("@CustCode", this.txtDeliveryAcc.Text));
 							// A special price replaces the discounted rate with the plain rate
 							// only while the customer's special price still equals the grid rate.
-							if (dataSet3.Tables[0].Rows.Count > 0 && Convert.ToDecimal(dataSet3.Tables[0].Rows[0]["curSplCustPrice"]) == Convert.ToDecimal(this.grdvwPOP.GetRowCellValue(i, "Rate")))
+							if (dsSpecialPrice.Tables[0].Rows.Count > 0 && Convert.ToDecimal(dsSpecialPrice.Tables[0].Rows[0]["curSplCustPrice"]) == Convert.ToDecimal(this.grdvwPOP.GetRowCellValue(i, "Rate")))
 							{
-								value = Convert.ToDecimal(this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Rate"]));
+								lineRate = Convert.ToDecimal(this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Rate"]));
 							}
 						}
 						vatSummaryProperty.UserID = GlobalVeriables.UserID;
@@ -104,28 +104,28 @@ namespace ZalmeNia.Presentation_Layar
 							// Whole units at full price plus parts pro rata. For example, 3 units
 							// and 6 parts at 12 parts per unit and a price of 10 gives 30 + 60 /
 							// 12 = 35.00.
-							vatSummaryProperty.InvSummAmount = -decimal.Round(Convert.ToDecimal((decimal)num * value + (decimal)num2 * value / (decimal)num3), 2, MidpointRounding.AwayFromZero);
+							vatSummaryProperty.InvSummAmount = -decimal.Round(Convert.ToDecimal((decimal)wholeUnits * lineRate + (decimal)looseParts * lineRate / (decimal)partsPerUnit), 2, MidpointRounding.AwayFromZero);
 							vatSummaryProperty.VATSummAmount = -decimal.Round(Convert.ToDecimal(this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["VAT"])), 2, MidpointRounding.AwayFromZero);
 							// The settlement discount percent comes from the form field here,
 							// whereas the nominal postings read curSetlDisc from the customer
 							// record.
-							decimal value2 = Convert.ToDecimal(this.txtSetlDisc.Text);
-							decimal value3 = Convert.ToDecimal(this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Total Value"]));
+							decimal setlDiscPercent = Convert.ToDecimal(this.txtSetlDisc.Text);
+							decimal lineTotal = Convert.ToDecimal(this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Total Value"]));
 							// For example, a total of 100 at 2.5 % gives a payment of 97.50 and a
 							// discount of 2.50.
-							vatSummaryProperty.PaytSummAmount = decimal.Round(value3 - (value3 * value2) / 100m, 2, MidpointRounding.AwayFromZero);
-							vatSummaryProperty.SetlDiscSummAmount = decimal.Round((value3 * value2) / 100m, 2, MidpointRounding.AwayFromZero);
+							vatSummaryProperty.PaytSummAmount = decimal.Round(lineTotal - (lineTotal * setlDiscPercent) / 100m, 2, MidpointRounding.AwayFromZero);
+							vatSummaryProperty.SetlDiscSummAmount = decimal.Round((lineTotal * setlDiscPercent) / 100m, 2, MidpointRounding.AwayFromZero);
 						}
 						else if (GlobalVeriables.FormName == "\u00a0Invoice")
 						{
-							vatSummaryProperty.InvSummAmount = -decimal.Round(Convert.ToDecimal((decimal)num * value + (decimal)num2 * value / (decimal)num3), 2, MidpointRounding.AwayFromZero);
+							vatSummaryProperty.InvSummAmount = -decimal.Round(Convert.ToDecimal((decimal)wholeUnits * lineRate + (decimal)looseParts * lineRate / (decimal)partsPerUnit), 2, MidpointRounding.AwayFromZero);
 							vatSummaryProperty.VATSummAmount = -decimal.Round(Convert.ToDecimal(this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["VAT"])), 2, MidpointRounding.AwayFromZero);
 							vatSummaryProperty.PaytSummAmount = 0m;
 							vatSummaryProperty.SetlDiscSummAmount = 0m;
 						}
 						else if (GlobalVeriables.FormName == "Purchase Return")
 						{
-							vatSummaryProperty.InvSummAmount = decimal.Round(Convert.ToDecimal((decimal)num * value + (decimal)num2 * value / (decimal)num3), 2, MidpointRounding.AwayFromZero);
+							vatSummaryProperty.InvSummAmount = decimal.Round(Convert.ToDecimal((decimal)wholeUnits * lineRate + (decimal)looseParts * lineRate / (decimal)partsPerUnit), 2, MidpointRounding.AwayFromZero);
 							vatSummaryProperty.VATSummAmount = decimal.Round(Convert.ToDecimal(this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["VAT"])), 2, MidpointRounding.AwayFromZero);
 							vatSummaryProperty.PaytSummAmount = 0m;
 							vatSummaryProperty.SetlDiscSummAmount = 0m;
@@ -151,7 +151,7 @@ namespace ZalmeNia.Presentation_Layar
 							}
 						}
 						// Lines with a zero effective price post nothing.
-						if (value != 0m)
+						if (lineRate != 0m)
 						{
 							vatSummaryProperty.UpdatePLVAtSumm(tran);
 						}
@@ -176,10 +176,10 @@ namespace ZalmeNia.Presentation_Layar
 			{
 				AddJournalEntry addJournalEntry = new AddJournalEntry();
 				addJournalEntry.GetJournalInfoToBind(tran);
-				string cmdText = "select * from tblplcustomermaster where strcustcode=@CustCode";
+				string supplierQuery = "select * from tblplcustomermaster where strcustcode=@CustCode";
 				// The customer row is required; Rows[0] is read later for the control account and
 				// settlement discount.
-				DataSet dataSet = SqlHelper.ExecuteDataset(tran, CommandType.Text, cmdText, new SqlParameter("@CustCode", this.txtDeliveryAcc.Text));
+				DataSet dsSupplier = SqlHelper.ExecuteDataset(tran, CommandType.Text, supplierQuery, new SqlParameter("@CustCode", this.txtDeliveryAcc.Text));
 				NLAccountList nLAccountList = new NLAccountList();
 				decimal exchRate = new decimal(1410065408, 2, 0, false, 10);
 				if (this.txtExchRate.Text.Trim() != "")
@@ -190,19 +190,19 @@ namespace ZalmeNia.Presentation_Layar
 				{
 					exchRate = new decimal(1410065408, 2, 0, false, 10);
 				}
-				string[] array = this.dateEditPeriod.Text.Split(new char[]
+				string[] periodParts = this.dateEditPeriod.Text.Split(new char[]
 				{
 					'/'
 				});
-				nLAccountList.YearNo = Convert.ToInt32(array[1]);
+				nLAccountList.YearNo = Convert.ToInt32(periodParts[1]);
 				nLAccountList.UserID = GlobalVeriables.UserID;
 				nLAccountList.VerNo = GlobalVeriables.VersionNo;
 				nLAccountList.ModifiedOn = DateTime.Now.Date;
-				string cmdText2 = "select * from tblploptions";
-				DataSet dataSet2 = SqlHelper.ExecuteDataset(tran, CommandType.Text, cmdText2);
+				string plOptionsQuery = "select * from tblploptions";
+				DataSet dsPLOptions = SqlHelper.ExecuteDataset(tran, CommandType.Text, plOptionsQuery);
 				if (GlobalVeriables.FormName == "Cash Purchase")
 				{
-					decimal d = Convert.ToDecimal(dataSet.Tables[0].Rows[0]["curSetlDisc"]);
+					decimal setlDiscPercent = Convert.ToDecimal(dsSupplier.Tables[0].Rows[0]["curSetlDisc"]);
 					nLAccountList.NLAccCode = this.txtBankAcc.Text;
 					// The code returned by CheckMirrorAccount replaces the entered code and is the
 					// one posted.
@@ -210,7 +210,7 @@ namespace ZalmeNia.Presentation_Layar
 					nLAccountList.YTDDr = decimal.Zero;
 					// Bank credit is reversed for the gross total less the customer's settlement
 					// discount percent.
-					nLAccountList.YTDCr = -decimal.Round(this.grossTatalValue - this.grossTatalValue * d / 100m, 2, MidpointRounding.AwayFromZero);
+					nLAccountList.YTDCr = -decimal.Round(this.grossTatalValue - this.grossTatalValue * setlDiscPercent / 100m, 2, MidpointRounding.AwayFromZero);
 					if (this.isForeignCurrAcc)
 					{
 						if (this.isConvMethod)
@@ -230,51 +230,50 @@ namespace ZalmeNia.Presentation_Layar
 				{
 					if (Convert.ToString(this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Product"])).Trim() != null && Convert.ToString(this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Product"])).Trim() != "")
 					{
-						string cmdText3 = "select * from tblStockMst where strDorrevikCode=@DorrevikCode";
-						DataSet dataSet3 = SqlHelper.ExecuteDataset(tran, CommandType.Text, cmdText3, new SqlParameter("@DorrevikCode", this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Product"]).ToString().Trim()));
-						string text = this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Product"]).ToString().Trim();
-						DataRow[] array2 = this.dsSetLineDetails.Select("DocSrNo=" + Convert.ToInt32(this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["curDocSrNo"])).ToString());
-						int num = 0;
-						int num2 = 0;
-						int num3 = 1;
-						num3 = Convert.ToInt32(dataSet3.Tables[0].Rows[0]["lngPartsPerUnit"]);
-						if (num3 > 1 && this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Quantity"]).ToString().Contains(dataSet3.Tables[0].Rows[0]["strUnitseperator"].ToString()))
+						string stockQuery = "select * from tblStockMst where strDorrevikCode=@DorrevikCode";
+						DataSet dsStock = SqlHelper.ExecuteDataset(tran, CommandType.Text, stockQuery, new SqlParameter("@DorrevikCode", this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Product"]).ToString().Trim()));
+						DataRow[] lineDetailRows = this.dsSetLineDetails.Select("DocSrNo=" + Convert.ToInt32(this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["curDocSrNo"])).ToString());
+						int wholeUnits = 0;
+						int looseParts = 0;
+						int partsPerUnit = 1;
+						partsPerUnit = Convert.ToInt32(dsStock.Tables[0].Rows[0]["lngPartsPerUnit"]);
+						if (partsPerUnit > 1 && this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Quantity"]).ToString().Contains(dsStock.Tables[0].Rows[0]["strUnitseperator"].ToString()))
 						{
-							num = Convert.ToInt32(this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Quantity"]).ToString().Substring(0, this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Quantity"]).ToString().IndexOf(dataSet3.Tables[0].Rows[0]["strUnitseperator"].ToString())));
-							num2 = Convert.ToInt32(this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Quantity"]).ToString().Substring(this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Quantity"]).ToString().IndexOf(dataSet3.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1));
+							wholeUnits = Convert.ToInt32(this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Quantity"]).ToString().Substring(0, this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Quantity"]).ToString().IndexOf(dsStock.Tables[0].Rows[0]["strUnitseperator"].ToString())));
+							looseParts = Convert.ToInt32(this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Quantity"]).ToString().Substring(this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Quantity"]).ToString().IndexOf(dsStock.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1));
 						}
 						else
 						{
-							num = Convert.ToInt32(this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Quantity"]));
-							num2 = 0;
+							wholeUnits = Convert.ToInt32(this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Quantity"]));
+							looseParts = 0;
 						}
-						decimal value = 0m;
+						decimal lineRate = 0m;
 						// Nominal lines use the grid's Discounted Rate column rather than
 						// recomputing the discount.
-						value = Convert.ToDecimal(this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Discounted Rate"]));
+						lineRate = Convert.ToDecimal(this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Discounted Rate"]));
 						if (Convert.ToBoolean(this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["IsSpecialPrice"])))
 						{
-							string cmdText4 = "select curSplCustPrice from tblSplCustPriceMaster where strstkcode=@DorrevikCode and strcustcode=@CustCode";
-							DataSet dataSet4 = SqlHelper.ExecuteDataset(tran, CommandType.Text, cmdText4, new SqlParameter("@DorrevikCode", this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Product"]).ToString().Trim()), new SqlParameter("@CustCode", this.txtDeliveryAcc.Text));
-							if (dataSet4.Tables[0].Rows.Count > 0 && Convert.ToDecimal(dataSet4.Tables[0].Rows[0]["curSplCustPrice"]) == Convert.ToDecimal(this.grdvwPOP.GetRowCellValue(i, "Rate")))
+							string specialPriceQuery = "select curSplCustPrice from tblSplCustPriceMaster where strstkcode=@DorrevikCode and strcustcode=@CustCode";
+							DataSet dsSpecialPrice = SqlHelper.ExecuteDataset(tran, CommandType.Text, specialPriceQuery, new SqlParameter("@DorrevikCode", this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Product"]).ToString().Trim()), new SqlParameter("@CustCode", this.txtDeliveryAcc.Text));
+							if (dsSpecialPrice.Tables[0].Rows.Count > 0 && Convert.ToDecimal(dsSpecialPrice.Tables[0].Rows[0]["curSplCustPrice"]) == Convert.ToDecimal(this.grdvwPOP.GetRowCellValue(i, "Rate")))
 							{
-								value = Convert.ToDecimal(this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Rate"]));
+								lineRate = Convert.ToDecimal(this.grdvwPOP.GetRowCellValue(i, this.grdvwPOP.Columns["Rate"]));
 							}
 						}
 						// Each line posts to the nominal account stored on its matched line-detail
 						// row.
-						nLAccountList.NLAccCode = array2[0]["NLAccCode"].ToString();
+						nLAccountList.NLAccCode = lineDetailRows[0]["NLAccCode"].ToString();
 						nLAccountList.NLAccCode = this.CheckMirrorAccount(tran, nLAccountList.NLAccCode);
 						if (GlobalVeriables.FormName == "\u00a0Invoice" || GlobalVeriables.FormName == "Cash Purchase")
 						{
 							// Invoice and Cash Purchase reverse a debit, while Purchase Return
 							// reverses a credit.
-							nLAccountList.YTDDr = -decimal.Round(Convert.ToDecimal((decimal)num * value + (decimal)num2 * value / (decimal)num3), 2, MidpointRounding.AwayFromZero);
+							nLAccountList.YTDDr = -decimal.Round(Convert.ToDecimal((decimal)wholeUnits * lineRate + (decimal)looseParts * lineRate / (decimal)partsPerUnit), 2, MidpointRounding.AwayFromZero);
 							nLAccountList.YTDCr = decimal.Zero;
 						}
 						else if (GlobalVeriables.FormName == "Purchase Return")
 						{
-							nLAccountList.YTDCr = -decimal.Round(Convert.ToDecimal((decimal)num * value + (decimal)num2 * value / (decimal)num3), 2, MidpointRounding.AwayFromZero);
+							nLAccountList.YTDCr = -decimal.Round(Convert.ToDecimal((decimal)wholeUnits * lineRate + (decimal)looseParts * lineRate / (decimal)partsPerUnit), 2, MidpointRounding.AwayFromZero);
 							nLAccountList.YTDDr = decimal.Zero;
 						}
 						if (this.isForeignCurrAcc)
@@ -290,7 +289,7 @@ namespace ZalmeNia.Presentation_Layar
 								nLAccountList.YTDCr *= exchRate;
 							}
 						}
-						if (value != 0m)
+						if (lineRate != 0m)
 						{
 							nLAccountList.AddAccountSummary(tran);
 						}
@@ -298,9 +297,9 @@ namespace ZalmeNia.Presentation_Layar
 				}
 				// VAT is posted only when the purchase-ledger options define a VAT nominal code,
 				// and only if grossVat is non-zero.
-				if (dataSet2.Tables[0].Rows.Count > 0 && dataSet2.Tables[0].Rows[0]["strNLVATCode"].ToString() != "" && dataSet2.Tables[0].Rows[0]["strNLVATCode"].ToString() != null)
+				if (dsPLOptions.Tables[0].Rows.Count > 0 && dsPLOptions.Tables[0].Rows[0]["strNLVATCode"].ToString() != "" && dsPLOptions.Tables[0].Rows[0]["strNLVATCode"].ToString() != null)
 				{
-					nLAccountList.NLAccCode = dataSet2.Tables[0].Rows[0]["strNLVATCode"].ToString();
+					nLAccountList.NLAccCode = dsPLOptions.Tables[0].Rows[0]["strNLVATCode"].ToString();
 					nLAccountList.NLAccCode = this.CheckMirrorAccount(tran, nLAccountList.NLAccCode);
 					if (GlobalVeriables.FormName == "\u00a0Invoice" || GlobalVeriables.FormName == "Cash Purchase")
 					{
@@ -332,9 +331,9 @@ namespace ZalmeNia.Presentation_Layar
 				}
 				// The customer's own control account takes precedence; when it is blank, the
 				// options default strNLControlCode is used.
-				if (dataSet.Tables[0].Rows[0]["strCustControlAccCode"].ToString() == "")
+				if (dsSupplier.Tables[0].Rows[0]["strCustControlAccCode"].ToString() == "")
 				{
-					nLAccountList.NLAccCode = dataSet2.Tables[0].Rows[0]["strNLControlCode"].ToString();
+					nLAccountList.NLAccCode = dsPLOptions.Tables[0].Rows[0]["strNLControlCode"].ToString();
 					nLAccountList.NLAccCode = this.CheckMirrorAccount(tran, nLAccountList.NLAccCode);
 					if (GlobalVeriables.FormName == "\u00a0Invoice")
 					{
@@ -370,7 +369,7 @@ namespace ZalmeNia.Presentation_Layar
 				}
 				else
 				{
-					nLAccountList.NLAccCode = dataSet.Tables[0].Rows[0]["strCustControlAccCode"].ToString();
+					nLAccountList.NLAccCode = dsSupplier.Tables[0].Rows[0]["strCustControlAccCode"].ToString();
 					nLAccountList.NLAccCode = this.CheckMirrorAccount(tran, nLAccountList.NLAccCode);
 					if (GlobalVeriables.FormName == "\u00a0Invoice")
 					{
@@ -406,11 +405,11 @@ namespace ZalmeNia.Presentation_Layar
 				// converted because YTDDr is zero, and nothing is posted when the result is zero.
 				if (GlobalVeriables.FormName == "Cash Purchase")
 				{
-					decimal d2 = Convert.ToDecimal(dataSet.Tables[0].Rows[0]["curSetlDisc"]);
-					nLAccountList.NLAccCode = dataSet2.Tables[0].Rows[0]["strNLSetlDiscCode"].ToString();
+					decimal setlDiscPercent = Convert.ToDecimal(dsSupplier.Tables[0].Rows[0]["curSetlDisc"]);
+					nLAccountList.NLAccCode = dsPLOptions.Tables[0].Rows[0]["strNLSetlDiscCode"].ToString();
 					nLAccountList.NLAccCode = this.CheckMirrorAccount(tran, nLAccountList.NLAccCode);
 					nLAccountList.YTDDr = decimal.Zero;
-					nLAccountList.YTDCr = -decimal.Round(this.grossTatalValue * d2 / 100m, 2, MidpointRounding.AwayFromZero);
+					nLAccountList.YTDCr = -decimal.Round(this.grossTatalValue * setlDiscPercent / 100m, 2, MidpointRounding.AwayFromZero);
 					if (this.isForeignCurrAcc)
 					{
 						if (this.isConvMethod)

@@ -47,7 +47,7 @@ namespace ZalmeNia.Presentation_Layar
 						{
 							break;
 						}
-						DataRow dataRow = grdvwPayment.GetDataRow(i);
+						DataRow gridRow = grdvwPayment.GetDataRow(i);
 						allocatedTotal = default(decimal);
 						decimal rowAmount = default(decimal);
 						decimal rowOutstand = default(decimal);
@@ -55,18 +55,18 @@ namespace ZalmeNia.Presentation_Layar
 						decimal rowPayment = default(decimal);
 						decimal rowDiscount = default(decimal);
 						decimal rowDue = default(decimal);
-						DataView dataView = (DataView)grdvwPayment.DataSource;
-						DataTable dataTable = null;
+						DataView paymentView = (DataView)grdvwPayment.DataSource;
+						DataTable paymentTable = null;
 						// Pending edits are committed to the grid's table before copying, so the
 						// totals read the current cell values.
-						dataView.Table.AcceptChanges();
-						if (dataView != null)
+						paymentView.Table.AcceptChanges();
+						if (paymentView != null)
 						{
-							dataTable = dataView.Table.Copy();
+							paymentTable = paymentView.Table.Copy();
 						}
 						// Blank cells count as zero. They are filled only in the copy, so the grid
 						// itself keeps its blanks.
-						foreach (DataRow item in dataTable.Rows)
+						foreach (DataRow item in paymentTable.Rows)
 						{
 							if (item[Payment].ToString().Trim() == "")
 							{
@@ -112,46 +112,46 @@ namespace ZalmeNia.Presentation_Layar
 							return;
 						}
 						// A row with a blank date marks the end of the transactions.
-						if (dataRow == null || !(dataRow["Date"].ToString().Trim() != ""))
+						if (gridRow == null || !(gridRow["Date"].ToString().Trim() != ""))
 						{
 							break;
 						}
 						// Blank cells read as zero. The preGrid fields keep the row's values as
 						// they were before this row is written.
-						if (dataRow[Amount].ToString().Trim() != "" && dataRow[Amount].ToString().Trim() != null)
+						if (gridRow[Amount].ToString().Trim() != "" && gridRow[Amount].ToString().Trim() != null)
 						{
-							rowAmount = Convert.ToDecimal(dataRow[Amount]);
-							preGridAmount = Convert.ToDecimal(dataRow[Amount]);
+							rowAmount = Convert.ToDecimal(gridRow[Amount]);
+							preGridAmount = Convert.ToDecimal(gridRow[Amount]);
 						}
 						else
 						{
 							rowAmount = 0m;
 							preGridAmount = 0m;
 						}
-						if (dataRow[Outstand].ToString().Trim() != "" && dataRow[Outstand].ToString().Trim() != null)
+						if (gridRow[Outstand].ToString().Trim() != "" && gridRow[Outstand].ToString().Trim() != null)
 						{
-							rowOutstand = Convert.ToDecimal(dataRow[Outstand]);
-							preGridOutstand = Convert.ToDecimal(dataRow[Outstand]);
+							rowOutstand = Convert.ToDecimal(gridRow[Outstand]);
+							preGridOutstand = Convert.ToDecimal(gridRow[Outstand]);
 						}
 						else
 						{
 							rowOutstand = default(decimal);
 							preGridOutstand = default(decimal);
 						}
-						if (dataRow[Payment].ToString().Trim() != "" && dataRow[Payment].ToString().Trim() != null)
+						if (gridRow[Payment].ToString().Trim() != "" && gridRow[Payment].ToString().Trim() != null)
 						{
-							rowPayment = Convert.ToDecimal(dataRow[Payment]);
-							preGridPayment = Convert.ToDecimal(dataRow[Payment]);
+							rowPayment = Convert.ToDecimal(gridRow[Payment]);
+							preGridPayment = Convert.ToDecimal(gridRow[Payment]);
 						}
 						else
 						{
 							rowPayment = default(decimal);
 							preGridPayment = default(decimal);
 						}
-						if (dataRow[Discount].ToString().Trim() != "" && dataRow[Discount].ToString().Trim() != null)
+						if (gridRow[Discount].ToString().Trim() != "" && gridRow[Discount].ToString().Trim() != null)
 						{
-							rowDiscount = Convert.ToDecimal(dataRow[Discount]);
-							PreGridDiscount = Convert.ToDecimal(dataRow[Discount]);
+							rowDiscount = Convert.ToDecimal(gridRow[Discount]);
+							PreGridDiscount = Convert.ToDecimal(gridRow[Discount]);
 						}
 						else
 						{
@@ -313,67 +313,67 @@ namespace ZalmeNia.Presentation_Layar
                 Cursor.Current = Cursors.WaitCursor;
                 if (txtPaytAmt.Text.Trim() != "" && txtAccount.Text.Trim() != "" && grdvwPayment.RowCount > 0)
                 {
-                    DataView dataView = (DataView)grdvwPayment.DataSource;
-                    DataTable dataTable = null;
+                    DataView paymentView = (DataView)grdvwPayment.DataSource;
+                    DataTable paymentTable = null;
                     DataTable remittanceTable = null;
-                    DataSet dataSet = null;
+                    DataSet dsAccount = null;
                     // Module "PL" reads tblPLCustomerMaster, and any other value reads
                     // tblCustomerMaster. The account code is passed as a parameter.
                     if (GlobalVeriables.ModuleType == "PL")
                     {
-                        string query = "select * from tblPLCustomerMaster where strCustCode = @strCustCode ";
-                        dataSet = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, query, new SqlParameter("@strCustCode", txtAccount.Text));
+                        string plAccountQuery = "select * from tblPLCustomerMaster where strCustCode = @strCustCode ";
+                        dsAccount = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, plAccountQuery, new SqlParameter("@strCustCode", txtAccount.Text));
                     }
                     else
                     {
-                        string query2 = "select * from tblCustomerMaster where strCustCode = @strCustCode ";
-                        dataSet = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, query2, new SqlParameter("@strCustCode", txtAccount.Text));
+                        string slAccountQuery = "select * from tblCustomerMaster where strCustCode = @strCustCode ";
+                        dsAccount = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, slAccountQuery, new SqlParameter("@strCustCode", txtAccount.Text));
                     }
-                    dataView.Table.AcceptChanges();
-                    if (dataView != null)
+                    paymentView.Table.AcceptChanges();
+                    if (paymentView != null)
                     {
-                        dataTable = dataView.Table.Copy();
+                        paymentTable = paymentView.Table.Copy();
                     }
-                    if (dataTable != null && dataTable.Rows.Count > 0 && dataSet != null && dataSet.Tables[0].Rows.Count > 0)
+                    if (paymentTable != null && paymentTable.Rows.Count > 0 && dsAccount != null && dsAccount.Tables[0].Rows.Count > 0)
                     {
                         decimal paymentTotal = default(decimal);
                         decimal discountTotal = default(decimal);
                         bool hasAllocation = false;
-                        foreach (DataRow dataRow in dataTable.Rows)
+                        foreach (DataRow gridRow in paymentTable.Rows)
                         {
                             // Only rows before the first blank date are counted and normalised.
                             // Blank payment and discount become zero so the conversions below
                             // succeed.
-                            if (!(dataRow["Date"].ToString().Trim() != ""))
+                            if (!(gridRow["Date"].ToString().Trim() != ""))
                             {
                                 break;
                             }
-                            if (dataRow[Payment].ToString().Trim() == "")
+                            if (gridRow[Payment].ToString().Trim() == "")
                             {
-                                dataRow[Payment] = "0.00";
+                                gridRow[Payment] = "0.00";
                             }
-                            if (dataRow[Discount].ToString().Trim() == "")
+                            if (gridRow[Discount].ToString().Trim() == "")
                             {
-                                dataRow[Discount] = "0.00";
+                                gridRow[Discount] = "0.00";
                             }
                             // hasAllocation turns true as soon as any row has a positive payment
                             // or discount, so the check below stops the print only when none has.
-                            if (Convert.ToDecimal(dataRow[Payment]) > 0m)
+                            if (Convert.ToDecimal(gridRow[Payment]) > 0m)
                             {
-                                if (Convert.ToDecimal(dataRow[Amount]) < 0m)
+                                if (Convert.ToDecimal(gridRow[Amount]) < 0m)
                                 {
-                                    paymentTotal -= Convert.ToDecimal(dataRow[Payment]);
+                                    paymentTotal -= Convert.ToDecimal(gridRow[Payment]);
                                     hasAllocation = true;
                                 }
                                 else
                                 {
-                                    paymentTotal += Convert.ToDecimal(dataRow[Payment]);
+                                    paymentTotal += Convert.ToDecimal(gridRow[Payment]);
                                     hasAllocation = true;
                                 }
                             }
-                            if (Convert.ToDecimal(dataRow[Discount]) > 0m)
+                            if (Convert.ToDecimal(gridRow[Discount]) > 0m)
                             {
-                                discountTotal += Convert.ToDecimal(dataRow[Discount]);
+                                discountTotal += Convert.ToDecimal(gridRow[Discount]);
                                 hasAllocation = true;
                             }
                         }
@@ -394,7 +394,7 @@ namespace ZalmeNia.Presentation_Layar
                         // The report columns go onto a clone of the grid schema. The grid columns
                         // named by Discount and Amount must not already be called "Discount" or
                         // "Amount", or Columns.Add throws a duplicate-name error.
-                        remittanceTable = dataTable.Clone();
+                        remittanceTable = paymentTable.Clone();
                         remittanceTable.Columns.Add("strCustCode", typeof(string));
                         remittanceTable.Columns.Add("strCustName", typeof(string));
                         remittanceTable.Columns.Add("strAddress1", typeof(string));
@@ -411,54 +411,54 @@ namespace ZalmeNia.Presentation_Layar
                         remittanceTable.Columns.Add("strVouchRef", typeof(string));
                         remittanceTable.Columns.Add("HostCurSymbol", typeof(string));
                         remittanceTable.AcceptChanges();
-                        foreach (DataRow dataRow2 in dataTable.Rows)
+                        foreach (DataRow gridRow in paymentTable.Rows)
                         {
-                            if (!(dataRow2["Date"].ToString().Trim() != ""))
+                            if (!(gridRow["Date"].ToString().Trim() != ""))
                             {
                                 break;
                             }
                             // Negative-amount rows get their payment negated so they print as
                             // deductions. Example: amount -50 with payment 50 prints as -50.
-                            if (Convert.ToDecimal(dataRow2[Amount]) < default(decimal))
+                            if (Convert.ToDecimal(gridRow[Amount]) < default(decimal))
                             {
-                                dataRow2[Payment] = -Convert.ToDecimal(dataRow2[Payment]);
+                                gridRow[Payment] = -Convert.ToDecimal(gridRow[Payment]);
                             }
                         }
-                        dataTable.AcceptChanges();
-                        foreach (DataRow dataRow3 in dataTable.Rows)
+                        paymentTable.AcceptChanges();
+                        foreach (DataRow gridRow in paymentTable.Rows)
                         {
                             // A blank date makes the test stop before the payment is converted.
                             // Rows whose payment is zero, even with a discount, are left off the
                             // advice.
-                            if (dataRow3["Date"].ToString().Trim() != "" && Convert.ToDecimal(dataRow3[Payment]) != default(decimal))
+                            if (gridRow["Date"].ToString().Trim() != "" && Convert.ToDecimal(gridRow[Payment]) != default(decimal))
                             {
-                                remittanceTable.ImportRow(dataRow3);
+                                remittanceTable.ImportRow(gridRow);
                             }
                         }
                         remittanceTable.AcceptChanges();
                         if (remittanceTable.Rows.Count > 0)
                         {
-                            foreach (DataRow dataRow4 in remittanceTable.Rows)
+                            foreach (DataRow remittanceRow in remittanceTable.Rows)
                             {
                                 // Every row gets the same account details, taken from the first
                                 // row the account query returned.
-                                dataRow4["strCustCode"] = dataSet.Tables[0].Rows[0]["strCustCode"];
-                                dataRow4["strCustName"] = dataSet.Tables[0].Rows[0]["strCustName"];
-                                dataRow4["strAddress1"] = dataSet.Tables[0].Rows[0]["strAddress1"];
-                                dataRow4["strAddress2"] = dataSet.Tables[0].Rows[0]["strAddress2"];
-                                dataRow4["strAddress3"] = dataSet.Tables[0].Rows[0]["strAddress3"];
-                                dataRow4["strAddress4"] = dataSet.Tables[0].Rows[0]["strAddress4"];
-                                dataRow4["ChequeNo"] = txtFolio.Text;
-                                dataRow4["strCurCode"] = txtCurrency.Text;
+                                remittanceRow["strCustCode"] = dsAccount.Tables[0].Rows[0]["strCustCode"];
+                                remittanceRow["strCustName"] = dsAccount.Tables[0].Rows[0]["strCustName"];
+                                remittanceRow["strAddress1"] = dsAccount.Tables[0].Rows[0]["strAddress1"];
+                                remittanceRow["strAddress2"] = dsAccount.Tables[0].Rows[0]["strAddress2"];
+                                remittanceRow["strAddress3"] = dsAccount.Tables[0].Rows[0]["strAddress3"];
+                                remittanceRow["strAddress4"] = dsAccount.Tables[0].Rows[0]["strAddress4"];
+                                remittanceRow["ChequeNo"] = txtFolio.Text;
+                                remittanceRow["strCurCode"] = txtCurrency.Text;
                                 // Grid values are copied into the fixed column names the report
                                 // layout binds to.
-                                dataRow4["Discount"] = dataRow4[Discount];
-                                dataRow4["Amount"] = dataRow4[Payment];
-                                dataRow4["datTranDate"] = Convert.ToDateTime(dataRow4["Date"]).ToShortDateString();
-                                dataRow4["strSecondDocType"] = dataRow4["Type"];
-                                dataRow4["strVouchDesc"] = dataRow4["Description"];
-                                dataRow4["strVouchRef"] = dataRow4["Reference"];
-                                dataRow4["HostCurSymbol"] = FCCurSymbol;
+                                remittanceRow["Discount"] = remittanceRow[Discount];
+                                remittanceRow["Amount"] = remittanceRow[Payment];
+                                remittanceRow["datTranDate"] = Convert.ToDateTime(remittanceRow["Date"]).ToShortDateString();
+                                remittanceRow["strSecondDocType"] = remittanceRow["Type"];
+                                remittanceRow["strVouchDesc"] = remittanceRow["Description"];
+                                remittanceRow["strVouchRef"] = remittanceRow["Reference"];
+                                remittanceRow["HostCurSymbol"] = FCCurSymbol;
                             }
                         }
                         remittanceTable.AcceptChanges();
@@ -620,55 +620,55 @@ namespace ZalmeNia.Presentation_Layar
             DataTable result;
             try
             {
-                DataView dataView = (DataView)grdvwPayment.DataSource;
-                DataTable dataTable = null;
+                DataView paymentView = (DataView)grdvwPayment.DataSource;
+                DataTable paymentTable = null;
                 DataTable remittanceTable = null;
-                DataSet dataSet = null;
+                DataSet dsAccount = null;
                 if (GlobalVeriables.ModuleType == "PL")
                 {
-                    string query = "select * from tblPLCustomerMaster where strCustCode = @strCustCode ";
-                    dataSet = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, query, new SqlParameter("@strCustCode", txtAccount.Text));
+                    string plAccountQuery = "select * from tblPLCustomerMaster where strCustCode = @strCustCode ";
+                    dsAccount = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, plAccountQuery, new SqlParameter("@strCustCode", txtAccount.Text));
                 }
-                dataView.Table.AcceptChanges();
-                if (dataView != null)
+                paymentView.Table.AcceptChanges();
+                if (paymentView != null)
                 {
-                    dataTable = dataView.Table.Copy();
+                    paymentTable = paymentView.Table.Copy();
                 }
-                if (dataTable != null && dataTable.Rows.Count > 0 && dataSet != null && dataSet.Tables[0].Rows.Count > 0)
+                if (paymentTable != null && paymentTable.Rows.Count > 0 && dsAccount != null && dsAccount.Tables[0].Rows.Count > 0)
                 {
                     decimal paymentTotal = default(decimal);
                     decimal discountTotal = default(decimal);
                     bool hasAllocation = false;
-                    foreach (DataRow dataRow in dataTable.Rows)
+                    foreach (DataRow gridRow in paymentTable.Rows)
                     {
-                        if (!(dataRow["Date"].ToString().Trim() != ""))
+                        if (!(gridRow["Date"].ToString().Trim() != ""))
                         {
                             break;
                         }
-                        if (dataRow[Payment].ToString().Trim() == "")
+                        if (gridRow[Payment].ToString().Trim() == "")
                         {
-                            dataRow[Payment] = "0.00";
+                            gridRow[Payment] = "0.00";
                         }
-                        if (dataRow[Discount].ToString().Trim() == "")
+                        if (gridRow[Discount].ToString().Trim() == "")
                         {
-                            dataRow[Discount] = "0.00";
+                            gridRow[Discount] = "0.00";
                         }
-                        if (Convert.ToDecimal(dataRow[Payment]) > 0m)
+                        if (Convert.ToDecimal(gridRow[Payment]) > 0m)
                         {
-                            if (Convert.ToDecimal(dataRow[Amount]) < 0m)
+                            if (Convert.ToDecimal(gridRow[Amount]) < 0m)
                             {
-                                paymentTotal -= Convert.ToDecimal(dataRow[Payment]);
+                                paymentTotal -= Convert.ToDecimal(gridRow[Payment]);
                                 hasAllocation = true;
                             }
                             else
                             {
-                                paymentTotal += Convert.ToDecimal(dataRow[Payment]);
+                                paymentTotal += Convert.ToDecimal(gridRow[Payment]);
                                 hasAllocation = true;
                             }
                         }
-                        if (Convert.ToDecimal(dataRow[Discount]) > 0m)
+                        if (Convert.ToDecimal(gridRow[Discount]) > 0m)
                         {
-                            discountTotal += Convert.ToDecimal(dataRow[Discount]);
+                            discountTotal += Convert.ToDecimal(gridRow[Discount]);
                             hasAllocation = true;
                         }
                     }
@@ -679,7 +679,7 @@ namespace ZalmeNia.Presentation_Layar
                     }
                     else
                     {
-                        remittanceTable = dataTable.Clone();
+                        remittanceTable = paymentTable.Clone();
                         remittanceTable.Columns.Add("strCustCode", typeof(string));
                         remittanceTable.Columns.Add("strCustName", typeof(string));
                         remittanceTable.Columns.Add("strAddress1", typeof(string));
@@ -696,45 +696,45 @@ namespace ZalmeNia.Presentation_Layar
                         remittanceTable.Columns.Add("strVouchRef", typeof(string));
                         remittanceTable.Columns.Add("HostCurSymbol", typeof(string));
                         remittanceTable.AcceptChanges();
-                        foreach (DataRow dataRow2 in dataTable.Rows)
+                        foreach (DataRow gridRow in paymentTable.Rows)
                         {
-                            if (!(dataRow2["Date"].ToString().Trim() != ""))
+                            if (!(gridRow["Date"].ToString().Trim() != ""))
                             {
                                 break;
                             }
-                            if (Convert.ToDecimal(dataRow2[Amount]) < default(decimal))
+                            if (Convert.ToDecimal(gridRow[Amount]) < default(decimal))
                             {
-                                dataRow2[Payment] = -Convert.ToDecimal(dataRow2[Payment]);
+                                gridRow[Payment] = -Convert.ToDecimal(gridRow[Payment]);
                             }
                         }
-                        dataTable.AcceptChanges();
-                        foreach (DataRow dataRow3 in dataTable.Rows)
+                        paymentTable.AcceptChanges();
+                        foreach (DataRow gridRow in paymentTable.Rows)
                         {
-                            if (dataRow3["Date"].ToString().Trim() != "" && Convert.ToDecimal(dataRow3[Payment]) != default(decimal))
+                            if (gridRow["Date"].ToString().Trim() != "" && Convert.ToDecimal(gridRow[Payment]) != default(decimal))
                             {
-                                remittanceTable.ImportRow(dataRow3);
+                                remittanceTable.ImportRow(gridRow);
                             }
                         }
                         remittanceTable.AcceptChanges();
                         if (remittanceTable.Rows.Count > 0)
                         {
-                            foreach (DataRow dataRow4 in remittanceTable.Rows)
+                            foreach (DataRow remittanceRow in remittanceTable.Rows)
                             {
-                                dataRow4["strCustCode"] = dataSet.Tables[0].Rows[0]["strCustCode"];
-                                dataRow4["strCustName"] = dataSet.Tables[0].Rows[0]["strCustName"];
-                                dataRow4["strAddress1"] = dataSet.Tables[0].Rows[0]["strAddress1"];
-                                dataRow4["strAddress2"] = dataSet.Tables[0].Rows[0]["strAddress2"];
-                                dataRow4["strAddress3"] = dataSet.Tables[0].Rows[0]["strAddress3"];
-                                dataRow4["strAddress4"] = dataSet.Tables[0].Rows[0]["strAddress4"];
-                                dataRow4["ChequeNo"] = txtFolio.Text;
-                                dataRow4["strCurCode"] = txtCurrency.Text;
-                                dataRow4["Discount"] = dataRow4[Discount];
-                                dataRow4["Amount"] = dataRow4[Payment];
-                                dataRow4["datTranDate"] = Convert.ToDateTime(dataRow4["Date"]).ToShortDateString();
-                                dataRow4["strSecondDocType"] = dataRow4["Type"];
-                                dataRow4["strVouchDesc"] = dataRow4["Description"];
-                                dataRow4["strVouchRef"] = dataRow4["Reference"];
-                                dataRow4["HostCurSymbol"] = FCCurSymbol;
+                                remittanceRow["strCustCode"] = dsAccount.Tables[0].Rows[0]["strCustCode"];
+                                remittanceRow["strCustName"] = dsAccount.Tables[0].Rows[0]["strCustName"];
+                                remittanceRow["strAddress1"] = dsAccount.Tables[0].Rows[0]["strAddress1"];
+                                remittanceRow["strAddress2"] = dsAccount.Tables[0].Rows[0]["strAddress2"];
+                                remittanceRow["strAddress3"] = dsAccount.Tables[0].Rows[0]["strAddress3"];
+                                remittanceRow["strAddress4"] = dsAccount.Tables[0].Rows[0]["strAddress4"];
+                                remittanceRow["ChequeNo"] = txtFolio.Text;
+                                remittanceRow["strCurCode"] = txtCurrency.Text;
+                                remittanceRow["Discount"] = remittanceRow[Discount];
+                                remittanceRow["Amount"] = remittanceRow[Payment];
+                                remittanceRow["datTranDate"] = Convert.ToDateTime(remittanceRow["Date"]).ToShortDateString();
+                                remittanceRow["strSecondDocType"] = remittanceRow["Type"];
+                                remittanceRow["strVouchDesc"] = remittanceRow["Description"];
+                                remittanceRow["strVouchRef"] = remittanceRow["Reference"];
+                                remittanceRow["HostCurSymbol"] = FCCurSymbol;
                             }
                         }
                         remittanceTable.AcceptChanges();

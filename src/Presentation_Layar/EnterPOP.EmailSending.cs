@@ -164,9 +164,9 @@ namespace ZalmeNia.Presentation_Layar
                     {
                         message = new MailMessage();
                         message.From = fromAddress;
-                        foreach (string str1 in Emailaddr)
+                        foreach (string emailAddress in Emailaddr)
                         {
-                            MailAddress toAddress = new MailAddress(str1);
+                            MailAddress toAddress = new MailAddress(emailAddress);
                             message.To.Add(toAddress);
                         }
                     }
@@ -198,9 +198,9 @@ namespace ZalmeNia.Presentation_Layar
                     {
                         message = new MailMessage();
                         message.From = fromAddress;
-                        foreach (string str1 in Emailaddr)
+                        foreach (string emailAddress in Emailaddr)
                         {
-                            MailAddress toAddress = new MailAddress(str1);
+                            MailAddress toAddress = new MailAddress(emailAddress);
                             message.To.Add(toAddress);
                         }
                     }
@@ -236,9 +236,9 @@ namespace ZalmeNia.Presentation_Layar
                     {
                         message = new MailMessage();
                         message.From = fromAddress;
-                        foreach (string str1 in Emailaddr)
+                        foreach (string emailAddress in Emailaddr)
                         {
-                            MailAddress toAddress = new MailAddress(str1);
+                            MailAddress toAddress = new MailAddress(emailAddress);
                             message.To.Add(toAddress);
                         }
                     }
@@ -270,9 +270,9 @@ namespace ZalmeNia.Presentation_Layar
                     {
                         message = new MailMessage();
                         message.From = fromAddress;
-                        foreach (string str1 in Emailaddr)
+                        foreach (string emailAddress in Emailaddr)
                         {
-                            MailAddress toAddress = new MailAddress(str1);
+                            MailAddress toAddress = new MailAddress(emailAddress);
                             message.To.Add(toAddress);
                         }
                     }
@@ -303,9 +303,9 @@ namespace ZalmeNia.Presentation_Layar
                     }
                     if (ccEmailaddr != null)
                     {
-                        foreach (string str1 in ccEmailaddr)
+                        foreach (string emailAddress in ccEmailaddr)
                         {
-                            System.Net.Mail.MailAddress m_ccmail = new System.Net.Mail.MailAddress(str1);
+                            System.Net.Mail.MailAddress m_ccmail = new System.Net.Mail.MailAddress(emailAddress);
                             message.CC.Add(m_ccmail);
                         }
                     }
@@ -408,9 +408,9 @@ namespace ZalmeNia.Presentation_Layar
                         if (Emailaddr != null)
                         {
                             message.From = fromAddress;
-                            foreach (string str1 in Emailaddr)
+                            foreach (string emailAddress in Emailaddr)
                             {
-                                MailAddress toAddress = new MailAddress(str1);
+                                MailAddress toAddress = new MailAddress(emailAddress);
                                 mess.To.Add(toAddress);
                             }
                         }
@@ -432,9 +432,9 @@ namespace ZalmeNia.Presentation_Layar
                             }
                             if (ccEmailaddr != null)
                             {
-                                foreach (string str1 in ccEmailaddr)
+                                foreach (string emailAddress in ccEmailaddr)
                                 {
-                                    System.Net.Mail.MailAddress m_ccmail = new System.Net.Mail.MailAddress(str1);
+                                    System.Net.Mail.MailAddress m_ccmail = new System.Net.Mail.MailAddress(emailAddress);
                                     mess.CC.Add(m_ccmail);
                                 }
                             }

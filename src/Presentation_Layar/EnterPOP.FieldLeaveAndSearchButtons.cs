@@ -157,9 +157,9 @@ namespace ZalmeNia.Presentation_Layar
                         docCodeNo = Convert.ToInt32(tempDocNo.Substring(index)) + 1;
                         tempNo = docCodeNo;
                         int noOfDigits = Convert.ToInt32(dsDocMaster.Tables[0].Rows[0]["intNoofDigits"]);
-                        string num = docCodeNo.ToString();
-                        string num1 = num.PadLeft(noOfDigits, '0');
-                        docNo = dsDocMaster.Tables[0].Rows[0]["strDocPrefix"].ToString() + num1;
+                        string docNumber = docCodeNo.ToString();
+                        string paddedDocNumber = docNumber.PadLeft(noOfDigits, '0');
+                        docNo = dsDocMaster.Tables[0].Rows[0]["strDocPrefix"].ToString() + paddedDocNumber;
                     }
                     else
                     {

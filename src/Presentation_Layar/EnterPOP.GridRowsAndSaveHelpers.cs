@@ -41,9 +41,9 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     this.length = 50;
                 }
-                int num = this.length - this.grdvwPOP.RowCount;
-                num = ((num > 0) ? num : 50);
-                for (int i = 1; i < num; i++)
+                int rowsToAdd = this.length - this.grdvwPOP.RowCount;
+                rowsToAdd = ((rowsToAdd > 0) ? rowsToAdd : 50);
+                for (int i = 1; i < rowsToAdd; i++)
                 {
                     this.grdvwPOP.AddNewRow();
                 }

@@ -622,7 +622,7 @@ namespace ZalmeNia.Presentation_Layar
                             // as a fraction of a unit. For example, 25 parts at 12 per unit and a
                             // unit weight of 1.2 gives 2 × 1.2 + 1 × 1.2 / 12 = 2.5. A zero
                             // lngPartsPerUnit throws DivideByZeroException here.
-                            weightPerUnit = ((decimal)(Quantity / lngPartsPerUnit) * curWeight) + (decimal)((Quantity % lngPartsPerUnit) * curWeight) / lngPartsPerUnit;
+                            weightPerUnit = ((decimal)(Quantity / lngPartsPerUnit) * curWeight) + ((Quantity % lngPartsPerUnit) * curWeight) / lngPartsPerUnit;
                             drr["Weight"] = weightPerUnit;
 
                         }

@@ -204,8 +204,8 @@ namespace ZalmeNia.Presentation_Layar
 
                 // The first options row supplies the default VAT, control and settlement discount
                 // account codes.
-                string temp = "select * from tblploptions";
-                DataSet dsOptions = SqlHelper.ExecuteDataset(tran, CommandType.Text, temp);
+                string optionsQuery = "select * from tblploptions";
+                DataSet dsOptions = SqlHelper.ExecuteDataset(tran, CommandType.Text, optionsQuery);
                 int rowCount = 0;
 
 

@@ -1243,14 +1243,14 @@ namespace ZalmeNia.Presentation_Layar
                                     dr["Total value excl. VAT"] = Math.Round(Convert.ToDecimal(dr["Total Value"]) - Convert.ToDecimal(dr["VAT"]), 2, MidpointRounding.AwayFromZero);
                                 }
 
-                                decimal temp = 0.00M;
+                                decimal lineWeight = 0.00M;
                                 // Weight follows the same whole-plus-fraction split as the value.
                                 // For example, 25 parts at 12 per unit with a unit weight of 3.0
                                 // gives 2 × 3 + 1/12 × 3 = 6.25. A lngPartsPerUnit of 0 makes the
                                 // integer division throw DivideByZeroException, so every product
                                 // must have at least 1.
-                                temp = ((totQtySOPOP / qtyNoOfUnit) * tempWeight) + ((decimal)(totQtySOPOP % qtyNoOfUnit) / qtyNoOfUnit) * tempWeight;
-                                dr["Weight"] = temp;             //added for calculating weight
+                                lineWeight = ((totQtySOPOP / qtyNoOfUnit) * tempWeight) + ((decimal)(totQtySOPOP % qtyNoOfUnit) / qtyNoOfUnit) * tempWeight;
+                                dr["Weight"] = lineWeight;             //added for calculating weight
                             }
 
                         }

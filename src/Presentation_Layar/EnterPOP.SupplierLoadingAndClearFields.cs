@@ -122,9 +122,9 @@ namespace ZalmeNia.Presentation_Layar
                         {
                             txtPaymentDays.Text = "0";
                         }
-                        DateTime temp2 = Convert.ToDateTime(dateEditDate.Text);
+                        DateTime documentDate = Convert.ToDateTime(dateEditDate.Text);
                         datPytDue.Text =
-                            temp2.AddDays(Convert.ToInt32(txtPaymentDays.Text)).
+                            documentDate.AddDays(Convert.ToInt32(txtPaymentDays.Text)).
                                 ToShortDateString();
                     }
                     // The rate starts at 1.00000 and is replaced by the currency's last updated

@@ -186,20 +186,20 @@ namespace ZalmeNia.Presentation_Layar
                 objSearch.ShowDialog();
                 // The add button is shown only while this search dialog is open.
                 objSearch.showAddBtn = false;
-                string sql2 = "Select strCustCode as Code, strCustName as Description, (strAddress1+','+strAddress2+','+strAddress3+','+strAddress4) as Address,strcurcode, intCrDays,PayDays,PayMonths,(strComment1+','+strComment2+','+strComment3+','+strComment4) as Comments "
+                string supplierQuery = "Select strCustCode as Code, strCustName as Description, (strAddress1+','+strAddress2+','+strAddress3+','+strAddress4) as Address,strcurcode, intCrDays,PayDays,PayMonths,(strComment1+','+strComment2+','+strComment3+','+strComment4) as Comments "
                             + " from tblplCustomerMaster where strCustCode=@CustCode";
 
                 // A null search item becomes DBNull, which matches no supplier.
-                DataSet ds2 = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, sql2, new SqlParameter("@CustCode", (object)GlobalVeriables.searchItem ?? DBNull.Value));
+                DataSet dsSupplier = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, supplierQuery, new SqlParameter("@CustCode", (object)GlobalVeriables.searchItem ?? DBNull.Value));
 
-                if (ds2.Tables[0].Rows.Count > 0)
+                if (dsSupplier.Tables[0].Rows.Count > 0)
                 {
-                    txtDeliveryAcc.Text = ds2.Tables[0].Rows[0]["Code"].ToString();
+                    txtDeliveryAcc.Text = dsSupplier.Tables[0].Rows[0]["Code"].ToString();
                     if (txtCurrency.Text == "")
                     {
-                        txtCurrency.Text = ds2.Tables[0].Rows[0]["strCurCode"].ToString();
+                        txtCurrency.Text = dsSupplier.Tables[0].Rows[0]["strCurCode"].ToString();
                     }
-                    string strPytmonth = ds2.Tables[0].Rows[0]["PayMonths"].ToString();
+                    string strPytmonth = dsSupplier.Tables[0].Rows[0]["PayMonths"].ToString();
                     // Days come from the payment-days box, not from the PayDays column just read.
                     // Blank or non-numeric text throws and ends in the catch's message.
                     string pytdays = txtPaymentDays.Text;
@@ -257,13 +257,13 @@ namespace ZalmeNia.Presentation_Layar
                 // done.
                 if (GlobalVeriables.searchItem != "")
                 {
-                    string sql2 = "select strwhcode as Code, strwhdesc as Description from tblWhMst where strwhcode=@WhCode";
+                    string warehouseQuery = "select strwhcode as Code, strwhdesc as Description from tblWhMst where strwhcode=@WhCode";
 
-                    DataSet ds2 = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, sql2, new SqlParameter("@WhCode", (object)GlobalVeriables.searchItem ?? DBNull.Value));
+                    DataSet dsWarehouse = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, warehouseQuery, new SqlParameter("@WhCode", (object)GlobalVeriables.searchItem ?? DBNull.Value));
 
-                    if (ds2.Tables[0].Rows.Count > 0)
+                    if (dsWarehouse.Tables[0].Rows.Count > 0)
                     {
-                        txtWareHouse.Text = ds2.Tables[0].Rows[0]["Code"].ToString();
+                        txtWareHouse.Text = dsWarehouse.Tables[0].Rows[0]["Code"].ToString();
                     }
                     Cursor = Cursors.Default;
                     txtSuppOrderRef.Focus();
@@ -310,14 +310,14 @@ namespace ZalmeNia.Presentation_Layar
                 // replaces the box's value.
                 if (txtPaymentDays.Text != "")
                 { 
-                    string sql15 = "Select * from tblPLCustomerMaster where strCustCode=@CustCode";
-                    DataSet ds15 = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, sql15, new SqlParameter("@CustCode", (object)txtDeliveryAcc.Text ?? DBNull.Value));
+                    string supplierQuery = "Select * from tblPLCustomerMaster where strCustCode=@CustCode";
+                    DataSet dsSupplier = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, supplierQuery, new SqlParameter("@CustCode", (object)txtDeliveryAcc.Text ?? DBNull.Value));
                     // If no supplier row matches, Rows[0] throws and the catch shows the date
                     // message.
-                    if (ds15.Tables[0].Rows[0]["PayDays"].ToString() != "" && ds15.Tables[0].Rows[0]["PayDays"].ToString() != null)
+                    if (dsSupplier.Tables[0].Rows[0]["PayDays"].ToString() != "" && dsSupplier.Tables[0].Rows[0]["PayDays"].ToString() != null)
                     {
-                        txtPaymentDays.Text = ds15.Tables[0].Rows[0]["PayDays"].ToString();
-                        string strpaymonth = ds15.Tables[0].Rows[0]["PayMonths"].ToString();
+                        txtPaymentDays.Text = dsSupplier.Tables[0].Rows[0]["PayDays"].ToString();
+                        string strpaymonth = dsSupplier.Tables[0].Rows[0]["PayMonths"].ToString();
                         DateTime invdate = Convert.ToDateTime(dateEditDate.Text);
                         if (strpaymonth != "" && strpaymonth == "End of Month")
                         {
@@ -332,9 +332,9 @@ namespace ZalmeNia.Presentation_Layar
                     {
                         // Without PayDays, credit days are used, then 0. The due date is document
                         // date plus those days.
-                        if (ds15.Tables[0].Rows[0]["intCrDays"].ToString().Trim() != "" && ds15.Tables[0].Rows[0]["intCrDays"].ToString() != null)
+                        if (dsSupplier.Tables[0].Rows[0]["intCrDays"].ToString().Trim() != "" && dsSupplier.Tables[0].Rows[0]["intCrDays"].ToString() != null)
                         {
-                            txtPaymentDays.Text = ds15.Tables[0].Rows[0]["intCrDays"].ToString();
+                            txtPaymentDays.Text = dsSupplier.Tables[0].Rows[0]["intCrDays"].ToString();
                         }
                         else
                         {
@@ -394,10 +394,10 @@ namespace ZalmeNia.Presentation_Layar
                 // empty. An earlier period stays if no mapping matches.
                 if (periodFlg == 0 && dateEditPeriod.Text=="")
                 {
-                    DataSet ds15 = objPOP.getPLSettings();
-                    if (ds15.Tables[0].Rows.Count > 0)
+                    DataSet dsPLSettings = objPOP.getPLSettings();
+                    if (dsPLSettings.Tables[0].Rows.Count > 0)
                     {
-                        dateEditPeriod.Text = ds15.Tables[0].Rows[0]["sngCrntPeriod"].ToString().PadLeft(2, '0') + "/" + ds15.Tables[0].Rows[0]["sngNLYearNo"].ToString();
+                        dateEditPeriod.Text = dsPLSettings.Tables[0].Rows[0]["sngCrntPeriod"].ToString().PadLeft(2, '0') + "/" + dsPLSettings.Tables[0].Rows[0]["sngNLYearNo"].ToString();
                     }
                 }
             }

@@ -208,10 +208,10 @@ namespace ZalmeNia.Presentation_Layar
                     pop.SourceDocNo = string.Empty;
                     pop.RefDocType = string.Empty;
                 }
-                decimal qty0 = Convert.ToDecimal(0.00);
-                decimal qty1 = Convert.ToDecimal(0.00);
-                decimal rate0 = Convert.ToDecimal(0.00);
-                decimal value = Convert.ToDecimal(0.00);
+                decimal wholeUnits = Convert.ToDecimal(0.00);
+                decimal looseParts = Convert.ToDecimal(0.00);
+                decimal lineRate = Convert.ToDecimal(0.00);
+                decimal lineValue = Convert.ToDecimal(0.00);
                 int partPerUnit = 1;
                 // Periodic documents copy the stored header as it is, totals included, instead of
                 // recalculating from lines. If several rows come back, the last one wins. Fields
@@ -371,38 +371,38 @@ namespace ZalmeNia.Presentation_Layar
                     // The payment due date is set to the document date, not derived from PayDays.
                     pop.PayDueDate = Convert.ToDateTime(dateEditDate.EditValue);
 
-                    int c = 0;
-                    int cd = 0;
+                    int lineCount = 0;
+                    int rowIndex = 0;
                     // Lines are read in grid order. The first line with a blank product ends the
                     // loop, so lines after it are not totalled.
                     foreach (DataRow dr in dt.Rows)
                     {
-                        c++;
-                        cd = c - 1;
+                        lineCount++;
+                        rowIndex = lineCount - 1;
                         if (IsPeriodicDoc)
                         {
                             txtDocumentNo.Text = postDocNo;
                         }
                         if (Convert.ToString(dr["Product"]).Trim() == null || Convert.ToString(dr["Product"]).Trim() == "") break;
                         string lineQuery = "Select * from tblStockMst where strDorrevikCode=@DorrevikCode";
-                        DataSet ds1 = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, lineQuery, new SqlParameter("@DorrevikCode", dr["Product"].ToString().Trim()));
+                        DataSet dsStock = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, lineQuery, new SqlParameter("@DorrevikCode", dr["Product"].ToString().Trim()));
 
                         // A parts-per-unit above 1 means the quantity was typed as units, the
                         // stock item's unit separator, then parts. For example, with 12 parts per
-                        // unit, "5" separator "3" gives qty0 = 5 and qty1 = 3. A quantity without
+                        // unit, "5" separator "3" gives wholeUnits = 5 and looseParts = 3. A quantity without
                         // the separator is whole units.
-                        partPerUnit = Convert.ToInt32(ds1.Tables[0].Rows[0]["lngPartsPerUnit"]);
+                        partPerUnit = Convert.ToInt32(dsStock.Tables[0].Rows[0]["lngPartsPerUnit"]);
                         if (IsPeriodicDoc == false)
                         {
-                            if (partPerUnit > 1 && dr["Quantity"].ToString().Contains(ds1.Tables[0].Rows[0]["strUnitseperator"].ToString()))
+                            if (partPerUnit > 1 && dr["Quantity"].ToString().Contains(dsStock.Tables[0].Rows[0]["strUnitseperator"].ToString()))
                             {
-                                qty0 = Convert.ToInt32(dr["Quantity"].ToString().Substring(0, dr["Quantity"].ToString().IndexOf(ds1.Tables[0].Rows[0]["strUnitseperator"].ToString())));
-                                qty1 = Convert.ToInt32(dr["Quantity"].ToString().Substring(dr["Quantity"].ToString().IndexOf(ds1.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1));
+                                wholeUnits = Convert.ToInt32(dr["Quantity"].ToString().Substring(0, dr["Quantity"].ToString().IndexOf(dsStock.Tables[0].Rows[0]["strUnitseperator"].ToString())));
+                                looseParts = Convert.ToInt32(dr["Quantity"].ToString().Substring(dr["Quantity"].ToString().IndexOf(dsStock.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1));
                             }
                             else
                             {
-                                qty0 = Convert.ToInt32(dr["Quantity"]);
-                                qty1 = 0;
+                                wholeUnits = Convert.ToInt32(dr["Quantity"]);
+                                looseParts = 0;
                             }
                         }
                         // The result of this Select is not kept, so it has no effect on the
@@ -410,31 +410,31 @@ namespace ZalmeNia.Presentation_Layar
                         dsSetLineDetails.Select("DocSrNo=" + Convert.ToInt32(dr["curDocSrNo"]));
                         // The discounted rate is the default. A special-price line switches to the
                         // plain Rate only when the supplier's special price equals the grid's Rate
-                        // at the same zero-based position cd, so grid row order must match dt row
+                        // at the same zero-based position rowIndex, so grid row order must match dt row
                         // order.
-                        rate0 = Convert.ToDecimal(dr["Discounted Rate"]);
+                        lineRate = Convert.ToDecimal(dr["Discounted Rate"]);
                         if (Convert.ToBoolean(dr["IsSpecialPrice"]))
                         {
                             string splQuery = "select curSplCustPrice from tblSplCustPriceMaster where strstkcode=@DorrevikCode and strcustcode=@CustCode";
 
                             DataSet dsSpl = SqlHelper.ExecuteDataset(tran, CommandType.Text, splQuery, new SqlParameter("@DorrevikCode", dr["Product"].ToString().Trim()), new SqlParameter("@CustCode", txtDeliveryAcc.Text));
-                            if (dsSpl.Tables[0].Rows.Count > 0 && Convert.ToDecimal(dsSpl.Tables[0].Rows[0]["curSplCustPrice"]) == Convert.ToDecimal(grdvwPOP.GetRowCellValue(cd, "Rate")))
+                            if (dsSpl.Tables[0].Rows.Count > 0 && Convert.ToDecimal(dsSpl.Tables[0].Rows[0]["curSplCustPrice"]) == Convert.ToDecimal(grdvwPOP.GetRowCellValue(rowIndex, "Rate")))
                             {
-                                rate0 = Convert.ToDecimal(dr["Rate"]);
+                                lineRate = Convert.ToDecimal(dr["Rate"]);
                             }
                         }
                         // Whole units are priced at the full rate and loose parts pro rata. With
                         // rate 24 and the 5 units 3 parts above: 5 × 24 + 3 × 24 / 12 = 120 + 6 =
                         // 126. This value excludes VAT.
-                        value = (qty0 * rate0) + ((qty1 * rate0) / partPerUnit);
+                        lineValue = (wholeUnits * lineRate) + ((looseParts * lineRate) / partPerUnit);
                         // Each running total is rounded to 2 places after every line, away from
                         // zero, so the result can differ slightly from rounding once at the end.
-                        curInvoiceTotal = Math.Round(curInvoiceTotal + value, 2, MidpointRounding.AwayFromZero);
+                        curInvoiceTotal = Math.Round(curInvoiceTotal + lineValue, 2, MidpointRounding.AwayFromZero);
                         curInvVat = Math.Round(curInvVat + Convert.ToDecimal(dr["VAT"]), 2, MidpointRounding.AwayFromZero);
                         curDocValue = Math.Round(curDocValue + Convert.ToDecimal(dr["Total Value"]), 2, MidpointRounding.AwayFromZero);
                         // Settlement discount is taken on the pre-VAT line value. For example, 126
                         // at a 2.5 % supplier settlement discount adds 3.15.
-                        curSettlDiscAmt = Math.Round(curSettlDiscAmt + value * (pop.CustSetlDiscount) / 100, 2, MidpointRounding.AwayFromZero);
+                        curSettlDiscAmt = Math.Round(curSettlDiscAmt + lineValue * (pop.CustSetlDiscount) / 100, 2, MidpointRounding.AwayFromZero);
                     }
 
                 }

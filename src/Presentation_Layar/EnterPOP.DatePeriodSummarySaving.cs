@@ -33,8 +33,8 @@ namespace ZalmeNia.Presentation_Layar
 
                 // This is the supplier row for the delivery account, with quotes doubled. Later
                 // steps read Rows[0] without checking, so the account must exist.
-                string s1 = "select * from tblplcustomermaster where strcustcode='" + txtDeliveryAcc.Text.Replace("'", "''") + "'";
-                DataSet ds = SqlHelper.ExecuteDataset(tran, CommandType.Text, s1);
+                string supplierQuery = "select * from tblplcustomermaster where strcustcode='" + txtDeliveryAcc.Text.Replace("'", "''") + "'";
+                DataSet dsSupplier = SqlHelper.ExecuteDataset(tran, CommandType.Text, supplierQuery);
                 DatePeriodProperties aDate = new DatePeriodProperties();
                 DataTable dt = new DataTable();
                 // Periodic documents take their lines from dtPeriodicDocDetl. Its first row also
@@ -104,7 +104,7 @@ namespace ZalmeNia.Presentation_Layar
                 {
 
 
-                    decimal dis = Convert.ToDecimal(ds.Tables[0].Rows[0]["curSetlDisc"]);
+                    decimal dis = Convert.ToDecimal(dsSupplier.Tables[0].Rows[0]["curSetlDisc"]);
                     decimal paymentDis = 0;
                     if (txtSetlDisc.Text != "")
                     {
@@ -204,12 +204,12 @@ namespace ZalmeNia.Presentation_Layar
                         // on the line's serial number. dr[0] requires a match.
                         DataRow[] dr = dsSetLineDetails.Select("DocSrNo=" + (Convert.ToInt32(row["curDocSrNo"])).ToString());
 
-                        int tempQty = 0;
-                        int tempQty1 = 0;
-                        int UnitSeperator = 1;
+                        int wholeUnits = 0;
+                        int looseParts = 0;
+                        int partsPerUnit = 1;
                         // Parts per unit come from the stock master, so the product code must
                         // exist there.
-                        UnitSeperator = Convert.ToInt32(dsPartsPerUnit.Tables[0].Rows[0]["lngPartsPerUnit"]);
+                        partsPerUnit = Convert.ToInt32(dsPartsPerUnit.Tables[0].Rows[0]["lngPartsPerUnit"]);
                         if (!IsPeriodicDoc)
                         {
                             // A quantity entered as whole units and parts is split at the stock
@@ -217,32 +217,32 @@ namespace ZalmeNia.Presentation_Layar
                             // gives 3 and 6. Only one character after the separator's position is
                             // skipped. Periodic documents and a quantity without the separator
                             // skip this split and read Quantity as a whole number.
-                            if (UnitSeperator > 1 && row["Quantity"].ToString().Contains(dsPartsPerUnit.Tables[0].Rows[0]["strUnitseperator"].ToString()))
+                            if (partsPerUnit > 1 && row["Quantity"].ToString().Contains(dsPartsPerUnit.Tables[0].Rows[0]["strUnitseperator"].ToString()))
                             {
-                                tempQty = Convert.ToInt32(row["Quantity"].ToString().Substring(0, row["Quantity"].ToString().IndexOf(dsPartsPerUnit.Tables[0].Rows[0]["strUnitseperator"].ToString())));
-                                tempQty1 = Convert.ToInt32(row["Quantity"].ToString().Substring(row["Quantity"].ToString().IndexOf(dsPartsPerUnit.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1));
+                                wholeUnits = Convert.ToInt32(row["Quantity"].ToString().Substring(0, row["Quantity"].ToString().IndexOf(dsPartsPerUnit.Tables[0].Rows[0]["strUnitseperator"].ToString())));
+                                looseParts = Convert.ToInt32(row["Quantity"].ToString().Substring(row["Quantity"].ToString().IndexOf(dsPartsPerUnit.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1));
                             }
                             else
                             {
-                                tempQty = Convert.ToInt32(row["Quantity"]);
-                                tempQty1 = 0;
+                                wholeUnits = Convert.ToInt32(row["Quantity"]);
+                                looseParts = 0;
                             }
                         }
 
-                        decimal temprate = Convert.ToDecimal(0.00);
-                        temprate = Convert.ToDecimal(row["Discounted Rate"]);
+                        decimal lineRate = Convert.ToDecimal(0.00);
+                        lineRate = Convert.ToDecimal(row["Discounted Rate"]);
 
                         // When the supplier's special price equals the grid's Rate cell for this
                         // row, the undiscounted Rate is posted instead of Discounted Rate.
                         if (Convert.ToBoolean(row["IsSpecialPrice"]))
                         {
-                            string str1 = "select curSplCustPrice from tblSplCustPriceMaster where strstkcode='" + row["Product"].ToString().Trim().Replace("'", "''") + "' and strcustcode='" + txtDeliveryAcc.Text.Replace("'", "''") + "'";
-                            DataSet ds1 = SqlHelper.ExecuteDataset(tran, CommandType.Text, str1);
-                            if (ds1.Tables[0].Rows.Count > 0)
+                            string specialPriceQuery = "select curSplCustPrice from tblSplCustPriceMaster where strstkcode='" + row["Product"].ToString().Trim().Replace("'", "''") + "' and strcustcode='" + txtDeliveryAcc.Text.Replace("'", "''") + "'";
+                            DataSet dsSpecialPrice = SqlHelper.ExecuteDataset(tran, CommandType.Text, specialPriceQuery);
+                            if (dsSpecialPrice.Tables[0].Rows.Count > 0)
                             {
-                                if (Convert.ToDecimal(ds1.Tables[0].Rows[0]["curSplCustPrice"]) == (Convert.ToDecimal(grdvwPOP.GetRowCellValue(rowIndex, "Rate"))))
+                                if (Convert.ToDecimal(dsSpecialPrice.Tables[0].Rows[0]["curSplCustPrice"]) == (Convert.ToDecimal(grdvwPOP.GetRowCellValue(rowIndex, "Rate"))))
                                 {
-                                    temprate = Convert.ToDecimal(row["Rate"]);
+                                    lineRate = Convert.ToDecimal(row["Rate"]);
                                 }
                             }
                         }
@@ -265,7 +265,7 @@ namespace ZalmeNia.Presentation_Layar
                         {
                             if (IsPeriodicDoc)
                             {
-                                aDate.CurDebit = System.Math.Round(Convert.ToDecimal((Convert.ToInt32(row["Quantity"])) * temprate), 2, MidpointRounding.AwayFromZero);
+                                aDate.CurDebit = System.Math.Round(Convert.ToDecimal((Convert.ToInt32(row["Quantity"])) * lineRate), 2, MidpointRounding.AwayFromZero);
 
                             }
                             else
@@ -273,7 +273,7 @@ namespace ZalmeNia.Presentation_Layar
                                 // Line value is units × rate plus parts × rate ÷ parts per unit.
                                 // For example, 3 units and 6 parts at 12 per unit and rate 10 give
                                 // 30 + 5 = 35.00.
-                                aDate.CurDebit = System.Math.Round(Convert.ToDecimal((tempQty * temprate) + ((tempQty1 * temprate) / UnitSeperator)), 2, MidpointRounding.AwayFromZero);
+                                aDate.CurDebit = System.Math.Round(Convert.ToDecimal((wholeUnits * lineRate) + ((looseParts * lineRate) / partsPerUnit)), 2, MidpointRounding.AwayFromZero);
                             }
                             aDate.CurCredit = Convert.ToDecimal(0);
                             if (isUpdateDocument)
@@ -306,12 +306,12 @@ namespace ZalmeNia.Presentation_Layar
                         {
                             if (IsPeriodicDoc)
                             {
-                                aDate.CurCredit = System.Math.Round(Convert.ToDecimal((Convert.ToInt32(row["Quantity"])) * temprate), 2, MidpointRounding.AwayFromZero);
+                                aDate.CurCredit = System.Math.Round(Convert.ToDecimal((Convert.ToInt32(row["Quantity"])) * lineRate), 2, MidpointRounding.AwayFromZero);
 
                             }
                             else
                             {
-                                aDate.CurCredit = System.Math.Round(Convert.ToDecimal((tempQty * temprate) + ((tempQty1 * temprate) / UnitSeperator)), 2, MidpointRounding.AwayFromZero);
+                                aDate.CurCredit = System.Math.Round(Convert.ToDecimal((wholeUnits * lineRate) + ((looseParts * lineRate) / partsPerUnit)), 2, MidpointRounding.AwayFromZero);
                             }
                             aDate.CurDebit = Convert.ToDecimal(0);
                             if (isUpdateDocument)
@@ -370,7 +370,7 @@ namespace ZalmeNia.Presentation_Layar
                         // Lines with a zero rate are not posted unless an edit leaves a difference
                         // to post; otherwise SavePeriodDateSummary is not even called because the
                         // condition short-circuits.
-                        if ((temprate != new decimal(0.00) || aDate.CurDebit != decimal.Zero || aDate.CurCredit != decimal.Zero) && aDate.SavePeriodDateSummary(tran) == 0)
+                        if ((lineRate != new decimal(0.00) || aDate.CurDebit != decimal.Zero || aDate.CurCredit != decimal.Zero) && aDate.SavePeriodDateSummary(tran) == 0)
                         {
                             string str = "INSERT INTO tblSummaryLog  VALUES('PeriodDate Summ', '" + GlobalVeriables.FormName + "','" + GlobalVeriables.ModuleType + "','" + GlobalVeriables.VersionNo + "','" + GlobalVeriables.UserID + "','" + DateTime.Now.Date + "'); ";
                             objutils.ExecuteQuery(str);
@@ -519,7 +519,7 @@ namespace ZalmeNia.Presentation_Layar
                 // control code from the options is used. An invoice credits the gross and a return
                 // debits it. A cash purchase debits and credits the same gross, so the account
                 // nets to zero.
-                if (ds.Tables[0].Rows[0]["strCustControlAccCode"].ToString() == "")
+                if (dsSupplier.Tables[0].Rows[0]["strCustControlAccCode"].ToString() == "")
                 {
                     aDate.NlAccCode = dsCreditAcc.Tables[0].Rows[0]["strNLControlCode"].ToString();
                     aDate.NlAccCode = CheckMirrorAccount(tran, aDate.NlAccCode);
@@ -560,7 +560,7 @@ namespace ZalmeNia.Presentation_Layar
                 }
                 else
                 {
-                    aDate.NlAccCode = ds.Tables[0].Rows[0]["strCustControlAccCode"].ToString();
+                    aDate.NlAccCode = dsSupplier.Tables[0].Rows[0]["strCustControlAccCode"].ToString();
                     aDate.NlAccCode = CheckMirrorAccount(tran, aDate.NlAccCode);
                     if (GlobalVeriables.FormName == " Invoice")
                     {
@@ -653,7 +653,7 @@ namespace ZalmeNia.Presentation_Layar
                 if (GlobalVeriables.FormName == "Cash Purchase")
                 {
 
-                    decimal dis = Convert.ToDecimal(ds.Tables[0].Rows[0]["curSetlDisc"]);
+                    decimal dis = Convert.ToDecimal(dsSupplier.Tables[0].Rows[0]["curSetlDisc"]);
                   
                     decimal paymentDis = 0;
                     if (txtSetlDisc.Text != "")

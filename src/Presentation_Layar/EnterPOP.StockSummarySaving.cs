@@ -61,11 +61,9 @@ namespace ZalmeNia.Presentation_Layar
         string SourceDocType = (string)SqlHelper.ExecuteScalar(tran, CommandType.Text, strSourceDocType, new SqlParameter("@SourceDocNo", this.txtSourceDoc.Text));
 
         int Index = 0;
-        int I = 0;
         foreach (DataRow dr in idData.Rows)
         {
           Index = Index + 1;
-          I = Index - 1;
           if (IsPeriodicDoc)
           {
             // Periodic posting stamps the posted number before any lookup that uses txtDocumentNo.

@@ -492,11 +492,11 @@ namespace ZalmeNia.Presentation_Layar
                     }
                     else if (cboMonths.SelectedIndex == 0)
                     {
-                        // (int)x drops any part day, and the integer division counts whole
+                        // (int)daysToFinalDoc drops any part day, and the integer division counts whole
                         // intervals. For example, start 1 Mar, final 20 Mar, freq 7 gives 19 / 7 =
                         // 2, plus 1 = 3 documents (1, 8 and 15 Mar).
-                        double x = (Convert.ToDateTime(dateEditDateForFinalDoc.Text) - returnDate).TotalDays;
-                        txtNoofDocToGenerate.Text = (Convert.ToInt32((int)x / freq) + 1).ToString();
+                        double daysToFinalDoc = (Convert.ToDateTime(dateEditDateForFinalDoc.Text) - returnDate).TotalDays;
+                        txtNoofDocToGenerate.Text = (Convert.ToInt32((int)daysToFinalDoc / freq) + 1).ToString();
                     }
                     else if (cboMonths.SelectedIndex == 1)
                     {

@@ -119,11 +119,11 @@ namespace ZalmeNia.Presentation_Layar
                 addPLTranAndInvDetails.ExtraRef = "";
                 addPLTranAndInvDetails.CustCode = txtDeliveryAcc.Text;
                 addPLTranAndInvDetails.TranDate = Convert.ToDateTime(dateEditDate.Text);
-                string[] S;
+                string[] periodParts;
                 // The period text must be "period/year"; with fewer than two parts, S[1] throws.
-                S = dateEditPeriod.Text.Split('/');
-                addPLTranAndInvDetails.Period = Convert.ToInt32(S[0]);
-                addPLTranAndInvDetails.YearNo = Convert.ToInt32(S[1]);
+                periodParts = dateEditPeriod.Text.Split('/');
+                addPLTranAndInvDetails.Period = Convert.ToInt32(periodParts[0]);
+                addPLTranAndInvDetails.YearNo = Convert.ToInt32(periodParts[1]);
                 addPLTranAndInvDetails.VouchRef = txtDocumentNo.Text;
                 addPLTranAndInvDetails.VouchDesc = txtPLDescription.Text;
                 addPLTranAndInvDetails.InvDocRef = string.Empty;
@@ -599,10 +599,10 @@ namespace ZalmeNia.Presentation_Layar
                 addJournalEntry.DocumentNo = txtDocumentNo.Text;
                 addJournalEntry.TranDate = Convert.ToDateTime(dateEditDate.Text);
 
-                string[] S;
-                S = dateEditPeriod.Text.Split('/');
-                addJournalEntry.TRanPeriod = Convert.ToInt32(S[0]);
-                addJournalEntry.TranYear = Convert.ToInt32(S[1]);
+                string[] periodParts;
+                periodParts = dateEditPeriod.Text.Split('/');
+                addJournalEntry.TRanPeriod = Convert.ToInt32(periodParts[0]);
+                addJournalEntry.TranYear = Convert.ToInt32(periodParts[1]);
                 addJournalEntry.ModuleType = GlobalVeriables.ModuleType;
                 addJournalEntry.PrimaryDocType = "I";
                 addJournalEntry.SecondaryDocType = "CSN";

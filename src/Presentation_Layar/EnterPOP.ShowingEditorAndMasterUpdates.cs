@@ -23,18 +23,18 @@ namespace ZalmeNia.Presentation_Layar
             try
             {
                 GridView view = (GridView)sender;
-                int R = grdvwPOP.FocusedRowHandle;
+                int focusedRowHandle = grdvwPOP.FocusedRowHandle;
                 string column = grdvwPOP.FocusedColumn.ToString();
                 grdvwPOP.OptionsBehavior.EditorShowMode = DevExpress.Utils.EditorShowMode.MouseUp;
                 string description = grdvwPOP.GetRowCellValue(grdvwPOP.FocusedRowHandle, grdvwPOP.Columns["Description"]).ToString();
                 // Rows are walked from the top down to the focused row. An earlier row with no
                 // product pulls focus back to itself, so lines must be filled in order.
-                for (int i = 0; i <= R; i++)
+                for (int i = 0; i <= focusedRowHandle; i++)
                 {
                     DataRow MyRow = grdvwPOP.GetDataRow(i);
-                    if (((R == i && column == "Product") || (R == i && MyRow["Product"].ToString().Trim() != "")))
+                    if (((focusedRowHandle == i && column == "Product") || (focusedRowHandle == i && MyRow["Product"].ToString().Trim() != "")))
                     {
-                        if (R == i && MyRow["Product"].ToString().Trim() != "")
+                        if (focusedRowHandle == i && MyRow["Product"].ToString().Trim() != "")
                         {
                             GridView View = sender as GridView;
                             // To protect user not to edit progress lines

@@ -52,9 +52,9 @@ namespace ZalmeNia.Presentation_Layar
                     // The row comes from the focused row handle, not from e.RowHandle. Every write
                     // below also targets FocusedRowHandle, so the edited cell is taken to be on
                     // the focused row.
-                    int handle1 = grdvwPayment.FocusedRowHandle;
+                    int focusedRowHandle = grdvwPayment.FocusedRowHandle;
                     string columnNam = grdvwPayment.FocusedColumn.ToString().Trim();
-                    DataRow currentRow = grdvwPayment.GetDataRow(handle1);
+                    DataRow currentRow = grdvwPayment.GetDataRow(focusedRowHandle);
 
                     // Only edits to the amount, payment, outstanding or discount columns are
                     // examined. Grid column names are "col" plus the column key with spaces
@@ -110,26 +110,26 @@ namespace ZalmeNia.Presentation_Layar
                                 // The grid must be bound to a DataView. Any other data source
                                 // throws InvalidCastException here, which the catch turns into the
                                 // generic error message.
-                                DataView dv1 = (DataView)grdvwPayment.DataSource;
-                                DataTable dt1 = null;
+                                DataView paymentView = (DataView)grdvwPayment.DataSource;
+                                DataTable paymentTable = null;
                                 // AcceptChanges commits every pending edit in the bound table and
                                 // marks all its rows Unchanged. After any handled edit, RowState
                                 // can no longer show which rows were changed in the grid.
-                                dv1.Table.AcceptChanges();
-                                if (dv1 != null)
+                                paymentView.Table.AcceptChanges();
+                                if (paymentView != null)
                                 {
                                     // Totals are taken from a copy, so the "0.00" placeholders
                                     // written into empty cells below stay out of the bound table
                                     // and the grid. This event fires after the edited value is
                                     // stored, so the copy already holds the focused row's new
                                     // payment or discount.
-                                    dt1 = dv1.Table.Copy();
+                                    paymentTable = paymentView.Table.Copy();
                                 }
                                 // AnalDiff_Total is the signed sum of positive payments; rows with
                                 // a negative Amount subtract. Rows (Amount 500, payment 200),
                                 // (-100, 50) and (300, -10) give 200 - 50 = 150, and the -10 is
                                 // ignored. AnalSettDisc sums only positive discounts.
-                                foreach (DataRow dr in dt1.Rows)
+                                foreach (DataRow dr in paymentTable.Rows)
                                 {
                                     if (dr[Payment].ToString().Trim() == "")
                                     {
@@ -1044,14 +1044,14 @@ namespace ZalmeNia.Presentation_Layar
                                 paytAmt = Convert.ToDecimal(txtAmttoAlloc.Text);
                                 AnalPaytAmt = Convert.ToDecimal(txtAnalysisTotal.Text);
 
-                                DataView dv1 = (DataView)grdvwPayment.DataSource;
-                                DataTable dt1 = null;
-                                dv1.Table.AcceptChanges();
-                                if (dv1 != null)
+                                DataView paymentView = (DataView)grdvwPayment.DataSource;
+                                DataTable paymentTable = null;
+                                paymentView.Table.AcceptChanges();
+                                if (paymentView != null)
                                 {
-                                    dt1 = dv1.Table.Copy();
+                                    paymentTable = paymentView.Table.Copy();
                                 }
-                                foreach (DataRow dr in dt1.Rows)
+                                foreach (DataRow dr in paymentTable.Rows)
                                 {
                                     if (dr[Payment].ToString().Trim() == "")
                                     {

@@ -440,9 +440,9 @@ namespace ZalmeNia.Presentation_Layar
                                 }
                                 if (supMail.Rows.Count > 0)
                                 {
-                                    DataView v2 = new DataView(supMail);
+                                    DataView supMailView = new DataView(supMail);
                                     // This counts distinct suppliers, not rows.
-                                    int count = v2.ToTable(true, "strCustCode").Rows.Count;
+                                    int count = supMailView.ToTable(true, "strCustCode").Rows.Count;
 
                                     if (XtraMessageBox.Show("Remittance advice note is not sent to " + count.ToString() + " suppliers. Do you want to print?", GlobalVeriables.CompanyName, MessageBoxButtons.YesNo,
                                     MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
@@ -569,19 +569,19 @@ namespace ZalmeNia.Presentation_Layar
                             toMailAddress = dt.Rows[0]["strEMailBank"].ToString().Trim();
                             if (dt.Rows[0]["strCCEMailBank"].ToString().Trim() != "")
                             {
-                                string[] arr1 = null;
+                                string[] ccAddresses = null;
                                 if (dt.Rows[0]["strCCEMailBank"].ToString().Trim().Contains(";"))
                                 {
-                                    arr1 = dt.Rows[0]["strCCEMailBank"].ToString().Trim().Split(';');
+                                    ccAddresses = dt.Rows[0]["strCCEMailBank"].ToString().Trim().Split(';');
 
                                 }
                                 else if (dt.Rows[0]["strCCEMailBank"].ToString().Trim().Contains(","))
                                 {
-                                    arr1 = dt.Rows[0]["strCCEMailBank"].ToString().Trim().Split(',');
+                                    ccAddresses = dt.Rows[0]["strCCEMailBank"].ToString().Trim().Split(',');
                                 }
-                                if (arr1 != null)
+                                if (ccAddresses != null)
                                 {
-                                    foreach (string str in arr1)
+                                    foreach (string str in ccAddresses)
                                     {
                                         MailAddress sendMail2 = new MailAddress(str);
                                         mmsg.CC.Add(sendMail2);
@@ -623,19 +623,19 @@ namespace ZalmeNia.Presentation_Layar
                             toMailAddress = dt.Rows[0]["strEMail"].ToString().Trim();
                             if (dt.Rows[0]["strCCEMail"].ToString().Trim() != "")
                             {
-                                string[] arr1 = null;
+                                string[] ccAddresses = null;
                                 if (dt.Rows[0]["strCCEMail"].ToString().Trim().Contains(";"))
                                 {
-                                    arr1 = dt.Rows[0]["strCCEMail"].ToString().Trim().Split(';');
+                                    ccAddresses = dt.Rows[0]["strCCEMail"].ToString().Trim().Split(';');
 
                                 }
                                 else if (dt.Rows[0]["strCCEMail"].ToString().Trim().Contains(","))
                                 {
-                                    arr1 = dt.Rows[0]["strCCEMail"].ToString().Trim().Split(',');
+                                    ccAddresses = dt.Rows[0]["strCCEMail"].ToString().Trim().Split(',');
                                 }
-                                if (arr1 != null)
+                                if (ccAddresses != null)
                                 {
-                                    foreach (string str in arr1)
+                                    foreach (string str in ccAddresses)
                                     {
                                         MailAddress sendMail2 = new MailAddress(str);
                                         mmsg.CC.Add(sendMail2);
@@ -715,19 +715,19 @@ namespace ZalmeNia.Presentation_Layar
                             SmtpClient SmtpServer = new SmtpClient();
                             try
                             {
-                                string[] arr2 = null;
+                                string[] toAddresses = null;
                                 if (toMailAddress.Contains(";"))
                                 {
-                                    arr2 = toMailAddress.Split(';');
+                                    toAddresses = toMailAddress.Split(';');
 
                                 }
                                 else if (toMailAddress.Contains(","))
                                 {
-                                    arr2 = toMailAddress.Split(',');
+                                    toAddresses = toMailAddress.Split(',');
                                 }
-                                if (arr2 != null)
+                                if (toAddresses != null)
                                 {
-                                    foreach (string str in arr2)
+                                    foreach (string str in toAddresses)
                                     {
                                         mail2.To.Add(new MailAddress(str));
                                     }
@@ -739,19 +739,19 @@ namespace ZalmeNia.Presentation_Layar
                               
                                 if (ccMailAddress != "")
                                 {
-                                    string[] arr3 = null;
+                                    string[] ccAddresses = null;
                                     if (ccMailAddress.Contains(";"))
                                     {
-                                        arr3 = ccMailAddress.Split(';');
+                                        ccAddresses = ccMailAddress.Split(';');
 
                                     }
                                     else if (ccMailAddress.Contains(","))
                                     {
-                                        arr3 = ccMailAddress.Split(',');
+                                        ccAddresses = ccMailAddress.Split(',');
                                     }
-                                    if (arr3 != null)
+                                    if (ccAddresses != null)
                                     {
-                                        foreach (string str in arr3)
+                                        foreach (string str in ccAddresses)
                                         {
                                             mail2.CC.Add(new MailAddress(str));
                                         }

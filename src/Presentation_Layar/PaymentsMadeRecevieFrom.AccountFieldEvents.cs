@@ -233,13 +233,13 @@ namespace ZalmeNia.Presentation_Layar
                     {
                         txtBankAcc.Text = txtBankAcc.Text.Replace("'", "");
                     }
-                    string strSqldr1 = string.Empty;
-                    strSqldr1 = "Select * from tblAccountMaster where strNLAccCode=@NLAccCode";
-                    DataSet ds1 = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, strSqldr1, new SqlParameter("@NLAccCode", txtBankAcc.Text));
+                    string bankAccountQuery = string.Empty;
+                    bankAccountQuery = "Select * from tblAccountMaster where strNLAccCode=@NLAccCode";
+                    DataSet dsBankAccount = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, bankAccountQuery, new SqlParameter("@NLAccCode", txtBankAcc.Text));
                     // An unknown code leaves the previous bank description in place.
-                    if (ds1 != null && ds1.Tables[0].Rows.Count > 0)
+                    if (dsBankAccount != null && dsBankAccount.Tables[0].Rows.Count > 0)
                     {
-                        txtBankDesc.Text = ds1.Tables[0].Rows[0]["strNLAccName"].ToString().Trim();
+                        txtBankDesc.Text = dsBankAccount.Tables[0].Rows[0]["strNLAccName"].ToString().Trim();
                     }
                     txtSavingDetails.Text = "";
                 }

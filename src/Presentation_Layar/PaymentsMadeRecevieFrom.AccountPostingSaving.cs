@@ -117,24 +117,24 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     exchvar = 1.0000M;
                 }
-                String strqry = "";
-                String strqry2 = "";
+                String accountQuery = "";
+                String optionsQuery = "";
                 #region Data2localvariable
                 // SL reads the customer master and SL options; PL reads the PL customer master and
                 // PL options.
                 if (GlobalVeriables.ModuleType == "SL")
                 {
-                    strqry = "select * from tblcustomermaster where strcustcode=@CustCode";
-                    strqry2 = "select * from tblSLOptions";
+                    accountQuery = "select * from tblcustomermaster where strcustcode=@CustCode";
+                    optionsQuery = "select * from tblSLOptions";
                 }
                 else if (GlobalVeriables.ModuleType == "PL")
                 {
-                    strqry = "select * from tblPLCustomerMaster where strcustcode=@CustCode";
-                    strqry2 = "select * from tblPLOptions";
+                    accountQuery = "select * from tblPLCustomerMaster where strcustcode=@CustCode";
+                    optionsQuery = "select * from tblPLOptions";
                 }
 
-                DataSet ds = SqlHelper.ExecuteDataset(tran, CommandType.Text, strqry, new SqlParameter("@CustCode", txtAccount.Text));
-                DataSet ds1 = SqlHelper.ExecuteDataset(tran, CommandType.Text, strqry2);
+                DataSet dsAccount = SqlHelper.ExecuteDataset(tran, CommandType.Text, accountQuery, new SqlParameter("@CustCode", txtAccount.Text));
+                DataSet dsOptions = SqlHelper.ExecuteDataset(tran, CommandType.Text, optionsQuery);
                 #endregion
                 // The period text must hold a slash with the year after it. "3/2018" gives YearNo
                 // 2018, and text without a slash makes strPeriod[1] throw.
@@ -245,10 +245,10 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     // The customer's discount account wins; the module options' settlement
                     // discount code is the fallback.
-                    if (ds.Tables[0].Rows.Count > 0 && ds.Tables[0].Rows[0]["strCustDiscAccCode"].ToString().Trim() != "")
-                        objAccountSummary.NLAccCode = ds.Tables[0].Rows[0]["strCustDiscAccCode"].ToString().Trim();
-                    else if (ds1.Tables[0].Rows.Count > 0 && ds1.Tables[0].Rows[0]["strNLSetlDiscCode"].ToString().Trim() != "" && ds1.Tables[0].Rows[0]["strNLSetlDiscCode"].ToString().Trim() != null)
-                        objAccountSummary.NLAccCode = ds1.Tables[0].Rows[0]["strNLSetlDiscCode"].ToString().Trim();
+                    if (dsAccount.Tables[0].Rows.Count > 0 && dsAccount.Tables[0].Rows[0]["strCustDiscAccCode"].ToString().Trim() != "")
+                        objAccountSummary.NLAccCode = dsAccount.Tables[0].Rows[0]["strCustDiscAccCode"].ToString().Trim();
+                    else if (dsOptions.Tables[0].Rows.Count > 0 && dsOptions.Tables[0].Rows[0]["strNLSetlDiscCode"].ToString().Trim() != "" && dsOptions.Tables[0].Rows[0]["strNLSetlDiscCode"].ToString().Trim() != null)
+                        objAccountSummary.NLAccCode = dsOptions.Tables[0].Rows[0]["strNLSetlDiscCode"].ToString().Trim();
 
                     if (objAccountSummary.NLAccCode.Trim() != "")
                     {
@@ -338,10 +338,10 @@ namespace ZalmeNia.Presentation_Layar
                 // The customer's own control account wins; the module options' control code is the
                 // fallback. NLAccCode is not cleared before this, so it still holds whatever the
                 // discount step left.
-                if (ds.Tables[0].Rows.Count > 0 && ds.Tables[0].Rows[0]["strCustControlAccCode"].ToString().Trim() != "")
-                    objAccountSummary.NLAccCode = ds.Tables[0].Rows[0]["strCustControlAccCode"].ToString().Trim();
-                else if (ds1.Tables[0].Rows.Count > 0 && ds1.Tables[0].Rows[0]["strNLControlCode"].ToString().Trim() != "" && ds1.Tables[0].Rows[0]["strNLControlCode"].ToString().Trim() != null)
-                    objAccountSummary.NLAccCode = ds1.Tables[0].Rows[0]["strNLControlCode"].ToString().Trim();
+                if (dsAccount.Tables[0].Rows.Count > 0 && dsAccount.Tables[0].Rows[0]["strCustControlAccCode"].ToString().Trim() != "")
+                    objAccountSummary.NLAccCode = dsAccount.Tables[0].Rows[0]["strCustControlAccCode"].ToString().Trim();
+                else if (dsOptions.Tables[0].Rows.Count > 0 && dsOptions.Tables[0].Rows[0]["strNLControlCode"].ToString().Trim() != "" && dsOptions.Tables[0].Rows[0]["strNLControlCode"].ToString().Trim() != null)
+                    objAccountSummary.NLAccCode = dsOptions.Tables[0].Rows[0]["strNLControlCode"].ToString().Trim();
 
                 if (objAccountSummary.NLAccCode.Trim() != "")
                 {

@@ -223,28 +223,28 @@ namespace ZalmeNia.Presentation_Layar
                         {
                             // With no period mapping rows, the current period of the module's own
                             // options (sales or purchase ledger) is used instead.
-                            DataSet ds1 = null;
+                            DataSet dsModuleOptions = null;
 
                             if (GlobalVeriables.ModuleType == "SL")
                             {
-                                ds1 = SL.get_SLoption();
+                                dsModuleOptions = SL.get_SLoption();
 
                             }
                             else if (GlobalVeriables.ModuleType == "PL")
                             {
-                                ds1 = PL.get_PLoption();
+                                dsModuleOptions = PL.get_PLoption();
                             }
 
 
-                            if (ds1.Tables[0].Rows.Count > 0)
+                            if (dsModuleOptions.Tables[0].Rows.Count > 0)
                             {
-                                if (Convert.ToInt32(ds1.Tables[0].Rows[0]["sngCrntPeriod"].ToString().Trim()) > 9)
+                                if (Convert.ToInt32(dsModuleOptions.Tables[0].Rows[0]["sngCrntPeriod"].ToString().Trim()) > 9)
                                 {
-                                    txtPeriod.Text = ds1.Tables[0].Rows[0]["sngCrntPeriod"].ToString().Trim() + "/" + ds1.Tables[0].Rows[0]["sngNLYearNo"].ToString().Trim();
+                                    txtPeriod.Text = dsModuleOptions.Tables[0].Rows[0]["sngCrntPeriod"].ToString().Trim() + "/" + dsModuleOptions.Tables[0].Rows[0]["sngNLYearNo"].ToString().Trim();
                                 }
                                 else
                                 {
-                                    txtPeriod.Text = "0" + ds1.Tables[0].Rows[0]["sngCrntPeriod"].ToString().Trim() + "/" + ds1.Tables[0].Rows[0]["sngNLYearNo"].ToString().Trim();
+                                    txtPeriod.Text = "0" + dsModuleOptions.Tables[0].Rows[0]["sngCrntPeriod"].ToString().Trim() + "/" + dsModuleOptions.Tables[0].Rows[0]["sngNLYearNo"].ToString().Trim();
                                 }
                             }
                         }
@@ -265,10 +265,10 @@ namespace ZalmeNia.Presentation_Layar
                     // checks below.
                     return;
                 }
-                int year = 0, period = 0;
+                int periodNo = 0, yearNo = 0;
 
-                // The text is in period/year order. The part before the slash goes into year and
-                // the part after into period, and all later checks compare them that way round.
+                // The text is in period/year order. The part before the slash goes into periodNo
+                // and the part after into yearNo.
                 // Any length but 7 is re-padded, so "3/5" becomes "03/05" and "03/123" stays
                 // "03/123".
                 if (txtPeriod.Text.Trim() != "" && txtPeriod.Text.Length != 7)
@@ -279,14 +279,14 @@ namespace ZalmeNia.Presentation_Layar
                     string[] arrPeriodDesc = txtPeriod.Text.Split('/');
                     if (arrPeriodDesc[0].ToString().Trim() != "")
                     {
-                        year = Convert.ToInt32(arrPeriodDesc[0]);
+                        periodNo = Convert.ToInt32(arrPeriodDesc[0]);
                     }
 
                     if (arrPeriodDesc[1].ToString().Trim() != "")
                     {
-                        period = Convert.ToInt32(arrPeriodDesc[1]);
+                        yearNo = Convert.ToInt32(arrPeriodDesc[1]);
                     }
-                    txtPeriod.Text = year.ToString().PadLeft(2, '0') + "/" + (period.ToString().Length == 1 ? period.ToString().PadLeft(2, '0') : period.ToString());
+                    txtPeriod.Text = periodNo.ToString().PadLeft(2, '0') + "/" + (yearNo.ToString().Length == 1 ? yearNo.ToString().PadLeft(2, '0') : yearNo.ToString());
                 }
 
                 if (txtPeriod.Text != "" && txtPeriod.Text != null && txtPeriod.Text.Substring(txtPeriod.Text.IndexOf("/") + 1).Length == 2)
@@ -294,17 +294,17 @@ namespace ZalmeNia.Presentation_Layar
                     int crntYear;
                     crntYear = Convert.ToInt32(DateTime.Now.Year.ToString().Substring(2));
 
-                    string tempString = txtPeriod.Text.Substring(txtPeriod.Text.IndexOf("/") + 1);
+                    string twoDigitYear = txtPeriod.Text.Substring(txtPeriod.Text.IndexOf("/") + 1);
                     // The two-digit year is widened using the last two digits of the clock year
                     // plus 12 as the cut-off. With a clock year ending in 24, "37" gets the 19
                     // prefix and "36" gets the 20 prefix.
                     if (txtPeriod.Text.Substring(txtPeriod.Text.IndexOf("/") + 1).Length == 2 && Convert.ToInt32(txtPeriod.Text.Substring(txtPeriod.Text.IndexOf("/") + 1)) > crntYear + 12)
                     {
-                        txtPeriod.Text = txtPeriod.Text.Substring(0, txtPeriod.Text.IndexOf("/") + 1) + "19" + tempString;
+                        txtPeriod.Text = txtPeriod.Text.Substring(0, txtPeriod.Text.IndexOf("/") + 1) + "19" + twoDigitYear;
                     }
                     else
                     {
-                        txtPeriod.Text = txtPeriod.Text.Substring(0, txtPeriod.Text.IndexOf("/") + 1) + "20" + tempString;
+                        txtPeriod.Text = txtPeriod.Text.Substring(0, txtPeriod.Text.IndexOf("/") + 1) + "20" + twoDigitYear;
                     }
                 }
 
@@ -320,18 +320,18 @@ namespace ZalmeNia.Presentation_Layar
 
                 if (arrPeriod[0].ToString().Trim() != "")
                 {
-                    year = Convert.ToInt32(arrPeriod[0]);
+                    periodNo = Convert.ToInt32(arrPeriod[0]);
                 }
 
                 if (arrPeriod[1].ToString().Trim() != "")
                 {
-                    period = Convert.ToInt32(arrPeriod[1]);
+                    yearNo = Convert.ToInt32(arrPeriod[1]);
                 }
 
                 // These defaults stand whenever the option queries return no rows.
                 int intNoOFPeriods = 1, intCrntPeriod = 1, intCrntYear = 2016;
 
-                DataSet ds2 = null;
+                DataSet dsLedgerOptions = null;
 
                 DataSet NLinfoDs = null;
 
@@ -342,7 +342,7 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     intNoOFPeriods = Convert.ToInt32(NLinfoDs.Tables[0].Rows[0]["intNoOfPeriods"]);
                     // The part before the slash must not exceed the ledger's number of periods.
-                    if (year > intNoOFPeriods)
+                    if (periodNo > intNoOFPeriods)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show("Period number is invalid.", GlobalVeriables.CompanyName);
                         txtPeriod.Focus();
@@ -350,11 +350,11 @@ namespace ZalmeNia.Presentation_Layar
                         return;
                     }
 
-                    if (period == 0 || period > 2999)
+                    if (yearNo == 0 || yearNo > 2999)
                     {
-                        period = intCrntYear;
+                        yearNo = intCrntYear;
                     }
-                    else if (period != 0 && period.ToString().Trim().Length < 4)
+                    else if (yearNo != 0 && yearNo.ToString().Trim().Length < 4)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show("Period number is invalid.", GlobalVeriables.CompanyName);
                         txtPeriod.Focus();
@@ -365,22 +365,22 @@ namespace ZalmeNia.Presentation_Layar
 
                 if (GlobalVeriables.ModuleType == "SL")
                 {
-                    ds2 = SL.get_SLoption();
+                    dsLedgerOptions = SL.get_SLoption();
                 }
                 else if (GlobalVeriables.ModuleType == "PL")
                 {
-                    ds2 = PL.get_PLoption();
+                    dsLedgerOptions = PL.get_PLoption();
                 }
 
-                if (ds2 != null && ds2.Tables[0].Rows.Count > 0)
+                if (dsLedgerOptions != null && dsLedgerOptions.Tables[0].Rows.Count > 0)
                 {
-                    futurePost = Convert.ToInt32(ds2.Tables[0].Rows[0]["fIsAllowFuturePost"]);
+                    futurePost = Convert.ToInt32(dsLedgerOptions.Tables[0].Rows[0]["fIsAllowFuturePost"]);
                     // The module's own current year and period take priority. The ledger options
                     // are used only when either of them is blank.
-                    if (ds2.Tables[0].Rows[0]["sngNLYearNo"].ToString().Trim() != "" && ds2.Tables[0].Rows[0]["sngCrntPeriod"].ToString().Trim() != "")
+                    if (dsLedgerOptions.Tables[0].Rows[0]["sngNLYearNo"].ToString().Trim() != "" && dsLedgerOptions.Tables[0].Rows[0]["sngCrntPeriod"].ToString().Trim() != "")
                     {
-                        intCrntYear = Convert.ToInt32(ds2.Tables[0].Rows[0]["sngNLYearNo"]);
-                        intCrntPeriod = Convert.ToInt32(ds2.Tables[0].Rows[0]["sngCrntPeriod"]);
+                        intCrntYear = Convert.ToInt32(dsLedgerOptions.Tables[0].Rows[0]["sngNLYearNo"]);
+                        intCrntPeriod = Convert.ToInt32(dsLedgerOptions.Tables[0].Rows[0]["sngCrntPeriod"]);
                     }
                     else
                     {
@@ -398,14 +398,14 @@ namespace ZalmeNia.Presentation_Layar
                     // With current period 05 of year 2024, "06/2024" and "01/2025" are refused as
                     // future, and "04/2024" and "12/2023" as previous. Only the current period
                     // passes while future posting is off.
-                    if (year > intCrntPeriod && period == intCrntYear || period > intCrntYear)
+                    if (periodNo > intCrntPeriod && yearNo == intCrntYear || yearNo > intCrntYear)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show("Postings to future periods is not allowed.", GlobalVeriables.CompanyName);
                         txtPeriod.Focus();
                         txtPeriod.SelectAll();
                         return;
                     }
-                    else if (year < intCrntPeriod && period == intCrntYear || period < intCrntYear)
+                    else if (periodNo < intCrntPeriod && yearNo == intCrntYear || yearNo < intCrntYear)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show("Postings to previous periods is not allowed.", GlobalVeriables.CompanyName);
                         txtPeriod.Focus();

@@ -134,9 +134,7 @@ namespace ZalmeNia.Presentation_Layar
 
                 DataSet ds1 = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, sql1);
 
-                DataTable dt = ds1.Tables[0];
-
-                return dt;
+                return ds1.Tables[0];
             }
             catch (Exception ex)
             {
@@ -166,9 +164,7 @@ namespace ZalmeNia.Presentation_Layar
 
                 DataSet ds1 = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, sql1);
 
-                DataTable dt1 = ds1.Tables[0];
-
-                return dt1;
+                return ds1.Tables[0];
             }
             catch (Exception ex)
             {

@@ -157,8 +157,7 @@ namespace ZalmeNia.Presentation_Layar
                         docCodeNo = Convert.ToInt32(tempDocNo.Substring(index)) + 1;
                         tempNo = docCodeNo;
                         int noOfDigits = Convert.ToInt32(dsDocMaster.Tables[0].Rows[0]["intNoofDigits"]);
-                        string docNumber = docCodeNo.ToString();
-                        string paddedDocNumber = docNumber.PadLeft(noOfDigits, '0');
+                        string paddedDocNumber = docCodeNo.ToString().PadLeft(noOfDigits, '0');
                         docNo = dsDocMaster.Tables[0].Rows[0]["strDocPrefix"].ToString() + paddedDocNumber;
                     }
                     else

@@ -540,10 +540,10 @@ namespace ZalmeNia.Presentation_Layar
                         grdvwPayment.Columns[Discount].AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
                         // With fewer than 100 rows, AddNewRow is called RowCount + 5 times, so 20
                         // invoices give 25 calls. At 100 rows or more nothing is added.
-                        int kk = grdvwPayment.RowCount;
-                        if (kk < 100)
+                        int existingRowCount = grdvwPayment.RowCount;
+                        if (existingRowCount < 100)
                         {
-                            for (int pp = 0; pp < kk + 5; pp++)
+                            for (int pp = 0; pp < existingRowCount + 5; pp++)
                             {
                                 grdvwPayment.AddNewRow();
                             }
@@ -652,10 +652,10 @@ namespace ZalmeNia.Presentation_Layar
                         grdvwPayment.Columns[Discount].AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
                         {
 
-                            int kk = grdvwPayment.RowCount;
-                            if (kk < 100)
+                            int existingRowCount = grdvwPayment.RowCount;
+                            if (existingRowCount < 100)
                             {
-                                for (int pp = 0; pp < kk + 5; pp++)
+                                for (int pp = 0; pp < existingRowCount + 5; pp++)
                                 {
                                     grdvwPayment.AddNewRow();
                                 }

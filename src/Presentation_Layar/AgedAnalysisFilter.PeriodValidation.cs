@@ -15,43 +15,37 @@ namespace ZalmeNia.Presentation_Layar
 			{
 				// Leaving towards the cancel button skips all checks, so the dialog can be closed
 				// with an unfinished period.
-				bool flag = base.ActiveControl.Name == "btnCancel";
-				if (!flag)
+				if (base.ActiveControl.Name != "btnCancel")
 				{
-					int num = 0;
-					int num2 = 0;
+					int month = 0;
+					int year = 0;
 					// Only text that is not yet 7 characters is rebuilt as two-digit month and at
 					// least two-digit year, e.g. "3/5" becomes "03/05". Input without a '/' has no
 					// second part, so the exception goes to the catch below.
-					bool flag2 = this.txtReportPeriod.Text.Trim() != "" && this.txtReportPeriod.Text.Length != 7;
-					if (flag2)
+					if (this.txtReportPeriod.Text.Trim() != "" && this.txtReportPeriod.Text.Length != 7)
 					{
-						string[] array = this.txtReportPeriod.Text.Split(new char[]
+						string[] periodParts = this.txtReportPeriod.Text.Split(new char[]
 						{
 							'/'
 						});
-						bool flag3 = array[0].ToString().Trim() != "";
-						if (flag3)
+						if (periodParts[0].ToString().Trim() != "")
 						{
-							num = Convert.ToInt32(array[0]);
+							month = Convert.ToInt32(periodParts[0]);
 						}
-						bool flag4 = array[1].ToString().Trim() != "";
-						if (flag4)
+						if (periodParts[1].ToString().Trim() != "")
 						{
-							num2 = Convert.ToInt32(array[1]);
+							year = Convert.ToInt32(periodParts[1]);
 						}
-						this.txtReportPeriod.Text = num.ToString().PadLeft(2, '0') + "/" + ((num2.ToString().Length == 1) ? num2.ToString().PadLeft(2, '0') : num2.ToString());
+						this.txtReportPeriod.Text = month.ToString().PadLeft(2, '0') + "/" + ((year.ToString().Length == 1) ? year.ToString().PadLeft(2, '0') : year.ToString());
 					}
-					bool flag5 = this.txtReportPeriod.Text != "" && this.txtReportPeriod.Text != null && this.txtReportPeriod.Text.Substring(this.txtReportPeriod.Text.IndexOf("/") + 1).Length == 2;
-					if (flag5)
+					if (this.txtReportPeriod.Text != "" && this.txtReportPeriod.Text != null && this.txtReportPeriod.Text.Substring(this.txtReportPeriod.Text.IndexOf("/") + 1).Length == 2)
 					{
 						// The current year's last two digits, e.g. 2024 gives 24.
-						int num3 = Convert.ToInt32(DateTime.Now.Year.ToString().Trim().Substring(2));
+						int currentYearTwoDigits = Convert.ToInt32(DateTime.Now.Year.ToString().Trim().Substring(2));
 						// A two-digit year more than 12 past the current one is read as 19xx,
 						// otherwise 20xx. In 2024 "05/37" becomes "05/1937" and "05/36" becomes
 						// "05/2036".
-						bool flag6 = this.txtReportPeriod.Text.Substring(this.txtReportPeriod.Text.IndexOf("/") + 1).Length == 2 && Convert.ToInt32(this.txtReportPeriod.Text.Substring(this.txtReportPeriod.Text.IndexOf("/") + 1)) > num3 + 12;
-						if (flag6)
+						if (this.txtReportPeriod.Text.Substring(this.txtReportPeriod.Text.IndexOf("/") + 1).Length == 2 && Convert.ToInt32(this.txtReportPeriod.Text.Substring(this.txtReportPeriod.Text.IndexOf("/") + 1)) > currentYearTwoDigits + 12)
 						{
 							this.txtReportPeriod.Text = this.txtReportPeriod.Text.Substring(0, this.txtReportPeriod.Text.IndexOf("/") + 1) + "19" + this.txtReportPeriod.Text.Substring(this.txtReportPeriod.Text.IndexOf("/") + 1);
 						}
@@ -64,8 +58,7 @@ namespace ZalmeNia.Presentation_Layar
 					{
 						// A year part that is not two digits is accepted only when the whole text
 						// is already 7 characters, as in "05/2024".
-						bool flag7 = this.txtReportPeriod.Text.Length != 7;
-						if (flag7)
+						if (this.txtReportPeriod.Text.Length != 7)
 						{
 							XtraMessageBox.Show("Invalid Period.", GlobalVeriables.CompanyName);
 							this.txtReportPeriod.Focus();
@@ -74,31 +67,27 @@ namespace ZalmeNia.Presentation_Layar
 						}
 					}
 					// The month must lie between 1 and the ledger's number of periods.
-					bool flag8 = this.txtReportPeriod.Text != "" && this.txtReportPeriod.Text != null && this.txtReportPeriod.Text.Length == 7;
-					if (flag8)
+					if (this.txtReportPeriod.Text != "" && this.txtReportPeriod.Text != null && this.txtReportPeriod.Text.Length == 7)
 					{
-						num = Convert.ToInt32(this.txtReportPeriod.Text.Split(new char[]
+						month = Convert.ToInt32(this.txtReportPeriod.Text.Split(new char[]
 						{
 							'/'
 						})[0]);
 						AddJournalEntry addJournalEntry = new AddJournalEntry();
-						bool flag9 = num > addJournalEntry.getNoOfPeriods() || num <= 0;
-						if (flag9)
+						if (month > addJournalEntry.getNoOfPeriods() || month <= 0)
 						{
 							XtraMessageBox.Show("Period should be between 1 and " + addJournalEntry.getNoOfPeriods().ToString(), GlobalVeriables.CompanyName);
 							this.txtReportPeriod.Focus();
 							return;
 						}
 					}
-					bool flag10 = !this.validatePeriod();
-					if (flag10)
+					if (!this.validatePeriod())
 					{
 						XtraMessageBox.Show("Invalid period range.", GlobalVeriables.CompanyName);
 						// The check looks at the parent of the focused control, so focus is not
 						// pulled back while the user is moving into the payment period editor to
 						// correct the range.
-						bool flag11 = base.ActiveControl.Parent.Name == "txtPaymentPeriod";
-						if (!flag11)
+						if (base.ActiveControl.Parent.Name != "txtPaymentPeriod")
 						{
 							this.txtReportPeriod.Focus();
 						}
@@ -123,36 +112,30 @@ namespace ZalmeNia.Presentation_Layar
 		{
 			try
 			{
-				bool flag = base.ActiveControl.Name == "btnCancel";
-				if (!flag)
+				if (base.ActiveControl.Name != "btnCancel")
 				{
-					int num = 0;
-					int num2 = 0;
-					bool flag2 = this.txtPaymentPeriod.Text.Trim() != "" && this.txtPaymentPeriod.Text.Length != 7;
-					if (flag2)
+					int month = 0;
+					int year = 0;
+					if (this.txtPaymentPeriod.Text.Trim() != "" && this.txtPaymentPeriod.Text.Length != 7)
 					{
-						string[] array = this.txtPaymentPeriod.Text.Split(new char[]
+						string[] periodParts = this.txtPaymentPeriod.Text.Split(new char[]
 						{
 							'/'
 						});
-						bool flag3 = array[0].ToString().Trim() != "";
-						if (flag3)
+						if (periodParts[0].ToString().Trim() != "")
 						{
-							num = Convert.ToInt32(array[0]);
+							month = Convert.ToInt32(periodParts[0]);
 						}
-						bool flag4 = array[1].ToString().Trim() != "";
-						if (flag4)
+						if (periodParts[1].ToString().Trim() != "")
 						{
-							num2 = Convert.ToInt32(array[1]);
+							year = Convert.ToInt32(periodParts[1]);
 						}
-						this.txtPaymentPeriod.Text = num.ToString().PadLeft(2, '0') + "/" + ((num2.ToString().Length == 1) ? num2.ToString().PadLeft(2, '0') : num2.ToString());
+						this.txtPaymentPeriod.Text = month.ToString().PadLeft(2, '0') + "/" + ((year.ToString().Length == 1) ? year.ToString().PadLeft(2, '0') : year.ToString());
 					}
-					bool flag5 = this.txtPaymentPeriod.Text != "" && this.txtPaymentPeriod.Text != null && this.txtPaymentPeriod.Text.Substring(this.txtPaymentPeriod.Text.IndexOf("/") + 1).Length == 2;
-					if (flag5)
+					if (this.txtPaymentPeriod.Text != "" && this.txtPaymentPeriod.Text != null && this.txtPaymentPeriod.Text.Substring(this.txtPaymentPeriod.Text.IndexOf("/") + 1).Length == 2)
 					{
-						int num3 = Convert.ToInt32(DateTime.Now.Year.ToString().Trim().Substring(2));
-						bool flag6 = this.txtPaymentPeriod.Text.Substring(this.txtPaymentPeriod.Text.IndexOf("/") + 1).Length == 2 && Convert.ToInt32(this.txtPaymentPeriod.Text.Substring(this.txtPaymentPeriod.Text.IndexOf("/") + 1)) > num3 + 12;
-						if (flag6)
+						int currentYearTwoDigits = Convert.ToInt32(DateTime.Now.Year.ToString().Trim().Substring(2));
+						if (this.txtPaymentPeriod.Text.Substring(this.txtPaymentPeriod.Text.IndexOf("/") + 1).Length == 2 && Convert.ToInt32(this.txtPaymentPeriod.Text.Substring(this.txtPaymentPeriod.Text.IndexOf("/") + 1)) > currentYearTwoDigits + 12)
 						{
 							this.txtPaymentPeriod.Text = this.txtPaymentPeriod.Text.Substring(0, this.txtPaymentPeriod.Text.IndexOf("/") + 1) + "19" + this.txtPaymentPeriod.Text.Substring(this.txtPaymentPeriod.Text.IndexOf("/") + 1);
 						}
@@ -163,8 +146,7 @@ namespace ZalmeNia.Presentation_Layar
 					}
 					else
 					{
-						bool flag7 = this.txtPaymentPeriod.Text.Length != 7;
-						if (flag7)
+						if (this.txtPaymentPeriod.Text.Length != 7)
 						{
 							XtraMessageBox.Show("Invalid Period.", GlobalVeriables.CompanyName);
 							this.txtPaymentPeriod.Focus();
@@ -172,28 +154,24 @@ namespace ZalmeNia.Presentation_Layar
 							return;
 						}
 					}
-					bool flag8 = this.txtPaymentPeriod.Text != "" && this.txtPaymentPeriod.Text != null && this.txtPaymentPeriod.Text.Length == 7;
-					if (flag8)
+					if (this.txtPaymentPeriod.Text != "" && this.txtPaymentPeriod.Text != null && this.txtPaymentPeriod.Text.Length == 7)
 					{
-						num = Convert.ToInt32(this.txtPaymentPeriod.Text.Split(new char[]
+						month = Convert.ToInt32(this.txtPaymentPeriod.Text.Split(new char[]
 						{
 							'/'
 						})[0]);
 						AddJournalEntry addJournalEntry = new AddJournalEntry();
-						bool flag9 = num > addJournalEntry.getNoOfPeriods() || num <= 0;
-						if (flag9)
+						if (month > addJournalEntry.getNoOfPeriods() || month <= 0)
 						{
 							XtraMessageBox.Show("Period should be between 1 and " + addJournalEntry.getNoOfPeriods().ToString(), GlobalVeriables.CompanyName);
 							this.txtPaymentPeriod.Focus();
 							return;
 						}
 					}
-					bool flag10 = !this.validatePeriod();
-					if (flag10)
+					if (!this.validatePeriod())
 					{
 						XtraMessageBox.Show("Invalid period range.", GlobalVeriables.CompanyName);
-						bool flag11 = base.ActiveControl.Parent.Name == "txtReportPeriod";
-						if (!flag11)
+						if (base.ActiveControl.Parent.Name != "txtReportPeriod")
 						{
 							this.txtPaymentPeriod.Focus();
 						}
@@ -220,27 +198,25 @@ namespace ZalmeNia.Presentation_Layar
 			bool result;
 			try
 			{
-				bool flag = true;
-				bool flag2 = this.txtReportPeriod.Text != "" && this.txtPaymentPeriod.Text != "";
-				if (flag2)
+				bool isValid = true;
+				if (this.txtReportPeriod.Text != "" && this.txtPaymentPeriod.Text != "")
 				{
-					int num = 0;
-					int num2 = 0;
-					int num3 = 0;
-					int num4 = 0;
-					num = Convert.ToInt32(this.txtReportPeriod.Text.Substring(0, this.txtReportPeriod.Text.IndexOf('/')));
-					num2 = Convert.ToInt32(this.txtReportPeriod.Text.Substring(this.txtReportPeriod.Text.IndexOf('/') + 1));
-					num3 = Convert.ToInt32(this.txtPaymentPeriod.Text.Substring(0, this.txtPaymentPeriod.Text.IndexOf('/')));
-					num4 = Convert.ToInt32(this.txtPaymentPeriod.Text.Substring(this.txtPaymentPeriod.Text.IndexOf('/') + 1));
+					int reportMonth = 0;
+					int reportYear = 0;
+					int paymentMonth = 0;
+					int paymentYear = 0;
+					reportMonth = Convert.ToInt32(this.txtReportPeriod.Text.Substring(0, this.txtReportPeriod.Text.IndexOf('/')));
+					reportYear = Convert.ToInt32(this.txtReportPeriod.Text.Substring(this.txtReportPeriod.Text.IndexOf('/') + 1));
+					paymentMonth = Convert.ToInt32(this.txtPaymentPeriod.Text.Substring(0, this.txtPaymentPeriod.Text.IndexOf('/')));
+					paymentYear = Convert.ToInt32(this.txtPaymentPeriod.Text.Substring(this.txtPaymentPeriod.Text.IndexOf('/') + 1));
 					// Years are compared first, and months only within the same year. Report
 					// 05/2024 against payment 03/2024 fails, and 01/2025 against 12/2024 fails.
-					bool flag3 = num2 == num4 && num > num3 || num2 > num4;
-					if (flag3)
+					if (reportYear == paymentYear && reportMonth > paymentMonth || reportYear > paymentYear)
 					{
-						flag = false;
+						isValid = false;
 					}
 				}
-				result = flag;
+				result = isValid;
 			}
 			catch (Exception)
 			{

@@ -921,20 +921,20 @@ namespace ZalmeNia.Presentation_Layar
                             else if (partsPerUnit >= 1001 && partsPerUnit <= 10000) { unitseprator = "0000"; }
 
                             int prefixCount1 = unitseprator.Length;
-                            // The parts figure is whatever follows the first separator, and str1
-                            // keeps everything up to and including it.
+                            // The parts figure is whatever follows the first separator, and
+                            // unitsAndSeparator keeps everything up to and including it.
                             int dif = s.Substring(s.IndexOf(strUnitSeperator) + 1).Length;
-                            string str = s.Substring(s.IndexOf(strUnitSeperator) + 1);
-                            string str1 = s.Substring(0, s.IndexOf(strUnitSeperator) + 1);
+                            string partsFigure = s.Substring(s.IndexOf(strUnitSeperator) + 1);
+                            string unitsAndSeparator = s.Substring(0, s.IndexOf(strUnitSeperator) + 1);
                             // Pads the parts figure to the full width, so 12 parts per unit shows
                             // 2 units 6 parts as "2" + separator + "06", and 2 units 0 parts as
                             // "2" + separator + "00".
                             if (dif < prefixCount1)
                             {
-                                if (str != "0")
+                                if (partsFigure != "0")
                                 {
-                                    str = str.PadLeft(prefixCount1, '0');
-                                    s = str1 + str;
+                                    partsFigure = partsFigure.PadLeft(prefixCount1, '0');
+                                    s = unitsAndSeparator + partsFigure;
                                 }
                                 else
                                 {

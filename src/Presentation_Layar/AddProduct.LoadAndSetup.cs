@@ -329,35 +329,35 @@ DevExpress.XtraEditors.Mask.MaskType.Numeric;
         /// <summary>
         /// product_Controls enables or disables the controls in page
         /// </summary>
-        /// <param name="flag">if true the navigation controls are enabled and the edit controls disabled; if false the reverse</param>
-        public void product_Controls(bool flag)
+        /// <param name="isBrowsing">if true the navigation controls are enabled and the edit controls disabled; if false the reverse</param>
+        public void product_Controls(bool isBrowsing)
         {
             try
             {
-                // A flag of true is browse mode: navigation, add and find are enabled, and every
-                // editable field is disabled. A flag of false reverses this.
-                btnAdd.Enabled = flag;
+                // True is browse mode: navigation, add and find are enabled, and every
+                // editable field is disabled. False reverses this.
+                btnAdd.Enabled = isBrowsing;
 
-                buttonFirst.Enabled = flag;
-                buttonNext.Enabled = flag;
-                buttonPrev.Enabled = flag;
-                buttonLast.Enabled = flag;
-                brBtnFind.Enabled = flag;
+                buttonFirst.Enabled = isBrowsing;
+                buttonNext.Enabled = isBrowsing;
+                buttonPrev.Enabled = isBrowsing;
+                buttonLast.Enabled = isBrowsing;
+                brBtnFind.Enabled = isBrowsing;
 
-                btnFindVatCode.Enabled = !flag;
-                btnFindSlProdGrp.Enabled = !flag;
-                btnFindPLProdGrp.Enabled = !flag;
-                btnFindSupplierCode.Enabled = !flag;
-                btnFindNlAccount.Enabled = !flag;
-                btnFindProdCateg.Enabled = !flag;
-                btnFindCurrency.Enabled = !flag;
+                btnFindVatCode.Enabled = !isBrowsing;
+                btnFindSlProdGrp.Enabled = !isBrowsing;
+                btnFindPLProdGrp.Enabled = !isBrowsing;
+                btnFindSupplierCode.Enabled = !isBrowsing;
+                btnFindNlAccount.Enabled = !isBrowsing;
+                btnFindProdCateg.Enabled = !isBrowsing;
+                btnFindCurrency.Enabled = !isBrowsing;
 
-                txtCode.Enabled = !flag;
-                txtDescription.Enabled = !flag;
-                txtUnitofMeasure.Enabled = !flag;
-                txtPartsPerUnit.Enabled = !flag;
-                txtUnitSeperator.Enabled = !flag;
-                cboMarkupPriceBasedOn.Enabled = !flag;
+                txtCode.Enabled = !isBrowsing;
+                txtDescription.Enabled = !isBrowsing;
+                txtUnitofMeasure.Enabled = !isBrowsing;
+                txtPartsPerUnit.Enabled = !isBrowsing;
+                txtUnitSeperator.Enabled = !isBrowsing;
+                cboMarkupPriceBasedOn.Enabled = !isBrowsing;
 
                 // btnSave.Text doubles as mode state. The separator rule applies only when editing
                 // with the "Update" caption, and it overrides the assignment above: more than one
@@ -375,74 +375,74 @@ DevExpress.XtraEditors.Mask.MaskType.Numeric;
                     }
                 }
 
-                txtWeightUnit.Enabled = !flag;
+                txtWeightUnit.Enabled = !isBrowsing;
 
-                txtVatCode.Enabled = !flag;
+                txtVatCode.Enabled = !isBrowsing;
 
-                txtSupplierCode.Enabled = !flag;
-                txtLeadTime.Enabled = !flag;
-                txtSupplierRef.Enabled = !flag;
-                chkEditObsulete.Enabled = !flag;
-                chkEditBatchTrack.Enabled = !flag;
+                txtSupplierCode.Enabled = !isBrowsing;
+                txtLeadTime.Enabled = !isBrowsing;
+                txtSupplierRef.Enabled = !isBrowsing;
+                chkEditObsulete.Enabled = !isBrowsing;
+                chkEditBatchTrack.Enabled = !isBrowsing;
 
-                txtProductCategory.Enabled = !flag;
-                txtProdCategDesc.Enabled = !flag;
-                txtSLProdGrp.Enabled = !flag;
-                txtSlProdGrpDesc.Enabled = !flag;
-                txtPlProdGrp.Enabled = !flag;
-                txtPLProdGrpDesc.Enabled = !flag;
-                txtNlAccount.Enabled = !flag;
-                txtNlAccountDesc.Enabled = !flag;
-                txtDiscCateg.Enabled = !flag;
-                txtDiscCateg.Enabled = !flag;
+                txtProductCategory.Enabled = !isBrowsing;
+                txtProdCategDesc.Enabled = !isBrowsing;
+                txtSLProdGrp.Enabled = !isBrowsing;
+                txtSlProdGrpDesc.Enabled = !isBrowsing;
+                txtPlProdGrp.Enabled = !isBrowsing;
+                txtPLProdGrpDesc.Enabled = !isBrowsing;
+                txtNlAccount.Enabled = !isBrowsing;
+                txtNlAccountDesc.Enabled = !isBrowsing;
+                txtDiscCateg.Enabled = !isBrowsing;
+                txtDiscCateg.Enabled = !isBrowsing;
 
-                grdMarkPrice.Enabled = !flag;
-                chkIsOnAverage.Enabled = !flag;
-                chkIsOnCost.Enabled = !flag;
+                grdMarkPrice.Enabled = !isBrowsing;
+                chkIsOnAverage.Enabled = !isBrowsing;
+                chkIsOnCost.Enabled = !isBrowsing;
 
-                calcEditPrice1.Enabled = !flag;
-                calcEditPrice2.Enabled = !flag;
-                calcEditPrice3.Enabled = !flag;
-                calcEditPrice4.Enabled = !flag;
-                calcEditPrice5.Enabled = !flag;
-                calcEditPrice6.Enabled = !flag;
-                calcEditPrice7.Enabled = !flag;
+                calcEditPrice1.Enabled = !isBrowsing;
+                calcEditPrice2.Enabled = !isBrowsing;
+                calcEditPrice3.Enabled = !isBrowsing;
+                calcEditPrice4.Enabled = !isBrowsing;
+                calcEditPrice5.Enabled = !isBrowsing;
+                calcEditPrice6.Enabled = !isBrowsing;
+                calcEditPrice7.Enabled = !isBrowsing;
 
-                calcEditCostPrice.Enabled = !flag;
-                calcEditCostPriceInFC.Enabled = !flag;
-                calcEditAveragePrice.Enabled = !flag;
-                calcEditPreviousPrice.Enabled = !flag;
-                calcEditDesc.Enabled = !flag;
+                calcEditCostPrice.Enabled = !isBrowsing;
+                calcEditCostPriceInFC.Enabled = !isBrowsing;
+                calcEditAveragePrice.Enabled = !isBrowsing;
+                calcEditPreviousPrice.Enabled = !isBrowsing;
+                calcEditDesc.Enabled = !isBrowsing;
 
-                cboStockType.Enabled = !flag;
-                chkNonStocked.Enabled = !flag;
-                calcEditDesc.Enabled = !flag;
-                txtDorrevikMemo.Enabled = !flag;
-                btnFindDiscountCateg.Enabled = !flag;
+                cboStockType.Enabled = !isBrowsing;
+                chkNonStocked.Enabled = !isBrowsing;
+                calcEditDesc.Enabled = !isBrowsing;
+                txtDorrevikMemo.Enabled = !isBrowsing;
+                btnFindDiscountCateg.Enabled = !isBrowsing;
 
-                newWh.Enabled = !flag;
-                delWh.Enabled = !flag;
+                newWh.Enabled = !isBrowsing;
+                delWh.Enabled = !isBrowsing;
 
-                chkIsMarkup.Enabled = !flag;
-                btnAddMarkup.Enabled = !flag;
-                btnDelMarkup.Enabled = !flag;
+                chkIsMarkup.Enabled = !isBrowsing;
+                btnAddMarkup.Enabled = !isBrowsing;
+                btnDelMarkup.Enabled = !isBrowsing;
                 // The markup price editors are changed only while markup is checked. Otherwise
                 // they keep whatever enabled state they already had.
                 if (chkIsMarkup.Checked)
                 {
-                    calcMarkupCostPrice.Enabled = !flag;
-                    calcMarkupAveragePrice.Enabled = !flag;
-                    calcMarkupPreviousPrice.Enabled = !flag;
+                    calcMarkupCostPrice.Enabled = !isBrowsing;
+                    calcMarkupAveragePrice.Enabled = !isBrowsing;
+                    calcMarkupPreviousPrice.Enabled = !isBrowsing;
                 }
 
-                chkHide.Enabled = !flag;
+                chkHide.Enabled = !isBrowsing;
 
-                txtUdf1.Enabled = !flag;
-                txtUdf2.Enabled = !flag;
-                txtUdf3.Enabled = !flag;
-                txtUdf4.Enabled = !flag;
-                txtUdf5.Enabled = !flag;
-                txtUdf6.Enabled = !flag;
+                txtUdf1.Enabled = !isBrowsing;
+                txtUdf2.Enabled = !isBrowsing;
+                txtUdf3.Enabled = !isBrowsing;
+                txtUdf4.Enabled = !isBrowsing;
+                txtUdf5.Enabled = !isBrowsing;
+                txtUdf6.Enabled = !isBrowsing;
             }
             catch (Exception)
             {

@@ -296,7 +296,7 @@ namespace ZalmeNia.Presentation_Layar
         /// Sets Enabled on one control according to its editor type. The remittance print button
         /// keeps its current state, and control kinds not tested here are left untouched.
         /// </summary>
-        private void checkControl(object ctrl, bool blnFlag)
+        private void checkControl(object ctrl, bool isEnabled)
         {
             try
             {
@@ -312,7 +312,7 @@ namespace ZalmeNia.Presentation_Layar
                     {
                         if (chkCur.Name != "chkAllYears" || chkCur.Name != "chkShowDeleted" || chkCur.Name != "chkBnkDocPass" || chkCur.Name != "chkPass" || chkCur.Name != "chkShwDocPass" || chkCur.Name != "chkShwBnkDocPass" || chkCur.Name != "chkBankSendByEmail")
                         {
-                            chkCur.Enabled = blnFlag;
+                            chkCur.Enabled = isEnabled;
                         }
                     }
                 }
@@ -321,7 +321,7 @@ namespace ZalmeNia.Presentation_Layar
                     txtCurCtrl = (DevExpress.XtraEditors.TextEdit)ctrl;
                     if (txtCurCtrl.Name != "txtEmailId" || txtCurCtrl.Name != "txtCCemailId" || txtCurCtrl.Name != "txtBankEamilId" || txtCurCtrl.Name != "txtBankCCemalId")
                     {
-                        txtCurCtrl.Enabled = blnFlag;
+                        txtCurCtrl.Enabled = isEnabled;
                     }
                 }
                 else if (ctrl is DevExpress.XtraEditors.SimpleButton)
@@ -331,7 +331,7 @@ namespace ZalmeNia.Presentation_Layar
                     {
                         if (sbt.Name != "btnRemittancePrint")
                         {
-                            sbt.Enabled = blnFlag;
+                            sbt.Enabled = isEnabled;
                         }
                         else if (btnRemittancePrint.Enabled)
                         {
@@ -347,7 +347,7 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     if (ctrl is DevExpress.XtraEditors.ComboBoxEdit)
                     {
-                        ((DevExpress.XtraEditors.ComboBoxEdit)ctrl).Enabled = blnFlag;
+                        ((DevExpress.XtraEditors.ComboBoxEdit)ctrl).Enabled = isEnabled;
                     }
 
                 }
@@ -361,7 +361,7 @@ namespace ZalmeNia.Presentation_Layar
         /// Switches every editor in the listed tab pages, panels and groups between edit (true) and
         /// view (false). It then applies fixed rules that override the per-control result.
         /// </summary>
-        private void EnableDisableControl(bool flg)
+        private void EnableDisableControl(bool isEditing)
         {
             try
             {
@@ -370,80 +370,80 @@ namespace ZalmeNia.Presentation_Layar
                 foreach (object ctrl_loopVariable in xtraTabPageMain.Controls)
                 {
                     ctrl = ctrl_loopVariable;
-                    checkControl(ctrl, flg);
+                    checkControl(ctrl, isEditing);
                 }
 
                 foreach (object ctrl_loopVariable in xtraTabPageMemoCon.Controls)
                 {
                     ctrl = ctrl_loopVariable;
-                    checkControl(ctrl, flg);
+                    checkControl(ctrl, isEditing);
                 }
 
                 foreach (object ctrl_loopVariable in xtraTabPageBank.Controls)
                 {
                     ctrl = ctrl_loopVariable;
-                    checkControl(ctrl, flg);
+                    checkControl(ctrl, isEditing);
                 }
                 foreach (object ctrl_loopVariable in xtraTabPageMemoCon.Controls)
                 {
                     ctrl = ctrl_loopVariable;
-                    checkControl(ctrl, flg);
+                    checkControl(ctrl, isEditing);
                 }
                 foreach (object ctrl_loopVariable in panelControl1.Controls)
                 {
                     ctrl = ctrl_loopVariable;
-                    checkControl(ctrl, flg);
+                    checkControl(ctrl, isEditing);
                 }
                 foreach (object ctrl_loopVariable in panelControl2.Controls)
                 {
                     ctrl = ctrl_loopVariable;
-                    checkControl(ctrl, flg);
+                    checkControl(ctrl, isEditing);
                 }
                 foreach (object ctrl_loopVariable in panelControl3.Controls)
                 {
                     ctrl = ctrl_loopVariable;
-                    checkControl(ctrl, flg);
+                    checkControl(ctrl, isEditing);
                 }
                 foreach (object ctrl_loopVariable in panelControl4.Controls)
                 {
                     ctrl = ctrl_loopVariable;
-                    checkControl(ctrl, flg);
+                    checkControl(ctrl, isEditing);
                 }
                 foreach (object ctrl_loopVariable in panelControl5.Controls)
                 {
                     ctrl = ctrl_loopVariable;
-                    checkControl(ctrl, flg);
+                    checkControl(ctrl, isEditing);
                 }
                 foreach (object ctrl_loopVariable in panelControl6.Controls)
                 {
                     ctrl = ctrl_loopVariable;
-                    checkControl(ctrl, flg);
+                    checkControl(ctrl, isEditing);
                 }
                 foreach (object ctrl_loopVariable in panelControl9.Controls)
                 {
                     ctrl = ctrl_loopVariable;
-                    checkControl(ctrl, flg);
+                    checkControl(ctrl, isEditing);
                 }
                 foreach (object ctrl_loopVariable in panelControl10.Controls)
                 {
                     ctrl = ctrl_loopVariable;
-                    checkControl(ctrl, flg);
+                    checkControl(ctrl, isEditing);
                 }
                 foreach (object ctrl_loopVariable in groupControl1.Controls)
                 {
                     ctrl = ctrl_loopVariable;
-                    checkControl(ctrl, flg);
+                    checkControl(ctrl, isEditing);
                 }
                 foreach (object ctrl_loopVariable in groupControl10.Controls)
                 {
                     ctrl = ctrl_loopVariable;
-                    checkControl(ctrl, flg);
+                    checkControl(ctrl, isEditing);
                 }
                 // Period, year and criteria stay usable in both modes so the activity view can be
                 // filtered while viewing.
                 cboPeriod.Enabled = true;
                 cboYear.Enabled = true;
-                if (flg == true)
+                if (isEditing == true)
                 {
                     // When entering edit mode, bank detail fields are editable only if pay-by-BACS
                     // is ticked. In view mode they keep whatever the loop set.
@@ -462,13 +462,13 @@ namespace ZalmeNia.Presentation_Layar
                 txtTurnoverLastYr.Enabled = txtTurnoverThisYr.Enabled = false;
                 // Navigation and find work only in view mode, so the current record cannot change
                 // during an edit.
-                buttonFirst.Enabled = !flg;
-                buttonLast.Enabled = !flg;
-                buttonNext.Enabled = !flg;
-                buttonPrev.Enabled = !flg;
-                brBtnFind.Enabled = !flg;
+                buttonFirst.Enabled = !isEditing;
+                buttonLast.Enabled = !isEditing;
+                buttonNext.Enabled = !isEditing;
+                buttonPrev.Enabled = !isEditing;
+                brBtnFind.Enabled = !isEditing;
 
-                txtName.Enabled = flg;
+                txtName.Enabled = isEditing;
                 // Description fields are filled from lookups and are never typed into.
                 txtNominalSalesAccDesc.Enabled = false;
                 txtBankAccDesc.Enabled = false;
@@ -479,7 +479,7 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     txtDiffAccDesc.Enabled = false;
                 }
-                grdvwSplPrice.OptionsBehavior.Editable = flg;
+                grdvwSplPrice.OptionsBehavior.Editable = isEditing;
 
                 // Apostrophes in the code are doubled so that a code containing one stays inside
                 // the SQL literal. Once any transaction header exists for this account, the
@@ -489,8 +489,8 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     txtCurrency.Enabled = btnSeacrhCurrency.Enabled = false;
                 }
-                // IsEditMode records the flag of the most recent call.
-                IsEditMode = flg;
+                // IsEditMode records the isEditing value of the most recent call.
+                IsEditMode = isEditing;
             }
             catch (Exception)
             {

@@ -266,12 +266,12 @@ namespace ZalmeNia.Presentation_Layar
         /// Sets all four navigation buttons to the same state. Callers disable Next and Last
         /// afterwards when positioned at the end.
         /// </summary>
-        private void navButtons(bool flag)
+        private void navButtons(bool isEnabled)
         {
-            btnFirst.Enabled = flag;
-            btnNext.Enabled = flag;
-            btnPrev.Enabled = flag;
-            btnLast.Enabled = flag;
+            btnFirst.Enabled = isEnabled;
+            btnNext.Enabled = isEnabled;
+            btnPrev.Enabled = isEnabled;
+            btnLast.Enabled = isEnabled;
         }
 
         #endregion

@@ -195,12 +195,12 @@ namespace ZalmeNia.Presentation_Layar
         /// <summary>
         /// Enables or disables all four navigation buttons together.
         /// </summary>
-        private void navButtons(bool flag)
+        private void navButtons(bool isEnabled)
         {
-            this.btnFirst.Enabled = flag;
-            this.btnNext.Enabled = flag;
-            this.btnPrev.Enabled = flag;
-            this.btnLast.Enabled = flag;
+            this.btnFirst.Enabled = isEnabled;
+            this.btnNext.Enabled = isEnabled;
+            this.btnPrev.Enabled = isEnabled;
+            this.btnLast.Enabled = isEnabled;
         }
         #endregion
 

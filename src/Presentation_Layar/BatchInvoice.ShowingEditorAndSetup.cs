@@ -34,34 +34,34 @@ namespace ZalmeNia.Presentation_Layar
                 if (!this.FisFast)
                 {
                     int focusedRowHandle = this.grdvwBatchInv.FocusedRowHandle;
-                    string str = this.grdvwBatchInv.FocusedColumn.ToString();
-                    DataRow dataRow1 = this.grdvwBatchInv.GetDataRow(focusedRowHandle);
+                    string focusedColumnName = this.grdvwBatchInv.FocusedColumn.ToString();
+                    DataRow focusedRow = this.grdvwBatchInv.GetDataRow(focusedRowHandle);
                     SalesInvoiceEntry salesInvoiceEntry = new SalesInvoiceEntry();
-                    int absoluteIndex1 = this.grdvwBatchInv.FocusedColumn.AbsoluteIndex;
+                    int focusedColumnIndex = this.grdvwBatchInv.FocusedColumn.AbsoluteIndex;
                     string cmdText = string.Empty;
-                    DataSet dataSet = (DataSet)null;
+                    DataSet mirrorAccounts = null;
                     for (int index = 0; index <= focusedRowHandle; ++index)
                     {
-                        DataRow dataRow2 = this.grdvwBatchInv.GetDataRow(index);
+                        DataRow currentRow = this.grdvwBatchInv.GetDataRow(index);
                         // Because && binds tighter than ||, this only matches when index is the
-                        // focused row. So dataRow1 and dataRow2 are the same row in this branch,
+                        // focused row. So focusedRow and currentRow are the same row in this branch,
                         // which returns or breaks before the loop goes on.
-                        if (focusedRowHandle == index && str == "Account" || focusedRowHandle == index && dataRow2["Account"].ToString() != "")
+                        if (focusedRowHandle == index && focusedColumnName == "Account" || focusedRowHandle == index && currentRow["Account"].ToString() != "")
                         {
-                            string str1 = "";
+                            string customerQuery = "";
                             if (DataAccess.GlobalVeriables.ModuleType == "PL")
-                                str1 = "Select * from tblPLCustomerMaster where strCustCode=@code";
+                                customerQuery = "Select * from tblPLCustomerMaster where strCustCode=@code";
                             else if (DataAccess.GlobalVeriables.ModuleType == "SL")
-                                str1 = "Select * from tblCustomerMaster where strCustCode=@code";
-                            DataSet dataset = SqlHelper.ExecuteDataset(DataAccess.Connection.conn, CommandType.Text, str1, new SqlParameter("@code", dataRow2["Account"].ToString()));
-                            if (dataRow2["Account"].ToString().Trim() != "")
+                                customerQuery = "Select * from tblCustomerMaster where strCustCode=@code";
+                            DataSet customer = SqlHelper.ExecuteDataset(DataAccess.Connection.conn, CommandType.Text, customerQuery, new SqlParameter("@code", currentRow["Account"].ToString()));
+                            if (currentRow["Account"].ToString().Trim() != "")
                             {
                                 // An account that is another customer's mirror account code is
                                 // refused here. Focus goes back to Account and all later checks
                                 // for the row are skipped.
                                 cmdText = "select * from tblCustomerMaster where strMirrorAccCode = @code";
-                                dataSet = SqlHelper.ExecuteDataset(DataAccess.Connection.conn, CommandType.Text, cmdText, new SqlParameter("@code", dataRow2["Account"].ToString()));
-                                if (dataSet != null && dataSet.Tables[0].Rows.Count > 0)
+                                mirrorAccounts = SqlHelper.ExecuteDataset(DataAccess.Connection.conn, CommandType.Text, cmdText, new SqlParameter("@code", currentRow["Account"].ToString()));
+                                if (mirrorAccounts != null && mirrorAccounts.Tables[0].Rows.Count > 0)
                                 {
                                     this.FisFast = true;
                                     this.grdvwBatchInv.FocusedRowHandle = focusedRowHandle;
@@ -73,9 +73,9 @@ namespace ZalmeNia.Presentation_Layar
                             }
                             // When no customer matches, the account name box keeps its previous
                             // text.
-                            if (dataset.Tables[0].Rows.Count > 0)
-                                this.txtAccountName.Text = dataset.Tables[0].Rows[0]["strCustName"].ToString();
-                            if (dataRow2["Period"].ToString() != "" && dataRow2["Period"].ToString() != null)
+                            if (customer.Tables[0].Rows.Count > 0)
+                                this.txtAccountName.Text = customer.Tables[0].Rows[0]["strCustName"].ToString();
+                            if (currentRow["Period"].ToString() != "" && currentRow["Period"].ToString() != null)
                             {
                                 int eachPeriod = 0;
                                 int eachYear = 0;
@@ -83,15 +83,15 @@ namespace ZalmeNia.Presentation_Layar
                                 // 7 and gives period 12, year 2024. "3/2024" has length 6 and
                                 // gives period 3, year 2024. Any other length leaves both at zero,
                                 // which the checks below reject.
-                                if (dataRow2["Period"].ToString().Length == 7)
+                                if (currentRow["Period"].ToString().Length == 7)
                                 {
-                                    eachPeriod = System.Convert.ToInt32(dataRow2["Period"].ToString().Substring(0, dataRow1["Period"].ToString().IndexOf('/')));
-                                    eachYear = System.Convert.ToInt32(dataRow2["Period"].ToString().Substring(dataRow1["Period"].ToString().IndexOf('/') + 1, 4));
+                                    eachPeriod = System.Convert.ToInt32(currentRow["Period"].ToString().Substring(0, focusedRow["Period"].ToString().IndexOf('/')));
+                                    eachYear = System.Convert.ToInt32(currentRow["Period"].ToString().Substring(focusedRow["Period"].ToString().IndexOf('/') + 1, 4));
                                 }
-                                else if (dataRow2["Period"].ToString().Length == 6)
+                                else if (currentRow["Period"].ToString().Length == 6)
                                 {
-                                    eachPeriod = System.Convert.ToInt32(dataRow1["Period"].ToString().Substring(0, dataRow1["Period"].ToString().IndexOf('/')));
-                                    eachYear = System.Convert.ToInt32(dataRow1["Period"].ToString().Substring(dataRow1["Period"].ToString().IndexOf('/') + 1, 4));
+                                    eachPeriod = System.Convert.ToInt32(focusedRow["Period"].ToString().Substring(0, focusedRow["Period"].ToString().IndexOf('/')));
+                                    eachYear = System.Convert.ToInt32(focusedRow["Period"].ToString().Substring(focusedRow["Period"].ToString().IndexOf('/') + 1, 4));
                                 }
                                 if (this.dsSLPLSettings.Tables[0].Rows.Count > 0)
                                 {
@@ -133,11 +133,11 @@ namespace ZalmeNia.Presentation_Layar
                                         }
                                     }
                                 }
-                                string cmdText1 = "Select * from tblNlOptions";
-                                DataSet dataSet2 = SqlHelper.ExecuteDataset(DataAccess.Connection.conn, CommandType.Text, cmdText1);
+                                string nlOptionsQuery = "Select * from tblNlOptions";
+                                DataSet nlOptions = SqlHelper.ExecuteDataset(DataAccess.Connection.conn, CommandType.Text, nlOptionsQuery);
                                 // Period 0 is always rejected, even when tblNlOptions has no rows.
                                 // Otherwise the period must not exceed intNoOfPeriods.
-                                if (dataSet2.Tables[0].Rows.Count > 0 && eachPeriod > System.Convert.ToInt32(dataSet2.Tables[0].Rows[0]["intNoOfPeriods"]) || eachPeriod == 0)
+                                if (nlOptions.Tables[0].Rows.Count > 0 && eachPeriod > System.Convert.ToInt32(nlOptions.Tables[0].Rows[0]["intNoOfPeriods"]) || eachPeriod == 0)
                                 {
                                     this.FisFast = true;
                                     XtraMessageBox.Show("Invalid period.", DataAccess.GlobalVeriables.CompanyName);
@@ -153,13 +153,13 @@ namespace ZalmeNia.Presentation_Layar
                             // NL lookup set to "PG". The demand waits until focus has moved right
                             // of the analysis column.
                             if (
-                                        (!this.isBypassAnal && this.isUseLocalAnal && (dataRow2.Table.Columns.Contains("Prod. Group") && dataRow2["Prod. Group"].ToString() == "")) ||
-                                        (!this.isBypassAnal && this.dsSLPLSettings.Tables[0].Rows[0]["strNLAccLookup"].ToString() == "PG" && (dataRow2.Table.Columns.Contains("Prod. Group") && dataRow2["Prod. Group"].ToString() == "")))
+                                        (!this.isBypassAnal && this.isUseLocalAnal && (currentRow.Table.Columns.Contains("Prod. Group") && currentRow["Prod. Group"].ToString() == "")) ||
+                                        (!this.isBypassAnal && this.dsSLPLSettings.Tables[0].Rows[0]["strNLAccLookup"].ToString() == "PG" && (currentRow.Table.Columns.Contains("Prod. Group") && currentRow["Prod. Group"].ToString() == "")))
                             {
-                                if (dataRow2.Table.Columns.Contains(this.AnalName))
+                                if (currentRow.Table.Columns.Contains(this.AnalName))
                                 {
-                                    int absoluteIndex2 = this.grdvwBatchInv.Columns[this.AnalName].AbsoluteIndex;
-                                    if (absoluteIndex1 > absoluteIndex2 && dataRow2[this.AnalName].ToString() == "")
+                                    int columnIndex = this.grdvwBatchInv.Columns[this.AnalName].AbsoluteIndex;
+                                    if (focusedColumnIndex > columnIndex && currentRow[this.AnalName].ToString() == "")
                                     {
                                         this.FisFast = true;
                                         XtraMessageBox.Show("Atleast one analysis code should be entered.", DataAccess.GlobalVeriables.CompanyName);
@@ -174,13 +174,13 @@ namespace ZalmeNia.Presentation_Layar
                                     }
                                 }
                             }
-                            if (this.isLinkedToNL && dataRow2["NL A/C"].ToString() == "")
+                            if (this.isLinkedToNL && currentRow["NL A/C"].ToString() == "")
                             {
-                                int absoluteIndex2 = this.grdvwBatchInv.Columns["NL A/C"].AbsoluteIndex;
+                                int columnIndex = this.grdvwBatchInv.Columns["NL A/C"].AbsoluteIndex;
                                 // A missing NL account is tolerated while the user has not yet
                                 // moved past the NL A/C column. The loop ends and the editor
                                 // opens.
-                                if (absoluteIndex1 <= absoluteIndex2)
+                                if (focusedColumnIndex <= columnIndex)
                                     break;
                                 this.FisFast = true;
                                 XtraMessageBox.Show("Nominal account should be entered.", DataAccess.GlobalVeriables.CompanyName);
@@ -190,18 +190,18 @@ namespace ZalmeNia.Presentation_Layar
                                 this.FisFast = false;
                                 break;
                             }
-                            if (dataRow2["NL A/C"].ToString() != "" && this.isLinkedToNL)
+                            if (currentRow["NL A/C"].ToString() != "" && this.isLinkedToNL)
                             {
-                                int absoluteIndex2 = this.grdvwBatchInv.Columns[this.gross].AbsoluteIndex;
-                                string cmdText2 = "select * from tblAccountMaster where strNLAccCode=@code";
-                                DataSet dataSet2 = SqlHelper.ExecuteDataset(DataAccess.Connection.conn, CommandType.Text, cmdText2, new SqlParameter("@code", dataRow2["NL A/C"].ToString()));
-                                if (dataSet2.Tables[0].Rows.Count > 0)
-                                    this.txtNLAccName.Text = dataSet2.Tables[0].Rows[0]["strNLAccName"].ToString();
+                                int columnIndex = this.grdvwBatchInv.Columns[this.gross].AbsoluteIndex;
+                                string nlAccountQuery = "select * from tblAccountMaster where strNLAccCode=@code";
+                                DataSet nlAccount = SqlHelper.ExecuteDataset(DataAccess.Connection.conn, CommandType.Text, nlAccountQuery, new SqlParameter("@code", currentRow["NL A/C"].ToString()));
+                                if (nlAccount.Tables[0].Rows.Count > 0)
+                                    this.txtNLAccName.Text = nlAccount.Tables[0].Rows[0]["strNLAccName"].ToString();
                             }
-                            int absoluteIndex3 = this.grdvwBatchInv.Columns["NL Anal."].AbsoluteIndex;
+                            int nlAnalColumnIndex = this.grdvwBatchInv.Columns["NL Anal."].AbsoluteIndex;
                             // The NL analysis code is checked against the master only when it is
                             // non-empty and focus is past its column. A blank code passes here.
-                            if (this.isLinkedToNL && this.isReqNLAnal && (!salesInvoiceEntry.isNlAnalExist(dataRow1["NL Anal."].ToString()) && absoluteIndex3 < absoluteIndex1 && dataRow1["NL Anal."].ToString() != ""))
+                            if (this.isLinkedToNL && this.isReqNLAnal && (!salesInvoiceEntry.isNlAnalExist(focusedRow["NL Anal."].ToString()) && nlAnalColumnIndex < focusedColumnIndex && focusedRow["NL Anal."].ToString() != ""))
                             {
                                 XtraMessageBox.Show("Invalid NL analysis code.", DataAccess.GlobalVeriables.CompanyName);
                                 this.grdvwBatchInv.FocusedColumn = this.grdvwBatchInv.Columns["NL Anal."];
@@ -215,17 +215,17 @@ namespace ZalmeNia.Presentation_Layar
                         // focused row falls through to here.
                         if (focusedRowHandle > 0)
                         {
-                            DataRow dataRow3 = (DataRow)null;
+                            DataRow checkedRow = null;
                             if (index == 0)
-                                dataRow3 = this.grdvwBatchInv.GetDataRow(index);
+                                checkedRow = this.grdvwBatchInv.GetDataRow(index);
                             else if (index > 0)
-                                dataRow3 = this.grdvwBatchInv.GetDataRow(index - 1);
-                            if (dataRow3["Account"].ToString() != "" && this.isLinkedToNL && dataRow3["NL A/C"].ToString() == "")
+                                checkedRow = this.grdvwBatchInv.GetDataRow(index - 1);
+                            if (checkedRow["Account"].ToString() != "" && this.isLinkedToNL && checkedRow["NL A/C"].ToString() == "")
                             {
-                                int absoluteIndex2 = this.grdvwBatchInv.Columns["NL A/C"].AbsoluteIndex;
+                                int columnIndex = this.grdvwBatchInv.Columns["NL A/C"].AbsoluteIndex;
                                 // focusedRowHandle <= index only holds on the focused row itself.
                                 // Earlier rows lacking an NL account are always reported.
-                                if (absoluteIndex1 <= absoluteIndex2 && focusedRowHandle <= index)
+                                if (focusedColumnIndex <= columnIndex && focusedRowHandle <= index)
                                     break;
                                 this.FisFast = true;
                                 XtraMessageBox.Show("Nominal account should be entered.", DataAccess.GlobalVeriables.CompanyName);
@@ -240,7 +240,7 @@ namespace ZalmeNia.Presentation_Layar
                             }
                             // An empty gross and a zero gross both count as a missing invoice
                             // amount.
-                            if (dataRow3["Account"].ToString() != "" && (dataRow3[this.gross].ToString() == "" || dataRow3[this.gross].ToString() != "" && Convert.ToDecimal(dataRow3[this.gross]) == 0M))
+                            if (checkedRow["Account"].ToString() != "" && (checkedRow[this.gross].ToString() == "" || checkedRow[this.gross].ToString() != "" && Convert.ToDecimal(checkedRow[this.gross]) == 0M))
                             {
                                 if (index == 0)
                                     this.grdvwBatchInv.FocusedRowHandle = index;
@@ -256,7 +256,7 @@ namespace ZalmeNia.Presentation_Layar
                         }
                         // A row with no account at or before the focus sends the user back to its
                         // first visible column. PL asks for a supplier, SL for a customer.
-                        if (dataRow2["Account"].ToString() == "")
+                        if (currentRow["Account"].ToString() == "")
                         {
                             this.grdvwBatchInv.FocusedRowHandle = index;
                             this.grdvwBatchInv.FocusedColumn = this.grdvwBatchInv.VisibleColumns[0];

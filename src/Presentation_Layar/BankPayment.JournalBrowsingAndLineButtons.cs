@@ -297,7 +297,7 @@ namespace ZalmeNia.Presentation_Layar
 
                                 //Load the gridview
                                 grdBankPayment.BeginUpdate();
-                                grdBankPayment.DataSource = ((DataView)dtJournal.DefaultView);
+                                grdBankPayment.DataSource = dtJournal.DefaultView;
                                 // Grid columns are rebuilt from the table, so the Analysis column
                                 // appears only when it was added above.
                                 grdBankPayment.MainView.PopulateColumns();
@@ -440,7 +440,7 @@ namespace ZalmeNia.Presentation_Layar
 
                 grdBankPayment.BeginUpdate();
                 // Rebinding with PopulateColumns recreates the grid columns from the new table.
-                grdBankPayment.DataSource = ((DataView)dtbl.DefaultView);
+                grdBankPayment.DataSource = dtbl.DefaultView;
                 grdBankPayment.MainView.PopulateColumns();
                 grdBankPayment.EndUpdate();
             }

@@ -74,18 +74,18 @@ namespace ZalmeNia.Presentation_Layar
         {
             try
             {
-                DataView dataView2 = (DataView)grdvwBatchInv.DataSource;
+                DataView gridDataView = (DataView)grdvwBatchInv.DataSource;
 
                 DataTable newTableData = null;
                 int indx = grdvwBatchInv.FocusedRowHandle;
 
                 // Accepting changes first drops rows marked deleted, whose ItemArray would
                 // otherwise throw when copied below.
-                dataView2.Table.AcceptChanges();
-                if (dataView2 != null)
+                gridDataView.Table.AcceptChanges();
+                if (gridDataView != null)
                 {
 
-                    newTableData = dataView2.Table.Copy();
+                    newTableData = gridDataView.Table.Copy();
                 }
 
                 DataTable newTable = null;

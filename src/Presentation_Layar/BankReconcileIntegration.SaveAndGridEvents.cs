@@ -53,12 +53,12 @@ namespace ZalmeNia.Presentation_Layar
                         DataTable dtt = dt.Clone();
 
                         OldGriddata.AcceptChanges();
-                        DataView dataView1 = (DataView)grdvwBankStatement.DataSource;
+                        DataView statementView = (DataView)grdvwBankStatement.DataSource;
                         DataTable dtgrid1 = null;
 
-                        if (dataView1 != null)
+                        if (statementView != null)
                         {
-                            dtgrid1 = dataView1.Table.Copy();
+                            dtgrid1 = statementView.Table.Copy();
                         }
                         #region blank date?
                         if (dtgrid1 != null && dtgrid1.Rows.Count > 0)
@@ -446,12 +446,12 @@ namespace ZalmeNia.Presentation_Layar
                     SaveLayout = false;
                     isExceeding = false;
                     bool check = Convert.ToBoolean(grdvwBankReconcilation.GetRowCellValue(grdvwBankReconcilation.FocusedRowHandle, "Check?"));
-                    DataView dataView1 = (DataView)grdvwBankStatement.DataSource;
-                    dataView1.Table.AcceptChanges();
+                    DataView statementView = (DataView)grdvwBankStatement.DataSource;
+                    statementView.Table.AcceptChanges();
                     DataTable dtgrid1 = null;
-                    if (dataView1 != null)
+                    if (statementView != null)
                     {
-                        dtgrid1 = dataView1.Table.Copy();
+                        dtgrid1 = statementView.Table.Copy();
                     }
 
                     DataRow row = grdvwBankReconcilation.GetDataRow(e.RowHandle);

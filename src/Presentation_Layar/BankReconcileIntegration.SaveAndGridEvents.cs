@@ -391,7 +391,6 @@ namespace ZalmeNia.Presentation_Layar
         }
 
         /// <summary>
-        /// for step 1
         /// Save the allocated values
         /// </summary>
         /// <param name="sender"></param>
@@ -414,7 +413,6 @@ namespace ZalmeNia.Presentation_Layar
         }
 
         /// <summary>
-        /// for step 2
         /// To Retrieve saved values
         /// </summary>
         /// <param name="sender"></param>

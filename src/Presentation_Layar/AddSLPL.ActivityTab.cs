@@ -554,8 +554,8 @@ namespace ZalmeNia.Presentation_Layar
                         accType="Customer";
                     }
                     ZoomSLForm objAP;
-                    string str = "Select * from " + primaryTable + " inner join " + dTable + " on " + primaryTable + ".strSOPDocNo=" + dTable + ".strSOPDocNo  where " + primaryTable + ".strSOPDocNo=@docNo";
-                    DataSet dsSearch = SqlHelper.ExecuteDataset(ZalmeNia.DataAccess.Connection.conn, CommandType.Text, str, new SqlParameter("@docNo", docNo));
+                    string docQuery = "Select * from " + primaryTable + " inner join " + dTable + " on " + primaryTable + ".strSOPDocNo=" + dTable + ".strSOPDocNo  where " + primaryTable + ".strSOPDocNo=@docNo";
+                    DataSet dsSearch = SqlHelper.ExecuteDataset(ZalmeNia.DataAccess.Connection.conn, CommandType.Text, docQuery, new SqlParameter("@docNo", docNo));
                     if (dsSearch.Tables[0].Rows.Count > 0)
                     {
                          objAP = new ZoomSLForm(entryNo, docType, jrnlNo, docNo);

@@ -65,10 +65,10 @@ namespace ZalmeNia.Presentation_Layar
             try
             {
                 ReportLayoutsQueries rptLayoutsQuery = new ReportLayoutsQueries();
-                Stream str = new MemoryStream();
-                tlSLPL.SaveLayoutToStream(str);
-                str.Seek(0, SeekOrigin.Begin);
-                StreamReader sr = new StreamReader(str);
+                Stream layoutStream = new MemoryStream();
+                tlSLPL.SaveLayoutToStream(layoutStream);
+                layoutStream.Seek(0, SeekOrigin.Begin);
+                StreamReader sr = new StreamReader(layoutStream);
                 string stringLayout = sr.ReadToEnd();
                 bool isFormMaximized = false;
                 if (this.WindowState == FormWindowState.Maximized)

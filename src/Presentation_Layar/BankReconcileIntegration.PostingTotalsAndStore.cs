@@ -337,13 +337,13 @@ namespace ZalmeNia.Presentation_Layar
                             // The delete and all inserts share one transaction. If any row fails
                             // before the commit, nothing is committed and the old lines are kept.
                             SqlTransaction sqlTransaction = ConnPal.BeginTransaction("Rollback");
-                            string str = "";
-                            str = "Select * from tblStoreBankIntegration where BankCode = @BankCode";
-                            DataSet ds = SqlHelper.ExecuteDataset(sqlTransaction, CommandType.Text, str, new SqlParameter("@BankCode", txtBankAccount.Text));
+                            string query = "";
+                            query = "Select * from tblStoreBankIntegration where BankCode = @BankCode";
+                            DataSet ds = SqlHelper.ExecuteDataset(sqlTransaction, CommandType.Text, query, new SqlParameter("@BankCode", txtBankAccount.Text));
                             if (ds != null && ds.Tables[0].Rows.Count > 0)
                             {
-                                str = "Delete tblStoreBankIntegration where BankCode = @BankCode";
-                                bool bol = Convert.ToBoolean(SqlHelper.ExecuteNonQuery(sqlTransaction, CommandType.Text, str, new SqlParameter("@BankCode", txtBankAccount.Text)));
+                                query = "Delete tblStoreBankIntegration where BankCode = @BankCode";
+                                bool bol = Convert.ToBoolean(SqlHelper.ExecuteNonQuery(sqlTransaction, CommandType.Text, query, new SqlParameter("@BankCode", txtBankAccount.Text)));
                             }
                             foreach (DataRow dr in dt.Rows)
                             {
@@ -358,8 +358,8 @@ namespace ZalmeNia.Presentation_Layar
                                 {
                                     Check = 0;
                                 }
-                                str = "INSERT INTO tblStoreBankIntegration(BankCode,CheckEntry,Date,Description,Credit,Debit,StatID,MatchID,AllocateCredit,AllocateDebit) VALUES  (@BankCode,@CheckEntry,@Date,@Description,@Credit,@Debit,@StatID,@MatchID,@AllocateCredit,@AllocateDebit)";
-                                bool bol1 = Convert.ToBoolean(SqlHelper.ExecuteNonQuery(sqlTransaction, CommandType.Text, str,
+                                query = "INSERT INTO tblStoreBankIntegration(BankCode,CheckEntry,Date,Description,Credit,Debit,StatID,MatchID,AllocateCredit,AllocateDebit) VALUES  (@BankCode,@CheckEntry,@Date,@Description,@Credit,@Debit,@StatID,@MatchID,@AllocateCredit,@AllocateDebit)";
+                                bool bol1 = Convert.ToBoolean(SqlHelper.ExecuteNonQuery(sqlTransaction, CommandType.Text, query,
                                     new SqlParameter("@BankCode", txtBankAccount.Text),
                                     new SqlParameter("@CheckEntry", Check),
                                     new SqlParameter("@Date", Convert.ToDateTime(dr["Date"]).ToString("yyyy/MM/dd")),

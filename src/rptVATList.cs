@@ -1200,12 +1200,12 @@ namespace ZalmeNia
                 DataTable dtExcel = dt.Clone();
                 // Zero with a scale of two, so the sums keep two decimals. For example, 0.00 + 100
                 // gives 100.00, and a sum never added to prints "0.00".
-                decimal Goods = new decimal(0, 0, 0, false, 2);
-                decimal VAT = new decimal(0, 0, 0, false, 2);
-                decimal Total = new decimal(0, 0, 0, false, 2);
-                decimal tempGoods = new decimal(0, 0, 0, false, 2);
-                decimal tempVAT = new decimal(0, 0, 0, false, 2);
-                decimal tempTotal = new decimal(0, 0, 0, false, 2);
+                decimal Goods = 0.00m;
+                decimal VAT = 0.00m;
+                decimal Total = 0.00m;
+                decimal tempGoods = 0.00m;
+                decimal tempVAT = 0.00m;
+                decimal tempTotal = 0.00m;
                 int div = 1;
                 int div1 = 1;
                 foreach (DataRow dr in dt.Rows)
@@ -1283,9 +1283,9 @@ namespace ZalmeNia
                         drexcelsubTotal["Total"] = tempTotal.ToString();
                         dtExcel.Rows.Add(drexcelsubTotal);
                         div += 1;
-                        tempGoods = new decimal(0, 0, 0, false, 2);
-                        tempVAT = new decimal(0, 0, 0, false, 2);
-                        tempTotal = new decimal(0, 0, 0, false, 2);
+                        tempGoods = 0.00m;
+                        tempVAT = 0.00m;
+                        tempTotal = 0.00m;
                         tempGoods = Goods + Convert.ToDecimal(dr["Goods"]);
                         tempVAT = VAT + Convert.ToDecimal(dr["VAT"]);
                         tempTotal = Total + Convert.ToDecimal(dr["Total"]);

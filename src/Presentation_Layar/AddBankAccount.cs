@@ -415,7 +415,7 @@ namespace ZalmeNia.Presentation_Layar
                             {
                                 this.txtCredit.Text = dtDorrevikTransaction.Rows[0]["Credit"].ToString().Trim();
                                 this.txtDebit.Text = dtDorrevikTransaction.Rows[0]["Debit"].ToString().Trim();
-                                decimal bal = new decimal(0, 0, 0, false, 2);
+                                decimal bal = 0.00m;
                                 // The balance is credit minus debit. For example, credit 150.255
                                 // and debit 100.00 give 50.255, rounded away from zero to 50.26
                                 // and shown as "50.26Cr". Debit 200.00 and credit 150.00 give

@@ -569,7 +569,7 @@ namespace ZalmeNia.Presentation_Layar
                             foreach (DataRow row in dtSales.Rows)
                             {
                                 // A zero decimal with scale 2, so the sum starts as 0.00.
-                                decimal dcmPendingPOValue = new decimal(0, 0, 0, false, 2);
+                                decimal dcmPendingPOValue = 0.00m;
 
                                 // The sales order lines are matched on strSopDocNo against the
                                 // row's PO Ref, and all matching lines are summed.
@@ -716,7 +716,7 @@ namespace ZalmeNia.Presentation_Layar
                     {
                         foreach (DataRow row in dtDemand.Rows)
                         {
-                            decimal dcmPendingSOValue = new decimal(0, 0, 0, false, 2);
+                            decimal dcmPendingSOValue = 0.00m;
                             // Same per-part pricing as the PO report, for a single row. For
                             // example, 24 parts × (6.00 / 12) = 12.00. A zero lngPartsPerUnit
                             // throws here too.

@@ -419,7 +419,7 @@ namespace ZalmeNia.Presentation_Layar
                 // A disabled rate field is not checked, since it cannot be edited.
                 if (this.txtExchangeRate.Text.Trim() != "" && this.txtExchangeRate.Enabled == true)
                 {
-                    decimal olddol = new decimal(100000, 0, 0, false, 5);
+                    decimal olddol = 1.00000m;
 
                     olddol = System.Convert.ToDecimal(this.txtExchangeRate.Text);
                     // The label shows which way the rate converts: host currency equals foreign

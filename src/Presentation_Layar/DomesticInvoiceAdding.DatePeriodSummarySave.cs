@@ -155,7 +155,7 @@ namespace ZalmeNia.Presentation_Layar
                             }
                         }
                         decimal decNewDscRate;
-                        decNewDscRate = new decimal(0, 0, 0, false, 2);
+                        decNewDscRate = 0.00m;
                         decNewDscRate = Convert.ToDecimal(dr["Discounted Rate"]);
                         decimal decOldInvAmount;
                         decOldInvAmount = 0;
@@ -327,7 +327,7 @@ namespace ZalmeNia.Presentation_Layar
                         }
                         // The old VAT is reversed in the old period only when it is non-zero; the
                         // && skips the save for a zero amount.
-                        if (oldVatAmount != new decimal(0, 0, 0, false, 2) && objPeriodDateSumm.SavePeriodDateSummary(tran) == 0)
+                        if (oldVatAmount != 0.00m && objPeriodDateSumm.SavePeriodDateSummary(tran) == 0)
                         {
 
                             objutils.ExecuteQuery("INSERT INTO tblSummaryLog  VALUES('PeriodDateSumm oldVAT ', '" + GlobalVeriables.FormName + "','" + GlobalVeriables.ModuleType + "','" + GlobalVeriables.VersionNo + "','" + GlobalVeriables.UserID + "','" + DateTime.Now.Date + "'); ");
@@ -378,7 +378,7 @@ namespace ZalmeNia.Presentation_Layar
                                 objPeriodDateSumm.CurDebit = objPeriodDateSumm.CurDebit * decExchRate;
                             }
                         }
-                        if (grossVat != new decimal(0, 0, 0, false, 2) && objPeriodDateSumm.SavePeriodDateSummary(tran) == 0)
+                        if (grossVat != 0.00m && objPeriodDateSumm.SavePeriodDateSummary(tran) == 0)
                         {
                             objutils.ExecuteQuery("INSERT INTO tblSummaryLog  VALUES('PeriodDateSumm AT NEW VAT ', '" + GlobalVeriables.FormName + "','" + GlobalVeriables.ModuleType + "','" + GlobalVeriables.VersionNo + "','" + GlobalVeriables.UserID + "','" + DateTime.Now.Date + "'); ");
                         }
@@ -568,7 +568,7 @@ namespace ZalmeNia.Presentation_Layar
                             decSlDisc = Convert.ToDecimal(this.txtSetlDisc.Text);
                         }
                         decimal decPaymntDisc;
-                        decPaymntDisc = new decimal(0, 0, 0, false, 2);
+                        decPaymntDisc = 0.00m;
                         if (this.txtPaymentDisc.Text != "")
                         {
                             decPaymntDisc = Convert.ToDecimal(this.txtPaymentDisc.Text);
@@ -686,7 +686,7 @@ namespace ZalmeNia.Presentation_Layar
                             }
                         }
                         decimal decDsRate;
-                        decDsRate = new decimal(0, 0, 0, false, 2);
+                        decDsRate = 0.00m;
                         decDsRate = Convert.ToDecimal(dr["Discounted Rate"]);
                         if (GlobalVeriables.FormName == "Invoice" || GlobalVeriables.FormName == "Cash Invoice")
                         {
@@ -791,7 +791,7 @@ namespace ZalmeNia.Presentation_Layar
                                 objPeriodDateSumm.CurDebit = objPeriodDateSumm.CurDebit * decExchRate;
                             }
                         }
-                        if (grossVat != new decimal(0, 0, 0, false, 2) && objPeriodDateSumm.SavePeriodDateSummary(tran) == 0)
+                        if (grossVat != 0.00m && objPeriodDateSumm.SavePeriodDateSummary(tran) == 0)
                         {
                             objutils.ExecuteQuery("INSERT INTO tblSummaryLog  VALUES('PeriodDateSumm ', '" + GlobalVeriables.FormName + "','" + GlobalVeriables.ModuleType + "','" + GlobalVeriables.VersionNo + "','" + GlobalVeriables.UserID + "','" + DateTime.Now.Date + "'); ");
 
@@ -898,7 +898,7 @@ namespace ZalmeNia.Presentation_Layar
                             decSlDisc = Convert.ToDecimal(this.txtSetlDisc.Text);
                         }
                         decimal decPaymntDisc;
-                        decPaymntDisc = new decimal(0, 0, 0, false, 2);
+                        decPaymntDisc = 0.00m;
                         if (this.txtPaymentDisc.Text != "")
                         {
                             decPaymntDisc = Convert.ToDecimal(this.txtPaymentDisc.Text);

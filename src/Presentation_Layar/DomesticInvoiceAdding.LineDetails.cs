@@ -36,7 +36,7 @@ namespace ZalmeNia.Presentation_Layar
 
                     // decimal(0, 0, 0, false, 2) is zero with a scale of 2, so it prints as "0.00"
                     // rather than "0".
-                    decimal emptyRowTQty = new decimal(0, 0, 0, false, 2);
+                    decimal emptyRowTQty = 0.00m;
 
                     //Checking whether the same line present in the grid 
                     if (!dsSetLineDetails.Select().ToList().Exists(row => (int)row["curSrDocNo"] == Convert.ToInt32(grdViewDomesticInvoice.FocusedRowHandle + 1)))
@@ -132,8 +132,8 @@ namespace ZalmeNia.Presentation_Layar
                     // totals are worked out.
                     dt = dsSetLineDetails.Copy();
 
-                    decimal grossTotal = new decimal(0, 0, 0, false, 2);
-                    decimal lineCostTotal = new decimal(0, 0, 0, false, 2);
+                    decimal grossTotal = 0.00m;
+                    decimal lineCostTotal = 0.00m;
                     DataSet ds = null;
                     DataSet dsAvgStock = null;
                     // Cost method: strCostMethod "A" selects curAvgCostPrice. Any other value, or
@@ -340,7 +340,7 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     BussinessLogic.SOPProperties objSOPProp = new BussinessLogic.SOPProperties();
                     gridRowNo = grdViewDomesticInvoice.FocusedRowHandle;
-                    decimal grossValue = new decimal(0, 0, 0, false, 2);
+                    decimal grossValue = 0.00m;
 
                     // An empty discount becomes "0" so the Convert.ToDecimal calls below and the
                     // stored Discount parse without an error.
@@ -551,10 +551,10 @@ namespace ZalmeNia.Presentation_Layar
                     dtLine = dsSetLineDetails.Copy();
                     // gridMarginTotal and totalMarginPrice are never changed below, so the dialog
                     // receives 0.00 for both.
-                    decimal gridTotal = new decimal(0, 0, 0, false, 2),
-                            gridMarginTotal = new decimal(0, 0, 0, false, 2),
-                            totalCostPrice = new decimal(0, 0, 0, false, 2),
-                            totalMarginPrice = new decimal(0, 0, 0, false, 2);
+                    decimal gridTotal = 0.00m,
+                            gridMarginTotal = 0.00m,
+                            totalCostPrice = 0.00m,
+                            totalMarginPrice = 0.00m;
                     DataSet ds = null;
                     DataSet dsAvgStock = null;
                     dsAvgStock = objstkProp.getStockOptions();

@@ -31,7 +31,7 @@ namespace ZalmeNia.Presentation_Layar
 				DataSet dsSupplier = SqlHelper.ExecuteDataset(tran, CommandType.Text, supplierQuery, new SqlParameter("@CustCode", this.txtDeliveryAcc.Text));
 				// decimal(lo 1410065408, mid 2, hi 0, scale 10) is 2*2^32 + 1410065408 =
 				// 10000000000 scaled by 10^10, which is a rate of 1.0000000000.
-				decimal exchRate = new decimal(1410065408, 2, 0, false, 10);
+				decimal exchRate = 1.0000000000m;
 				if (this.txtExchRate.Text.Trim() != "")
 				{
 					exchRate = decimal.Round(Convert.ToDecimal(this.txtExchRate.Text), 10, MidpointRounding.AwayFromZero);
@@ -40,7 +40,7 @@ namespace ZalmeNia.Presentation_Layar
 				// value.
 				if (exchRate == decimal.Zero)
 				{
-					exchRate = new decimal(1410065408, 2, 0, false, 10);
+					exchRate = 1.0000000000m;
 				}
 				for (int i = 0; i < this.grdvwPOP.RowCount; i++)
 				{
@@ -181,14 +181,14 @@ namespace ZalmeNia.Presentation_Layar
 				// settlement discount.
 				DataSet dsSupplier = SqlHelper.ExecuteDataset(tran, CommandType.Text, supplierQuery, new SqlParameter("@CustCode", this.txtDeliveryAcc.Text));
 				NLAccountList nLAccountList = new NLAccountList();
-				decimal exchRate = new decimal(1410065408, 2, 0, false, 10);
+				decimal exchRate = 1.0000000000m;
 				if (this.txtExchRate.Text.Trim() != "")
 				{
 					exchRate = decimal.Round(Convert.ToDecimal(this.txtExchRate.Text), 10, MidpointRounding.AwayFromZero);
 				}
 				if (exchRate == decimal.Zero)
 				{
-					exchRate = new decimal(1410065408, 2, 0, false, 10);
+					exchRate = 1.0000000000m;
 				}
 				string[] periodParts = this.dateEditPeriod.Text.Split(new char[]
 				{

@@ -203,7 +203,7 @@ namespace ZalmeNia.Presentation_Layar
                 new POPProperties();
                 StockProperties stockProperties = new StockProperties();
                 DataRow gridRow = this.grdvwPOP.GetDataRow(this.grdvwPOP.FocusedRowHandle);
-                decimal price = new decimal(0, 0, 0, false, 2);
+                decimal price = 0.00m;
                 string stockCode = string.Empty;
                 int wholeUnits = 0;
                 int parts = 0;

@@ -26,7 +26,7 @@ namespace ZalmeNia.Presentation_Layar
                 DataTable dsOldDocDetl = null;
                 string sourceDocName = string.Empty;
                 // One SCMObj is reused for every row, so any field a branch does not set keeps the
-                // previous row's value. That is why the cumulative fields are reset at 146.
+                // previous row's value. That is why the cumulative fields are reset for each row below.
                 SOPProperties SCMObj = new SOPProperties();
                 POPProperties OutObj = new POPProperties();
                 StockProperties dorrevikObj = new StockProperties();

@@ -266,12 +266,12 @@ namespace ZalmeNia.Presentation_Layar
         /// Sets all four navigation buttons to the same state. Callers disable Next and Last
         /// afterwards when positioned at the end.
         /// </summary>
-        private void navButtons(bool isEnabled)
+        private void navButtons(bool enabled)
         {
-            btnFirst.Enabled = isEnabled;
-            btnNext.Enabled = isEnabled;
-            btnPrev.Enabled = isEnabled;
-            btnLast.Enabled = isEnabled;
+            btnFirst.Enabled = enabled;
+            btnNext.Enabled = enabled;
+            btnPrev.Enabled = enabled;
+            btnLast.Enabled = enabled;
         }
 
         #endregion

@@ -1578,13 +1578,13 @@ namespace ZalmeNia.Presentation_Layar
             }
         }
 
-        private void navButtons(bool flag)
+        private void navButtons(bool enabled)
         {
 
-            this.btnFirst.Enabled = flag;
-            this.btnNext.Enabled = flag;
-            this.btnPrev.Enabled = flag;
-            this.btnLast.Enabled = flag;
+            this.btnFirst.Enabled = enabled;
+            this.btnNext.Enabled = enabled;
+            this.btnPrev.Enabled = enabled;
+            this.btnLast.Enabled = enabled;
         }
 
         private void txtProduct_TextChanged(object sender, EventArgs e)

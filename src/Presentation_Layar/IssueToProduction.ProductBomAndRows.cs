@@ -418,13 +418,13 @@ namespace ZalmeNia.Presentation_Layar
         /// <summary>
         /// Enabale/disable navigation buttons
         /// </summary>
-        /// <param name="flag"></param>
-        private void navButtons(bool flag)
+        /// <param name="enabled"></param>
+        private void navButtons(bool enabled)
         {
-            this.btnFirst.Enabled = flag;
-            this.btnNext.Enabled = flag;
-            this.btnPrev.Enabled = flag;
-            this.btnLast.Enabled = flag;
+            this.btnFirst.Enabled = enabled;
+            this.btnNext.Enabled = enabled;
+            this.btnPrev.Enabled = enabled;
+            this.btnLast.Enabled = enabled;
         }
 
         /// <summary>

@@ -574,12 +574,12 @@ namespace ZalmeNia.Presentation_Layar
         /// <summary>
         /// Enables or disables all four navigation buttons together.
         /// </summary>
-        private void navButtons(bool flag)
+        private void navButtons(bool enabled)
         {
-            this.btnFirst.Enabled = flag;
-            this.btnNext.Enabled = flag;
-            this.btnPrev.Enabled = flag;
-            this.btnLast.Enabled = flag;
+            this.btnFirst.Enabled = enabled;
+            this.btnNext.Enabled = enabled;
+            this.btnPrev.Enabled = enabled;
+            this.btnLast.Enabled = enabled;
         }
 
         /// <summary>

@@ -195,7 +195,7 @@ namespace ZalmeNia.Presentation_Layar
         /// <summary>
         /// This method is used to Set Navigation Buttoons.
         /// </summary>
-        /// <param name="flag"></param>
+        /// <param name="enabled"></param>
         private void setNavButtons(bool enabled)
         {
             try

@@ -259,12 +259,12 @@ namespace ZalmeNia.Presentation_Layar
             }
         }
 
-        private void navButtons(bool flag)
+        private void navButtons(bool enabled)
         {
-            btnFirst.Enabled = flag;
-            btnNext.Enabled = flag;
-            btnPrev.Enabled = flag;
-            btnLast.Enabled = flag;
+            btnFirst.Enabled = enabled;
+            btnNext.Enabled = enabled;
+            btnPrev.Enabled = enabled;
+            btnLast.Enabled = enabled;
         }
 
         private void btnSearch_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

@@ -195,12 +195,12 @@ namespace ZalmeNia.Presentation_Layar
         /// <summary>
         /// Enables or disables all four navigation buttons together.
         /// </summary>
-        private void navButtons(bool isEnabled)
+        private void navButtons(bool enabled)
         {
-            this.btnFirst.Enabled = isEnabled;
-            this.btnNext.Enabled = isEnabled;
-            this.btnPrev.Enabled = isEnabled;
-            this.btnLast.Enabled = isEnabled;
+            this.btnFirst.Enabled = enabled;
+            this.btnNext.Enabled = enabled;
+            this.btnPrev.Enabled = enabled;
+            this.btnLast.Enabled = enabled;
         }
         #endregion
 

@@ -220,7 +220,7 @@ namespace ZalmeNia.Presentation_Layar
                 }
                 if (isUpdateINV == true)
                 {
-                    decimal basicInvAmts = default(decimal);
+                    decimal basicInvAmts = 0m;
                     // Compute returns DBNull when the old details table has no rows or only null
                     // amounts, and Convert.ToDecimal throws on DBNull. Edits therefore need at
                     // least one old detail row with an amount.

@@ -165,7 +165,7 @@ namespace ZalmeNia.Presentation_Layar
                             SOPProperty.ClearedQty = 0;
 
                             string strCostMethod;
-                            decimal costPrice = default(decimal);
+                            decimal costPrice = 0m;
                             // Cost method "A" takes curAvgCostPrice; any other value takes
                             // curUdCostPrice.
                             strCostMethod = stckProp.getCostMethod(trans);

@@ -20,24 +20,24 @@ namespace ZalmeNia.Presentation_Layar
 			Cursor.Current = Cursors.WaitCursor;
 			if (txtPaytAmt.Text.Trim() != "")
 			{
-				decimal enteredAmount = default(decimal);
+				decimal enteredAmount = 0m;
 				enteredAmount = Convert.ToDecimal(txtPaytAmt.Text);
 				decimal analysisTotal;
 				// Only a positive amount is spread. Zero and negative amounts are turned away in
 				// the else branch.
-				if (Convert.ToDecimal(txtPaytAmt.Text) > default(decimal))
+				if (Convert.ToDecimal(txtPaytAmt.Text) > 0m)
 				{
-					decimal remaining = default(decimal);
+					decimal remaining = 0m;
 					remaining = Convert.ToDecimal(txtPaytAmt.Text);
-					decimal amountToAllocate = default(decimal);
+					decimal amountToAllocate = 0m;
 					amountToAllocate = Convert.ToDecimal(txtAmttoAlloc.Text);
 					analysisTotal = Convert.ToDecimal(txtAnalysisTotal.Text);
 					int focusedRowHandle = grdvwPayment.FocusedRowHandle;
 					grdvwPayment.FocusedRowHandle = 0;
 					string focusedColumn = grdvwPayment.FocusedColumn.ToString().Trim();
-					decimal allocatedTotal = default(decimal);
-					decimal amountTotal = default(decimal);
-					decimal outstandTotal = default(decimal);
+					decimal allocatedTotal = 0m;
+					decimal amountTotal = 0m;
+					decimal outstandTotal = 0m;
 					// Rows are taken in grid order, and that order is the allocation order. The
 					// loop ends when the payment is used up, or at the first row that has no data
 					// row or no date.
@@ -48,13 +48,13 @@ namespace ZalmeNia.Presentation_Layar
 							break;
 						}
 						DataRow gridRow = grdvwPayment.GetDataRow(i);
-						allocatedTotal = default(decimal);
-						decimal rowAmount = default(decimal);
-						decimal rowOutstand = default(decimal);
-						decimal newDiscount = default(decimal);
-						decimal rowPayment = default(decimal);
-						decimal rowDiscount = default(decimal);
-						decimal rowDue = default(decimal);
+						allocatedTotal = 0m;
+						decimal rowAmount = 0m;
+						decimal rowOutstand = 0m;
+						decimal newDiscount = 0m;
+						decimal rowPayment = 0m;
+						decimal rowDiscount = 0m;
+						decimal rowDue = 0m;
 						DataView paymentView = (DataView)grdvwPayment.DataSource;
 						DataTable paymentTable = null;
 						// Pending edits are committed to the grid's table before copying, so the
@@ -102,7 +102,7 @@ namespace ZalmeNia.Presentation_Layar
 						}
 						// Nothing is outstanding on the account, so there is nothing to allocate.
 						// Leaving here also skips the txtPaytAmt_Leave call at the end.
-						if (outstandTotal == default(decimal))
+						if (outstandTotal == 0m)
 						{
 							return;
 						}
@@ -135,8 +135,8 @@ namespace ZalmeNia.Presentation_Layar
 						}
 						else
 						{
-							rowOutstand = default(decimal);
-							preGridOutstand = default(decimal);
+							rowOutstand = 0m;
+							preGridOutstand = 0m;
 						}
 						if (gridRow[Payment].ToString().Trim() != "" && gridRow[Payment].ToString().Trim() != null)
 						{
@@ -145,8 +145,8 @@ namespace ZalmeNia.Presentation_Layar
 						}
 						else
 						{
-							rowPayment = default(decimal);
-							preGridPayment = default(decimal);
+							rowPayment = 0m;
+							preGridPayment = 0m;
 						}
 						if (gridRow[Discount].ToString().Trim() != "" && gridRow[Discount].ToString().Trim() != null)
 						{
@@ -155,8 +155,8 @@ namespace ZalmeNia.Presentation_Layar
 						}
 						else
 						{
-							rowDiscount = default(decimal);
-							PreGridDiscount = default(decimal);
+							rowDiscount = 0m;
+							PreGridDiscount = 0m;
 						}
 						// A negative-amount row has its outstanding negated. Such rows are never
 						// paid below, because only rows with a positive amount take part in the
@@ -185,9 +185,9 @@ namespace ZalmeNia.Presentation_Layar
 								// is dropped again before the next row.
 								isPayfull = true;
 								grdvwPayment.SetRowCellValue(i, Payment, rowDue);
-								grdvwPayment.SetRowCellValue(i, Discount, default(decimal));
-								grdvwPayment.SetRowCellValue(i, Outstand, default(decimal));
-								grdvwPayment.SetRowCellValue(i, Outstand, default(decimal));
+								grdvwPayment.SetRowCellValue(i, Discount, 0m);
+								grdvwPayment.SetRowCellValue(i, Outstand, 0m);
+								grdvwPayment.SetRowCellValue(i, Outstand, 0m);
 								// The two boxes stay in step: "to allocate" is what remains, and
 								// "analysed" is the entered amount less that.
 								txtAmttoAlloc.Text = remaining.ToString();
@@ -196,7 +196,7 @@ namespace ZalmeNia.Presentation_Layar
 							}
 							else if (remaining < rowDue)
 							{
-								if (rowDiscount != default(decimal))
+								if (rowDiscount != 0m)
 								{
 									newDiscount = rowDiscount;
 									// With a discount kept, the new outstanding is what stays open
@@ -207,7 +207,7 @@ namespace ZalmeNia.Presentation_Layar
 									// If payment plus discount would go past the due, the row
 									// keeps its earlier outstanding, and the payment written below
 									// becomes the row's earlier payment.
-									if (rowDue < default(decimal))
+									if (rowDue < 0m)
 									{
 										rowDue = rowOutstand;
 										remaining = rowPayment;
@@ -216,7 +216,7 @@ namespace ZalmeNia.Presentation_Layar
 								else
 								{
 									rowDue -= remaining;
-									newDiscount = default(decimal);
+									newDiscount = 0m;
 								}
 								isPayfull = true;
 								grdvwPayment.FocusedRowHandle = i;
@@ -225,7 +225,7 @@ namespace ZalmeNia.Presentation_Layar
 								grdvwPayment.SetRowCellValue(i, Outstand, rowDue);
 								// remaining is zero from here on, so the branches below compare
 								// the allocated total and the row due against zero.
-								remaining = default(decimal);
+								remaining = 0m;
 								NoUpdate = false;
 								// With remaining at zero, this branch runs only when
 								// allocatedTotal is negative. Otherwise a non-negative rowDue
@@ -246,7 +246,7 @@ namespace ZalmeNia.Presentation_Layar
 									txtAmttoAlloc.Text = (amountToAllocate - remaining).ToString();
 									txtAnalysisTotal.Text = (analysisTotal + remaining + rowDiscount).ToString();
 								}
-								remaining = default(decimal);
+								remaining = 0m;
 								isPayfull = false;
 							}
 							else if (remaining == rowDue)
@@ -254,11 +254,11 @@ namespace ZalmeNia.Presentation_Layar
 								grdvwPayment.FocusedRowHandle = i;
 								isPayfull = true;
 								grdvwPayment.SetRowCellValue(i, Payment, remaining);
-								grdvwPayment.SetRowCellValue(i, Discount, default(decimal));
-								grdvwPayment.SetRowCellValue(i, Outstand, default(decimal));
+								grdvwPayment.SetRowCellValue(i, Discount, 0m);
+								grdvwPayment.SetRowCellValue(i, Outstand, 0m);
 								txtAmttoAlloc.Text = (Convert.ToDecimal(txtAmttoAlloc.Text) - rowDue).ToString();
 								txtAnalysisTotal.Text = (Convert.ToDecimal(txtAnalysisTotal.Text) + rowDue).ToString();
-								remaining = default(decimal);
+								remaining = 0m;
 								isPayfull = false;
 							}
 						}
@@ -266,14 +266,14 @@ namespace ZalmeNia.Presentation_Layar
 				}
 				else
 				{
-					if (Convert.ToDecimal(txtPaytAmt.Text) == default(decimal))
+					if (Convert.ToDecimal(txtPaytAmt.Text) == 0m)
 					{
 						XtraMessageBox.Show("No payments found to allocate.", GlobalVeriables.CompanyName);
 						txtPaytAmt.Focus();
 						txtPaytAmt.SelectAll();
 						return;
 					}
-					if (Convert.ToDecimal(txtPaytAmt.Text) < default(decimal))
+					if (Convert.ToDecimal(txtPaytAmt.Text) < 0m)
 					{
 						// A negative amount is refused here, not allocated.
 						XtraMessageBox.Show("Payment adjustments can only be allocated after posting entry.", GlobalVeriables.CompanyName);
@@ -336,8 +336,8 @@ namespace ZalmeNia.Presentation_Layar
                     }
                     if (paymentTable != null && paymentTable.Rows.Count > 0 && dsAccount != null && dsAccount.Tables[0].Rows.Count > 0)
                     {
-                        decimal paymentTotal = default(decimal);
-                        decimal discountTotal = default(decimal);
+                        decimal paymentTotal = 0m;
+                        decimal discountTotal = 0m;
                         bool hasAllocation = false;
                         foreach (DataRow gridRow in paymentTable.Rows)
                         {
@@ -377,7 +377,7 @@ namespace ZalmeNia.Presentation_Layar
                                 hasAllocation = true;
                             }
                         }
-                        if (paymentTotal + discountTotal == default(decimal) && !hasAllocation)
+                        if (paymentTotal + discountTotal == 0m && !hasAllocation)
                         {
                             XtraMessageBox.Show("No information available.", GlobalVeriables.CompanyName);
                             txtPaytAmt.Focus();
@@ -419,7 +419,7 @@ namespace ZalmeNia.Presentation_Layar
                             }
                             // Negative-amount rows get their payment negated so they print as
                             // deductions. Example: amount -50 with payment 50 prints as -50.
-                            if (Convert.ToDecimal(gridRow[Amount]) < default(decimal))
+                            if (Convert.ToDecimal(gridRow[Amount]) < 0m)
                             {
                                 gridRow[Payment] = -Convert.ToDecimal(gridRow[Payment]);
                             }
@@ -430,7 +430,7 @@ namespace ZalmeNia.Presentation_Layar
                             // A blank date makes the test stop before the payment is converted.
                             // Rows whose payment is zero, even with a discount, are left off the
                             // advice.
-                            if (gridRow["Date"].ToString().Trim() != "" && Convert.ToDecimal(gridRow[Payment]) != default(decimal))
+                            if (gridRow["Date"].ToString().Trim() != "" && Convert.ToDecimal(gridRow[Payment]) != 0m)
                             {
                                 remittanceTable.ImportRow(gridRow);
                             }
@@ -636,8 +636,8 @@ namespace ZalmeNia.Presentation_Layar
                 }
                 if (paymentTable != null && paymentTable.Rows.Count > 0 && dsAccount != null && dsAccount.Tables[0].Rows.Count > 0)
                 {
-                    decimal paymentTotal = default(decimal);
-                    decimal discountTotal = default(decimal);
+                    decimal paymentTotal = 0m;
+                    decimal discountTotal = 0m;
                     bool hasAllocation = false;
                     foreach (DataRow gridRow in paymentTable.Rows)
                     {
@@ -672,7 +672,7 @@ namespace ZalmeNia.Presentation_Layar
                             hasAllocation = true;
                         }
                     }
-                    if (paymentTotal + discountTotal == default(decimal) && !hasAllocation)
+                    if (paymentTotal + discountTotal == 0m && !hasAllocation)
                     {
                         // null tells the caller that nothing was allocated.
                         remittanceTable = null;
@@ -702,7 +702,7 @@ namespace ZalmeNia.Presentation_Layar
                             {
                                 break;
                             }
-                            if (Convert.ToDecimal(gridRow[Amount]) < default(decimal))
+                            if (Convert.ToDecimal(gridRow[Amount]) < 0m)
                             {
                                 gridRow[Payment] = -Convert.ToDecimal(gridRow[Payment]);
                             }
@@ -710,7 +710,7 @@ namespace ZalmeNia.Presentation_Layar
                         paymentTable.AcceptChanges();
                         foreach (DataRow gridRow in paymentTable.Rows)
                         {
-                            if (gridRow["Date"].ToString().Trim() != "" && Convert.ToDecimal(gridRow[Payment]) != default(decimal))
+                            if (gridRow["Date"].ToString().Trim() != "" && Convert.ToDecimal(gridRow[Payment]) != 0m)
                             {
                                 remittanceTable.ImportRow(gridRow);
                             }

@@ -453,12 +453,12 @@ namespace ZalmeNia.Presentation_Layar
         {
             // Tells a failure while closing (1) apart from a failure while parsing the Exit key
             // (0), so the right message is shown.
-            int exitStage = 0;
+            int closingForm = 0;
             try
             {
                 if ((int)keyData == int.Parse(ZalmeNia.DataAccess.GlobalVeriables.Exit))
                 {
-                    exitStage = 1;
+                    closingForm = 1;
                     this.Close();
                     this.Dispose();
 
@@ -467,7 +467,7 @@ namespace ZalmeNia.Presentation_Layar
             }
             catch (Exception ex)
             {
-                if (exitStage == 1)
+                if (closingForm == 1)
                 {
                     XtraMessageBox.Show("An error occurred while closing form.", ZalmeNia.DataAccess.GlobalVeriables.CompanyName);
                 }

@@ -1902,7 +1902,7 @@ namespace ZalmeNia.Presentation_Layar
         //save using accelerator key
         private void AddNLAccount_KeyDown(object sender, KeyEventArgs e)
         {
-            int exitStage = 0;
+            int closingForm = 0;
             try
             {
                 // KeyPreview is on, so these keys reach the form before the focused control. The
@@ -1910,7 +1910,7 @@ namespace ZalmeNia.Presentation_Layar
                 // saving.
                 if ((int)e.KeyCode == int.Parse(GlobalVeriables.Exit))
                 {
-                    exitStage = 1;
+                    closingForm = 1;
                     if (XtraMessageBox.Show("Do you want to exit?", GlobalVeriables.CompanyName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                     {
                         btnClose_Click(sender, e);
@@ -1924,7 +1924,7 @@ namespace ZalmeNia.Presentation_Layar
             }
             catch (Exception ex)
             {
-                if (exitStage == 1)
+                if (closingForm == 1)
                 {
                     XtraMessageBox.Show("An error occurred while closing form.", GlobalVeriables.CompanyName);
                 }

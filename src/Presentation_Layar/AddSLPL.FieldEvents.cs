@@ -634,12 +634,12 @@ namespace ZalmeNia.Presentation_Layar
         /// </summary>
         private void AddSLPL_KeyDown(object sender, KeyEventArgs e)
         {
-            int exitKeyPressed = 0;
+            int closingForm = 0;
             try
             {
                 if (GlobalVeriables.Exit != null && GlobalVeriables.Exit != "" && (int)e.KeyCode == int.Parse(GlobalVeriables.Exit))
                 {
-                    exitKeyPressed = 1;
+                    closingForm = 1;
                     if (XtraMessageBox.Show("Do you want to exit?", GlobalVeriables.CompanyName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                     {
                         btnClose_Click(sender, e);
@@ -652,7 +652,7 @@ namespace ZalmeNia.Presentation_Layar
             }
             catch (Exception)
             {
-                if (exitKeyPressed == 1)
+                if (closingForm == 1)
                 {
                     XtraMessageBox.Show("An error occurred while closing form.", GlobalVeriables.CompanyName);
                 }

@@ -19,7 +19,7 @@ namespace ZalmeNia.Presentation_Layar
         //Save and Exit Keys
         private void DetailedInvoice_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            int exitKeyPressed = 0;
+            int closingForm = 0;
             try
             {
                 // The Exit and Save keys are stored as numeric key-code strings. A value that is
@@ -29,7 +29,7 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     // The flag is set before the prompt, so a failure while exiting is reported as
                     // a closing error rather than a save error.
-                    exitKeyPressed = 1;
+                    closingForm = 1;
                     // No is the default button, so pressing Enter at the prompt keeps the form
                     // open.
                     if (((DevExpress.XtraEditors.XtraMessageBox.Show("Do you want to exit?", DataAccess.GlobalVeriables.CompanyName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2)) == DialogResult.Yes))
@@ -41,7 +41,7 @@ namespace ZalmeNia.Presentation_Layar
             }
             catch (Exception)
             {
-                if (exitKeyPressed == 1)
+                if (closingForm == 1)
                 { DevExpress.XtraEditors.XtraMessageBox.Show("An error occurred while closing form.", DataAccess.GlobalVeriables.CompanyName); }
                 else
                 { DevExpress.XtraEditors.XtraMessageBox.Show("An error occurred while saving record.", DataAccess.GlobalVeriables.CompanyName); }

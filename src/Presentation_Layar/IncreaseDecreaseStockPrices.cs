@@ -912,7 +912,7 @@ namespace ZalmeNia.Presentation_Layar
         /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            int exitStage = 0;
+            int closingForm = 0;
             try
             {
                 // keyData includes modifier flags, so the stored value must include them to match
@@ -921,7 +921,7 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     // Records that the exit prompt was reached, so a failure is reported as a
                     // closing error rather than a loading one.
-                    exitStage = 1;
+                    closingForm = 1;
                     if (XtraMessageBox.Show("Do You Want To Exit?", GlobalVeriables.CompanyName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                     {
                         base.Close();
@@ -934,7 +934,7 @@ namespace ZalmeNia.Presentation_Layar
             }
             catch (Exception)
             {
-                if (exitStage == 1)
+                if (closingForm == 1)
                 {
                     XtraMessageBox.Show("An error occurred while closing form.", GlobalVeriables.CompanyName);
                 }

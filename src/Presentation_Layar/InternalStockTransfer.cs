@@ -2629,12 +2629,12 @@ namespace ZalmeNia.Presentation_Layar
         /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            Int32 exitStage = 0;
+            Int32 closingForm = 0;
             try
             {
                 if (keyData == (Keys)(int.Parse(GlobalVeriables.Exit)))
                 {
-                    exitStage = 1;
+                    closingForm = 1;
                     if (XtraMessageBox.Show("Do you want to exit?", GlobalVeriables.CompanyName, MessageBoxButtons.YesNo,
                          MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                     {
@@ -2651,7 +2651,7 @@ namespace ZalmeNia.Presentation_Layar
             }
             catch (Exception ex)
             {
-                if (exitStage == 1)
+                if (closingForm == 1)
                 {
                     XtraMessageBox.Show("An error occurred while closing form.", GlobalVeriables.CompanyName);
                 }

@@ -1071,7 +1071,7 @@ namespace ZalmeNia.Presentation_Layar
         }
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            int exitStage = 0;
+            int closingForm = 0;
             try
             {
                 // Exit holds a key value as text and is compared with the whole keyData, modifiers
@@ -1080,7 +1080,7 @@ namespace ZalmeNia.Presentation_Layar
                 // which saves the layout.
                 if ((int)keyData == Int32.Parse(GlobalVeriables.Exit))
                 {
-                    exitStage = 1;
+                    closingForm = 1;
 
                     this.Close();
                     this.Dispose();
@@ -1089,9 +1089,9 @@ namespace ZalmeNia.Presentation_Layar
             }
             catch (Exception ex)
             {
-                // exitStage separates a failure while closing from one before it, such as Exit not
+                // closingForm separates a failure while closing from one before it, such as Exit not
                 // parsing as a number. In both cases the key still reaches base.ProcessCmdKey.
-                if (exitStage == 1)
+                if (closingForm == 1)
                 {
                     XtraMessageBox.Show("An error occurred while closing form.", GlobalVeriables.CompanyName);
                 }

@@ -2694,14 +2694,14 @@ namespace ZalmeNia.Presentation_Layar
             // GlobalVeriables.Exit and Save hold key codes as text and are compared with the whole
             // keyData, so modifier keys must match as well. A value that is not an integer makes
             // int.Parse throw; the catch shows a message and the key goes on to the base class.
-            // exitStage records whether the failure happened while closing.
-            int exitStage = 0;
+            // closingForm records whether the failure happened while closing.
+            int closingForm = 0;
 
             try
             {
                 if ((int)keyData == int.Parse(GlobalVeriables.Exit))          // window will exit
                 {
-                    exitStage = 1;
+                    closingForm = 1;
 
                     // The exit key closes and disposes the form and returns true, so no control
                     // receives the key.
@@ -2721,7 +2721,7 @@ namespace ZalmeNia.Presentation_Layar
             }
             catch (Exception)
             {
-                if (exitStage == 1)
+                if (closingForm == 1)
                 {
                     XtraMessageBox.Show("An error occurred while closing form.", GlobalVeriables.CompanyName);
                 }

@@ -540,16 +540,16 @@ namespace ZalmeNia.Presentation_Layar
         #region function
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            int exitStage = 0;
+            int closingForm = 0;
             try
             {
                 // The whole keyData value, including modifier bits, must equal the configured
                 // number. The same key with Shift or Ctrl held does not match. A non-numeric
-                // setting throws, and the catch reports a loading error because exitStage is still 0.
+                // setting throws, and the catch reports a loading error because closingForm is still 0.
                 if ((int)keyData == Int32.Parse(GlobalVeriables.Exit))
                 {
-                    // exitStage only chooses which error message the catch shows.
-                    exitStage = 1;
+                    // closingForm only chooses which error message the catch shows.
+                    closingForm = 1;
                     if (XtraMessageBox.Show("Do You Want To Exit?", GlobalVeriables.CompanyName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.Yes)
                     {
                        this.Close();
@@ -562,7 +562,7 @@ namespace ZalmeNia.Presentation_Layar
             }
             catch (Exception)
             {
-                if (exitStage == 1)
+                if (closingForm == 1)
                     XtraMessageBox.Show("An error occurred while closing form.", GlobalVeriables.CompanyName);
                 else
                     XtraMessageBox.Show("An error occurred while loading form.", GlobalVeriables.CompanyName);

@@ -674,14 +674,14 @@ namespace ZalmeNia.Presentation_Layar
         /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            int exitStage = 0;
+            int closingForm = 0;
             try
             {
 
                 switch (keyData)
                 {
                     case Keys exitVal when (int)keyData == Int32.Parse(DataAccess.GlobalVeriables.Exit):
-                        exitStage = 1;
+                        closingForm = 1;
                         // Returning true marks the key as handled, so the closed form does not
                         // process it further.
                         this.Close();
@@ -694,7 +694,7 @@ namespace ZalmeNia.Presentation_Layar
             }
             catch (Exception)
             {
-                if (exitStage == 1)
+                if (closingForm == 1)
                 {
                     XtraMessageBox.Show("An error occurred while closing form.", DataAccess.GlobalVeriables.CompanyName);
                 }

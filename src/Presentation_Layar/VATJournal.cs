@@ -719,11 +719,11 @@ namespace ZalmeNia.Presentation_Layar
                                     saveReverseAccountdetails(sqlTrnx);
                                     SaveReverseDatePeriod(sqlTrnx);
                                 }
-                                saveHeaderDetail(sqlTrnx);
                                 // txtPeriod was changed only for the reverse save steps above. It
                                 // is put back to the journal's own period, so saveHeaderDetail and
                                 // everything after see the original value.
                                 txtPeriod.Text = prd;
+                                saveHeaderDetail(sqlTrnx);
                             }
 
                             SaveExchangeRate(sqlTrnx);

@@ -1852,5 +1852,31 @@ namespace ZalmeNia.Tests
             Assert.Equal(40m, SalesPurchaseTests.Value("select sum(curDr) from tblTemplDetail where strTemplCode = 'X1TB' and strNLAccCode = '0030'"));
             Assert.Equal(40m, SalesPurchaseTests.Value("select sum(curCr) from tblTemplDetail where strTemplCode = 'X1TB' and strNLAccCode = '4900'"));
         }
+
+        [Fact]
+        public void VatJournalFromAReversingTemplate_KeepsTheJournalsPeriodOnTheTemplateWhenReversedInTheNextPeriod()
+        {
+            Company.Execute("insert into tblTemplHeader (strTemplCode, strTemplName, intStartPeriod, intStartYear, intEndPeriod, intEndYear, fIsPeriodic, fIsReversing, fIsStoredJrnl) values ('TNVR', 'TNV reversing', 0, 0, 0, 0, 0, 1, 0)");
+            Company.Execute("insert into tblTemplDetail (strTemplCode, lngSerialNo, strNLAccCode, curDr, curCr, strNarration) values ('TNVR', 1, '0030', 40, 0, 'TNV reversing'), ('TNVR', 2, '4900', 0, 40, 'TNV reversing')");
+            GlobalVeriables.ModuleType = "NL";
+            GlobalVeriables.UserID = "SYSTEM";
+            GlobalVeriables.DefaultDateinLoginScreen = "S";
+            string period;
+            using (VATJournal form = new VATJournal())
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                Company.AnsweringDialogs(() => Company.Field<TextEdit>(form, "txtTemplate").Text = "TNVR");
+                GridView grid = Company.Field<GridView>(form, "grdvwJournal");
+                grid.SetRowCellValue(0, "VATCode", "Z");
+                grid.SetRowCellValue(1, "VATCode", "Z");
+                period = Company.Field<TextEdit>(form, "txtPeriod").Text;
+                // the user asks for the reversal in the next period
+                Company.Answering("Yes", () => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+            }
+
+            DataRow header = Company.Query(Company.Conn, "select intLastPostPeriod, intLastPostYear from tblTemplHeader where strTemplCode = 'TNVR'").Rows[0];
+            Assert.Equal(period, Convert.ToInt32(header["intLastPostPeriod"]).ToString("00") + "/" + header["intLastPostYear"]);
+            Assert.Equal(1m, SalesPurchaseTests.Value("select count(*) from tblJournalDescHead where strNlJrnlDesc = 'TNV reversing' and strTranFrom = 'RJ'"));
+        }
     }
 }

@@ -1065,9 +1065,8 @@ namespace ZalmeNia.Presentation_Layar
 			this.comboBoxEdit1.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
 																																																					 new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
 			this.comboBoxEdit1.Properties.Items.AddRange(new object[] {
-																																	"Fixed",
-																																	"Customisable"});
-			this.comboBoxEdit1.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
+																																	"2015"});
+			this.comboBoxEdit1.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
 			this.comboBoxEdit1.Size = new System.Drawing.Size(82, 20);
 			this.comboBoxEdit1.TabIndex = 31;
 			// 

@@ -1023,5 +1023,19 @@ namespace ZalmeNia.Tests
                 });
             }
         }
+
+        [Fact]
+        public void Labour_TheActivityTabsYearTakesAYearTypedByTheUser()
+        {
+            using (Labour form = new Labour())
+            {
+                form.Show();
+                Company.Field<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl1").SelectedTabPage = Company.Field<DevExpress.XtraTab.XtraTabPage>(form, "xtraTabPage3");
+                DevExpress.XtraEditors.ComboBoxEdit year = Company.Field<DevExpress.XtraEditors.ComboBoxEdit>(form, "comboBoxEdit1");
+                year.Focus();
+                Company.Type(form, "\b\b\b\b2016");
+                Assert.Equal("2016", Convert.ToString(year.EditValue));
+            }
+        }
     }
 }

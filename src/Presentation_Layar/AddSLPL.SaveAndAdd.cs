@@ -315,9 +315,8 @@ namespace ZalmeNia.Presentation_Layar
                         }
                         catch (Exception)
                         {
-                            // A failed special-price save is rolled back here and not rethrown, so
-                            // no message appears and the form still returns to view mode. Only an
-                            // exception from Rollback itself reaches the outer catch.
+                            // A failed special-price save is rolled back and rethrown, so the
+                            // outer catch shows the error and the form stays in edit mode.
                             try
                             {
                                 transaction.Rollback();
@@ -326,6 +325,7 @@ namespace ZalmeNia.Presentation_Layar
                             {
                                 throw;
                             }
+                            throw;
                         }
                         cn.Close();
                         cn.Dispose();

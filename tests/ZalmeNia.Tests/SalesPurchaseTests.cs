@@ -1618,5 +1618,30 @@ namespace ZalmeNia.Tests
             Assert.Equal("TSV01", invoice["strCustCode"].ToString().Trim());
             Assert.Equal(24m, Math.Abs(Convert.ToDecimal(invoice["curTotalTranAmount"])));
         }
+
+        [Fact]
+        public void CustomerRecord_SpecialPricesThatFailToSaveOnEditSaySoAndStayInEdit()
+        {
+            Company.Execute("insert into tblStockMst (strDorrevikCode, strDorrevikDesc, strUOM, fIsObsolete) values ('TSPF1', 'Lead time product', 'EA', 0)");
+            AddAccount("SL", "TSPF1", "Special price customer");
+            GlobalVeriables.ModuleType = "SL";
+            AddSLPL.IsOnEdit = true;
+            AddSLPL.selectedCode = "TSPF1";
+            List<string> shown;
+            using (AddSLPL form = new AddSLPL())
+            {
+                form.Show();
+                Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+                GridView grid = Company.Field<GridView>(form, "grdvwSplPrice");
+                grid.SetRowCellValue(0, "Product", "TSPF1");
+                grid.SetRowCellValue(0, "Price", 5m);
+                // The lead editor takes up to eight digits; the save reads the lead as a short.
+                grid.SetRowCellValue(0, "Lead", 40000);
+                shown = Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+                Assert.Equal("Save", Company.Field<SimpleButton>(form, "btnSave").Text);
+            }
+
+            Assert.Contains(shown, text => text.Contains("An error occurred while saving details."));
+        }
     }
 }

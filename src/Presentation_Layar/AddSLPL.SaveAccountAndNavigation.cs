@@ -92,8 +92,8 @@ namespace ZalmeNia.Presentation_Layar
                     if (cboPayMonths.Text.Trim() == "")
                     {
                         cboPayMonths.Text = "Date of Invoice";
-                        objProp.PayMonths = cboPayMonths.Text;
                     }
+                    objProp.PayMonths = cboPayMonths.Text;
                 }
                 else
                 {

@@ -1620,6 +1620,25 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void CustomerRecord_KeepsEndOfMonthChosenWithNoPayDays()
+        {
+            GlobalVeriables.ModuleType = "SL";
+            GlobalVeriables.UserID = "SYSTEM";
+            AddSLPL.IsOnEdit = false;
+            using (AddSLPL form = new AddSLPL { IsAdding = true, Text = "Customer" })
+            {
+                form.Show();
+                Company.Field<TextEdit>(form, "txtAcc").Text = "TPM01";
+                Company.Field<TextEdit>(form, "txtName").Text = "End of month customer";
+                Company.Field<ComboBoxEdit>(form, "cboPayMonths").SelectedIndex = 1;
+                Company.Field<TextEdit>(form, "txtPayDays").Text = "0";
+                Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+            }
+
+            Assert.Equal("End of Month", Company.Query(Company.Conn, "select PayMonths from tblCustomerMaster where strCustCode = 'TPM01'").Rows[0][0].ToString());
+        }
+
+        [Fact]
         public void CustomerRecord_SpecialPricesThatFailToSaveOnEditSaySoAndStayInEdit()
         {
             Company.Execute("insert into tblStockMst (strDorrevikCode, strDorrevikDesc, strUOM, fIsObsolete) values ('TSPF1', 'Lead time product', 'EA', 0)");

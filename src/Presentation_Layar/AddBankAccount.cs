@@ -685,14 +685,21 @@ namespace ZalmeNia.Presentation_Layar
 
 
                     // The write runs inside one transaction on its own connection. "Rollback" is
-                    // only the transaction's name.
+                    // only the transaction's name. The connection is closed even when the write
+                    // fails, which rolls back the uncommitted transaction.
                     SqlTransaction transaction = conn.BeginTransaction("Rollback");
 
-                    objNLProp.InsertOrUpdate(this.txtAcc.Text, transaction, this.txtGroup.Text, this.txtCurrency.Text,this.txtName.Text);
-                    transaction.Commit();
-                    conn.Close();
-                    conn.Dispose();
-                    transaction.Dispose();
+                    try
+                    {
+                        objNLProp.InsertOrUpdate(this.txtAcc.Text, transaction, this.txtGroup.Text, this.txtCurrency.Text,this.txtName.Text);
+                        transaction.Commit();
+                    }
+                    finally
+                    {
+                        conn.Close();
+                        conn.Dispose();
+                        transaction.Dispose();
+                    }
                     
 
                     // When the form was opened from another form, the saved code is handed back

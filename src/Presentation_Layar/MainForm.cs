@@ -188,7 +188,9 @@ namespace ZalmeNia.Presentation_Layar
                             string connString = "Data Source=" + defaultMachineName + ";Initial Catalog=master;Integrated Security=True;";
                             string strSQL = "select * from master.dbo.sysdatabases where name='" + dbname + "N0101'";
                         SqlDataReader drCheckDB = SqlHelper.ExecuteReader(Connection.conn, CommandType.Text, strSQL);
-                            if (drCheckDB.HasRows == true)
+                        bool dbFound = drCheckDB.HasRows;
+                        drCheckDB.Close();
+                            if (dbFound == true)
                             {
                                 Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
                                 config.ConnectionStrings.ConnectionStrings["ConnectionString"].ConnectionString = "Data Source=" + defaultMachineName + ";Initial Catalog=" + dbname + "N0101;User ID="+serverUserName+";Password="+serverPassword+"";

@@ -27,17 +27,17 @@ namespace ZalmeNia.Presentation_Layar
             try
             {
                 SLCustListProperties custProp = new SLCustListProperties();
-                decimal exchRate = 0.0000000001m;
+                decimal exchRate = 1.0000000000m;
                 if (txtExchRate.Text.Trim() != "")
                 {
                     exchRate = Convert.ToDecimal(Math.Round(Convert.ToDecimal(txtExchRate.Text), 10, MidpointRounding.AwayFromZero));
                 }
-                // An empty or zero rate is replaced by 0.0000000001 so the divide branches below
-                // never throw DivideByZeroException. A rate that is entered is first rounded to 10
-                // places, away from zero.
+                // An empty or zero rate is taken as 1, as the save takes it, so the divide branches
+                // below never throw DivideByZeroException. A rate that is entered is first rounded
+                // to 10 places, away from zero.
                 if (exchRate == 0)
                 {
-                    exchRate = 0.0000000001m;
+                    exchRate = 1.0000000000m;
                 }
 
                 // grossVat and grossTatalValue are fields and are rounded in place to 2 places, so
@@ -191,7 +191,7 @@ namespace ZalmeNia.Presentation_Layar
             // the converted amounts are not rounded again.
             try
             {
-                decimal exchRate = 0.0000000001m;
+                decimal exchRate = 1.0000000000m;
                 string exchangeDocNo = string.Empty;
 
                 if (txtExchRate.Text.Trim() != "")
@@ -200,7 +200,7 @@ namespace ZalmeNia.Presentation_Layar
                 }
                 if (exchRate == 0)
                 {
-                    exchRate = 0.0000000001m;
+                    exchRate = 1.0000000000m;
                 }
                 
                 VatSummaryProperty vatProp = new VatSummaryProperty();
@@ -336,7 +336,7 @@ namespace ZalmeNia.Presentation_Layar
                
                 AddJournalEntry jnl = new AddJournalEntry();
 
-                decimal exchRate = 0.0000000001m;
+                decimal exchRate = 1.0000000000m;
                 string exchangeDocNo = string.Empty;
                 DataSet GLISpOptionsds = null;
 
@@ -346,7 +346,7 @@ namespace ZalmeNia.Presentation_Layar
                 }
                 if (exchRate == 0)
                 {
-                    exchRate = 0.0000000001m;
+                    exchRate = 1.0000000000m;
                 }
 
                 jnl.GetJournalInfoToBind(tran);

@@ -14,7 +14,7 @@ namespace ZalmeNia.Presentation_Layar
             try
             {
 
-                decimal curExhRate = 0.0000000001M;
+                decimal curExhRate = 1.0000000000M;
                 string updateSlSumm = String.Empty;
 
 
@@ -26,7 +26,7 @@ namespace ZalmeNia.Presentation_Layar
 
                 if (curExhRate == 0)
                 {
-                    curExhRate = 0.0000000001M;
+                    curExhRate = 1.0000000000M;
                 }
 
 

@@ -51,10 +51,10 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     dtInv = ((System.Data.DataView)grdViewDomesticInvoice.DataSource).ToTable();
                 }
-                // The rate starts at 0.0000000001 rather than zero so that the divide-based
-                // home-currency conversion below never divides by zero. This floor covers both a
-                // blank rate box and a rate that rounds to 0.
-                decimal ExchRate = 0.0000000001M;
+                // The rate starts at 1 rather than zero so that the divide-based home-currency
+                // conversion below never divides by zero. A blank rate box and a rate that rounds
+                // to 0 are both taken as 1.
+                decimal ExchRate = 1.0000000000M;
                 if (txtExchRate.Text.Trim() != "")
                 {
                     // Rounded half away from zero to 10 places. For example, 1.23456789015 becomes
@@ -63,7 +63,7 @@ namespace ZalmeNia.Presentation_Layar
                 }
                 if (ExchRate == 0M)
                 {
-                    ExchRate = 0.0000000001M;
+                    ExchRate = 1.0000000000M;
                 }
                 // The posted document number must replace the text before it is copied into
                 // SopDocNo.
@@ -657,7 +657,7 @@ namespace ZalmeNia.Presentation_Layar
                 }
                 #endregion
                 // The stored rate is the raw text, unrounded, or 1 when blank. It is independent
-                // of the floored and rounded rate used for conversion above.
+                // of the rounded and zero-replaced rate used for conversion above.
                 if (txtExchRate.Text != "")
                 {
                     Tran.ExchRate =Convert.ToDecimal(txtExchRate.Text);

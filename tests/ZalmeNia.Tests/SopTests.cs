@@ -1189,5 +1189,36 @@ namespace ZalmeNia.Tests
             }
             return report;
         }
+
+        [Fact]
+        public void ForeignCurrencyInvoice_SavedAtRateZeroAndDeleted_PostsAndReversesAtRateOne()
+        {
+            // Invoiced 4 at 10.00 (48.00 with VAT) in a currency that converts by dividing, with
+            // the rate typed as 0: every posting takes the rate as 1.
+            AddCustomerAndProduct("TSC36", "TSP36");
+            Company.Execute("insert into tblCurrencyMaster (strCurCode, StrCurDesc, strCurSymbl, curLastUprate, curRateForAgeing, curCustomFCRate, strConvMethod) values ('TSZ', 'Zero rate', 'Z', 2, 2, 2, 'D')");
+            Company.Execute("update tblCustomerMaster set strCurCode = 'TSZ' where strCustCode = 'TSC36'");
+            string accounts = "select strNlAccCode, sum(curYTDDr) - sum(curYTDCr) from tblAccountSummary where strNlAccCode in ('4000', '2200', '1100') group by strNlAccCode having sum(curYTDDr) <> sum(curYTDCr) order by 1";
+            string[] before = Company.Query(Company.Conn, accounts).Rows.Cast<DataRow>().Select(row => row[0] + " " + Convert.ToDecimal(row[1]).ToString("0.00")).ToArray();
+            List<string> shown = new List<string>();
+            string docNo = EnterDocument("Invoice", "INV", 5, "TSC36", null, "TSP36", "4", shown, form => Company.Field<TextEdit>(form, "txtExchRate").Text = "0");
+            string vat = "select sum(curInvSummAmount), sum(curVATSummAmount) from tblVatSumm where strCustCode = 'TSC36'";
+            Assert.Equal(40m, SalesPurchaseTests.Value("select curHCInvoiceTotal from tblHeaderTran where strSopDocNo = @No", new SqlParameter("@No", docNo)));
+            Assert.Equal(new[] { 40m, 8m }, Company.Query(Company.Conn, vat).Rows[0].ItemArray.Select(Convert.ToDecimal).ToArray());
+            // Opened from the invoice list and deleted.
+            DataTable list = new DataTable();
+            list.Columns.Add("Doc No");
+            list.Rows.Add(docNo);
+            using (DomesticInvoiceAdding form = new DomesticInvoiceAdding(true) { curLayoutCode = 5, dtDocumentList = list, originalDocCode = docNo })
+            {
+                shown.AddRange(Company.AnsweringDialogs(() => form.Show()));
+                shown.AddRange(Company.Answering("Yes", () => Company.Call(form, "btnCancel_Click", form, EventArgs.Empty)));
+            }
+
+            Assert.Contains(shown, text => text.Contains("Document deleted successfully"));
+            Assert.Equal(new[] { 0m, 0m }, Company.Query(Company.Conn, vat).Rows[0].ItemArray.Select(Convert.ToDecimal).ToArray());
+            Assert.Equal(new[] { 0m, 0m, 0m }, Company.Query(Company.Conn, "select s.curTurnOver, s.curFCTurnOver, c.curCustBal from tblCustomerSummary s join tblCustomerMaster c on c.strCustCode = s.strCustCode where s.strCustCode = 'TSC36'").Rows[0].ItemArray.Select(Convert.ToDecimal).ToArray());
+            Assert.Equal(before, Company.Query(Company.Conn, accounts).Rows.Cast<DataRow>().Select(row => row[0] + " " + Convert.ToDecimal(row[1]).ToString("0.00")).ToArray());
+        }
     }
 }

@@ -951,15 +951,15 @@ namespace ZalmeNia.Presentation_Layar
         }
 
         /// <summary>
-        /// While rounding is on, the percentage text is copied into the step box, right-padded with
-        /// zeros to six characters. For example, "5.50" becomes "5.5000" and "12.50" becomes
-        /// "12.500".
+        /// While rounding is on, the step box keeps its own text, right-padded with zeros to six
+        /// characters, so a step set before the percentage stays the step. For example, "0.05"
+        /// becomes "0.0500".
         /// </summary>
         private void txtPercentageChange_EditValueChanged(object sender, EventArgs e)
         {
             if (this.chkRoundAfterChange.Checked)
             {
-                this.txtRoundNearTo.Text = this.txtPercentageChange.Text.PadRight(6, '0');
+                this.txtRoundNearTo.Text = this.txtRoundNearTo.Text.PadRight(6, '0');
             }
         }
 

@@ -1023,5 +1023,24 @@ namespace ZalmeNia.Tests
                 });
             }
         }
+
+        [Fact]
+        public void IncreasePrices_RoundsToTheStepSetBeforeThePercentage()
+        {
+            Product("IDPR1", 10.37m);
+            using (IncreaseDecreaseStockPrices form = new IncreaseDecreaseStockPrices())
+            {
+                form.Show();
+                Company.Field<DevExpress.XtraEditors.CheckEdit>(form, "chkRoundAfterChange").Checked = true;
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtRoundNearTo").Text = "0.05";
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtPercentageChange").Text = "10";
+                Company.Field<DevExpress.XtraEditors.CheckEdit>(form, "chkCostPrice").Checked = true;
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtProductFrom").Text = "IDPR1";
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtProductTo").Text = "IDPR1";
+                Assert.Contains("Prices changed successfully.", Assert.Single(Company.AnsweringDialogs(() => Company.Call(form, "btnOk_Click", form, EventArgs.Empty))));
+            }
+            // 10.37 up 10% is 11.407, to the nearest 0.05 is 11.40
+            Assert.Equal(11.40m, Convert.ToDecimal(Company.Query(Company.Conn, "select curUdCostPrice from tblStockMst where strDorrevikCode = 'IDPR1'").Rows[0][0]));
+        }
     }
 }

@@ -208,7 +208,7 @@ namespace ZalmeNia.Presentation_Layar
                     this.txtFromDate.Visible = true;
                     this.datToPeriod.Visible = false;
                     this.datFromPeriod.Visible = false;
-                    if (this.Text != "Movement List By Code" && this.Text != "Stock Value by Period(Summary)" && this.Text != "Stock Value by Period(Detailed)" || this.Text != "Physical Stock Movment List")
+                    if (this.Text != "Movement List By Code" && this.Text != "Stock Value by Period(Summary)" && this.Text != "Stock Value by Period(Detailed)" && this.Text != "Physical Stock Movment List" && this.Text != "Movement Analysis-Options" && this.Text != "Adjustment Analysis-Options")
                         this.Text = "Movement List By Period";
                     // Back in period mode, the range restarts at period 1 of the stock year.
                     this.txtFromDate.Text = "01/" + dtStockOption.Rows[0]["intCrntYear"];

@@ -534,5 +534,27 @@ namespace ZalmeNia.Tests
             Assert.Equal("20.00", bolt["Col4"].ToString());
             Assert.Equal("40.00", report.Select("Description = 'Report Totals'")[0]["Col4"].ToString());
         }
+
+        [Fact]
+        public void MovementAnalysis_SwitchedToDateAndBackToPeriodIsStillTheMovementAnalysis()
+        {
+            StockTests.Product("SRMP1", 2m);
+            Company.Execute("insert into tblAdjustmentMaster (strAdjCode, strAdjDesc, strAdjType) values ('SRMPPLUS', 'Found', 'P')");
+            Assert.Empty(StockTests.Adjust("SRMPDOC", "SRMPPLUS", "SRMP1", "10"));
+
+            DataTable report = null;
+            using (MovmentAnalysisFilter form = new MovmentAnalysisFilter { Text = "Movement Analysis-Options" })
+            {
+                form.Show();
+                ComboBoxEdit select = Company.Field<ComboBoxEdit>(form, "cboSelectPeriodOrDate");
+                select.SelectedIndex = 1;
+                select.SelectedIndex = 0;
+                Company.Field<TextEdit>(form, "txtProductFrom").Text = "SRMP1";
+                Company.Field<TextEdit>(form, "txtProductTo").Text = "SRMP1";
+                Assert.Empty(Company.AnsweringDialogs(() => report = StockTests.ReportShown<rptgrdMovAnalysis>(() => Company.Call(form, "btnOk_Click", form, EventArgs.Empty), r => r.dtRpt)));
+                Assert.Equal("Movement Analysis-Options", form.Text);
+            }
+            Assert.Equal("10", report.Rows.Cast<DataRow>().Single(row => row["Product/Warehouse"].ToString().Contains("WHOUSE"))["CloseStock"].ToString());
+        }
     }
 }

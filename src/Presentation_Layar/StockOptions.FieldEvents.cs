@@ -71,6 +71,11 @@ namespace ZalmeNia.Presentation_Layar
                                , MessageBoxButtons.YesNo, MessageBoxIcon.Question
                                , MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                         {
+                            // The merge and the delete below change the rows together or not at
+                            // all: a failure partway disposes the connection, which rolls back.
+                            using SqlConnection connection = Connection.getDbConn();
+                            connection.Open();
+                            SqlTransaction tran = connection.BeginTransaction();
                             // This excludes the consolidated rows, so an existing consolidated
                             // total is not counted twice when the new sums are added to it. Each
                             // item and warehouse pair appears once in the result.
@@ -107,7 +112,7 @@ namespace ZalmeNia.Presentation_Layar
                                         string strQry1 = "Insert into tblPOSummary(curPoNo, strstkCode, strWhCode, curPOQty,"+
                                                                     "curReceiptQty,curReturnQty,curAdjustQty ,curPendingQty,strSuppCode,strUserID,datModifiedOn)"+
                                                                     "VALUES ('" + drn["curPoNo"] + "',@DorrevikCode,@WhCode," + drn["curPOQty"] + "," + drn["curReceiptQty"] + "," + drn["curReturnQty"] + "," + drn["curAdjustQty"] + "," + drn["curPendingQty"] + ",NULL,NULL,NULL)";
-                                        Convert.ToInt32(SqlHelper.ExecuteScalar(Connection.conn, CommandType.Text, strQry1,
+                                        Convert.ToInt32(SqlHelper.ExecuteScalar(tran, CommandType.Text, strQry1,
                                             new SqlParameter("@DorrevikCode", drn["strDorrevikCode"].ToString()),
                                             new SqlParameter("@WhCode", drn["strWhCode"].ToString())));
                                     }
@@ -142,7 +147,7 @@ namespace ZalmeNia.Presentation_Layar
                                             // pair get the same totals. This relies on the delete
                                             // below removing them afterwards.
                                             string strQry1 = "Update tblPOSummary set curPOQty = " + drn[0]["curPOQty"] + ",curReceiptQty = " + drn[0]["curReceiptQty"] + " ,curReturnQty = " + drn[0]["curReturnQty"] + ",curAdjustQty = " + drn[0]["curAdjustQty"] + ", curPendingQty = "+drn[0]["curPendingQty"] +" where strDorrevikCode=@DorrevikCode and strWhCode = @WhCode";
-                                            Convert.ToInt32(SqlHelper.ExecuteScalar(Connection.conn, CommandType.Text, strQry1,
+                                            Convert.ToInt32(SqlHelper.ExecuteScalar(tran, CommandType.Text, strQry1,
                                                 new SqlParameter("@DorrevikCode", drS["strDorrevikCode"].ToString().Trim()),
                                                 new SqlParameter("@WhCode", drS["strWhCode"].ToString().Trim())));
                                         }
@@ -161,7 +166,7 @@ namespace ZalmeNia.Presentation_Layar
                                             string strQry1 = "Insert into tblPOSummary(curPoNo, strstkCode, strWhCode, curPOQty," +
                                                                         "curReceiptQty,curReturnQty,curAdjustQty ,curPendingQty,strSuppCode,strUserID,datModifiedOn)" +
                                                                         "VALUES ('" + drn["curPoNo"] + "',@DorrevikCode,@WhCode," + drn["curPOQty"] + "," + drn["curReceiptQty"] + "," + drn["curReturnQty"] + "," + drn["curAdjustQty"] + "," + drn["curPendingQty"] + ",NULL,NULL,NULL)";
-                                            Convert.ToInt32(SqlHelper.ExecuteScalar(Connection.conn, CommandType.Text, strQry1,
+                                            Convert.ToInt32(SqlHelper.ExecuteScalar(tran, CommandType.Text, strQry1,
                                                 new SqlParameter("@DorrevikCode", drn["strDorrevikCode"].ToString()),
                                                 new SqlParameter("@WhCode", drn["strWhCode"].ToString())));
                                         }
@@ -172,7 +177,8 @@ namespace ZalmeNia.Presentation_Layar
                             // from the rows it removes. It runs whenever the user confirms, even
                             // when no source rows were found.
                             string strQry3 = " Delete from tblPoSummary where curPoNo <> 'System_Owned_PO1'";
-                             Convert.ToBoolean(SqlHelper.ExecuteScalar(Connection.conn, CommandType.Text, strQry3));
+                             Convert.ToBoolean(SqlHelper.ExecuteScalar(tran, CommandType.Text, strQry3));
+                            tran.Commit();
 
                         }
                         else

@@ -2,6 +2,7 @@ using ZalmeNia.BussinessLogic;
 using System;
 using System.ComponentModel;
 using System.Data;
+using System.Data.SqlClient;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -297,6 +298,16 @@ namespace ZalmeNia.Presentation_Layar
 
                                 string selvatsum = "select * from tblVatSumm where strCustCode='" + custcode + "' and intYearNo=" + year + " and sngPeriod=" + period + "";
                                 dtmisspays = objUtils.getTable(selvatsum);
+                                if (dtmisspays.Rows.Count == 0)
+                                {
+                                    // The customer has no VAT summary row for the period yet: start one at
+                                    // nothing, so that the invoice is added to it below.
+                                    string vatcode = dtvatcode.Rows[0]["strVatCode"].ToString();
+                                    SqlHelper.ExecuteNonQuery(DataAccess.Connection.conn, CommandType.Text, "insert into tblVatSumm (strVATCode, sngVATRate, sngPeriod, intYearNo, strCustCode, curInvSummAmount, curVATSummAmount, strUserID, datModifiedOn, strVerNo) values (@VATCode, @VATRate, @Period, @YearNo, @CustCode, 0, 0, @UserID, @ModifiedOn, @VerNo)",
+                                        new SqlParameter("@VATCode", vatcode), new SqlParameter("@VATRate", new POPProperties().getVatRate(vatcode)), new SqlParameter("@Period", dr["sngPeriod"]), new SqlParameter("@YearNo", dr["intYearNo"]),
+                                        new SqlParameter("@CustCode", dr["strCustCode"].ToString()), new SqlParameter("@UserID", dr["strUserId"].ToString()), new SqlParameter("@ModifiedOn", moddate), new SqlParameter("@VerNo", dr["strVerNo"].ToString()));
+                                    dtmisspays = objUtils.getTable(selvatsum);
+                                }
 
                                 decimal curinvamtvalue = Convert.ToDecimal(dtmisspays.Rows[0]["curInvSummAmount"]);
                                 decimal curinvvatamtvalue = Convert.ToDecimal(dtmisspays.Rows[0]["curVATSummAmount"]);

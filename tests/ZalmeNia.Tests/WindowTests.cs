@@ -568,5 +568,27 @@ namespace ZalmeNia.Tests
             Assert.Equal(300m, SalesPurchaseTests.Value("select sum(curInvSummAmount) from tblVatSumm where strCustCode = 'WMP01'"));
             Assert.Equal(2m, SalesPurchaseTests.Value("select count(*) from tblTranHeader t join tblJournalDescHead h on h.curNlJrnlNo = t.curNlJrnlNo where t.strCustCode = 'WMP01'"));
         }
+
+        [Fact]
+        public void MissingPaymentToNL_StartsTheVatSummaryOfAPeriodThatHasNone()
+        {
+            SalesPurchaseTests.AddAccount("SL", "WMP02", "Missing summary customer");
+            NominalTests.PostBatchInvoice("SL", "WMP02", "WMP02A", 100m);
+            Company.Execute("delete from tblVatSumm where strCustCode = 'WMP02'");
+            string journal = Convert.ToDecimal(Company.Query(Company.Conn, "select max(curSLJrnlNo) from tblTranHeader where strCustCode = 'WMP02'").Rows[0][0]).ToString("0");
+
+            List<string> shown;
+            using (MissingPayments form = new MissingPayments())
+            {
+                form.Show();
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtSLJrnlNoFrom").Text = journal;
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtSLJrnlNoTo").Text = journal;
+                shown = Company.AnsweringDialogs(() => Company.Call(form, "btnAdd_Click", form, EventArgs.Empty));
+            }
+
+            Assert.Contains(shown, text => text.Contains("Data Posted Successfully"));
+            Assert.Equal(100m, SalesPurchaseTests.Value("select sum(curInvSummAmount) from tblVatSumm where strCustCode = 'WMP02'"));
+            Assert.Equal(20m, SalesPurchaseTests.Value("select sum(curVATSummAmount) from tblVatSumm where strCustCode = 'WMP02'"));
+        }
     }
 }

@@ -21,9 +21,9 @@ namespace ZalmeNia.Presentation_Layar
         #region StockCodeImport
         /// <summary>
         /// Imports stock codes from the loaded CSV, one table row per product, using tran for
-        /// lookups and inserts. It returns false after showing a line-numbered message at the first
-        /// invalid row. Rows handled before that point have already been written, so whether they
-        /// remain depends on how the caller ends tran. It returns true when every row passed, and
+        /// lookups, inserts and updates. It returns false after showing a line-numbered message at
+        /// the first invalid row. Rows handled before that point have already been written, so
+        /// whether they remain depends on how the caller ends tran. It returns true when every row passed, and
         /// also when the file yields no rows.
         /// </summary>
         bool StockCodeImport(SqlTransaction tran)
@@ -47,7 +47,6 @@ namespace ZalmeNia.Presentation_Layar
                     int lineno = 0;
                     foreach (DataRow dr in dtst.Rows)
                         {
-                        BussinessLogic.tblStockMst tbl;
                         lineno++;
                         // A row without a Product Code column or with a blank code is skipped
                         // silently, but it still advances lineno.
@@ -57,7 +56,7 @@ namespace ZalmeNia.Presentation_Layar
                             strQyery = "select * from tblStockMst where strDorrevikCode = @DorrevikCode";
                             dsst = null;
                             // Whether this code already exists in tblStockMst decides between
-                            // insert (AddStockMst) and update (Entity Framework) below.
+                            // insert (AddStockMst) and update below.
                             dsst = SqlHelper.ExecuteDataset(tran, CommandType.Text, strQyery, new SqlParameter("@DorrevikCode", dr["Product Code"].ToString().Trim().ToUpper()));
                             if (dsst != null && dsst.Tables[0].Rows.Count > 0)
                                 Editmode = true;
@@ -450,99 +449,93 @@ namespace ZalmeNia.Presentation_Layar
                                 // from prod instead. For example, an empty Supplier cell clears
                                 // strSuppCode to "", and an empty Lead Time cell sets intLeadTime
                                 // to 0.
-                                using (BussinessLogic.AccountsEntities ae = new BussinessLogic.AccountsEntities())
+                                using (SqlCommand cmdUpdate = new SqlCommand("", tran.Connection, tran))
                                     {
-                                    // SingleOrDefault returns null when the code is not found and
-                                    // throws if more than one row matches.
-                                    tbl = ae.tblStockMsts.SingleOrDefault(x => x.strDorrevikCode == prod.DorrevikCode);
-                                    // If the row is not found through the context, no fields are
-                                    // updated, but the warehouse step below still runs.
-                                    if (tbl != null)
-                                        {
-                                        // Description, stock type, parts per unit, unit separator
-                                        // and user defined description are only overwritten when
-                                        // the cell is non-blank. A blank cell here leaves the
-                                        // stored value alone rather than writing a default.
-                                        if (dr.Table.Columns.Contains("Product Description") && dr["Product Description"].ToString().Trim() != null && dr["Product Description"].ToString().Trim() != "")
-                                            tbl.strDorrevikDesc = dr["Product Description"].ToString();
-                                        if (dr.Table.Columns.Contains("Stock Type") && dr["Stock Type"].ToString().Trim() != "")
-                                            tbl.strDorrevikType = dr["Stock Type"].ToString().Trim();
-                                        if (dr.Table.Columns.Contains("User Defined Description") && dr["User Defined Description"].ToString().Trim() != null && dr["User Defined Description"].ToString().Trim() != "")
-                                            tbl.strUDRefDesc = dr["User Defined Description"].ToString();
-                                        else if (dr.Table.Columns.Contains("Supplier Reference") && dr["Supplier Reference"].ToString().Trim() != null && dr["Supplier Reference"].ToString().Trim() != "")
-                                            tbl.strUDRefDesc = dr["Supplier Reference"].ToString().Trim();
-                                        if (dr.Table.Columns.Contains("Parts per Unit") && dr["Parts per Unit"].ToString().Trim() != null && dr["Parts per Unit"].ToString().Trim() != "")
-                                            tbl.lngPartsPerUnit = Convert.ToInt32(dr["Parts per Unit"].ToString().Trim());
-                                        if (dr.Table.Columns.Contains("Unit Seperator") && dr["Unit Seperator"].ToString().Trim() != null && dr["Unit Seperator"].ToString().Trim() != "")
-                                            tbl.strUnitSeperator = dr["Unit Seperator"].ToString().Trim();
-                                        if (dr.Table.Columns.Contains("Supplier"))
-                                            tbl.strSuppCode = prod.SuppCode;
-                                        if (dr.Table.Columns.Contains("Lead Time"))
-                                            tbl.intLeadTime = prod.LeadTime;
-                                        if (dr.Table.Columns.Contains("Vat Code"))
-                                            tbl.strVatCode = prod.VatCode;
-                                        if (dr.Table.Columns.Contains("SL Product Group Code"))
-                                            tbl.strSlProdGroupCode = prod.SlProdGroupCode;
-                                        if (dr.Table.Columns.Contains("PL Product Group Code"))
-                                            tbl.strPlProdGroupCode = prod.PlProdGroupCode;
-                                        if (dr.Table.Columns.Contains("Category code"))
-                                            tbl.strDorrevikCategCode = prod.DorrevikCategCode;
-                                        if (dr.Table.Columns.Contains("Unit of Measure"))
-                                            tbl.strUOM = prod.UOM;
-                                        if (dr.Table.Columns.Contains("Discount category"))
-                                            tbl.strDiscCateg = prod.DiscCateg;
-                                        // The stored discount percentage is a float, so the
-                                        // decimal from the file is narrowed on the way in.
-                                        if (dr.Table.Columns.Contains("Discount percentage"))
-                                            tbl.sngDiscPer = Convert.ToSingle(prod.DiscPer);
-                                        if (dr.Table.Columns.Contains("User defined CostPrice"))
-                                            tbl.curUdCostPrice = prod.UdCostPrice;
-                                        if (dr.Table.Columns.Contains("Average Cost Price"))
-                                            tbl.curAvgCostPrice = prod.AvgCostPrice;
-                                        if (dr.Table.Columns.Contains("User defined Sale Price 1"))
-                                            tbl.curUdSalePrice1 = prod.UdSalePrice1;
-                                        if (dr.Table.Columns.Contains("User defined Sale Price 2"))
-                                            tbl.curUdSalePrice2 = prod.UdSalePrice2;
-                                        if (dr.Table.Columns.Contains("User defined Sale Price 3"))
-                                            tbl.curUdSalePrice3 = prod.UdSalePrice3;
-                                        if (dr.Table.Columns.Contains("User defined Sale Price 4"))
-                                            tbl.curUdSalePrice4 = prod.UdSalePrice4;
-                                        if (dr.Table.Columns.Contains("User defined Sale Price 5"))
-                                            tbl.curUdSalePrice5 = prod.UdSalePrice5;
-                                        if (dr.Table.Columns.Contains("User defined Sale Price 6"))
-                                            tbl.curUdSalePrice6 = prod.UdSalePrice6;
-                                        if (dr.Table.Columns.Contains("User defined Sale Price 7"))
-                                            tbl.curUdSalePrice7 = prod.UdSalePrice7;
-                                        if (dr.Table.Columns.Contains("Weight"))
-                                            tbl.curWeight = prod.Weight;
-                                        if (dr.Table.Columns.Contains("Notes"))
-                                            tbl.memDorrevikMemo = prod.DorrevikMemo;
-                                        // The user and modified time are stamped on every update,
-                                        // even when no file column changed a value.
-                                        tbl.strUserID = GlobalVeriables.UserID;
-                                        tbl.datModifiedOn = DateTime.Now;
-                                        if (dr.Table.Columns.Contains("Batch Reference"))
-                                            tbl.fIsBatchRef = Convert.ToByte(prod.fIsBatchRef);
-                                        if (dr.Table.Columns.Contains("Non - stocked item?"))
-                                            tbl.fIsNonStock = Convert.ToByte(prod.fIsNonStock);
-                                        if (dr.Table.Columns.Contains("Obsolete item?"))
-                                            tbl.fIsObsolete = Convert.ToByte(prod.fIsObsolete);
-                                        if (dr.Table.Columns.Contains("NL Account"))
-                                            tbl.strNLAccCode = prod.NLAccCode;
-                                        if (dr.Table.Columns.Contains("Extra Product Description"))
-                                            tbl.memDorrevikExtraDesc = prod.DorrevikExtraDesc;
-                                        if (dr.Table.Columns.Contains("Supplier Description"))
-                                            tbl.strSuppDorrevikDesc = prod.SuppDorrevikDesc;
-                                        if (dr.Table.Columns.Contains("Extra Supplier Description"))
-                                            tbl.memSuppDorrevikExtraDesc = prod.SuppDorrevikExtraDesc;
-                                        // SaveChanges writes through this context's own
-                                        // connection, not through tran. The other reads and writes
-                                        // in this method all go through tran.
-                                        ae.SaveChanges();
-                                        }
+                                    // Each column to write goes in as a parameter named after it. The
+                                    // update runs through tran like the rest of the import, so it sees a
+                                    // code added by an earlier line of the file and is rolled back with it.
+                                    // Description, stock type, parts per unit, unit separator
+                                    // and user defined description are only overwritten when
+                                    // the cell is non-blank. A blank cell here leaves the
+                                    // stored value alone rather than writing a default.
+                                    if (dr.Table.Columns.Contains("Product Description") && dr["Product Description"].ToString().Trim() != null && dr["Product Description"].ToString().Trim() != "")
+                                        cmdUpdate.Parameters.AddWithValue("@strDorrevikDesc", dr["Product Description"].ToString());
+                                    if (dr.Table.Columns.Contains("Stock Type") && dr["Stock Type"].ToString().Trim() != "")
+                                        cmdUpdate.Parameters.AddWithValue("@strDorrevikType", dr["Stock Type"].ToString().Trim());
+                                    if (dr.Table.Columns.Contains("User Defined Description") && dr["User Defined Description"].ToString().Trim() != null && dr["User Defined Description"].ToString().Trim() != "")
+                                        cmdUpdate.Parameters.AddWithValue("@strUDRefDesc", dr["User Defined Description"].ToString());
+                                    else if (dr.Table.Columns.Contains("Supplier Reference") && dr["Supplier Reference"].ToString().Trim() != null && dr["Supplier Reference"].ToString().Trim() != "")
+                                        cmdUpdate.Parameters.AddWithValue("@strUDRefDesc", dr["Supplier Reference"].ToString().Trim());
+                                    if (dr.Table.Columns.Contains("Parts per Unit") && dr["Parts per Unit"].ToString().Trim() != null && dr["Parts per Unit"].ToString().Trim() != "")
+                                        cmdUpdate.Parameters.AddWithValue("@lngPartsPerUnit", Convert.ToInt32(dr["Parts per Unit"].ToString().Trim()));
+                                    if (dr.Table.Columns.Contains("Unit Seperator") && dr["Unit Seperator"].ToString().Trim() != null && dr["Unit Seperator"].ToString().Trim() != "")
+                                        cmdUpdate.Parameters.AddWithValue("@strUnitSeperator", dr["Unit Seperator"].ToString().Trim());
+                                    if (dr.Table.Columns.Contains("Supplier"))
+                                        cmdUpdate.Parameters.AddWithValue("@strSuppCode", prod.SuppCode);
+                                    if (dr.Table.Columns.Contains("Lead Time"))
+                                        cmdUpdate.Parameters.AddWithValue("@intLeadTime", prod.LeadTime);
+                                    if (dr.Table.Columns.Contains("Vat Code"))
+                                        cmdUpdate.Parameters.AddWithValue("@strVatCode", prod.VatCode);
+                                    if (dr.Table.Columns.Contains("SL Product Group Code"))
+                                        cmdUpdate.Parameters.AddWithValue("@strSlProdGroupCode", prod.SlProdGroupCode);
+                                    if (dr.Table.Columns.Contains("PL Product Group Code"))
+                                        cmdUpdate.Parameters.AddWithValue("@strPlProdGroupCode", prod.PlProdGroupCode);
+                                    if (dr.Table.Columns.Contains("Category code"))
+                                        cmdUpdate.Parameters.AddWithValue("@strDorrevikCategCode", prod.DorrevikCategCode);
+                                    if (dr.Table.Columns.Contains("Unit of Measure"))
+                                        cmdUpdate.Parameters.AddWithValue("@strUOM", prod.UOM);
+                                    if (dr.Table.Columns.Contains("Discount category"))
+                                        cmdUpdate.Parameters.AddWithValue("@strDiscCateg", prod.DiscCateg);
+                                    // The stored discount percentage is a float, so the
+                                    // decimal from the file is narrowed on the way in.
+                                    if (dr.Table.Columns.Contains("Discount percentage"))
+                                        cmdUpdate.Parameters.AddWithValue("@sngDiscPer", Convert.ToSingle(prod.DiscPer));
+                                    if (dr.Table.Columns.Contains("User defined CostPrice"))
+                                        cmdUpdate.Parameters.AddWithValue("@curUdCostPrice", prod.UdCostPrice);
+                                    if (dr.Table.Columns.Contains("Average Cost Price"))
+                                        cmdUpdate.Parameters.AddWithValue("@curAvgCostPrice", prod.AvgCostPrice);
+                                    if (dr.Table.Columns.Contains("User defined Sale Price 1"))
+                                        cmdUpdate.Parameters.AddWithValue("@curUdSalePrice1", prod.UdSalePrice1);
+                                    if (dr.Table.Columns.Contains("User defined Sale Price 2"))
+                                        cmdUpdate.Parameters.AddWithValue("@curUdSalePrice2", prod.UdSalePrice2);
+                                    if (dr.Table.Columns.Contains("User defined Sale Price 3"))
+                                        cmdUpdate.Parameters.AddWithValue("@curUdSalePrice3", prod.UdSalePrice3);
+                                    if (dr.Table.Columns.Contains("User defined Sale Price 4"))
+                                        cmdUpdate.Parameters.AddWithValue("@curUdSalePrice4", prod.UdSalePrice4);
+                                    if (dr.Table.Columns.Contains("User defined Sale Price 5"))
+                                        cmdUpdate.Parameters.AddWithValue("@curUdSalePrice5", prod.UdSalePrice5);
+                                    if (dr.Table.Columns.Contains("User defined Sale Price 6"))
+                                        cmdUpdate.Parameters.AddWithValue("@curUdSalePrice6", prod.UdSalePrice6);
+                                    if (dr.Table.Columns.Contains("User defined Sale Price 7"))
+                                        cmdUpdate.Parameters.AddWithValue("@curUdSalePrice7", prod.UdSalePrice7);
+                                    if (dr.Table.Columns.Contains("Weight"))
+                                        cmdUpdate.Parameters.AddWithValue("@curWeight", prod.Weight);
+                                    if (dr.Table.Columns.Contains("Notes"))
+                                        cmdUpdate.Parameters.AddWithValue("@memDorrevikMemo", prod.DorrevikMemo);
+                                    // The user and modified time are stamped on every update,
+                                    // even when no file column changed a value.
+                                    cmdUpdate.Parameters.AddWithValue("@strUserID", GlobalVeriables.UserID);
+                                    cmdUpdate.Parameters.AddWithValue("@datModifiedOn", DateTime.Now);
+                                    if (dr.Table.Columns.Contains("Batch Reference"))
+                                        cmdUpdate.Parameters.AddWithValue("@fIsBatchRef", Convert.ToByte(prod.fIsBatchRef));
+                                    if (dr.Table.Columns.Contains("Non - stocked item?"))
+                                        cmdUpdate.Parameters.AddWithValue("@fIsNonStock", Convert.ToByte(prod.fIsNonStock));
+                                    if (dr.Table.Columns.Contains("Obsolete item?"))
+                                        cmdUpdate.Parameters.AddWithValue("@fIsObsolete", Convert.ToByte(prod.fIsObsolete));
+                                    if (dr.Table.Columns.Contains("NL Account"))
+                                        cmdUpdate.Parameters.AddWithValue("@strNLAccCode", prod.NLAccCode);
+                                    if (dr.Table.Columns.Contains("Extra Product Description"))
+                                        cmdUpdate.Parameters.AddWithValue("@memDorrevikExtraDesc", prod.DorrevikExtraDesc);
+                                    if (dr.Table.Columns.Contains("Supplier Description"))
+                                        cmdUpdate.Parameters.AddWithValue("@strSuppDorrevikDesc", prod.SuppDorrevikDesc);
+                                    if (dr.Table.Columns.Contains("Extra Supplier Description"))
+                                        cmdUpdate.Parameters.AddWithValue("@memSuppDorrevikExtraDesc", prod.SuppDorrevikExtraDesc);
+                                    cmdUpdate.CommandText = "update tblStockMst set " + string.Join(", ", cmdUpdate.Parameters.Cast<SqlParameter>().Select(p => p.ParameterName.Substring(1) + " = " + p.ParameterName)) + " where strDorrevikCode = @DorrevikCode";
+                                    cmdUpdate.Parameters.AddWithValue("@DorrevikCode", prod.DorrevikCode);
+                                    cmdUpdate.ExecuteNonQuery();
                                     // Same warehouse check and zeroed summary as the insert path.
                                     // An unknown warehouse code rejects the row after the master
-                                    // record has been saved.
+                                    // record has been updated, and the caller rolls that back.
                                     if (dr.Table.Columns.Contains("Warehouse") && dr["Warehouse"].ToString().Trim() != "")
                                         {
                                         strQyery = "select * from tblWhMst where strWhCode = @WhCode";

@@ -590,5 +590,30 @@ namespace ZalmeNia.Tests
             Assert.Equal(100m, SalesPurchaseTests.Value("select sum(curInvSummAmount) from tblVatSumm where strCustCode = 'WMP02'"));
             Assert.Equal(20m, SalesPurchaseTests.Value("select sum(curVATSummAmount) from tblVatSumm where strCustCode = 'WMP02'"));
         }
+
+        [Fact]
+        public void ProductImport_ALaterLineUpdatesAnEarlierOneAndARefusedFileLeavesTheProductsAsTheyWere()
+        {
+            Func<string, List<string>> importing = lines =>
+            {
+                string file = Path.Combine(Path.GetTempPath(), "zalmenia-import-" + Guid.NewGuid().ToString("N") + ".csv");
+                File.WriteAllText(file, "Product Code,Product Description,Vat Code\n" + lines);
+                using (SystematicsImport import = new SystematicsImport())
+                {
+                    import.Show();
+                    Company.Field<System.Windows.Forms.ComboBox>(import, "cmbLedgerName").SelectedItem = "Stock Control";
+                    Company.Field<System.Windows.Forms.ComboBox>(import, "cmbDataType").SelectedItem = "Product";
+                    Company.Field<System.Windows.Forms.TextBox>(import, "txtBoxCSVPath").Text = file;
+                    return Company.AnsweringDialogs(() => Company.Call(import, "BtnImport_Click", import, EventArgs.Empty));
+                }
+            };
+            string description = "select strDorrevikDesc from tblStockMst where strDorrevikCode = 'WPI1'";
+
+            Assert.Contains("Entries are imported successfully.", Assert.Single(importing("WPI1,Window first,S\nWPI1,Window second,S\n")));
+            Assert.Equal("Window second", Company.Query(Company.Conn, description).Rows[0][0]);
+
+            Assert.Contains(importing("WPI1,Window renamed,S\nWPI2,Window refused,XX\n"), text => text.Contains("File not imported."));
+            Assert.Equal("Window second", Company.Query(Company.Conn, description).Rows[0][0]);
+        }
     }
 }

@@ -479,7 +479,7 @@ namespace ZalmeNia.Presentation_Layar
 
 
                         if (Convert.ToInt32(dr["curDocQty"]) > Convert.ToInt32(dr["curPendingQty"]))
-                        { gridRow["isProgressed"] = false; }
+                        { gridRow["isProgressed"] = true; }
                         else { gridRow["isProgressed"] = false; }
 
 

@@ -666,5 +666,21 @@ namespace ZalmeNia.Tests
             DataRow posted = Company.Query(Company.Conn, orders).Rows.Cast<DataRow>().Single(r => !before.Contains(r["strSopDocNo"].ToString()));
             Assert.Equal(5m, Convert.ToDecimal(posted["curDocQty"]));
         }
+
+        [Fact]
+        public void Edit_OfAnOrderPartlyReceived_RefusesToDeleteItsLine()
+        {
+            // 2 of the 5 ordered are received: 3 are still pending.
+            SavePurchaseOrder("POR91031");
+            Company.Execute("update tblPOPDetailTran set curPendingQty = 3 where strSopDocNo = 'POR91031'");
+            List<string> shown = WithList("PO", list =>
+            {
+                Tabs(list).SelectedTabPageIndex = 2;
+                FocusDocument(list, "POR91031");
+                Assert.True(Company.Opens<EnterPOP>(() => list.barButtEdit_ItemClick(null, null), entry => Company.Call(entry, "btnDeleteLine_Click", entry, EventArgs.Empty)));
+            });
+
+            Assert.Contains(shown, text => text.Contains("This row is progressed"));
+        }
     }
 }

@@ -389,6 +389,7 @@ namespace ZalmeNia.Presentation_Layar
             {
                 return;
             }
+            txtDocTypeToGenerate_TextChanged(sender, e);
         }
 
         private void txtDocTypeToGenerate_Click(object sender, EventArgs e)

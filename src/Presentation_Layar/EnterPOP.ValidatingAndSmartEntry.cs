@@ -401,7 +401,9 @@ namespace ZalmeNia.Presentation_Layar
         {
             try
             {
-                if (txtDocTypeToGenerate.Text != "")
+                // While the focus is in the field a code is still being typed: it is looked up
+                // when the field is left, where ActiveControl is already the control taking focus.
+                if (txtDocTypeToGenerate.Text != "" && !txtDocTypeToGenerate.Contains(this.ActiveControl))
                 {
                     DataSet ds = null;
                     string DocType = "";

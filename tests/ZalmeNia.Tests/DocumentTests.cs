@@ -682,5 +682,27 @@ namespace ZalmeNia.Tests
 
             Assert.Contains(shown, text => text.Contains("This row is progressed"));
         }
+
+        [Fact]
+        public void EnterPeriodic_TakesADocumentTypeTypedInFull()
+        {
+            List<string> shown = null;
+            bool searched = true;
+            string docType = null;
+            WithList("PO", list =>
+            {
+                Tabs(list).SelectedTabPageIndex = 7;
+                Assert.True(Company.Opens<EnterPOP>(() => list.barBtnEnter_ItemClick(null, null), entry =>
+                {
+                    Company.Field<XtraTabControl>(entry, "tabCtrlDomesticInvoice").SelectedTabPage = Company.Field<XtraTabPage>(entry, "tabPeriodicInfo");
+                    searched = Company.Opens<SearchProduct>(() => shown = Company.AnsweringDialogs(() => Company.Click(Company.Field<TextEdit>(entry, "txtDocTypeToGenerate"), "quotation\t")), search => { });
+                    docType = Company.Field<LabelControl>(entry, "lblPeriodicDocType").Text;
+                }));
+            });
+
+            Assert.Empty(shown);
+            Assert.False(searched);
+            Assert.Equal("QUO", docType);
+        }
     }
 }

@@ -189,8 +189,8 @@ namespace ZalmeNia.Presentation_Layar
                             r = SqlHelper.ExecuteDataset(Connection.conn, CommandType.Text, strr, new SqlParameter("@DocName", txtDocTypeToGenerate.Text));
                             if (r != null && r.Tables[0].Rows.Count > 0 && r.Tables[0].Rows[0]["strDocType"].ToString() != "")
                             {
-                                lblPeriodicDocPrefix.Text = r.Tables[0].Rows[0]["strDocType"].ToString();
-                                lblPeriodicDocType.Text = r.Tables[0].Rows[0]["strDocPrefix"].ToString();
+                                lblPeriodicDocPrefix.Text = r.Tables[0].Rows[0]["strDocPrefix"].ToString();
+                                lblPeriodicDocType.Text = r.Tables[0].Rows[0]["strDocType"].ToString();
                             }
 
                             txtGenerateThisDocEntry.Text = res.Tables[0].Rows[0]["intFrequency"].ToString();

@@ -704,5 +704,26 @@ namespace ZalmeNia.Tests
             Assert.False(searched);
             Assert.Equal("QUO", docType);
         }
+
+        [Fact]
+        public void Edit_OnThePeriodicTab_ShowsTheTypeAndPrefixOfTheDocumentToGenerate()
+        {
+            SavePeriodicPurchaseOrder("PPE91031", 1, 0, DateTime.Today.AddDays(3), DateTime.Today.AddMonths(6), null);
+            string docType = null, docPrefix = null;
+            WithList("PO", list =>
+            {
+                Tabs(list).SelectedTabPageIndex = 7;
+                FocusDocument(list, "PPE91031");
+                Assert.True(Company.Opens<EnterPOP>(() => list.barButtEdit_ItemClick(null, null), entry =>
+                {
+                    docType = Company.Field<LabelControl>(entry, "lblPeriodicDocType").Text;
+                    docPrefix = Company.Field<LabelControl>(entry, "lblPeriodicDocPrefix").Text;
+                }));
+            });
+
+            // as saving the schedule again writes them back to it
+            Assert.Equal("ORD", docType);
+            Assert.Equal("POR", docPrefix);
+        }
     }
 }

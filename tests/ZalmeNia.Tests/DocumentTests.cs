@@ -666,5 +666,64 @@ namespace ZalmeNia.Tests
             DataRow posted = Company.Query(Company.Conn, orders).Rows.Cast<DataRow>().Single(r => !before.Contains(r["strSopDocNo"].ToString()));
             Assert.Equal(5m, Convert.ToDecimal(posted["curDocQty"]));
         }
+
+        [Fact]
+        public void Edit_OfAnOrderPartlyReceived_RefusesToDeleteItsLine()
+        {
+            // 2 of the 5 ordered are received: 3 are still pending.
+            SavePurchaseOrder("POR91031");
+            Company.Execute("update tblPOPDetailTran set curPendingQty = 3 where strSopDocNo = 'POR91031'");
+            List<string> shown = WithList("PO", list =>
+            {
+                Tabs(list).SelectedTabPageIndex = 2;
+                FocusDocument(list, "POR91031");
+                Assert.True(Company.Opens<EnterPOP>(() => list.barButtEdit_ItemClick(null, null), entry => Company.Call(entry, "btnDeleteLine_Click", entry, EventArgs.Empty)));
+            });
+
+            Assert.Contains(shown, text => text.Contains("This row is progressed"));
+        }
+
+        [Fact]
+        public void EnterPeriodic_TakesADocumentTypeTypedInFull()
+        {
+            List<string> shown = null;
+            bool searched = true;
+            string docType = null;
+            WithList("PO", list =>
+            {
+                Tabs(list).SelectedTabPageIndex = 7;
+                Assert.True(Company.Opens<EnterPOP>(() => list.barBtnEnter_ItemClick(null, null), entry =>
+                {
+                    Company.Field<XtraTabControl>(entry, "tabCtrlDomesticInvoice").SelectedTabPage = Company.Field<XtraTabPage>(entry, "tabPeriodicInfo");
+                    searched = Company.Opens<SearchProduct>(() => shown = Company.AnsweringDialogs(() => Company.Click(Company.Field<TextEdit>(entry, "txtDocTypeToGenerate"), "quotation\t")), search => { });
+                    docType = Company.Field<LabelControl>(entry, "lblPeriodicDocType").Text;
+                }));
+            });
+
+            Assert.Empty(shown);
+            Assert.False(searched);
+            Assert.Equal("QUO", docType);
+        }
+
+        [Fact]
+        public void Edit_OnThePeriodicTab_ShowsTheTypeAndPrefixOfTheDocumentToGenerate()
+        {
+            SavePeriodicPurchaseOrder("PPE91031", 1, 0, DateTime.Today.AddDays(3), DateTime.Today.AddMonths(6), null);
+            string docType = null, docPrefix = null;
+            WithList("PO", list =>
+            {
+                Tabs(list).SelectedTabPageIndex = 7;
+                FocusDocument(list, "PPE91031");
+                Assert.True(Company.Opens<EnterPOP>(() => list.barButtEdit_ItemClick(null, null), entry =>
+                {
+                    docType = Company.Field<LabelControl>(entry, "lblPeriodicDocType").Text;
+                    docPrefix = Company.Field<LabelControl>(entry, "lblPeriodicDocPrefix").Text;
+                }));
+            });
+
+            // as saving the schedule again writes them back to it
+            Assert.Equal("ORD", docType);
+            Assert.Equal("POR", docPrefix);
+        }
     }
 }

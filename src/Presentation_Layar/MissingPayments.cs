@@ -300,10 +300,11 @@ namespace ZalmeNia.Presentation_Layar
                                 dtmisspays = objUtils.getTable(selvatsum);
                                 if (dtmisspays.Rows.Count == 0)
                                 {
-                                    // The customer has no VAT summary row for the period yet: start one at
-                                    // nothing, so that the invoice is added to it below.
+                                    // The customer has no VAT summary row for the period yet: the procedure
+                                    // that posting uses starts one at nothing, so that the invoice is added
+                                    // to it below.
                                     string vatcode = dtvatcode.Rows[0]["strVatCode"].ToString();
-                                    SqlHelper.ExecuteNonQuery(DataAccess.Connection.conn, CommandType.Text, "insert into tblVatSumm (strVATCode, sngVATRate, sngPeriod, intYearNo, strCustCode, curInvSummAmount, curVATSummAmount, strUserID, datModifiedOn, strVerNo) values (@VATCode, @VATRate, @Period, @YearNo, @CustCode, 0, 0, @UserID, @ModifiedOn, @VerNo)",
+                                    SqlHelper.ExecuteNonQuery(DataAccess.Connection.conn, CommandType.StoredProcedure, "spAddVatAndControlAccSummary",
                                         new SqlParameter("@VATCode", vatcode), new SqlParameter("@VATRate", new POPProperties().getVatRate(vatcode)), new SqlParameter("@Period", dr["sngPeriod"]), new SqlParameter("@YearNo", dr["intYearNo"]),
                                         new SqlParameter("@CustCode", dr["strCustCode"].ToString()), new SqlParameter("@UserID", dr["strUserId"].ToString()), new SqlParameter("@ModifiedOn", moddate), new SqlParameter("@VerNo", dr["strVerNo"].ToString()));
                                     dtmisspays = objUtils.getTable(selvatsum);

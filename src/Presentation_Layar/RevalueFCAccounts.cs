@@ -1786,7 +1786,8 @@ namespace ZalmeNia.Presentation_Layar
         /// <summary>
         /// Runs the SL or PL revaluation. For each listed account it compares the FC total at the
         /// grid rate with the host-currency total and posts the difference as an adjustment. It
-        /// then stores the rates, all in one transaction.
+        /// then stores the rates, all in one transaction. If a posting or the rate save fails, the
+        /// transaction is rolled back and false is returned.
         /// </summary>
         private bool gblnRevalueSLPLAccounts(string ForexAccount)
         {
@@ -1950,7 +1951,9 @@ namespace ZalmeNia.Presentation_Layar
                                         if (!(mblnPostAdjustmentEntry(revalueTran, period, year, dRow["strCustCode"].ToString(), dRow["strCustName"].ToString(), AmtRevalued, ForexAccount, HostCurrency, isConvMethod, isLinkedToNL)))
                                         {
                                             flsreturnValue = false;
-
+                                            // A failed posting ends the run, and none of it is kept.
+                                            revalueTran.Rollback();
+                                            return flsreturnValue;
                                         }
                                     }
 
@@ -1966,6 +1969,8 @@ namespace ZalmeNia.Presentation_Layar
                             {
 
                                 flsreturnValue = false;
+                                revalueTran.Rollback();
+                                return flsreturnValue;
                             }
 
                             //Commit the transaction
@@ -2033,7 +2038,8 @@ namespace ZalmeNia.Presentation_Layar
                         strSQL = " update tblCurrencyMaster set curLastUprate = @Rate where strCurCode = @CurCode";
                         // Rounding matches the four places used in the postings; 1.23455 is stored
                         // as 1.2346.
-                        blnRetValue = Convert.ToBoolean(SqlHelper.ExecuteScalar(tran, CommandType.Text, strSQL, new SqlParameter("@Rate", Math.Round(Convert.ToDecimal(decExchRate), 4, MidpointRounding.AwayFromZero)), new SqlParameter("@CurCode", strCurrString)));
+                        SqlHelper.ExecuteNonQuery(tran, CommandType.Text, strSQL, new SqlParameter("@Rate", Math.Round(Convert.ToDecimal(decExchRate), 4, MidpointRounding.AwayFromZero)), new SqlParameter("@CurCode", strCurrString));
+                        blnRetValue = true;
                     }
                     else if (strCurrString.ToString().Trim() == "")
                     {
@@ -2105,7 +2111,7 @@ namespace ZalmeNia.Presentation_Layar
                     }
                 }
 
-
+                blnRetValue = true;
                 return blnRetValue;
 
             }

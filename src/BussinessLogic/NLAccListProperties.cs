@@ -619,7 +619,11 @@ namespace ZalmeNia.BussinessLogic
         public string strGCpostDocument { get; set; }
 
         #region Methods
-        public void Update(string strAccCode, bool IsOnEdit) {
+        /// <summary>
+        /// Updates or inserts the account; inside tran when one is given, so that it is kept only
+        /// when the caller commits.
+        /// </summary>
+        public void Update(string strAccCode, bool IsOnEdit, SqlTransaction tran = null) {
             try {
                 string Qrystring = "";
                 SqlParameter[] arrParm = new SqlParameter[12];
@@ -640,7 +644,8 @@ namespace ZalmeNia.BussinessLogic
                         "strCurCode=@strCurCode,fIsMirrorAcc=@fIsMirrorAcc,strMAccCode=@strMAccCode," +
                         "StrAGroupCode=@StrAGroupCode,curStatBalance=@curStatBalance,intRecSource=@intRecSource," +
                         "strUserId=@strUserId,strVerNo=@strVerNo,intOrderNo=@intOrderNo where strNLAccCode=@strNLAccCode";
-                    SqlHelper.ExecuteNonQuery(Connection.conn, CommandType.Text, Qrystring, arrParm);
+                    if (tran != null) SqlHelper.ExecuteNonQuery(tran, CommandType.Text, Qrystring, arrParm);
+                    else SqlHelper.ExecuteNonQuery(Connection.conn, CommandType.Text, Qrystring, arrParm);
                 }
                 else {
                     Qrystring = "insert into tblAccountMaster(strNLAccCode,strNLAccName,strGroupcode,strCurCode,fIsMirrorAcc,strMAccCode," +
@@ -648,7 +653,8 @@ namespace ZalmeNia.BussinessLogic
                         "@strNLAccCode,@strNLAccName,@strGroupcode,@strCurCode," +
                         "@fIsMirrorAcc,@strMAccCode,@StrAGroupCode,@curStatBalance," +
                         "@intRecSource,@strUserId,@strVerNo,@intOrderNo)";
-                    SqlHelper.ExecuteNonQuery(Connection.conn, CommandType.Text, Qrystring, arrParm);
+                    if (tran != null) SqlHelper.ExecuteNonQuery(tran, CommandType.Text, Qrystring, arrParm);
+                    else SqlHelper.ExecuteNonQuery(Connection.conn, CommandType.Text, Qrystring, arrParm);
                 }
             }
             catch (Exception ex) {

@@ -249,7 +249,7 @@ namespace ZalmeNia.Presentation_Layar
                         NLAccList.ModifiedOn = DateTime.Now;
                         NLAccList.MAccCode = string.Empty;
 
-                        NLAccList.Update(NLAccList.NLAccCode, false);
+                        NLAccList.Update(NLAccList.NLAccCode, false, tran);
                         number++;
 
                     }

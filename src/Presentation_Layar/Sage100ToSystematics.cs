@@ -128,7 +128,7 @@ namespace ZalmeNia.Presentation_Layar
                                 ,
                                 MAccCode = string.Empty
                             };
-                            props.Update(props.NLAccCode, false);
+                            props.Update(props.NLAccCode, false, tran);
                         }
                     }
 

@@ -473,6 +473,26 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void Sage100NominalAccounts_AFileRefusedForACodeAlreadyThereAddsNoneOfItsAccounts()
+        {
+            string file = Path.Combine(Directory.CreateDirectory(Path.Combine("E:", "Sage")).FullName, "NLAccounts_C1.txt");
+            File.WriteAllText(file, "X7N 1/1 Xseven New Posting\n1200 1/2 Xseven Bank Posting\n");
+            List<string> shown;
+            try
+            {
+                using (Sage100ToSystematics form = new Sage100ToSystematics())
+                {
+                    form.Show();
+                    Company.Field<System.Windows.Forms.ComboBox>(form, "cmbDataType").SelectedItem = "Accounts";
+                    shown = Company.AnsweringDialogs(() => Company.Call(form, "btnImport_Click", form, EventArgs.Empty));
+                }
+            }
+            finally { File.Delete(file); }
+            Assert.Contains("invalid accounts", Assert.Single(shown));
+            Assert.Empty(Company.Query(Company.Conn, "select strNLAccCode from tblAccountMaster where strNLAccCode = 'X7N'").Rows);
+        }
+
+        [Fact]
         public void SpecialPricesImport_AnEmptyExpiryCellGivesAPriceWithoutExpiry()
         {
             string file = Path.Combine(Path.GetTempPath(), "zalmenia-import-" + Guid.NewGuid().ToString("N") + ".csv");

@@ -841,6 +841,10 @@ namespace ZalmeNia.Presentation_Layar
                             this.Close();
                             this.Dispose();
                         }
+                        else
+                        {
+                            XtraMessageBox.Show("Please check your imported file contains incorrect data or format  .", GlobalVeriables.CompanyName);
+                        }
 
                     }
                 }

@@ -425,11 +425,31 @@ namespace ZalmeNia.Tests
             };
             string lines = "select curDr from tblNlTran where strNlAccCode = 'W1237' order by curDr";
 
-            Assert.Contains("Rule Not found for Description= WRULE Nowhere", Assert.Single(importing("WRULE Nowhere")));
+            List<string> refused = importing("WRULE Nowhere");
+            Assert.Equal(2, refused.Count);
+            Assert.Contains("Rule Not found for Description= WRULE Nowhere", refused[0]);
+            Assert.Contains("incorrect data or format", refused[1]);
             Assert.Empty(Company.Query(Company.Conn, lines).Rows);
 
             Assert.Contains("Entries are imported successfully.", Assert.Single(importing("WRULE Refused")));
             Assert.Equal(new[] { 25m, 40m }, Company.Query(Company.Conn, lines).Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["curDr"])));
+        }
+
+        [Fact]
+        public void Import_AFileRefusedForAnUnreadableDateSaysSoAndPostsNothing()
+        {
+            Company.Execute("insert into tblRulesMaster (RuleId, Description) values (7390, 'WRULE Dated')");
+            Company.Execute("insert into tblRulesDetails (RuleId, SrNo, ColumnName, Value) values (7390, 1, 'Debit Account', 'W1239'), (7390, 2, 'Credit Account', 'W4039')");
+            string file = Path.Combine(Path.GetTempPath(), "zalmenia-import-" + Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllText(file, "Description,Date,VAT_Code,VAT_Description,Basic,VAT_Amount,Total\nVT,05/12/2026,Z,WRULE Dated,25,0,25\nVT,31/13/2026,Z,WRULE Dated,40,0,40\n");
+            using (SystematicsImport import = new SystematicsImport())
+            {
+                import.Show();
+                Company.Field<System.Windows.Forms.ComboBox>(import, "cmbLedgerName").SelectedItem = "Select";
+                Company.Field<System.Windows.Forms.TextBox>(import, "txtBoxCSVPath").Text = file;
+                Assert.Contains("incorrect data or format", Assert.Single(Company.AnsweringDialogs(() => Company.Call(import, "BtnImport_Click", import, EventArgs.Empty))));
+            }
+            Assert.Empty(Company.Query(Company.Conn, "select curDr from tblNlTran where strNlAccCode = 'W1239'").Rows);
         }
 
         [Fact]

@@ -494,9 +494,10 @@ namespace ZalmeNia.Presentation_Layar
                             grdViewDomesticInvoice.SetRowCellValue(grdViewDomesticInvoice.FocusedRowHandle, "Price", drPrevDetailLine["Price"]);
                             grdViewDomesticInvoice.SetRowCellValue(grdViewDomesticInvoice.FocusedRowHandle, "Value", drPrevDetailLine["Value"]);
                             grdViewDomesticInvoice.SetRowCellValue(grdViewDomesticInvoice.FocusedRowHandle, "Allocate Qty?", drPrevDetailLine["Allocate Qty?"]);
-                            // The copied line also carries the previous line's SrNo. Batch
-                            // tracking rows are matched by that number when a line is deleted.
-                            grdViewDomesticInvoice.SetRowCellValue(grdViewDomesticInvoice.FocusedRowHandle, "SrNo", drPrevDetailLine["SrNo"]);
+                            // The copied line gets the previous line's SrNo plus one, as a new
+                            // line does. Batch tracking rows are matched by that number, so the
+                            // two lines keep their own.
+                            grdViewDomesticInvoice.SetRowCellValue(grdViewDomesticInvoice.FocusedRowHandle, "SrNo", Convert.ToInt32(drPrevDetailLine["SrNo"]) + 1);
                         }
                         else if ((int)e.KeyCode == int.Parse(GlobalVeriables.RepeatPrevCell))
                         {

@@ -369,6 +369,50 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void SalesIssue_LineRepeatedAndDeleted_LeavesTheLineAboveItsBatchReference()
+        {
+            Product("X39P1", 4m);
+            Company.Execute("insert into tblDorrevikSummary (strDorrevikCode, strWhCode, curQtyReceived, curPhysicalQty, curFreeQty) values ('X39P1', 'WHOUSE', 10, 10, 10)");
+            GlobalVeriables.FormName = "SOIssue";
+            GlobalVeriables.curDocType = "DES";
+            GlobalVeriables.ModuleType = "SO";
+            // the keys the Dashboard sets where no preferences are saved
+            GlobalVeriables.Search = "118";
+            GlobalVeriables.DeleteLine = "119";
+            GlobalVeriables.RepeatPrevLine = "123";
+            GlobalVeriables.RepeatPrevCell = "117";
+            using (StockSales form = new StockSales())
+            {
+                form.Show();
+                GlobalVeriables.ModuleType = "ST";
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtDocNo").Text = "X39DOC1";
+                DevExpress.XtraGrid.Views.Grid.GridView lines = Company.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdViewDomesticInvoice");
+                // F4 on the focused line opens its batch reference, which is typed in and kept
+                Action<string> batch = text => Assert.True(Company.Opens<batchRefForDorrevik>(
+                    () => Company.Call(form, "grdDomesticInvoice_ProcessGridKey", lines, new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.F4)),
+                    dialog => { Company.Field<DevExpress.XtraEditors.TextEdit>(dialog, "txtBatchRef").Text = text; Company.Call(dialog, "btnOk_Click", dialog, EventArgs.Empty); }));
+                List<string> shown = Company.AnsweringDialogs(() =>
+                {
+                    lines.FocusedRowHandle = 0;
+                    lines.SetRowCellValue(0, "Product", "X39P1");
+                    batch("BATCHA");
+                    // F12 repeats the first line on the second, which gets a batch reference of its own
+                    lines.FocusedRowHandle = 1;
+                    Company.Call(form, "grdDomesticInvoice_ProcessGridKey", lines, new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.F12));
+                    batch("BATCHB");
+                });
+                lines.FocusedRowHandle = 1;
+                Company.Answering("Yes", () => Company.Call(form, "btnDeleteLine_Click", form, EventArgs.Empty));
+                shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty)));
+                Assert.Empty(shown);
+            }
+
+            DataTable line = Company.Query(Company.Conn, "select d.strBatchRef from tblDorrevikTranHd h join tblDorrevikTranDetl d on d.curMoveNo = h.curMoveNo where h.strDocRef = 'X39DOC1'");
+            Assert.Single(line.Rows);
+            Assert.Equal("BATCHA", line.Rows[0]["strBatchRef"].ToString());
+        }
+
+        [Fact]
         public void SalesReturn_BringsTheGoodsBackIntoTheWarehouse()
         {
             Product("SARW1", 4m);

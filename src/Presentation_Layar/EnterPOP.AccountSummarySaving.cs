@@ -302,19 +302,18 @@ namespace ZalmeNia.Presentation_Layar
                             // comes first, so Length is never read on null.
                             if (isUpdateDocument && (foundRows1.Length != 0) && foundRows1 != null)
                             {
-                                // The comparison uses the first row still left in dtLineChange.
-                                // Matched rows are removed below, so later lines compare against
-                                // whatever old row comes first at that point.
-                                if (dtLineChange.Rows[0]["strNLAccountCode"].ToString().Trim() != "")
+                                // The comparison uses this line's own old row, matched above on
+                                // its serial number.
+                                if (foundRows1[0]["strNLAccountCode"].ToString().Trim() != "")
                                 {
-                                    dtLineChange.Rows[0]["strNLAccountCode"] = CheckMirrorAccount(tran, dtLineChange.Rows[0]["strNLAccountCode"].ToString());
+                                    foundRows1[0]["strNLAccountCode"] = CheckMirrorAccount(tran, foundRows1[0]["strNLAccountCode"].ToString());
                                 }
-                                if (objNLAcc.NLAccCode == dtLineChange.Rows[0]["strNLAccountCode"].ToString())
+                                if (objNLAcc.NLAccCode == foundRows1[0]["strNLAccountCode"].ToString())
                                 {
                                     // An unchanged stock account posts only the change. For
                                     // example, a new line worth 126 against an old curInvoiceAmt
                                     // of 100 posts a debit of 26.
-                                    decimal b4lamt = Convert.ToDecimal(dtLineChange.Rows[0]["curInvoiceAmt"]);
+                                    decimal b4lamt = Convert.ToDecimal(foundRows1[0]["curInvoiceAmt"]);
                                     // The line value is whole units plus a fraction for the parts.
                                     // For example, rate 24 with 5 units and 3 of 12 parts gives
                                     // 120 + 6 = 126. Parts are only non-zero when lngPartsPerUnit
@@ -354,13 +353,13 @@ namespace ZalmeNia.Presentation_Layar
                         {
                             if (isUpdateDocument && (foundRows1.Length != 0) && foundRows1 != null)
                             {
-                                if (dtLineChange.Rows[0]["strNLAccountCode"].ToString().Trim() != "")
+                                if (foundRows1[0]["strNLAccountCode"].ToString().Trim() != "")
                                 {
-                                    dtLineChange.Rows[0]["strNLAccountCode"] = CheckMirrorAccount(tran, dtLineChange.Rows[0]["strNLAccountCode"].ToString());
+                                    foundRows1[0]["strNLAccountCode"] = CheckMirrorAccount(tran, foundRows1[0]["strNLAccountCode"].ToString());
                                 }
-                                if (objNLAcc.NLAccCode == dtLineChange.Rows[0]["strNLAccountCode"].ToString())
+                                if (objNLAcc.NLAccCode == foundRows1[0]["strNLAccountCode"].ToString())
                                 {
-                                    decimal b4lamt = Convert.ToDecimal(dtLineChange.Rows[0]["curInvoiceAmt"]);
+                                    decimal b4lamt = Convert.ToDecimal(foundRows1[0]["curInvoiceAmt"]);
                                     objNLAcc.YTDCr = Math.Round(Convert.ToDecimal((iQty * dcmRate) + ((iPartQty * dcmRate) / iPartPerUnit)), 2, MidpointRounding.AwayFromZero);
 
                                     objNLAcc.YTDCr = Math.Round(objNLAcc.YTDCr - b4lamt, 2, MidpointRounding.AwayFromZero);

@@ -1094,6 +1094,64 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void PurchaseInvoiceEdit_MovingTheFirstLineToAnotherAccount_LeavesTheSecondLineOnItsOwn()
+        {
+            Company.Execute("insert into tblPLCustomerMaster (strCustCode, strCustName, strAddress1, strCurCode, strVATCode, strCountryCode, strCustControlAccCode, strDefaWHCode, intCrDays, curCustBal, fIsOnHold, curCustDisc, curSetlDisc) values ('X49S1', 'Invoice test supplier', '1 Mill Lane', 'GBP', 'S', 'GB', '2100', 'WHOUSE', 30, 0, 0, 0, 0)");
+            AddCustomerAndProduct("X49C1", "X49P1");
+            AddCustomerAndProduct("X49C2", "X49P2");
+            string net = "select coalesce(sum(curYTDDr), 0) - coalesce(sum(curYTDCr), 0) from tblAccountSummary where strNlAccCode = @Acc";
+            decimal[] before = { SalesPurchaseTests.Value(net, new SqlParameter("@Acc", "4000")), SalesPurchaseTests.Value(net, new SqlParameter("@Acc", "1001")) };
+            GlobalVeriables.ModuleType = "PO";
+            GlobalVeriables.FormName = " Invoice";
+            GlobalVeriables.curDocType = "INV";
+            GlobalVeriables.UserID = "SYSTEM";
+            DataTable list = new DataTable();
+            list.Columns.Add("Doc No");
+            List<string> shown = new List<string>();
+            string docNo;
+            // An invoice of 2 of one product and 3 of the other at 6.00, both on the products' account 4000.
+            using (EnterPOP form = new EnterPOP { curLayoutCode = 5, dtDocumentList = list })
+            {
+                shown.AddRange(Company.AnsweringDialogs(() => form.Show()));
+                docNo = Company.Field<TextEdit>(form, "txtDocumentNo").Text;
+                TextEdit txtDeliveryAcc = Company.Field<TextEdit>(form, "txtDeliveryAcc");
+                shown.AddRange(Company.AnsweringDialogs(() =>
+                {
+                    txtDeliveryAcc.Text = "X49S1";
+                    Company.Call(form, "txtDeliveryAcc_Validating", txtDeliveryAcc, new CancelEventArgs());
+                }));
+                GridView grid = Company.Field<GridView>(form, "grdvwPOP");
+                shown.AddRange(Company.AnsweringDialogs(() => EnteringLines("X49P1", "2", null, () =>
+                {
+                    grid.FocusedRowHandle = 0;
+                    grid.FocusedColumn = grid.Columns["Product"];
+                    Company.Call(form, "grdvwPOP_ShowingEditor", grid, new CancelEventArgs());
+                }, new[] { "X49P2", "3" })));
+                shown.AddRange(Company.Answering("No", () => ClosingPrintDialogs(shown, () => Company.Call(form, "btnSave_Click", form, EventArgs.Empty))));
+            }
+            // Opened again, Edit, the first line's N/L account set to 1001 in its line details (F3), Save.
+            list.Rows.Add(docNo);
+            using (EnterPOP form = new EnterPOP(true) { curLayoutCode = 5, dtDocumentList = list, originalDocCode = docNo })
+            {
+                shown.AddRange(Company.AnsweringDialogs(() => form.Show()));
+                shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty)));
+                GridView grid = Company.Field<GridView>(form, "grdvwPOP");
+                grid.FocusedRowHandle = 0;
+                Assert.True(Company.Opens<frmStockLineDetails>(() => shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "grdPOP_ProcessGridKey", grid, new KeyEventArgs(Keys.F3)))), line =>
+                {
+                    Company.Field<TextEdit>(line, "txtNLAcc").Text = "1001";
+                    Company.Call(line, "btnOk_Click", line, EventArgs.Empty);
+                }));
+                shown.AddRange(Company.Answering("No", () => ClosingPrintDialogs(shown, () => Company.Call(form, "btnSave_Click", form, EventArgs.Empty))));
+            }
+
+            Assert.DoesNotContain(shown, text => text.StartsWith("An error"));
+            // 3 at 6.00 stays on 4000 and 2 at 6.00 moves to 1001.
+            Assert.Equal(18m, SalesPurchaseTests.Value(net, new SqlParameter("@Acc", "4000")) - before[0]);
+            Assert.Equal(12m, SalesPurchaseTests.Value(net, new SqlParameter("@Acc", "1001")) - before[1]);
+        }
+
+        [Fact]
         public void PurchaseOrderEntry_SupplierOnEndOfMonthTerms_IsDueThatManyDaysAfterTheMonthEnd()
         {
             Company.Execute("insert into tblPLCustomerMaster (strCustCode, strCustName, strAddress1, strCurCode, strVATCode, strCountryCode, strCustControlAccCode, strDefaWHCode, intCrDays, curCustBal, fIsOnHold, curCustDisc, curSetlDisc, PayDays, PayMonths) values ('TSPS3', 'Month end supplier', '1 Mill Lane', 'GBP', 'S', 'GB', '2100', 'WHOUSE', 30, 0, 0, 0, 0, 10, 'End of Month')");

@@ -1088,8 +1088,7 @@ namespace ZalmeNia.Presentation_Layar
 			this.cboDefReportType.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
 																																																					new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
 			this.cboDefReportType.Properties.Items.AddRange(new object[] {
-																																		 "Fixed",
-																																		 "Customisable"});
+																																		 "1", "2", "3", "4", "5", "6", "7", "8", "9", "10", "11", "12"});
 			this.cboDefReportType.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
 			this.cboDefReportType.Size = new System.Drawing.Size(66, 20);
 			this.cboDefReportType.TabIndex = 29;

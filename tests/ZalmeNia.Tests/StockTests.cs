@@ -1039,6 +1039,20 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void Labour_TheActivityTabsPeriodListsThePeriodsToPickFrom()
+        {
+            using (Labour form = new Labour())
+            {
+                form.Show();
+                Company.Field<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl1").SelectedTabPage = Company.Field<DevExpress.XtraTab.XtraTabPage>(form, "xtraTabPage3");
+                DevExpress.XtraEditors.ComboBoxEdit period = Company.Field<DevExpress.XtraEditors.ComboBoxEdit>(form, "cboDefReportType");
+                // the user picks the first entry of the list
+                period.SelectedIndex = 0;
+                Assert.Equal("1", Convert.ToString(period.EditValue));
+            }
+        }
+
+        [Fact]
         public void IncreasePrices_RoundsToTheStepSetBeforeThePercentage()
         {
             Product("IDPR1", 10.37m);

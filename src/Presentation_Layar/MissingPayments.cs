@@ -44,7 +44,7 @@ namespace ZalmeNia.Presentation_Layar
             string crvatamt, invnamt, invmpamt, nomcode;
             decimal vatacccode, controlacccode;
             decimal crnvatamt, crninvamt, crninvmamt, dbcompamt;
-            decimal spc, slno, ftotcomamt, fctotamt;
+            decimal spc, slno, ftotcomamt, fctotamt, fcvatamt;
             decimal dramt = 0, cramt = 0, ytdamt, periodamt;
 
             DataTable dtmisspays = new DataTable();
@@ -117,7 +117,7 @@ namespace ZalmeNia.Presentation_Layar
                                 ftotcomamt = Convert.ToDecimal(objUtils.ExecuteScalar(fctotamount));
 
                                 string fcVatamount = "select sum(curFCVATAmount) from tblInvoiceDetail where curSLJrnlNo =" + munum;
-                                Convert.ToDecimal(objUtils.ExecuteScalar(fcVatamount));
+                                fcvatamt = Convert.ToDecimal(objUtils.ExecuteScalar(fcVatamount));
 
                                 string efamount = "select sum(curFCTotalInvAmount) from tblInvoiceDetail where curSLJrnlNo =" + munum;
                                 fctotamt = Convert.ToDecimal(objUtils.ExecuteScalar(efamount));
@@ -177,7 +177,7 @@ namespace ZalmeNia.Presentation_Layar
                                         }
 
                                         ///////*****Insert into tblNlTran*********
-                                        query2 = "insert into tblNlTran(curNlJrnlNo, lngJrnlSlNo, strNlAccCode,strAnal1Code,strAnal2Code,strAnal3Code,strAnalCode, curDr, curCr,curAmount,strVATCode,strNarration,strSLNarration,strFolioNo,datClearDate,datFCClearDate,curVatAmount,curFCDr,curFCCr,curFCVatAmount,strCurrencyCode,curExchangeRate,curSpareField,strSpareText,strUserId,datModifiedOn, strVerNo,fIsCleared,fIsDeleted,fIsExported,fIsFCCleared,fIsForex,fIsHeaderAccount,fIsReversed,fIsSpareField,fIsVatReconciled,DateOfReconsile) values(" + spc + "," + slno + ",'" + nomcode + "','" + ana1 + "','" + ana2 + "','" + ana3 + "','" + ana + "'," + dramt + "," + cramt + ",'0','" + crvatamt + "','" + sectype_withjrn + "','" + skudesc + "','','" + System.DateTime.Now.ToString("yyyy/MM/dd") + "','" + System.DateTime.Now.ToString("yyyy/MM/dd") + "','0'," + fctotamt + "," + ftotcomamt + "," + fctotamt + ",'" + currenctcode + "'," + exrate + ",'" + curspfield + "','" + strspptext + "','" + sluserid + "','" + moddate.ToString("yyyy-MM-dd") + "','" + verno + "','0'," + del + "," + isexported + ",'0'," + isforex + ",'0'," + isreversed + "," + isspfield + "," + isreconi + ",'')";
+                                        query2 = "insert into tblNlTran(curNlJrnlNo, lngJrnlSlNo, strNlAccCode,strAnal1Code,strAnal2Code,strAnal3Code,strAnalCode, curDr, curCr,curAmount,strVATCode,strNarration,strSLNarration,strFolioNo,datClearDate,datFCClearDate,curVatAmount,curFCDr,curFCCr,curFCVatAmount,strCurrencyCode,curExchangeRate,curSpareField,strSpareText,strUserId,datModifiedOn, strVerNo,fIsCleared,fIsDeleted,fIsExported,fIsFCCleared,fIsForex,fIsHeaderAccount,fIsReversed,fIsSpareField,fIsVatReconciled,DateOfReconsile) values(" + spc + "," + slno + ",'" + nomcode + "','" + ana1 + "','" + ana2 + "','" + ana3 + "','" + ana + "'," + dramt + "," + cramt + ",'0','" + crvatamt + "','" + sectype_withjrn + "','" + skudesc + "','','" + System.DateTime.Now.ToString("yyyy/MM/dd") + "','" + System.DateTime.Now.ToString("yyyy/MM/dd") + "','0'," + fctotamt + "," + ftotcomamt + "," + fcvatamt + ",'" + currenctcode + "'," + exrate + ",'" + curspfield + "','" + strspptext + "','" + sluserid + "','" + moddate.ToString("yyyy-MM-dd") + "','" + verno + "','0'," + del + "," + isexported + ",'0'," + isforex + ",'0'," + isreversed + "," + isspfield + "," + isreconi + ",'')";
                                         objUtils.ExecuteQuery(query2);
 
                                         if (lineamt < 0)
@@ -215,7 +215,7 @@ namespace ZalmeNia.Presentation_Layar
                                         {
                                             dramt = crnvatamt * -1;
                                             cramt = 0;
-                                            query2 = "insert into tblNlTran(curNlJrnlNo, lngJrnlSlNo, strNlAccCode,strAnal1Code,strAnal2Code,strAnal3Code,strAnalCode, curDr, curCr,curAmount,strVATCode,strNarration,strSLNarration,strFolioNo,datClearDate,datFCClearDate,curVatAmount,curFCDr,curFCCr,curFCVatAmount,strCurrencyCode,curExchangeRate,curSpareField,strSpareText,strUserId,datModifiedOn, strVerNo,fIsCleared,fIsDeleted,fIsExported,fIsFCCleared,fIsForex,fIsHeaderAccount,fIsReversed,fIsSpareField,fIsVatReconciled,DateOfReconsile) values(" + spc + "," + slno + ",'" + nomcode + "','" + ana1 + "','" + ana2 + "','" + ana3 + "','" + ana + "'," + dramt + "," + cramt + ",'0','" + crvatamt + "','" + sectype_withjrn + "','" + skudesc + "','','" + System.DateTime.Now.ToString("yyyy/MM/dd") + "','" + System.DateTime.Now.ToString("yyyy/MM/dd") + "','0'," + fctotamt + "," + ftotcomamt + "," + fctotamt + ",'" + currenctcode + "'," + exrate + ",'" + curspfield + "','" + strspptext + "','" + sluserid + "','" + moddate.ToString("yyyy-MM-dd") + "','" + verno + "','0'," + del + "," + isexported + ",'0'," + isforex + ",'0'," + isreversed + "," + isspfield + "," + isreconi + ",'')";
+                                            query2 = "insert into tblNlTran(curNlJrnlNo, lngJrnlSlNo, strNlAccCode,strAnal1Code,strAnal2Code,strAnal3Code,strAnalCode, curDr, curCr,curAmount,strVATCode,strNarration,strSLNarration,strFolioNo,datClearDate,datFCClearDate,curVatAmount,curFCDr,curFCCr,curFCVatAmount,strCurrencyCode,curExchangeRate,curSpareField,strSpareText,strUserId,datModifiedOn, strVerNo,fIsCleared,fIsDeleted,fIsExported,fIsFCCleared,fIsForex,fIsHeaderAccount,fIsReversed,fIsSpareField,fIsVatReconciled,DateOfReconsile) values(" + spc + "," + slno + ",'" + nomcode + "','" + ana1 + "','" + ana2 + "','" + ana3 + "','" + ana + "'," + dramt + "," + cramt + ",'0','" + crvatamt + "','" + sectype_withjrn + "','" + skudesc + "','','" + System.DateTime.Now.ToString("yyyy/MM/dd") + "','" + System.DateTime.Now.ToString("yyyy/MM/dd") + "','0'," + fctotamt + "," + ftotcomamt + "," + fcvatamt + ",'" + currenctcode + "'," + exrate + ",'" + curspfield + "','" + strspptext + "','" + sluserid + "','" + moddate.ToString("yyyy-MM-dd") + "','" + verno + "','0'," + del + "," + isexported + ",'0'," + isforex + ",'0'," + isreversed + "," + isspfield + "," + isreconi + ",'')";
                                             objUtils.ExecuteQuery(query2);
 
                                             query = "select curYTDDr  from tblAccountSummary where intYearNo=" + year + " and strNlAccCode=" + vatacccode;
@@ -230,7 +230,7 @@ namespace ZalmeNia.Presentation_Layar
                                             ///////******Inserting in to  tblNlTran****
                                             dramt = 0;
                                             cramt = crnvatamt;
-                                            query2 = "insert into tblNlTran(curNlJrnlNo, lngJrnlSlNo, strNlAccCode,strAnal1Code,strAnal2Code,strAnal3Code,strAnalCode, curDr, curCr,curAmount,strVATCode,strNarration,strSLNarration,strFolioNo,datClearDate,datFCClearDate,curVatAmount,curFCDr,curFCCr,curFCVatAmount,strCurrencyCode,curExchangeRate,curSpareField,strSpareText,strUserId,datModifiedOn, strVerNo,fIsCleared,fIsDeleted,fIsExported,fIsFCCleared,fIsForex,fIsHeaderAccount,fIsReversed,fIsSpareField,fIsVatReconciled,DateOfReconsile) values(" + spc + "," + slno + ",'" + nomcode + "','" + ana1 + "','" + ana2 + "','" + ana3 + "','" + ana + "'," + dramt + "," + cramt + ",'0','" + crvatamt + "','" + sectype_withjrn + "','" + skudesc + "','','" + System.DateTime.Now.ToString("yyyy/MM/dd") + "','" + System.DateTime.Now.ToString("yyyy/MM/dd") + "','0'," + fctotamt + "," + ftotcomamt + "," + fctotamt + ",'" + currenctcode + "'," + exrate + ",'" + curspfield + "','" + strspptext + "','" + sluserid + "','" + moddate.ToString("yyyy-MM-dd") + "','" + verno + "','0'," + del + "," + isexported + ",'0'," + isforex + ",'0'," + isreversed + "," + isspfield + "," + isreconi + ",'')";
+                                            query2 = "insert into tblNlTran(curNlJrnlNo, lngJrnlSlNo, strNlAccCode,strAnal1Code,strAnal2Code,strAnal3Code,strAnalCode, curDr, curCr,curAmount,strVATCode,strNarration,strSLNarration,strFolioNo,datClearDate,datFCClearDate,curVatAmount,curFCDr,curFCCr,curFCVatAmount,strCurrencyCode,curExchangeRate,curSpareField,strSpareText,strUserId,datModifiedOn, strVerNo,fIsCleared,fIsDeleted,fIsExported,fIsFCCleared,fIsForex,fIsHeaderAccount,fIsReversed,fIsSpareField,fIsVatReconciled,DateOfReconsile) values(" + spc + "," + slno + ",'" + nomcode + "','" + ana1 + "','" + ana2 + "','" + ana3 + "','" + ana + "'," + dramt + "," + cramt + ",'0','" + crvatamt + "','" + sectype_withjrn + "','" + skudesc + "','','" + System.DateTime.Now.ToString("yyyy/MM/dd") + "','" + System.DateTime.Now.ToString("yyyy/MM/dd") + "','0'," + fctotamt + "," + ftotcomamt + "," + fcvatamt + ",'" + currenctcode + "'," + exrate + ",'" + curspfield + "','" + strspptext + "','" + sluserid + "','" + moddate.ToString("yyyy-MM-dd") + "','" + verno + "','0'," + del + "," + isexported + ",'0'," + isforex + ",'0'," + isreversed + "," + isspfield + "," + isreconi + ",'')";
                                             objUtils.ExecuteQuery(query2);
 
                                             query = "select curYTDCr  from tblAccountSummary where intYearNo=" + year + " and strNlAccCode='" + vatacccode + "'";
@@ -249,7 +249,7 @@ namespace ZalmeNia.Presentation_Layar
                                         {
                                             dramt = 0;
                                             cramt = crninvmamt * -1;
-                                            query2 = "insert into tblNlTran(curNlJrnlNo, lngJrnlSlNo, strNlAccCode,strAnal1Code,strAnal2Code,strAnal3Code,strAnalCode, curDr, curCr,curAmount,strVATCode,strNarration,strSLNarration,strFolioNo,datClearDate,datFCClearDate,curVatAmount,curFCDr,curFCCr,curFCVatAmount,strCurrencyCode,curExchangeRate,curSpareField,strSpareText,strUserId,datModifiedOn, strVerNo,fIsCleared,fIsDeleted,fIsExported,fIsFCCleared,fIsForex,fIsHeaderAccount,fIsReversed,fIsSpareField,fIsVatReconciled,DateOfReconsile) values(" + spc + "," + slno + ",'" + nomcode + "','" + ana1 + "','" + ana2 + "','" + ana3 + "','" + ana + "'," + dramt + "," + cramt + ",'0','" + crvatamt + "','" + sectype_withjrn + "','" + skudesc + "','','" + System.DateTime.Now.ToString("yyyy/MM/dd") + "','" + System.DateTime.Now.ToString("yyyy/MM/dd") + "','0'," + fctotamt + "," + ftotcomamt + "," + fctotamt + ",'" + currenctcode + "'," + exrate + ",'" + curspfield + "','" + strspptext + "','" + sluserid + "','" + moddate.ToString("yyyy-MM-dd") + "','" + verno + "','0'," + del + "," + isexported + ",'0'," + isforex + ",'0'," + isreversed + "," + isspfield + "," + isreconi + ",'')";
+                                            query2 = "insert into tblNlTran(curNlJrnlNo, lngJrnlSlNo, strNlAccCode,strAnal1Code,strAnal2Code,strAnal3Code,strAnalCode, curDr, curCr,curAmount,strVATCode,strNarration,strSLNarration,strFolioNo,datClearDate,datFCClearDate,curVatAmount,curFCDr,curFCCr,curFCVatAmount,strCurrencyCode,curExchangeRate,curSpareField,strSpareText,strUserId,datModifiedOn, strVerNo,fIsCleared,fIsDeleted,fIsExported,fIsFCCleared,fIsForex,fIsHeaderAccount,fIsReversed,fIsSpareField,fIsVatReconciled,DateOfReconsile) values(" + spc + "," + slno + ",'" + nomcode + "','" + ana1 + "','" + ana2 + "','" + ana3 + "','" + ana + "'," + dramt + "," + cramt + ",'0','" + crvatamt + "','" + sectype_withjrn + "','" + skudesc + "','','" + System.DateTime.Now.ToString("yyyy/MM/dd") + "','" + System.DateTime.Now.ToString("yyyy/MM/dd") + "','0'," + fctotamt + "," + ftotcomamt + "," + fcvatamt + ",'" + currenctcode + "'," + exrate + ",'" + curspfield + "','" + strspptext + "','" + sluserid + "','" + moddate.ToString("yyyy-MM-dd") + "','" + verno + "','0'," + del + "," + isexported + ",'0'," + isforex + ",'0'," + isreversed + "," + isspfield + "," + isreconi + ",'')";
                                             objUtils.ExecuteQuery(query2);
 
                                             query = "select curYTDCr  from tblAccountSummary where intYearNo=" + year + " and strNlAccCode=" + controlacccode;
@@ -263,7 +263,7 @@ namespace ZalmeNia.Presentation_Layar
                                         {
                                             dramt = crninvmamt;
                                             cramt = 0;
-                                            query2 = "insert into tblNlTran(curNlJrnlNo, lngJrnlSlNo, strNlAccCode,strAnal1Code,strAnal2Code,strAnal3Code,strAnalCode, curDr, curCr,curAmount,strVATCode,strNarration,strSLNarration,strFolioNo,datClearDate,datFCClearDate,curVatAmount,curFCDr,curFCCr,curFCVatAmount,strCurrencyCode,curExchangeRate,curSpareField,strSpareText,strUserId,datModifiedOn, strVerNo,fIsCleared,fIsDeleted,fIsExported,fIsFCCleared,fIsForex,fIsHeaderAccount,fIsReversed,fIsSpareField,fIsVatReconciled,DateOfReconsile) values(" + spc + "," + slno + ",'" + nomcode + "','" + ana1 + "','" + ana2 + "','" + ana3 + "','" + ana + "'," + dramt + "," + cramt + ",'0','" + crvatamt + "','" + sectype_withjrn + "','" + skudesc + "','','" + System.DateTime.Now.ToString("yyyy/MM/dd") + "','" + System.DateTime.Now.ToString("yyyy/MM/dd") + "','0'," + fctotamt + "," + ftotcomamt + "," + fctotamt + ",'" + currenctcode + "'," + exrate + ",'" + curspfield + "','" + strspptext + "','" + sluserid + "','" + moddate.ToString("yyyy-MM-dd") + "','" + verno + "','0'," + del + "," + isexported + ",'0'," + isforex + ",'0'," + isreversed + "," + isspfield + "," + isreconi + ",'')";
+                                            query2 = "insert into tblNlTran(curNlJrnlNo, lngJrnlSlNo, strNlAccCode,strAnal1Code,strAnal2Code,strAnal3Code,strAnalCode, curDr, curCr,curAmount,strVATCode,strNarration,strSLNarration,strFolioNo,datClearDate,datFCClearDate,curVatAmount,curFCDr,curFCCr,curFCVatAmount,strCurrencyCode,curExchangeRate,curSpareField,strSpareText,strUserId,datModifiedOn, strVerNo,fIsCleared,fIsDeleted,fIsExported,fIsFCCleared,fIsForex,fIsHeaderAccount,fIsReversed,fIsSpareField,fIsVatReconciled,DateOfReconsile) values(" + spc + "," + slno + ",'" + nomcode + "','" + ana1 + "','" + ana2 + "','" + ana3 + "','" + ana + "'," + dramt + "," + cramt + ",'0','" + crvatamt + "','" + sectype_withjrn + "','" + skudesc + "','','" + System.DateTime.Now.ToString("yyyy/MM/dd") + "','" + System.DateTime.Now.ToString("yyyy/MM/dd") + "','0'," + fctotamt + "," + ftotcomamt + "," + fcvatamt + ",'" + currenctcode + "'," + exrate + ",'" + curspfield + "','" + strspptext + "','" + sluserid + "','" + moddate.ToString("yyyy-MM-dd") + "','" + verno + "','0'," + del + "," + isexported + ",'0'," + isforex + ",'0'," + isreversed + "," + isspfield + "," + isreconi + ",'')";
                                             objUtils.ExecuteQuery(query2);
 
                                             query = "select curYTDDr  from tblAccountSummary where intYearNo=" + year + " and strNlAccCode='" + controlacccode + "'";
@@ -402,9 +402,11 @@ namespace ZalmeNia.Presentation_Layar
                                 decimal paytcurcustbal;
 
                                 paytcurcustbal = Convert.ToDecimal(objUtils.ExecuteScalar(query));
+                                // The payment is stored with the ledger's sign: a receipt is negative
+                                // and lowers the balance, a refund is positive and raises it.
                                 if (dbcompamt >= 0)
                                 {
-                                    paytcurcustbal = paytcurcustbal - dbcompamt;
+                                    paytcurcustbal = paytcurcustbal + dbcompamt;
                                 }
                                 else if (dbcompamt < 0)
                                 {
@@ -415,7 +417,7 @@ namespace ZalmeNia.Presentation_Layar
 
                                 string ptype = "select curPaytSummAmount from tblControlAccSummary where sngPeriod = " + period + " and intYearNo = " + year + " ";
                                 decimal ptypevalue = Convert.ToDecimal(objUtils.ExecuteScalar(ptype));
-                                ptypevalue = ptypevalue - dbcompamt;
+                                ptypevalue = ptypevalue + dbcompamt;
                                 string ptupd = "update tblControlAccSummary set curPaytSummAmount = " + ptypevalue + " where sngPeriod = " + period + " and intYearNo = " + year + "";
                                 objUtils.ExecuteQuery(ptupd);
 
@@ -423,7 +425,7 @@ namespace ZalmeNia.Presentation_Layar
                                 {
                                     string ls = "Select curLastSlJrnlNo from tblSLOptions";
                                     decimal opts = Convert.ToDecimal(objUtils.ExecuteScalar(ls));
-                                    string inv = "Select max(curSLJrnlNo) from tblInvoiceDetail";
+                                    string inv = "Select isnull(max(curSLJrnlNo),0) from tblInvoiceDetail";
                                     decimal invno = Convert.ToDecimal(objUtils.ExecuteScalar(inv));
                                     string tran = "Select max(curSLJrnlNo) from tblTranHeader";
                                     decimal tranno = Convert.ToDecimal(objUtils.ExecuteScalar(tran));

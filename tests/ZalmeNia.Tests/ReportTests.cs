@@ -62,7 +62,7 @@ namespace ZalmeNia.Tests
         /// <summary>Enters one line of a detailed invoice dated date at exchange rate rate (sales
         /// to 4000, purchases to 5000, standard VAT, in productGroup when given) and saves it,
         /// answering its dialogs.</summary>
-        private static void PostDetailedInvoice(string module, string account, string reference, DateTime date, decimal rate, decimal net, string productGroup = null)
+        internal static void PostDetailedInvoice(string module, string account, string reference, DateTime date, decimal rate, decimal net, string productGroup = null)
         {
             GlobalVeriables.ModuleType = module;
             GlobalVeriables.FormName = "DetailInvoice";

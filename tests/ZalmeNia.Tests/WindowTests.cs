@@ -591,6 +591,53 @@ namespace ZalmeNia.Tests
             Assert.Equal(20m, SalesPurchaseTests.Value("select sum(curVATSummAmount) from tblVatSumm where strCustCode = 'WMP02'"));
         }
 
+        /// <summary>Posts the customer's entries from the first to the last of them again with Missing Payment to NL; returns the messages shown.</summary>
+        private static List<string> PostMissingPayments(string customer)
+        {
+            DataTable range = Company.Query(Company.Conn, "select min(curSLJrnlNo), max(curSLJrnlNo) from tblTranHeader where strCustCode = @Customer", new SqlParameter("@Customer", customer));
+            using (MissingPayments form = new MissingPayments())
+            {
+                form.Show();
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtSLJrnlNoFrom").Text = Convert.ToDecimal(range.Rows[0][0]).ToString("0");
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtSLJrnlNoTo").Text = Convert.ToDecimal(range.Rows[0][1]).ToString("0");
+                return Company.AnsweringDialogs(() => Company.Call(form, "btnAdd_Click", form, EventArgs.Empty));
+            }
+        }
+
+        [Fact]
+        public void MissingPaymentToNL_TakesAReceiptOffTheBalanceAndPutsARefundBackOn()
+        {
+            SalesPurchaseTests.AddAccount("SL", "WMP03", "Missing refund customer");
+            SalesPurchaseTests.PostCustomerReceipt("WMP03", "WMP03R", "50");
+            SalesPurchaseTests.PostCustomerReceipt("WMP03", "WMP03F", "-20");
+            string balance = "select curCustBal from tblCustomerMaster where strCustCode = 'WMP03'";
+            string payments = "select sum(curPaytSummAmount) from tblControlAccSummary";
+            decimal balanceBefore = SalesPurchaseTests.Value(balance);
+            decimal paymentsBefore = SalesPurchaseTests.Value(payments);
+
+            Assert.Contains(PostMissingPayments("WMP03"), text => text.Contains("Data Posted Successfully"));
+
+            // the receipt of 50 lowers the balance and the payment total, the refund of 20 raises them
+            Assert.Equal(balanceBefore - 30m, SalesPurchaseTests.Value(balance));
+            Assert.Equal(paymentsBefore - 30m, SalesPurchaseTests.Value(payments));
+        }
+
+        [Fact]
+        public void MissingPaymentToNL_PostsAForeignInvoicesVatInItsCurrency()
+        {
+            SalesPurchaseTests.AddAccount("SL", "WMP04", "Missing euro customer", currency: "EUR");
+            ReportTests.PostDetailedInvoice("SL", "WMP04", "WMP04A", DateTime.Today, 2m, 100m);
+            ReportTests.PostDetailedInvoice("SL", "WMP04", "WMP04B", DateTime.Today, 2m, 50m);
+            decimal vat = SalesPurchaseTests.Value("select sum(curFCVATAmount) from tblInvoiceDetail d join tblTranHeader t on t.curSLJrnlNo = d.curSLJrnlNo where t.strCustCode = 'WMP04' and t.strVouchRef = 'WMP04A'");
+            Assert.NotEqual(0m, vat);
+
+            Assert.Contains(PostMissingPayments("WMP04"), text => text.Contains("Data Posted Successfully"));
+
+            DataTable lines = Company.Query(Company.Conn, "select n.curFCVatAmount from tblNlTran n join tblTranHeader t on t.curNlJrnlNo = n.curNlJrnlNo where t.strCustCode = 'WMP04' and t.strVouchRef = 'WMP04A'");
+            Assert.NotEmpty(lines.Rows);
+            Assert.All(lines.Rows.Cast<DataRow>(), line => Assert.Equal(vat, Convert.ToDecimal(line[0])));
+        }
+
         [Fact]
         public void ProductImport_ALaterLineUpdatesAnEarlierOneAndARefusedFileLeavesTheProductsAsTheyWere()
         {

@@ -1014,10 +1014,11 @@ namespace ZalmeNia.BussinessLogic
         #region Reverse the summary table Entries
         /// <summary>
         /// Reverses the effect of an old journal on the three summary tables, then deletes its
-        /// lines and header. Pass the rows as they were before the edit: the amounts come only from
-        /// these DataTables, so running this twice for the same rows reverses them twice.
+        /// lines and header, inside the caller's transaction. Pass the rows as they were before the
+        /// edit: the amounts come only from these DataTables, so running this twice for the same
+        /// rows reverses them twice.
         /// </summary>
-        public void UpdateJournalEditMode(string jrnlNo, DataTable dtOldHeaderTbl, DataTable dtOldDetailTbl)
+        public void UpdateJournalEditMode(SqlTransaction tran, string jrnlNo, DataTable dtOldHeaderTbl, DataTable dtOldDetailTbl)
         {
             string strQuery = "";
             try
@@ -1066,34 +1067,34 @@ namespace ZalmeNia.BussinessLogic
                         dCubCr = Math.Abs(dCubCr);
                         dCurDr = Math.Abs(dCurDr);
                         strQuery = "update tblDateSummary set curCr=curCr + " + dCubCr.ToString() + ", curDr=curDr+" + dCurDr.ToString() + ",datModifiedOn='" + DateTime.Now.ToString("yyyy/MM/dd") + "' where strNLAccCode='" + NlAccCode + "' and datMonthEndDate='" + strEndDate + "' and intYearNo=" + YearNo.ToString() + " and strAnalCode ='" + Analysis + "'";
-                        objUtils.UpdateRecord(strQuery);
+                        SqlHelper.ExecuteNonQuery(tran, CommandType.Text, strQuery);
                         strQuery = "update tblPeriodSummary set curCr =curCr+" + dCubCr.ToString() + ", curDr=curDr+" + dCurDr.ToString() + ",datModifiedOn='" + DateTime.Now.ToString("yyyy/MM/dd") + "' where strNlAccCode='" + NlAccCode + "' and intPeriod=" + PeriodNo.ToString() + " and intYearNo=" + YearNo.ToString() + " and strAnalCode ='" + Analysis + "'";
-                        objUtils.UpdateRecord(strQuery);
+                        SqlHelper.ExecuteNonQuery(tran, CommandType.Text, strQuery);
                         // tblAccountSummary is matched on account and year only, with no analysis
                         // code. Every analysis row of the account for that year is updated.
                         strQuery = "update tblAccountSummary set curYTDCr = curYTDCr+" + dCubCr.ToString() + ",curYTDDr=curYTDDr+" + dCurDr.ToString() + ",datModifiedOn='" + DateTime.Now.ToString("yyyy/MM/dd") + "' where strNlAccCode='" + NlAccCode + "' and intYearNo=" + YearNo.ToString();
-                        objUtils.UpdateRecord(strQuery);
+                        SqlHelper.ExecuteNonQuery(tran, CommandType.Text, strQuery);
                     }
                     else if (dCurDr < 0)
                     {
                         dCubCr = Math.Abs(dCubCr);
                         dCurDr = Math.Abs(dCurDr);
                         strQuery = "update tblDateSummary set curCr=curCr + " + dCubCr.ToString() + ", curDr=curDr+" + dCurDr.ToString() + ",datModifiedOn='" + DateTime.Now.ToString("yyyy/MM/dd") + "' where strNLAccCode='" + NlAccCode + "' and datMonthEndDate='" + strEndDate + "' and intYearNo=" + YearNo.ToString() + " and strAnalCode ='" + Analysis + "'";
-                        objUtils.UpdateRecord(strQuery);
+                        SqlHelper.ExecuteNonQuery(tran, CommandType.Text, strQuery);
                         strQuery = "update tblPeriodSummary set curCr =curCr+" + dCubCr.ToString() + ", curDr=curDr+" + dCurDr.ToString() + ",datModifiedOn='" + DateTime.Now.ToString("yyyy/MM/dd") + "' where strNlAccCode='" + NlAccCode + "' and intPeriod=" + PeriodNo.ToString() + " and intYearNo=" + YearNo.ToString() + " and strAnalCode ='" + Analysis + "'";
-                        objUtils.UpdateRecord(strQuery);
+                        SqlHelper.ExecuteNonQuery(tran, CommandType.Text, strQuery);
                         strQuery = "update tblAccountSummary set curYTDCr = curYTDCr+" + dCubCr.ToString() + ",curYTDDr=curYTDDr+" + dCurDr.ToString() + ",datModifiedOn='" + DateTime.Now.ToString("yyyy/MM/dd") + "' where strNlAccCode='" + NlAccCode + "' and intYearNo=" + YearNo.ToString();
-                        objUtils.UpdateRecord(strQuery);
+                        SqlHelper.ExecuteNonQuery(tran, CommandType.Text, strQuery);
                     }
                    
                     else
                     {
                         strQuery = "update tblDateSummary set curCr=curCr - " + dCubCr.ToString() + ", curDr=curDr-" + dCurDr.ToString() + ",datModifiedOn='" + DateTime.Now.ToString("yyyy/MM/dd") + "' where strNLAccCode='" + NlAccCode + "' and datMonthEndDate='" + strEndDate + "' and intYearNo=" + YearNo.ToString() + " and strAnalCode ='" + Analysis + "'";
-                        objUtils.UpdateRecord(strQuery);
+                        SqlHelper.ExecuteNonQuery(tran, CommandType.Text, strQuery);
                         strQuery = "update tblPeriodSummary set curCr =curCr-" + dCubCr.ToString() + ", curDr=curDr-" + dCurDr.ToString() + ",datModifiedOn='" + DateTime.Now.ToString("yyyy/MM/dd") + "' where strNlAccCode='" + NlAccCode + "' and intPeriod=" + PeriodNo.ToString() + " and intYearNo=" + YearNo.ToString() + " and strAnalCode ='" + Analysis + "'";
-                        objUtils.UpdateRecord(strQuery);
+                        SqlHelper.ExecuteNonQuery(tran, CommandType.Text, strQuery);
                         strQuery = "update tblAccountSummary set curYTDCr = curYTDCr-" + dCubCr.ToString() + ",curYTDDr=curYTDDr-" + dCurDr.ToString() + ",datModifiedOn='" + DateTime.Now.ToString("yyyy/MM/dd") + "' where strNlAccCode='" + NlAccCode + "' and intYearNo=" + YearNo.ToString();
-                        objUtils.UpdateRecord(strQuery);
+                        SqlHelper.ExecuteNonQuery(tran, CommandType.Text, strQuery);
                     }
                 }
 
@@ -1102,9 +1103,9 @@ namespace ZalmeNia.BussinessLogic
                 strQuery = "delete from tblNlTran where curNlJrnlNo='" + jrnlNo.Replace("'", "''") + "'";
                 // The old lines and header are removed only after all summary rows have been
                 // reversed. Both deletes compare curNlJrnlNo with jrnlNo as a quoted literal.
-                objUtils.UpdateRecord(strQuery);
+                SqlHelper.ExecuteNonQuery(tran, CommandType.Text, strQuery);
                 strQuery = "delete from tblJournalDescHead where curNlJrnlNo='" + jrnlNo.Replace("'", "''") + "'";
-                objUtils.UpdateRecord(strQuery);
+                SqlHelper.ExecuteNonQuery(tran, CommandType.Text, strQuery);
 
             }
             catch (Exception) { throw; }

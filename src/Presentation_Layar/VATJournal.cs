@@ -647,7 +647,7 @@ namespace ZalmeNia.Presentation_Layar
                             {
                                 strTranFrom = dsOldJrnlHeader.Tables[0].Rows[0]["strTranFrom"].ToString();
                                 strTranType = dsOldJrnlHeader.Tables[0].Rows[0]["strTranType"].ToString();
-                                objaje.UpdateJournalEditMode(txtJournalNo.Text, dsOldJrnlHeader.Tables[0], dsOldJrnlDetails.Tables[0]);
+                                objaje.UpdateJournalEditMode(sqlTrnx, txtJournalNo.Text, dsOldJrnlHeader.Tables[0], dsOldJrnlDetails.Tables[0]);
                             }
                             SaveGridDetails(sqlTrnx);
                             saveAccountdetails(sqlTrnx);

@@ -273,6 +273,37 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void VatJournalEdit_WhoseSaveFailsPartWay_KeepsTheJournalAsItWas()
+        {
+            Assert.Equal(new List<string>(), PostVatJournal("TNVE vat journal", new object[] { "8000", "S", 100m, 0m }, new object[] { "1210", "Z", 0m, 120m }));
+            string journal = SalesPurchaseTests.Value("select curNlJrnlNo from tblJournalDescHead where strNlJrnlDesc = 'TNVE vat journal'").ToString("0");
+            decimal expense = Balance("8000");
+            string script = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "script.sql"));
+            int start = script.IndexOf("CREATE PROCEDURE [dbo].[spAddAccountDetails]");
+            List<string> shown;
+            using (VATJournal form = new VATJournal())
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                Company.AnsweringDialogs(() => Company.Field<TextEdit>(form, "txtJournalNo").Text = journal);
+                Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+                // the server fails the save's posting to the year summaries, a step after the old journal is taken off
+                Company.Execute("drop procedure spAddAccountDetails");
+                try
+                {
+                    shown = Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+                }
+                finally
+                {
+                    Company.Execute(script.Substring(start, script.IndexOf("\nGO", start) - start));
+                }
+            }
+
+            Assert.Contains(shown, text => text.Contains("An error occurred while saving journal."));
+            Assert.Equal(expense, Balance("8000"));
+            Assert.Equal(3m, SalesPurchaseTests.Value("select count(*) from tblNlTran where curNlJrnlNo = " + journal));
+        }
+
+        [Fact]
         public void VatJournal_LettersTypedInTheDebitCell_AreRefusedWithTheFormStillOpen()
         {
             GlobalVeriables.ModuleType = "NL";

@@ -1042,18 +1042,18 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     if (!(String.IsNullOrEmpty(txtWHFrom.Text)) && String.IsNullOrEmpty(txtWHTo.Text))
                     {
-                        openDorrevikCondition = openDorrevikCondition + " and tblDorrevikSummary.strWhCode >='" + txtWHFrom.Text.Replace("'", "''") + "'";
-                        strConditions = strConditions + " and tblDorrevikSummary.strWhCode >='" + txtWHFrom.Text.Replace("'", "''") + "'";
+                        openDorrevikCondition = openDorrevikCondition + " and tblDorrevikTranDetl.strWhCode >='" + txtWHFrom.Text.Replace("'", "''") + "'";
+                        strConditions = strConditions + " and tblDorrevikTranDetl.strWhCode >='" + txtWHFrom.Text.Replace("'", "''") + "'";
                     }
                     else if (!(String.IsNullOrEmpty(txtWHTo.Text)) && String.IsNullOrEmpty(txtWHFrom.Text))
                     {
-                        openDorrevikCondition = openDorrevikCondition + " and tblDorrevikSummary.strWhCode <= '" + txtWHTo.Text.Replace("'", "''") + "'";
-                        strConditions = strConditions + " and tblDorrevikSummary.strWhCode <= '" + txtWHTo.Text.Replace("'", "''") + "'";
+                        openDorrevikCondition = openDorrevikCondition + " and tblDorrevikTranDetl.strWhCode <= '" + txtWHTo.Text.Replace("'", "''") + "'";
+                        strConditions = strConditions + " and tblDorrevikTranDetl.strWhCode <= '" + txtWHTo.Text.Replace("'", "''") + "'";
                     }
                     else if (!(String.IsNullOrEmpty(txtWHFrom.Text)) && !(String.IsNullOrEmpty(txtWHTo.Text)))
                     {
-                        openDorrevikCondition = openDorrevikCondition + " and tblDorrevikSummary.strWhCode between '" + txtWHFrom.Text.Replace("'", "''") + "' and '" + txtWHTo.Text.Replace("'", "''") + "' ";
-                        strConditions = strConditions + " and tblDorrevikSummary.strWhCode between '" + txtWHFrom.Text.Replace("'", "''") + "' and '" + txtWHTo.Text.Replace("'", "''") + "' ";
+                        openDorrevikCondition = openDorrevikCondition + " and tblDorrevikTranDetl.strWhCode between '" + txtWHFrom.Text.Replace("'", "''") + "' and '" + txtWHTo.Text.Replace("'", "''") + "' ";
+                        strConditions = strConditions + " and tblDorrevikTranDetl.strWhCode between '" + txtWHFrom.Text.Replace("'", "''") + "' and '" + txtWHTo.Text.Replace("'", "''") + "' ";
                     }
 
                 }

@@ -674,7 +674,7 @@ namespace ZalmeNia.Presentation_Layar
                 string strSortCodeDesc2;
                 string strColName = "";
                 // This must run before the switch below, because case 1 appends openDorrevikCondition
-                // and this call adds the product and warehouse fragments to it. It also resets and
+                // and this call rebuilds it from the product and warehouse boxes. It also resets and
                 // rebuilds ReportStatus, so the status shown on the report comes from the last
                 // call.
                 string strFilterCondition = GetFilterConditions();
@@ -948,6 +948,7 @@ namespace ZalmeNia.Presentation_Layar
                 // touched here.
                 string strConditions = "";
                 ReportStatus = "";
+                openDorrevikCondition = "";
 
                 //Productwise filter
                 if (txtProductFrom.Visible)

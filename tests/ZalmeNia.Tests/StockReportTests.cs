@@ -556,5 +556,37 @@ namespace ZalmeNia.Tests
             }
             Assert.Equal("10", report.Rows.Cast<DataRow>().Single(row => row["Product/Warehouse"].ToString().Contains("WHOUSE"))["CloseStock"].ToString());
         }
+
+        [Fact]
+        public void MovementAnalysis_RunAgainForAnotherProductAndAWarehouseShowsThatProductsOpeningStock()
+        {
+            StockTests.Product("SRMR1", 2m);
+            StockTests.Product("SRMR2", 2m);
+            Company.Execute("insert into tblAdjustmentMaster (strAdjCode, strAdjDesc, strAdjType) values ('SRMRPLUS', 'Found', 'P')");
+            Assert.Empty(StockTests.Adjust("SRMRDOC1", "SRMRPLUS", "SRMR1", "10"));
+            Assert.Empty(StockTests.Adjust("SRMRDOC2", "SRMRPLUS", "SRMR2", "20"));
+            // Period 1 of the next year, so the adjustments are the opening stock.
+            string period = "01/" + (Convert.ToInt32(Company.Query(Company.Conn, "select intCrntYear from tblStockOptions").Rows[0][0]) + 1);
+
+            List<string> opening = new List<string>();
+            using (MovmentAnalysisFilter form = new MovmentAnalysisFilter { Text = "Movement Analysis-Options" })
+            {
+                form.Show();
+                Company.Field<TextEdit>(form, "txtFromDate").Text = period;
+                Company.Field<TextEdit>(form, "txtToDate").Text = period;
+                // The same options screen run for one product, then for another in the warehouse.
+                foreach (string[] run in new[] { new[] { "SRMR1", "" }, new[] { "SRMR2", "WHOUSE" } })
+                {
+                    Company.Field<TextEdit>(form, "txtProductFrom").Text = run[0];
+                    Company.Field<TextEdit>(form, "txtProductTo").Text = run[0];
+                    Company.Field<TextEdit>(form, "txtWHFrom").Text = run[1];
+                    Company.Field<TextEdit>(form, "txtWHTo").Text = run[1];
+                    DataTable report = null;
+                    Assert.Empty(Company.AnsweringDialogs(() => report = StockTests.ReportShown<rptgrdMovAnalysis>(() => Company.Call(form, "btnOk_Click", form, EventArgs.Empty), r => r.dtRpt)));
+                    opening.Add(report.Rows.Cast<DataRow>().Single(row => row["Product/Warehouse"].ToString().Contains("WHOUSE"))["OpenStock"].ToString());
+                }
+            }
+            Assert.Equal(new[] { "10", "20" }, opening.ToArray());
+        }
     }
 }

@@ -426,9 +426,11 @@ namespace ZalmeNia.Presentation_Layar
 						this.btnAdd.Enabled = true;
 						this.txtCode.Enabled = false;
 						// Runs while IsOnAdding is still true, so the list keeps its previous
-						// position (or 0). IsOnAdding is cleared only afterwards.
+						// position (or 0). IsOnAdding is cleared only afterwards, and the record
+						// at that position, whose code the rebinding put in txtCode, is loaded then.
 						Update_CurrencyManager();
 						IsOnAdding = false;
+						txtCode_TextChanged(null, null);
 						txtCode.Focus();
 					}
 					Cursor.Current = Cursors.Default;

@@ -1056,5 +1056,24 @@ namespace ZalmeNia.Tests
             // 10.37 up 10% is 11.407, to the nearest 0.05 is 11.40
             Assert.Equal(11.40m, Convert.ToDecimal(Company.Query(Company.Conn, "select curUdCostPrice from tblStockMst where strDorrevikCode = 'IDPR1'").Rows[0][0]));
         }
+
+        [Fact]
+        public void Warehouses_EditAndSaveAfterAddingAWarehouseKeepsTheOtherWarehousesDetails()
+        {
+            Company.Execute("insert into tblWhMst (strWhCode, strWhDesc, strWhType, strWhStage) values ('WLA', 'First store', 'I', 'F')");
+            using (WarehouseLists form = new WarehouseLists())
+            {
+                form.Show();
+                Company.Call(form, "btnAdd_Click", form, EventArgs.Empty);
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtCode").Text = "WLZ";
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtName").Text = "New store";
+                Assert.Empty(Company.AnsweringDialogs(() => Company.Call(form, "btnEdit_Click", form, EventArgs.Empty)));
+                // The user edits and saves the warehouse the screen shows next.
+                Company.Call(form, "btnEdit_Click", form, EventArgs.Empty);
+                Assert.Empty(Company.AnsweringDialogs(() => Company.Call(form, "btnEdit_Click", form, EventArgs.Empty)));
+            }
+            Assert.Equal(new[] { "WLZ" }, Company.Query(Company.Conn, "select strWhCode from tblWhMst where strWhDesc = 'New store'").Rows.Cast<DataRow>().Select(row => row[0].ToString().Trim()).ToArray());
+            Assert.Equal("Main Warehouse", Company.Query(Company.Conn, "select strWhDesc from tblWhMst where strWhCode = 'WHOUSE'").Rows[0][0].ToString());
+        }
     }
 }

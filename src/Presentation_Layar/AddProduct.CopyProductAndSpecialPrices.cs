@@ -387,7 +387,7 @@ namespace ZalmeNia.Presentation_Layar
         {
             try
             {
-                if (e.KeyCode == Keys.F9 && grdvwWareHouse.GetDataRow(grdvwWareHouse.FocusedRowHandle)["Warehouse"].ToString().Trim() != "")
+                if (e.KeyCode == Keys.F9 && grdvwWareHouse.GetDataRow(grdvwWareHouse.FocusedRowHandle) != null && grdvwWareHouse.GetDataRow(grdvwWareHouse.FocusedRowHandle)["Warehouse"].ToString().Trim() != "")
                 {
                     grdvwWareHouse_DoubleClick(sender, e);
 

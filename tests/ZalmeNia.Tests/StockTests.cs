@@ -915,14 +915,21 @@ namespace ZalmeNia.Tests
             Product("WHDEL2", 5m);
             Company.Execute("insert into tblDorrevikSummary (strDorrevikCode, strWhCode, curPhysicalQty) values ('WHDEL1', 'WHOUSE', 0), ('WHDEL2', 'WHOUSE', 0)");
             List<string> shown = null;
+            Exception pressed = null;
             EditFromList("WHDEL1", form =>
             {
                 Company.Call(form, "btnSave_Click", form, EventArgs.Empty);
-                Company.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdvwWareHouse").FocusedRowHandle = 0;
+                DevExpress.XtraGrid.Views.Grid.GridView warehouses = Company.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdvwWareHouse");
+                warehouses.FocusedRowHandle = 0;
                 shown = Company.AnsweringDialogs(() => Company.Call(form, "delWh_Click", form, EventArgs.Empty));
+                // Every blank row is removed as well, then F9 is pressed in the grid left without rows.
+                while (warehouses.RowCount > 0)
+                    Company.Call(form, "delWh_Click", form, EventArgs.Empty);
+                pressed = Record.Exception(() => Company.Call(form, "grdvwWareHouse_KeyDown", warehouses, new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.F9)));
             });
 
             Assert.Empty(shown);
+            Assert.Null(pressed);
             Assert.Empty(Summary("WHDEL1", "WHOUSE").Rows);
             Assert.Single(Summary("WHDEL2", "WHOUSE").Rows);
         }

@@ -674,7 +674,7 @@ namespace ZalmeNia.Presentation_Layar
                 string strSortCodeDesc2;
                 string strColName = "";
                 // This must run before the switch below, because case 1 appends openDorrevikCondition
-                // and this call adds the product and warehouse fragments to it. It also resets and
+                // and this call rebuilds it from the product and warehouse boxes. It also resets and
                 // rebuilds ReportStatus, so the status shown on the report comes from the last
                 // call.
                 string strFilterCondition = GetFilterConditions();
@@ -948,6 +948,7 @@ namespace ZalmeNia.Presentation_Layar
                 // touched here.
                 string strConditions = "";
                 ReportStatus = "";
+                openDorrevikCondition = "";
 
                 //Productwise filter
                 if (txtProductFrom.Visible)
@@ -1042,18 +1043,18 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     if (!(String.IsNullOrEmpty(txtWHFrom.Text)) && String.IsNullOrEmpty(txtWHTo.Text))
                     {
-                        openDorrevikCondition = openDorrevikCondition + " and tblDorrevikSummary.strWhCode >='" + txtWHFrom.Text.Replace("'", "''") + "'";
-                        strConditions = strConditions + " and tblDorrevikSummary.strWhCode >='" + txtWHFrom.Text.Replace("'", "''") + "'";
+                        openDorrevikCondition = openDorrevikCondition + " and tblDorrevikTranDetl.strWhCode >='" + txtWHFrom.Text.Replace("'", "''") + "'";
+                        strConditions = strConditions + " and tblDorrevikTranDetl.strWhCode >='" + txtWHFrom.Text.Replace("'", "''") + "'";
                     }
                     else if (!(String.IsNullOrEmpty(txtWHTo.Text)) && String.IsNullOrEmpty(txtWHFrom.Text))
                     {
-                        openDorrevikCondition = openDorrevikCondition + " and tblDorrevikSummary.strWhCode <= '" + txtWHTo.Text.Replace("'", "''") + "'";
-                        strConditions = strConditions + " and tblDorrevikSummary.strWhCode <= '" + txtWHTo.Text.Replace("'", "''") + "'";
+                        openDorrevikCondition = openDorrevikCondition + " and tblDorrevikTranDetl.strWhCode <= '" + txtWHTo.Text.Replace("'", "''") + "'";
+                        strConditions = strConditions + " and tblDorrevikTranDetl.strWhCode <= '" + txtWHTo.Text.Replace("'", "''") + "'";
                     }
                     else if (!(String.IsNullOrEmpty(txtWHFrom.Text)) && !(String.IsNullOrEmpty(txtWHTo.Text)))
                     {
-                        openDorrevikCondition = openDorrevikCondition + " and tblDorrevikSummary.strWhCode between '" + txtWHFrom.Text.Replace("'", "''") + "' and '" + txtWHTo.Text.Replace("'", "''") + "' ";
-                        strConditions = strConditions + " and tblDorrevikSummary.strWhCode between '" + txtWHFrom.Text.Replace("'", "''") + "' and '" + txtWHTo.Text.Replace("'", "''") + "' ";
+                        openDorrevikCondition = openDorrevikCondition + " and tblDorrevikTranDetl.strWhCode between '" + txtWHFrom.Text.Replace("'", "''") + "' and '" + txtWHTo.Text.Replace("'", "''") + "' ";
+                        strConditions = strConditions + " and tblDorrevikTranDetl.strWhCode between '" + txtWHFrom.Text.Replace("'", "''") + "' and '" + txtWHTo.Text.Replace("'", "''") + "' ";
                     }
 
                 }

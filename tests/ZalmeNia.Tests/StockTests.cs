@@ -959,14 +959,21 @@ namespace ZalmeNia.Tests
             Product("WHDEL2", 5m);
             Company.Execute("insert into tblDorrevikSummary (strDorrevikCode, strWhCode, curPhysicalQty) values ('WHDEL1', 'WHOUSE', 0), ('WHDEL2', 'WHOUSE', 0)");
             List<string> shown = null;
+            Exception pressed = null;
             EditFromList("WHDEL1", form =>
             {
                 Company.Call(form, "btnSave_Click", form, EventArgs.Empty);
-                Company.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdvwWareHouse").FocusedRowHandle = 0;
+                DevExpress.XtraGrid.Views.Grid.GridView warehouses = Company.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdvwWareHouse");
+                warehouses.FocusedRowHandle = 0;
                 shown = Company.AnsweringDialogs(() => Company.Call(form, "delWh_Click", form, EventArgs.Empty));
+                // Every blank row is removed as well, then F9 is pressed in the grid left without rows.
+                while (warehouses.RowCount > 0)
+                    Company.Call(form, "delWh_Click", form, EventArgs.Empty);
+                pressed = Record.Exception(() => Company.Call(form, "grdvwWareHouse_KeyDown", warehouses, new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.F9)));
             });
 
             Assert.Empty(shown);
+            Assert.Null(pressed);
             Assert.Empty(Summary("WHDEL1", "WHOUSE").Rows);
             Assert.Single(Summary("WHDEL2", "WHOUSE").Rows);
         }
@@ -1113,6 +1120,25 @@ namespace ZalmeNia.Tests
             }
             // 10.37 up 10% is 11.407, to the nearest 0.05 is 11.40
             Assert.Equal(11.40m, Convert.ToDecimal(Company.Query(Company.Conn, "select curUdCostPrice from tblStockMst where strDorrevikCode = 'IDPR1'").Rows[0][0]));
+        }
+
+        [Fact]
+        public void Warehouses_EditAndSaveAfterAddingAWarehouseKeepsTheOtherWarehousesDetails()
+        {
+            Company.Execute("insert into tblWhMst (strWhCode, strWhDesc, strWhType, strWhStage) values ('WLA', 'First store', 'I', 'F')");
+            using (WarehouseLists form = new WarehouseLists())
+            {
+                form.Show();
+                Company.Call(form, "btnAdd_Click", form, EventArgs.Empty);
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtCode").Text = "WLZ";
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtName").Text = "New store";
+                Assert.Empty(Company.AnsweringDialogs(() => Company.Call(form, "btnEdit_Click", form, EventArgs.Empty)));
+                // The user edits and saves the warehouse the screen shows next.
+                Company.Call(form, "btnEdit_Click", form, EventArgs.Empty);
+                Assert.Empty(Company.AnsweringDialogs(() => Company.Call(form, "btnEdit_Click", form, EventArgs.Empty)));
+            }
+            Assert.Equal(new[] { "WLZ" }, Company.Query(Company.Conn, "select strWhCode from tblWhMst where strWhDesc = 'New store'").Rows.Cast<DataRow>().Select(row => row[0].ToString().Trim()).ToArray());
+            Assert.Equal("Main Warehouse", Company.Query(Company.Conn, "select strWhDesc from tblWhMst where strWhCode = 'WHOUSE'").Rows[0][0].ToString());
         }
     }
 }

@@ -116,10 +116,7 @@ namespace ZalmeNia.Presentation_Layar
                                 // This mirrors the check above for an open credit closed by a
                                 // debit entry, and the amount is taken off totalClearBankReconCr.
                                 if (creditTotal != 0.0m &&
-                                    Convert.ToDecimal(dataRow["Debit"]) == creditTotal &&
-                                    grdvwBankReconcilation
-                                        .GetRowCellValue(grdvwBankReconcilation.FocusedRowHandle, "Debit")
-                                        .ToString() != creditTotal.ToString())
+                                    Convert.ToDecimal(dataRow["Debit"]) == creditTotal)
                                 {
                                     creditTotal -= Convert.ToDecimal(dataRow["Debit"]);
                                     txtBalDiff.Text = creditTotal.ToString();
@@ -185,16 +182,16 @@ namespace ZalmeNia.Presentation_Layar
                                                 IndexCount++;
 
                                                 var count = 1;
-                                                // This filter drops the Date and MatchID terms, so
-                                                // every statement line with the same narration and
-                                                // amounts is selected. The count test passes for
-                                                // each selected row, so all of them are linked to
-                                                // this entry.
+                                                // The StatID term keeps this to the line matched
+                                                // above, so other lines with the same narration and
+                                                // amounts, already linked to other entries, keep
+                                                // their links.
                                                 entryTable1.Select(" Description = '" +
                                                                    dataRow["Narration"].ToString()
                                                                        .Replace("'", "''") + "' AND Credit = " +
                                                                    dataRow["Credit"] + " AND Debit = " +
-                                                                   dataRow["Debit"])
+                                                                   dataRow["Debit"] + " AND StatID = " +
+                                                                   drMatch[0]["StatID"])
                                                     .ToList()
                                                     .ForEach(r =>
                                                     {

@@ -753,6 +753,78 @@ namespace ZalmeNia.Tests
             Assert.Equal(1m, SalesPurchaseTests.Value("select fIsCleared from tblNlTran where strFolioNo = 'TNW1' and strNlAccCode = '1200'"));
         }
 
+        /// <summary>Opens Bank Reconcile Integration on 1200 and imports a statement of "date,description,amount" lines.</summary>
+        private static BankReconcileIntegration Integration(params string[] lines)
+        {
+            string file = Path.Combine(Path.GetTempPath(), "zalmenia-statement-" + Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllText(file, "Date,Description,Amount\r\n" + string.Concat(lines.Select(line => line + "\r\n")));
+            BankReconcileIntegration.selectedBankCode = "1200";
+            BankReconcileIntegration.statBalance = "100.00";
+            BankReconcileIntegration.statementDate = DateTime.Today.ToShortDateString();
+            BankReconcileIntegration.FilterName = "Uncleared";
+            BankReconcileIntegration.FromDate = "";
+            BankReconcileIntegration.ToDate = "";
+            BankReconcileIntegration form = new BankReconcileIntegration();
+            Company.AnsweringDialogs(() => form.Show());
+            Company.Field<TextBox>(form, "txtBoxCSVPath").Text = file;
+            Company.AnsweringDialogs(() => Company.Call(form, "btnImport_Click", form, EventArgs.Empty));
+            return form;
+        }
+
+        /// <summary>Clicks the Check? box of the row of an integration grid whose column holds value; returns the grid's rows after it.</summary>
+        private static DataTable Tick(BankReconcileIntegration form, string grid, string column, string value)
+        {
+            GridView view = Company.Field<GridView>(form, grid);
+            int row = Enumerable.Range(0, view.RowCount).First(h => view.GetDataRow(h)[column].ToString() == value);
+            view.FocusedRowHandle = row;
+            Assert.Empty(Company.AnsweringDialogs(() => Company.Call(form, grid + "_CellValueChanging", view,
+                new DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs(row, view.Columns["Check?"], !Convert.ToBoolean(view.GetRowCellValue(row, "Check?"))))));
+            return ((DataView)view.DataSource).Table;
+        }
+
+        [Fact]
+        public void BankReconcileIntegration_ADebitEntryClosesTheOpenCreditOfTheSameAmount()
+        {
+            // a payment and its reversal; the references put them last in the grid, as ticking
+            // moves nothing then
+            Transfer("1210", "1200", "63.21", "ZZTNO1");
+            Transfer("1200", "1210", "63.21", "ZZTNO2");
+            using (BankReconcileIntegration form = Integration(DateTime.Today.ToString("yyyy-MM-dd") + ",TNO line,-1.23"))
+            {
+                Tick(form, "grdvwBankReconcilation", "FolioCheque", "ZZTNO2");
+                DataTable entries = Tick(form, "grdvwBankReconcilation", "FolioCheque", "ZZTNO1");
+
+                Assert.Equal("0.00", Company.Field<TextBox>(form, "txtBalDiff").Text);
+                Assert.Equal("green", entries.Select("FolioCheque = 'ZZTNO1'")[0]["Code"]);
+            }
+        }
+
+        [Fact]
+        public void BankReconcileIntegration_AnExactMatchLeavesTheLinesOfOtherEntriesLinked()
+        {
+            Transfer("1200", "1210", "41.37", "TNR1");
+            Transfer("1200", "1210", "41.37", "TNR2");
+            Transfer("1200", "1210", "55.55", "TNR3");
+            string today = DateTime.Today.ToString("yyyy-MM-dd");
+            using (BankReconcileIntegration form = Integration(today + ",Bank Transfer,-41.37", today + ",Bank Transfer,-41.37",
+                DateTime.Today.AddDays(1).ToString("yyyy-MM-dd") + ",Bank Transfer,-55.55"))
+            {
+                // the import pairs line 1 with TNR1, line 2 with TNR2 and line 3 with TNR3; the user
+                // unpairs and pairs line 3 again, then unpairs line 1 and ticks TNR1 for it
+                DataRow second = ((DataView)Company.Field<GridView>(form, "grdvwBankStatement").DataSource).Table.Select("StatID = 2")[0];
+                string linked = second["MatchID"].ToString();
+                Tick(form, "grdvwBankStatement", "StatID", "3");
+                Tick(form, "grdvwBankStatement", "StatID", "3");
+                Tick(form, "grdvwBankStatement", "StatID", "1");
+                Tick(form, "grdvwBankReconcilation", "FolioCheque", "TNR1");
+                DataTable lines = ((DataView)Company.Field<GridView>(form, "grdvwBankStatement").DataSource).Table;
+
+                DataTable entries = ((DataView)Company.Field<GridView>(form, "grdvwBankReconcilation").DataSource).Table;
+                Assert.Equal(entries.Select("FolioCheque = 'TNR1'")[0]["BankID"].ToString(), lines.Select("StatID = 1")[0]["MatchID"].ToString());
+                Assert.Equal(linked, lines.Select("StatID = 2")[0]["MatchID"].ToString());
+            }
+        }
+
         [Fact]
         public void JournalSaveAsTemplate_StoresTheTemplateHeaderAndItsLines()
         {

@@ -542,10 +542,17 @@ namespace ZalmeNia.Presentation_Layar
                 }
                 else if ((keyData == (Keys)(Int32.Parse(GlobalVeriables.Save))))
                 {
-                    // The Save shortcut only reloads the list from the database. It does not write
-                    // any flags.
+                    // The Save shortcut saves pending toggles as the Save button does. With none
+                    // pending (Save disabled) it only reloads the list from the database.
                     Cursor.Current = Cursors.WaitCursor;
-                    this.bindData();
+                    if (btnSave.Enabled)
+                    {
+                        this.btnSave_Click(this, EventArgs.Empty);
+                    }
+                    else
+                    {
+                        this.bindData();
+                    }
                     return true;
                 }
             }

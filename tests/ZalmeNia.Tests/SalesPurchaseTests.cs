@@ -1090,6 +1090,33 @@ namespace ZalmeNia.Tests
             Assert.Equal(1m, Value("select count(*) from tblPLTranHeader where strCustCode = 'TDS01' and fIsDisputed = 1"));
         }
         [Fact]
+        public void DisputeItems_TheSaveKeySavesTheToggledDispute()
+        {
+            AddAccount("PL", "TDS03", "Save key supplier");
+            PostBatchPurchaseInvoice("TDS03", "TDSREF3", 10m);
+            GlobalVeriables.ModuleType = "PL";
+            // the keys the Dashboard sets where no preferences are saved: F2 saves, Esc exits
+            GlobalVeriables.Save = "113";
+            GlobalVeriables.Exit = "27";
+            List<string> shown;
+            using (DisputeItems form = new DisputeItems())
+            {
+                shown = Company.AnsweringDialogs(() => form.Show());
+                TextEdit supplier = Company.Field<TextEdit>(form, "txtSupplierCode");
+                supplier.Text = "TDS03";
+                shown.AddRange(Company.AnsweringDialogs(() =>
+                {
+                    Company.Call(form, "txtSupplierCode_Leave", supplier, EventArgs.Empty);
+                    Company.Field<GridView>(form, "grdVwDisputeItem").FocusedRowHandle = 0;
+                    Company.Call(form, "btnDispute_Click", form, EventArgs.Empty);
+                    Company.Call(form, "ProcessCmdKey", new Message(), Keys.F2);
+                }));
+            }
+
+            Assert.Empty(shown);
+            Assert.Equal(1m, Value("select count(*) from tblPLTranHeader where strCustCode = 'TDS03' and fIsDisputed = 1"));
+        }
+        [Fact]
         public void DisputeItems_ABlankRowMarkedDisputedLeavesTheInvoiceAboveItAlone()
         {
             AddAccount("PL", "TDS02", "Blank row supplier");

@@ -322,7 +322,7 @@ namespace ZalmeNia.Presentation_Layar
         /// Builds the invoice allocation grid. Each row of dsInvPaytLInk becomes a header row
         /// followed by every linked allocation row, so with several header rows the same linked
         /// rows repeat under each one. The caller guarantees at least one row, because Rows[0]
-        /// supplies the journal number for both lookups.
+        /// supplies the journal number for the lookups.
         /// </summary>
         private DataTable setActivityINVGridColumns(DataSet dsInvPaytLInk, string custName, string condition, string InvCondition, string tblName1, string tblName3)
         {
@@ -351,9 +351,16 @@ namespace ZalmeNia.Presentation_Layar
                 DataSet dsAllocateddt = objSLEntry.getActivityAllocatedINV(System.Convert.ToInt32(dsInvPaytLInk.Tables[0].Rows[0]["curSlJrnlNo"]));
 
                 DataSet dsAllocateddtdetls = objSLEntry.getInvLinkEntries(InvCondition, (decimal)System.Convert.ToInt32(dsInvPaytLInk.Tables[0].Rows[0]["curSlJrnlNo"]), tblName1, tblName3);
+                // The invoice's VAT is the sum of its detail lines' VAT.
+                DataSet dsbasicAdnvat = objSLEntry.getBAsicNVATForActivityPayt(System.Convert.ToInt32(dsInvPaytLInk.Tables[0].Rows[0]["curSlJrnlNo"]));
                 decimal Discount = 0;
                 decimal netAmt = 0;
                 decimal allocated = 0;
+                decimal vatAmt = 0;
+                if (dsbasicAdnvat.Tables[0].Rows.Count > 0 && dsbasicAdnvat.Tables[0].Rows[0]["VAT_AMT"].ToString().Trim() != "")
+                {
+                    vatAmt = Math.Round(System.Convert.ToDecimal(dsbasicAdnvat.Tables[0].Rows[0]["VAT_AMT"]), 2, MidpointRounding.AwayFromZero);
+                }
 
                 if (dsAllocateddtdetls.Tables[0].Rows.Count > 0)
                 {
@@ -395,7 +402,7 @@ namespace ZalmeNia.Presentation_Layar
                     // Net Amount and Allocated are taken once from the first rows of the lookups,
                     // so every header row shows the same figures.
                     drw["Net Amount"] = netAmt;
-                    drw["VAT Amount"] = Discount;
+                    drw["VAT Amount"] = vatAmt;
                     drw["Total Amount"] = Math.Round(Convert.ToDecimal(dr["curTotalTranAmount"]), 2, MidpointRounding.AwayFromZero);
                     drw["Allocated"] = allocated;
                     drw["Outstanding"] = Math.Round(Convert.ToDecimal(dr["curUnAdjustAmount"]), 2, MidpointRounding.AwayFromZero);

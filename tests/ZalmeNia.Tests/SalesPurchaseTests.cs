@@ -1066,6 +1066,29 @@ namespace ZalmeNia.Tests
             Assert.Equal(70m, Convert.ToDecimal(supplier[thePeriod]));
         }
         [Fact]
+        public void ActivityOptions_TheInvoicesAllocationShowsItsVat()
+        {
+            AddAccount("PL", "TAV01", "Activity supplier");
+            PostBatchPurchaseInvoice("TAV01", "TAVREF", 10m);
+            PostSupplierPayment("TAV01", "CHQAV", "12");
+            GlobalVeriables.CompanyId = 1;
+            GlobalVeriables.ModuleType = "PL";
+            DataTable allocation = null;
+            List<string> shown;
+            using (SLPLActivityOption options = new SLPLActivityOption { secINVType = "INV", Period = "All", Year = "All", AccountCode = "TAV01" })
+            {
+                options.SLEntryNo = Value("select curSLJrnlNo from tblPLTranHeader where strCustCode = 'TAV01' and strSecondDocType = 'INV'");
+                shown = Company.AnsweringDialogs(() => options.Show());
+                Company.Field<CheckEdit>(options, "chkShowAllocation").Checked = true;
+                shown.AddRange(Company.AnsweringDialogs(() => Company.Opens<rptCustomActivityGrid>(() => Company.Call(options, "btnOK_Click", options, EventArgs.Empty),
+                    report => allocation = Company.Field<DataTable>(report, "dtActivity"))));
+            }
+
+            Assert.Empty(shown);
+            // the invoice's row, then the payment allocated to it
+            Assert.Equal(2m, Convert.ToDecimal(allocation.Rows[0]["VAT Amount"]));
+        }
+        [Fact]
         public void DisputeItems_MarksTheSuppliersInvoiceDisputed()
         {
             AddAccount("PL", "TDS01", "Disputing supplier");

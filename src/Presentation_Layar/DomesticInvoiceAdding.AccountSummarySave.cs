@@ -175,11 +175,11 @@ namespace ZalmeNia.Presentation_Layar
                         {
                             alwperp = Convert.ToInt32(dsstkqu1_query.Tables[0].Rows[0]["lngPartsPerUnit"]);
                         }
-                        // With more than one part per unit, the quantity text must contain the
-                        // unit separator. The text before it is whole units and the text after it
-                        // is parts. The parts start one character past the separator, so the
+                        // With more than one part per unit, the text before the unit separator is
+                        // whole units and the text after it is parts; text without it is whole
+                        // units. The parts start one character past the separator, so the
                         // separator is taken as one character long.
-                        if (alwperp > 1)
+                        if (alwperp > 1 && grdViewDomesticInvoice.GetRowCellValue(i, grdViewDomesticInvoice.Columns["Quantity"]).ToString().IndexOf(dsstkqu1_query.Tables[0].Rows[0]["strUnitseperator"].ToString()) >= 0)
                         {
                             quantity = Convert.ToInt32(grdViewDomesticInvoice.GetRowCellValue(i, grdViewDomesticInvoice.Columns["Quantity"]).ToString().Substring(0, grdViewDomesticInvoice.GetRowCellValue(i, grdViewDomesticInvoice.Columns["Quantity"]).ToString().IndexOf(dsstkqu1_query.Tables[0].Rows[0]["strUnitseperator"].ToString())));
 
@@ -584,7 +584,7 @@ namespace ZalmeNia.Presentation_Layar
                         // gives 20.00.
                         if (!IsPeriodicDoc)
                         {
-                            if (alwpper > 1)
+                            if (alwpper > 1 && row["Quantity"].ToString().IndexOf(dsstkQu_query.Tables[0].Rows[0]["strUnitseperator"].ToString()) >= 0)
                             {
                                 qty = Convert.ToInt32(row["Quantity"].ToString().Substring(0, row["Quantity"].ToString().IndexOf(dsstkQu_query.Tables[0].Rows[0]["strUnitseperator"].ToString())));
 

@@ -138,13 +138,13 @@ namespace ZalmeNia.Presentation_Layar
                         // earlier values, but the periodic formula does not read them.
                         if (!IsPeriodicDoc)
                         {
-                            if (partsPerUnit > 1)
+                            if (partsPerUnit > 1 && dr["Quantity"].ToString().IndexOf(dsStock.Tables[0].Rows[0]["strUnitseperator"].ToString()) >= 0)
                             {
                                 // With more than one part per unit, the quantity text is units,
                                 // then the stock item's separator, then parts. With a "-"
                                 // separator, "2-3" gives 2 units and 3 parts. The parts are read
                                 // from one character past where the separator starts. Text without
-                                // the separator makes Substring throw.
+                                // the separator is whole units, read below.
                                 decUnit = Convert.ToInt32(dr["Quantity"].ToString().Substring(0, dr["Quantity"].ToString().IndexOf(dsStock.Tables[0].Rows[0]["strUnitseperator"].ToString())));
                                 decParts = Convert.ToInt32(dr["Quantity"].ToString().Substring(dr["Quantity"].ToString().IndexOf(dsStock.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1));
                             }
@@ -674,7 +674,7 @@ namespace ZalmeNia.Presentation_Layar
                         partsPerUnit = Convert.ToInt32(dsStock.Tables[0].Rows[0]["lngPartsPerUnit"]);
                         if (!IsPeriodicDoc)
                         {
-                            if (partsPerUnit > 1)
+                            if (partsPerUnit > 1 && dr["Quantity"].ToString().IndexOf(dsStock.Tables[0].Rows[0]["strUnitseperator"].ToString()) >= 0)
                             {
                                 decUnit = Convert.ToInt32(dr["Quantity"].ToString().Substring(0, dr["Quantity"].ToString().IndexOf(dsStock.Tables[0].Rows[0]["strUnitseperator"].ToString())));
                                 decParts = Convert.ToInt32(dr["Quantity"].ToString().Substring(dr["Quantity"].ToString().IndexOf(dsStock.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1));

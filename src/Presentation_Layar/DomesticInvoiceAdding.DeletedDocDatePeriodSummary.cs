@@ -136,24 +136,24 @@ namespace ZalmeNia.Presentation_Layar
 
                             sPerSale = Convert.ToInt32(dsProducts.Tables[0].Rows[0]["lngPartsPerUnit"]);
 
-                            if (sPerSale > 1)
+                            if (sPerSale > 1 && grdViewDomesticInvoice.GetRowCellValue(iRow, grdViewDomesticInvoice.Columns["Quantity"]).ToString().IndexOf(dsProducts.Tables[0].Rows[0]["strUnitseperator"].ToString()) >= 0)
                             {
 
                                 // A quantity with parts per unit above 1 is read as packs,
                                 // separator, loose parts. With separator ".", 12 parts per unit
                                 // and quantity "3.5", noPack is 3 and noLoose is 5. At a
                                 // discounted rate of 24.00 the line value is 3*24 + 5*24/12 =
-                                // 82.00. The separator must appear in the quantity, or Substring
-                                // is given a negative length and throws. Only the single character
-                                // after it is skipped.
+                                // 82.00. A quantity without the separator is whole packs, read
+                                // below. Only the single character after the separator is
+                                // skipped.
                                 noPack = Convert.ToInt32(grdViewDomesticInvoice.GetRowCellValue(iRow, grdViewDomesticInvoice.Columns["Quantity"]).ToString().Substring(0, grdViewDomesticInvoice.GetRowCellValue(iRow, grdViewDomesticInvoice.Columns["Quantity"]).ToString().IndexOf(dsProducts.Tables[0].Rows[0]["strUnitseperator"].ToString())));
 
                                 noLoose = Convert.ToInt32(grdViewDomesticInvoice.GetRowCellValue(iRow, grdViewDomesticInvoice.Columns["Quantity"]).ToString().Substring(grdViewDomesticInvoice.GetRowCellValue(iRow, grdViewDomesticInvoice.Columns["Quantity"]).ToString().IndexOf(dsProducts.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1));
                             }
                             else
                             {
-                                // With one part per unit or fewer, the whole quantity counts as
-                                // packs.
+                                // With one part per unit or fewer, or no separator, the whole
+                                // quantity counts as packs.
                                 noPack = Convert.ToInt32(grdViewDomesticInvoice.GetRowCellValue(iRow, grdViewDomesticInvoice.Columns["Quantity"]));
                                 noLoose = 0;
                             }

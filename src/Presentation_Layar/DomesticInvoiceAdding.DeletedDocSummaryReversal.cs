@@ -242,9 +242,9 @@ namespace ZalmeNia.Presentation_Layar
                     // With more than one part per unit, the quantity text reads whole units, then
                     // strUnitseperator, then loose parts. It is split at the first separator, and
                     // the parts figure starts one character after it, so the separator is taken to
-                    // be one character long. A quantity without the separator makes Substring
-                    // throw ArgumentOutOfRangeException.
-                    if (perUnit > 1)
+                    // be one character long. A quantity without the separator is whole units,
+                    // read below.
+                    if (perUnit > 1 && grdViewDomesticInvoice.GetRowCellValue(i, grdViewDomesticInvoice.Columns["Quantity"]).ToString().IndexOf(dorrevikCodeDs.Tables[0].Rows[0]["strUnitseperator"].ToString()) >= 0)
                     {
                         Pcs = Convert.ToDecimal(grdViewDomesticInvoice.GetRowCellValue(i, grdViewDomesticInvoice.Columns["Quantity"]).ToString().Substring(0, grdViewDomesticInvoice.GetRowCellValue(i, grdViewDomesticInvoice.Columns["Quantity"]).ToString().IndexOf(dorrevikCodeDs.Tables[0].Rows[0]["strUnitseperator"].ToString())));
                         lPcs = Convert.ToDecimal(grdViewDomesticInvoice.GetRowCellValue(i, grdViewDomesticInvoice.Columns["Quantity"]).ToString().Substring((grdViewDomesticInvoice.GetRowCellValue(i, grdViewDomesticInvoice.Columns["Quantity"]).ToString().IndexOf(dorrevikCodeDs.Tables[0].Rows[0]["strUnitseperator"].ToString())) + 1));
@@ -391,7 +391,7 @@ namespace ZalmeNia.Presentation_Layar
                     int perUnit = 1;
 
                     perUnit = Convert.ToInt32(dorrevikCodeDs.Tables[0].Rows[0]["lngPartsPerUnit"]);
-                    if (perUnit > 1)
+                    if (perUnit > 1 && grdViewDomesticInvoice.GetRowCellValue(i, grdViewDomesticInvoice.Columns["Quantity"]).ToString().IndexOf(dorrevikCodeDs.Tables[0].Rows[0]["strUnitseperator"].ToString()) >= 0)
                     {
                         // In this method the split quantity parts must be whole numbers;
                         // Convert.ToInt32 throws FormatException on text such as 2.5.

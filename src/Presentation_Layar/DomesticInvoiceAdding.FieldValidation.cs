@@ -511,15 +511,14 @@ namespace ZalmeNia.Presentation_Layar
                                 if (dr["Quantity"].ToString() != "")
                                 {
                                     int QtyCheckCount = 0;
-                                    if (Convert.ToInt32(dr["lngPartsPerUnit"]) > 1)
+                                    if (Convert.ToInt32(dr["lngPartsPerUnit"]) > 1 && dr["Quantity"].ToString().IndexOf(dr["strUnitseperator"].ToString()) >= 0)
                                     {
                                         // Quantity is read as "boxes<separator>units" when a pack
                                         // holds more than one part, e.g. "2/5" with separator "/"
                                         // gives 2 and 5. The units are taken from one character
                                         // past the separator, so the separator is treated as one
-                                        // character long. If the separator is absent, IndexOf
-                                        // returns -1 and Substring throws, which stops the load at
-                                        // that row and shows the generic message.
+                                        // character long. Without the separator the quantity is
+                                        // whole boxes, read below.
                                         int BoxQYT = Convert.ToInt32(dr["Quantity"].ToString().Substring(0, dr["Quantity"].ToString().IndexOf(dr["strUnitseperator"].ToString())));
                                         int UnitQYT = Convert.ToInt32(dr["Quantity"].ToString().Substring(dr["Quantity"].ToString().IndexOf(dr["strUnitseperator"].ToString()) + 1));
                                         // The sum is only used to test for a non-zero entry, so

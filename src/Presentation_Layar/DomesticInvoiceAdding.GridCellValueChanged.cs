@@ -1127,8 +1127,16 @@ namespace ZalmeNia.Presentation_Layar
 
                                             // The quantity in parts is dorrevikQty × sEPU + dorrevikUnitQty.
                                             // Example: "2.06" with sEPU 12 gives 2 × 12 + 6 = 30.
-                                            dorrevikQty = Convert.ToInt32(drCurRow["Quantity"].ToString().Substring(0, drCurRow["Quantity"].ToString().IndexOf(dsStockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString())));
-                                            dorrevikUnitQty = Convert.ToInt32(drCurRow["Quantity"].ToString().Substring(drCurRow["Quantity"].ToString().IndexOf(dsStockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1));
+                                            // A quantity without the separator is whole units.
+                                            if (drCurRow["Quantity"].ToString().IndexOf(dsStockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString()) < 0)
+                                            {
+                                                dorrevikQty = Convert.ToInt32(drCurRow["Quantity"]);
+                                            }
+                                            else
+                                            {
+                                                dorrevikQty = Convert.ToInt32(drCurRow["Quantity"].ToString().Substring(0, drCurRow["Quantity"].ToString().IndexOf(dsStockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString())));
+                                                dorrevikUnitQty = Convert.ToInt32(drCurRow["Quantity"].ToString().Substring(drCurRow["Quantity"].ToString().IndexOf(dsStockDetl.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1));
+                                            }
                                         }
                                         else
                                         {

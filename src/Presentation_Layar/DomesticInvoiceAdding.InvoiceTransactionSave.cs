@@ -328,13 +328,13 @@ namespace ZalmeNia.Presentation_Layar
 
                     if (IsPeriodicDoc == false)
                     {
-                        if (perUnit > 1)
+                        if (perUnit > 1 && dr["Quantity"].ToString().IndexOf(dsItemQuantity.Tables[0].Rows[0]["strUnitseperator"].ToString()) >= 0)
                         {
                             // With more than one part per unit, the Quantity text is packs, then
                             // the separator, then pieces. Example: "3/4" with "/" as separator
                             // gives 3 packs and 4 pieces. The split uses the first separator and
                             // skips exactly one character after it. Text without the separator
-                            // makes Substring throw, which aborts the save.
+                            // is whole packs, read below.
                             packQty = Convert.ToDecimal(dr["Quantity"].ToString().Substring(0, dr["Quantity"].ToString().IndexOf(dsItemQuantity.Tables[0].Rows[0]["strUnitseperator"].ToString())));
                             pieceQty = Convert.ToDecimal(dr["Quantity"].ToString().Substring(dr["Quantity"].ToString().IndexOf(dsItemQuantity.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1));
                         }

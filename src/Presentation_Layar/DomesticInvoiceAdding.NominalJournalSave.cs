@@ -694,13 +694,13 @@ namespace ZalmeNia.Presentation_Layar
                     MultiplicationFactor = Convert.ToInt32(dallgetStockProduct.Tables[0].Rows[0]["lngPartsPerUnit"]);
                     if (!IsPeriodicDoc)
                     {
-                        if (MultiplicationFactor > 1)
+                        if (MultiplicationFactor > 1 && item["Quantity"].ToString().IndexOf(dallgetStockProduct.Tables[0].Rows[0]["strUnitseperator"].ToString()) >= 0)
                         {
                             // A multi-part quantity is text of the form whole units, the stock
                             // item's strUnitseperator, then parts. Only the first occurrence of
                             // the separator counts, and it must be one character long, because
-                            // parsing resumes at IndexOf + 1. If the separator is missing, IndexOf
-                            // returns -1 and Substring throws. Both parts must parse as integers.
+                            // parsing resumes at IndexOf + 1. Text without the separator is whole
+                            // units, read below. Both parts must parse as integers.
                             ExchDocQty = Convert.ToInt32(item["Quantity"].ToString().Substring(0, item["Quantity"].ToString().IndexOf(dallgetStockProduct.Tables[0].Rows[0]["strUnitseperator"].ToString())));
                             modMultiDocQty = Convert.ToInt32(item["Quantity"].ToString().Substring(item["Quantity"].ToString().IndexOf(dallgetStockProduct.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1));
                         }

@@ -316,7 +316,7 @@ namespace ZalmeNia.Presentation_Layar
                             {
                                 perUnitTemp = Convert.ToInt32(dsProduct.Tables[0].Rows[0]["lngPartsPerUnit"]);
                             }
-                            if (perUnitTemp > 1)
+                            if (perUnitTemp > 1 && dr1["Quantity"].ToString().IndexOf(dsProduct.Tables[0].Rows[0]["strUnitseperator"].ToString()) >= 0)
                             {
                                 if (perUnitTemp >= 1 && perUnitTemp <= 10)
                                 {
@@ -335,19 +335,18 @@ namespace ZalmeNia.Presentation_Layar
                                     strpwr = "0000";
                                 }
                                 string partspUnit = "1" + dsProduct.Tables[0].Rows[0]["strUnitseperator"].ToString() + strpwr;
-                                // With more than one part per unit, the quantity must be cases,
-                                // the unit separator, then loose items. For example, "3/5" with
-                                // separator "/" gives 3 cases and 5 items. Without the separator,
-                                // IndexOf returns -1, Substring throws, and the catch below
-                                // reports it.
+                                // With more than one part per unit, the quantity is cases, the
+                                // unit separator, then loose items. For example, "3/5" with
+                                // separator "/" gives 3 cases and 5 items. Without the separator
+                                // it is whole cases, read below.
                                 noOfcases = Convert.ToInt32(dr1["Quantity"].ToString().Substring(0, dr1["Quantity"].ToString().IndexOf(dsProduct.Tables[0].Rows[0]["strUnitseperator"].ToString())));
 
                                 noOfitems = Convert.ToInt32(dr1["Quantity"].ToString().Substring(dr1["Quantity"].ToString().IndexOf(dsProduct.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1));
                             }
                             else
                             {
-                                // Single-part products take the whole quantity as cases, so it
-                                // must be a whole number.
+                                // Single-part products, and a quantity without the separator,
+                                // take the whole quantity as cases, so it must be a whole number.
                                 noOfcases = Convert.ToInt32(dr1["Quantity"].ToString());
                                 noOfitems = 0;
                             }

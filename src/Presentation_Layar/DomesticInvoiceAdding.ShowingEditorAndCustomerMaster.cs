@@ -91,9 +91,9 @@ namespace ZalmeNia.Presentation_Layar
                                     // catch.
                                     unit = Convert.ToInt32(ds.Tables[0].Rows[0]["lngPartsPerUnit"]);
                                     // The quantity is split into units and parts only when a unit
-                                    // holds more than one part. Otherwise the whole cell is read
-                                    // as units and Pack stays 0.
-                                    if (unit > 1)
+                                    // holds more than one part and the cell has the separator.
+                                    // Otherwise the whole cell is read as units and Pack stays 0.
+                                    if (unit > 1 && dr["Quantity"].ToString().IndexOf(ds.Tables[0].Rows[0]["strUnitseperator"].ToString()) >= 0)
                                     {
                                         string Qtyss = dr["Quantity"].ToString();
                                         int totunit = Qtyss.Length;
@@ -120,10 +120,9 @@ namespace ZalmeNia.Presentation_Layar
                                         int apenderLen = appender.Length;
                                         int retaintedUnitLen = Qtyss.Substring(Qtyss.IndexOf(ds.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1).Length;
                                         // Text before the separator is whole units, and blank
-                                        // counts as 0, so "/5" means 0 units and 5 parts. If the
-                                        // separator is missing, IndexOf returns -1, Substring(0,
-                                        // -1) throws, and the catch at the end shows the error
-                                        // message.
+                                        // counts as 0, so "/5" means 0 units and 5 parts. A
+                                        // quantity without the separator is whole units, read
+                                        // below.
                                         if (dr["Quantity"].ToString().Substring(0, dr["Quantity"].ToString().IndexOf(ds.Tables[0].Rows[0]["strUnitseperator"].ToString())).Trim() != "")
                                         {
                                             Qty = Convert.ToInt32(dr["Quantity"].ToString().Substring(0, dr["Quantity"].ToString().IndexOf(ds.Tables[0].Rows[0]["strUnitseperator"].ToString())));

@@ -570,14 +570,14 @@ namespace ZalmeNia.Presentation_Layar
                         // Every product on a line must exist in tblStockMst, otherwise Rows[0]
                         // throws.
                         noParts = Convert.ToInt32(dsStockItem.Tables[0].Rows[0]["lngPartsPerUnit"]);
-                        if (noParts > 1)
+                        if (noParts > 1 && dr["Quantity"].ToString().IndexOf(dsStockItem.Tables[0].Rows[0]["strUnitseperator"].ToString()) >= 0)
                         {
                             // Multi-part products hold Quantity as units, then a separator, then
                             // parts. For example, with separator "." the text "3.2" gives Qty 3
                             // and FreeQty 2. The part count is read from one character past the
-                            // separator's position. A missing separator or a non-integer piece
-                            // throws, and so does a Quantity with a fraction on single-part
-                            // products.
+                            // separator's position. Text without the separator is whole units,
+                            // read below. A non-integer piece throws, and so does a Quantity with
+                            // a fraction on single-part products.
                             Qty = Convert.ToInt32(dr["Quantity"].ToString().Substring(0, dr["Quantity"].ToString().IndexOf(dsStockItem.Tables[0].Rows[0]["strUnitseperator"].ToString())));
                             FreeQty = Convert.ToInt32(dr["Quantity"].ToString().Substring(dr["Quantity"].ToString().IndexOf(dsStockItem.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1));
                         }

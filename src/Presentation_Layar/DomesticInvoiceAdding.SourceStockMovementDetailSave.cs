@@ -109,12 +109,12 @@ namespace ZalmeNia.Presentation_Layar
                             // directly as a count of parts.
                             if (!IsPeriodicDoc)
                             {
-                                 if (lngPartsPerUnit > 1)
+                                 if (lngPartsPerUnit > 1 && drPODetls["Quantity"].ToString().IndexOf(dsStockHeader.Tables[0].Rows[0]["strUnitseperator"].ToString()) >= 0)
                                  {
                                      // The quantity text holds whole units, then the unit
                                      // separator, then extra parts. With 12 parts per unit, "5",
-                                     // separator, "3" gives intQty 5 and intBonusQty 3. The text
-                                     // must contain the separator, or Substring throws. Only one
+                                     // separator, "3" gives intQty 5 and intBonusQty 3. Text
+                                     // without the separator is whole units, read below. Only one
                                      // character after the separator is skipped.
                                      intQty = Convert.ToInt32(drPODetls["Quantity"].ToString().Substring(0, drPODetls["Quantity"].ToString().IndexOf(dsStockHeader.Tables[0].Rows[0]["strUnitseperator"].ToString())));
                                      intBonusQty = Convert.ToInt32(drPODetls["Quantity"].ToString().Substring(drPODetls["Quantity"].ToString().IndexOf(dsStockHeader.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1));

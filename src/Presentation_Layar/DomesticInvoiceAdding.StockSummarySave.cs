@@ -116,20 +116,20 @@ namespace ZalmeNia.Presentation_Layar
                             nQty = Convert.ToInt32(dstk.Tables[0].Rows[0]["lngPartsPerUnit"]);
                             if (IsPeriodicDoc == false)
                             {
-                                if (nQty > 1)
+                                if (nQty > 1 && drStock["Quantity"].ToString().IndexOf(dstk.Tables[0].Rows[0]["strUnitseperator"].ToString()) >= 0)
                                 {
                                     // When parts per unit is above 1, Quantity is
                                     // "whole<separator>parts" and is converted to base units. For
                                     // example, with 12 parts per unit and separator ".", "3.5"
-                                    // gives 3*12 + 5 = 41. The separator must be present,
-                                    // otherwise IndexOf returns -1 and Substring throws.
+                                    // gives 3*12 + 5 = 41. Text without the separator is whole
+                                    // units, read below.
                                     nSlQty = Convert.ToInt32(drStock["Quantity"].ToString().Substring(0, drStock["Quantity"].ToString().IndexOf(dstk.Tables[0].Rows[0]["strUnitseperator"].ToString())));
                                     nFrQty = Convert.ToInt32(drStock["Quantity"].ToString().Substring(drStock["Quantity"].ToString().IndexOf(dstk.Tables[0].Rows[0]["strUnitseperator"].ToString()) + 1));
                                 }
                                 else
                                 {
-                                    // With one part per unit, the quantity is a plain whole number
-                                    // and there are no loose parts.
+                                    // With one part per unit, or no separator, the quantity is a
+                                    // plain whole number of units and there are no loose parts.
                                     nSlQty = Convert.ToInt32(drStock["Quantity"]);
                                     nFrQty = 0;
                                 }

@@ -933,6 +933,68 @@ namespace ZalmeNia.Tests
             Assert.Equal(60m, SalesPurchaseTests.Value("select curDocQty from tblPOPDetailTran where strSopDocNo = @DocNo and strDorrevikCode = 'X9PP1'", new SqlParameter("@DocNo", docNo)));
         }
 
+        [Fact]
+        public void InvoiceEntry_TheQuickEntryList_LoadsAndSavesAWholeUnitQuantityOfAProductSoldInParts()
+        {
+            AddCustomerAndProduct("Y56C1", "Y56P1");
+            Company.Execute("update tblStockMst set lngPartsPerUnit = 12, strUnitSeperator = '.' where strDorrevikCode = 'Y56P1'");
+            List<string> shown = new List<string>();
+            // An earlier invoice puts the product on the customer's quick-entry list.
+            EnterDocument("Invoice", "INV", 5, "Y56C1", null, "Y56P1", "1.00", shown);
+            DataTable list = new DataTable();
+            list.Columns.Add("Doc No");
+            string docNo;
+            bool opened = false;
+            using (DomesticInvoiceAdding form = new DomesticInvoiceAdding { curLayoutCode = 5, dtDocumentList = list })
+            {
+                shown.AddRange(Company.AnsweringDialogs(() => form.Show()));
+                docNo = Company.Field<TextEdit>(form, "txtDocumentNo").Text;
+                TextEdit txtInvoiceAcc = Company.Field<TextEdit>(form, "txtInvoiceAcc");
+                shown.AddRange(Company.AnsweringDialogs(() =>
+                {
+                    txtInvoiceAcc.Text = "Y56C1";
+                    Company.Call(form, "txtInvoiceAcc_Leave", txtInvoiceAcc, EventArgs.Empty);
+                }));
+                // 5 whole units typed with a leading zero, which the list keeps as "5", then Add;
+                // Finish on the line dialog the next line opens.
+                using (Timer timer = new Timer { Interval = 300 })
+                {
+                    timer.Tick += (sender, e) =>
+                    {
+                        frmStockLineDetails line = Application.OpenForms.OfType<frmStockLineDetails>().FirstOrDefault(f => f.Visible && f.Modal && f.Tag == null);
+                        if (line != null)
+                        {
+                            line.Tag = "answered";
+                            Company.Call(line, "btnFinish_Click", line, EventArgs.Empty);
+                        }
+                        frmSmartEntry smartEntry = Application.OpenForms.OfType<frmSmartEntry>().FirstOrDefault(f => f.Visible);
+                        if (smartEntry == null || opened)
+                            return;
+                        opened = true;
+                        GridView entry = Company.Field<GridView>(smartEntry, "grdvwSmartEntry");
+                        for (int row = 0; row < entry.DataRowCount; row++)
+                        {
+                            if (entry.GetRowCellValue(row, "Product").ToString().Trim() != "Y56P1")
+                                continue;
+                            entry.FocusedRowHandle = row;
+                            entry.FocusedColumn = entry.Columns["Quantity"];
+                            entry.SetRowCellValue(row, "Quantity", "05");
+                        }
+                        Company.Call(smartEntry, "btnAdd_Click", smartEntry, EventArgs.Empty);
+                    };
+                    timer.Start();
+                    shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "btnSmartEntry_Click", form, EventArgs.Empty)));
+                }
+                shown.AddRange(Company.AnsweringDialogs(() => ClosingPrintDialogs(shown, () => Company.Call(form, "btnSave_Click", form, EventArgs.Empty))));
+            }
+
+            Assert.True(opened);
+            Assert.DoesNotContain(shown, text => text.Contains("while loading") || text.Contains("while saving"));
+            // 5 units at 12 parts per unit, at 10.00 a unit.
+            Assert.Equal(60m, SalesPurchaseTests.Value("select curDocQty from tblDetailTran where strSopDocNo = @DocNo and strDorrevikCode = 'Y56P1'", new SqlParameter("@DocNo", docNo)));
+            Assert.Equal(50m, SalesPurchaseTests.Value("select curInvoiceAmt from tblDetailTran where strSopDocNo = @DocNo and strDorrevikCode = 'Y56P1'", new SqlParameter("@DocNo", docNo)));
+        }
+
         /// <summary>
         /// Enters and saves a purchase order for a new supplier with the layout in table entry mode,
         /// as a user types a line straight into the grid: the product, then, where given, the

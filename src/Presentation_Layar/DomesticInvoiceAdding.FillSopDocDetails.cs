@@ -535,17 +535,17 @@ namespace ZalmeNia.Presentation_Layar
                         else
                             drDomesticInvoice["sourceSlNo"] = drFillDocDetails["lngRecSlNo"].ToString();
 
-                        // Blank pending quantity means not in progress, and any positive pending
-                        // quantity also gives false on both branches. Otherwise the row is in
-                        // progress when the document quantity exceeds the source document's
-                        // pending quantity, or exceeds a zero or negative own pending quantity. A
+                        // Blank pending quantity means not in progress. Otherwise the row is in
+                        // progress when the document quantity exceeds its own positive pending
+                        // quantity; without one, when it exceeds the source document's positive
+                        // pending quantity, or else its own zero or negative pending quantity. A
                         // row that matches no branch keeps IsProgress as DBNull.
                         if (drFillDocDetails["curPendingQty"].ToString() != "")
                         {
                             if (Convert.ToDecimal(drFillDocDetails["curPendingQty"].ToString()) > 0)
                             {
                                 if (Convert.ToDecimal(drFillDocDetails["curDocQty"].ToString()) > Convert.ToDecimal(drFillDocDetails["curPendingQty"].ToString()))
-                                    drDomesticInvoice["IsProgress"] = false;
+                                    drDomesticInvoice["IsProgress"] = true;
                                 else
                                     drDomesticInvoice["IsProgress"] = false;
                             }

@@ -314,6 +314,40 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void SalesOrder_ALinePartlyDelivered_CannotBeDeletedFromTheOrder()
+        {
+            AddCustomerAndProduct("Y56C2", "Y56P2");
+            List<string> shown = new List<string>();
+            string order = EnterDocument("Sales Order", "ORD", 3, "Y56C2", null, "Y56P2", "5", shown);
+            // A delivery of 3 of the 5 (its quantity changed in the line dialog, F3) leaves 2 to deliver.
+            EnterDocument("Despatch Note", "DES", 4, null, order, null, null, shown, form => shown.AddRange(PressingLineKey<frmStockLineDetails>(form, Keys.F3, dialog =>
+            {
+                TextEdit txtQty = Company.Field<TextEdit>(dialog, "txtQty");
+                txtQty.Text = "3";
+                Company.Call(dialog, "txtQty_Leave", txtQty, EventArgs.Empty);
+                Company.Call(dialog, "btnOk_Click", dialog, EventArgs.Empty);
+            })));
+            Assert.Equal(2m, SalesPurchaseTests.Value("select curPendingQty from tblDetailTran where strSopDocNo = @No", new SqlParameter("@No", order)));
+            // The order opened from its list, Edit, then Delete Line on that line.
+            GlobalVeriables.FormName = "Sales Order";
+            GlobalVeriables.curDocType = "ORD";
+            DataTable list = new DataTable();
+            list.Columns.Add("Doc No");
+            list.Rows.Add(order);
+            List<string> deleting;
+            using (DomesticInvoiceAdding form = new DomesticInvoiceAdding(true) { curLayoutCode = 3, dtDocumentList = list, originalDocCode = order })
+            {
+                shown.AddRange(Company.AnsweringDialogs(() => form.Show()));
+                shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty)));
+                Company.Field<GridView>(form, "grdViewDomesticInvoice").FocusedRowHandle = 0;
+                deleting = Company.Answering("No", () => Company.Call(form, "btnDeleteLine_Click", form, EventArgs.Empty));
+            }
+
+            Assert.DoesNotContain(shown, text => text.Contains("error"));
+            Assert.Contains("The product is progressed. Can not be deleted.", Assert.Single(deleting));
+        }
+
+        [Fact]
         public void SalesOrder_SecondDeliveryOfALineLeftOutOfTheFirst_ReleasesThatLinesAllocation()
         {
             AddCustomerAndProduct("X14C1", "X14P1");

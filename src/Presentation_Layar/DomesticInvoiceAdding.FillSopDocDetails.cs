@@ -423,15 +423,16 @@ namespace ZalmeNia.Presentation_Layar
                             }
 
 
-                            // With a discount, this holds unit price * percent / 100; for example,
-                            // 10.00 at 10% gives 1.00. Without one, it holds the unit price
-                            // itself.
-                            if (discperfrom != decimal.Zero) { disclineAmt = Math.Round(vatPerunitforbank * (discperfrom / 100M), decimalPlaces, MidpointRounding.AwayFromZero); }
+                            // The unit price above is what was paid, so it is the price after
+                            // the line's discount. With a discount, this holds the unit price
+                            // before it; for example, 9.00 paid at 10% gives 10.00. Without one
+                            // (or at 100%), it holds the unit price paid itself.
+                            if (discperfrom != decimal.Zero && discperfrom != 100M) { disclineAmt = Math.Round(vatPerunitforbank * 100M / (100M - discperfrom), decimalPlaces, MidpointRounding.AwayFromZero); }
                             else { disclineAmt = vatPerunitforbank; }
 
                             //setting value in global data set
-                            drFillDocDetails["curUnitPrice"] = vatPerunitforbank;
-                            drFillDocDetails["curDiscPrice"] = disclineAmt;
+                            drFillDocDetails["curUnitPrice"] = disclineAmt;
+                            drFillDocDetails["curDiscPrice"] = vatPerunitforbank;
                             drFillDocDetails["curPriceForStock"] = vatPerunitforbank;
                             drFillDocDetails["curInvoiceAmt"] = totalvalExcVatForBank;
                             drFillDocDetails["curValueForStock"] = totalvalExcVatForBank;

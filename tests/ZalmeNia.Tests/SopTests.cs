@@ -472,6 +472,56 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void CashInvoice_PostedFromABankStatementLine_KeepsTheLinesDiscountedPrice()
+        {
+            // Zero-rated, at a 10 % customer discount: 2 at 10.00 are 18.00.
+            AddCustomerAndProduct("Y56C3", "Y56P3");
+            Company.Execute("update tblCustomerMaster set strVATCode = 'Z', curCustDisc = 10 where strCustCode = 'Y56C3'");
+            Company.Execute("update tblStockMst set strVatCode = 'Z' where strDorrevikCode = 'Y56P3'");
+            List<string> shown = new List<string>();
+            string docNo = EnterDocument("Cash Invoice", "CSN", 7, "Y56C3", null, "Y56P3", "2", shown, form =>
+            {
+                Company.Field<TextEdit>(form, "txtNLBankAccount").Text = "1200";
+                Company.Field<TextEdit>(form, "txtFolioNo").Text = "Y56F3";
+            });
+            // The bank reconciliation's automatic posting of an 18.00 receipt as a cash sale like it.
+            DataTable list = new DataTable();
+            list.Columns.Add("Doc No");
+            DomesticInvoiceAdding.isFromBankReconcile = true;
+            DomesticInvoiceAdding.BankAccountReconcile = "1200";
+            try
+            {
+                DomesticInvoiceAdding form = new DomesticInvoiceAdding { curLayoutCode = 7, dtDocumentList = list, saveFromBankReconclie = true, isImport = true, DocumentNoFromBank = docNo, BankReconAmount = 18m,
+                    DateFromBank = DateTime.Today.ToString("dd/MM/yyyy"), PeriodFromBank = DateTime.Today.ToString("MM/yyyy") };
+                shown.AddRange(Company.AnsweringDialogs(() => ClosingPrintDialogs(shown, () => form.Show())));
+            }
+            finally
+            {
+                DomesticInvoiceAdding.isFromBankReconcile = false;
+                DomesticInvoiceAdding.BankAccountReconcile = "";
+            }
+
+            DataTable lines = Company.Query(Company.Conn, "select curUnitPrice, curDiscPrice, curInvoiceAmt from tblDetailTran where strDorrevikCode = 'Y56P3' and strSopDocNo <> @No", new SqlParameter("@No", docNo));
+            // Both cash sales deleted again, from the form each is opened in from the list.
+            foreach (DataRow sale in Company.Query(Company.Conn, "select strSopDocNo from tblHeaderTran where strInvAccCode = 'Y56C3'").Rows)
+            {
+                DataTable opened = new DataTable();
+                opened.Columns.Add("Doc No");
+                opened.Rows.Add(sale[0]);
+                using (DomesticInvoiceAdding form = new DomesticInvoiceAdding(true) { curLayoutCode = 7, dtDocumentList = opened, originalDocCode = sale[0].ToString() })
+                {
+                    shown.AddRange(Company.AnsweringDialogs(() => form.Show()));
+                    shown.AddRange(Company.Answering("Yes", () => Company.Call(form, "btnCancel_Click", form, EventArgs.Empty)));
+                }
+            }
+            Assert.DoesNotContain(shown, text => text.Contains("error"));
+            Assert.Equal(2, shown.Count(text => text.Contains("Document deleted successfully")));
+            // 18.00 for 2 is 9.00 each after the 10 % discount, 10.00 before it, as on the invoice
+            // it was posted like; the sale is the 18.00 received.
+            Assert.Equal(new[] { 10m, 9m, 18m }, Assert.Single(lines.Rows.Cast<DataRow>()).ItemArray.Select(Convert.ToDecimal).ToArray());
+        }
+
+        [Fact]
         public void CashInvoice_WithAHalfCentSettlementDiscount_PostsTheBankTheGrossLessTheRoundedDiscount()
         {
             // Zero-rated, so the gross is the price: 8.20 at 2.5 % is a discount of 0.205, booked

@@ -365,8 +365,7 @@ namespace ZalmeNia.Presentation_Layar
                     // This path builds a second message, email, from scratch and works out the
                     // sender, server, subject and body again. It checks in a different order:
                     // central settings first, then type 1, then type 2, then the layout reply
-                    // address. An empty EmailSettingType makes Convert.ToInt32 throw, and the
-                    // catch below turns that into a false return with no message.
+                    // address. An empty EmailSettingType is neither type.
                     MailMessage email = null;
                     try
                     {
@@ -383,7 +382,7 @@ namespace ZalmeNia.Presentation_Layar
                             email.Subject = dsEmailSettings.Tables[0].Rows[0]["strSubjectLine"].ToString().Trim();
                             email.Body = dsEmailSettings.Tables[0].Rows[0]["strCoverNote"].ToString().Trim();
                         }
-                        else if (Convert.ToInt32(ds.Tables[0].Rows[0]["EmailSettingType"]) == 1)
+                        else if (ds.Tables[0].Rows[0]["EmailSettingType"].ToString() != "" && Convert.ToInt32(ds.Tables[0].Rows[0]["EmailSettingType"]) == 1)
                         {
                             strFrom = ds.Tables[0].Rows[0]["strReplyAddress"].ToString();
                             strPWD = ds.Tables[0].Rows[0]["strSMTPPWD"].ToString();
@@ -391,7 +390,7 @@ namespace ZalmeNia.Presentation_Layar
                             email.Body = ds.Tables[0].Rows[0]["strCoverNote"].ToString();
                             mailClient.Host = ds.Tables[0].Rows[0]["strSMTPServer"].ToString();
                         }
-                        else if (Convert.ToInt32(ds.Tables[0].Rows[0]["EmailSettingType"]) == 2)
+                        else if (ds.Tables[0].Rows[0]["EmailSettingType"].ToString() != "" && Convert.ToInt32(ds.Tables[0].Rows[0]["EmailSettingType"]) == 2)
                         {
                             strFrom = "noreply@mailer.example";
                             strPWD = "<SMTP_PASSWORD>";

@@ -5,6 +5,8 @@ using System.Data;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Windows.Forms;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
@@ -469,6 +471,72 @@ namespace ZalmeNia.Tests
             Assert.Single(printed.Rows);
             Assert.Equal(docNo, printed.Rows[0]["strSopDocNo"]);
             Assert.Equal("TSP04", printed.Rows[0]["strDorrevikCode"]);
+        }
+
+        [Fact]
+        public void InvoiceEntry_ForACustomerTakingEmail_OnALayoutWithAReplyAddressAndNoEmailSettingType_MailsTheInvoice()
+        {
+            AddCustomerAndProduct("Y56C4", "Y56P4");
+            Company.Execute("update tblCustomerMaster set FIsSentByEmail = 1, strEMail = 'buyer@example.com' where strCustCode = 'Y56C4'");
+            // A mail server on this machine, which keeps the commands it is sent.
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            List<string> received = new List<string>();
+            System.Threading.Thread server = new System.Threading.Thread(() =>
+            {
+                try
+                {
+                    using (TcpClient client = listener.AcceptTcpClient())
+                    using (NetworkStream stream = client.GetStream())
+                    {
+                        StreamReader reader = new StreamReader(stream);
+                        StreamWriter writer = new StreamWriter(stream) { AutoFlush = true, NewLine = "\r\n" };
+                        writer.WriteLine("220 localhost");
+                        for (string line = reader.ReadLine(); line != null; line = reader.ReadLine())
+                        {
+                            lock (received)
+                                received.Add(line);
+                            if (line == "DATA")
+                            {
+                                writer.WriteLine("354 Go on");
+                                while (reader.ReadLine() != ".")
+                                {
+                                }
+                            }
+                            writer.WriteLine(line == "DATA" ? "250 Queued" : line == "QUIT" ? "221 Bye" : "250 OK");
+                        }
+                    }
+                }
+                catch (Exception)
+                {
+                }
+            }) { IsBackground = true };
+            server.Start();
+            // The invoice layout sends each document by email through that server from a reply
+            // address of its own, with no email setting type chosen.
+            DataRow layout = Company.Query(Company.Conn, "select fIsSendDocByEmail, strReplyAddress, strSMTPServer, intPortNo, fIsSSL, EmailSettingType from tblDocMaster where strLayoutCode = '5'").Rows[0];
+            Company.Execute("update tblDocMaster set fIsSendDocByEmail = 1, strReplyAddress = 'sales@example.com', strSMTPServer = '127.0.0.1', intPortNo = @Port, fIsSSL = 0, EmailSettingType = null where strLayoutCode = '5'",
+                new SqlParameter("@Port", ((IPEndPoint)listener.LocalEndpoint).Port));
+            List<string> shown = new List<string>();
+            try
+            {
+                EnterDocument("Invoice", "INV", 5, "Y56C4", null, "Y56P4", "1", shown);
+                server.Join(10000);
+            }
+            finally
+            {
+                listener.Stop();
+                Company.Execute("update tblDocMaster set fIsSendDocByEmail = @Send, strReplyAddress = @Reply, strSMTPServer = @Server, intPortNo = @Port, fIsSSL = @Ssl, EmailSettingType = @Type where strLayoutCode = '5'",
+                    new SqlParameter("@Send", layout["fIsSendDocByEmail"]), new SqlParameter("@Reply", layout["strReplyAddress"]), new SqlParameter("@Server", layout["strSMTPServer"]),
+                    new SqlParameter("@Port", layout["intPortNo"]), new SqlParameter("@Ssl", layout["fIsSSL"]), new SqlParameter("@Type", layout["EmailSettingType"]));
+            }
+
+            Assert.DoesNotContain(shown, text => text.Contains("error"));
+            lock (received)
+            {
+                Assert.Contains("MAIL FROM:<sales@example.com>", received);
+                Assert.Contains("RCPT TO:<buyer@example.com>", received);
+            }
         }
 
         [Fact]

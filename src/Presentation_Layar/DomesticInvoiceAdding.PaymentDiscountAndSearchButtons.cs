@@ -60,9 +60,9 @@ namespace ZalmeNia.Presentation_Layar
                 if (dateEditPaymentDueOn.Text != "")
                 {
                     TimeSpan td = dateEditPaymentDueOn.DateTime - dateEditDate.DateTime;
-                    // The +1 counts both ends, so a due date equal to the invoice date gives 1 and
-                    // one 30 days later gives 31.
-                    int pDays = Convert.ToInt32(td.TotalDays) + 1;
+                    // The days are counted as the payment days field adds them to the invoice
+                    // date, so a due date 30 days later gives 30.
+                    int pDays = Convert.ToInt32(td.TotalDays);
                     txtPaymentDays.Text = pDays.ToString();
                 }
             }

@@ -5,6 +5,8 @@ using System.Data;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Windows.Forms;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
@@ -314,6 +316,40 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void SalesOrder_ALinePartlyDelivered_CannotBeDeletedFromTheOrder()
+        {
+            AddCustomerAndProduct("Y56C2", "Y56P2");
+            List<string> shown = new List<string>();
+            string order = EnterDocument("Sales Order", "ORD", 3, "Y56C2", null, "Y56P2", "5", shown);
+            // A delivery of 3 of the 5 (its quantity changed in the line dialog, F3) leaves 2 to deliver.
+            EnterDocument("Despatch Note", "DES", 4, null, order, null, null, shown, form => shown.AddRange(PressingLineKey<frmStockLineDetails>(form, Keys.F3, dialog =>
+            {
+                TextEdit txtQty = Company.Field<TextEdit>(dialog, "txtQty");
+                txtQty.Text = "3";
+                Company.Call(dialog, "txtQty_Leave", txtQty, EventArgs.Empty);
+                Company.Call(dialog, "btnOk_Click", dialog, EventArgs.Empty);
+            })));
+            Assert.Equal(2m, SalesPurchaseTests.Value("select curPendingQty from tblDetailTran where strSopDocNo = @No", new SqlParameter("@No", order)));
+            // The order opened from its list, Edit, then Delete Line on that line.
+            GlobalVeriables.FormName = "Sales Order";
+            GlobalVeriables.curDocType = "ORD";
+            DataTable list = new DataTable();
+            list.Columns.Add("Doc No");
+            list.Rows.Add(order);
+            List<string> deleting;
+            using (DomesticInvoiceAdding form = new DomesticInvoiceAdding(true) { curLayoutCode = 3, dtDocumentList = list, originalDocCode = order })
+            {
+                shown.AddRange(Company.AnsweringDialogs(() => form.Show()));
+                shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty)));
+                Company.Field<GridView>(form, "grdViewDomesticInvoice").FocusedRowHandle = 0;
+                deleting = Company.Answering("No", () => Company.Call(form, "btnDeleteLine_Click", form, EventArgs.Empty));
+            }
+
+            Assert.DoesNotContain(shown, text => text.Contains("error"));
+            Assert.Contains("The product is progressed. Can not be deleted.", Assert.Single(deleting));
+        }
+
+        [Fact]
         public void SalesOrder_SecondDeliveryOfALineLeftOutOfTheFirst_ReleasesThatLinesAllocation()
         {
             AddCustomerAndProduct("X14C1", "X14P1");
@@ -435,6 +471,122 @@ namespace ZalmeNia.Tests
             Assert.Single(printed.Rows);
             Assert.Equal(docNo, printed.Rows[0]["strSopDocNo"]);
             Assert.Equal("TSP04", printed.Rows[0]["strDorrevikCode"]);
+        }
+
+        [Fact]
+        public void InvoiceEntry_ForACustomerTakingEmail_OnALayoutWithAReplyAddressAndNoEmailSettingType_MailsTheInvoice()
+        {
+            AddCustomerAndProduct("Y56C4", "Y56P4");
+            Company.Execute("update tblCustomerMaster set FIsSentByEmail = 1, strEMail = 'buyer@example.com' where strCustCode = 'Y56C4'");
+            // A mail server on this machine, which keeps the commands it is sent.
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            List<string> received = new List<string>();
+            System.Threading.Thread server = new System.Threading.Thread(() =>
+            {
+                try
+                {
+                    using (TcpClient client = listener.AcceptTcpClient())
+                    using (NetworkStream stream = client.GetStream())
+                    {
+                        StreamReader reader = new StreamReader(stream);
+                        StreamWriter writer = new StreamWriter(stream) { AutoFlush = true, NewLine = "\r\n" };
+                        writer.WriteLine("220 localhost");
+                        for (string line = reader.ReadLine(); line != null; line = reader.ReadLine())
+                        {
+                            lock (received)
+                                received.Add(line);
+                            if (line == "DATA")
+                            {
+                                writer.WriteLine("354 Go on");
+                                while (reader.ReadLine() != ".")
+                                {
+                                }
+                            }
+                            writer.WriteLine(line == "DATA" ? "250 Queued" : line == "QUIT" ? "221 Bye" : "250 OK");
+                        }
+                    }
+                }
+                catch (Exception)
+                {
+                }
+            }) { IsBackground = true };
+            server.Start();
+            // The invoice layout sends each document by email through that server from a reply
+            // address of its own, with no email setting type chosen.
+            DataRow layout = Company.Query(Company.Conn, "select fIsSendDocByEmail, strReplyAddress, strSMTPServer, intPortNo, fIsSSL, EmailSettingType from tblDocMaster where strLayoutCode = '5'").Rows[0];
+            Company.Execute("update tblDocMaster set fIsSendDocByEmail = 1, strReplyAddress = 'sales@example.com', strSMTPServer = '127.0.0.1', intPortNo = @Port, fIsSSL = 0, EmailSettingType = null where strLayoutCode = '5'",
+                new SqlParameter("@Port", ((IPEndPoint)listener.LocalEndpoint).Port));
+            List<string> shown = new List<string>();
+            try
+            {
+                EnterDocument("Invoice", "INV", 5, "Y56C4", null, "Y56P4", "1", shown);
+                server.Join(10000);
+            }
+            finally
+            {
+                listener.Stop();
+                Company.Execute("update tblDocMaster set fIsSendDocByEmail = @Send, strReplyAddress = @Reply, strSMTPServer = @Server, intPortNo = @Port, fIsSSL = @Ssl, EmailSettingType = @Type where strLayoutCode = '5'",
+                    new SqlParameter("@Send", layout["fIsSendDocByEmail"]), new SqlParameter("@Reply", layout["strReplyAddress"]), new SqlParameter("@Server", layout["strSMTPServer"]),
+                    new SqlParameter("@Port", layout["intPortNo"]), new SqlParameter("@Ssl", layout["fIsSSL"]), new SqlParameter("@Type", layout["EmailSettingType"]));
+            }
+
+            Assert.DoesNotContain(shown, text => text.Contains("error"));
+            lock (received)
+            {
+                Assert.Contains("MAIL FROM:<sales@example.com>", received);
+                Assert.Contains("RCPT TO:<buyer@example.com>", received);
+            }
+        }
+
+        [Fact]
+        public void CashInvoice_PostedFromABankStatementLine_KeepsTheLinesDiscountedPrice()
+        {
+            // Zero-rated, at a 10 % customer discount: 2 at 10.00 are 18.00.
+            AddCustomerAndProduct("Y56C3", "Y56P3");
+            Company.Execute("update tblCustomerMaster set strVATCode = 'Z', curCustDisc = 10 where strCustCode = 'Y56C3'");
+            Company.Execute("update tblStockMst set strVatCode = 'Z' where strDorrevikCode = 'Y56P3'");
+            List<string> shown = new List<string>();
+            string docNo = EnterDocument("Cash Invoice", "CSN", 7, "Y56C3", null, "Y56P3", "2", shown, form =>
+            {
+                Company.Field<TextEdit>(form, "txtNLBankAccount").Text = "1200";
+                Company.Field<TextEdit>(form, "txtFolioNo").Text = "Y56F3";
+            });
+            // The bank reconciliation's automatic posting of an 18.00 receipt as a cash sale like it.
+            DataTable list = new DataTable();
+            list.Columns.Add("Doc No");
+            DomesticInvoiceAdding.isFromBankReconcile = true;
+            DomesticInvoiceAdding.BankAccountReconcile = "1200";
+            try
+            {
+                DomesticInvoiceAdding form = new DomesticInvoiceAdding { curLayoutCode = 7, dtDocumentList = list, saveFromBankReconclie = true, isImport = true, DocumentNoFromBank = docNo, BankReconAmount = 18m,
+                    DateFromBank = DateTime.Today.ToString("dd/MM/yyyy"), PeriodFromBank = DateTime.Today.ToString("MM/yyyy") };
+                shown.AddRange(Company.AnsweringDialogs(() => ClosingPrintDialogs(shown, () => form.Show())));
+            }
+            finally
+            {
+                DomesticInvoiceAdding.isFromBankReconcile = false;
+                DomesticInvoiceAdding.BankAccountReconcile = "";
+            }
+
+            DataTable lines = Company.Query(Company.Conn, "select curUnitPrice, curDiscPrice, curInvoiceAmt from tblDetailTran where strDorrevikCode = 'Y56P3' and strSopDocNo <> @No", new SqlParameter("@No", docNo));
+            // Both cash sales deleted again, from the form each is opened in from the list.
+            foreach (DataRow sale in Company.Query(Company.Conn, "select strSopDocNo from tblHeaderTran where strInvAccCode = 'Y56C3'").Rows)
+            {
+                DataTable opened = new DataTable();
+                opened.Columns.Add("Doc No");
+                opened.Rows.Add(sale[0]);
+                using (DomesticInvoiceAdding form = new DomesticInvoiceAdding(true) { curLayoutCode = 7, dtDocumentList = opened, originalDocCode = sale[0].ToString() })
+                {
+                    shown.AddRange(Company.AnsweringDialogs(() => form.Show()));
+                    shown.AddRange(Company.Answering("Yes", () => Company.Call(form, "btnCancel_Click", form, EventArgs.Empty)));
+                }
+            }
+            Assert.DoesNotContain(shown, text => text.Contains("error"));
+            Assert.Equal(2, shown.Count(text => text.Contains("Document deleted successfully")));
+            // 18.00 for 2 is 9.00 each after the 10 % discount, 10.00 before it, as on the invoice
+            // it was posted like; the sale is the 18.00 received.
+            Assert.Equal(new[] { 10m, 9m, 18m }, Assert.Single(lines.Rows.Cast<DataRow>()).ItemArray.Select(Convert.ToDecimal).ToArray());
         }
 
         [Fact]
@@ -931,6 +1083,68 @@ namespace ZalmeNia.Tests
             Assert.DoesNotContain(shown, text => text.StartsWith("An error"));
             // 5 units at 12 parts per unit.
             Assert.Equal(60m, SalesPurchaseTests.Value("select curDocQty from tblPOPDetailTran where strSopDocNo = @DocNo and strDorrevikCode = 'X9PP1'", new SqlParameter("@DocNo", docNo)));
+        }
+
+        [Fact]
+        public void InvoiceEntry_TheQuickEntryList_LoadsAndSavesAWholeUnitQuantityOfAProductSoldInParts()
+        {
+            AddCustomerAndProduct("Y56C1", "Y56P1");
+            Company.Execute("update tblStockMst set lngPartsPerUnit = 12, strUnitSeperator = '.' where strDorrevikCode = 'Y56P1'");
+            List<string> shown = new List<string>();
+            // An earlier invoice puts the product on the customer's quick-entry list.
+            EnterDocument("Invoice", "INV", 5, "Y56C1", null, "Y56P1", "1.00", shown);
+            DataTable list = new DataTable();
+            list.Columns.Add("Doc No");
+            string docNo;
+            bool opened = false;
+            using (DomesticInvoiceAdding form = new DomesticInvoiceAdding { curLayoutCode = 5, dtDocumentList = list })
+            {
+                shown.AddRange(Company.AnsweringDialogs(() => form.Show()));
+                docNo = Company.Field<TextEdit>(form, "txtDocumentNo").Text;
+                TextEdit txtInvoiceAcc = Company.Field<TextEdit>(form, "txtInvoiceAcc");
+                shown.AddRange(Company.AnsweringDialogs(() =>
+                {
+                    txtInvoiceAcc.Text = "Y56C1";
+                    Company.Call(form, "txtInvoiceAcc_Leave", txtInvoiceAcc, EventArgs.Empty);
+                }));
+                // 5 whole units typed with a leading zero, which the list keeps as "5", then Add;
+                // Finish on the line dialog the next line opens.
+                using (Timer timer = new Timer { Interval = 300 })
+                {
+                    timer.Tick += (sender, e) =>
+                    {
+                        frmStockLineDetails line = Application.OpenForms.OfType<frmStockLineDetails>().FirstOrDefault(f => f.Visible && f.Modal && f.Tag == null);
+                        if (line != null)
+                        {
+                            line.Tag = "answered";
+                            Company.Call(line, "btnFinish_Click", line, EventArgs.Empty);
+                        }
+                        frmSmartEntry smartEntry = Application.OpenForms.OfType<frmSmartEntry>().FirstOrDefault(f => f.Visible);
+                        if (smartEntry == null || opened)
+                            return;
+                        opened = true;
+                        GridView entry = Company.Field<GridView>(smartEntry, "grdvwSmartEntry");
+                        for (int row = 0; row < entry.DataRowCount; row++)
+                        {
+                            if (entry.GetRowCellValue(row, "Product").ToString().Trim() != "Y56P1")
+                                continue;
+                            entry.FocusedRowHandle = row;
+                            entry.FocusedColumn = entry.Columns["Quantity"];
+                            entry.SetRowCellValue(row, "Quantity", "05");
+                        }
+                        Company.Call(smartEntry, "btnAdd_Click", smartEntry, EventArgs.Empty);
+                    };
+                    timer.Start();
+                    shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "btnSmartEntry_Click", form, EventArgs.Empty)));
+                }
+                shown.AddRange(Company.AnsweringDialogs(() => ClosingPrintDialogs(shown, () => Company.Call(form, "btnSave_Click", form, EventArgs.Empty))));
+            }
+
+            Assert.True(opened);
+            Assert.DoesNotContain(shown, text => text.Contains("while loading") || text.Contains("while saving"));
+            // 5 units at 12 parts per unit, at 10.00 a unit.
+            Assert.Equal(60m, SalesPurchaseTests.Value("select curDocQty from tblDetailTran where strSopDocNo = @DocNo and strDorrevikCode = 'Y56P1'", new SqlParameter("@DocNo", docNo)));
+            Assert.Equal(50m, SalesPurchaseTests.Value("select curInvoiceAmt from tblDetailTran where strSopDocNo = @DocNo and strDorrevikCode = 'Y56P1'", new SqlParameter("@DocNo", docNo)));
         }
 
         /// <summary>

@@ -1,7 +1,9 @@
 using System;
 using System.Data.Entity;
 using System.Data.Entity.Infrastructure;
+using System.Data.Entity.Core.EntityClient;
 using System.Data.Entity.Core.Objects;
+using System.Data.SqlClient;
 
 namespace ZalmeNia.BussinessLogic
 {
@@ -15,6 +17,16 @@ namespace ZalmeNia.BussinessLogic
         public AccountsEntities()
             : base("name=AccountsEntities")
         {
+        }
+
+        /// <summary>
+        /// Works on the connection of the caller's transaction, so what SaveChanges writes is kept
+        /// or rolled back with the rest of that transaction. The connection stays the caller's.
+        /// </summary>
+        public AccountsEntities(SqlTransaction tran)
+            : base(new EntityConnection(new EntityConnection("name=AccountsEntities").GetMetadataWorkspace(), tran.Connection, false), true)
+        {
+            Database.UseTransaction(tran);
         }
     
         /// <summary>

@@ -172,11 +172,11 @@ namespace ZalmeNia.BussinessLogic
         /// A function to Update records in StocMaster Tableby Product Code
         /// </summary>
         /// <param name="strDorrevikCode"></param>
-        public void updateStockMaster(string strDorrevikCode)
+        public void updateStockMaster(string strDorrevikCode, SqlTransaction trans)
         {
             try
             {
-                using (ZalmeNia.BussinessLogic.AccountsEntities acc = new AccountsEntities())
+                using (ZalmeNia.BussinessLogic.AccountsEntities acc = new AccountsEntities(trans))
                 {
                     // SingleOrDefault throws if more than one row has this code. When no row
                     // matches, the method does nothing and reports nothing.
@@ -231,8 +231,7 @@ namespace ZalmeNia.BussinessLogic
                         res.memSuppDorrevikExtraDesc = SuppDorrevikExtraDesc;
                         res.memDorrevikExtraDesc = DorrevikExtraDesc;
                         res.fIsHidden = Convert.ToByte(fIsHidden);
-                        // Uses its own context, not any SqlTransaction the caller holds, so this
-                        // save commits on its own.
+                        // Runs in the caller's transaction, so nothing is kept unless the caller commits.
                         acc.SaveChanges();
                     }
                 }
@@ -247,13 +246,13 @@ namespace ZalmeNia.BussinessLogic
         /// Insert Markup Values to tblDorrevikMarkupValues
         /// </summary>
         /// <param name="strDorrevikCode"></param>
-        public void insert_MarkupValues(string strDorrevikCode)
+        public void insert_MarkupValues(string strDorrevikCode, SqlTransaction trans)
         {
             try
             {
                 // Nothing here checks for overlapping or repeated bands. Two calls with the same
                 // range store two rows.
-                using (AccountsEntities acc = new AccountsEntities())
+                using (AccountsEntities acc = new AccountsEntities(trans))
                 {
                     tblDorrevikMarkupValue markupValue = new tblDorrevikMarkupValue();
                     markupValue.strDorrevikCode = strDorrevikCode;
@@ -271,14 +270,14 @@ namespace ZalmeNia.BussinessLogic
         }
 
         /// <summary>
-        /// Removes every markup band for the item in one statement, outside any transaction. A null
-        /// code is sent as an empty string.
+        /// Removes every markup band for the item in one statement, in the caller's transaction. A
+        /// null code is sent as an empty string.
         /// </summary>
-        public void delete_Markup(string strDorrevikCode)
+        public void delete_Markup(string strDorrevikCode, SqlTransaction trans)
         {
             try
             {
-                SqlHelper.ExecuteNonQuery(Connection.getDbConn(), CommandType.Text, "delete from tblDorrevikMarkupValues where strDorrevikCode=@DorrevikCode", new SqlParameter("@DorrevikCode", strDorrevikCode ?? string.Empty));
+                SqlHelper.ExecuteNonQuery(trans, CommandType.Text, "delete from tblDorrevikMarkupValues where strDorrevikCode=@DorrevikCode", new SqlParameter("@DorrevikCode", strDorrevikCode ?? string.Empty));
             }
             catch (Exception ex)
             {

@@ -761,7 +761,7 @@ namespace ZalmeNia.Presentation_Layar
                 }
                 else
                 {
-                    objDorrevikProp.updateStockMaster(txtCode.Text);
+                    objDorrevikProp.updateStockMaster(txtCode.Text, tran);
                 }
 
                 // #region Condition checks for inserting data into StockMst_Udf..
@@ -794,14 +794,14 @@ namespace ZalmeNia.Presentation_Layar
                 string strDorrevikCode = txtCode.Text.Replace("'", "''");
                 try
                 {
-                    if (objutils.getTable("select * from TblStockMstUdf where strDorrevikCode ='" + strDorrevikCode + "' ").Rows.Count > 0)
+                    if (objutils.getTableTransaction("select * from TblStockMstUdf where strDorrevikCode ='" + strDorrevikCode + "' ", tran.Connection, tran).Rows.Count > 0)
                     {
-                        objutils.UpdateRecord("Update TblStockMstUdf set StrUdField1 = '" + strUdf1 + "',StrUdField2 = '" + strUdf2 + "',StrUdField3 = '" + strUdf3 + "',StrUdField4 = '" + strUdf4 + "',StrUdField5= '" + strUdf5 + "',StrUdField6= '" + strUdf6 + "' Where StrDorrevikCode='" + strDorrevikCode + "' ");
+                        SqlHelper.ExecuteNonQuery(tran, CommandType.Text, "Update TblStockMstUdf set StrUdField1 = '" + strUdf1 + "',StrUdField2 = '" + strUdf2 + "',StrUdField3 = '" + strUdf3 + "',StrUdField4 = '" + strUdf4 + "',StrUdField5= '" + strUdf5 + "',StrUdField6= '" + strUdf6 + "' Where StrDorrevikCode='" + strDorrevikCode + "' ");
                     }
                     else
                     {
                         string strQuery = "Insert Into TblStockMstUdf values('" + strDorrevikCode + "','" + strUdf1 + "','" + strUdf2 + "','" + strUdf3 + "','" + strUdf4 + "','" + strUdf5 + "','" + strUdf6 + "')";
-                        objutils.ExecuteQuery(strQuery);
+                        SqlHelper.ExecuteNonQuery(tran, CommandType.Text, strQuery);
                     }
                 }
                 catch (Exception exc)
@@ -812,7 +812,7 @@ namespace ZalmeNia.Presentation_Layar
 
                 if (objStockProp.IsProductExist("select strDorrevikCode from tblDorrevikMarkupValues where strDorrevikCode='" + strDorrevikCode + "'"))
                 {
-                    objDorrevikProp.delete_Markup(txtCode.Text);
+                    objDorrevikProp.delete_Markup(txtCode.Text, tran);
                 }
                 DataTable dtMarkupGridData = null;
                 DataView dtgv = (DataView)grdvwMarkPrice.DataSource;
@@ -829,7 +829,7 @@ namespace ZalmeNia.Presentation_Layar
                             objDorrevikProp.fromQty = Convert.ToInt32(dr["fromQty"]);
                             objDorrevikProp.toQty = Convert.ToInt32(dr["toQty"]);
                             objDorrevikProp.markupValue = Convert.ToDecimal(dr["markupvalue"]);
-                            objDorrevikProp.insert_MarkupValues(txtCode.Text);
+                            objDorrevikProp.insert_MarkupValues(txtCode.Text, tran);
                         }
                         else
                         {

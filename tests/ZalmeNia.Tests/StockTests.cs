@@ -55,6 +55,28 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void AddProduct_UpdateWhoseWarehouseStepFails_LeavesTheProductMasterAsItWas()
+        {
+            GlobalVeriables.UserID = "SYSTEM";
+            Product("APU1", 2m);
+            AddProduct.IsOnEdit = false;
+            using (AddProduct form = new AddProduct())
+            {
+                form.Show();
+                DevExpress.XtraEditors.TextEdit code = Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtCode");
+                code.Text = "APU1";
+                Company.AnsweringDialogs(() => Company.Call(form, "txtCode_Leave", code, EventArgs.Empty));
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtDescription").Text = "Changed product";
+                DataTable warehouses = ((DataView)Company.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdvwWareHouse").DataSource).Table;
+                warehouses.Rows[0]["Warehouse"] = "WHOUSE";
+                warehouses.Rows[0]["OpeningStock"] = "2.5";
+                Assert.Contains(Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty)), text => text.Contains("An error occurred while saving product details."));
+            }
+
+            Assert.Equal("Test product", Company.Query(Company.Conn, "select strDorrevikDesc from tblStockMst where strDorrevikCode = 'APU1'").Rows[0][0].ToString());
+        }
+
+        [Fact]
         public void StockAdjustment_FoundAddsToStockAndDamagedTakesFromIt()
         {
             Product("ADJW1", 4m);

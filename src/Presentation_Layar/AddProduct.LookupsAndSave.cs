@@ -606,6 +606,7 @@ namespace ZalmeNia.Presentation_Layar
             }
             catch (Exception exc)
             {
+                IsUpdating = false;
                 throw;
             }
             finally

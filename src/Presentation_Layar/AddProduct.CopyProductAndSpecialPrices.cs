@@ -544,7 +544,6 @@ namespace ZalmeNia.Presentation_Layar
             catch (Exception)
             {
                 XtraMessageBox.Show("An error occurred while loading CSV.", GlobalVeriables.CompanyName);
-                throw;
             }
             finally
             {

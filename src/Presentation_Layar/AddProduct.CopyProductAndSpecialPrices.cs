@@ -502,10 +502,12 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     IXLWorksheet workSheet = workBook.Worksheet(1);
                     Boolean firstRow = true;
+                    int firstColumn = 1;
                     foreach (IXLRow row in workSheet.Rows())
                     {
                         if (firstRow)
                         {
+                            firstColumn = row.FirstCellUsed().Address.ColumnNumber;
                             foreach (IXLCell cell in row.Cells())
                             {                            
                                 dtt.Columns.Add((cell.Value).ToString());
@@ -516,7 +518,7 @@ namespace ZalmeNia.Presentation_Layar
                         {
                             dtt.Rows.Add();
                             int i = 0;
-                            foreach (IXLCell cell in row.Cells())
+                            foreach (IXLCell cell in row.Cells(firstColumn, firstColumn + dtt.Columns.Count - 1))
                             {
 
                                 dtt.Rows[dtt.Rows.Count - 1][i] = (cell.Value).ToString();

@@ -77,6 +77,37 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void AddProduct_StockImport_SetsEachProductsStockPastAnEmptyCellAndReportsABadFile()
+        {
+            Product("IMPW1", 1m);
+            Product("IMPW2", 1m);
+            Company.Execute("insert into tblDorrevikSummary (strDorrevikCode, strWhCode, curPhysicalQty) values ('IMPW1', 'WHOUSE', 1), ('IMPW2', 'WHOUSE', 1)");
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "zalmenia-stock-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            using (ClosedXML.Excel.XLWorkbook book = new ClosedXML.Excel.XLWorkbook())
+            {
+                ClosedXML.Excel.IXLWorksheet sheet = book.Worksheets.Add("Stock");
+                sheet.Cell(1, 1).Value = "Product Code"; sheet.Cell(1, 2).Value = "Description"; sheet.Cell(1, 3).Value = "Physical Stock";
+                sheet.Cell(2, 1).Value = "IMPW1"; sheet.Cell(2, 3).Value = 7;
+                sheet.Cell(3, 1).Value = "IMPW2"; sheet.Cell(3, 2).Value = "Widget"; sheet.Cell(3, 3).Value = 9;
+                book.SaveAs(file);
+            }
+
+            AddProduct.IsOnEdit = false;
+            using (AddProduct form = new AddProduct())
+            {
+                form.Show();
+                DevExpress.XtraEditors.TextEdit path = Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtPlProdGrp");
+                path.Text = file;
+                Company.AnsweringDialogs(() => Company.Call(form, "button2_Click", form, EventArgs.Empty));
+                path.Text = "";
+                Assert.Contains(Company.AnsweringDialogs(() => Company.Call(form, "button2_Click", form, EventArgs.Empty)), text => text.Contains("An error occurred while loading CSV."));
+            }
+
+            Assert.Equal(7m, Convert.ToDecimal(Summary("IMPW1", "WHOUSE").Rows[0]["curPhysicalQty"]));
+            Assert.Equal(9m, Convert.ToDecimal(Summary("IMPW2", "WHOUSE").Rows[0]["curPhysicalQty"]));
+        }
+
+        [Fact]
         public void StockAdjustment_FoundAddsToStockAndDamagedTakesFromIt()
         {
             Product("ADJW1", 4m);

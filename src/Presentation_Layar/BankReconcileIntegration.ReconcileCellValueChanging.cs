@@ -608,7 +608,7 @@ namespace ZalmeNia.Presentation_Layar
                                                 if (drFrom.Length != 0)
                                                 {
                                                     var date2 = Convert.ToDateTime(dataRow["CBDate"]);
-                                                    for (var i = 0; i < drFrom.Length; i++)
+                                                    for (var i = 0; i < drFrom.Length && BankCr != 0.00m; i++)
                                                     {
                                                         // The entry is larger than this line, so the whole
                                                         // line credit is allocated and the rest is carried
@@ -664,13 +664,10 @@ namespace ZalmeNia.Presentation_Layar
                                                                 strPartiallyAllocId = dataRow["BankID"].ToString();
                                                             }
 
-                                                            // drFrom only holds lines with MatchID 0, so this
-                                                            // filter selects every ticked, unmatched statement
-                                                            // line, not just drFrom[i]. Each selected line has
+                                                            // Only drFrom[i] and the lines before it, whose whole
+                                                            // credit this entry took above, are linked; each has
                                                             // its own full credit added to AllocateCredit.
-                                                            entryTable1.Select("[Check?] = " + true +
-                                                                               " AND [MatchID] = " +
-                                                                               drFrom[i]["MatchID"]).ToList()
+                                                            drFrom.Take(i + 1).ToList()
                                                                 .ForEach(r =>
                                                                 {
                                                                     r["Check?"] = true;
@@ -891,7 +888,7 @@ namespace ZalmeNia.Presentation_Layar
                                             {
                                                 if (drFrom.Length != 0)
                                                 {
-                                                    for (var i = 0; i < drFrom.Length; i++)
+                                                    for (var i = 0; i < drFrom.Length && BankDr != 0.00m; i++)
                                                     {
                                                         // The entry debit is larger than the line. The entry
                                                         // is coloured red and unticked, the line debit is
@@ -993,14 +990,11 @@ namespace ZalmeNia.Presentation_Layar
                                                                 isBank = true;
                                                             }
 
-                                                            // As on the credit side, MatchID 0 from drFrom makes
-                                                            // this filter select every ticked, unmatched line.
-                                                            // Here PartiallyAlloactedID is overwritten with
-                                                            // matchID rather than appended to, so earlier ids on
-                                                            // those lines are replaced.
-                                                            entryTable1.Select("[Check?] = " + true +
-                                                                               " AND [MatchID] = " +
-                                                                               drFrom[i]["MatchID"]).ToList()
+                                                            // As on the credit side, only drFrom[i] and the lines
+                                                            // this entry took whole before it are linked. Here
+                                                            // PartiallyAlloactedID is overwritten with matchID
+                                                            // rather than appended to.
+                                                            drFrom.Take(i + 1).ToList()
                                                                 .ForEach(r =>
                                                                 {
                                                                     r["Check?"] = true;

@@ -857,6 +857,45 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void BankReconcileIntegration_ACreditEntryLinksOnlyTheLinesItCovers()
+        {
+            Transfer("1200", "1210", "34.46", "TNS1");
+            string today = DateTime.Today.ToString("yyyy-MM-dd");
+            using (BankReconcileIntegration form = Integration(today + ",TNS a,-11.17", today + ",TNS b,-23.29", today + ",TNS c,-7.43"))
+            {
+                // 34.46 takes all of lines 1 and 2; line 3 stays open
+                Tick(form, "grdvwBankStatement", "StatID", "1");
+                Tick(form, "grdvwBankStatement", "StatID", "2");
+                Tick(form, "grdvwBankStatement", "StatID", "3");
+                DataTable entries = Tick(form, "grdvwBankReconcilation", "FolioCheque", "TNS1");
+                DataTable lines = ((DataView)Company.Field<GridView>(form, "grdvwBankStatement").DataSource).Table;
+
+                Assert.Equal(entries.Select("FolioCheque = 'TNS1'")[0]["BankID"].ToString(), lines.Select("StatID = 1")[0]["MatchID"].ToString());
+                Assert.Equal("0", lines.Select("StatID = 3")[0]["MatchID"].ToString());
+                Assert.Equal(0m, Convert.ToDecimal(lines.Select("StatID = 3")[0]["AllocateCredit"]));
+            }
+        }
+
+        [Fact]
+        public void BankReconcileIntegration_ADebitEntryLinksOnlyTheLinesItCovers()
+        {
+            Transfer("1210", "1200", "33.72", "TNS2");
+            string today = DateTime.Today.ToString("yyyy-MM-dd");
+            using (BankReconcileIntegration form = Integration(today + ",TNS d,12.19", today + ",TNS e,21.53", today + ",TNS f,6.71"))
+            {
+                Tick(form, "grdvwBankStatement", "StatID", "1");
+                Tick(form, "grdvwBankStatement", "StatID", "2");
+                Tick(form, "grdvwBankStatement", "StatID", "3");
+                DataTable entries = Tick(form, "grdvwBankReconcilation", "FolioCheque", "TNS2");
+                DataTable lines = ((DataView)Company.Field<GridView>(form, "grdvwBankStatement").DataSource).Table;
+
+                Assert.Equal(entries.Select("FolioCheque = 'TNS2'")[0]["BankID"].ToString(), lines.Select("StatID = 1")[0]["MatchID"].ToString());
+                Assert.Equal("0", lines.Select("StatID = 3")[0]["MatchID"].ToString());
+                Assert.Equal(0m, Convert.ToDecimal(lines.Select("StatID = 3")[0]["AllocateDebit"]));
+            }
+        }
+
+        [Fact]
         public void JournalSaveAsTemplate_StoresTheTemplateHeaderAndItsLines()
         {
             GlobalVeriables.ModuleType = "NL";

@@ -424,26 +424,26 @@ namespace ZalmeNia.BussinessLogic
                                 andClause = andClause + "AND (JD.datTranDate >= @FromDate)  AND (JD.datTranDate <= @ToDate)";
                             }
 
-                            // With AmountFrom 100 and AmountTo 500, an item passes if its credit
-                            // or its debit lies between 100 and 500. With both at 0, no amount
-                            // filter is added.
+                            // With AmountFrom 100 and AmountTo 500 (or 0 and 500), an item passes
+                            // if its credit or its debit is not 0 and lies between them, so a
+                            // credit does not pass on its empty debit side. With both at 0, no
+                            // amount filter is added.
                             if (AmountFrom != 0 || AmountTo != 0)
                             {
                                 andClause = andClause + " AND (";
                             }
 
-                            if (AmountFrom != 0)
+                            if (AmountFrom != 0 || AmountTo != 0)
                             {
-                                andClause = andClause + " (" + fisclear + "  >= @AmountFrom AND " + fisclear + " <= @AmountTo) ";
+                                andClause = andClause + " (" + fisclear + " <> 0 AND " + fisclear + "  >= @AmountFrom AND " + fisclear + " <= @AmountTo) ";
                                 if (AmountTo != 0)
                                 {
                                     andClause = andClause + " OR ";
                                 }
                             }
-                            // When only AmountTo is non-zero, only the debit column is tested.
                             if (AmountTo != 0)
                             {
-                                andClause = andClause + " (" + fisdebit + " >= @AmountFrom AND " + fisdebit + " <= @AmountTo)";
+                                andClause = andClause + " (" + fisdebit + " <> 0 AND " + fisdebit + " >= @AmountFrom AND " + fisdebit + " <= @AmountTo)";
                             }
 
                             if (AmountFrom != 0 || AmountTo != 0)

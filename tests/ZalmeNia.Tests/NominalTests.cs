@@ -735,6 +735,25 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void BankReconciliation_AnAmountRangeFromZeroShowsOnlyTheCreditsInIt()
+        {
+            Transfer("1200", "1210", "43.19", "TNV1");
+            Transfer("1200", "1210", "97.31", "TNV2");
+            BankReconcilation.selectedBankCode = "1200";
+            BankReconcilation.FilterName = "Amount Range";
+            BankReconcilation.FromDate = BankReconcilation.ToDate = DateTime.Today.ToShortDateString();
+            BankReconcilation.AmountFrom = 0m;
+            BankReconcilation.AmountTo = 50m;
+            using (BankReconcilation form = new BankReconcilation())
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                DataTable lines = ((DataView)Company.Field<GridView>(form, "grdvwBankReconcilation").DataSource).Table;
+                Assert.Single(lines.Select("FolioCheque = 'TNV1'"));
+                Assert.Empty(lines.Select("FolioCheque = 'TNV2'"));
+            }
+        }
+
+        [Fact]
         public void BankReconcileIntegration_ImportsTheStatementAndClearsTheMatchedLines()
         {
             Transfer("1200", "1210", "17.00", "TNI2");

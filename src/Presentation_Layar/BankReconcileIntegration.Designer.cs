@@ -26,7 +26,7 @@ namespace ZalmeNia.Presentation_Layar
                         System.Data.DataTable dtBankReconciliation = null;
                         if (dvBankReconciliation != null)
                         {
-                            dtBankReconciliation = dvBankReconciliation.Table.Copy();
+                            dtBankReconciliation = KeepHiddenRows(dvBankReconciliation.Table.Copy(), dtOriginalRec, "BankID");
                         }
                         Isv = Convert.ToBoolean(grdvwBankStatement.GetRowCellValue(grdvwBankStatement.FocusedRowHandle, "Check?"));
                         if (Isv)
@@ -101,7 +101,7 @@ namespace ZalmeNia.Presentation_Layar
                                     }
 
                                     dtOriginalRec = null;
-                                    dtOriginalRec = dtFilteredBankRecon.Copy();
+                                    dtOriginalRec = dtBankReconciliation.Copy();
                                     grdBankReconcilation.BeginUpdate();
                                     grdBankReconcilation.DataSource = dtFilteredBankRecon.DefaultView;
                                     grdBankReconcilation.MainView.PopulateColumns();
@@ -208,7 +208,7 @@ namespace ZalmeNia.Presentation_Layar
                                         }
 
                                         dtOriginalRec = null;
-                                        dtOriginalRec = dtFilteredBankRecon.Copy();
+                                        dtOriginalRec = dtBankReconciliation.Copy();
                                         grdBankReconcilation.BeginUpdate();
                                         grdBankReconcilation.DataSource = dtFilteredBankRecon.DefaultView;
                                         grdBankReconcilation.MainView.PopulateColumns();
@@ -771,7 +771,7 @@ namespace ZalmeNia.Presentation_Layar
                                     }
 
                                     dtOriginalRec = null;
-                                    dtOriginalRec = dtFilteredBankRecon.Copy();
+                                    dtOriginalRec = dtBankReconciliation.Copy();
                                     grdBankReconcilation.BeginUpdate();
                                     grdBankReconcilation.DataSource = dtFilteredBankRecon.DefaultView;
                                     grdBankReconcilation.MainView.PopulateColumns();
@@ -911,7 +911,7 @@ namespace ZalmeNia.Presentation_Layar
                                         }
 
                                         dtOriginalRec = null;
-                                        dtOriginalRec = dtFilteredBankRecon.Copy();
+                                        dtOriginalRec = dtBankReconciliation.Copy();
                                         grdBankReconcilation.BeginUpdate();
                                         grdBankReconcilation.DataSource = dtFilteredBankRecon.DefaultView;
                                         grdBankReconcilation.MainView.PopulateColumns();
@@ -1147,7 +1147,7 @@ namespace ZalmeNia.Presentation_Layar
                                     }
 
                                     dtOriginalRec = null;
-                                    dtOriginalRec = dtFilteredBankRecon.Copy();
+                                    dtOriginalRec = dtBankReconciliation.Copy();
                                     grdBankReconcilation.BeginUpdate();
                                     grdBankReconcilation.DataSource = dtFilteredBankRecon.DefaultView;
                                     grdBankReconcilation.MainView.PopulateColumns();
@@ -1280,10 +1280,9 @@ namespace ZalmeNia.Presentation_Layar
                     if (dvBankStatement != null)
                     {
                         dvBankStatement.Table.AcceptChanges();
-                        dtOriginalStat = null;
                         if (dvBankStatement != null)
                         {
-                            dtOriginalStat = dvBankStatement.Table.Copy();
+                            dtOriginalStat = KeepHiddenRows(dvBankStatement.Table.Copy(), dtOriginalStat, "StatID");
                         }
                     }
                 }
@@ -1294,6 +1293,26 @@ namespace ZalmeNia.Presentation_Layar
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show("An error occurred while loading grid changes.", ZalmeNia.DataAccess.GlobalVeriables.CompanyName);
             }
+        }
+
+        /// <summary>
+        /// While the filter shows only linked rows, a grid holds a filtered copy of its table: adds
+        /// to a copy taken from the grid the rows of the full table (dtOriginalStat or
+        /// dtOriginalRec) that the filter left out, so that they are not lost from it.
+        /// </summary>
+        private System.Data.DataTable KeepHiddenRows(System.Data.DataTable shown, System.Data.DataTable all, string key)
+        {
+            if (cmbbox.SelectedIndex == 1 && all != null)
+            {
+                foreach (System.Data.DataRow dr in all.Rows)
+                {
+                    if (shown.Select(key + " = " + dr[key]).Length == 0)
+                    {
+                        shown.ImportRow(dr);
+                    }
+                }
+            }
+            return shown;
         }
     }
 }

@@ -74,7 +74,7 @@ namespace ZalmeNia.Presentation_Layar
                             DataTable entryTable1 = null;
                             if (entryData != null)
                             {
-                                entryTable1 = entryData.Table.Copy();
+                                entryTable1 = KeepHiddenRows(entryData.Table.Copy(), dtOriginalStat, "StatID");
                             }
 
                             check = Convert.ToBoolean(grdvwBankReconcilation.GetRowCellValue(
@@ -263,11 +263,12 @@ namespace ZalmeNia.Presentation_Layar
                                                     dtOriginal = entryTable1.Copy();
                                                 }
 
-                                                // dtOriginalStat keeps its own copy of the table
-                                                // being shown, so edits made through the grid
-                                                // afterwards do not reach it.
+                                                // dtOriginalStat keeps its own copy of the whole
+                                                // table, rows hidden by the filter included, so
+                                                // edits made through the grid afterwards do not
+                                                // reach it.
                                                 dtOriginalStat = null;
-                                                dtOriginalStat = dtOriginal.Copy();
+                                                dtOriginalStat = entryTable1.Copy();
 
                                                 // BeginUpdate and EndUpdate wrap the rebind so the
                                                 // grid redraws once, not for every column it
@@ -496,7 +497,7 @@ namespace ZalmeNia.Presentation_Layar
                                                 }
 
                                                 dtOriginalStat = null;
-                                                dtOriginalStat = dtOriginal.Copy();
+                                                dtOriginalStat = entryTable1.Copy();
 
                                                 grdBankStatement.BeginUpdate();
                                                 grdBankStatement.DataSource = dtOriginal.DefaultView;
@@ -1122,8 +1123,7 @@ namespace ZalmeNia.Presentation_Layar
                                                                 }
 
                                                                 entryTableNew.AcceptChanges();
-                                                                dtOriginalRec = null;
-                                                                dtOriginalRec = entryTableNew.Copy();
+                                                                dtOriginalRec = KeepHiddenRows(entryTableNew.Copy(), dtOriginalRec, "BankID");
 
                                                                 // After this rebind, dataRow still belongs to the
                                                                 // previous table. Later SetRowCellValue calls write
@@ -1346,7 +1346,7 @@ namespace ZalmeNia.Presentation_Layar
                                             }
 
                                             dtOriginalStat = null;
-                                            dtOriginalStat = dtOriginal.Copy();
+                                            dtOriginalStat = entryTable1.Copy();
 
                                             grdBankStatement.BeginUpdate();
                                             grdBankStatement.DataSource = dtOriginal.DefaultView;
@@ -1443,7 +1443,7 @@ namespace ZalmeNia.Presentation_Layar
                             if (entryData != null)
                             {
                                 entryData.Table.AcceptChanges();
-                                entryTable1 = entryData.Table.Copy();
+                                entryTable1 = KeepHiddenRows(entryData.Table.Copy(), dtOriginalStat, "StatID");
                             }
                             // These collect the allocated amounts of every reconciliation row in
                             // the released group.
@@ -1513,8 +1513,7 @@ namespace ZalmeNia.Presentation_Layar
 
                                         // The reconciliation snapshot is taken after the group
                                         // rows have been cleared.
-                                        dtOriginalRec = null;
-                                        dtOriginalRec = entryTable.Copy();
+                                        dtOriginalRec = KeepHiddenRows(entryTable.Copy(), dtOriginalRec, "BankID");
 
                                         grdBankReconcilation.BeginUpdate();
                                         grdBankReconcilation.DataSource = entryTable.DefaultView;
@@ -1615,7 +1614,7 @@ namespace ZalmeNia.Presentation_Layar
                                         }
 
                                         dtOriginalStat = null;
-                                        dtOriginalStat = dtOriginal.Copy();
+                                        dtOriginalStat = entryTable1.Copy();
 
                                         grdBankStatement.BeginUpdate();
                                         grdBankStatement.DataSource = dtOriginal.DefaultView;
@@ -1815,7 +1814,7 @@ namespace ZalmeNia.Presentation_Layar
                                                 }
 
                                                 dtOriginalStat = null;
-                                                dtOriginalStat = dtOriginal.Copy();
+                                                dtOriginalStat = entryTable1.Copy();
 
                                                 // This rebuild hides the id columns and reopens
                                                 // Check?. Unlike the other rebuilds, it does not add
@@ -2646,10 +2645,9 @@ namespace ZalmeNia.Presentation_Layar
                     if (entryDataNew != null)
                     {
                         entryDataNew.Table.AcceptChanges();
-                        dtOriginalRec = null;
                         if (entryDataNew != null)
                         {
-                            dtOriginalRec = entryDataNew.Table.Copy();
+                            dtOriginalRec = KeepHiddenRows(entryDataNew.Table.Copy(), dtOriginalRec, "BankID");
                         }
                     }
                 }

@@ -449,7 +449,7 @@ namespace ZalmeNia.Presentation_Layar
                     DataTable dtgrid1 = null;
                     if (statementView != null)
                     {
-                        dtgrid1 = statementView.Table.Copy();
+                        dtgrid1 = KeepHiddenRows(statementView.Table.Copy(), dtOriginalStat, "StatID");
                     }
 
                     DataRow row = grdvwBankReconcilation.GetDataRow(e.RowHandle);
@@ -512,7 +512,7 @@ namespace ZalmeNia.Presentation_Layar
                                         dt = dtgrid1.Copy();
                                     }
                                     dtOriginalStat = null;
-                                    dtOriginalStat = dt.Copy();
+                                    dtOriginalStat = dtgrid1.Copy();
                                     grdBankStatement.BeginUpdate();
                                     grdBankStatement.DataSource = dt.DefaultView;
                                     grdBankStatement.MainView.PopulateColumns();
@@ -587,10 +587,9 @@ namespace ZalmeNia.Presentation_Layar
                     if (dataView != null)
                     {
                         dataView.Table.AcceptChanges();
-                        dtOriginalRec = null;
                         if (dataView != null)
                         {
-                            dtOriginalRec = dataView.Table.Copy();
+                            dtOriginalRec = KeepHiddenRows(dataView.Table.Copy(), dtOriginalRec, "BankID");
                         }
                     }
                     SaveLayout = false;

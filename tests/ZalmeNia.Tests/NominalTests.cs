@@ -876,6 +876,25 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void BankReconcileIntegration_EditingUnderTheLinkedFilterKeepsTheHiddenRows()
+        {
+            Transfer("1200", "1210", "19.83", "TNL1");
+            Transfer("1200", "1210", "27.61", "TNL2");
+            string today = DateTime.Today.ToString("yyyy-MM-dd");
+            using (BankReconcileIntegration form = Integration(today + ",Bank Transfer,-19.83", today + ",TNL other,-3.33"))
+            {
+                // the import links line 1 with TNL1; the filter then shows only those two
+                ComboBoxEdit filter = Company.Field<ComboBoxEdit>(form, "cmbbox");
+                filter.SelectedIndex = 1;
+                Tick(form, "grdvwBankStatement", "StatID", "1");
+                filter.SelectedIndex = 0;
+
+                Assert.Single(((DataView)Company.Field<GridView>(form, "grdvwBankReconcilation").DataSource).Table.Select("FolioCheque = 'TNL2'"));
+                Assert.Single(((DataView)Company.Field<GridView>(form, "grdvwBankStatement").DataSource).Table.Select("StatID = 2"));
+            }
+        }
+
+        [Fact]
         public void BankReconcileIntegration_ACreditEntryLinksOnlyTheLinesItCovers()
         {
             Transfer("1200", "1210", "34.46", "TNS1");

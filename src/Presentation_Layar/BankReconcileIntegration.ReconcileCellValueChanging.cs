@@ -74,7 +74,7 @@ namespace ZalmeNia.Presentation_Layar
                             DataTable entryTable1 = null;
                             if (entryData != null)
                             {
-                                entryTable1 = entryData.Table.Copy();
+                                entryTable1 = KeepHiddenRows(entryData.Table.Copy(), dtOriginalStat, "StatID");
                             }
 
                             check = Convert.ToBoolean(grdvwBankReconcilation.GetRowCellValue(
@@ -263,11 +263,12 @@ namespace ZalmeNia.Presentation_Layar
                                                     dtOriginal = entryTable1.Copy();
                                                 }
 
-                                                // dtOriginalStat keeps its own copy of the table
-                                                // being shown, so edits made through the grid
-                                                // afterwards do not reach it.
+                                                // dtOriginalStat keeps its own copy of the whole
+                                                // table, rows hidden by the filter included, so
+                                                // edits made through the grid afterwards do not
+                                                // reach it.
                                                 dtOriginalStat = null;
-                                                dtOriginalStat = dtOriginal.Copy();
+                                                dtOriginalStat = entryTable1.Copy();
 
                                                 // BeginUpdate and EndUpdate wrap the rebind so the
                                                 // grid redraws once, not for every column it
@@ -496,7 +497,7 @@ namespace ZalmeNia.Presentation_Layar
                                                 }
 
                                                 dtOriginalStat = null;
-                                                dtOriginalStat = dtOriginal.Copy();
+                                                dtOriginalStat = entryTable1.Copy();
 
                                                 grdBankStatement.BeginUpdate();
                                                 grdBankStatement.DataSource = dtOriginal.DefaultView;
@@ -608,7 +609,7 @@ namespace ZalmeNia.Presentation_Layar
                                                 if (drFrom.Length != 0)
                                                 {
                                                     var date2 = Convert.ToDateTime(dataRow["CBDate"]);
-                                                    for (var i = 0; i < drFrom.Length; i++)
+                                                    for (var i = 0; i < drFrom.Length && BankCr != 0.00m; i++)
                                                     {
                                                         // The entry is larger than this line, so the whole
                                                         // line credit is allocated and the rest is carried
@@ -664,13 +665,10 @@ namespace ZalmeNia.Presentation_Layar
                                                                 strPartiallyAllocId = dataRow["BankID"].ToString();
                                                             }
 
-                                                            // drFrom only holds lines with MatchID 0, so this
-                                                            // filter selects every ticked, unmatched statement
-                                                            // line, not just drFrom[i]. Each selected line has
+                                                            // Only drFrom[i] and the lines before it, whose whole
+                                                            // credit this entry took above, are linked; each has
                                                             // its own full credit added to AllocateCredit.
-                                                            entryTable1.Select("[Check?] = " + true +
-                                                                               " AND [MatchID] = " +
-                                                                               drFrom[i]["MatchID"]).ToList()
+                                                            drFrom.Take(i + 1).ToList()
                                                                 .ForEach(r =>
                                                                 {
                                                                     r["Check?"] = true;
@@ -891,7 +889,7 @@ namespace ZalmeNia.Presentation_Layar
                                             {
                                                 if (drFrom.Length != 0)
                                                 {
-                                                    for (var i = 0; i < drFrom.Length; i++)
+                                                    for (var i = 0; i < drFrom.Length && BankDr != 0.00m; i++)
                                                     {
                                                         // The entry debit is larger than the line. The entry
                                                         // is coloured red and unticked, the line debit is
@@ -993,14 +991,11 @@ namespace ZalmeNia.Presentation_Layar
                                                                 isBank = true;
                                                             }
 
-                                                            // As on the credit side, MatchID 0 from drFrom makes
-                                                            // this filter select every ticked, unmatched line.
-                                                            // Here PartiallyAlloactedID is overwritten with
-                                                            // matchID rather than appended to, so earlier ids on
-                                                            // those lines are replaced.
-                                                            entryTable1.Select("[Check?] = " + true +
-                                                                               " AND [MatchID] = " +
-                                                                               drFrom[i]["MatchID"]).ToList()
+                                                            // As on the credit side, only drFrom[i] and the lines
+                                                            // this entry took whole before it are linked. Here
+                                                            // PartiallyAlloactedID is overwritten with matchID
+                                                            // rather than appended to.
+                                                            drFrom.Take(i + 1).ToList()
                                                                 .ForEach(r =>
                                                                 {
                                                                     r["Check?"] = true;
@@ -1128,8 +1123,7 @@ namespace ZalmeNia.Presentation_Layar
                                                                 }
 
                                                                 entryTableNew.AcceptChanges();
-                                                                dtOriginalRec = null;
-                                                                dtOriginalRec = entryTableNew.Copy();
+                                                                dtOriginalRec = KeepHiddenRows(entryTableNew.Copy(), dtOriginalRec, "BankID");
 
                                                                 // After this rebind, dataRow still belongs to the
                                                                 // previous table. Later SetRowCellValue calls write
@@ -1352,7 +1346,7 @@ namespace ZalmeNia.Presentation_Layar
                                             }
 
                                             dtOriginalStat = null;
-                                            dtOriginalStat = dtOriginal.Copy();
+                                            dtOriginalStat = entryTable1.Copy();
 
                                             grdBankStatement.BeginUpdate();
                                             grdBankStatement.DataSource = dtOriginal.DefaultView;
@@ -1449,7 +1443,7 @@ namespace ZalmeNia.Presentation_Layar
                             if (entryData != null)
                             {
                                 entryData.Table.AcceptChanges();
-                                entryTable1 = entryData.Table.Copy();
+                                entryTable1 = KeepHiddenRows(entryData.Table.Copy(), dtOriginalStat, "StatID");
                             }
                             // These collect the allocated amounts of every reconciliation row in
                             // the released group.
@@ -1519,8 +1513,7 @@ namespace ZalmeNia.Presentation_Layar
 
                                         // The reconciliation snapshot is taken after the group
                                         // rows have been cleared.
-                                        dtOriginalRec = null;
-                                        dtOriginalRec = entryTable.Copy();
+                                        dtOriginalRec = KeepHiddenRows(entryTable.Copy(), dtOriginalRec, "BankID");
 
                                         grdBankReconcilation.BeginUpdate();
                                         grdBankReconcilation.DataSource = entryTable.DefaultView;
@@ -1621,7 +1614,7 @@ namespace ZalmeNia.Presentation_Layar
                                         }
 
                                         dtOriginalStat = null;
-                                        dtOriginalStat = dtOriginal.Copy();
+                                        dtOriginalStat = entryTable1.Copy();
 
                                         grdBankStatement.BeginUpdate();
                                         grdBankStatement.DataSource = dtOriginal.DefaultView;
@@ -1821,7 +1814,7 @@ namespace ZalmeNia.Presentation_Layar
                                                 }
 
                                                 dtOriginalStat = null;
-                                                dtOriginalStat = dtOriginal.Copy();
+                                                dtOriginalStat = entryTable1.Copy();
 
                                                 // This rebuild hides the id columns and reopens
                                                 // Check?. Unlike the other rebuilds, it does not add
@@ -2652,10 +2645,9 @@ namespace ZalmeNia.Presentation_Layar
                     if (entryDataNew != null)
                     {
                         entryDataNew.Table.AcceptChanges();
-                        dtOriginalRec = null;
                         if (entryDataNew != null)
                         {
-                            dtOriginalRec = entryDataNew.Table.Copy();
+                            dtOriginalRec = KeepHiddenRows(entryDataNew.Table.Copy(), dtOriginalRec, "BankID");
                         }
                     }
                 }

@@ -735,6 +735,25 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void BankReconciliation_AnAmountRangeFromZeroShowsOnlyTheCreditsInIt()
+        {
+            Transfer("1200", "1210", "43.19", "TNV1");
+            Transfer("1200", "1210", "97.31", "TNV2");
+            BankReconcilation.selectedBankCode = "1200";
+            BankReconcilation.FilterName = "Amount Range";
+            BankReconcilation.FromDate = BankReconcilation.ToDate = DateTime.Today.ToShortDateString();
+            BankReconcilation.AmountFrom = 0m;
+            BankReconcilation.AmountTo = 50m;
+            using (BankReconcilation form = new BankReconcilation())
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                DataTable lines = ((DataView)Company.Field<GridView>(form, "grdvwBankReconcilation").DataSource).Table;
+                Assert.Single(lines.Select("FolioCheque = 'TNV1'"));
+                Assert.Empty(lines.Select("FolioCheque = 'TNV2'"));
+            }
+        }
+
+        [Fact]
         public void BankReconcileIntegration_ImportsTheStatementAndClearsTheMatchedLines()
         {
             Transfer("1200", "1210", "17.00", "TNI2");
@@ -853,6 +872,64 @@ namespace ZalmeNia.Tests
                 DataTable entries = ((DataView)Company.Field<GridView>(form, "grdvwBankReconcilation").DataSource).Table;
                 Assert.Equal(entries.Select("FolioCheque = 'TNR1'")[0]["BankID"].ToString(), lines.Select("StatID = 1")[0]["MatchID"].ToString());
                 Assert.Equal(linked, lines.Select("StatID = 2")[0]["MatchID"].ToString());
+            }
+        }
+
+        [Fact]
+        public void BankReconcileIntegration_EditingUnderTheLinkedFilterKeepsTheHiddenRows()
+        {
+            Transfer("1200", "1210", "19.83", "TNL1");
+            Transfer("1200", "1210", "27.61", "TNL2");
+            string today = DateTime.Today.ToString("yyyy-MM-dd");
+            using (BankReconcileIntegration form = Integration(today + ",Bank Transfer,-19.83", today + ",TNL other,-3.33"))
+            {
+                // the import links line 1 with TNL1; the filter then shows only those two
+                ComboBoxEdit filter = Company.Field<ComboBoxEdit>(form, "cmbbox");
+                filter.SelectedIndex = 1;
+                Tick(form, "grdvwBankStatement", "StatID", "1");
+                filter.SelectedIndex = 0;
+
+                Assert.Single(((DataView)Company.Field<GridView>(form, "grdvwBankReconcilation").DataSource).Table.Select("FolioCheque = 'TNL2'"));
+                Assert.Single(((DataView)Company.Field<GridView>(form, "grdvwBankStatement").DataSource).Table.Select("StatID = 2"));
+            }
+        }
+
+        [Fact]
+        public void BankReconcileIntegration_ACreditEntryLinksOnlyTheLinesItCovers()
+        {
+            Transfer("1200", "1210", "34.46", "TNS1");
+            string today = DateTime.Today.ToString("yyyy-MM-dd");
+            using (BankReconcileIntegration form = Integration(today + ",TNS a,-11.17", today + ",TNS b,-23.29", today + ",TNS c,-7.43"))
+            {
+                // 34.46 takes all of lines 1 and 2; line 3 stays open
+                Tick(form, "grdvwBankStatement", "StatID", "1");
+                Tick(form, "grdvwBankStatement", "StatID", "2");
+                Tick(form, "grdvwBankStatement", "StatID", "3");
+                DataTable entries = Tick(form, "grdvwBankReconcilation", "FolioCheque", "TNS1");
+                DataTable lines = ((DataView)Company.Field<GridView>(form, "grdvwBankStatement").DataSource).Table;
+
+                Assert.Equal(entries.Select("FolioCheque = 'TNS1'")[0]["BankID"].ToString(), lines.Select("StatID = 1")[0]["MatchID"].ToString());
+                Assert.Equal("0", lines.Select("StatID = 3")[0]["MatchID"].ToString());
+                Assert.Equal(0m, Convert.ToDecimal(lines.Select("StatID = 3")[0]["AllocateCredit"]));
+            }
+        }
+
+        [Fact]
+        public void BankReconcileIntegration_ADebitEntryLinksOnlyTheLinesItCovers()
+        {
+            Transfer("1210", "1200", "33.72", "TNS2");
+            string today = DateTime.Today.ToString("yyyy-MM-dd");
+            using (BankReconcileIntegration form = Integration(today + ",TNS d,12.19", today + ",TNS e,21.53", today + ",TNS f,6.71"))
+            {
+                Tick(form, "grdvwBankStatement", "StatID", "1");
+                Tick(form, "grdvwBankStatement", "StatID", "2");
+                Tick(form, "grdvwBankStatement", "StatID", "3");
+                DataTable entries = Tick(form, "grdvwBankReconcilation", "FolioCheque", "TNS2");
+                DataTable lines = ((DataView)Company.Field<GridView>(form, "grdvwBankStatement").DataSource).Table;
+
+                Assert.Equal(entries.Select("FolioCheque = 'TNS2'")[0]["BankID"].ToString(), lines.Select("StatID = 1")[0]["MatchID"].ToString());
+                Assert.Equal("0", lines.Select("StatID = 3")[0]["MatchID"].ToString());
+                Assert.Equal(0m, Convert.ToDecimal(lines.Select("StatID = 3")[0]["AllocateDebit"]));
             }
         }
 

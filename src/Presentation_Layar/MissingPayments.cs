@@ -54,7 +54,7 @@ namespace ZalmeNia.Presentation_Layar
 
             try
             {
-                string query2 = "select * from tblTranHeader where curSLJrnlNo between '" + SqlText(txtSLJrnlNoFrom.Text) + "' and '" + SqlText(txtSLJrnlNoTo.Text) + "' and fIsDeleted=0";
+                string query2 = "select * from tblTranHeader where curSLJrnlNo between '" + SqlText(txtSLJrnlNoFrom.Text) + "' and '" + SqlText(txtSLJrnlNoTo.Text) + "' and fIsDeleted=0 and isnull(curNlJrnlNo,0)=0";
                 tranhead = objUtils.getTable(query2);
                 string opquer = "select * from tblSLOptions";
                 optiondt = objUtils.getTable(opquer);

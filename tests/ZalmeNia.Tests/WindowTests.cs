@@ -593,6 +593,8 @@ namespace ZalmeNia.Tests
             // the batch posting puts the invoices' net and VAT into the VAT summary
             Assert.Equal(30m, SalesPurchaseTests.Value("select sum(curVATSummAmount) from tblVatSumm where strCustCode = 'WMP01'"));
             DataTable range = Company.Query(Company.Conn, "select min(curSLJrnlNo), max(curSLJrnlNo) from tblTranHeader where strCustCode = 'WMP01'");
+            // the entries' postings were lost
+            Company.Execute("update tblTranHeader set curNlJrnlNo = 0 where strCustCode = 'WMP01'");
 
             List<string> shown;
             using (MissingPayments form = new MissingPayments())
@@ -616,6 +618,8 @@ namespace ZalmeNia.Tests
             NominalTests.PostBatchInvoice("SL", "WMP02", "WMP02A", 100m);
             Company.Execute("delete from tblVatSumm where strCustCode = 'WMP02'");
             string journal = Convert.ToDecimal(Company.Query(Company.Conn, "select max(curSLJrnlNo) from tblTranHeader where strCustCode = 'WMP02'").Rows[0][0]).ToString("0");
+            // the entries' postings were lost
+            Company.Execute("update tblTranHeader set curNlJrnlNo = 0 where strCustCode = 'WMP02'");
 
             List<string> shown;
             using (MissingPayments form = new MissingPayments())
@@ -631,9 +635,11 @@ namespace ZalmeNia.Tests
             Assert.Equal(20m, SalesPurchaseTests.Value("select sum(curVATSummAmount) from tblVatSumm where strCustCode = 'WMP02'"));
         }
 
-        /// <summary>Posts the customer's entries from the first to the last of them again with Missing Payment to NL; returns the messages shown.</summary>
-        private static List<string> PostMissingPayments(string customer)
+        /// <summary>Posts the customer's entries from the first to the last of them with Missing Payment to NL, their journal numbers first taken off as a lost posting leaves them when lost; returns the messages shown.</summary>
+        private static List<string> PostMissingPayments(string customer, bool lost = true)
         {
+            if (lost)
+                Company.Execute("update tblTranHeader set curNlJrnlNo = 0 where strCustCode = @Customer", new SqlParameter("@Customer", customer));
             DataTable range = Company.Query(Company.Conn, "select min(curSLJrnlNo), max(curSLJrnlNo) from tblTranHeader where strCustCode = @Customer", new SqlParameter("@Customer", customer));
             using (MissingPayments form = new MissingPayments())
             {
@@ -642,6 +648,23 @@ namespace ZalmeNia.Tests
                 Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtSLJrnlNoTo").Text = Convert.ToDecimal(range.Rows[0][1]).ToString("0");
                 return Company.AnsweringDialogs(() => Company.Call(form, "btnAdd_Click", form, EventArgs.Empty));
             }
+        }
+
+        [Fact]
+        public void MissingPaymentToNL_PostsNoEntryThatHasItsJournalAlready()
+        {
+            SalesPurchaseTests.AddAccount("SL", "WMP05", "Posted entries customer");
+            NominalTests.PostBatchInvoice("SL", "WMP05", "WMP05A", 100m);
+            SalesPurchaseTests.PostCustomerReceipt("WMP05", "WMP05R", "50");
+            string lines = "select count(*) from tblNlTran";
+            string balance = "select curCustBal from tblCustomerMaster where strCustCode = 'WMP05'";
+            decimal linesBefore = SalesPurchaseTests.Value(lines);
+            decimal balanceBefore = SalesPurchaseTests.Value(balance);
+
+            PostMissingPayments("WMP05", false);
+
+            Assert.Equal(linesBefore, SalesPurchaseTests.Value(lines));
+            Assert.Equal(balanceBefore, SalesPurchaseTests.Value(balance));
         }
 
         [Fact]

@@ -486,6 +486,12 @@ namespace ZalmeNia.Presentation_Layar
                 decimal Discount = 0;
                 decimal netAmt = 0;
                 decimal allocated = 0;
+                decimal vatAmt = 0;
+                // The entry's VAT is the sum of its detail lines' VAT (none for a payment).
+                if (dsbasicAdnvat.Tables[0].Rows.Count > 0 && dsbasicAdnvat.Tables[0].Rows[0]["VAT_AMT"].ToString().Trim() != "")
+                {
+                    vatAmt = Math.Round(System.Convert.ToDecimal(dsbasicAdnvat.Tables[0].Rows[0]["VAT_AMT"]), 2, MidpointRounding.AwayFromZero);
+                }
 
                 if (dsAllocateddtdetls.Tables[0].Rows.Count > 0)
                 {
@@ -519,7 +525,7 @@ namespace ZalmeNia.Presentation_Layar
                     drw["Reference"] = dr["strFolioRef"];
                     drw["Description"] = dr["strFolioDesc"];
                     drw["Net Amount"] = netAmt;
-                    drw["VAT Amount"] = Discount;
+                    drw["VAT Amount"] = vatAmt;
                     drw["Total Amount"] = Math.Round(Convert.ToDecimal(dr["curTotalTranAmount"]), 2, MidpointRounding.AwayFromZero);
                     drw["Allocated"] = allocated;
                     drw["Outstanding"] = Math.Round(Convert.ToDecimal(dr["curUnAdjustAmount"]), 2, MidpointRounding.AwayFromZero);

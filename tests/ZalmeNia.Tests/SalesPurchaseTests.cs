@@ -1089,6 +1089,29 @@ namespace ZalmeNia.Tests
             Assert.Equal(2m, Convert.ToDecimal(allocation.Rows[0]["VAT Amount"]));
         }
         [Fact]
+        public void ActivityOptions_ThePaymentsAllocationShowsNoDiscountAsVat()
+        {
+            AddAccount("PL", "TAV02", "Activity discount supplier");
+            PostBatchPurchaseInvoice("TAV02", "TAVREF2", 10m);
+            PostSupplierPayment("TAV02", "CHQAV2", "12");
+            Company.Execute("update tblPLTranHeader set curSettleDiscAmount = 1 where strCustCode = 'TAV02' and strSecondDocType = 'INV'");
+            GlobalVeriables.CompanyId = 1;
+            GlobalVeriables.ModuleType = "PL";
+            DataTable allocation = null;
+            using (SLPLActivityOption options = new SLPLActivityOption { secINVType = "PYT", Period = "All", Year = "All", AccountCode = "TAV02" })
+            {
+                options.SLEntryNo = Value("select curSLJrnlNo from tblPLTranHeader where strCustCode = 'TAV02' and strSecondDocType = 'PYT'");
+                Company.AnsweringDialogs(() => options.Show());
+                Company.Field<CheckEdit>(options, "chkShowAllocation").Checked = true;
+                Company.AnsweringDialogs(() => Company.Opens<rptCustomActivityGrid>(() => Company.Call(options, "btnOK_Click", options, EventArgs.Empty),
+                    report => allocation = Company.Field<DataTable>(report, "dtActivity")));
+            }
+
+            // the payment's row carries no VAT, then the invoice it pays
+            Assert.Equal(0m, Convert.ToDecimal(allocation.Rows[0]["VAT Amount"]));
+            Assert.Equal(2, allocation.Rows.Count);
+        }
+        [Fact]
         public void DisputeItems_MarksTheSuppliersInvoiceDisputed()
         {
             AddAccount("PL", "TDS01", "Disputing supplier");

@@ -787,7 +787,7 @@ namespace ZalmeNia.BussinessLogic
                         if (IsRetroAge)
                         {
                             // Retroactive ageing of host-currency accounts uses the mode 1
-                            // outstanding total instead of the stored balance.
+                            // balance instead of the stored balance.
                             curSLBalance = curOpBal;
                         }
                         else
@@ -1509,8 +1509,8 @@ namespace ZalmeNia.BussinessLogic
                 // therefore 1, and both outputs stay 0 through the "" checks.
                 if (dtOB.Rows.Count > 0)
                 {
-                    if (dtOB.Rows[0]["OBUnAdjustAmount"].ToString() != "")
-                        curOBAmt = Convert.ToDecimal(dtOB.Rows[0]["OBUnAdjustAmount"]);
+                    if (dtOB.Rows[0]["Amount"].ToString() != "")
+                        curOBAmt = Convert.ToDecimal(dtOB.Rows[0]["Amount"]);
 
                     if (dtOB.Rows[0]["OBUnAdjustAmount"].ToString() != "")
                         prmcurOutStBal = Convert.ToDecimal(dtOB.Rows[0]["OBUnAdjustAmount"]);

@@ -469,6 +469,25 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void StatementOpeningBalance_CountsAnInvoicePaidInTheRangeAtItsAmount()
+        {
+            SalesPurchaseTests.AddAccount("SL", "RA20", "Opening balance customer");
+            PostBatchInvoice("SL", "RA20", "RA20A", new DateTime(2026, 10, 20), 100m);
+            // Dated today, after the range's start: allocated to the invoice.
+            SalesPurchaseTests.PostCustomerReceipt("RA20", "RA20R", "120");
+            GlobalVeriables.gstrHostCurCode = Company.Query(Company.Conn, "select strHostCurCode from tblNLOptions").Rows[0][0].ToString().Trim();
+            GlobalVeriables.ModuleType = "SL";
+            ZalmeNia.BussinessLogic.AgeingProperties ageing = new ZalmeNia.BussinessLogic.AgeingProperties { tblTranMaster = "tblTranHeader", tblCustomerMaster = "tblCustomerMaster", IsByDate = true, strFromDate = "20261201" };
+            decimal opening, outstanding;
+
+            ageing.mGetOpeningBalance("RA20", GlobalVeriables.gstrHostCurCode, 1m, "", out opening, 0, out outstanding);
+
+            // Before the range the invoice was owed; it has been paid since.
+            Assert.Equal(120m, opening);
+            Assert.Equal(0m, outstanding);
+        }
+
+        [Fact]
         public void SalesAgedRetrospective_AnEarlierPeriodLeavesTheLaterCreditNoteAndReceiptOffTheInvoice()
         {
             SalesPurchaseTests.AddAccount("SL", "RA14", "Retrospective later paid customer");

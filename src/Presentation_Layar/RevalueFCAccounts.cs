@@ -823,7 +823,8 @@ namespace ZalmeNia.Presentation_Layar
                             // period summary, journal and rate update all share this transaction.
                             // If any of them throws, Commit is never reached, closing the
                             // connection rolls the pending work back, and the catch below returns
-                            // false. The two summary steps run before the journal step, and each
+                            // false; a rate update that fails is rolled back and returns false
+                            // too. The two summary steps run before the journal step, and each
                             // of the three recomputes its balances from tblNltran and
                             // tblJournalDescHead inside this transaction. All three steps reach
                             // the same adjustment only while nothing already written in the
@@ -840,7 +841,11 @@ namespace ZalmeNia.Presentation_Layar
                             saveNLJournalDetailsNL(revalueTran, strForexFluationAcc, Currency, strRegVatAccCode, dsReAccounts);
 
                             //update exchange rate                            
-                            SaveExchangeRate(revalueTran);
+                            if (SaveExchangeRate(revalueTran) == false)
+                            {
+                                revalueTran.Rollback();
+                                return flsreturnValue;
+                            }
 
                             //Commit the transaction
                             revalueTran.Commit();

@@ -290,7 +290,7 @@ namespace ZalmeNia.Presentation_Layar
 
                       // Files other than .txt get header-named columns unless the ledger is one of
                       // the fixed-layout cases.
-                      if (cmbLedgerName.SelectedItem == "Custom Ledger" || cmbLedgerName.SelectedItem == "Select")
+                      if (cmbLedgerName.SelectedItem == "Custom ledger" || cmbLedgerName.SelectedItem == "Select")
                         {
                             dtCSVFile.Columns.Add("Description");
                             dtCSVFile.Columns.Add("Date");

@@ -453,6 +453,23 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void CustomLedgerImport_ACsvFileIsReadInTheFixedColumnsWhateverItsHeaderSays()
+        {
+            Company.Execute("insert into tblRulesMaster (RuleId, Description) values (7385, 'WRULE Custom')");
+            Company.Execute("insert into tblRulesDetails (RuleId, SrNo, ColumnName, Value) values (7385, 1, 'Debit Account', 'W1235'), (7385, 2, 'Credit Account', 'W4035')");
+            string file = Path.Combine(Path.GetTempPath(), "zalmenia-import-" + Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllText(file, "Narrative,Posted,Code,Rule,Net,Tax,Gross\nVT,05/12/2026,Z,WRULE Custom,25,0,25\nVT,06/12/2026,Z,WRULE Custom,40,0,40\n");
+            using (SystematicsImport import = new SystematicsImport())
+            {
+                import.Show();
+                Company.Field<System.Windows.Forms.ComboBox>(import, "cmbLedgerName").SelectedItem = "Custom ledger";
+                Company.Field<System.Windows.Forms.TextBox>(import, "txtBoxCSVPath").Text = file;
+                Assert.Contains("Entries are imported successfully.", Assert.Single(Company.AnsweringDialogs(() => Company.Call(import, "BtnImport_Click", import, EventArgs.Empty))));
+            }
+            Assert.Equal(new[] { 25m, 40m }, Company.Query(Company.Conn, "select curDr from tblNlTran where strNlAccCode = 'W1235' order by curDr").Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["curDr"])));
+        }
+
+        [Fact]
         public void BankImport_AddsTheBankLineWithItsVatToTheAccountSummaryAsTheLedgerHoldsIt()
         {
             Company.Execute("insert into tblAccountMaster (strNlAccCode, strNlAccName, strGroupCode, strCurCode, fIsMirrorAcc, strMAccCode) values ('W1250', 'Window import bank', 'BANK', 'GBP', 0, ''), ('W5050', 'Window import costs', 'OVH', 'GBP', 0, '')");

@@ -757,10 +757,9 @@ namespace ZalmeNia.Presentation_Layar
                             }
                             if (row["curSourceDocQty"].ToString() != null && row["curSourceDocQty"].ToString() != "")
                             {
-                                // Source quantities are parsed as integers while the other
-                                // quantities are decimal. A value such as "2.5" throws
-                                // FormatException and aborts the import.
-                                SOP.SourceDocQty = Convert.ToInt32(row["curSourceDocQty"].ToString());
+                                // Source quantities are read as decimals, as the other
+                                // quantities are, and kept as whole numbers: "3.00" gives 3.
+                                SOP.SourceDocQty = Convert.ToInt32(Convert.ToDecimal(row["curSourceDocQty"].ToString()));
                             }
                             else
                             {
@@ -768,7 +767,7 @@ namespace ZalmeNia.Presentation_Layar
                             }
                             if (row["curSourceDocPendingQty"].ToString() != null && row["curSourceDocPendingQty"].ToString() != "")
                             {
-                                SOP.SourceDocPendingQty = Convert.ToInt32(row["curSourceDocPendingQty"].ToString());
+                                SOP.SourceDocPendingQty = Convert.ToInt32(Convert.ToDecimal(row["curSourceDocPendingQty"].ToString()));
                             }
                             else
                             {

@@ -646,9 +646,9 @@ namespace ZalmeNia.Presentation_Layar
 
                             if (dr["curSourceDocQty"].ToString() != null && dr["curSourceDocQty"].ToString() != "")
                             {
-                                // These quantities are parsed as Int32 from text, so they must be
-                                // whole numbers. "5.00" throws FormatException, while "5" gives 5.
-                                pOPProperties.SourceDocQty = Convert.ToInt32(dr["curSourceDocQty"].ToString());
+                                // These quantities are read as decimals and kept as whole
+                                // numbers: "5.00" and "5" both give 5.
+                                pOPProperties.SourceDocQty = Convert.ToInt32(Convert.ToDecimal(dr["curSourceDocQty"].ToString()));
                             }
                             else
                             {
@@ -656,7 +656,7 @@ namespace ZalmeNia.Presentation_Layar
                             }
                             if (dr["curSourceDocPendingQty"].ToString() != null && dr["curSourceDocPendingQty"].ToString() != "")
                             {
-                                pOPProperties.SourceDocPendingQty = Convert.ToInt32(dr["curSourceDocPendingQty"].ToString());
+                                pOPProperties.SourceDocPendingQty = Convert.ToInt32(Convert.ToDecimal(dr["curSourceDocPendingQty"].ToString()));
                             }
                             else
                             {

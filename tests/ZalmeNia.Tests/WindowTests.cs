@@ -551,25 +551,43 @@ namespace ZalmeNia.Tests
             Assert.Equal(DBNull.Value, Assert.Single(Company.Query(Company.Conn, "select datExpiryDate from tblSplCustPriceMaster where strCustCode = 'WSPC1'").Rows.Cast<DataRow>())[0]);
         }
 
-        [Fact]
-        public void ImportSopDocumentDetails_AddsTheLinesOfADocumentWhoseHeaderIsImported()
-        {
-            Company.Execute("insert into tblHeaderTran (strSopDocNo, strDocType) values ('X6SO1', 'ORD')");
-            string[] columns = ("strSopDocNo strDocType strDorrevikCode curDocQty lngRecSlNo strDorrevikUnit strDorrevikDesc lngPartsPerUnit strUnitSeparator strOtherRef strWhCode strbatchRef " +
+        private static readonly string[] SopDetailColumns = ("strSopDocNo strDocType strDorrevikCode curDocQty lngRecSlNo strDorrevikUnit strDorrevikDesc lngPartsPerUnit strUnitSeparator strOtherRef strWhCode strbatchRef " +
                 "curUnitPrice curPriceForStock curValueForStock curInvoiceAmt curVatAmount curTotalTranAmt curCOGS curHCUnitPrice curHCDiscPrice curHCInvoiceAmt curHCVatAmount curHCTotalTranAmt curHCCOGS " +
                 "strProdVatCode curServicedQty curReturnedQty curClearedQty curPendingQty strProdGroupCode strNLAccountCode strNLAnalCode strBinNo strDiscCateg sngVatPer curSourceDocQty " +
                 "curSourceDocPendingQty strExtraProdDesc strSuppDorrevikDesc strSuppExtraProdDesc fAllocateStock fIsEditable markupValue").Split(' ');
+
+        /// <summary>Imports one ORD detail line with Add SOP Documents Details; returns the messages shown.</summary>
+        private static List<string> ImportSopDetail(string docNo, string product, string quantity, string sourceQuantity)
+        {
+            string[] fields = new string[SopDetailColumns.Length];
+            fields[0] = docNo; fields[1] = "ORD"; fields[2] = product; fields[3] = quantity;
+            fields[Array.IndexOf(SopDetailColumns, "curSourceDocQty")] = sourceQuantity;
             string file = Path.Combine(Path.GetTempPath(), "zalmenia-import-" + Guid.NewGuid().ToString("N") + ".csv");
-            File.WriteAllText(file, string.Join(",", columns) + "\nX6SO1,ORD,X6P1,3" + new string(',', columns.Length - 4) + "\n");
+            File.WriteAllText(file, string.Join(",", SopDetailColumns) + "\n" + string.Join(",", fields) + "\n");
             using (SystematicsImport import = new SystematicsImport())
             {
                 import.Show();
                 Company.Field<System.Windows.Forms.ComboBox>(import, "cmbLedgerName").SelectedItem = "Sales Ledger";
                 Company.Field<System.Windows.Forms.ComboBox>(import, "cmbDataType").SelectedItem = "Add SOP Documents Details";
                 Company.Field<System.Windows.Forms.TextBox>(import, "txtBoxCSVPath").Text = file;
-                Assert.Contains("Entries are imported successfully.", Assert.Single(Company.AnsweringDialogs(() => Company.Call(import, "BtnImport_Click", import, EventArgs.Empty))));
+                return Company.AnsweringDialogs(() => Company.Call(import, "BtnImport_Click", import, EventArgs.Empty));
             }
+        }
+
+        [Fact]
+        public void ImportSopDocumentDetails_AddsTheLinesOfADocumentWhoseHeaderIsImported()
+        {
+            Company.Execute("insert into tblHeaderTran (strSopDocNo, strDocType) values ('X6SO1', 'ORD')");
+            Assert.Contains("Entries are imported successfully.", Assert.Single(ImportSopDetail("X6SO1", "X6P1", "3", "")));
             Assert.Equal(3m, Convert.ToDecimal(Assert.Single(Company.Query(Company.Conn, "select curDocQty from tblDetailTran where strSopDocNo = 'X6SO1'").Rows.Cast<DataRow>())[0]));
+        }
+
+        [Fact]
+        public void ImportSopDocumentDetails_ASourceQuantityWrittenWithDecimalsIsImported()
+        {
+            Company.Execute("insert into tblHeaderTran (strSopDocNo, strDocType) values ('X6SO2', 'ORD')");
+            Assert.Contains("Entries are imported successfully.", Assert.Single(ImportSopDetail("X6SO2", "X6P2", "3", "3.00")));
+            Assert.Equal(3m, Convert.ToDecimal(Assert.Single(Company.Query(Company.Conn, "select curSourceDocQty from tblDetailTran where strSopDocNo = 'X6SO2'").Rows.Cast<DataRow>())[0]));
         }
 
         [Fact]

@@ -102,8 +102,7 @@ namespace ZalmeNia.Presentation_Layar
         
         /// <summary>
         /// Returns the VAT-coded JE journal total minus the part posted to the module's VAT
-        /// account. It stays 0 when that account has no rows or the option is blank, even if the
-        /// overall total is nonzero.
+        /// account. It is the whole total when that account has no rows or the option is blank.
         /// </summary>
         decimal Get_NLVatValues(string strCondition, string strModule)
         {
@@ -137,6 +136,7 @@ namespace ZalmeNia.Presentation_Layar
                     // An empty filter sums every row. The <>0 clause in the query keeps nulls out,
                     // so the sum cannot be DBNull here.
                     decTotalVATValue = Convert.ToDecimal(dt.Compute("SUM(" + strCondition + ")", string.Empty));
+                    decMoveVATValue = decTotalVATValue;
 
                     sqlDa.SelectCommand = new SqlCommand("select strNLVATCode from tbl" + strModule + "Options", curConn);
                     sqlDa.Fill(curTable);

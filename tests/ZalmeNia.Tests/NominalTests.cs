@@ -1981,5 +1981,20 @@ namespace ZalmeNia.Tests
             Assert.Equal(period, Convert.ToInt32(header["intLastPostPeriod"]).ToString("00") + "/" + header["intLastPostYear"]);
             Assert.Equal(1m, SalesPurchaseTests.Value("select count(*) from tblJournalDescHead where strNlJrnlDesc = 'TNV reversing' and strTranFrom = 'RJ'"));
         }
+
+        [Fact]
+        public void Vat100JournalVat_IsTheWholeTotalWhenNoLineIsOnTheModulesVatAccount()
+        {
+            // a VAT journal of period 5/2041 none of whose lines is on the sales VAT account 2200
+            SqlParameter journal = new SqlParameter("@No", SalesPurchaseTests.Value("select isnull(max(curNlJrnlNo), 0) + 1 from tblJournalDescHead"));
+            Company.Execute("insert into tblJournalDescHead (curNlJrnlNo, intTranPeriod, intTranYear, strTranFrom) values (@No, 5, 2041, 'JE'); " +
+                "insert into tblNlTran (curNlJrnlNo, lngJrnlSlNo, strNlAccCode, curDr, curCr, strVATCode) values (@No, 1, '8000', 100, 0, 'S'), (@No, 2, '7000', 40, 0, 'S'), (@No, 3, '1210', 0, 140, 'Z')", journal);
+            using (VatReconcile form = new VatReconcile())
+            {
+                Company.Field<TextEdit>(form, "txtFromPeriod").Text = "5/2041";
+                Company.Field<TextEdit>(form, "txtToPeriod").Text = "5/2041";
+                Assert.Equal(140m, (decimal)Company.Call(form, "Get_NLVatValues", "curDr", "SL"));
+            }
+        }
     }
 }

@@ -876,10 +876,9 @@ namespace ZalmeNia.BussinessLogic
         public string getCompName(int cId)
         {
             string companyname = "";
-            // The query runs on Connection.connXT, not Connection.conn, and takes the id from
-            // GlobalVeriables.CompanyId.
-            string strQuery = "select strCompName from [tblCompHeader] where intCompId=" + GlobalVeriables.CompanyId.ToString();
-            companyname = SqlHelper.ExecuteScalar(Connection.connXT, CommandType.Text, strQuery).ToString().Trim();
+            // The query runs on Connection.connXT, not Connection.conn.
+            string strQuery = "select strCompName from [tblCompHeader] where intCompId=@CompId";
+            companyname = SqlHelper.ExecuteScalar(Connection.connXT, CommandType.Text, strQuery, new SqlParameter("@CompId", cId)).ToString().Trim();
             return companyname;
         }
 

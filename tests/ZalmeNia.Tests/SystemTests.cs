@@ -343,5 +343,20 @@ namespace ZalmeNia.Tests
             }
             Assert.Equal("Before backup", Company.Query(Company.Conn, "select strCompName from tblNLOptions").Rows[0][0].ToString());
         }
+
+        [Fact]
+        public void CompanyName_IsTheNameOfTheCompanyAskedFor()
+        {
+            Company.Query(Company.XT, "insert into tblCompHeader (intCompId, strCompName) values (954, 'SY Company Named'); select 1");
+            GlobalVeriables.CompanyId = 1;
+            try
+            {
+                Assert.Equal("SY Company Named", new ZalmeNia.BussinessLogic.globalDataSet().getCompName(954));
+            }
+            finally
+            {
+                Company.Query(Company.XT, "delete from tblCompHeader where intCompId = 954; select 1");
+            }
+        }
     }
 }

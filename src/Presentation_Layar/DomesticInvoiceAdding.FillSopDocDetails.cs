@@ -777,10 +777,9 @@ namespace ZalmeNia.Presentation_Layar
 
                             // Weight is whole units times the unit weight plus the leftover parts
                             // as a fraction of a unit. For example, 27 parts at 12 per unit with a
-                            // unit weight of 6 gives 2 * 6 + 3 * 6 / 12 = 13.5. A parts-per-unit
-                            // value of 0 throws here, the outer catch handles it, and the grid is
-                            // left unbound.
-                            dWeight = (iQty / iPartPerUnit) * dWeightPerUnit + (iQty % iPartPerUnit) * dWeightPerUnit / iPartPerUnit;
+                            // unit weight of 6 gives 2 * 6 + 3 * 6 / 12 = 13.5. A product not sold
+                            // in parts (a parts-per-unit value of 1 or less) weighs whole units.
+                            dWeight = iPartPerUnit > 1 ? (iQty / iPartPerUnit) * dWeightPerUnit + (iQty % iPartPerUnit) * dWeightPerUnit / iPartPerUnit : iQty * dWeightPerUnit;
                             dr["Weight"] = dWeight;
 
 

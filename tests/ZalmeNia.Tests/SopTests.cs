@@ -791,6 +791,27 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void InvoiceOpened_WithAProductOfNoPartsPerUnit_LoadsItsLinesAndWeight()
+        {
+            AddCustomerAndProduct("Z63C1", "Z63P1");
+            AddCustomerAndProduct("Z63C2", "Z63P2");
+            List<string> shown = new List<string>();
+            string docNo = EnterDocument("Invoice", "INV", 5, "Z63C1", null, "Z63P1", "2", shown, secondLine: new[] { "Z63P2", "3" });
+            // A stock import's Parts per Unit cell of 0 on one product, sold in whole units.
+            Company.Execute("update tblStockMst set lngPartsPerUnit = 0 where strDorrevikCode = 'Z63P1'");
+            DataTable list = new DataTable();
+            list.Columns.Add("Doc No");
+            list.Rows.Add(docNo);
+            using (DomesticInvoiceAdding form = new DomesticInvoiceAdding(true) { curLayoutCode = 5, dtDocumentList = list, originalDocCode = docNo })
+            {
+                shown.AddRange(Company.AnsweringDialogs(() => form.Show()));
+                Assert.DoesNotContain(shown, text => text.StartsWith("An error"));
+                // 2 + 3 units of 1.00 each.
+                Assert.Equal(5m, Convert.ToDecimal(Company.Field<TextEdit>(form, "txtTotalWeight").Text));
+            }
+        }
+
+        [Fact]
         public void InvoiceEdit_RaisingOneQuantityAndLoweringAnother_MovesStockByTheDifference()
         {
             AddCustomerAndProduct("TSC11", "TSP11");

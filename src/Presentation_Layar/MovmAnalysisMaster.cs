@@ -246,7 +246,9 @@ namespace ZalmeNia.Presentation_Layar
                       
                         btnAdd.Enabled = true;
                         btnEdit.Text = "Edit";
+                        btnCancel.Text = "Delete";
                         IsEdit = false;
+                        IsOnAdding = false;
                         btnSearchCode.Enabled = true;
 
                         // Same full reload as in Load, so the saved code appears in the
@@ -284,8 +286,8 @@ namespace ZalmeNia.Presentation_Layar
         }
 
         /// <summary>
-        /// btnCancel doubles as Delete in browse mode. Its caption, set by EnableDisable, picks the
-        /// branch.
+        /// btnCancel doubles as Delete in browse mode. Its caption, set by EnableDisable and by a
+        /// save, picks the branch.
         /// </summary>
         private void btnCancel_Click(object sender, EventArgs e)
         {

@@ -1140,5 +1140,21 @@ namespace ZalmeNia.Tests
             Assert.Equal(new[] { "WLZ" }, Company.Query(Company.Conn, "select strWhCode from tblWhMst where strWhDesc = 'New store'").Rows.Cast<DataRow>().Select(row => row[0].ToString().Trim()).ToArray());
             Assert.Equal("Main Warehouse", Company.Query(Company.Conn, "select strWhDesc from tblWhMst where strWhCode = 'WHOUSE'").Rows[0][0].ToString());
         }
+
+        [Fact]
+        public void MovementAnalysisCodes_ANewCodeSavedLeavesAddMode()
+        {
+            using (MovmAnalysisMaster form = new MovmAnalysisMaster())
+            {
+                Company.AnsweringDialogs(() => form.Show());
+                Company.Call(form, "btnAdd_Click", form, EventArgs.Empty);
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtCode").Text = "TMA51";
+                Company.Field<DevExpress.XtraEditors.TextEdit>(form, "txtName").Text = "Saved code";
+                Assert.Empty(Company.AnsweringDialogs(() => Company.Call(form, "btnEdit_Click", form, EventArgs.Empty)));
+                Assert.Equal("Delete", Company.Field<DevExpress.XtraEditors.SimpleButton>(form, "btnCancel").Text);
+                Assert.False(Company.Field<bool>(form, "IsOnAdding"));
+            }
+            Assert.Single(Company.Query(Company.Conn, "select * from tblMoveAnalMst where strMoveAnalCode = 'TMA51'").Rows);
+        }
     }
 }

@@ -119,21 +119,21 @@ namespace ZalmeNia.Presentation_Layar
                             }
                             POPExtraQty = 0;
                         }
-                        // Whole and part counts are added directly, so "3/2" gives a totalQty of
-                        // 5. This sum is the quantity passed to the matrix percentage lookup.
-                        totalQty = tempDocQty + POPExtraQty;
+                        // The quantity in parts, so "3/2" at 12 parts per unit gives a totalQty of
+                        // 38. This is the quantity passed to the matrix percentage lookup.
+                        totalQty = tempDocQty * Math.Max(partsPerUnit, 1) + POPExtraQty;
 
                         decimal discPer = 0.00M;
                         if (txtDicountMatrix.Text == "")
                         {
                             discPer = 0;
                         }
-                        else if (stockData != null && stockData.Tables[0].Rows.Count > 0 && stockData.Tables[0].Rows[0]["strDiscCateg"].ToString() != null && stockData.Tables[0].Rows[0]["strDiscCateg"].ToString() != "" && stockData.Tables[0].Rows[0]["sngDiscPer"].ToString() != "" && Convert.ToDecimal(stockData.Tables[0].Rows[0]["sngDiscPer"]) > 0)
+                        else if (dsstockDetl != null && dsstockDetl.Tables[0].Rows.Count > 0 && dsstockDetl.Tables[0].Rows[0]["strDiscCateg"].ToString() != null && dsstockDetl.Tables[0].Rows[0]["strDiscCateg"].ToString() != "" && dsstockDetl.Tables[0].Rows[0]["sngDiscPer"].ToString() != "" && Convert.ToDecimal(dsstockDetl.Tables[0].Rows[0]["sngDiscPer"]) > 0)
                         {
-                            // A positive sngDiscPer in tblStockOptions, with a non-empty
+                            // A positive sngDiscPer of the product, with a non-empty
                             // strDiscCateg, takes precedence. The matrix is consulted only when
                             // this does not hold.
-                            discPer = Convert.ToDecimal(stockData.Tables[0].Rows[0]["sngDiscPer"]);
+                            discPer = Convert.ToDecimal(dsstockDetl.Tables[0].Rows[0]["sngDiscPer"]);
                         }
                         else
                         {

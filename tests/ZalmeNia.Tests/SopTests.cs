@@ -1492,5 +1492,26 @@ namespace ZalmeNia.Tests
             Assert.Equal(new[] { 0m, 0m, 0m }, Company.Query(Company.Conn, "select s.curTurnOver, s.curFCTurnOver, c.curCustBal from tblCustomerSummary s join tblCustomerMaster c on c.strCustCode = s.strCustCode where s.strCustCode = 'TSC36'").Rows[0].ItemArray.Select(Convert.ToDecimal).ToArray());
             Assert.Equal(before, Company.Query(Company.Conn, accounts).Rows.Cast<DataRow>().Select(row => row[0] + " " + Convert.ToDecimal(row[1]).ToString("0.00")).ToArray());
         }
+
+        [Fact]
+        public void LineDetails_DiscountMatrixTakesTheQuantityInParts()
+        {
+            AddCustomerAndProduct("TSC57", "TSP57");
+            Company.Execute("update tblStockMst set lngPartsPerUnit = 12 where strDorrevikCode = 'TSP57'");
+            Company.Execute("insert into tblDiscMatrixMaster (strCustDiscCode, strDorrevikDiscCode, lngSlNo, curFromQty, curToQty, sngDiscPer) values ('TSDM57', 'TSDM57', 1, 1, 23, 5), ('TSDM57', 'TSDM57', 2, 24, 9999, 10)");
+            DataTable line = new DataTable();
+            line.Columns.Add("SuppCode");
+            line.Rows.Add("");
+            using (frmStockLineDetails form = new frmStockLineDetails { dsLineDetails = line.Rows[0] })
+            {
+                // Loading the product wants a whole document line; only the matrix is looked at here.
+                Company.AnsweringDialogs(() => Company.Field<TextEdit>(form, "txtProduct").Text = "TSP57");
+                Company.Field<TextEdit>(form, "txtQty").Text = "2/6";
+                Company.Field<TextEdit>(form, "txtDicountMatrix").Text = "TSDM57";
+                Assert.Empty(Company.AnsweringDialogs(() => Company.Call(form, "txtDicountMatrix_Leave", form, EventArgs.Empty)));
+                // 2 units and 6 parts at 12 a unit are 30 parts, in the band from 24.
+                Assert.Equal(10m, Convert.ToDecimal(Company.Field<TextEdit>(form, "txtDiscount").Text));
+            }
+        }
     }
 }

@@ -482,7 +482,8 @@ namespace ZalmeNia.Presentation_Layar
         }
 
         /// <summary>
-        /// Points the layout reader at the Layout folder under the application start-up path.
+        /// Points the layout reader at the ledger's statement layout file (strStatRepFile) in the
+        /// Layout folder under the application start-up path.
         /// </summary>
         private void CallCustomiseReport()
         {
@@ -491,7 +492,7 @@ namespace ZalmeNia.Presentation_Layar
             {
                 string path = "";
 
-                path = Application.StartupPath + @"\" + "Layout" + @"\";
+                path = Application.StartupPath + @"\" + "Layout" + @"\" + dtOptions.Rows[0]["strStatRepFile"].ToString().Trim();
 
                 if (path.Trim() == "")
                 {

@@ -1712,5 +1712,31 @@ namespace ZalmeNia.Tests
 
             Assert.Contains(shown, text => text.Contains("An error occurred while saving details."));
         }
+
+        [Fact]
+        public void SupplierStatement_CustomiseReportReadsTheStatementLayoutFile()
+        {
+            GlobalVeriables.CompanyId = 1;
+            GlobalVeriables.ModuleType = "PL";
+            object file = Company.Query(Company.Conn, "select strStatRepFile from tblPLOptions").Rows[0][0];
+            string folder = System.IO.Path.Combine(Application.StartupPath, "Layout");
+            System.IO.Directory.CreateDirectory(folder);
+            System.IO.File.WriteAllLines(System.IO.Path.Combine(folder, "TSTLAY65.txt"), new[] { "[Customer]", "---End of Layout---" });
+            try
+            {
+                Company.Execute("update tblPLOptions set strStatRepFile = 'TSTLAY65.txt'");
+                using (StatementFilter filter = new StatementFilter())
+                {
+                    Company.AnsweringDialogs(() => filter.Show());
+                    Company.Call(filter, "CallCustomiseReport");
+                    Assert.Equal(1, Company.Field<string[,]>(filter, "arrTabContents").GetLength(0));
+                }
+            }
+            finally
+            {
+                Company.Execute("update tblPLOptions set strStatRepFile = @File", new SqlParameter("@File", file));
+                System.IO.File.Delete(System.IO.Path.Combine(folder, "TSTLAY65.txt"));
+            }
+        }
     }
 }

@@ -353,7 +353,6 @@ namespace ZalmeNia.Presentation_Layar
                 DataSet dsAllocateddtdetls = objSLEntry.getInvLinkEntries(InvCondition, (decimal)System.Convert.ToInt32(dsInvPaytLInk.Tables[0].Rows[0]["curSlJrnlNo"]), tblName1, tblName3);
                 // The invoice's VAT is the sum of its detail lines' VAT.
                 DataSet dsbasicAdnvat = objSLEntry.getBAsicNVATForActivityPayt(System.Convert.ToInt32(dsInvPaytLInk.Tables[0].Rows[0]["curSlJrnlNo"]));
-                decimal Discount = 0;
                 decimal netAmt = 0;
                 decimal allocated = 0;
                 decimal vatAmt = 0;
@@ -366,14 +365,10 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     // A DBNull amount prints as "", so a blank value leaves the total at 0 instead
                     // of throwing in Convert.ToDecimal.
-                    if (dsAllocateddtdetls.Tables[0].Rows[0]["curSettleDiscAmount"].ToString().Trim() != null && dsAllocateddtdetls.Tables[0].Rows[0]["curSettleDiscAmount"].ToString().Trim() != "")
+                    if (dsAllocateddtdetls.Tables[0].Rows[0]["curBasicPaytAmount"].ToString().Trim() != null && dsAllocateddtdetls.Tables[0].Rows[0]["curBasicPaytAmount"].ToString().Trim() != "")
                     {
                         // AwayFromZero rounding turns 2.345 into 2.35 and -2.345 into -2.35.
                         // Banker's rounding would give 2.34 instead.
-                        Discount = Math.Round(System.Convert.ToDecimal(dsAllocateddtdetls.Tables[0].Rows[0]["curSettleDiscAmount"]), 2, MidpointRounding.AwayFromZero);
-                    }
-                    if (dsAllocateddtdetls.Tables[0].Rows[0]["curBasicPaytAmount"].ToString().Trim() != null && dsAllocateddtdetls.Tables[0].Rows[0]["curBasicPaytAmount"].ToString().Trim() != "")
-                    {
                         netAmt = Math.Round(System.Convert.ToDecimal(dsAllocateddtdetls.Tables[0].Rows[0]["curBasicPaytAmount"]), 2, MidpointRounding.AwayFromZero);
                     }
                 }
@@ -483,7 +478,6 @@ namespace ZalmeNia.Presentation_Layar
                 DataSet dsAllocateddt = objSLEntry.getActivityAllocatedPayt(System.Convert.ToInt32(dsInvPaytLInk.Tables[0].Rows[0]["curSlJrnlNo"]));
 
                 DataSet dsAllocateddtdetls = objSLEntry.getInvPaytLinkEntries(InvCondition, (decimal)System.Convert.ToInt32(dsInvPaytLInk.Tables[0].Rows[0]["curSlJrnlNo"]), tblName1, tblName3);
-                decimal Discount = 0;
                 decimal netAmt = 0;
                 decimal allocated = 0;
                 decimal vatAmt = 0;
@@ -495,10 +489,6 @@ namespace ZalmeNia.Presentation_Layar
 
                 if (dsAllocateddtdetls.Tables[0].Rows.Count > 0)
                 {
-                    if (dsAllocateddtdetls.Tables[0].Rows[0]["curSettleDiscAmount"].ToString().Trim() != null && dsAllocateddtdetls.Tables[0].Rows[0]["curSettleDiscAmount"].ToString().Trim() != "")
-                    {
-                        Discount = Math.Round(System.Convert.ToDecimal(dsAllocateddtdetls.Tables[0].Rows[0]["curSettleDiscAmount"]), 2, MidpointRounding.AwayFromZero);
-                    }
                     if (dsAllocateddtdetls.Tables[0].Rows[0]["curBasicPaytAmount"].ToString().Trim() != null && dsAllocateddtdetls.Tables[0].Rows[0]["curBasicPaytAmount"].ToString().Trim() != "")
                     {
                         netAmt = Math.Round(System.Convert.ToDecimal(dsAllocateddtdetls.Tables[0].Rows[0]["curBasicPaytAmount"]), 2, MidpointRounding.AwayFromZero);

@@ -202,7 +202,8 @@ namespace ZalmeNia.Presentation_Layar
                 }
                 else if (rowCount <= 0)                                         //if there are no rows are defined
                 {
-                    for (int i = 0; i < grdvwCurrency.RowCount+10; i++)              //using a for loop create empty rows as specified 
+                    int extraRows = grdvwCurrency.RowCount + 10;
+                    for (int i = 0; i < extraRows; i++)              //using a for loop create empty rows as specified 
                     {
                         grdvwCurrency.AddNewRow();                              //add new row to the grid
                     }
@@ -1070,10 +1071,10 @@ namespace ZalmeNia.Presentation_Layar
                             // positive difference is posted as a debit and a negative one as a
                             // credit. Examples: Drcr 1200.00 and Drcur 1250.00 give a debit of
                             // 50.00. Drcr -100.00 and Drcur -80.00 give a debit of 20.00. Drcr
-                            // 300.00 and Drcur -50.00 give a credit of 350.00. When either balance
-                            // is exactly zero, no branch matches and the account gets no
-                            // adjustment, whatever the other balance is.
-                            if (Drcur > 0 && Drcr > 0)
+                            // 300.00 and Drcur -50.00 give a credit of 350.00. A zero balance
+                            // falls in with the other one's sign: Drcr 0.00 and Drcur 125.00 give
+                            // a debit of 125.00, Drcr 200.00 and Drcur 0.00 a credit of 200.00.
+                            if (Drcur >= 0 && Drcr >= 0)
                             {
                                 if (Drcr > Drcur)
                                 {
@@ -1085,7 +1086,7 @@ namespace ZalmeNia.Presentation_Layar
                                     DrAmount = Drcur - Drcr;
                                 }
                             }
-                            else if (Drcur < 0 && Drcr < 0)
+                            else if (Drcur <= 0 && Drcr <= 0)
                             {
                                 if (Math.Abs(Drcr) > Math.Abs(Drcur))
                                 {
@@ -1375,9 +1376,8 @@ namespace ZalmeNia.Presentation_Layar
                             proRegAmount = 0;
 
                             // This uses the same sign rule as saveNLJournalDetailsNL: the
-                            // adjustment is Drcur - Drcr, a positive difference is a debit, and
-                            // nothing is posted when either balance is zero.
-                            if (Drcur > 0 && Drcr > 0)
+                            // adjustment is Drcur - Drcr, and a positive difference is a debit.
+                            if (Drcur >= 0 && Drcr >= 0)
                             {
                                 if (Drcr > Drcur)
                                 {
@@ -1389,7 +1389,7 @@ namespace ZalmeNia.Presentation_Layar
                                     drAmount = Drcur - Drcr;
                                 }
                             }
-                            else if (Drcur < 0 && Drcr < 0)
+                            else if (Drcur <= 0 && Drcr <= 0)
                             {
                                 if (Math.Abs(Drcr) > Math.Abs(Drcur))
                                 {
@@ -1644,9 +1644,8 @@ namespace ZalmeNia.Presentation_Layar
                             proRegAmount = 0;
 
                             // This uses the same sign rule as saveNLJournalDetailsNL: the
-                            // adjustment is Drcur - Drcr, and nothing is posted when either
-                            // balance is zero.
-                            if (Drcur > 0 && Drcr > 0)
+                            // adjustment is Drcur - Drcr.
+                            if (Drcur >= 0 && Drcr >= 0)
                             {
                                 if (Drcr > Drcur)
                                 {
@@ -1658,7 +1657,7 @@ namespace ZalmeNia.Presentation_Layar
                                     DrAmount = Drcur - Drcr;
                                 }
                             }
-                            else if (Drcur < 0 && Drcr < 0)
+                            else if (Drcur <= 0 && Drcr <= 0)
                             {
                                 if (Math.Abs(Drcr) > Math.Abs(Drcur))
                                 {

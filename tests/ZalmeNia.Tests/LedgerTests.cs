@@ -690,6 +690,34 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void RevalueFCAccounts_OpensWithTheCurrenciesWhenTheNominalRowCountOptionIsZero()
+        {
+            object rows = Company.Query(Company.Conn, "select intTranRowCount from tblNlOptions").Rows[0][0];
+            List<string> shown;
+            List<string> currencies = new List<string>();
+            try
+            {
+                Company.Execute("update tblNlOptions set intTranRowCount = 0");
+                GlobalVeriables.ModuleType = "NL";
+                using (RevalueFCAccounts form = new RevalueFCAccounts())
+                {
+                    shown = Company.AnsweringDialogs(() => form.Show());
+                    GridView grid = Company.Field<GridView>(form, "grdvwCurrency");
+                    for (int i = 0; i < grid.DataRowCount; i++)
+                        currencies.Add(grid.GetRowCellValue(i, "Currency").ToString());
+                }
+            }
+            finally
+            {
+                Company.Execute("update tblNlOptions set intTranRowCount = @Rows", new SqlParameter("@Rows", rows));
+            }
+
+            Assert.Empty(shown);
+            Assert.Contains("USD", currencies);
+            Assert.Contains("EUR", currencies);
+        }
+
+        [Fact]
         public void ReallocatePayments_WithPaymentTrackingMovesPartOfTheAllocationBackToTheInvoice()
         {
             SalesPurchaseTests.AddAccount("PL", "TRP01", "Reallocated supplier");
@@ -770,6 +798,78 @@ namespace ZalmeNia.Tests
             Assert.Contains(shown, text => text.Contains("FC transactions successfully regularised."));
             Assert.Equal(180m, SalesPurchaseTests.Value("select sum(curTotalTranAmount) from tblTranHeader where strCustCode = 'TRS01'"));
             Assert.Equal(-60m, SalesPurchaseTests.Value("select sum(curYTDDr) - sum(curYTDCr) from tblAccountSummary where strNlAccCode = '1100'") - debtorsBefore);
+        }
+
+        [Fact]
+        public void RevalueFCAccounts_FromTheNominalLedgerRevaluesAForeignAccountWhoseHostBalanceIsZero()
+        {
+            Company.Execute("insert into tblCurrencyMaster (strCurCode, StrCurDesc, strCurSymbl, curLastUprate, curRateForAgeing, curCustomFCRate, strConvMethod) values ('ZFC', 'Revalued', 'Z', 2, 2, 2, 'M')");
+            object multiCurrency = Company.Query(Company.Conn, "select fIsReqMultiCur from tblNlOptions").Rows[0][0];
+            List<string> shown;
+            try
+            {
+                Company.Execute("update tblNlOptions set fIsReqMultiCur = 1");
+                GlobalVeriables.ModuleType = "NL";
+                GlobalVeriables.UserID = "SYSTEM";
+                GlobalVeriables.DefaultDateinLoginScreen = "S";
+                AddNLAccount.IsOnEdit = false;
+                using (AddNLAccount form = new AddNLAccount())
+                {
+                    Company.AnsweringDialogs(() => form.Show());
+                    Company.Field<TextEdit>(form, "txtAcc").Text = "ZF01";
+                    Company.Field<TextEdit>(form, "txtName").Text = "Foreign bank";
+                    Company.Field<TextEdit>(form, "txtGroup").Text = "CA";
+                    Company.Field<TextEdit>(form, "txtCurrency").Text = "ZFC";
+                    Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+                }
+                // 100 in at rate 2 and 50 out at rate 4 leave 50 in the currency and nothing in pounds
+                foreach (decimal[] move in new[] { new[] { 2m, 100m }, new[] { 4m, -50m } })
+                {
+                    Company.Execute("update tblCurrencyMaster set curLastUprate = @Rate where strCurCode = 'ZFC'", new SqlParameter("@Rate", move[0]));
+                    using (Journal form = new Journal())
+                    {
+                        Company.AnsweringDialogs(() => form.Show());
+                        Company.Field<TextEdit>(form, "txtDescription").Text = "ZF move";
+                        TextEdit currency = Company.Field<TextEdit>(form, "txtCurrency");
+                        currency.Text = "ZFC";
+                        Company.AnsweringDialogs(() => Company.Call(form, "txtCurrency_Leave", currency, EventArgs.Empty));
+                        GridView grid = Company.Field<GridView>(form, "grdvwJournal");
+                        Company.AnsweringDialogs(() =>
+                        {
+                            grid.FocusedRowHandle = 0;
+                            grid.SetRowCellValue(0, "A/C", "ZF01");
+                            grid.SetRowCellValue(0, move[1] > 0 ? "Debit" : "Credit", Math.Abs(move[1]));
+                            grid.FocusedRowHandle = 1;
+                            grid.SetRowCellValue(1, "A/C", "3000");
+                            grid.SetRowCellValue(1, move[1] > 0 ? "Credit" : "Debit", Math.Abs(move[1]));
+                        });
+                        Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty));
+                    }
+                }
+                string mirror = Company.Query(Company.Conn, "select strMAccCode from tblAccountMaster where strNLAccCode = 'ZF01'").Rows[0][0].ToString().Trim();
+                Assert.Equal(50m, SalesPurchaseTests.Value("select sum(curFCDr) - sum(curFCCr) from tblNlTran where strNlAccCode = @Mirror", new SqlParameter("@Mirror", mirror)));
+                Assert.Equal(0m, SalesPurchaseTests.Value("select sum(curDr) - sum(curCr) from tblNlTran where strNlAccCode = @Mirror", new SqlParameter("@Mirror", mirror)));
+                decimal mirrorBefore = SalesPurchaseTests.Value("select sum(curYTDDr) - sum(curYTDCr) from tblAccountSummary where strNlAccCode = @Mirror", new SqlParameter("@Mirror", mirror));
+
+                using (RevalueFCAccounts form = new RevalueFCAccounts())
+                {
+                    shown = Company.AnsweringDialogs(() => form.Show());
+                    GridView grid = Company.Field<GridView>(form, "grdvwCurrency");
+                    for (int i = 0; i < grid.DataRowCount; i++)
+                        grid.SetRowCellValue(i, "Revalue?", grid.GetRowCellValue(i, "Currency").ToString() == "ZFC");
+                    int row = Enumerable.Range(0, grid.DataRowCount).Single(i => grid.GetRowCellValue(i, "Currency").ToString() == "ZFC");
+                    grid.SetRowCellValue(row, "ExchangeRate", 2.5m);
+                    shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "btnOK_Click", form, EventArgs.Empty)));
+                }
+
+                Assert.Contains(shown, text => text.Contains("FC transactions successfully regularised."));
+                Assert.Equal(125m, SalesPurchaseTests.Value("select sum(curDr) - sum(curCr) from tblNlTran where strNlAccCode = @Mirror", new SqlParameter("@Mirror", mirror)));
+                Assert.Equal(125m, SalesPurchaseTests.Value("select sum(curYTDDr) - sum(curYTDCr) from tblAccountSummary where strNlAccCode = @Mirror", new SqlParameter("@Mirror", mirror)) - mirrorBefore);
+            }
+            finally
+            {
+                Company.Execute("update tblNlOptions set fIsReqMultiCur = @Multi", new SqlParameter("@Multi", multiCurrency));
+            }
         }
 
         [Fact]

@@ -544,9 +544,8 @@ namespace ZalmeNia.Presentation_Layar
                             if (XtraMessageBox.Show("Do you want to delete the Company ?", GlobalVeriables.CompanyName,
                                 MessageBoxButtons.YesNo) == DialogResult.Yes)
                             {
-                                string strsql = "delete from [tblCompHeader] where strCompName='" + GlobalVeriables.CompanyName.Replace("'", "''") + "'";
-                                Utils ut = new Utils();
-                                if (ut.DeleteRecord(strsql))
+                                string strsql = "delete from [tblCompHeader] where intCompId=@CompId";
+                                if (SqlHelper.ExecuteNonQuery(Connection.conn, CommandType.Text, strsql, new SqlParameter("@CompId", GlobalVeriables.CompanyId)) > 0)
                                 {
                                     XtraMessageBox.Show("Company is deleted");
                                 }

@@ -309,6 +309,25 @@ namespace ZalmeNia.Tests
             }
         }
 
+        [Fact]
+        public void DeleteCompany_LeavesAnotherCompanyOfTheSameName()
+        {
+            Company.Query(Company.XT, "insert into tblCompHeader (intCompId, strCompName) values (953, 'SY Twin Company'); " +
+                "insert into tblCompHeader (intCompId, strCompName) values (954, 'SY Twin Company'); select 1");
+            try
+            {
+                GlobalVeriables.UserID = "SYSTEM";
+                List<string> deleted = DeleteFromTheList(954, "1");
+                Assert.Contains(deleted, text => text.Contains("Company is deleted"));
+                Assert.Equal(new[] { 953 }, Company.Query(Company.XT, "select intCompId from tblCompHeader where strCompName = 'SY Twin Company'").Rows.Cast<DataRow>().Select(row => Convert.ToInt32(row[0])));
+            }
+            finally
+            {
+                StartUp.BackToFirstCompany();
+                Company.Query(Company.XT, "delete from tblCompHeader where intCompId in (953, 954); select 1");
+            }
+        }
+
         /// <summary>Delete on the company list of the signed-in user with the company's row
         /// focused; the list the handler opens again afterwards is closed.</summary>
         private static List<string> DeleteFromTheList(int companyId, string userRefId)

@@ -471,6 +471,33 @@ namespace ZalmeNia.Presentation_Layar
 
                             }                            
                         }                        
+                        else if (cmbDataType.SelectedItem == "Add Bank Receipt" || cmbDataType.SelectedItem == "Add Bank Payment")
+                        {
+                            objSqlConnection.Open();
+                            SqlTransaction sqlTransaction = objSqlConnection.BeginTransaction();
+
+                            // Each row posts through its rule, as for the custom ledger, as a receipt
+                            // (BBR) or payment (BBP) as chosen, unless its rule names a type. The
+                            // file's header names the columns (Description, Date, VAT_Code,
+                            // VAT_Description, Basic, VAT_Amount, Total).
+                            bool blIsInserted = ImportBBP_BBRLedger(sqlTransaction);
+
+                            if (blIsInserted == true)
+                            {
+                                sqlTransaction.Commit();
+                                objSqlConnection.Close();
+                                objSqlConnection.Dispose();
+                                sqlTransaction.Dispose();
+
+                                XtraMessageBox.Show("Entries are imported successfully.", GlobalVeriables.CompanyName);
+                                this.Close();
+                                this.Dispose();
+                            }
+                            else
+                            {
+                                XtraMessageBox.Show("Please check your imported file contains incorrect data or format  .", GlobalVeriables.CompanyName);
+                            }
+                        }
                     }
                     else if (cmbLedgerName.SelectedItem == "Sales Ledger" || cmbLedgerName.SelectedItem == "Purchase Ledger")
                     {

@@ -490,6 +490,25 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void BankImport_AddBankReceiptPostsEachLineThroughItsRuleAsAReceipt()
+        {
+            Company.Execute("insert into tblRulesMaster (RuleId, Description) values (7395, 'WRULE Receipt')");
+            Company.Execute("insert into tblRulesDetails (RuleId, SrNo, ColumnName, Value) values (7395, 1, 'Debit Account', 'W1295'), (7395, 2, 'Credit Account', 'W4095')");
+            string file = Path.Combine(Path.GetTempPath(), "zalmenia-import-" + Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllText(file, "Description,Date,VAT_Code,VAT_Description,Basic,VAT_Amount,Total\nVT,05/12/2026,Z,WRULE Receipt,25,0,25\nVT,06/12/2026,Z,WRULE Receipt,40,0,40\n");
+            using (SystematicsImport import = new SystematicsImport())
+            {
+                import.Show();
+                Company.Field<System.Windows.Forms.ComboBox>(import, "cmbLedgerName").SelectedItem = "Bank";
+                Company.Field<System.Windows.Forms.ComboBox>(import, "cmbDataType").SelectedItem = "Add Bank Receipt";
+                Company.Field<System.Windows.Forms.TextBox>(import, "txtBoxCSVPath").Text = file;
+                Assert.Contains("Entries are imported successfully.", Assert.Single(Company.AnsweringDialogs(() => Company.Call(import, "BtnImport_Click", import, EventArgs.Empty))));
+            }
+            // a receipt debits the rule's debit account with each line's total
+            Assert.Equal(new[] { 25m, 40m }, Company.Query(Company.Conn, "select t.curDr from tblNlTran t join tblJournalDescHead h on h.curNlJrnlNo = t.curNlJrnlNo where t.strNlAccCode = 'W1295' and h.strTranFrom = 'BBR' order by t.curDr").Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["curDr"])));
+        }
+
+        [Fact]
         public void Sage100NominalAccounts_ThreeAccountsOfOneCodeAreEachSavedUnderTheirOwnCode()
         {
             // the program's E:\Sage\NLAccounts_C1.txt, as Mono reads it

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 
 using System.Linq;
 using System.Windows.Forms;
@@ -305,9 +306,9 @@ namespace ZalmeNia.Presentation_Layar
                         // The table starts at A2, so row 1 stays empty and the headers sit in row
                         // 2.
                         wb.Worksheet(1).Cell("A2").InsertTable(dt1);
-                        // The file is written while the transaction is still open, so it lists
-                        // rows that the caller may yet roll back.
-                        wb.SaveAs(@"D:\Ledger Data\NewSpecialPrices.xlsx");
+                        // The file is written beside the imported file, while the transaction is
+                        // still open, so it lists rows that the caller may yet roll back.
+                        wb.SaveAs(Path.Combine(Path.GetDirectoryName(txtBoxCSVPath.Text), "NewSpecialPrices.xlsx"));
                     }
                 }
 

@@ -551,10 +551,10 @@ namespace ZalmeNia.Tests
         [Fact]
         public void SpecialPricesImport_AnEmptyExpiryCellGivesAPriceWithoutExpiry()
         {
-            string file = Path.Combine(Path.GetTempPath(), "zalmenia-import-" + Guid.NewGuid().ToString("N") + ".csv");
+            // the list of new prices is saved as NewSpecialPrices.xlsx beside the imported file
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "zalmenia-import-" + Guid.NewGuid().ToString("N"))).FullName;
+            string file = Path.Combine(folder, "prices.csv");
             File.WriteAllText(file, "strCustCode,strDorrevikCode,curSplCustPrice,curMinQty,intLeadTime,strReference,intRecSource,strUserID,fIsSupplier,strDorrevikDesc,datExpiryDate\nWSPC1,WSPP1,9.5,1,0,Window,0,SYSTEM,0,Window special price,\n");
-            // the program's D:\Ledger Data\NewSpecialPrices.xlsx, as Mono writes it
-            string folder = Directory.CreateDirectory(Path.Combine("D:", "Ledger Data")).FullName;
             try
             {
                 using (SystematicsImport import = new SystematicsImport())
@@ -565,8 +565,9 @@ namespace ZalmeNia.Tests
                     Company.Field<System.Windows.Forms.TextBox>(import, "txtBoxCSVPath").Text = file;
                     Assert.Contains("Entries are imported successfully.", Assert.Single(Company.AnsweringDialogs(() => Company.Call(import, "BtnImport_Click", import, EventArgs.Empty))));
                 }
+                Assert.True(File.Exists(Path.Combine(folder, "NewSpecialPrices.xlsx")));
             }
-            finally { File.Delete(Path.Combine(folder, "NewSpecialPrices.xlsx")); }
+            finally { Directory.Delete(folder, true); }
             Assert.Equal(DBNull.Value, Assert.Single(Company.Query(Company.Conn, "select datExpiryDate from tblSplCustPriceMaster where strCustCode = 'WSPC1'").Rows.Cast<DataRow>())[0]);
         }
 

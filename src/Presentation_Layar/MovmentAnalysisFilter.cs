@@ -582,8 +582,9 @@ namespace ZalmeNia.Presentation_Layar
         /// Formats a quantity counted in parts as whole units, then the separator, then the
         /// leftover parts. The parts are zero-padded to the digit width for the bracket partsPrUnit
         /// falls in. Example with separator ".": 25 parts at 12 per unit gives "2.01", 24 gives
-        /// "2.00", and 7 at 1 per unit gives "7". Empty text, as from a null column, makes
-        /// Convert.ToDecimal throw.
+        /// "2.00", and 7 at 1 per unit gives "7". A negative quantity carries one minus sign in
+        /// front, so -25 parts at 12 per unit gives "-2.01". Empty text, as from a null column,
+        /// makes Convert.ToDecimal throw.
         /// </summary>
         private string getDorrevikQtyWithPPU(string dorrevikQty, int partsPrUnit, string seperator)
         {
@@ -595,7 +596,7 @@ namespace ZalmeNia.Presentation_Layar
                 int stockintqty = Convert.ToInt32(Convert.ToDecimal(dorrevikQty));
                 if (partsPrUnit > 1)
                 {
-                    dorrevikPPU = (stockintqty / partsPrUnit).ToString().Trim() + seperator + (stockintqty % partsPrUnit).ToString().Trim();
+                    dorrevikPPU = (stockintqty < 0 ? "-" : "") + Math.Abs(stockintqty / partsPrUnit).ToString().Trim() + seperator + Math.Abs(stockintqty % partsPrUnit).ToString().Trim();
                     string s1 = dorrevikPPU.Trim();
                     string strPrefix = "0";
                     int i1 = s1.Length;

@@ -280,6 +280,20 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void MovementAnalysis_ANegativeAdjustmentOfAProductInPartsShowsOneMinusSign()
+        {
+            StockTests.Product("SRMN1", 2m);
+            Company.Execute("update tblStockMst set lngPartsPerUnit = 12, strUnitSeperator = '.' where strDorrevikCode = 'SRMN1'");
+            Company.Execute("insert into tblAdjustmentMaster (strAdjCode, strAdjDesc, strAdjType) values ('SRMNDAM', 'Damaged', 'N')");
+            // 2 units and 1 part written off at 12 parts per unit
+            Assert.Empty(StockTests.Adjust("SRMNDOC", "SRMNDAM", "SRMN1", "2.1"));
+
+            DataRow store = Analysis("Movement Analysis-Options", "SRMN1").Rows.Cast<DataRow>().Single(row => row["Product/Warehouse"].ToString().Contains("WHOUSE"));
+            Assert.Equal("-2.01", store["TotalAdjusted"].ToString());
+            Assert.Equal("-2.01", store["CloseStock"].ToString());
+        }
+
+        [Fact]
         public void AdjustmentAnalysis_TotalsTheCostOfEachAdjustmentCode()
         {
             StockTests.Product("SRAA1", 2.5m);

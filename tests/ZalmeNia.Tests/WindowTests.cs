@@ -490,6 +490,25 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void BankImport_AddBankReceiptPostsEachLineThroughItsRuleAsAReceipt()
+        {
+            Company.Execute("insert into tblRulesMaster (RuleId, Description) values (7395, 'WRULE Receipt')");
+            Company.Execute("insert into tblRulesDetails (RuleId, SrNo, ColumnName, Value) values (7395, 1, 'Debit Account', 'W1295'), (7395, 2, 'Credit Account', 'W4095')");
+            string file = Path.Combine(Path.GetTempPath(), "zalmenia-import-" + Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllText(file, "Description,Date,VAT_Code,VAT_Description,Basic,VAT_Amount,Total\nVT,05/12/2026,Z,WRULE Receipt,25,0,25\nVT,06/12/2026,Z,WRULE Receipt,40,0,40\n");
+            using (SystematicsImport import = new SystematicsImport())
+            {
+                import.Show();
+                Company.Field<System.Windows.Forms.ComboBox>(import, "cmbLedgerName").SelectedItem = "Bank";
+                Company.Field<System.Windows.Forms.ComboBox>(import, "cmbDataType").SelectedItem = "Add Bank Receipt";
+                Company.Field<System.Windows.Forms.TextBox>(import, "txtBoxCSVPath").Text = file;
+                Assert.Contains("Entries are imported successfully.", Assert.Single(Company.AnsweringDialogs(() => Company.Call(import, "BtnImport_Click", import, EventArgs.Empty))));
+            }
+            // a receipt debits the rule's debit account with each line's total
+            Assert.Equal(new[] { 25m, 40m }, Company.Query(Company.Conn, "select t.curDr from tblNlTran t join tblJournalDescHead h on h.curNlJrnlNo = t.curNlJrnlNo where t.strNlAccCode = 'W1295' and h.strTranFrom = 'BBR' order by t.curDr").Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["curDr"])));
+        }
+
+        [Fact]
         public void Sage100NominalAccounts_ThreeAccountsOfOneCodeAreEachSavedUnderTheirOwnCode()
         {
             // the program's E:\Sage\NLAccounts_C1.txt, as Mono reads it
@@ -532,10 +551,10 @@ namespace ZalmeNia.Tests
         [Fact]
         public void SpecialPricesImport_AnEmptyExpiryCellGivesAPriceWithoutExpiry()
         {
-            string file = Path.Combine(Path.GetTempPath(), "zalmenia-import-" + Guid.NewGuid().ToString("N") + ".csv");
+            // the list of new prices is saved as NewSpecialPrices.xlsx beside the imported file
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "zalmenia-import-" + Guid.NewGuid().ToString("N"))).FullName;
+            string file = Path.Combine(folder, "prices.csv");
             File.WriteAllText(file, "strCustCode,strDorrevikCode,curSplCustPrice,curMinQty,intLeadTime,strReference,intRecSource,strUserID,fIsSupplier,strDorrevikDesc,datExpiryDate\nWSPC1,WSPP1,9.5,1,0,Window,0,SYSTEM,0,Window special price,\n");
-            // the program's D:\Ledger Data\NewSpecialPrices.xlsx, as Mono writes it
-            string folder = Directory.CreateDirectory(Path.Combine("D:", "Ledger Data")).FullName;
             try
             {
                 using (SystematicsImport import = new SystematicsImport())
@@ -546,8 +565,9 @@ namespace ZalmeNia.Tests
                     Company.Field<System.Windows.Forms.TextBox>(import, "txtBoxCSVPath").Text = file;
                     Assert.Contains("Entries are imported successfully.", Assert.Single(Company.AnsweringDialogs(() => Company.Call(import, "BtnImport_Click", import, EventArgs.Empty))));
                 }
+                Assert.True(File.Exists(Path.Combine(folder, "NewSpecialPrices.xlsx")));
             }
-            finally { File.Delete(Path.Combine(folder, "NewSpecialPrices.xlsx")); }
+            finally { Directory.Delete(folder, true); }
             Assert.Equal(DBNull.Value, Assert.Single(Company.Query(Company.Conn, "select datExpiryDate from tblSplCustPriceMaster where strCustCode = 'WSPC1'").Rows.Cast<DataRow>())[0]);
         }
 

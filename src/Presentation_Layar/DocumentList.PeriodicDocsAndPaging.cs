@@ -245,21 +245,20 @@ namespace ZalmeNia.Presentation_Layar
                             Boolean result = false;
                             DateTime fDate = firstDate;
                             presentDate = DateTime.Today;
-                            DateTime fPreDate = Convert.ToDateTime(presentDate.ToString("dd/MM/yyyy"));
+                            DateTime fPreDate = presentDate.Date;
                             presentDate = DateTime.Today;
-                            presentDate = Convert.ToDateTime(presentDate.ToString("dd/MM/yyyy"));
+                            presentDate = presentDate.Date;
                             DateTime afterDayDate = presentDate.AddDays(1);
                             List<DateTime> dateTimeList = new List<DateTime>();
                             while (fDate <= finalDate)
                             {
-                                // The dd/MM/yyyy round trip drops the time of day. The string is
-                                // parsed back with the current culture.
-                                dateTimeList.Add(Convert.ToDateTime(fDate.ToString("dd/MM/yyyy")));
+                                // Date drops the time of day.
+                                dateTimeList.Add(fDate.Date);
                                 fDate = fDate.AddDays(1);
                             }
                             // The date that ends the last period, which the search below reads as
                             // the next date of the last one.
-                            dateTimeList.Add(Convert.ToDateTime(fDate.ToString("dd/MM/yyyy")));
+                            dateTimeList.Add(fDate.Date);
 
                             //checking for constraints only and dates
                             foreach (var date in dateTimeList)
@@ -267,10 +266,10 @@ namespace ZalmeNia.Presentation_Layar
                                 int index = dateTimeList.IndexOf(date);
 
                                 DateTime nextAvailDate = dateTimeList[index + 1];
-                                if (date <= Convert.ToDateTime(presentDate.ToString("dd/MM/yyyy")))
+                                if (date <= presentDate.Date)
                                 {
                                     presentDate = DateTime.Today;
-                                    if (Convert.ToDateTime(presentDate.ToString("dd/MM/yyyy")) <= nextAvailDate)
+                                    if (presentDate.Date <= nextAvailDate)
                                     {
                                         result = true;
                                         fPreDate = date;
@@ -294,7 +293,7 @@ namespace ZalmeNia.Presentation_Layar
                             // outside the slot means a new period, so the count restarts at 0. The
                             // restart happens only in memory; the stored intNoGenerated is not
                             // changed here.
-                            if (fPreDate <= Convert.ToDateTime(Convert.ToDateTime(dr["datRecentDate"]).ToString("dd/MM/yyyy")) && Convert.ToDateTime(Convert.ToDateTime(dr["datRecentDate"]).ToString("dd/MM/yyyy")) <= afterDayDate)
+                            if (fPreDate <= Convert.ToDateTime(dr["datRecentDate"]).Date && Convert.ToDateTime(dr["datRecentDate"]).Date <= afterDayDate)
                             {
                                 if (noGenerated == frequency)
                                 {
@@ -308,19 +307,19 @@ namespace ZalmeNia.Presentation_Layar
                         {
                             Boolean result = false;
                             presentDate = DateTime.Today;
-                            DateTime fPreDate = Convert.ToDateTime(presentDate.ToString("dd/MM/yyyy"));
+                            DateTime fPreDate = presentDate.Date;
                             presentDate = DateTime.Today;
-                            presentDate = Convert.ToDateTime(presentDate.ToString("dd/MM/yyyy"));
+                            presentDate = presentDate.Date;
                             DateTime nxtDateTd = presentDate.AddMonths(1);
                             result = false;
                             DateTime fDate = firstDate;
                             List<DateTime> dateTimeList = new List<DateTime>();
                             while (fDate <= finalDate)
                             {
-                                dateTimeList.Add(Convert.ToDateTime(fDate.ToString("dd/MM/yyyy")));
+                                dateTimeList.Add(fDate.Date);
                                 fDate = fDate.AddMonths(1);
                             }
-                            dateTimeList.Add(Convert.ToDateTime(fDate.ToString("dd/MM/yyyy")));
+                            dateTimeList.Add(fDate.Date);
                             foreach (var date in dateTimeList)
                             {
                                 int index = dateTimeList.IndexOf(date);
@@ -328,10 +327,10 @@ namespace ZalmeNia.Presentation_Layar
                                 DateTime nextAvailDate = dateTimeList[index + 1];
                                 //checking for constraints only
 
-                                if (date <= Convert.ToDateTime(presentDate.ToString("dd/MM/yyyy")))
+                                if (date <= presentDate.Date)
                                 {
                                     presentDate = DateTime.Today;
-                                    if (Convert.ToDateTime(presentDate.ToString("dd/MM/yyyy")) <= nextAvailDate)
+                                    if (presentDate.Date <= nextAvailDate)
                                     {
                                         result = true;
                                         fPreDate = date;
@@ -345,7 +344,7 @@ namespace ZalmeNia.Presentation_Layar
                             {
                                 continue;
                             }
-                            if (fPreDate <= Convert.ToDateTime(Convert.ToDateTime(dr["datRecentDate"]).ToString("dd/MM/yyyy")) && Convert.ToDateTime(Convert.ToDateTime(dr["datRecentDate"]).ToString("dd/MM/yyyy")) <= nxtDateTd)
+                            if (fPreDate <= Convert.ToDateTime(dr["datRecentDate"]).Date && Convert.ToDateTime(dr["datRecentDate"]).Date <= nxtDateTd)
                             {
                                 if (noGenerated == frequency)
                                 {
@@ -360,29 +359,29 @@ namespace ZalmeNia.Presentation_Layar
                             // clamps 29 Feb to 28 Feb, and every later step stays on 28 Feb.
                             Boolean result = false;
                             presentDate = DateTime.Today;
-                            DateTime fPreDate = Convert.ToDateTime(presentDate.ToString("dd/MM/yyyy"));
+                            DateTime fPreDate = presentDate.Date;
                             presentDate = DateTime.Today;
-                            presentDate = Convert.ToDateTime(presentDate.ToString("dd/MM/yyyy"));
+                            presentDate = presentDate.Date;
                             DateTime nxtDateTd = presentDate.AddYears(1);
                             DateTime fDate = firstDate;
 
                             List<DateTime> dateTimeList = new List<DateTime>();
                             while (fDate <= finalDate)
                             {
-                                dateTimeList.Add(Convert.ToDateTime(fDate.ToString("dd/MM/yyyy")));
+                                dateTimeList.Add(fDate.Date);
                                 fDate = fDate.AddYears(1);
                             }
-                            dateTimeList.Add(Convert.ToDateTime(fDate.ToString("dd/MM/yyyy")));
+                            dateTimeList.Add(fDate.Date);
                             //checking for constraints only and dates
                             foreach (var date in dateTimeList)
                             {
                                 int index = dateTimeList.IndexOf(date);
 
                                 DateTime nextAvailDate = dateTimeList[index + 1];
-                                if (date <= Convert.ToDateTime(presentDate.ToString("dd/MM/yyyy")))
+                                if (date <= presentDate.Date)
                                 {
                                     presentDate = DateTime.Today;
-                                    if (Convert.ToDateTime(presentDate.ToString("dd/MM/yyyy")) <= nextAvailDate)
+                                    if (presentDate.Date <= nextAvailDate)
                                     {
                                         result = true;
                                         fPreDate = date;
@@ -396,7 +395,7 @@ namespace ZalmeNia.Presentation_Layar
                             {
                                 continue;
                             }
-                            if (fPreDate <= Convert.ToDateTime(Convert.ToDateTime(dr["datRecentDate"]).ToString("dd/MM/yyyy")) && Convert.ToDateTime(Convert.ToDateTime(dr["datRecentDate"]).ToString("dd/MM/yyyy")) <= nxtDateTd)
+                            if (fPreDate <= Convert.ToDateTime(dr["datRecentDate"]).Date && Convert.ToDateTime(dr["datRecentDate"]).Date <= nxtDateTd)
                             {
                                 if (noGenerated == frequency)
                                 {

@@ -632,6 +632,24 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void PeriodicPurchaseOrder_IsDueWhereDatesReadMonthFirst()
+        {
+            // A schedule on the 20th of each month, listed where the culture reads dates month first.
+            DataRow entry;
+            SavePeriodicPurchaseOrder("PPE91004", 1, 0, new DateTime(DateTime.Today.Year, DateTime.Today.Month, 20).AddMonths(-2), DateTime.Today.AddYears(1), null);
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            try
+            {
+                Assert.Empty(PostingDue("PPE91004", false, out entry));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
         public void PeriodicSalesOrder_DueIsPostedFromTheDueListAsANewOrder()
         {
             AddSupplierAndProduct();

@@ -334,10 +334,13 @@ namespace ZalmeNia.Presentation_Layar
                                 PreperCustReport(dtFillCompanyValues, dtCustFilterData);
                             }
                         }
-                        else if (cmbPrintType.SelectedIndex == 1)           // Send by Email
+                        // Multiple (Print + Email) of the detail statement emails here the
+                        // customers flagged for email and prints the others below.
+                        else if (cmbPrintType.SelectedIndex == 1 || (cmbPrintType.SelectedIndex == 2 && cmbRportType.SelectedIndex == 0))           // Send by Email
                         {
                             // Email needs an options row with both an SMTP password and a reply
-                            // address. Without them nothing is sent and the method returns.
+                            // address. Without them nothing is sent or printed and the method
+                            // returns.
                             if (dtOptions.Rows.Count > 0)
                             {
                                 if (dtOptions.Rows[0]["strSMTPPWD"].ToString().Trim() == "" || dtOptions.Rows[0]["strReplyAddress"].ToString().Trim() == "")
@@ -420,14 +423,15 @@ namespace ZalmeNia.Presentation_Layar
                                 PreperCustReport(dtFillCompanyValues, dtCustFilterData);
                             }
                         }
-                        else if (cmbPrintType.SelectedIndex == 2)                           // Multiple (Print + Email)
+                        if (cmbPrintType.SelectedIndex == 2)                           // Multiple (Print + Email)
                         {
                             DataTable dtFinalReport = null;
 
                             dtFinalReport = dtCustFilterData.Clone();
                             // In Multiple mode, rows for customers flagged for email are left out,
                             // so only customers with fIsSentByEmail = 0 reach the printed or
-                            // previewed report.
+                            // previewed report; the detail statement was emailed to the others
+                            // above.
                             DataRow[] calcHrs = dtCustFilterData.Select($"fIsSentByEmail = 0");
                             if (calcHrs.Length != 0)
                             {

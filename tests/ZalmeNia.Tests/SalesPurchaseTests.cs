@@ -935,6 +935,82 @@ namespace ZalmeNia.Tests
             Assert.True(previewed);
         }
         [Fact]
+        public void SupplierStatement_PrintAndEmail_EmailsTheSupplierTakingEmailAndPrintsTheOther()
+        {
+            AddAccount("PL", "TST03", "Emailed statement supplier");
+            AddAccount("PL", "TST04", "Printed statement supplier");
+            PostBatchPurchaseInvoice("TST03", "TSTREF3", 25m);
+            PostBatchPurchaseInvoice("TST04", "TSTREF4", 25m);
+            Company.Execute("update tblPLCustomerMaster set fIsSentByEmail = 1, strEMail = 'tst03@example.com' where strCustCode = 'TST03'");
+            GlobalVeriables.gstrHostCurCode = Company.Query(Company.Conn, "select strHostCurCode from tblNLOptions").Rows[0][0].ToString().Trim();
+            GlobalVeriables.CompanyId = 1;
+            GlobalVeriables.ModuleType = "PL";
+            // A mail server on this machine, which keeps the commands it is sent.
+            System.Net.Sockets.TcpListener listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            listener.Start();
+            List<string> received = new List<string>();
+            System.Threading.Thread server = new System.Threading.Thread(() =>
+            {
+                try
+                {
+                    using (System.Net.Sockets.TcpClient client = listener.AcceptTcpClient())
+                    using (System.Net.Sockets.NetworkStream stream = client.GetStream())
+                    {
+                        System.IO.StreamReader reader = new System.IO.StreamReader(stream);
+                        System.IO.StreamWriter writer = new System.IO.StreamWriter(stream) { AutoFlush = true, NewLine = "\r\n" };
+                        writer.WriteLine("220 localhost");
+                        for (string line = reader.ReadLine(); line != null; line = reader.ReadLine())
+                        {
+                            lock (received)
+                                received.Add(line);
+                            if (line == "DATA")
+                            {
+                                writer.WriteLine("354 Go on");
+                                while (reader.ReadLine() != ".")
+                                {
+                                }
+                            }
+                            writer.WriteLine(line == "DATA" ? "250 Queued" : line == "QUIT" ? "221 Bye" : "250 OK");
+                        }
+                    }
+                }
+                catch (Exception)
+                {
+                }
+            }) { IsBackground = true };
+            server.Start();
+            DataRow options = Company.Query(Company.Conn, "select strSMTPServer, strReplyAddress, strSMTPPWD, intPortNo, fIsSSL from tblPLOptions").Rows[0];
+            bool previewed = false;
+            List<string> shown;
+            try
+            {
+                Company.Execute("update tblPLOptions set strSMTPServer = '127.0.0.1', strReplyAddress = 'accounts@example.com', strSMTPPWD = 'secret', intPortNo = @Port, fIsSSL = 0",
+                    new SqlParameter("@Port", ((System.Net.IPEndPoint)listener.LocalEndpoint).Port));
+                using (StatementFilter filter = new StatementFilter())
+                {
+                    Company.AnsweringDialogs(() => filter.Show());
+                    Company.Field<TextEdit>(filter, "txtCodeFrom").Text = "TST03";
+                    Company.Field<TextEdit>(filter, "txtCodeTo").Text = "TST04";
+                    Company.Field<ComboBoxEdit>(filter, "cmbPrintType").SelectedIndex = 2;
+                    shown = ClosingDialogs(form => form.GetType().Name == "PreviewForm", () => Company.Call(filter, "btnOk_Click", filter, EventArgs.Empty),
+                        preview => previewed = true);
+                }
+                server.Join(10000);
+            }
+            finally
+            {
+                listener.Stop();
+                Company.Execute("update tblPLOptions set strSMTPServer = @Server, strReplyAddress = @Reply, strSMTPPWD = @Pwd, intPortNo = @Port, fIsSSL = @Ssl",
+                    new SqlParameter("@Server", options["strSMTPServer"]), new SqlParameter("@Reply", options["strReplyAddress"]), new SqlParameter("@Pwd", options["strSMTPPWD"]),
+                    new SqlParameter("@Port", options["intPortNo"]), new SqlParameter("@Ssl", options["fIsSSL"]));
+            }
+
+            Assert.True(previewed);
+            Assert.Contains(shown, text => text.Contains("1 mail send successfully."));
+            lock (received)
+                Assert.Contains("RCPT TO:<tst03@example.com>", received);
+        }
+        [Fact]
         public void SupplierStatement_PeriodicByDateWithNoAccountRangePreviewsTheStatement()
         {
             AddAccount("PL", "TST02", "Periodic statement supplier");

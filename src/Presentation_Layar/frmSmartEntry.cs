@@ -196,12 +196,12 @@ namespace ZalmeNia.Presentation_Layar
                                     grdvwSmartEntry.SetRowCellValue(grdvwSmartEntry.FocusedRowHandle, "Quantity", strQty.TrimStart('0').Length > 0 ? strQty.TrimStart('0') : "0" + dr["strUnitSeperator"].ToString() + strBit);
                                 }
 
-                                // This pads the parts after the separator up to the zero count.
-                                // "3.5" with 12 parts per unit becomes "3.50", because the pad
-                                // goes on the right, not the left.
+                                // This pads the parts with zeros just after the separator up
+                                // to the zero count. "3.5" with 12 parts per unit (3 units and 5
+                                // parts) becomes "3.05".
                                 if (unitLen < dorrevikStrLen && strQty.Contains(dr["strUnitSeperator"].ToString()))
                                 {
-                                    strQty = strQty.PadRight(strLen - unitLen + dorrevikStrLen, '0');
+                                    strQty = strQty.Insert(strLen - unitLen, new string('0', dorrevikStrLen - unitLen));
                                     grdvwSmartEntry.SetRowCellValue(grdvwSmartEntry.FocusedRowHandle, "Quantity", strQty);
                                 }
                                 // These read dr after the normalizing writes, so they parse the

@@ -1168,6 +1168,27 @@ namespace ZalmeNia.Tests
             Assert.Equal(50m, SalesPurchaseTests.Value("select curInvoiceAmt from tblDetailTran where strSopDocNo = @DocNo and strDorrevikCode = 'Y56P1'", new SqlParameter("@DocNo", docNo)));
         }
 
+        [Fact]
+        public void InvoiceEntry_TheQuickEntryList_PadsOnePartDigitAsParts()
+        {
+            AddCustomerAndProduct("Y79C1", "Y79P1");
+            Company.Execute("update tblStockMst set lngPartsPerUnit = 12, strUnitSeperator = '.' where strDorrevikCode = 'Y79P1'");
+            List<string> shown = new List<string>();
+            // An earlier invoice puts the product on the customer's quick-entry list.
+            EnterDocument("Invoice", "INV", 5, "Y79C1", null, "Y79P1", "1.00", shown);
+            using (frmSmartEntry smartEntry = new frmSmartEntry { custCode = "Y79C1", PriceCode = "1" })
+            {
+                shown.AddRange(Company.AnsweringDialogs(() => smartEntry.Show()));
+                GridView entry = Company.Field<GridView>(smartEntry, "grdvwSmartEntry");
+                entry.FocusedRowHandle = 0;
+                entry.FocusedColumn = entry.Columns["Quantity"];
+                entry.SetRowCellValue(0, "Quantity", "3.5");
+                // 3 units and 5 parts, as the invoice and the line dialog read "3.5".
+                Assert.Equal("3.05", entry.GetRowCellValue(0, "Quantity"));
+            }
+            Assert.DoesNotContain(shown, text => text.StartsWith("An error"));
+        }
+
         /// <summary>
         /// Enters and saves a purchase order for a new supplier with the layout in table entry mode,
         /// as a user types a line straight into the grid: the product, then, where given, the

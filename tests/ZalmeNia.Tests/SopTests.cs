@@ -848,6 +848,30 @@ namespace ZalmeNia.Tests
             Assert.Equal(new[] { 1m, 99m, 99m }, lowered.ItemArray.Select(Convert.ToDecimal).ToArray());
         }
 
+        [Fact]
+        public void DespatchNoteSavedOnHold_MadeNormal_IssuesItsStockFromFreeStock()
+        {
+            AddCustomerAndProduct("Y83C1", "Y83P1");
+            List<string> shown = new List<string>();
+            string docNo = EnterDocument("Despatch Note", "DES", 4, "Y83C1", null, "Y83P1", "5", shown, form => Company.Field<ComboBoxEdit>(form, "cboStatus").SelectedIndex = 1);
+            // Opened from the despatch list, Edit, status Normal, Save.
+            DataTable list = new DataTable();
+            list.Columns.Add("Doc No");
+            list.Rows.Add(docNo);
+            using (DomesticInvoiceAdding form = new DomesticInvoiceAdding(true) { curLayoutCode = 4, dtDocumentList = list, originalDocCode = docNo })
+            {
+                shown.AddRange(Company.AnsweringDialogs(() => form.Show()));
+                shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty)));
+                Company.Field<ComboBoxEdit>(form, "cboStatus").SelectedIndex = 0;
+                shown.AddRange(Company.AnsweringDialogs(() => ClosingPrintDialogs(shown, () => Company.Call(form, "btnSave_Click", form, EventArgs.Empty))));
+            }
+
+            Assert.DoesNotContain(shown, text => text.Contains("error"));
+            // Issued, physical and free stock as if the note had been entered Normal.
+            DataRow issued = Company.Query(Company.Conn, "select curQtyIssued, curPhysicalQty, curFreeQty from tblDorrevikSummary where strDorrevikCode = 'Y83P1'").Rows[0];
+            Assert.Equal(new[] { 5m, 95m, 95m }, issued.ItemArray.Select(Convert.ToDecimal).ToArray());
+        }
+
         [Theory]
         [InlineData("TSM", 80)]
         [InlineData("TSD", 20)]

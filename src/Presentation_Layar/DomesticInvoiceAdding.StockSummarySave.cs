@@ -770,9 +770,9 @@ namespace ZalmeNia.Presentation_Layar
                                             else if (dsFillDocHeader.Tables[0].Rows.Count > 0 && (dsFillDocHeader.Tables[0].Rows[0]["strDocStatus"].ToString().Trim() == "C" || dsFillDocHeader.Tables[0].Rows[0]["strDocStatus"].ToString().Trim() == "H"))
                                             {
                                                 // Making a cancelled or held document Normal again
-                                                // issues the full new quantity, because a document
-                                                // saved Cancelled or On Hold issued nothing and the
-                                                // cancellation had already reversed the old issue.
+                                                // issues the full new quantity: the cancellation
+                                                // had already reversed the old issue, and a save
+                                                // On Hold moves no stock.
                                                 objSOP.QtyIssued = Convert.ToDecimal((nSlQty * nQty) + nFrQty);
 
                                                 if (txtSourceDoc.Text.Trim() != "")
@@ -870,12 +870,9 @@ namespace ZalmeNia.Presentation_Layar
                                     }//On Hold
                                     else if (cboStatus.SelectedItem == "On Hold")
                                     {
-                                        if (dr != null && dr.Length != 0 && dsFillDocHeader.Tables[0].Rows.Count > 0 && dsFillDocHeader.Tables[0].Rows[0]["strDocStatus"].ToString().Trim() == "N")
+                                        if (dsFillDocHeader.Tables[0].Rows.Count > 0 && dsFillDocHeader.Tables[0].Rows[0]["strDocStatus"].ToString().Trim() == "N")
                                         {
-                                            // Holding a Normal document reverses the old saved
-                                            // issue. For example, an old quantity of 8 gives
-                                            // QtyIssued -8 and FreeQty +8.
-                                            objSOP.QtyIssued = -Convert.ToDecimal(dr[0]["curDocQty"]);
+                                            objSOP.QtyIssued = Convert.ToDecimal((nSlQty * nQty) + nFrQty);
                                             objSOP.FreeQty = -objSOP.QtyIssued;
                                         }
                                         else

@@ -767,11 +767,12 @@ namespace ZalmeNia.Presentation_Layar
                                             }
 
 
-                                            else if (dsFillDocHeader.Tables[0].Rows.Count > 0 && dsFillDocHeader.Tables[0].Rows[0]["strDocStatus"].ToString().Trim() == "C")
+                                            else if (dsFillDocHeader.Tables[0].Rows.Count > 0 && (dsFillDocHeader.Tables[0].Rows[0]["strDocStatus"].ToString().Trim() == "C" || dsFillDocHeader.Tables[0].Rows[0]["strDocStatus"].ToString().Trim() == "H"))
                                             {
-                                                // Making a cancelled document Normal again issues
-                                                // the full new quantity, because the cancellation
-                                                // had already reversed the old issue.
+                                                // Making a cancelled or held document Normal again
+                                                // issues the full new quantity: the cancellation
+                                                // had already reversed the old issue, and a save
+                                                // On Hold moves no stock.
                                                 objSOP.QtyIssued = Convert.ToDecimal((nSlQty * nQty) + nFrQty);
 
                                                 if (txtSourceDoc.Text.Trim() != "")

@@ -848,6 +848,30 @@ namespace ZalmeNia.Tests
             Assert.Equal(new[] { 1m, 99m, 99m }, lowered.ItemArray.Select(Convert.ToDecimal).ToArray());
         }
 
+        [Fact]
+        public void DespatchNoteSavedOnHold_MadeNormal_IssuesItsStockFromFreeStock()
+        {
+            AddCustomerAndProduct("Y83C1", "Y83P1");
+            List<string> shown = new List<string>();
+            string docNo = EnterDocument("Despatch Note", "DES", 4, "Y83C1", null, "Y83P1", "5", shown, form => Company.Field<ComboBoxEdit>(form, "cboStatus").SelectedIndex = 1);
+            // Opened from the despatch list, Edit, status Normal, Save.
+            DataTable list = new DataTable();
+            list.Columns.Add("Doc No");
+            list.Rows.Add(docNo);
+            using (DomesticInvoiceAdding form = new DomesticInvoiceAdding(true) { curLayoutCode = 4, dtDocumentList = list, originalDocCode = docNo })
+            {
+                shown.AddRange(Company.AnsweringDialogs(() => form.Show()));
+                shown.AddRange(Company.AnsweringDialogs(() => Company.Call(form, "btnSave_Click", form, EventArgs.Empty)));
+                Company.Field<ComboBoxEdit>(form, "cboStatus").SelectedIndex = 0;
+                shown.AddRange(Company.AnsweringDialogs(() => ClosingPrintDialogs(shown, () => Company.Call(form, "btnSave_Click", form, EventArgs.Empty))));
+            }
+
+            Assert.DoesNotContain(shown, text => text.Contains("error"));
+            // Issued, physical and free stock as if the note had been entered Normal.
+            DataRow issued = Company.Query(Company.Conn, "select curQtyIssued, curPhysicalQty, curFreeQty from tblDorrevikSummary where strDorrevikCode = 'Y83P1'").Rows[0];
+            Assert.Equal(new[] { 5m, 95m, 95m }, issued.ItemArray.Select(Convert.ToDecimal).ToArray());
+        }
+
         [Theory]
         [InlineData("TSM", 80)]
         [InlineData("TSD", 20)]
@@ -1166,6 +1190,27 @@ namespace ZalmeNia.Tests
             // 5 units at 12 parts per unit, at 10.00 a unit.
             Assert.Equal(60m, SalesPurchaseTests.Value("select curDocQty from tblDetailTran where strSopDocNo = @DocNo and strDorrevikCode = 'Y56P1'", new SqlParameter("@DocNo", docNo)));
             Assert.Equal(50m, SalesPurchaseTests.Value("select curInvoiceAmt from tblDetailTran where strSopDocNo = @DocNo and strDorrevikCode = 'Y56P1'", new SqlParameter("@DocNo", docNo)));
+        }
+
+        [Fact]
+        public void InvoiceEntry_TheQuickEntryList_PadsOnePartDigitAsParts()
+        {
+            AddCustomerAndProduct("Y79C1", "Y79P1");
+            Company.Execute("update tblStockMst set lngPartsPerUnit = 12, strUnitSeperator = '.' where strDorrevikCode = 'Y79P1'");
+            List<string> shown = new List<string>();
+            // An earlier invoice puts the product on the customer's quick-entry list.
+            EnterDocument("Invoice", "INV", 5, "Y79C1", null, "Y79P1", "1.00", shown);
+            using (frmSmartEntry smartEntry = new frmSmartEntry { custCode = "Y79C1", PriceCode = "1" })
+            {
+                shown.AddRange(Company.AnsweringDialogs(() => smartEntry.Show()));
+                GridView entry = Company.Field<GridView>(smartEntry, "grdvwSmartEntry");
+                entry.FocusedRowHandle = 0;
+                entry.FocusedColumn = entry.Columns["Quantity"];
+                entry.SetRowCellValue(0, "Quantity", "3.5");
+                // 3 units and 5 parts, as the invoice and the line dialog read "3.5".
+                Assert.Equal("3.05", entry.GetRowCellValue(0, "Quantity"));
+            }
+            Assert.DoesNotContain(shown, text => text.StartsWith("An error"));
         }
 
         /// <summary>

@@ -934,6 +934,27 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void BankReconcileIntegration_UntickingAnEntryReleasesItsLineAndTakesItsCreditOffTheTotals()
+        {
+            Transfer("1200", "1210", "14.61", "TNQ2");
+            using (BankReconcileIntegration form = Integration(DateTime.Today.ToString("yyyy-MM-dd") + ",TNQ d,-29.53"))
+            {
+                // 14.61 takes part of the line; unticking it gives that part back
+                Tick(form, "grdvwBankStatement", "StatID", "1");
+                decimal debits = Company.Field<decimal>(form, "totalClearBankReconDr");
+                decimal credits = Company.Field<decimal>(form, "totalClearBankReconCr");
+                Tick(form, "grdvwBankReconcilation", "FolioCheque", "TNQ2");
+                Tick(form, "grdvwBankReconcilation", "FolioCheque", "TNQ2");
+                DataRow line = ((DataView)Company.Field<GridView>(form, "grdvwBankStatement").DataSource).Table.Select("StatID = 1")[0];
+
+                Assert.False(Convert.ToBoolean(line["Check?"]));
+                Assert.Equal(0m, Convert.ToDecimal(line["AllocateCredit"]));
+                Assert.Equal(debits, Company.Field<decimal>(form, "totalClearBankReconDr"));
+                Assert.Equal(credits, Company.Field<decimal>(form, "totalClearBankReconCr"));
+            }
+        }
+
+        [Fact]
         public void JournalSaveAsTemplate_StoresTheTemplateHeaderAndItsLines()
         {
             GlobalVeriables.ModuleType = "NL";

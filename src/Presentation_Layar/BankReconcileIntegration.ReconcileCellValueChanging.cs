@@ -1713,13 +1713,13 @@ namespace ZalmeNia.Presentation_Layar
                                         // PartiallyAlloactedID.
                                         DataRow[] drFrom = null;
                                         drFrom = entryTable1.Select("[Check?] = " + true);
-                                        var keysAllocted = "";
                                         if (drFrom != null && drFrom.Length != 0)
                                         {
                                             var istrue = false;
 
                                             for (var i = 0; i < drFrom.Length; i++)
                                             {
+                                                var keysAllocted = "";
                                                 var drfromIds = drFrom[i]["PartiallyAlloactedID"]
                                                     .ToString().Split(',');
 

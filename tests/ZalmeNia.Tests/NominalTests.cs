@@ -955,6 +955,27 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void BankReconcileIntegration_UntickingAnEntryReleasesEveryLineItCovers()
+        {
+            Transfer("1210", "1200", "3.58", "TNQ3");
+            Transfer("1200", "1210", "25.44", "TNQ4");
+            string today = DateTime.Today.ToString("yyyy-MM-dd");
+            using (BankReconcileIntegration form = Integration(today + ",TNQ e,-9.06", today + ",TNQ f,-16.38"))
+            {
+                // with 3.58 open the lines join no group; 25.44 then covers both
+                Tick(form, "grdvwBankReconcilation", "FolioCheque", "TNQ3");
+                Tick(form, "grdvwBankStatement", "StatID", "1");
+                Tick(form, "grdvwBankStatement", "StatID", "2");
+                Tick(form, "grdvwBankReconcilation", "FolioCheque", "TNQ4");
+                Tick(form, "grdvwBankReconcilation", "FolioCheque", "TNQ4");
+                DataRow second = ((DataView)Company.Field<GridView>(form, "grdvwBankStatement").DataSource).Table.Select("StatID = 2")[0];
+
+                Assert.Equal("0", second["PartiallyAlloactedID"].ToString());
+                Assert.False(Convert.ToBoolean(second["Check?"]));
+            }
+        }
+
+        [Fact]
         public void JournalSaveAsTemplate_StoresTheTemplateHeaderAndItsLines()
         {
             GlobalVeriables.ModuleType = "NL";

@@ -1849,7 +1849,7 @@ namespace ZalmeNia.Presentation_Layar
                                                 {
                                                     // This ticked statement line is not tied to the
                                                     // entry, so the entry's own match fields are cleared
-                                                    // and its amounts come off the reconciliation
+                                                    // and, once, its amounts come off the reconciliation
                                                     // totals.
                                                     grdvwBankReconcilation.SetRowCellValue(
                                                         grdvwBankReconcilation.FocusedRowHandle, "MatchID", 0);
@@ -1863,17 +1863,17 @@ namespace ZalmeNia.Presentation_Layar
                                                         grdvwBankReconcilation.FocusedRowHandle, "AllocateDebit", 0);
                                                     grdvwBankReconcilation.SetRowCellValue(
                                                         grdvwBankReconcilation.FocusedRowHandle, "Code", "");
-                                                    totalClearBankReconDr -=
-                                                        Convert.ToDecimal(dataRow["Debit"]);
-                                                    totalClearBankReconCr -=
-                                                        Convert.ToDecimal(dataRow["Credit"]);
-                                                    // istrue limits the open-total adjustment to the
-                                                    // first ticked line that is not tied to the entry.
-                                                    // When a total falls to zero, IndexCount steps back
-                                                    // and isRecon is set, which gives back the group
-                                                    // number opened for it.
+                                                    // istrue limits the reconciliation and open-total
+                                                    // adjustments to the first ticked line that is not
+                                                    // tied to the entry. When an open total falls to
+                                                    // zero, IndexCount steps back and isRecon is set,
+                                                    // which gives back the group number opened for it.
                                                     if (!istrue)
                                                     {
+                                                        totalClearBankReconDr -=
+                                                            Convert.ToDecimal(dataRow["Debit"]);
+                                                        totalClearBankReconCr -=
+                                                            Convert.ToDecimal(dataRow["Credit"]);
                                                         if (debitTotal != 0.00m)
                                                         {
                                                             debitTotal -= Convert.ToDecimal(dataRow["Debit"]);

@@ -976,6 +976,24 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void BankReconcileIntegration_UntickingAnEntryTakesItOffTheTotalsOnce()
+        {
+            Transfer("1200", "1210", "7.19", "TNQ5");
+            string today = DateTime.Today.ToString("yyyy-MM-dd");
+            using (BankReconcileIntegration form = Integration(today + ",TNQ g,62.75", today + ",TNQ h,4.87"))
+            {
+                // the receipts ticked after the open payment are not tied to it
+                decimal credits = Company.Field<decimal>(form, "totalClearBankReconCr");
+                Tick(form, "grdvwBankReconcilation", "FolioCheque", "TNQ5");
+                Tick(form, "grdvwBankStatement", "StatID", "1");
+                Tick(form, "grdvwBankStatement", "StatID", "2");
+                Tick(form, "grdvwBankReconcilation", "FolioCheque", "TNQ5");
+
+                Assert.Equal(credits, Company.Field<decimal>(form, "totalClearBankReconCr"));
+            }
+        }
+
+        [Fact]
         public void JournalSaveAsTemplate_StoresTheTemplateHeaderAndItsLines()
         {
             GlobalVeriables.ModuleType = "NL";

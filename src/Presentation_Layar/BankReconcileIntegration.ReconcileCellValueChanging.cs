@@ -944,16 +944,19 @@ namespace ZalmeNia.Presentation_Layar
                                                                     true);
                                                                 txtBalDiff.Text = BankDr.ToString();
 
-                                                                entryTable1.Select("[Check?] = " +
-                                                                    true + " AND MatchID = 0  ").ToList().ForEach(
+                                                                // Only drFrom[i] and the lines before it, whose whole
+                                                                // debit this entry took, are linked; each has its own
+                                                                // debit added to AllocateDebit.
+                                                                drFrom.Take(i + 1).ToList().ForEach(
                                                                     r =>
                                                                     {
                                                                         r["Check?"] = true;
                                                                         r["MatchID"] = dataRow["BankID"].ToString();
                                                                         r["PartiallyAlloactedID"] = dataRow["BankID"].ToString();
-                                                                        r["AllocateCredit"] =
-                                                                            Convert.ToDecimal(drFrom[i]["Credit"]);
-                                                                        r["AllocateDebit"] = 0;
+                                                                        r["AllocateCredit"] = 0;
+                                                                        r["AllocateDebit"] =
+                                                                            Convert.ToDecimal(r["AllocateDebit"]) +
+                                                                            Convert.ToDecimal(r["Debit"]);
                                                                     });
                                                             }
                                                         } else if (BankDr == Convert.ToDecimal(drFrom[i]["Debit"]))

@@ -934,6 +934,27 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void BankReconcileIntegration_ADebitEntryClosingTheOpenCreditLinksOnlyTheLinesItCovers()
+        {
+            Transfer("1210", "1200", "66.17", "TNQ1");
+            string today = DateTime.Today.ToString("yyyy-MM-dd");
+            using (BankReconcileIntegration form = Integration(today + ",TNQ a,48.91", today + ",TNQ b,8.42", today + ",TNQ c,-17.26"))
+            {
+                // line 3 leaves 17.26 open; 66.17 takes all of line 1 and closes it with the rest,
+                // so line 2 stays open. Each line ticked is the last one still open, so the grid's
+                // sort moves nothing.
+                Tick(form, "grdvwBankStatement", "StatID", "3");
+                Tick(form, "grdvwBankStatement", "StatID", "2");
+                Tick(form, "grdvwBankStatement", "StatID", "1");
+                Tick(form, "grdvwBankReconcilation", "FolioCheque", "TNQ1");
+                DataTable lines = ((DataView)Company.Field<GridView>(form, "grdvwBankStatement").DataSource).Table;
+
+                Assert.Equal(48.91m, Convert.ToDecimal(lines.Select("StatID = 1")[0]["AllocateDebit"]));
+                Assert.Equal("0", lines.Select("StatID = 2")[0]["MatchID"].ToString());
+            }
+        }
+
+        [Fact]
         public void BankReconcileIntegration_UntickingAnEntryReleasesItsLineAndTakesItsCreditOffTheTotals()
         {
             Transfer("1200", "1210", "14.61", "TNQ2");

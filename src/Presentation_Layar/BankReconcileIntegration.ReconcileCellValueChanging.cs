@@ -1437,495 +1437,495 @@ namespace ZalmeNia.Presentation_Layar
                                     }
                                 }
                             }
-                            else
+                        else
+                        {
+                            // The working copy of the statement lines for this branch, taken the same
+                            // way as at the top of the handler.
+                            entryData = (DataView)grdvwBankStatement.DataSource;
+                            if (entryData != null)
                             {
-                                // The working copy of the statement lines for this branch, taken the same
-                                // way as at the top of the handler.
-                                entryData = (DataView)grdvwBankStatement.DataSource;
-                                if (entryData != null)
-                                {
-                                    entryData.Table.AcceptChanges();
-                                    entryTable1 = KeepHiddenRows(entryData.Table.Copy(), dtOriginalStat, "StatID");
-                                }
-                                // These collect the allocated amounts of every reconciliation row in
-                                // the released group.
-                                decimal dbrecon = 0.00m;
-                                decimal crrecon = 0.00m;
+                                entryData.Table.AcceptChanges();
+                                entryTable1 = KeepHiddenRows(entryData.Table.Copy(), dtOriginalStat, "StatID");
+                            }
+                            // These collect the allocated amounts of every reconciliation row in
+                            // the released group.
+                            decimal dbrecon = 0.00m;
+                            decimal crrecon = 0.00m;
 
-                                // Untick. A group Key other than empty or zero means the entry belongs
-                                // to a group, so the statement lines of that group are looked up by
-                                // Key first.
-                                if (dataRow["Key"].ToString() != "" && Convert.ToInt32(dataRow["Key"]) != 0)
+                            // Untick. A group Key other than empty or zero means the entry belongs
+                            // to a group, so the statement lines of that group are looked up by
+                            // Key first.
+                            if (dataRow["Key"].ToString() != "" && Convert.ToInt32(dataRow["Key"]) != 0)
+                            {
+                                var results =
+                                    entryTable1.Select("Key = '" + dataRow["Key"] + "'");
+                                if (results.Length != 0)
                                 {
-                                    var results =
-                                        entryTable1.Select("Key = '" + dataRow["Key"] + "'");
-                                    if (results.Length != 0)
+                                    if (dataRow["Key"].ToString() != "" &&
+                                        Convert.ToInt32(dataRow["Key"]) != 0)
                                     {
-                                        if (dataRow["Key"].ToString() != "" &&
-                                            Convert.ToInt32(dataRow["Key"]) != 0)
+                                        var istrue = false;
+                                        // Every statement line of the group is released and
+                                        // unticked here, not only the lines tied to this entry.
+                                        entryTable1.Select("Key = '" + dataRow["Key"] + "'").ToList().ForEach(
+                                            r =>
+                                            {
+                                                istrue = true;
+                                                r["Check?"] = false;
+                                                r["MatchID"] = 0;
+                                                r["PartiallyAlloactedID"] = 0;
+                                                r["AllocateCredit"] = 0;
+                                                r["AllocateDebit"] = 0;
+                                                r["Key"] = "";
+                                            });
+
+                                        var crdata = (DataView)grdvwBankReconcilation
+                                            .DataSource;
+
+                                        // The reconciliation table is committed and copied, so the
+                                        // group release works on a copy that then replaces the
+                                        // grid's source.
+                                        crdata.Table.AcceptChanges();
+                                        DataTable entryTable = null;
+                                        if (entryData != null)
                                         {
-                                            var istrue = false;
-                                            // Every statement line of the group is released and
-                                            // unticked here, not only the lines tied to this entry.
-                                            entryTable1.Select("Key = '" + dataRow["Key"] + "'").ToList().ForEach(
-                                                r =>
-                                                {
-                                                    istrue = true;
-                                                    r["Check?"] = false;
-                                                    r["MatchID"] = 0;
-                                                    r["PartiallyAlloactedID"] = 0;
-                                                    r["AllocateCredit"] = 0;
-                                                    r["AllocateDebit"] = 0;
-                                                    r["Key"] = "";
-                                                });
+                                            entryTable = crdata.Table.Copy();
+                                        }
 
-                                            var crdata = (DataView)grdvwBankReconcilation
-                                                .DataSource;
-
-                                            // The reconciliation table is committed and copied, so the
-                                            // group release works on a copy that then replaces the
-                                            // grid's source.
-                                            crdata.Table.AcceptChanges();
-                                            DataTable entryTable = null;
-                                            if (entryData != null)
+                                        // The whole group is undone on the reconciliation side as
+                                        // well: every row with the same Key is unticked and
+                                        // cleared. Before zeroing, dbrecon collects AllocateDebit
+                                        // and crrecon collects AllocateCredit.
+                                        foreach (DataRow item in entryTable.Rows)
+                                        {
+                                            if (item["Key"].ToString() == dataRow["Key"].ToString())
                                             {
-                                                entryTable = crdata.Table.Copy();
+                                                item["Check?"] = false;
+                                                item["Key"] = "";
+                                                item["MatchID"] = 0;
+                                                dbrecon += Convert.ToDecimal(item["AllocateDebit"]);
+                                                crrecon += Convert.ToDecimal(item["AllocateCredit"]);
+                                                item["PartiallyAlloactedID"] = 0;
+                                                item["AllocateCredit"] = 0;
+                                                item["AllocateDebit"] = 0;
                                             }
 
-                                            // The whole group is undone on the reconciliation side as
-                                            // well: every row with the same Key is unticked and
-                                            // cleared. Before zeroing, dbrecon collects AllocateDebit
-                                            // and crrecon collects AllocateCredit.
-                                            foreach (DataRow item in entryTable.Rows)
-                                            {
-                                                if (item["Key"].ToString() == dataRow["Key"].ToString())
-                                                {
-                                                    item["Check?"] = false;
-                                                    item["Key"] = "";
-                                                    item["MatchID"] = 0;
-                                                    dbrecon += Convert.ToDecimal(item["AllocateDebit"]);
-                                                    crrecon += Convert.ToDecimal(item["AllocateCredit"]);
-                                                    item["PartiallyAlloactedID"] = 0;
-                                                    item["AllocateCredit"] = 0;
-                                                    item["AllocateDebit"] = 0;
-                                                }
+                                            entryTable.AcceptChanges();
+                                        }
 
-                                                entryTable.AcceptChanges();
-                                            }
+                                        // The reconciliation snapshot is taken after the group
+                                        // rows have been cleared.
+                                        dtOriginalRec = KeepHiddenRows(entryTable.Copy(), dtOriginalRec, "BankID");
 
-                                            // The reconciliation snapshot is taken after the group
-                                            // rows have been cleared.
-                                            dtOriginalRec = KeepHiddenRows(entryTable.Copy(), dtOriginalRec, "BankID");
-
-                                            grdBankReconcilation.BeginUpdate();
-                                            grdBankReconcilation.DataSource = entryTable.DefaultView;
-                                            grdBankReconcilation.MainView.PopulateColumns();
-                                            grdBankReconcilation.EndUpdate();
+                                        grdBankReconcilation.BeginUpdate();
+                                        grdBankReconcilation.DataSource = entryTable.DefaultView;
+                                        grdBankReconcilation.MainView.PopulateColumns();
+                                        grdBankReconcilation.EndUpdate();
 
 
-                                            foreach (GridColumn gc in grdvwBankReconcilation.Columns)
-                                            {
-                                                grdvwBankReconcilation.Columns[gc.ColumnHandle].BestFit();
-                                                grdvwBankReconcilation.Columns[gc.ColumnHandle].OptionsColumn
-                                                    .AllowEdit = false;
-                                                grdvwBankReconcilation.Columns[gc.ColumnHandle].OptionsColumn
-                                                    .AllowFocus = false;
-                                                grdvwBankReconcilation.Columns[gc.ColumnHandle].AppearanceHeader
-                                                    .TextOptions
-                                                    .WordWrap = WordWrap.NoWrap;
-                                            }
+                                        foreach (GridColumn gc in grdvwBankReconcilation.Columns)
+                                        {
+                                            grdvwBankReconcilation.Columns[gc.ColumnHandle].BestFit();
+                                            grdvwBankReconcilation.Columns[gc.ColumnHandle].OptionsColumn
+                                                .AllowEdit = false;
+                                            grdvwBankReconcilation.Columns[gc.ColumnHandle].OptionsColumn
+                                                .AllowFocus = false;
+                                            grdvwBankReconcilation.Columns[gc.ColumnHandle].AppearanceHeader
+                                                .TextOptions
+                                                .WordWrap = WordWrap.NoWrap;
+                                        }
 
-                                            SaveLayout = false;
-                                            grdvwBankReconcilation.Columns["Narration"].ColumnEdit = noteMemo;
-                                            SaveLayout = false;
+                                        SaveLayout = false;
+                                        grdvwBankReconcilation.Columns["Narration"].ColumnEdit = noteMemo;
+                                        SaveLayout = false;
 
 
-                                            grdvwBankReconcilation.Columns["PartiallyAlloactedID"].Visible = false;
-                                            grdvwBankReconcilation.Columns["SerialNo"].Visible = false;
-                                            grdvwBankReconcilation.Columns["Code"].Visible = false;
-                                            grdvwBankReconcilation.Columns["Reconcile?"].Visible = false;
-                                            grdvwBankReconcilation.Columns["Code"].Visible = false;
-                                            grdvwBankReconcilation.Columns["TrnDescription"].Visible = false;
-                                            grdvwBankReconcilation.Columns["BankID"].Visible = false;
-                                            grdvwBankReconcilation.Columns["MatchID"].Visible = false;
-                                            grdvwBankReconcilation.Columns["AllocateCredit"].Visible = false;
-                                            grdvwBankReconcilation.Columns["AllocateDebit"].Visible = false;
-                                            grdvwBankReconcilation.Columns["Check?"].OptionsColumn.AllowEdit = true;
-                                            grdvwBankReconcilation.Columns["Check?"].OptionsColumn.AllowFocus = true;
+                                        grdvwBankReconcilation.Columns["PartiallyAlloactedID"].Visible = false;
+                                        grdvwBankReconcilation.Columns["SerialNo"].Visible = false;
+                                        grdvwBankReconcilation.Columns["Code"].Visible = false;
+                                        grdvwBankReconcilation.Columns["Reconcile?"].Visible = false;
+                                        grdvwBankReconcilation.Columns["Code"].Visible = false;
+                                        grdvwBankReconcilation.Columns["TrnDescription"].Visible = false;
+                                        grdvwBankReconcilation.Columns["BankID"].Visible = false;
+                                        grdvwBankReconcilation.Columns["MatchID"].Visible = false;
+                                        grdvwBankReconcilation.Columns["AllocateCredit"].Visible = false;
+                                        grdvwBankReconcilation.Columns["AllocateDebit"].Visible = false;
+                                        grdvwBankReconcilation.Columns["Check?"].OptionsColumn.AllowEdit = true;
+                                        grdvwBankReconcilation.Columns["Check?"].OptionsColumn.AllowFocus = true;
 
-                                            grdvwBankReconcilation.Columns[0].Caption = " ";
-                                            grdvwBankReconcilation.Columns[0].MinWidth = 0;
-                                            grdvwBankReconcilation.Columns[0].Width = 10;
+                                        grdvwBankReconcilation.Columns[0].Caption = " ";
+                                        grdvwBankReconcilation.Columns[0].MinWidth = 0;
+                                        grdvwBankReconcilation.Columns[0].Width = 10;
 
-                                            // Focus returns to the row that started the change, after
-                                            // the grid was rebound.
-                                            grdvwBankReconcilation.FocusedRowHandle = BankReconcileLineNo;
+                                        // Focus returns to the row that started the change, after
+                                        // the grid was rebound.
+                                        grdvwBankReconcilation.FocusedRowHandle = BankReconcileLineNo;
 
-                                            // The allocated amounts of every row in the group come off
-                                            // the reconciliation totals. dbrecon, built from
-                                            // AllocateDebit, comes off the Dr total.
-                                            totalClearBankReconDr -= dbrecon;
-                                            totalClearBankReconCr -= crrecon;
+                                        // The allocated amounts of every row in the group come off
+                                        // the reconciliation totals. dbrecon, built from
+                                        // AllocateDebit, comes off the Dr total.
+                                        totalClearBankReconDr -= dbrecon;
+                                        totalClearBankReconCr -= crrecon;
 
-                                            if (istrue)
-                                            {
-                                                // istrue is set when any statement line of the group
-                                                // was released. The entry's own amounts are then taken
-                                                // back off its allocation fields.
-                                                grdvwBankReconcilation.SetRowCellValue(
-                                                    grdvwBankReconcilation.FocusedRowHandle, "AllocateCredit",
-                                                    Convert.ToDecimal(dataRow["AllocateCredit"]) -
-                                                    Convert.ToDecimal(dataRow["Credit"]
-                                                        .ToString()));
-                                                grdvwBankReconcilation.SetRowCellValue(
-                                                    grdvwBankReconcilation.FocusedRowHandle, "AllocateDebit",
-                                                    Convert.ToDecimal(dataRow["AllocateDebit"]) -
-                                                    Convert.ToDecimal(dataRow["Debit"]
-                                                        .ToString()));
-                                            }
+                                        if (istrue)
+                                        {
+                                            // istrue is set when any statement line of the group
+                                            // was released. The entry's own amounts are then taken
+                                            // back off its allocation fields.
+                                            grdvwBankReconcilation.SetRowCellValue(
+                                                grdvwBankReconcilation.FocusedRowHandle, "AllocateCredit",
+                                                Convert.ToDecimal(dataRow["AllocateCredit"]) -
+                                                Convert.ToDecimal(dataRow["Credit"]
+                                                    .ToString()));
+                                            grdvwBankReconcilation.SetRowCellValue(
+                                                grdvwBankReconcilation.FocusedRowHandle, "AllocateDebit",
+                                                Convert.ToDecimal(dataRow["AllocateDebit"]) -
+                                                Convert.ToDecimal(dataRow["Debit"]
+                                                    .ToString()));
+                                        }
 
-                                            // The statement-side cleared totals lose the same group
-                                            // amounts as the reconciliation totals.
-                                            totalClearBankStatDr -= dbrecon;
-                                            totalClearBankStatCr -= crrecon;
-                                            var dtOriginal = new DataTable();
-                                            if (entryTable1.Rows.Count > 0)
-                                            {
-                                                if (cmbbox.SelectedIndex == 0)
-                                                {
-                                                    dtOriginal = entryTable1.Copy();
-                                                }
-                                                else if (cmbbox.SelectedIndex == 1)
-                                                {
-                                                    dtOriginal = entryTable1.Clone();
-
-                                                    foreach (DataRow dr in entryTable1.Rows)
-                                                    {
-                                                        if (Convert.ToBoolean(dr["Check?"].ToString()))
-                                                        {
-                                                            dtOriginal.ImportRow(dr);
-                                                        }
-                                                    }
-
-                                                    dtOriginal.AcceptChanges();
-                                                }
-                                            }
-                                            else
+                                        // The statement-side cleared totals lose the same group
+                                        // amounts as the reconciliation totals.
+                                        totalClearBankStatDr -= dbrecon;
+                                        totalClearBankStatCr -= crrecon;
+                                        var dtOriginal = new DataTable();
+                                        if (entryTable1.Rows.Count > 0)
+                                        {
+                                            if (cmbbox.SelectedIndex == 0)
                                             {
                                                 dtOriginal = entryTable1.Copy();
                                             }
-
-                                            dtOriginalStat = null;
-                                            dtOriginalStat = entryTable1.Copy();
-
-                                            grdBankStatement.BeginUpdate();
-                                            grdBankStatement.DataSource = dtOriginal.DefaultView;
-                                            grdBankStatement.MainView.PopulateColumns();
-                                            grdBankStatement.EndUpdate();
-
-                                            grdvwBankStatement.Columns[0].Caption = " ";
-                                            grdvwBankStatement.Columns[0].MinWidth = 0;
-                                            grdvwBankStatement.Columns[0].Width = 10;
-
-
-                                            SaveLayout = false;
-
-                                            foreach (GridColumn gc in grdvwBankStatement.Columns)
+                                            else if (cmbbox.SelectedIndex == 1)
                                             {
-                                                grdvwBankStatement.Columns[gc.ColumnHandle].BestFit();
-                                                grdvwBankStatement.Columns[gc.ColumnHandle].OptionsColumn.AllowEdit =
-                                                    false;
-                                                grdvwBankStatement.Columns[gc.ColumnHandle].OptionsColumn.AllowFocus =
-                                                    false;
-                                                grdvwBankStatement.Columns[gc.ColumnHandle].AppearanceHeader
-                                                    .TextOptions
-                                                    .WordWrap = WordWrap.NoWrap;
-                                            }
+                                                dtOriginal = entryTable1.Clone();
 
-                                            grdvwBankStatement.Columns["Description"].ColumnEdit = noteMemo;
-                                            var dataColumn = new DataColumn();
+                                                foreach (DataRow dr in entryTable1.Rows)
+                                                {
+                                                    if (Convert.ToBoolean(dr["Check?"].ToString()))
+                                                    {
+                                                        dtOriginal.ImportRow(dr);
+                                                    }
+                                                }
 
-
-                                            var dataColumn2 = new DataColumn("Post", typeof(string));
-                                            {
-                                                var repositoryItemButtonEdit = new RepositoryItemButtonEdit();
-
-
-                                                repositoryItemButtonEdit.TextEditStyle = TextEditStyles.DisableTextEditor;
-                                                repositoryItemButtonEdit.Buttons[0].Kind = ButtonPredefines.Glyph;
-                                                repositoryItemButtonEdit.Buttons[0].Caption = "Post";
-                                                repositoryItemButtonEdit.Buttons[0].Width = 10;
-                                                repositoryItemButtonEdit.TextEditStyle = TextEditStyles.DisableTextEditor;
-                                                repositoryItemButtonEdit.TextEditStyle = TextEditStyles.DisableTextEditor;
-                                                repositoryItemButtonEdit.ButtonClick += btnPost_ButtonClick;
-
-
-                                                var gridColumn = grdvwBankStatement.Columns.AddField("Post");
-                                                gridColumn.UnboundType = DevExpress.Data.UnboundColumnType.String;
-                                                gridColumn.VisibleIndex = grdvwBankStatement.Columns.Count;
-                                                gridColumn.ColumnEdit = repositoryItemButtonEdit;
-                                                gridColumn.MinWidth = 0;
-                                                gridColumn.Width = 20;
-                                                grdvwBankStatement.ShowButtonMode = ShowButtonModeEnum.ShowAlways;
-
-
-                                                SaveLayout = false;
-                                                grdvwBankStatement.Columns["StatID"].Visible = false;
-                                                grdvwBankStatement.Columns["MatchID"].Visible = false;
-                                                grdvwBankStatement.Columns["PartiallyAlloactedID"].Visible = false;
-                                                grdvwBankStatement.Columns["AllocateCredit"].Visible = false;
-                                                grdvwBankStatement.Columns["AllocateDebit"].Visible = false;
-                                                grdvwBankStatement.Columns["Check?"].OptionsColumn.AllowEdit = true;
-                                                grdvwBankStatement.Columns["Check?"].OptionsColumn.AllowFocus = true;
-                                                grdvwBankStatement.Columns["Code"].Visible = false;
-                                                grdvwBankStatement.Columns["MatchEntryNO"].Visible = false;
-                                                grdvwBankStatement.FocusedRowHandle = BankStatementLineNo;
-                                            }
-
-                                            // The credit total is written last, so it is the one shown
-                                            // when both totals are non-zero.
-                                            if (debitTotal != 0.00m)
-                                            {
-                                                txtBalDiff.Text = debitTotal.ToString();
-                                            }
-
-                                            if (creditTotal != 0.00m)
-                                            {
-                                                txtBalDiff.Text = creditTotal.ToString();
+                                                dtOriginal.AcceptChanges();
                                             }
                                         }
                                         else
                                         {
-                                            grdvwBankReconcilation.SetRowCellValue(
-                                                grdvwBankReconcilation.FocusedRowHandle, "MatchID", 0);
-                                            grdvwBankReconcilation.SetRowCellValue(
-                                                grdvwBankReconcilation.FocusedRowHandle, "PartiallyAlloactedID", 0);
-                                            grdvwBankReconcilation.SetRowCellValue(
-                                                grdvwBankReconcilation.FocusedRowHandle, "AllocateCredit", 0);
-                                            grdvwBankReconcilation.SetRowCellValue(
-                                                grdvwBankReconcilation.FocusedRowHandle, "AllocateDebit", 0);
-                                            grdvwBankReconcilation.SetRowCellValue(
-                                                grdvwBankReconcilation.FocusedRowHandle, "Code", "");
+                                            dtOriginal = entryTable1.Copy();
+                                        }
+
+                                        dtOriginalStat = null;
+                                        dtOriginalStat = entryTable1.Copy();
+
+                                        grdBankStatement.BeginUpdate();
+                                        grdBankStatement.DataSource = dtOriginal.DefaultView;
+                                        grdBankStatement.MainView.PopulateColumns();
+                                        grdBankStatement.EndUpdate();
+
+                                        grdvwBankStatement.Columns[0].Caption = " ";
+                                        grdvwBankStatement.Columns[0].MinWidth = 0;
+                                        grdvwBankStatement.Columns[0].Width = 10;
+
+
+                                        SaveLayout = false;
+
+                                        foreach (GridColumn gc in grdvwBankStatement.Columns)
+                                        {
+                                            grdvwBankStatement.Columns[gc.ColumnHandle].BestFit();
+                                            grdvwBankStatement.Columns[gc.ColumnHandle].OptionsColumn.AllowEdit =
+                                                false;
+                                            grdvwBankStatement.Columns[gc.ColumnHandle].OptionsColumn.AllowFocus =
+                                                false;
+                                            grdvwBankStatement.Columns[gc.ColumnHandle].AppearanceHeader
+                                                .TextOptions
+                                                .WordWrap = WordWrap.NoWrap;
+                                        }
+
+                                        grdvwBankStatement.Columns["Description"].ColumnEdit = noteMemo;
+                                        var dataColumn = new DataColumn();
+
+
+                                        var dataColumn2 = new DataColumn("Post", typeof(string));
+                                        {
+                                            var repositoryItemButtonEdit = new RepositoryItemButtonEdit();
+
+
+                                            repositoryItemButtonEdit.TextEditStyle = TextEditStyles.DisableTextEditor;
+                                            repositoryItemButtonEdit.Buttons[0].Kind = ButtonPredefines.Glyph;
+                                            repositoryItemButtonEdit.Buttons[0].Caption = "Post";
+                                            repositoryItemButtonEdit.Buttons[0].Width = 10;
+                                            repositoryItemButtonEdit.TextEditStyle = TextEditStyles.DisableTextEditor;
+                                            repositoryItemButtonEdit.TextEditStyle = TextEditStyles.DisableTextEditor;
+                                            repositoryItemButtonEdit.ButtonClick += btnPost_ButtonClick;
+
+
+                                            var gridColumn = grdvwBankStatement.Columns.AddField("Post");
+                                            gridColumn.UnboundType = DevExpress.Data.UnboundColumnType.String;
+                                            gridColumn.VisibleIndex = grdvwBankStatement.Columns.Count;
+                                            gridColumn.ColumnEdit = repositoryItemButtonEdit;
+                                            gridColumn.MinWidth = 0;
+                                            gridColumn.Width = 20;
+                                            grdvwBankStatement.ShowButtonMode = ShowButtonModeEnum.ShowAlways;
+
+
+                                            SaveLayout = false;
+                                            grdvwBankStatement.Columns["StatID"].Visible = false;
+                                            grdvwBankStatement.Columns["MatchID"].Visible = false;
+                                            grdvwBankStatement.Columns["PartiallyAlloactedID"].Visible = false;
+                                            grdvwBankStatement.Columns["AllocateCredit"].Visible = false;
+                                            grdvwBankStatement.Columns["AllocateDebit"].Visible = false;
+                                            grdvwBankStatement.Columns["Check?"].OptionsColumn.AllowEdit = true;
+                                            grdvwBankStatement.Columns["Check?"].OptionsColumn.AllowFocus = true;
+                                            grdvwBankStatement.Columns["Code"].Visible = false;
+                                            grdvwBankStatement.Columns["MatchEntryNO"].Visible = false;
+                                            grdvwBankStatement.FocusedRowHandle = BankStatementLineNo;
+                                        }
+
+                                        // The credit total is written last, so it is the one shown
+                                        // when both totals are non-zero.
+                                        if (debitTotal != 0.00m)
+                                        {
+                                            txtBalDiff.Text = debitTotal.ToString();
+                                        }
+
+                                        if (creditTotal != 0.00m)
+                                        {
+                                            txtBalDiff.Text = creditTotal.ToString();
                                         }
                                     }
                                     else
                                     {
-                                        // No statement line carries the group Key, as happens after an
-                                        // exact match. The lines tied to this entry are found instead
-                                        // through the BankID held in their comma-separated
-                                        // PartiallyAlloactedID.
-                                        DataRow[] drFrom = null;
-                                        drFrom = entryTable1.Select("[Check?] = " + true);
-                                        if (drFrom != null && drFrom.Length != 0)
+                                        grdvwBankReconcilation.SetRowCellValue(
+                                            grdvwBankReconcilation.FocusedRowHandle, "MatchID", 0);
+                                        grdvwBankReconcilation.SetRowCellValue(
+                                            grdvwBankReconcilation.FocusedRowHandle, "PartiallyAlloactedID", 0);
+                                        grdvwBankReconcilation.SetRowCellValue(
+                                            grdvwBankReconcilation.FocusedRowHandle, "AllocateCredit", 0);
+                                        grdvwBankReconcilation.SetRowCellValue(
+                                            grdvwBankReconcilation.FocusedRowHandle, "AllocateDebit", 0);
+                                        grdvwBankReconcilation.SetRowCellValue(
+                                            grdvwBankReconcilation.FocusedRowHandle, "Code", "");
+                                    }
+                                }
+                                else
+                                {
+                                    // No statement line carries the group Key, as happens after an
+                                    // exact match. The lines tied to this entry are found instead
+                                    // through the BankID held in their comma-separated
+                                    // PartiallyAlloactedID.
+                                    DataRow[] drFrom = null;
+                                    drFrom = entryTable1.Select("[Check?] = " + true);
+                                    if (drFrom != null && drFrom.Length != 0)
+                                    {
+                                        var istrue = false;
+
+                                        for (var i = 0; i < drFrom.Length; i++)
                                         {
-                                            var istrue = false;
+                                            var keysAllocted = "";
+                                            var drfromIds = drFrom[i]["PartiallyAlloactedID"]
+                                                .ToString().Split(',');
 
-                                            for (var i = 0; i < drFrom.Length; i++)
+                                            // Contains is tested on the split array, so it matches
+                                            // whole ids only. A BankID of 5 does not match a list
+                                            // holding 15.
+                                            if (drfromIds.Contains(dataRow["BankID"].ToString()))
                                             {
-                                                var keysAllocted = "";
-                                                var drfromIds = drFrom[i]["PartiallyAlloactedID"]
-                                                    .ToString().Split(',');
-
-                                                // Contains is tested on the split array, so it matches
-                                                // whole ids only. A BankID of 5 does not match a list
-                                                // holding 15.
-                                                if (drfromIds.Contains(dataRow["BankID"].ToString()))
+                                                // keysAllocted gathers every id other than this
+                                                // entry's, in the order they appear, to become the
+                                                // line's new list.
+                                                for (var j = 0; j < drfromIds.Length; j++)
                                                 {
-                                                    // keysAllocted gathers every id other than this
-                                                    // entry's, in the order they appear, to become the
-                                                    // line's new list.
-                                                    for (var j = 0; j < drfromIds.Length; j++)
+                                                    if (drfromIds[j] != dataRow["BankID"].ToString())
                                                     {
-                                                        if (drfromIds[j] != dataRow["BankID"].ToString())
+                                                        if (keysAllocted == "")
                                                         {
-                                                            if (keysAllocted == "")
-                                                            {
-                                                                keysAllocted = drfromIds[j];
-                                                            }
-                                                            else
-                                                            {
-                                                                keysAllocted = keysAllocted + "," + drfromIds[j];
-                                                            }
+                                                            keysAllocted = drfromIds[j];
+                                                        }
+                                                        else
+                                                        {
+                                                            keysAllocted = keysAllocted + "," + drfromIds[j];
                                                         }
                                                     }
+                                                }
 
-                                                    foreach (DataRow item in entryTable1.Rows)
+                                                foreach (DataRow item in entryTable1.Rows)
+                                                {
+                                                    if (drFrom[i]["StatID"].ToString() ==
+                                                        item["StatID"].ToString())
                                                     {
-                                                        if (drFrom[i]["StatID"].ToString() ==
-                                                            item["StatID"].ToString())
+                                                        // This entry's amounts are taken back off the line.
+                                                        // Example: a list of "12,15" with this entry as 15
+                                                        // leaves "12", and the line stays ticked. A list of
+                                                        // "15" alone becomes "0", and the line is unticked
+                                                        // with its Key cleared.
+                                                        item["AllocateCredit"] =
+                                                            Convert.ToDecimal(
+                                                                Convert.ToDecimal(drFrom[i]["AllocateCredit"]) -
+                                                                Convert.ToDecimal(dataRow["Credit"]));
+                                                        item["AllocateDebit"] =
+                                                            Convert.ToDecimal(
+                                                                Convert.ToDecimal(drFrom[i]["AllocateDebit"]) -
+                                                                Convert.ToDecimal(dataRow["Debit"]));
+
+                                                        if (keysAllocted == "")
                                                         {
-                                                            // This entry's amounts are taken back off the line.
-                                                            // Example: a list of "12,15" with this entry as 15
-                                                            // leaves "12", and the line stays ticked. A list of
-                                                            // "15" alone becomes "0", and the line is unticked
-                                                            // with its Key cleared.
-                                                            item["AllocateCredit"] =
-                                                                Convert.ToDecimal(
-                                                                    Convert.ToDecimal(drFrom[i]["AllocateCredit"]) -
-                                                                    Convert.ToDecimal(dataRow["Credit"]));
-                                                            item["AllocateDebit"] =
-                                                                Convert.ToDecimal(
-                                                                    Convert.ToDecimal(drFrom[i]["AllocateDebit"]) -
-                                                                    Convert.ToDecimal(dataRow["Debit"]));
-
-                                                            if (keysAllocted == "")
-                                                            {
-                                                                item["PartiallyAlloactedID"] = "0";
-                                                            }
-                                                            else
-                                                            {
-                                                                item["PartiallyAlloactedID"] = keysAllocted;
-                                                            }
-
-                                                            if (item["PartiallyAlloactedID"].ToString() ==
-                                                                "0")
-                                                            {
-                                                                item["Check?"] = false;
-                                                                item["Key"] = "";
-                                                            }
-
-                                                            entryTable1.AcceptChanges();
+                                                            item["PartiallyAlloactedID"] = "0";
                                                         }
+                                                        else
+                                                        {
+                                                            item["PartiallyAlloactedID"] = keysAllocted;
+                                                        }
+
+                                                        if (item["PartiallyAlloactedID"].ToString() ==
+                                                            "0")
+                                                        {
+                                                            item["Check?"] = false;
+                                                            item["Key"] = "";
+                                                        }
+
+                                                        entryTable1.AcceptChanges();
                                                     }
+                                                }
 
-                                                    var dtOriginal = new DataTable();
-                                                    if (entryTable1.Rows.Count > 0)
-                                                    {
-                                                        if (cmbbox.SelectedIndex == 0)
-                                                        {
-                                                            dtOriginal = entryTable1.Copy();
-                                                        }
-                                                        else if (cmbbox.SelectedIndex == 1)
-                                                        {
-                                                            dtOriginal = entryTable1.Clone();
-
-                                                            foreach (DataRow dr in entryTable1.Rows)
-                                                            {
-                                                                if (Convert.ToBoolean(dr["Check?"].ToString()))
-                                                                {
-                                                                    dtOriginal.ImportRow(dr);
-                                                                }
-                                                            }
-
-                                                            dtOriginal.AcceptChanges();
-                                                        }
-                                                    }
-                                                    else
+                                                var dtOriginal = new DataTable();
+                                                if (entryTable1.Rows.Count > 0)
+                                                {
+                                                    if (cmbbox.SelectedIndex == 0)
                                                     {
                                                         dtOriginal = entryTable1.Copy();
                                                     }
+                                                    else if (cmbbox.SelectedIndex == 1)
+                                                    {
+                                                        dtOriginal = entryTable1.Clone();
 
-                                                    dtOriginalStat = null;
-                                                    dtOriginalStat = entryTable1.Copy();
+                                                        foreach (DataRow dr in entryTable1.Rows)
+                                                        {
+                                                            if (Convert.ToBoolean(dr["Check?"].ToString()))
+                                                            {
+                                                                dtOriginal.ImportRow(dr);
+                                                            }
+                                                        }
 
-                                                    // This rebuild hides the id columns and reopens
-                                                    // Check?. Unlike the other rebuilds, it does not add
-                                                    // the Post column again or lock the other columns.
-                                                    grdBankStatement.BeginUpdate();
-                                                    grdBankStatement.DataSource = dtOriginal.DefaultView;
-                                                    grdBankStatement.MainView.PopulateColumns();
-                                                    grdBankStatement.EndUpdate();
-
-                                                    SaveLayout = false;
-
-
-                                                    grdvwBankStatement.Columns["StatID"].Visible = false;
-                                                    grdvwBankStatement.Columns["MatchID"].Visible = false;
-                                                    grdvwBankStatement.Columns["PartiallyAlloactedID"].Visible =
-                                                        false;
-                                                    grdvwBankStatement.Columns["AllocateCredit"].Visible = false;
-                                                    grdvwBankStatement.Columns["AllocateDebit"].Visible = false;
-                                                    grdvwBankStatement.Columns["Check?"].OptionsColumn.AllowEdit =
-                                                        true;
-                                                    grdvwBankStatement.Columns["Check?"].OptionsColumn.AllowFocus =
-                                                        true;
-                                                    grdvwBankStatement.Columns["Code"].Visible = false;
-                                                    grdvwBankStatement.Columns["MatchEntryNO"].Visible = false;
-
-                                                    grdvwBankStatement.Columns[0].Caption = " ";
-                                                    grdvwBankStatement.Columns[0].MinWidth = 0;
-                                                    grdvwBankStatement.Columns[0].Width = 10;
-
-                                                    grdvwBankStatement.FocusedRowHandle = BankStatementLineNo;
+                                                        dtOriginal.AcceptChanges();
+                                                    }
                                                 }
                                                 else
                                                 {
-                                                    // This ticked statement line is not tied to the
-                                                    // entry, so the entry's own match fields are cleared
-                                                    // and, once, its amounts come off the reconciliation
-                                                    // totals.
-                                                    grdvwBankReconcilation.SetRowCellValue(
-                                                        grdvwBankReconcilation.FocusedRowHandle, "MatchID", 0);
-                                                    grdvwBankReconcilation.SetRowCellValue(
-                                                        grdvwBankReconcilation.FocusedRowHandle, "Key", "");
-                                                    grdvwBankReconcilation.SetRowCellValue(
-                                                        grdvwBankReconcilation.FocusedRowHandle, "PartiallyAlloactedID", 0);
-                                                    grdvwBankReconcilation.SetRowCellValue(
-                                                        grdvwBankReconcilation.FocusedRowHandle, "AllocateCredit", 0);
-                                                    grdvwBankReconcilation.SetRowCellValue(
-                                                        grdvwBankReconcilation.FocusedRowHandle, "AllocateDebit", 0);
-                                                    grdvwBankReconcilation.SetRowCellValue(
-                                                        grdvwBankReconcilation.FocusedRowHandle, "Code", "");
-                                                    // istrue limits the reconciliation and open-total
-                                                    // adjustments to the first ticked line that is not
-                                                    // tied to the entry. When an open total falls to
-                                                    // zero, IndexCount steps back and isRecon is set,
-                                                    // which gives back the group number opened for it.
-                                                    if (!istrue)
+                                                    dtOriginal = entryTable1.Copy();
+                                                }
+
+                                                dtOriginalStat = null;
+                                                dtOriginalStat = entryTable1.Copy();
+
+                                                // This rebuild hides the id columns and reopens
+                                                // Check?. Unlike the other rebuilds, it does not add
+                                                // the Post column again or lock the other columns.
+                                                grdBankStatement.BeginUpdate();
+                                                grdBankStatement.DataSource = dtOriginal.DefaultView;
+                                                grdBankStatement.MainView.PopulateColumns();
+                                                grdBankStatement.EndUpdate();
+
+                                                SaveLayout = false;
+
+
+                                                grdvwBankStatement.Columns["StatID"].Visible = false;
+                                                grdvwBankStatement.Columns["MatchID"].Visible = false;
+                                                grdvwBankStatement.Columns["PartiallyAlloactedID"].Visible =
+                                                    false;
+                                                grdvwBankStatement.Columns["AllocateCredit"].Visible = false;
+                                                grdvwBankStatement.Columns["AllocateDebit"].Visible = false;
+                                                grdvwBankStatement.Columns["Check?"].OptionsColumn.AllowEdit =
+                                                    true;
+                                                grdvwBankStatement.Columns["Check?"].OptionsColumn.AllowFocus =
+                                                    true;
+                                                grdvwBankStatement.Columns["Code"].Visible = false;
+                                                grdvwBankStatement.Columns["MatchEntryNO"].Visible = false;
+
+                                                grdvwBankStatement.Columns[0].Caption = " ";
+                                                grdvwBankStatement.Columns[0].MinWidth = 0;
+                                                grdvwBankStatement.Columns[0].Width = 10;
+
+                                                grdvwBankStatement.FocusedRowHandle = BankStatementLineNo;
+                                            }
+                                            else
+                                            {
+                                                // This ticked statement line is not tied to the
+                                                // entry, so the entry's own match fields are cleared
+                                                // and, once, its amounts come off the reconciliation
+                                                // totals.
+                                                grdvwBankReconcilation.SetRowCellValue(
+                                                    grdvwBankReconcilation.FocusedRowHandle, "MatchID", 0);
+                                                grdvwBankReconcilation.SetRowCellValue(
+                                                    grdvwBankReconcilation.FocusedRowHandle, "Key", "");
+                                                grdvwBankReconcilation.SetRowCellValue(
+                                                    grdvwBankReconcilation.FocusedRowHandle, "PartiallyAlloactedID", 0);
+                                                grdvwBankReconcilation.SetRowCellValue(
+                                                    grdvwBankReconcilation.FocusedRowHandle, "AllocateCredit", 0);
+                                                grdvwBankReconcilation.SetRowCellValue(
+                                                    grdvwBankReconcilation.FocusedRowHandle, "AllocateDebit", 0);
+                                                grdvwBankReconcilation.SetRowCellValue(
+                                                    grdvwBankReconcilation.FocusedRowHandle, "Code", "");
+                                                // istrue limits the reconciliation and open-total
+                                                // adjustments to the first ticked line that is not
+                                                // tied to the entry. When an open total falls to
+                                                // zero, IndexCount steps back and isRecon is set,
+                                                // which gives back the group number opened for it.
+                                                if (!istrue)
+                                                {
+                                                totalClearBankReconDr -=
+                                                    Convert.ToDecimal(dataRow["Debit"]);
+                                                totalClearBankReconCr -=
+                                                    Convert.ToDecimal(dataRow["Credit"]);
+                                                    if (debitTotal != 0.00m)
                                                     {
-                                                        totalClearBankReconDr -=
-                                                            Convert.ToDecimal(dataRow["Debit"]);
-                                                        totalClearBankReconCr -=
-                                                            Convert.ToDecimal(dataRow["Credit"]);
-                                                        if (debitTotal != 0.00m)
+                                                        debitTotal -= Convert.ToDecimal(dataRow["Debit"]);
+                                                        txtBalDiff.Text = debitTotal.ToString();
+                                                        if (debitTotal == 0.00m)
                                                         {
-                                                            debitTotal -= Convert.ToDecimal(dataRow["Debit"]);
-                                                            txtBalDiff.Text = debitTotal.ToString();
-                                                            if (debitTotal == 0.00m)
-                                                            {
-                                                                isRecon = true;
-                                                                IndexCount--;
-                                                            }
+                                                            isRecon = true;
+                                                            IndexCount--;
                                                         }
-
-                                                        if (creditTotal != 0.00m)
-                                                        {
-                                                            creditTotal -= Convert.ToDecimal(dataRow["Credit"]);
-                                                            txtBalDiff.Text = creditTotal.ToString();
-                                                            if (creditTotal == 0.00m)
-                                                            {
-                                                                isRecon = true;
-                                                                IndexCount--;
-                                                            }
-                                                        }
-
-                                                        istrue = true;
                                                     }
+
+                                                    if (creditTotal != 0.00m)
+                                                    {
+                                                        creditTotal -= Convert.ToDecimal(dataRow["Credit"]);
+                                                        txtBalDiff.Text = creditTotal.ToString();
+                                                        if (creditTotal == 0.00m)
+                                                        {
+                                                            isRecon = true;
+                                                            IndexCount--;
+                                                        }
+                                                    }
+
+                                                    istrue = true;
                                                 }
                                             }
                                         }
                                     }
                                 }
-                                else
-                                {
-                                    // The entry was never grouped, so only its own fields and the
-                                    // reconciliation totals are reset.
-                                    grdvwBankReconcilation.SetRowCellValue(
-                                        grdvwBankReconcilation.FocusedRowHandle, "MatchID", 0);
-                                    grdvwBankReconcilation.SetRowCellValue(
-                                        grdvwBankReconcilation.FocusedRowHandle, "PartiallyAlloactedID", 0);
-                                    grdvwBankReconcilation.SetRowCellValue(
-                                        grdvwBankReconcilation.FocusedRowHandle, "AllocateCredit", 0);
-                                    grdvwBankReconcilation.SetRowCellValue(
-                                        grdvwBankReconcilation.FocusedRowHandle, "AllocateDebit", 0);
-                                    grdvwBankReconcilation.SetRowCellValue(
-                                        grdvwBankReconcilation.FocusedRowHandle, "Code", "");
-                                    grdvwBankReconcilation.SetRowCellValue(
-                                        grdvwBankReconcilation.FocusedRowHandle, "Key", "");
-                                    totalClearBankReconDr -= Convert.ToDecimal(dataRow["Debit"]);
-                                    totalClearBankReconCr -= Convert.ToDecimal(dataRow["Credit"]);
-                                }
                             }
+                            else
+                            {
+                                // The entry was never grouped, so only its own fields and the
+                                // reconciliation totals are reset.
+                                grdvwBankReconcilation.SetRowCellValue(
+                                    grdvwBankReconcilation.FocusedRowHandle, "MatchID", 0);
+                                grdvwBankReconcilation.SetRowCellValue(
+                                    grdvwBankReconcilation.FocusedRowHandle, "PartiallyAlloactedID", 0);
+                                grdvwBankReconcilation.SetRowCellValue(
+                                    grdvwBankReconcilation.FocusedRowHandle, "AllocateCredit", 0);
+                                grdvwBankReconcilation.SetRowCellValue(
+                                    grdvwBankReconcilation.FocusedRowHandle, "AllocateDebit", 0);
+                                grdvwBankReconcilation.SetRowCellValue(
+                                    grdvwBankReconcilation.FocusedRowHandle, "Code", "");
+                                grdvwBankReconcilation.SetRowCellValue(
+                                    grdvwBankReconcilation.FocusedRowHandle, "Key", "");
+                                totalClearBankReconDr -= Convert.ToDecimal(dataRow["Debit"]);
+                                totalClearBankReconCr -= Convert.ToDecimal(dataRow["Credit"]);
+                            }
+                        }
                         }
 
                         // The balance boxes are recomputed below. totalClearBankRecon is the

@@ -944,16 +944,19 @@ namespace ZalmeNia.Presentation_Layar
                                                                     true);
                                                                 txtBalDiff.Text = BankDr.ToString();
 
-                                                                entryTable1.Select("[Check?] = " +
-                                                                    true + " AND MatchID = 0  ").ToList().ForEach(
+                                                                // Only drFrom[i] and the lines before it, whose whole
+                                                                // debit this entry took, are linked; each has its own
+                                                                // debit added to AllocateDebit.
+                                                                drFrom.Take(i + 1).ToList().ForEach(
                                                                     r =>
                                                                     {
                                                                         r["Check?"] = true;
                                                                         r["MatchID"] = dataRow["BankID"].ToString();
                                                                         r["PartiallyAlloactedID"] = dataRow["BankID"].ToString();
-                                                                        r["AllocateCredit"] =
-                                                                            Convert.ToDecimal(drFrom[i]["Credit"]);
-                                                                        r["AllocateDebit"] = 0;
+                                                                        r["AllocateCredit"] = 0;
+                                                                        r["AllocateDebit"] =
+                                                                            Convert.ToDecimal(r["AllocateDebit"]) +
+                                                                            Convert.ToDecimal(r["Debit"]);
                                                                     });
                                                             }
                                                         } else if (BankDr == Convert.ToDecimal(drFrom[i]["Debit"]))
@@ -1434,7 +1437,6 @@ namespace ZalmeNia.Presentation_Layar
                                     }
                                 }
                             }
-                        }
                         else
                         {
                             // The working copy of the statement lines for this branch, taken the same
@@ -1492,8 +1494,8 @@ namespace ZalmeNia.Presentation_Layar
 
                                         // The whole group is undone on the reconciliation side as
                                         // well: every row with the same Key is unticked and
-                                        // cleared. Before zeroing, dbrecon collects AllocateCredit
-                                        // and crrecon collects AllocateDebit.
+                                        // cleared. Before zeroing, dbrecon collects AllocateDebit
+                                        // and crrecon collects AllocateCredit.
                                         foreach (DataRow item in entryTable.Rows)
                                         {
                                             if (item["Key"].ToString() == dataRow["Key"].ToString())
@@ -1501,8 +1503,8 @@ namespace ZalmeNia.Presentation_Layar
                                                 item["Check?"] = false;
                                                 item["Key"] = "";
                                                 item["MatchID"] = 0;
-                                                dbrecon += Convert.ToDecimal(item["AllocateCredit"]);
-                                                crrecon += Convert.ToDecimal(item["AllocateDebit"]);
+                                                dbrecon += Convert.ToDecimal(item["AllocateDebit"]);
+                                                crrecon += Convert.ToDecimal(item["AllocateCredit"]);
                                                 item["PartiallyAlloactedID"] = 0;
                                                 item["AllocateCredit"] = 0;
                                                 item["AllocateDebit"] = 0;
@@ -1561,7 +1563,7 @@ namespace ZalmeNia.Presentation_Layar
 
                                         // The allocated amounts of every row in the group come off
                                         // the reconciliation totals. dbrecon, built from
-                                        // AllocateCredit, comes off the Dr total.
+                                        // AllocateDebit, comes off the Dr total.
                                         totalClearBankReconDr -= dbrecon;
                                         totalClearBankReconCr -= crrecon;
 
@@ -1714,13 +1716,13 @@ namespace ZalmeNia.Presentation_Layar
                                     // PartiallyAlloactedID.
                                     DataRow[] drFrom = null;
                                     drFrom = entryTable1.Select("[Check?] = " + true);
-                                    var keysAllocted = "";
                                     if (drFrom != null && drFrom.Length != 0)
                                     {
                                         var istrue = false;
 
                                         for (var i = 0; i < drFrom.Length; i++)
                                         {
+                                            var keysAllocted = "";
                                             var drfromIds = drFrom[i]["PartiallyAlloactedID"]
                                                 .ToString().Split(',');
 
@@ -1850,7 +1852,7 @@ namespace ZalmeNia.Presentation_Layar
                                             {
                                                 // This ticked statement line is not tied to the
                                                 // entry, so the entry's own match fields are cleared
-                                                // and its amounts come off the reconciliation
+                                                // and, once, its amounts come off the reconciliation
                                                 // totals.
                                                 grdvwBankReconcilation.SetRowCellValue(
                                                     grdvwBankReconcilation.FocusedRowHandle, "MatchID", 0);
@@ -1864,17 +1866,17 @@ namespace ZalmeNia.Presentation_Layar
                                                     grdvwBankReconcilation.FocusedRowHandle, "AllocateDebit", 0);
                                                 grdvwBankReconcilation.SetRowCellValue(
                                                     grdvwBankReconcilation.FocusedRowHandle, "Code", "");
+                                                // istrue limits the reconciliation and open-total
+                                                // adjustments to the first ticked line that is not
+                                                // tied to the entry. When an open total falls to
+                                                // zero, IndexCount steps back and isRecon is set,
+                                                // which gives back the group number opened for it.
+                                                if (!istrue)
+                                                {
                                                 totalClearBankReconDr -=
                                                     Convert.ToDecimal(dataRow["Debit"]);
                                                 totalClearBankReconCr -=
                                                     Convert.ToDecimal(dataRow["Credit"]);
-                                                // istrue limits the open-total adjustment to the
-                                                // first ticked line that is not tied to the entry.
-                                                // When a total falls to zero, IndexCount steps back
-                                                // and isRecon is set, which gives back the group
-                                                // number opened for it.
-                                                if (!istrue)
-                                                {
                                                     if (debitTotal != 0.00m)
                                                     {
                                                         debitTotal -= Convert.ToDecimal(dataRow["Debit"]);
@@ -1923,6 +1925,7 @@ namespace ZalmeNia.Presentation_Layar
                                 totalClearBankReconDr -= Convert.ToDecimal(dataRow["Debit"]);
                                 totalClearBankReconCr -= Convert.ToDecimal(dataRow["Credit"]);
                             }
+                        }
                         }
 
                         // The balance boxes are recomputed below. totalClearBankRecon is the

@@ -934,6 +934,87 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void BankReconcileIntegration_ADebitEntryClosingTheOpenCreditLinksOnlyTheLinesItCovers()
+        {
+            Transfer("1210", "1200", "66.17", "TNQ1");
+            string today = DateTime.Today.ToString("yyyy-MM-dd");
+            using (BankReconcileIntegration form = Integration(today + ",TNQ a,48.91", today + ",TNQ b,8.42", today + ",TNQ c,-17.26"))
+            {
+                // line 3 leaves 17.26 open; 66.17 takes all of line 1 and closes it with the rest,
+                // so line 2 stays open. Each line ticked is the last one still open, so the grid's
+                // sort moves nothing.
+                Tick(form, "grdvwBankStatement", "StatID", "3");
+                Tick(form, "grdvwBankStatement", "StatID", "2");
+                Tick(form, "grdvwBankStatement", "StatID", "1");
+                Tick(form, "grdvwBankReconcilation", "FolioCheque", "TNQ1");
+                DataTable lines = ((DataView)Company.Field<GridView>(form, "grdvwBankStatement").DataSource).Table;
+
+                Assert.Equal(48.91m, Convert.ToDecimal(lines.Select("StatID = 1")[0]["AllocateDebit"]));
+                Assert.Equal("0", lines.Select("StatID = 2")[0]["MatchID"].ToString());
+            }
+        }
+
+        [Fact]
+        public void BankReconcileIntegration_UntickingAnEntryReleasesItsLineAndTakesItsCreditOffTheTotals()
+        {
+            Transfer("1200", "1210", "14.61", "TNQ2");
+            using (BankReconcileIntegration form = Integration(DateTime.Today.ToString("yyyy-MM-dd") + ",TNQ d,-29.53"))
+            {
+                // 14.61 takes part of the line; unticking it gives that part back
+                Tick(form, "grdvwBankStatement", "StatID", "1");
+                decimal debits = Company.Field<decimal>(form, "totalClearBankReconDr");
+                decimal credits = Company.Field<decimal>(form, "totalClearBankReconCr");
+                Tick(form, "grdvwBankReconcilation", "FolioCheque", "TNQ2");
+                Tick(form, "grdvwBankReconcilation", "FolioCheque", "TNQ2");
+                DataRow line = ((DataView)Company.Field<GridView>(form, "grdvwBankStatement").DataSource).Table.Select("StatID = 1")[0];
+
+                Assert.False(Convert.ToBoolean(line["Check?"]));
+                Assert.Equal(0m, Convert.ToDecimal(line["AllocateCredit"]));
+                Assert.Equal(debits, Company.Field<decimal>(form, "totalClearBankReconDr"));
+                Assert.Equal(credits, Company.Field<decimal>(form, "totalClearBankReconCr"));
+            }
+        }
+
+        [Fact]
+        public void BankReconcileIntegration_UntickingAnEntryReleasesEveryLineItCovers()
+        {
+            Transfer("1210", "1200", "3.58", "TNQ3");
+            Transfer("1200", "1210", "25.44", "TNQ4");
+            string today = DateTime.Today.ToString("yyyy-MM-dd");
+            using (BankReconcileIntegration form = Integration(today + ",TNQ e,-9.06", today + ",TNQ f,-16.38"))
+            {
+                // with 3.58 open the lines join no group; 25.44 then covers both
+                Tick(form, "grdvwBankReconcilation", "FolioCheque", "TNQ3");
+                Tick(form, "grdvwBankStatement", "StatID", "1");
+                Tick(form, "grdvwBankStatement", "StatID", "2");
+                Tick(form, "grdvwBankReconcilation", "FolioCheque", "TNQ4");
+                Tick(form, "grdvwBankReconcilation", "FolioCheque", "TNQ4");
+                DataRow second = ((DataView)Company.Field<GridView>(form, "grdvwBankStatement").DataSource).Table.Select("StatID = 2")[0];
+
+                Assert.Equal("0", second["PartiallyAlloactedID"].ToString());
+                Assert.False(Convert.ToBoolean(second["Check?"]));
+            }
+        }
+
+        [Fact]
+        public void BankReconcileIntegration_UntickingAnEntryTakesItOffTheTotalsOnce()
+        {
+            Transfer("1200", "1210", "7.19", "TNQ5");
+            string today = DateTime.Today.ToString("yyyy-MM-dd");
+            using (BankReconcileIntegration form = Integration(today + ",TNQ g,62.75", today + ",TNQ h,4.87"))
+            {
+                // the receipts ticked after the open payment are not tied to it
+                decimal credits = Company.Field<decimal>(form, "totalClearBankReconCr");
+                Tick(form, "grdvwBankReconcilation", "FolioCheque", "TNQ5");
+                Tick(form, "grdvwBankStatement", "StatID", "1");
+                Tick(form, "grdvwBankStatement", "StatID", "2");
+                Tick(form, "grdvwBankReconcilation", "FolioCheque", "TNQ5");
+
+                Assert.Equal(credits, Company.Field<decimal>(form, "totalClearBankReconCr"));
+            }
+        }
+
+        [Fact]
         public void JournalSaveAsTemplate_StoresTheTemplateHeaderAndItsLines()
         {
             GlobalVeriables.ModuleType = "NL";

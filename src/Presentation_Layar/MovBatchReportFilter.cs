@@ -554,8 +554,9 @@ namespace ZalmeNia.Presentation_Layar
                 {
                     // Splits a part count into whole packs and leftover parts joined by the
                     // separator. With 25 parts, 12 parts per unit and "." it gives "2.1" before
-                    // padding.
-                    itemQty = ((dorrevikQtyVal / partsPrUnit)).ToString().Trim() + seperator + (dorrevikQtyVal % partsPrUnit).ToString().Trim();
+                    // padding. A negative count carries one minus sign in front, so -25 parts
+                    // gives "-2.1".
+                    itemQty = (dorrevikQtyVal < 0 ? "-" : "") + Math.Abs(dorrevikQtyVal / partsPrUnit).ToString().Trim() + seperator + Math.Abs(dorrevikQtyVal % partsPrUnit).ToString().Trim();
                     var ppu = itemQty.Trim();
                     var str = "0";
                     int maxlen = ppu.Length;

@@ -892,8 +892,8 @@ namespace ZalmeNia.Presentation_Layar
         /// <summary>
         /// Turns a quantity held in parts into whole units, the separator and the leftover parts,
         /// with the parts padded to the width of the largest possible remainder. With 25 parts, 12
-        /// per unit and "." the result is "2.01". With 24 it is "2.00". With 1 or fewer per unit it
-        /// is just the rounded integer, e.g. "25".
+        /// per unit and "." the result is "2.01". With 24 it is "2.00", and with -25 it is "-2.01".
+        /// With 1 or fewer per unit it is just the rounded integer, e.g. "25".
         /// </summary>
         private string getDorrevikQtyWithPPU(string dorrevikQty, int partsPrUnit, string seperator)
         {
@@ -906,8 +906,9 @@ namespace ZalmeNia.Presentation_Layar
                 if (partsPrUnit > 1)
                 {
                     // Integer division and remainder give the whole units and the leftover parts:
-                    // 25 / 12 = 2 and 25 % 12 = 1, giving "2" + separator + "1".
-                    strsql = (intDorrevikQty / partsPrUnit).ToString().Trim() + seperator + (intDorrevikQty % partsPrUnit).ToString().Trim();
+                    // 25 / 12 = 2 and 25 % 12 = 1, giving "2" + separator + "1". A negative
+                    // quantity carries one minus sign in front, so -25 gives "-2" + separator + "1".
+                    strsql = (intDorrevikQty < 0 ? "-" : "") + Math.Abs(intDorrevikQty / partsPrUnit).ToString().Trim() + seperator + Math.Abs(intDorrevikQty % partsPrUnit).ToString().Trim();
                     string strstkqty = strsql.Trim();
                     string zerovalue = "0";
                     int totalLength = strstkqty.Length;

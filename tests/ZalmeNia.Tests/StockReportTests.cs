@@ -262,6 +262,29 @@ namespace ZalmeNia.Tests
         }
 
         [Fact]
+        public void MovementListByBatch_ANegativeAdjustmentOfAProductInPartsShowsOneMinusSign()
+        {
+            StockTests.Product("SRMBN1", 3m);
+            Company.Execute("update tblStockMst set fIsBatchRef = 1, lngPartsPerUnit = 12, strUnitSeperator = '.' where strDorrevikCode = 'SRMBN1'");
+            Company.Execute("insert into tblAdjustmentMaster (strAdjCode, strAdjDesc, strAdjType) values ('SRMBNDAM', 'Damaged', 'N')");
+            // 2 units and 1 part written off at 12 parts per unit
+            Assert.Empty(StockTests.Adjust("SRMBNDOC", "SRMBNDAM", "SRMBN1", "2.1"));
+            Company.Execute("update tblDorrevikTranDetl set strBatchRef = 'SRMBNLOT' where strDorrevikCode = 'SRMBN1'");
+
+            DataTable report = null;
+            using (MovBatchReportFilter form = new MovBatchReportFilter())
+            {
+                form.Show();
+                Company.Field<TextEdit>(form, "txtBatchRefFrom").Text = "SRMBNLOT";
+                Company.Field<TextEdit>(form, "txtBatchRefTo").Text = "SRMBNLOT";
+                Assert.Empty(Company.AnsweringDialogs(() => report = StockTests.ReportShown<rptgrdMovmntListReport>(() => Company.Call(form, "btnOk_Click", form, EventArgs.Empty), r => r.dtRpt)));
+            }
+
+            Assert.Equal("-2.01", report.Rows[2]["Quantity"].ToString());
+            Assert.Equal("-2.01", report.Rows.Cast<DataRow>().Single(row => row["Comment"].ToString() == "Warehouse Total -WHOUSE")["Quantity"].ToString());
+        }
+
+        [Fact]
         public void MovementAnalysis_ClosingStockFollowsATransferBetweenWarehouses()
         {
             StockTests.Product("SRMA1", 2m);
@@ -294,6 +317,26 @@ namespace ZalmeNia.Tests
             Func<string, decimal> costValue = code => Convert.ToDecimal(report.Rows.Cast<DataRow>().Single(row => row["Quantity Adjusted"].ToString() == code)["Cost Value"]);
             Assert.Equal(10m, costValue("SRAAPLUS"));
             Assert.Equal(-2.5m, costValue("SRAADAM"));
+        }
+
+        [Fact]
+        public void MovementCodeAnalysis_ANegativeAdjustmentOfAProductInPartsOpensWithOneMinusSign()
+        {
+            StockTests.Product("SRMC1", 2m);
+            Company.Execute("update tblStockMst set lngPartsPerUnit = 12, strUnitSeperator = '.' where strDorrevikCode = 'SRMC1'");
+            Company.Execute("insert into tblAdjustmentMaster (strAdjCode, strAdjDesc, strAdjType) values ('SRMCDAM', 'Damaged', 'N')");
+            // 2 units and 1 part written off at 12 parts per unit, under a movement reference
+            Assert.Empty(StockTests.Adjust("SRMCDOC", "SRMCDAM", "SRMC1", "2.1"));
+            Company.Execute("update tblDorrevikTranHd set strMoveAnalCode = 'SRMCREF' where strDocRef = 'SRMCDOC'");
+
+            DataTable report = null;
+            using (MovCodeAnalFilter form = new MovCodeAnalFilter { Text = "Movement Code Analysis Options" })
+            {
+                form.Show();
+                Assert.Empty(Company.AnsweringDialogs(() => report = StockTests.ReportShown<rgrdMovCodeAnalysis>(() => Company.Call(form, "btnOk_Click", form, EventArgs.Empty), r => r.dtRpt)));
+            }
+
+            Assert.Equal("-2.01", report.Rows.Cast<DataRow>().Single(row => row["ProdCode"].ToString() == "SRMC1")["Col3"].ToString());
         }
 
         [Fact]

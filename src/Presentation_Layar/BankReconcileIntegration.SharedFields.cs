@@ -21,13 +21,6 @@ namespace ZalmeNia.Presentation_Layar
         public static decimal AmountTo = 0.00m;
 
         /// <summary>
-        /// The statement grid's view and a detached working copy of its lines, used while an
-        /// entry is ticked or released.
-        /// </summary>
-        private DataView entryData;
-        private DataTable entryTable1;
-
-        /// <summary>
         /// The rule matches as the rule list dialog leaves them (its Apply? column filled in).
         /// </summary>
         private DataTable dtbankRulelist
